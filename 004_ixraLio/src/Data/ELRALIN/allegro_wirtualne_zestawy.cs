@@ -1,0 +1,24 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ixraLio.Data.ELRALIN;
+
+public class allegro_wirtualne_zestawy
+{
+    [Key]
+    public int awz_Id { get; set; }
+
+    public int? awz_Wirtualne { get; set; }
+
+    [StringLength(50)]
+    public string awz_Symbol { get; set; }
+
+    public bool? awz_Stan { get; set; }
+
+    [Column(TypeName = "money")]
+    public decimal? awz_Mnoznik { get; set; }
+
+    public int? awz_Produkt { get; set; }
+
+    public virtual allegro_wirtualne allegro_wirtualne { get; set; }
+}

@@ -1,0 +1,30 @@
+using CsvHelper;
+using calbetro.Connection.Functions;
+using emo.GPSR.Contexts;
+using emo.Interfaces.Telerik;
+using emo.SE.Objects.Product;
+using emo.SE.Objects.Product.Custom.Client;
+using ixraLio.Data.Objects;
+using ixraLio.Data.Objects.Product.Report;
+using Newtonsoft.Json;
+using Z.EntityFramework.Plus;
+using Telerik.WinControls.UI;
+using System.Data.Entity;
+
+namespace ixraLio.Data.Processing
+{
+    public partial class ProductManager
+    {
+        /// <summary>
+        /// Private to ProductManager, so only its partial class files can create or read this
+        /// producer record.
+        /// </summary>
+        private class Producer
+        {
+            /// <summary>
+            /// Holds the producer's name; it may be null, since nothing here sets it.
+            /// </summary>
+            public string Name { get; set; }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using bralaVik.Helpers.New;
+
+namespace ixraLio.Eksport.Interface.Gradacja
+{
+    /// <summary>
+    /// Placeholder connector; both calls return false and only ErrMsg explains why.
+    /// </summary>
+    class Hebe : IGradacja
+    {
+
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+        public List<EventLogHelper> evLog { get; set; }
+
+        public Hebe()
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+            ErrMsg = string.Empty;
+            evLog = new List<EventLogHelper>();
+        }
+        public bool Dokladnie()
+        {
+            ErrMsg = "Ta funkcja nie została jeszcze zaimplementowana.";
+            return false;
+        }
+
+        public bool Szybko(string xml)
+        {
+            ErrMsg = "Ta funkcja nie została jeszcze zaimplementowana.";
+            return false;
+        }
+
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using bralaVik.Helpers.New;
+
+namespace ixraLio.Eksport.Interface.Gradacja
+{
+    /// <summary>
+    /// Placeholder connector; both methods return false without any network call.
+    /// </summary>
+    class OroCommerce : IGradacja
+    {
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+        public List<EventLogHelper> evLog { get; set; }
+
+        public OroCommerce()
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+            evLog = new List<EventLogHelper>();
+        }
+        public bool Dokladnie()
+        {
+            ErrMsg = "Metoda nie jest zaimplementowana";
+            return false;
+        }
+
+        public bool Szybko(string xml)
+        {
+            ErrMsg = "Metoda nie jest zaimplementowana";
+            return false;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using ixraLio.ERP.wyslij.kontrahenci;
+using System;
+using System.Collections.Generic;
+using bralaVik.Helpers.New;
+
+namespace ixraLio.Eksport.Interface.Klient
+{
+    /// <summary>
+    /// Placeholder adapter: Pobierz yields an empty list, and Wyslij always fails with ErrMsg set,
+    /// leaving the report's partners untouched.
+    /// </summary>
+    internal class BOL : IKlient
+    {
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public String ErrMsg { get; set; }
+
+        public BOL()
+        {
+            this.Wejscie = new input();
+            this.Wyjscie = new output();
+            this.ErrMsg = String.Empty;
+        }
+
+        public List<bralaVik.web.Klient> Pobierz()
+        {
+            return new List<bralaVik.web.Klient>();
+        }
+
+        /// <summary>
+        /// Always returns false and never touches _raport entries.
+        /// </summary>
+        public Boolean Wyslij(ref Raport _raport)
+        {
+            this.ErrMsg = "Metoda  nie jest zaimplementowana.";
+            return false;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+using Newtonsoft.Json;
+using ixraLio.Eksport.Shops;
+
+namespace ixraLio.Eksport.Interface.List
+{
+    /// <summary>
+    /// Waybill export is not implemented for this shop; Export always returns false with a message.
+    /// </summary>
+    class IAIShop : IList
+    {
+        public input Wejscie { get; set; }
+
+        public output Wyjscie { get; set; }
+
+        public string ErrMsg { get; set; }
+
+        public IAIShop()
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+        }
+
+        public bool Export(ref ixraLio.ERP.wyslij.listy.listy _raport)
+        {
+            ErrMsg = "Nie zaimplementowano!";
+            return false;
+        }
+    }
+}

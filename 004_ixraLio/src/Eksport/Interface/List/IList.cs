@@ -1,0 +1,38 @@
+using bralaVik.Helpers.New;
+using syroLio.WSDL_api;
+using ixraLio.ERP.wyslij.listy;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using static ixraLio.welvoNo;
+
+namespace ixraLio.Eksport.Interface.List
+{
+    /// <summary>
+    /// Interfejs kóry powinen implementować eksport
+    /// </summary>
+    internal interface IList
+    {
+        /// <summary>
+        /// Wejście do Modułu Listy
+        /// </summary>
+        input Wejscie { get; set; }
+
+        /// <summary>
+        /// Wyjście Modułu Listy
+        /// </summary>
+        output Wyjscie { get; set; }
+
+        /// <summary>
+        /// Komunikat co poszło nie tak
+        /// </summary>
+        string ErrMsg { get; set; }
+
+
+        /// <summary>
+        /// Wysyła listy płac
+        /// </summary>
+        /// <param name="_raport">wejściowy oraz wyjściowe</param>
+        /// <returns>Status załadowania - gotowy do wysłania</returns>
+        bool Export(ref listy _raport);
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using DocumentFormat.OpenXml.Spreadsheet;
+using bralaVik.Helpers;
+using bralaVik.Helpers.New;
+using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
+using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
+using ixraLio.LogHelper;
+using Newtonsoft.Json;
+using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
+using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
+using static ixraLio.Eksport.Shops.Castorama;
+using SendHelper.REST;
+
+namespace ixraLio.Eksport.Interface.Login
+{
+    /// <summary>
+    /// Connection check for Leroy Merlin using Login as the API key.
+    /// </summary>
+    class LeroyMerlin : ILogin
+    {
+
+        public input Wejscie { get; set; }
+
+        public List<EventLogHelper> evLog { get; set; } = new List<EventLogHelper>();
+
+        public bool ModRewrite
+        {
+            get; set;
+        }
+
+        public string ErrMsg
+        {
+            get;set;
+
+        }
+
+       public List<Warehouse> Warehouses { get; set; } = new List<Warehouse>();
+
+        public List<Warehouse> GetWarehouse()
+        {
+            var lWarehouse = new List<Warehouse>();
+            return lWarehouse;
+        }
+
+
+
+
+        public bool Sprawdz()
+        {
+            bool sprawdz = false;
+            Shops.LeroyMerlin soap = new Shops.LeroyMerlin(Wejscie.Login, Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
+            // The version endpoint is used as a light authenticated call. A non-empty version is
+            // taken as proof that the key works.
+            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.LeroyMerlin.Me>("version", SendHelper.REST.SendHelperREST.TypeREST.GET);
+           
+          
+             if (soap.LastStatusCode == 200 && message!= null && !String.IsNullOrEmpty(message.version))
+            {
+
+                sprawdz = true;
+            }
+            else if (soap.LastStatusCode == 401)
+            {
+                // Only 401 sets a message. Other failures return false with ErrMsg unset.
+                ErrMsg = "Podano błędny klucz api.";
+                sprawdz = false;
+            }
+
+
+
+            return sprawdz;
+            
+         
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using ixraLio.Eksport.Shops.Helpers;
+using ixraLio.ERP.web;
+using ixraLio.SellAsist.web.LormeVan;
+using bralaVik.Helpers.New;
+using System;
+using System.Collections.Generic;
+
+
+namespace ixraLio.Eksport.Interface.Parametr
+{
+    /// <summary>
+    /// Parameter adapter for ShopWare6; every operation logs the same warning and does not contact
+    /// the shop.
+    /// </summary>
+    class ShopWare6 : IParametr
+    {
+        #region Properites
+        public List<EventLogHelper> evLog { get; set; }
+
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+
+        #endregion
+
+        #region Init
+        public ShopWare6()
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+            evLog = new List<EventLogHelper>();
+        }
+        #endregion
+
+        #region IFeatures
+        /// <summary>
+        /// The warning points the user to the new parameter sending option in the shop settings.
+        /// </summary>
+        public bool Dokladnie()
+        {
+            evLog.Add(new EventLogHelper()
+            {
+                ErrMsg = "Eksport parametrów metodą dokładną nie jest dostępny! Proszę włączyć opcję 'nowa metoda wysyłania parametrów' oknie 'Sklep'->'Ustawienia'->'cechy produktów'",
+                ShopId = Wejscie.IdUstawienia,
+                Type = EventType.WARNING
+            });
+            return false;
+        }
+
+        public bool Dokladnie(List<ParametrHelper> parametry)
+        {
+            evLog.Add(new EventLogHelper()
+            {
+                ErrMsg = "Eksport parametrów metodą dokładną nie jest dostępny! Proszę włączyć opcję 'nowa metoda wysyłania parametrów' oknie 'Sklep'->'Ustawienia'->'cechy produktów'",
+                ShopId = Wejscie.IdUstawienia,
+                Type = EventType.WARNING
+            });
+            return false;
+        }
+
+        public List<Parametr> Pobierz()
+        {
+            evLog.Add(new EventLogHelper()
+            {
+                ErrMsg = "Eksport parametrów metodą dokładną nie jest dostępny! Proszę włączyć opcję 'nowa metoda wysyłania parametrów' oknie 'Sklep'->'Ustawienia'->'cechy produktów'",
+                ShopId = Wejscie.IdUstawienia,
+                Type = EventType.WARNING
+            });
+            // An empty list, never null, so callers can iterate the result without a null check.
+            return new List<Parametr>();
+        }
+
+        public bool Szybko(string xmlString)
+        {
+            evLog.Add(new EventLogHelper()
+            {
+                ErrMsg = "Eksport parametrów metodą dokładną nie jest dostępny! Proszę włączyć opcję 'nowa metoda wysyłania parametrów' oknie 'Sklep'->'Ustawienia'->'cechy produktów'",
+                ShopId = Wejscie.IdUstawienia,
+                Type = EventType.WARNING
+            });
+            return false;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using ixraLio.ERP.raporty.platnosci;
+
+namespace ixraLio.Eksport.Interface.Platnosc
+{
+    /// <summary>
+    /// This platform has no payment export. Export always sets a message and returns false, leaving
+    /// _raport unchanged.
+    /// </summary>
+    internal class AtomStoreREST : IPlatnosc
+    {
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+        public AtomStoreREST() 
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+        }
+        public bool Export(ref Raport _raport)
+        {
+            ErrMsg = "Płatność nie zaimplementowano!";
+            return false;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace ixraLio.Eksport.Interface.Platnosc
+{
+    /// <summary>
+    /// This platform has no payment export. Export always sets a message and returns false.
+    /// </summary>
+    internal class GOShop : IPlatnosc
+    {
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+        public GOShop() 
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+        }
+        public bool Export(ref ERP.raporty.platnosci.Raport _raport)
+        {
+            ErrMsg = "Płatność nie zaimplementowano!";
+            return false;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace ixraLio.Eksport.Interface.Powiazany
+{
+    /// <summary>
+    /// This platform has no related-products export. Szybka always sets a message and returns
+    /// false.
+    /// </summary>
+    internal class Sote : IPowiazany
+    {
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+        public Sote() 
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+        }
+        public bool Szybka()
+        {
+            ErrMsg = "Wysyłanie produktów powiazanych nie jest zaimplementowane!";
+            return false;
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
+using ixraLio.Eksport.Shops.Definitions.SkyShop.Article;
+using ixraLio.Eksport.Shops.Magento2NS;
+using ixraLio.Eksport.Shops.Request.Shopify.Collection;
+using ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct;
+using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory;
+using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Request;
+using ixraLio.Eksport.Shops.SkyShopNS;
+using System.Collections.Generic;
+using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
+using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.ProductOption.CreateCustomProductOptions;
+using static ixraLio.Eksport.Shops.Definitions.SkyShop.ArticleResult;
+using static ixraLio.Eksport.Shops.Magento2NS.Magento2;
+using static ixraLio.Eksport.Shops.Magento2NS.Magento2.CreateVariant;
+using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowaOpcja;
+using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowyAtrybut;
+using static ixraLio.Eksport.Shops.Magento2NS.Magento2.Optionsy;
+using static ixraLio.Eksport.Shops.Request.Shopify.Collection.AddProductToCollection;
+using static ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct.Create;
+using static ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Request.Create;
+namespace ixraLio.Eksport.Interface.ProKat
+{
+    /// <summary>
+    /// Shopify implementation: every category is a collection, and each product–category pair is
+    /// posted as a separate collect.
+    /// </summary>
+    class Shopify : IProKat
+    {
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+
+        public Shopify()
+        {
+            Wejscie = new();
+            Wyjscie = new();
+            ErrMsg = string.Empty;
+        }
+
+        /// <summary>
+        /// The result reflects only the last pair sent: a later success overwrites ret after an
+        /// earlier failure, although ErrMsg keeps that earlier failure's text.
+        /// </summary>
+        public bool Export(List<ProKat> ProduktyWkategorii)
+        {
+            var ret = false;
+            Shops.Shopify conn = new Shops.Shopify(Wejscie.ConnStrEmo, Wejscie.Url, Wejscie.Login, Wejscie.IdUstawienia);
+            if (Wejscie.Opcje.CzyAktualizowac.Kategoria)
+            {
+                if (ProduktyWkategorii.Count > 0 || Wejscie.Opcje.CzyAktualizowac.UsunKategorie)
+                {
+                    foreach (var pk in ProduktyWkategorii)
+                    {
+                        AddProductToCollection prDoKat = new AddProductToCollection();
+                        prDoKat.collect = new Collect();
+                        prDoKat.collect.product_id = pk.Produkt;
+                        prDoKat.collect.collection_id = pk.Kategoria;
+                        // The format argument is not used by the path, so every pair is posted to
+                        // the same collects endpoint and the category travels only in the body.
+                        Shops.Response.Shopify.CollectionProduct.Create cpr = conn.DoRequest<Shops.Response.Shopify.CollectionProduct.Create>(string.Format("collects.json", pk.Kategoria), SendHelperREST.TypeREST.POST, prDoKat, "2025-07");
+                        if (conn.LastStatusCode == 201 && cpr != null)
+                        {
+                            ret = true;
+                        }
+                        else if (conn.LastStatusCode == 422)//Unprocessable Entity
+                        {
+                            // Status 422 is taken as "product already in this collection" and
+                            // counted as success, so repeated exports do not fail.
+                            ret = true;//to przypadek gdy produkt jest już w tej kategoir, nie ma sie co martwic
+                        }
+                        else
+                        {
+                            ErrMsg = conn.ErrMsg;
+                            ret = false;
+                        }
+                    }
+                }//jesli jest cos w koszyku to obrabiamy
+                else
+                {
+                    ret = true;
+                }
+            }//czyAktualizowac.Kategoria
+            else
+                ret = true;
+            conn = null;
+            return ret;
+        }
+    }
+}

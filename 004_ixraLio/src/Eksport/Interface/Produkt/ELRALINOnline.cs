@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using System.Web;
+using bralaVik.Helpers.New;
+using ixraLio.Eksport.Interface.Status;
+using ixraLio.objekty.Action.edit;
+using ixraLio.objekty;
+using SendHelper;
+using ixraLio.ERP;
+using System.Data.Linq;
+using calbetro.WSDL.ELRALINOnline_ExportStatus;
+using calbetro.WSDL.ELRALINOnline_ExportPrices;
+using calbetro.WSDL.ELRALINOnline_DeactivateProducts;
+using Params = SendHelper.Params;
+using Generic;
+
+
+namespace ixraLio.Eksport.Interface.Produkt
+{
+    /// <summary>
+    /// Stub connector: every method returns an empty or fixed result and makes no calls to the
+    /// platform.
+    /// </summary>
+    class ELRALINOnline : IProdukt
+    {
+        public List<DictionaryShop> CacheObject { get; set; }
+        public List<EventLogHelper> evLog { get; set; }
+        public czegoSzukac szukajCo { get; set; }
+        public string szukajNazwa { get; set; }
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
+
+        public ELRALINOnline()
+        {
+            Wejscie = new input();
+            Wyjscie = new output();
+            evLog = new List<EventLogHelper>();
+            this.CacheObject = new List<DictionaryShop>();
+        }
+
+        public List<ShopStatus> OtherSKU()
+        {
+            return new List<ShopStatus>();
+        }
+
+        /// <summary>
+        /// Returns the current cache unchanged; nothing refreshes it.
+        /// </summary>
+        public List<DictionaryShop> UpdateCache()
+        {
+            return this.CacheObject;
+        }
+
+        /// <summary>
+        /// Always returns false.
+        /// </summary>
+        public bool Dokladna()
+        {
+            return false;
+        }
+
+        public List<DictionaryShop> GetDane(bool withOutProducts)
+        {
+            return new List<DictionaryShop>();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace ixraLio.Eksport.Interface.Produkt.Response.IdoSell.Search
+{
+    /// <summary>
+    /// Same field set as Productpromotion, kept as a separate type so each marker can be bound on
+    /// its own.
+    /// </summary>
+    public class Productdiscount
+    {
+        public string promoteItemEnabled { get; set; }
+        public string promoteItemNormalPrice { get; set; }
+        public string promoteItemWholesaleNormalPrice { get; set; }
+        public string promoteItemEndingDate { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+namespace ixraLio.Eksport.Interface.Stany
+{
+    /// <summary>
+    /// Placeholder connector: Export reports nothing and always returns false.
+    /// </summary>
+    class Shopify : IStany
+    {
+        public ixraLio.Interfaces.Stany.Stanywej.input Wejscie { get; set; }
+        public ixraLio.Interfaces.Stany.Stanywyj.output Wyjscie { get; set; }
+        public string ErrMsg { get; set; }
+
+        public bool Czysc()
+        {
+            ErrMsg = "Metoda nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Export(ref ixraLio.ERP.wyslij.stany.produkty _raport)
+        {
+            ErrMsg = "Metoda nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool IsImplemented(string webserwis)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Reflection;
+
+namespace ixraLio.Eksport.Shops.Definitions.Linnworks.Inventory
+{
+    /// <summary>
+    /// The item lookup travels as one string, so it must be serialized before assignment.
+    /// </summary>
+    [Obfuscation(ApplyToMembers = true, Exclude = true)]
+    public class GetItemRequest
+    {
+        public string request { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace ixraLio.Eksport.Shops.Definitions.Linnworks.Response.Sources
+{
+    /// <summary>
+    /// Channel setting whose value is an integer, read with its property id and change flag.
+    /// </summary>
+    public class Endwhen
+    {
+        public bool Loaded { get; set; }
+
+        public int pkPropertyId { get; set; }
+
+        public bool IsChanged { get; set; }
+
+        public int PropertyValue { get; set; }
+
+        public string PropertyType { get; set; }
+    }
+}

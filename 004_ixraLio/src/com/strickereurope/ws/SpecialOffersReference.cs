@@ -1,0 +1,6 @@
+namespace ixraLio.com.strickereurope.ws {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4161.0")]
+    public delegate void CancelOrderV1CompletedEventHandler(object sender, CancelOrderV1CompletedEventArgs e);
+}

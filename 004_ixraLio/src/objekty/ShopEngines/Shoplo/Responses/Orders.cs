@@ -1,0 +1,33 @@
+using System.Net.Http;
+using Newtonsoft.Json;
+using bralaVik.httpRequest;
+using bralaVik;
+using ixraLio.enumy;
+using ixraLio.emo_Config;
+using Newtonsoft.Json.Converters;
+using ixraLio.objekty.ShopEngines.Shoplo.Sendables;
+using bralaVik.Stejl;
+
+namespace ixraLio.objekty.ShopEngines.Shoplo.Responses
+{
+    /// <summary>
+    /// Response wrapper for an order list. Orders stays null if the key is missing, since it is not
+    /// marked required.
+    /// </summary>
+    public class Orders
+    {
+        private Order[] _orders;
+
+        public Order[] orders
+        {
+            get
+            {
+                return this._orders;
+            }
+            set
+            {
+                this._orders = value;
+            }
+        }
+    }
+}

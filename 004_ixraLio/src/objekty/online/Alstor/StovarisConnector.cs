@@ -1,0 +1,8 @@
+using System.Runtime;
+
+namespace ixraLio.objekty.online.Alstor
+{
+    internal class StovarisConnector
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+using System.Collections.Generic;
+
+namespace ixraLio.objekty.online.Elnino.ProductsXML
+{
+    /// <summary>
+    /// Same unwrapped scent list for the middle notes.
+    /// </summary>
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public class catalogProductScentsMiddle
+    {
+        private List<string> scentField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("scent")]
+        public List<string> scent { get {return this.scentField;} set {this.scentField = value;} }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Net;
+using System.IO;
+
+namespace ixraLio.objekty.online.EroPlace
+{
+    public class online
+    {
+        private string errMsg;
+        public string ErrMsg { get => errMsg; set => errMsg = value; }
+
+
+        string link = string.Empty;
+
+        string post = string.Empty;
+
+        public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
+        {
+            link = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "EroPlaceXML", true, Conn);
+        }
+        /// <summary>
+        /// Do pobrania pliku.
+        /// </summary>
+        /// <param name="_fileOut"></param>
+        public bool GetFileXML(string _fileOut)
+        {
+            bool flaga = false;
+            string msgBledu = string.Empty;
+            try
+            {
+                WebClient client = new WebClient();
+                client.Headers.Add("user-agent", webserwisy.UserAgent);
+                // Failures are caught; the method returns false, with the exception message in
+                // ErrMsg.
+                client.DownloadFile(link, _fileOut);
+
+                flaga = true;
+            }
+            catch (Exception ex)
+            {
+                errMsg = ex.Message;
+                flaga = false;
+            }
+            finally
+            {
+                msgBledu = string.Empty;
+            }
+
+            return flaga;
+        }
+        /// <summary>
+        /// The check downloads the full feed into a temp file that is left in place.
+        /// </summary>
+        public bool GetCheck()
+        {
+            string folder = Path.GetTempFileName();
+            return GetFileXML(folder);
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using ixraLio.objekty.online.HurtowniaZegarki.DuzyXML;
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Net.Http;
+using System.Xml.Serialization;
+
+namespace ixraLio.objekty.online.HurtowniaZegarki
+{
+    class online
+    {
+        /// <summary>
+        /// Set only on failure paths and never cleared, so it can hold a message from an earlier
+        /// call.
+        /// </summary>
+        public string ErrMsg { get; private set; }
+        private string url = string.Empty;
+
+        public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
+        {
+            // The link is read once here; a changed setting takes effect only in a new instance.
+            url = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LinkDoPlikuHurtowniaZegarki", true, Conn);
+        }
+
+        public bool GetProdukty(BackgroundWorker backgroundWorker, string _file)
+        {
+            bool flag = true;
+            // An empty link fails before any network call, with no exception.
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                flag = false;
+                ErrMsg = "Prosimy o podanie linku do pliku.";
+            }
+            else
+            {
+                try
+                {
+                    HurtowniaZegarkiConnector hzConn = new HurtowniaZegarkiConnector();
+                    // A false result from the download sets no ErrMsg here, unlike GetCheck.
+                    flag = hzConn.PobierzDuzyXML(url, _file, backgroundWorker);
+                }
+                catch (Exception exc)
+                {
+                    flag = false;
+                    ErrMsg = exc.Message;
+                }
+            }
+            return flag;
+        }
+
+        /// <summary>
+        /// Connection test: downloads the whole feed into a fresh temp file, which is never deleted
+        /// afterwards.
+        /// </summary>
+        public bool GetCheck()
+        {
+            string _file = Path.GetTempFileName();
+            bool flag = true;
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                flag = false;
+                ErrMsg = "Prosimy o podanie linku do pliku.";
+            }
+            else
+            {
+                try
+                {
+                    HurtowniaZegarkiConnector hzConn = new HurtowniaZegarkiConnector();
+                    flag = hzConn.PobierzDuzyXML(url, _file);
+                    if (!flag)
+                    {
+                        ErrMsg = "Nieprawidłowy link do pliku lub wystąpił problem z połączeniem podczas pobierania pliku.";
+                    }
+                }
+                catch (Exception exc)
+                {
+                    flag = false;
+                    ErrMsg = exc.Message;
+                }
+            }
+
+            return flag;
+        }
+    }
+}

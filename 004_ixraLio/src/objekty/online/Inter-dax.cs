@@ -1,0 +1,9 @@
+using DocumentFormat.OpenXml.Vml.Spreadsheet;
+
+
+namespace ixraLio.objekty.online
+{
+    namespace Interdax.DuzyXML
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.objekty.online
+{
+    namespace LeoCorp.DuzyXML
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using ixraLio.Helpers;
+
+namespace ixraLio.objekty.online.Primavera
+{
+    class PrimaveraConnector
+    {
+        /// <summary>
+        /// Reads a stock file in the produkty/produkt layout into a list. If the file has no
+        /// produkt element, the array is null and ToList throws.
+        /// </summary>
+        public List<StanyXML.produktyProdukt> SerializeStocksXML(string file)
+        {
+            return ConversionHelper.XMLToObject<StanyXML.produkty>(file).produkt.ToList();
+        }
+
+        /// <summary>
+        /// Reads the large product file in the products/product layout; a file without product
+        /// elements makes ToList throw in the same way.
+        /// </summary>
+        public List<DuzyXML.productsProduct> SerializeProductsXML(string file)
+        {
+            return ConversionHelper.XMLToObject<DuzyXML.products>(file).product.ToList();
+        }
+    }
+}

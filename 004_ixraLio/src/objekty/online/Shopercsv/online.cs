@@ -1,0 +1,9 @@
+namespace ixraLio.objekty.online.Shopercsv
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal class online
+    {
+    }
+}

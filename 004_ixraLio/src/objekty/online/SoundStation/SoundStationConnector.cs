@@ -1,0 +1,22 @@
+using ixraLio.Helpers;
+using ixraLio.objekty.online.Sportechiklep.DuzyXml;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using ixraLio.objekty.online.SoundStation.DuzyXML;
+using System.Linq;
+using ixraLio.TranformtionHelper;
+
+namespace ixraLio.objekty.online.SoundStation
+{
+    class SoundStationConnector
+    {
+        /// <summary>
+        /// Takes the o elements straight under the offers root; it throws if there are none,
+        /// because the array is then null.
+        /// </summary>
+        public List<offersO> PrzetworzDuzyXML(string file) 
+        {
+            return file.XMLToObject<offers>().o.ToList();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ixraLio.objekty.online.WeldaLio.StanyJSON
+{
+    /// <summary>
+    /// Wrapper whose single array is filled only from a JSON key named "Property1".
+    /// </summary>
+    public class Rootobject
+    {
+        public Class1[] Property1 { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.objekty.online.norreLia
+{
+    public partial class pobierz
+    {
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace ixraLio.pl.action.iserwis2
+{
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("System.Xml", "4.8.4161.0")]
+    [SerializableAttribute]
+    [XmlTypeAttribute(Namespace = "AIS.WS.ADE")]
+    public class DEOrderGroupItem
+    {
+        private string actionOrderIdField;
+
+        private string customerIdField;
+
+        private bool isMainField;
+
+        private DEOrderGroupSource sourceField;
+
+        public string ActionOrderId
+        {
+            get
+            {
+                return actionOrderIdField;
+            }
+            set
+            {
+                actionOrderIdField = value;
+            }
+        }
+
+        public string CustomerId
+        {
+            get
+            {
+                return customerIdField;
+            }
+            set
+            {
+                customerIdField = value;
+            }
+        }
+
+        public bool IsMain
+        {
+            get
+            {
+                return isMainField;
+            }
+            set
+            {
+                isMainField = value;
+            }
+        }
+
+        public DEOrderGroupSource Source
+        {
+            get
+            {
+                return sourceField;
+            }
+            set
+            {
+                sourceField = value;
+            }
+        }
+    }
+}

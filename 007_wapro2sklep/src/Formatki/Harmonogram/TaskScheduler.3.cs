@@ -1,0 +1,530 @@
+using calbetro.Connection.Connection.Configuration;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32.TaskScheduler;
+using bralaVik.Harmonogram;
+using bralaVik.Cryptography;
+using bralaVik.Rejestry.Helpers;
+using wapro2sklep.model;
+using System.Security.Principal;
+using System.Data.Entity;
+namespace wapro2sklep.Formatki.Harmonogram
+{
+    public partial class TaskScheduler : Telerik.WinControls.UI.RadForm
+    {
+        private const string KluczSzyfrowania = "<KLUCZ_SZYFROWANIA>";
+
+        #region Opcje na fromie zadań
+
+        /// <summary>
+        /// Akcja wykowywana przy zaznaczaniu i odznaczaniu opcji "Wyślij tylko paragony na email"
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cbSendInvoicesFromSubiektOnlyReceiptEmail_CheckedChanged(object sender, EventArgs e)
+        {
+            // Mailing receipts excludes the other three filters: they are cleared and locked while
+            // it is checked, and cleared and unlocked when it is unchecked.
+            if (cbSendInvoicesFromSubiektOnlyReceiptEmail.Checked)
+            {
+                cbSendInvoicesFromSubiektOnlyInvoiceEmail.Enabled = false;
+                cbSendInvoicesFromSubiektOnlyInvoiceEmail.Checked = false;
+
+                cbSendInvoicesFromSubiektOnlyReceipt.Enabled = false;
+                cbSendInvoicesFromSubiektOnlyReceipt.Checked = false;
+
+                cbSendInvoicesFromSubiektOnlyInvoice.Enabled = false;
+                cbSendInvoicesFromSubiektOnlyInvoice.Checked = false;
+            }
+            else
+            {
+                cbSendInvoicesFromSubiektOnlyInvoiceEmail.Enabled = true;
+                cbSendInvoicesFromSubiektOnlyInvoiceEmail.Checked = false;
+
+                cbSendInvoicesFromSubiektOnlyReceipt.Enabled = true;
+                cbSendInvoicesFromSubiektOnlyReceipt.Checked = false;
+
+                cbSendInvoicesFromSubiektOnlyInvoice.Enabled = true;
+                cbSendInvoicesFromSubiektOnlyInvoice.Checked = false;
+            }
+        }
+
+        /// <summary>
+        /// Fills the Windows user field with the current account name and locks it; unchecking
+        /// empties it for manual entry. Assumes the sender is a CheckBox.
+        /// </summary>
+        private void cBGetWindowsUser_CheckedChanged(object sender, EventArgs e)
+        {
+            CheckBox xCheckBox = sender as CheckBox;
+            if (xCheckBox.Checked)
+            {
+                tBUserWindows.Text = WindowsIdentity.GetCurrent().Name;
+                tBUserWindows.ReadOnly = true;
+            }
+            else
+            {
+                tBUserWindows.ReadOnly = false;
+                tBUserWindows.Text=String.Empty;
+            }
+        }
+
+        private void cBAddTaskSchedulerAdditionalSettings_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cBAddTaskSchedulerAdditionalSettings.Checked)
+            {
+                gBTaskSchedulerSettings.Enabled = true;
+            }
+            else
+            {
+                gBTaskSchedulerSettings.Enabled = false;
+            }
+        }
+
+        #endregion
+
+        #region Metody pomocnicze
+        /// <summary>
+        /// Returns an empty string when no shop row has this id, which yields -c="" in the
+        /// arguments.
+        /// </summary>
+        private string GetConfigShopName(int idUstawienia)
+        {
+            var idConfig = idUstawienia;
+            var shopName = String.Empty;
+            using (var dataBase = new emow2s(ConnStrEmo))
+            {
+                var tmp = dataBase.sklepy.FirstOrDefault(o => o.s_Id == idConfig);
+                if (tmp != null)
+                {
+                    shopName = tmp.s_Nazwa; 
+                }
+            }
+            return shopName;
+        }
+
+        private string GetArguments()
+        {
+            // Rebuilt from scratch on every call: the shop name from the settings row comes first
+            // as -c, then the optional connection string, then the task switches.
+            parametry = String.Empty;
+            parametry = String.Format(" -c=\"{0}\"", GetConfigShopName(SklepId));
+
+            IDbConnectionConfigurationParameters configParameters = new DbConfigParameters();
+
+
+            var dataBaseName = configParameters.DatabaseName;
+
+            // A non-blank second database name takes precedence over the main one for the catalog
+            // in the connection string.
+            if (!String.IsNullOrWhiteSpace(configParameters.SecondDatabaseName))
+            {
+                dataBaseName = configParameters.SecondDatabaseName;
+            }
+
+            // The three branches cover checked+Windows, checked+SQL login and unchecked+Windows;
+            // unchecked with SQL login adds no -cstr at all.
+            if (cBAddSQLConn.Checked && configParameters.IsWindowsAuthentication)
+            {
+                parametry += String.Format(" -cstr=\"Data Source={1};Initial Catalog={0};Integrated Security=SSPI\"", dataBaseName, configParameters.Server);
+            }
+            else if (cBAddSQLConn.Checked && !configParameters.IsWindowsAuthentication)
+            {
+                // Credentials are stored encrypted and are decrypted here so the plain connection
+                // string carries real values.
+                parametry += String.Format(" -cstr=\"User ID={0};Password={1};Initial Catalog={2};Data Source={3};\"", CryptoDES.Decrypt(configParameters.UserName, KluczSzyfrowania), CryptoDES.Decrypt(configParameters.Password, KluczSzyfrowania), dataBaseName, configParameters.Server);
+            }
+            else if (!cBAddSQLConn.Checked && configParameters.IsWindowsAuthentication)
+            {
+                // Here only the database name fills {0} as Data Source; the server argument is
+                // passed but unused by the format, and no Initial Catalog is written.
+                parametry += String.Format(" -cstr=\"Data Source={0};Integrated Security=SSPI\"", dataBaseName, configParameters.Server);
+            }
+
+            if (cBEncodeSQLConn.Checked)
+            {
+                // The user name and password are swapped back to their stored (encrypted) form by
+                // matching the decrypted text, so this only takes effect when the connection
+                // string was built with credentials and the decrypted value appears verbatim
+                // followed by ';'.
+                parametry = parametry.Replace("User ID=" + CryptoDES.Decrypt(configParameters.UserName, KluczSzyfrowania) + ";", "User ID=" + configParameters.UserName + ";");
+                parametry = parametry.Replace("Password=" + CryptoDES.Decrypt(configParameters.Password, KluczSzyfrowania) + ";", "Password=" + configParameters.Password + ";");
+                // Matches on DatabaseName, but the string was built with dataBaseName, which is
+                // SecondDatabaseName when that is set; in that case the text "Catalog=...;" built
+                // above is not found and the catalog stays unencrypted.
+                parametry = parametry.Replace("Catalog=" + configParameters.DatabaseName + ";", "Catalog=" + CryptoDES.Encrypt(dataBaseName, KluczSzyfrowania) + ";");
+                // Only matches when "Source=<server>;" ends with ';'. The Windows-authentication
+                // strings put Data Source before other keys, so this depends on which branch above
+                // built the string.
+                parametry = parametry.Replace("Source=" + configParameters.Server + ";", "Source=" + CryptoDES.Encrypt(configParameters.Server, KluczSzyfrowania) + ";");
+                // Appends a closing quote and -b after the encoding replacements; -b is added
+                // whenever the encode box is checked, even if no -cstr was added above.
+                parametry += "\" -b";
+            }
+            configParameters = null;
+
+            var roznicaCzas = String.Empty;
+            var jednostkaSQL = String.Empty;
+            
+
+            // Falls back to 60 when the stored difference is zero or negative, and to MINUTE when
+            // the unit is blank, so -onlymoddate always gets both parts, e.g.
+            // "-onlymoddate:60.MINUTE".
+            roznicaCzas = uProdukty.ProduktyRoznicaCzas > 0 ? uProdukty.ProduktyRoznicaCzas.ToString() : "60";
+            jednostkaSQL = uProdukty.ProduktyRoznicaJednostka.Length > 0 && !String.IsNullOrWhiteSpace(uProdukty.ProduktyRoznicaJednostka) ? uProdukty.ProduktyRoznicaJednostka :"MINUTE";
+
+            // Only the first selected task type contributes switches; the radio buttons are
+            // checked in this order and the else-if chain stops at the first match.
+            if (rBProducts.CheckState == CheckState.Checked)
+            {
+                parametry += " -prod"; 
+                if (rBUpdateFull.CheckState == CheckState.Checked)
+                {
+                    parametry += " -full";
+                }
+
+                if (rBUpdateIncremential.IsChecked)
+                {
+                    parametry += " -incr";
+                }
+
+                if (rBUpdateFast.IsChecked)
+                {
+                    parametry += " -fast";
+                }
+
+                if (cBOnlyModified.Checked)
+                {
+                    parametry += " -onlymod";
+                }
+                if (cBOnlyModifiedByDate.Checked)
+                {
+                    parametry += String.Format(" -onlymoddate:{0}.{1}", roznicaCzas, jednostkaSQL);
+                }
+
+                if (cBUpdateFullWithoutImage.Checked)
+                {
+                    parametry += " -nopic";
+                }
+
+                if (cBHideNotUpdated.Checked)
+                {
+                    parametry += " -hideav";
+                }
+
+                if (cBHideQuantityZero.Checked)
+                {
+                    parametry += " -hidezero";
+                }
+
+                if (cBAddOnlyNewProducts.Checked)
+                {
+                    parametry += " -onlynew";
+                }
+
+                // -updatemethod is written only when the option box is checked and a method has
+                // been chosen; an empty choice silently drops the switch.
+                if (cBOpcjeAktualizacji.Checked && !String.IsNullOrWhiteSpace(opcjeAktualizacji))
+		        {
+                    parametry += String.Format(" -updatemethod:{0}", opcjeAktualizacji);
+		        } 
+            }
+            else if (rBOrders.IsChecked)
+            {
+                if (cBDownloadOrders.Checked)
+                {
+                    parametry += " -getord";
+                }
+
+                if (cBUpdateOrders.Checked)
+                {
+                    parametry += String.Format(" -updord:{0}", uProdukty.ZamowieniaZPrzed);
+                }
+
+                if (cBDownloadOrdersAllegro.Checked)
+                {
+                    parametry += " -getordal";
+                }
+
+                if (cBDownloadOrdersAllegrByUpdate.Checked)
+                {
+                    parametry += String.Format(" -getordal:{0}", uAllegro.ZamowieniaZPrzed);
+                }
+
+                if (cBOrdersStatus.Checked)
+                {
+                    parametry += " -uordstatus";
+                }
+
+                if (cBUpdateOrderStatusByFlags.Checked)
+                {
+                    parametry += " -uordstatbyflag";
+                }
+
+                if (cBUpdateOrdersOnlyFlag.Checked)
+                {
+                    parametry += " -updordoflag";
+                }
+
+                if (cBUpdateOrdersOnlyPackage.Checked)
+                {
+                    parametry += " -updordopack";
+                }
+
+                if (cBUpdateOrdersOnlyPayment.Checked)
+                {
+                    parametry += " -updordopay";
+                }
+
+                if (cBDownloadOrdersWithoutPaymentTransaction.Checked)
+                {
+                    parametry += " -getordnotrans";
+                }
+            }
+            else if (rBInvoiceOrReceipt.IsChecked)
+            {
+                if (cBDownloadReceipts.Checked)
+                {
+                    parametry += " -getrec";
+                }
+
+                if (cBDownloadInvoices.Checked)
+                {
+                    parametry += " -getinv";
+                }
+            }
+            else if (rBProductParameters.IsChecked)
+            {
+                if (cBProductParameters.Checked)
+                {
+                    parametry += " -param";
+                }
+            }
+            else if (rBSendInvoicesFromSubiekt.IsChecked)
+            {
+                if (cbSendInvoicesFromSubiekt.Checked)
+                {
+                    parametry += " -se -invsas";
+
+                    if (cbSendInvoicesFromSubiektOnlyInvoice.Checked)
+                    { 
+                        parametry +=" -onlyinv";
+                    }
+
+                    if (cbSendInvoicesFromSubiektOnlyReceipt.Checked)
+                    {
+                        parametry += " -onlyrec";
+                    }
+                    if (cbSendInvoicesFromSubiektOnlyInvoiceEmail.Checked)
+                    {
+                        parametry +=" -onlyinvmail";
+                    }
+                    if (cbSendInvoicesFromSubiektOnlyReceiptEmail.Checked)
+                    {
+                        parametry +=" -onlyrecmail";
+                    }
+                }
+            }
+            else if (rBBackupDatabase.IsChecked)
+            {
+                if (cBBackupDatabase.Checked)
+                {
+                    parametry +=" -backup";
+                }
+            }
+            else if (rBAllegro.IsChecked)
+            {
+                if (cBAllegroStany.Checked)
+                {
+                    parametry += " -aqty";
+                }
+                if (cbAllegroCeny.Checked)
+                {
+                    parametry +=" -aprice";
+                }
+                if (cBAllegroOferta.Checked)
+                {
+                    parametry += " -aoffer";
+                }
+                if (cbAllegroPrzyrostowa.Checked)
+                {
+                    parametry +=" -aincr";
+                }
+
+                if (cbAllegroTylkoRoznica.Checked)
+                {
+                    parametry +=" -aonlymod";
+                }
+
+                if (cbAllegroPorownywanie.Checked)
+                {
+                    parametry +=" -acompare"; 
+                }
+
+                if (cbAllegroWznawianieOferty.Checked)
+                {
+                    parametry +=" -aresume";
+                }
+
+                if (cbAllegroSprawdzanieAukcji.Checked)
+                {
+                    parametry +=" -acheckauction";
+                }
+            }
+            else if (rBSendWarehousesQuantity.IsChecked)
+            {
+                if (cBSendWarehousesQuantity.Checked)
+                {
+                    parametry +=" -wareh";
+                }
+            }
+            else if (rBProductsImport.IsChecked)
+            {
+                if (rBProductsImport.IsChecked)
+                {
+                    parametry += " -prod_imp";
+                }
+            }
+            else if (rBCustomers.IsChecked)
+            {
+                if (cBKlientEksport.Checked)
+                {
+                    parametry += " -se -getcust";
+                }
+
+                if (cBKlientImport.Checked)
+                {
+                    parametry += " -getcustnew";
+                }
+            }
+            else if (rBDownloadProducts.IsChecked && cBDownloadProductsConfig.Checked)
+            {
+                parametry += String.Format(" -downprod:{0}", opcjeAktualizacji);
+            }
+
+            // Trim removes the leading space every switch carries, so the result starts with
+            // "-c=".
+            return parametry.Trim();
+        }
+        #endregion
+        #region Metody Pomocnicze...
+        /// <summary>
+        /// Zmienia wszystkim CheckBoxom w GroupBoxach z listy Właściwośc Checked na False
+        /// </summary>
+        /// <param name="xControls"></param>
+        private void SetCheckboxProperties(List<Control> xControls)
+        {
+            // Only checkboxes that are direct children of a RadGroupBox are cleared; nested group
+            // boxes must be in the list themselves to be reached.
+            if (xControls != null && xControls.Count > 0)
+            {
+                foreach (var item in xControls)
+                {
+                    if (item is Telerik.WinControls.UI.RadGroupBox)
+                    {
+                        foreach (var it in item.Controls)
+                        {
+                            if (it is CheckBox)
+                            {
+                                CheckBox xCheckBox = it as CheckBox;
+
+                                if (xCheckBox.Checked)
+                                {
+                                    xCheckBox.Checked = false;
+                                }
+
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Zmienia wszystkim RadGroupBoxes na formatce Właściwośc Enabled na wartośc isEnabled.
+        /// </summary>
+        /// <param name="xGroupBoxes"></param>
+        /// <param name="isEnabled"></param>
+        private void SetGroupBoxProperties(List<Telerik.WinControls.UI.RadGroupBox> xGroupBoxes, bool isEnabled)
+        {
+            if (xGroupBoxes != null && xGroupBoxes.Count() > 0)
+            {
+                foreach (var item in xGroupBoxes)
+                {
+                    item.Enabled = isEnabled;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Wyłącza wszystkie GroupBoxy na formatce i ustawia Właściwośc Checked dla wszystkich CheckBoxów na False
+        /// </summary>
+        private void DeactivateGroupBoxes()
+        {
+            // Disables every group box in the list and clears all checkboxes, so switching task
+            // type starts with no options left over from the previous one.
+            if (xGroupBoxList != null && xGroupBoxList.Count() > 0)
+            {
+                SetGroupBoxProperties(xGroupBoxList, false);
+            }
+
+            SetCheckboxProperties(xControlList);
+        }
+
+        /// <summary>
+        /// Dodaje wszystkie RadGroupBoxy z formatki do listy.
+        /// </summary>
+        private void AddGroupBoxes()
+        {
+            // The list is filled only once; if it is already populated the call does nothing, so
+            // repeated calls do not add duplicates.
+            if (xGroupBoxList == null || xGroupBoxList.Count() == 0)
+            {
+                xGroupBoxList.Add(gBProductsConfiguration);
+                xGroupBoxList.Add(gBAllegro);
+                xGroupBoxList.Add(gBProductParameters);
+                xGroupBoxList.Add(gBSendWarehousesQuantity);
+                xGroupBoxList.Add(gBCustomers);
+                xGroupBoxList.Add(gBBackupDatabase);
+                xGroupBoxList.Add(gBInvoiceOrReceipt);
+                xGroupBoxList.Add(gBSendInvoicesFromSubiekt);
+                xGroupBoxList.Add(gBProductsImportConfiguration);
+                xGroupBoxList.Add(gBOrdersConfig);
+                xGroupBoxList.Add(gBUpdateOrders);
+                xGroupBoxList.Add(gBDownloadProducts);
+            }
+        }
+
+        /// <summary>
+        /// Dodaje wszystkie Controle używane do odznaczania wyboru z każdej formatki
+        /// </summary>
+        private void AddControls()
+        {
+            // This list also holds nested group boxes (update methods, modified products, Allegro
+            // orders, flags, statuses), which the group-box list lacks, so their checkboxes get
+            // cleared too.
+            if (xControlList == null || xControlList.Count() == 0)
+            {
+                xControlList.Add(gBProductsConfiguration);
+                xControlList.Add(gBAllegro);
+                xControlList.Add(gBProductParameters);
+                xControlList.Add(gBSendWarehousesQuantity);
+                xControlList.Add(gBCustomers);
+                xControlList.Add(gBBackupDatabase);
+                xControlList.Add(gBInvoiceOrReceipt);
+                xControlList.Add(gBSendInvoicesFromSubiekt);
+                xControlList.Add(gBProductsImportConfiguration);
+                xControlList.Add(gBOrdersConfig);
+                xControlList.Add(gBUpdateOrders);
+                xControlList.Add(gBUpdateMethods);
+                xControlList.Add(gBProductsModified);
+                xControlList.Add(gBOrdersAllegro);
+                xControlList.Add(gBOrderFlags);
+                xControlList.Add(gBOrderStatuses);
+                xControlList.Add(gBDownloadProducts);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,105 @@
+using System.IO.Compression;
+using Telerik.WinControls;
+using Telerik.WinControls.Data;
+using Telerik.WinControls.Layouts;
+using Telerik.WinControls.UI;
+using emoOpt;
+using emoTools;
+using System.Runtime.CompilerServices;
+using Telerik.WinControls.Themes;
+using wapro2sklep.Text;
+using wapro2sklep.Document;
+using wapro2sklep.Order;
+using ixraLio.Eksport;
+using wapro2sklep.OrderAction;
+using wapro2sklep.Order.Download;
+using wapro2sklep.baseERP2Shop;
+using wapro2sklep.Status;
+using wapro2sklep.Order.Download.Schema;
+using wapro2sklep.model;
+using Telerik.WinControls.UI.Docking;
+using lormeVan.Sqlite;
+using lormeVan.WFMAG;
+using bralaVik.Extensions;
+using bralaVik.web;
+using System.Data.OleDb;
+using wapro2sklep.Product;
+using wapro2sklep.Product.Download.Schema;
+using bralaVik;
+using bralaVik.ERP.Dokumenty;
+using bralaVik.ERP;
+using bralaVik.ERP.Eksport;
+using ixraLio.objekty;
+using bralaVik.ERP.Konfiguracja;
+using emo.Sqlite;
+using TelerikExport;
+using wapro2sklep.Status.Export.Engine.Schema;
+using bralaVik.allegro;
+using allegro_api.Model.Order;
+using allegro_api;
+using Newtonsoft.Json;
+using lormeVan.Set.WFMAG;
+using bralaVik.ERP.Service.WFMagAgent;
+using System.Data.Linq;
+using lormeVan.Set.WFMAG.Live;
+using Z.EntityFramework.Extensions;
+using lormeVan.Set.Zamowienia;
+using lormeVan.Set.Document;
+using lormeVan.Set.ERP;
+using lormeVan.Set.Potwierdzenie.Qoutes;
+using lormeVan.Set.PZ;
+using wapro2sklep.Formatki.Helper;
+
+namespace wapro2sklep.Formatki.Sklep
+{
+    public partial class s_zam : RadForm
+    {
+        public partial class ResultMessageParam
+        {
+            /// <summary>
+            /// Result and errMsg only pass values through to eky and ekz, so whatever those fields
+            /// hold before assignment is what callers read.
+            /// </summary>
+            public bool Result
+            {
+                get => eky;
+                set => eky = value;
+            }
+
+            public string errMsg
+            {
+                get => ekz;
+                set => ekz = value;
+            }
+        }
+
+        /// <summary>
+        /// Msg and ResultMessageParam carry opposite flags: check Error here but Result there, and
+        /// never copy one flag straight into the other without negating it.
+        /// </summary>
+        public class Msg
+        {
+            /// <summary>
+            /// Stays false until set, so a new Msg counts as no error even when nothing has been
+            /// checked.
+            /// </summary>
+            private bool _error;
+
+            /// <summary>
+            /// Null until set; callers should expect a null Message even when Error is true.
+            /// </summary>
+            private string _message;
+            public bool Error
+            {
+                get => _error;
+                set => _error = value;
+            }
+
+            public string Message
+            {
+                get => _message;
+                set => _message = value;
+            }
+        }
+    }
+}

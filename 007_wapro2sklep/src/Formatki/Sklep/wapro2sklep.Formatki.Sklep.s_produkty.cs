@@ -1,0 +1,89 @@
+using DocumentFormat.OpenXml.Spreadsheet;
+using WinFormHtmlEditor;
+using Z.EntityFramework.Plus;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.Data;
+using Telerik.WinControls.RichTextEditor;
+using emo.EntityFramework.Utilities;
+using Telerik.WinControls.Export;
+using wapro2sklep.exceptions;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Validation;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using wapro2sklep.klasy;
+using calbetro.Connection;
+using wapro2sklep.model;
+using bralaVik.web;
+using bralaVik.web.ProduktyPomoc;
+using erp_api.erp_api_wapro;
+using bralaVik;
+using www.selvovo.pl.erp;
+using wapro2sklep.erp_api.erp_api_selvovo_pl;
+using S3iM.MasterUrl;
+using ixraLio.Projects.TPS_Tłumaczenie;
+using System.Data.SqlClient;
+using ixraLio.Projects.TPS_Tłumaczenie.EANy;
+using ixraLio.Projects.ZalacznikiFirma;
+using wapro2sklep.model.Wapro;
+using allegro;
+using erp_api.model;
+using static bralaVik.Enumeratory;
+using ixraLio.Projects.Kategorie;
+using GRID_WYSZUKANIE_PRODUKT = erp_api.model.GRID_WYSZUKANIE_PRODUKT;
+using System.Transactions;
+using erp_api;
+using static bralaVik.Narzedzia;
+using wapro2sklep.sklep.MasterUrl;
+using wapro2sklep.sklep.MasterUrl.DTO;
+using wapro2sklep.Formatki.Erp.Aukcje_Ustawienia;
+using bralaVik.web.ProduktyPomoc.Grid;
+
+namespace wapro2sklep.Formatki.Sklep
+{
+    public partial class s_produkty : RadForm
+    {
+        /// <summary>
+        /// Returns true only when no Warranty row references this product, the opposite of
+        /// WariantyProdukty below.
+        /// </summary>
+        bool Warianty(Produkty x)
+        {
+            return !ds.Warranty.Any(s => s.Produkt == x.Id);
+        }
+        bool WariantyProdukty(Produkty x)
+        {
+            return ds.Warranty.Any(s => s.Produkt == x.Id);
+        }
+
+        /// <summary>
+        /// If ds or its Products is null the grid keeps whatever it showed before.
+        /// </summary>
+        void ShowAllProducts(object sender, EventArgs args)
+        {
+            if (ds?.Products == null)
+                return;
+            // Binds the collection itself rather than a copy, unlike the duplicate filters.
+            dgProdukty.DataSource = ds.Products;
+        }
+
+        void ShowDuplicateSymbole(object sender, EventArgs args)
+        {
+            if (ds?.Products == null)
+                return;
+            // Blank or whitespace symbols are skipped even if _dupSymbole holds them. ToList gives
+            // the grid a snapshot, so later changes to ds.Products don't show until this runs
+            // again.
+            dgProdukty.DataSource = ds.Products.Where(p => !string.IsNullOrWhiteSpace(p.Symbol) && _dupSymbole.Contains(p.Symbol)).ToList();
+        }
+
+        void ShowDuplicateEANy(object sender, EventArgs args)
+        {
+            if (ds?.Products == null)
+                return;
+            // Same rule as the symbol filter: products with a blank EAN never appear.
+            dgProdukty.DataSource = ds.Products.Where(p => !string.IsNullOrWhiteSpace(p.EAN) && _dupEANy.Contains(p.EAN)).ToList();
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+using calbetro.Connection;
+using bralaVik;
+using lormeVan.Database;
+using lormeVan.Get.Produkty;
+using lormeVan.Get.Produkty.Cechy;
+using lormeVan.Get.Produkty.Cześci;
+using lormeVan.Get.Produkty.GrupyCech;
+using lormeVan.Get.Zdjecia;
+using lormeVan.Other.Taxes;
+using lormeVan.Show;
+using lormeVan.Show.Produkt;
+using ixraLio.emoDatabaseTools;
+using ixraLio.ixraLio;
+using ixraLio.ixraLio.Thread;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Docking;
+
+namespace wapro2sklep.Formatki.Wapro;
+
+public partial class w_produkty : RadForm
+{
+	private const string SymbolColumnName = "SYMBOL_COLUMN";
+
+	private sealed partial class ho
+	{
+		internal bool MatchesClickedRow(ProductViewModel product)
+		{
+			// Both the program id and the symbol must match, so a product with the same symbol
+			// under another program is not taken. ToString throws if the clicked row's symbol cell
+			// is empty.
+			return product.Id == programId && product.Symbol == dg.Rows[e.RowIndex].Cells[SymbolColumnName].Value.ToString();
+		}
+	}
+
+	/// <summary>
+	/// None means nothing is deleted.
+	/// </summary>
+	public enum WhatDelete
+	{
+		None,
+		KasujInfoOsklepie,
+		KasujCache
+	}
+}

@@ -1,0 +1,154 @@
+namespace App.ProductSync;
+
+using lormeVan.Set.Produkty;
+using System;
+using System.Linq;
+using NkPlgRh2A3S1WN4uXTp;
+using System.Data.SqlClient;
+using erp_api;
+
+internal class ProductGateway : iProdukty
+{
+	private string errMsg;
+
+	private object conn;
+
+	private object trans;
+
+	private Ustawienia konfiguracja;
+
+	public string ErrMsg
+	{
+		get
+		{
+			return errMsg;
+		}
+		set
+		{
+			errMsg = value;
+		}
+	}
+
+	public Ustawienia Konfiguracja
+	{
+		get
+		{
+			return konfiguracja;
+		}
+		set
+		{
+			konfiguracja = value;
+		}
+	}
+
+	public object Conn
+	{
+		get
+		{
+			return conn;
+		}
+		set
+		{
+			conn = value;
+		}
+	}
+
+	public object Trans
+	{
+		get
+		{
+			return trans;
+		}
+		set
+		{
+			trans = value;
+		}
+	}
+
+	public string GetTax(string vatSymbol, decimal vatRate)
+	{
+		if (vatRate == decimal.Zero)
+		{
+			return global::erp_api.wapro.sys.znajdzKodVAT(vatSymbol, (SqlConnection)Conn, (SqlTransaction)Trans).ToString();
+		}
+		return global::erp_api.wapro.sys.znajdzKodVAT(vatRate, (SqlConnection)Conn, (SqlTransaction)Trans).ToString();
+	}
+
+	public bool SetSklepInternet(int articleId, bool active)
+	{
+		using (WaproDataContext waproDataContext = new WaproDataContext((SqlConnection)Conn))
+		{
+			try
+			{
+				ARTYKUL8 artykul8 = Queryable.FirstOrDefault(Queryable.Where(waproDataContext.ARTYKUL8s, (ARTYKUL8 artykul) => artykul.ID_ARTYKULU == articleId));
+				artykul8.AKTYWNY_DLA_SYS_ZEW = (byte)(active ? 1 : 0);
+				waproDataContext.SubmitChanges();
+				return true;
+			}
+			catch (Exception)
+			{
+				try
+				{
+					ARTYKUL artykulOld = Queryable.FirstOrDefault(Queryable.Where(waproDataContext.ARTYKULs, (ARTYKUL artykul) => artykul.ID_ARTYKULU == articleId));
+					artykulOld.AKTYWNY_DLA_SYS_ZEW = (byte)(active ? 1 : 0);
+					waproDataContext.SubmitChanges();
+					return true;
+				}
+				catch (Exception ex)
+				{
+					ErrMsg = ex.Message;
+				}
+			}
+		}
+		return false;
+	}
+
+	public SearchSKU SzukajEAN(string ean, int articleId)
+	{
+		SearchSKU searchSKU = new SearchSKU
+		{
+			Id = 0,
+			Symbol = string.Empty
+		};
+		try
+		{
+			global::erp_api.wapro.sys.SearchSKU searchSKU2 = global::erp_api.wapro.sys.SearchEAN(ean, articleId, (SqlConnection)Conn, (SqlTransaction)Trans);
+			if (searchSKU2 != null)
+			{
+				searchSKU.Id = searchSKU2.Id;
+				searchSKU.Symbol = searchSKU2.Symbol;
+			}
+		}
+		catch (Exception)
+		{
+			searchSKU.Id = -1;
+			searchSKU.Symbol = string.Empty;
+		}
+		return searchSKU;
+	}
+
+	public bool CzyUsluga(string symbol, string name, int id)
+	{
+		bool flag = false;
+		string text = symbol;
+		if (!(text == SqlTextLookup.SZ068USNDK(6936)) && !(text == SqlTextLookup.SZ068USNDK(6968)) && !(text == SqlTextLookup.SZ068USNDK(7004)) && !(text == SqlTextLookup.SZ068USNDK(7040)) && !(text == SqlTextLookup.SZ068USNDK(7078)) && !(text == SqlTextLookup.SZ068USNDK(7108)) && !(text == SqlTextLookup.SZ068USNDK(7138)) && !(text == SqlTextLookup.SZ068USNDK(7164)))
+		{
+			try
+			{
+				using SqlCommand sqlCommand = new SqlCommand(string.Format(SqlTextLookup.SZ068USNDK(45788), name, symbol, id), (SqlConnection)Conn);
+				sqlCommand.Transaction = (SqlTransaction)Trans;
+				flag = sqlCommand.ExecuteScalar().ToString() == SqlTextLookup.SZ068USNDK(8780);
+			}
+			catch (Exception ex)
+			{
+				ErrMsg = ex.Message;
+				flag = false;
+			}
+		}
+		else
+		{
+			flag = true;
+		}
+		return flag;
+	}
+}

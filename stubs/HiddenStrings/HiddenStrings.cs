@@ -1,0 +1,28 @@
+// Stand-in for the maker's hidden-string helpers (the obfuscator's runtime that the first commit calls
+// but does not hold). It decodes nothing: each call gives back a placeholder that names only the key,
+// so that two calls with the same key still agree and calls with other keys still differ.
+namespace SG9KiyIbtdgGDf12qr
+{
+    public static class z2jc63fLkugS1X8Q9N
+    {
+        public static string tE1kD1vbB(int key) => "<" + key + ">";
+    }
+}
+
+namespace SvmF4T7K9TvdFSnL3U.J4W90NWszJkDFa7p1tP
+{
+    // Form1.cs reaches the same helper through the alias SG9KiyIbtdgGDf12qr = this namespace.
+    public static class z2jc63fLkugS1X8Q9N
+    {
+        public static string tE1kD1vbB(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+namespace j3AmrhgkCleVTGdEwA
+{
+    // The obfuscator's start-up hook: with nothing hidden here there is nothing to set up.
+    public static class TKW1L3mlUyvXmg29jA
+    {
+        public static void BZ0I8Rqb4() { }
+    }
+}

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using ixraLio.Eksport;
 using Chilkat;
-using Encoding = System.Text.Encoding;
 
 namespace ixraLio.Eksport
 {

@@ -1,4 +1,3 @@
-using ixraLio.Eksport.Shops.Definitions.Ceneo.Error;
 using ixraLio.ExtensionMethods;
 using Newtonsoft.Json;
 using System;

@@ -4,7 +4,6 @@ namespace ixraLio.Eksport.Shops
 
     using emo.Common;
 
-    using ixraLio.Eksport.Interface.Config;
     using ixraLio.Eksport.Interface.Obrazki.HTTP;
     using ixraLio.Eksport.Shops.Definitions.SellyAPI;
     using ixraLio.Eksport.Shops.Definitions.SellyAPI.AddProductImageResponseError;

@@ -11,7 +11,6 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using System.Xml;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
-using Ek = bralaVik.Modules.Eksport;
 using Input = ixraLio.Eksport.Shops.Definitions.Baselinker.Input;
 using Output = ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
 using Category = ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetInventoryCategories.Category;

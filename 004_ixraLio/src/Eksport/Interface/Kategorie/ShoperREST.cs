@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Web;
-using ixraLio.Eksport.Product;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.CategoriesTree;
@@ -60,7 +59,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             }
             else
             {
-                ErrMsg = $"Url:*{Shops.SendHelperREST.LastUrl}*.Błąd przy pobieraniu kategorii: {conn.ErrMsg}";
+                ErrMsg = $"Url:*{Eksport.SendHelperREST.LastUrl}*.Błąd przy pobieraniu kategorii: {conn.ErrMsg}";
                 return false;
             }
         }

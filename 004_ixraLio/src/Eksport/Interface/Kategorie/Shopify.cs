@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Xml;
 using ixraLio.Eksport.Interface.Kategorie;
-using ixraLio.Eksport.Product;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods.DataTable;
 using ERP.Settings;

@@ -159,7 +159,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
                     // Assumes the failed response body holds an errors list; a body of another
                     // shape makes this throw out of the method, since there is no catch here.
-                    Eksport.Interface.Produkt.WooCommerce.Errors errors = JsonConvert.DeserializeObject<Eksport.Interface.Produkt.WooCommerce.Errors>(Shops.SendHelperREST.LastResponseBody);
+                    Eksport.Interface.Produkt.WooCommerce.Errors errors = JsonConvert.DeserializeObject<Eksport.Interface.Produkt.WooCommerce.Errors>(Eksport.SendHelperREST.LastResponseBody);
                     foreach (Eksport.Interface.Produkt.WooCommerce.Error er in errors.errors)
                     {
                         this.ErrMsg += string.Format("Kod błędu:{0}. Opis: {1}. {2} ", er.code, er.message, Environment.NewLine);

@@ -42,7 +42,7 @@ namespace ixraLio.Eksport.Interface.Klient
                     xFilter.email = item.Email;
                     // Users are matched only by e-mail; when several match, the first returned is
                     // taken, and an empty e-mail filters on an empty value.
-                    var xUser = _rest.DoListRequest<Shops.Definitions.ShoperRest.Users.List, Eksport.Shops.Definitions.ShoperRest.Users.User>("users", Eksport.Shops.Utilities.SendHelperREST.TypeREST.GET, xFilter)?.FirstOrDefault();
+                    var xUser = _rest.DoListRequest<Shops.Definitions.ShoperRest.Users.List, Eksport.Shops.Definitions.ShoperRest.Users.User>("users", Eksport.SendHelperREST.TypeREST.GET, xFilter)?.FirstOrDefault();
                     List<Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress> xUserAddressesOld = new List<Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress>();
                     List<Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress> xUserAddressesNew = new List<Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress>();
                     if (xUser != null)
@@ -52,7 +52,7 @@ namespace ixraLio.Eksport.Interface.Klient
                         xUserAddressFilter.user_id = xUser.user_id;
                         // Existing addresses are loaded only for a matched user, so for a new user
                         // every ERP address counts as unregistered.
-                        xUserAddressesOld = _rest.DoListRequest<Eksport.Shops.Definitions.ShoperRest.UserAddresses.List, Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress>("user-addresses", Eksport.Shops.Utilities.SendHelperREST.TypeREST.GET, xUserAddressFilter);
+                        xUserAddressesOld = _rest.DoListRequest<Eksport.Shops.Definitions.ShoperRest.UserAddresses.List, Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress>("user-addresses", Eksport.SendHelperREST.TypeREST.GET, xUserAddressFilter);
                     }
                     else
                     {
@@ -87,7 +87,7 @@ namespace ixraLio.Eksport.Interface.Klient
                         int p = 0;
                         // A non-positive id means creation failed; the contractor is skipped with
                         // the client's error appended, so none of its addresses are sent.
-                        p = _rest.DoRequest<int>("users", Eksport.Shops.Utilities.SendHelperREST.TypeREST.POST, xUser);
+                        p = _rest.DoRequest<int>("users", Eksport.SendHelperREST.TypeREST.POST, xUser);
                         if (p > 0)
                             xUser.user_id = p;
                         else
@@ -157,7 +157,7 @@ namespace ixraLio.Eksport.Interface.Klient
                             {
                                 // A failed address is logged but does not stop the remaining
                                 // addresses of the same user.
-                                if (_rest.DoRequest<int>("user-addresses", Eksport.Shops.Utilities.SendHelperREST.TypeREST.POST, xAddressRegister) <= 0)
+                                if (_rest.DoRequest<int>("user-addresses", Eksport.SendHelperREST.TypeREST.POST, xAddressRegister) <= 0)
                                 {
                                     this.ErrMsg += _rest.ErrMsg;
                                 }
@@ -190,10 +190,10 @@ namespace ixraLio.Eksport.Interface.Klient
                 var xRest = new Eksport.Shops.ShoperREST(this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia);
                 xRest.SetAuthorizationParams(this.Wejscie.Login, this.Wejscie.Pwd);
                 xRest.ForceAuthorizationIfNecessary(this.Wejscie.Url);
-                var xUsers = xRest.DoListRequest<Eksport.Shops.Definitions.ShoperRest.Users.List, Eksport.Shops.Definitions.ShoperRest.Users.User>("users", Eksport.Shops.Utilities.SendHelperREST.TypeREST.GET);
+                var xUsers = xRest.DoListRequest<Eksport.Shops.Definitions.ShoperRest.Users.List, Eksport.Shops.Definitions.ShoperRest.Users.User>("users", Eksport.SendHelperREST.TypeREST.GET);
                 // All addresses are fetched in one request and grouped in memory by user_id,
                 // rather than one request per user.
-                var xUserAddresses = xRest.DoListRequest<Eksport.Shops.Definitions.ShoperRest.UserAddresses.List, Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress>("user-addresses", Eksport.Shops.Utilities.SendHelperREST.TypeREST.GET);
+                var xUserAddresses = xRest.DoListRequest<Eksport.Shops.Definitions.ShoperRest.UserAddresses.List, Eksport.Shops.Definitions.ShoperRest.UserAddresses.UserAddress>("user-addresses", Eksport.SendHelperREST.TypeREST.GET);
                 foreach (var xUser in xUsers)
                 {
                     var xUserAddressTemp = xUserAddresses.Where(a => a.user_id == xUser.user_id).ToList();

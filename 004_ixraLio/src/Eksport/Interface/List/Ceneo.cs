@@ -1,7 +1,6 @@
 using bralaVik.Helpers.HTTP;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.SetOrderShipment;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,8 +9,8 @@ namespace ixraLio.Eksport.Interface.List
     /// </summary>
     class ERPBOX : IList
     {
-        public ixraLio.Eksport.Interface.List.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.List.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
 
         /// <summary>

@@ -7,8 +7,8 @@ namespace ixraLio.Eksport.Interface.List
     /// </summary>
     class Hebe : IList
     {
-        public Eksport.Interface.List.input Wejscie { get; set; }
-        public Eksport.Interface.List.output Wyjscie { get; set; }
+        public Eksport.Interface.input Wejscie { get; set; }
+        public Eksport.Interface.output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
 
         public Hebe()

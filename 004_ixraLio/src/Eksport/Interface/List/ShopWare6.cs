@@ -7,8 +7,8 @@ namespace ixraLio.Eksport.Interface.List
     /// </summary>
     class ShopWare6 : IList
     {
-        public ixraLio.Eksport.Interface.List.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.List.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
 
         public ShopWare6()

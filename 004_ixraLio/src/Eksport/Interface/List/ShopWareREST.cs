@@ -34,7 +34,7 @@ namespace ixraLio.Eksport.Interface.List
                 data.useNumberAsId = true;
                 Eksport.Shops.Definitions.ShopWareREST.Response reponse =
                     Eksport.Shops.ShopWareREST.DoRequest<Eksport.Shops.Definitions.ShopWareREST.Response>(
-                        string.Format("orders/{0}", b.Dok_Id), Eksport.Shops.SendHelperREST.TypeREST.PUT, data);
+                        string.Format("orders/{0}", b.Dok_Id), Eksport.SendHelperREST.TypeREST.PUT, data);
                 if (reponse != null)
                 {
                     if (reponse.success)

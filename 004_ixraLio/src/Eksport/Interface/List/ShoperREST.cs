@@ -66,7 +66,7 @@ namespace ixraLio.Eksport.Interface.List
                             parcel.order_id = (int)c.OrderId;
 
                             List<Parcel> l = api.DoListRequest<Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.OrderParcel, Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.Parcel>
-                                ("parcels", Eksport.Shops.SendHelperREST.TypeREST.GET, parcel, false, 4);
+                                ("parcels", Eksport.SendHelperREST.TypeREST.GET, parcel, false, 4);
                             // A parcel is created only when the order has none yet; a null list
                             // falls through to the else branch.
                             if (l != null && l.Count == 0)
@@ -76,7 +76,7 @@ namespace ixraLio.Eksport.Interface.List
                                 parcelInput.shipping_code = c.Numer;
                                 parcelInput.shipping_id = orederIDI;
                                 // Both 200 and 201 count as success for the parcel creation.
-                                api.DoRequest<int>("parcels", Eksport.Shops.SendHelperREST.TypeREST.POST, parcelInput, false);
+                                api.DoRequest<int>("parcels", Eksport.SendHelperREST.TypeREST.POST, parcelInput, false);
 
                                 if (api.LastStatusCode == 200 || api.LastStatusCode == 201)
                                 {

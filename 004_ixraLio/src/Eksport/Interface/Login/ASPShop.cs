@@ -4,16 +4,12 @@ using System.Linq;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.Eksport.Interface.Urzadzenie;
 using ixraLio.Eksport.Shops;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.WebApiClients;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -85,7 +81,7 @@ namespace ixraLio.Eksport.Interface.Login
                     }
                 };
 
-                var message = aspShop.DoRequest<Produkt.ASPShops.Fast.Response>(@"stocks", SendHelper.REST.SendHelperREST.TypeREST.POST, soap);
+                var message = aspShop.DoRequest<Produkt.ASPShops.Fast.Response>(@"stocks", SendHelperREST.TypeREST.POST, soap);
 
                 if (message != null)
                 {

@@ -3,15 +3,11 @@ using DocumentFormat.OpenXml.Office.CoverPageProps;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -52,7 +48,7 @@ namespace ixraLio.Eksport.Interface.Login
             var amz = new Shops.Amazon(Wejscie.Url, Wejscie.ConnStrEmo, Wejscie.Login, Wejscie.AccessToken, Wejscie.RefreshToken);
 
              // Only the status is used. The response is typed as GetPayments but never read.
-             amz.DoRequest<GetPayments>(@"sellers/v1/marketplaceParticipations", SendHelper.REST.SendHelperREST.TypeREST.GET, null, null,false);
+             amz.DoRequest<GetPayments>(@"sellers/v1/marketplaceParticipations", SendHelperREST.TypeREST.GET, null, null,false);
 
 
              if (amz.LastStatusCode == 200)

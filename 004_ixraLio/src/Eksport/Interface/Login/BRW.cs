@@ -2,14 +2,9 @@ using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.Payment;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.List;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.PaymentDisputeSummary;
 using ixraLio.Eksport.Shops.Definitions.Wix.Login;
 using ixraLio.Eksport.Shops;
 using static ixraLio.Eksport.Shops.Castorama;
@@ -63,7 +58,7 @@ namespace ixraLio.Eksport.Interface.Login
             var client = new Shops.BRW(Wejscie.Login, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
             // The version endpoint is used as a light authenticated call. A non-empty version in
             // the BRW Me model counts as success.
-            var message = client.DoRequest<ixraLio.Eksport.Shops.Response.BRW.Me>("version",  SendHelper.REST.SendHelperREST.TypeREST.GET);
+            var message = client.DoRequest<ixraLio.Eksport.Shops.Response.BRW.Me>("version",  SendHelperREST.TypeREST.GET);
           
           
              // Success needs a 200 status, a response object and a non-empty version.

@@ -2,17 +2,12 @@ using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.Eksport.Interface.Urzadzenie;
-using ixraLio.Eksport.Shops.Response.Base.Order.List;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using rtf2html;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -61,7 +56,7 @@ namespace ixraLio.Eksport.Interface.Login
         {
             bool sprawdz = false;
             var bx = new Shops.Bitrix(Wejscie.Url, Wejscie.Login, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
-            var message = bx.DoRequest<Shops.Response.Bitrix.Order.List.Orders>("crm.deal.list.json",  SendHelper.REST.SendHelperREST.TypeREST.GET);
+            var message = bx.DoRequest<Shops.Response.Bitrix.Order.List.Orders>("crm.deal.list.json",  SendHelperREST.TypeREST.GET);
           
           
              // A 200 response is not enough on its own. The deal list must also contain at least

@@ -4,14 +4,11 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -53,7 +50,7 @@ namespace ixraLio.Eksport.Interface.Login
             Shops.Castorama soap = new Shops.Castorama(Wejscie.Login,  Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
             // The version endpoint is used as a light authenticated call. A non-empty version in
             // the Castorama Me model counts as success.
-            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.Castorama.Me>("version", SendHelper.REST.SendHelperREST.TypeREST.GET);
+            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.Castorama.Me>("version", SendHelperREST.TypeREST.GET);
            
           
              if (soap.LastStatusCode == 200 && message!= null && !String.IsNullOrEmpty(message.version))

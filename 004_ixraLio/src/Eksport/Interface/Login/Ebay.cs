@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.PaymentDisputeSummary;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.List;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.Payment;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using ixraLio.Eksport.Shops.Definitions.Wix.Login;
 using ixraLio.Eksport.Shops;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops.Response.Castorama;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -57,7 +51,7 @@ namespace ixraLio.Eksport.Interface.Login
            // Client_id holds the current access token here. A missing TokenDate is set one minute
            // in the past, so the token is treated as already expired.
            eb.SetUserTokens(Wejscie.Client_id, Wejscie.TokenDate ?? DateTime.Now.AddMinutes(-1), Wejscie.Client_secret);
-           var message = eb.DoRequest<dynamic>("/sell/account/v1/privilege", SendHelper.REST.SendHelperREST.TypeREST.GET, null, "application/json", "application/json");
+           var message = eb.DoRequest<dynamic>("/sell/account/v1/privilege", SendHelperREST.TypeREST.GET, null, "application/json", "application/json");
 
             if (eb.LastStatusCode == 200)
             {
@@ -107,7 +101,7 @@ namespace ixraLio.Eksport.Interface.Login
                         Wejscie.TokenDate = token.ExpiresAt;
                         eb.SetUserTokens(Wejscie.Client_id, Wejscie.TokenDate ?? DateTime.Now.AddMinutes(-1), Wejscie.Client_secret);
 
-                        message = eb.DoRequest<dynamic>("/sell/account/v1/privilege", SendHelper.REST.SendHelperREST.TypeREST.GET, null, "application/json", "application/json");
+                        message = eb.DoRequest<dynamic>("/sell/account/v1/privilege", SendHelperREST.TypeREST.GET, null, "application/json", "application/json");
 
                         if (eb.LastStatusCode == 200)
                         {

@@ -4,13 +4,10 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -52,7 +49,7 @@ namespace ixraLio.Eksport.Interface.Login
             Shops.LeroyMerlin soap = new Shops.LeroyMerlin(Wejscie.Login, Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
             // The version endpoint is used as a light authenticated call. A non-empty version is
             // taken as proof that the key works.
-            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.LeroyMerlin.Me>("version", SendHelper.REST.SendHelperREST.TypeREST.GET);
+            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.LeroyMerlin.Me>("version", SendHelperREST.TypeREST.GET);
            
           
              if (soap.LastStatusCode == 200 && message!= null && !String.IsNullOrEmpty(message.version))

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -51,7 +48,7 @@ namespace ixraLio.Eksport.Interface.Login
             Shops.MelleRaFresh soap = new Shops.MelleRaFresh(Wejscie.Login, Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
             // The response is read into the Leroy Merlin Me model, and success depends only on its
             // version field being filled in.
-            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.LeroyMerlin.Me>("ouath2/authorize", SendHelper.REST.SendHelperREST.TypeREST.GET);
+            var message = soap.DoRequest<ixraLio.Eksport.Shops.Response.LeroyMerlin.Me>("ouath2/authorize", SendHelperREST.TypeREST.GET);
            
           
              // Success needs a 200 status, a response object and a non-empty version.

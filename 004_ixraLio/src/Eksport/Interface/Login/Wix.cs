@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Wix.Login;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
-using SendHelper.REST;
 
 namespace ixraLio.Eksport.Interface.Login
 {
@@ -51,7 +48,7 @@ namespace ixraLio.Eksport.Interface.Login
             var wix= new Shops.Wix(Wejscie.ConnStrEmo, Wejscie.Login, Wejscie.Pwd, Wejscie.IdUstawienia);
 
          // The orders-settings response body is ignored. Only the HTTP status decides the result.
-         var message=  wix.DoRequest<ixraLio.Eksport.Shops.Definitions.Wix.Login.Settings>(@"ecom/v1/orders-settings", SendHelper.REST.SendHelperREST.TypeREST.GET, null,null,false);
+         var message=  wix.DoRequest<ixraLio.Eksport.Shops.Definitions.Wix.Login.Settings>(@"ecom/v1/orders-settings", SendHelperREST.TypeREST.GET, null,null,false);
 
 
             if (wix.LastStatusCode == 200)

@@ -14,7 +14,7 @@ namespace ixraLio.Eksport.Interface.Login
     /// </summary>
     class WooCommerce : ILogin
     {
-        public Eksport.input Wejscie { get; set; }
+        public Eksport.Interface.input Wejscie { get; set; }
         public bool ModRewrite { get; set; }
 
         public string ErrMsg { get; set; }

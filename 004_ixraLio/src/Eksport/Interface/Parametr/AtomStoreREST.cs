@@ -85,7 +85,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                 product.attributes = attributes.ToArray();
                 req.Add(product);
 
-                List<Produkt.Response.AtomStoreREST.UpdateBulk.Class1> resp = atomApi.DoRequest<List<Produkt.Response.AtomStoreREST.UpdateBulk.Class1>>("products/bulk", ERP.web.SendHelperREST.TypeREST.POST, req);
+                List<Produkt.Response.AtomStoreREST.UpdateBulk.Class1> resp = atomApi.DoRequest<List<Produkt.Response.AtomStoreREST.UpdateBulk.Class1>>("products/bulk", SendHelperREST.TypeREST.POST, req);
                 // Success needs both a response that deserialises and status 200, so a 200 with a
                 // body that cannot be read still counts as a failure.
                 if (resp != null && atomApi.LastStatusCode == 200)

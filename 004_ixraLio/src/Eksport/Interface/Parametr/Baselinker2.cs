@@ -4,14 +4,10 @@ using System.Data.Entity;
 using System.Linq;
 using colib;
 using ixraLio.Eksport.Shops;
-using emoComp = bralaVik.Components;
 using emo;
-using emoProc = bralaVik.Processor;
-using emoTxtHelp = bralaVik.Helpers.TxtHelper;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Baselinker.JSON;
 using Newtonsoft.Json;
 
 namespace ixraLio.Eksport.Interface.Parametr
@@ -23,8 +19,8 @@ namespace ixraLio.Eksport.Interface.Parametr
     class Baselinker2 : IParametr
     {
 
-        public ixraLio.Eksport.Interface.Parametr.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
 
         public Baselinker2()

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using colib;
 using ixraLio.Eksport.Shops;
-using emoComp = bralaVik.Components;
 using emo;
-using emoProc = bralaVik.Processor;
-using emoTxtHelp = bralaVik.Helpers.TxtHelper;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;
@@ -20,8 +17,8 @@ namespace ixraLio.Eksport.Interface.Parametr
     class Hebe : IParametr
     {
         public List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
 
         public Hebe()
         {

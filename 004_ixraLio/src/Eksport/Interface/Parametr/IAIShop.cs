@@ -10,11 +10,7 @@ using System.Xml.Serialization;
 using ixraLio.FTP.Shops;
 using From;
 
-using EU = ixraLio.Eksport.Interface.Parametr.SyncIAIProducts.iaiUploadResultsType;
-using ER = ixraLio.Eksport.Interface.Parametr.SyncIAIProducts.iaiResponseType;
 
-using UT = ixraLio.PobieranieProduktow.Interface.IAIShop.iaiUploadDefinitionType;
-using UR = ixraLio.PobieranieProduktow.Interface.IAIShop.iaiResponseType;
 using ixraLio.Eksport.Interface.Parametr;
 using bralaVik.Helpers.New;
 using GP = calbetro.WSDL.IAI_GetProducts;

@@ -2,10 +2,7 @@ using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
-using emoComp = bralaVik.Components;
 using emo;
-using emoProc = bralaVik.Processor;
-using emoTxtHelp = bralaVik.Helpers.TxtHelper;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;
@@ -19,8 +16,8 @@ namespace ixraLio.Eksport.Interface.Parametr
     class IdoSell : IParametr
     {
         public List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
 
         public IdoSell()
         {

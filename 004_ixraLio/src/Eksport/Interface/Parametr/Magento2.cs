@@ -15,12 +15,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
-using emoComp = bralaVik.Components;
-using emoSDK = bralaVik.SDK;
-using serial = bralaVik.Serializer;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
-using ixraLio.Eksport.Interface.Magento.Serialize.JSON.Response;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Cart.Payment;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {
@@ -30,8 +24,8 @@ namespace ixraLio.Eksport.Interface.Parametr
     /// </summary>
     class Magento2 : IParametr
     {
-        public ixraLio.Eksport.Interface.Parametr.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
 
         public Magento2()

@@ -11,8 +11,8 @@ namespace ixraLio.Eksport.Interface.Parametr
     /// </summary>
     class OroCommerce : IParametr
     {
-        public ixraLio.Eksport.Interface.Parametr.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Parametr.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
 
         public OroCommerce()

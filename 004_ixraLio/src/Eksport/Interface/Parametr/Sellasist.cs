@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ERP.web;
 using ixraLio.Helpers;
 using ixraLio.SellAsist.web.LormeVan;

@@ -1,4 +1,3 @@
-using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ERP.web;
 using ixraLio.SellAsist.web.LormeVan;
 using bralaVik.Helpers.New;

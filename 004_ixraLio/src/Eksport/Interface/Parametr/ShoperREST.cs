@@ -20,22 +20,15 @@ using calbetro.WooCommerce.AttributeClasses;
 using calbetro.WooCommerceDefinition;
 using lormeVan;
 using telteRa;
-using ixraLio.Eksport.Default;
-using ixraLio.Eksport.Interface.DaneWejsciowe;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Attributes;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.AttributeGroups;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Attributes;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Producers;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.AttributeGroups;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Producers;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.SubData;
-using ixraLio.Eksport.Shops.Definitions.Woocommerce.Products;
-using ixraLio.Eksport.Shops.Interface;
-using ixraLio.Eksport.Shops.Mappers.REST;
 using ixraLio.ERP.web;
 using ixraLio.Shops.Definitions.WooCommerce.Definitions.Products;
 using HtmlAgilityPack;
@@ -47,7 +40,6 @@ using System.Data.Entity;
 using System.Data.Linq;
 using System.Diagnostics;
 using System.Linq;
-using static ixraLio.Eksport.Interface.turboCenter.orderList;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {
@@ -123,9 +115,9 @@ namespace ixraLio.Eksport.Interface.Parametr
                     tmp_.lang_id = 1;
                     tmp_.active = true;
                     tmp_.categories = new List<int>();
-                    conn.DoRequest<int>("attribute-groups/" + group0_.attribute_group_id, Eksport.Shops.SendHelperREST.TypeREST.PUT, tmp_);
+                    conn.DoRequest<int>("attribute-groups/" + group0_.attribute_group_id, Eksport.SendHelperREST.TypeREST.PUT, tmp_);
 
-                    conn.DoRequest<bool>($"attribute-groups/{group0_.attribute_group_id}", Eksport.Shops.SendHelperREST.TypeREST.DELETE, null);
+                    conn.DoRequest<bool>($"attribute-groups/{group0_.attribute_group_id}", Eksport.SendHelperREST.TypeREST.DELETE, null);
 
                 }
             }
@@ -140,7 +132,7 @@ namespace ixraLio.Eksport.Interface.Parametr
             {
                 if (group0_.attribute_id != idParam)
                 {
-                    conn.DoRequest<bool>($"attributes/{group0_.attribute_id}", Eksport.Shops.SendHelperREST.TypeREST.DELETE, null);
+                    conn.DoRequest<bool>($"attributes/{group0_.attribute_id}", Eksport.SendHelperREST.TypeREST.DELETE, null);
 
                 }
             }

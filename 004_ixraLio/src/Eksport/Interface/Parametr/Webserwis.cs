@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ixraLio.Eksport.Shops;
 using jaldeTecCms.DataProvider.Emoforms;
-using ixraLio.Eksport.System;
 using ixraLio.ERP.Interfaces;
 using ixraLio.ERP.Models;
 using System.Web;

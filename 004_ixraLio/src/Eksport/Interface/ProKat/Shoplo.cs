@@ -39,7 +39,7 @@ namespace ixraLio.Eksport.Interface.ProKat
         public Shoplo()
         {
             ShoploConnector.Connect();
-            this.Wejscie = new Eksport.Interface.ProKat.input();
+            this.Wejscie = new Eksport.Interface.input();
             this.Wyjscie = new output();
             // Starts empty so a caller reading ErrMsg after Export sees no stale text.
             this.ErrMsg = string.Empty;

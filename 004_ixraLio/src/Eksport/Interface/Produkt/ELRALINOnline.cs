@@ -4,13 +4,11 @@ using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.objekty.Action.edit;
 using ixraLio.objekty;
-using SendHelper;
 using ixraLio.ERP;
 using System.Data.Linq;
 using calbetro.WSDL.ELRALINOnline_ExportStatus;
 using calbetro.WSDL.ELRALINOnline_ExportPrices;
 using calbetro.WSDL.ELRALINOnline_DeactivateProducts;
-using Params = SendHelper.Params;
 using Generic;
 
 

@@ -1,17 +1,4 @@
-using ixraLio.Eksport.CustomItems;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.Attribute;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.Categories;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductAddEan;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductAddResponse;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductSearchResponse;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsDelete;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsUpdate;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateResponse;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateVAT;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.Rabaty;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.Warehouse;
 using ixraLio.ExtensionMethods;
 using ixraLio.Producent.Producenci;
 using bralaVik.Helpers.New;
@@ -24,10 +11,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
 using static ixraLio.FileHandlers.CustomerDataMapper.CustomDataMapper;
-using Client = ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Client;
-using Image = ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Image;
 using Warehouse = ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Warehouse;
-using Warehouse1 = ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateResponse.Warehouse;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

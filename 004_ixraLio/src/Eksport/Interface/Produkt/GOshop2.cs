@@ -12,7 +12,6 @@ using bralaVik.Helpers.New;
 using calbetro.WSDL.GOshopAPI;
 
 using ixraLio.DataNew;
-using ixraLio.Eksport.Enums;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.ERP;
 using ixraLio.ExtensionMethods;

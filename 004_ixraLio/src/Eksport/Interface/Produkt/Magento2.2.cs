@@ -20,7 +20,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             
             // Only page 1 of the group search is read, so a group that the shop returns on a later
             // page is not seen here and is sent for creation again.
-            List<CustomerGroup.Item> lCustomer = conn.DoListRequest<CustomerGroup.SearchGroup, CustomerGroup.Item>("customerGroups/search?searchCriteria[currentPage]=1", rest.SendHelperREST.TypeREST.GET);
+            List<CustomerGroup.Item> lCustomer = conn.DoListRequest<CustomerGroup.SearchGroup, CustomerGroup.Item>("customerGroups/search?searchCriteria[currentPage]=1", SendHelperREST.TypeREST.GET);
             // Left join of the distinct price group names against the shop's groups by code;
             // keeping rows where t is null leaves only the names with no matching group code. The
             // match is an exact, case-sensitive string comparison.
@@ -45,7 +45,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         tax_class_name= "Retail Customer"
                     }
                 };
-                conn.DoRequest<CustomerGroup.Item>("customerGroups", rest.SendHelperREST.TypeREST.POST, msg);
+                conn.DoRequest<CustomerGroup.Item>("customerGroups", SendHelperREST.TypeREST.POST, msg);
             }
             // The returned list is never filled, so callers always receive an empty list; the
             // groups that were created are not returned.
@@ -108,7 +108,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 pricesCount++;
             }
             // The response is ignored; the method parameter website is not used in the request.
-            var response = conn.DoRequest<string>("products/tier-prices", rest.SendHelperREST.TypeREST.PUT, MessagePrice);
+            var response = conn.DoRequest<string>("products/tier-prices", SendHelperREST.TypeREST.PUT, MessagePrice);
             return success;
         }
 
@@ -314,7 +314,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     // Slashes in the SKU are replaced before it goes into the URL path; otherwise
                     // the path would split.
-                    xProduct = conn.DoRequest<ResponseProduct>(string.Format("products/{0}", Zamowienia.Magento2.ReplaceSlash(sku)), rest.SendHelperREST.TypeREST.PUT, upd);
+                    xProduct = conn.DoRequest<ResponseProduct>(string.Format("products/{0}", Zamowienia.Magento2.ReplaceSlash(sku)), SendHelperREST.TypeREST.PUT, upd);
                 }
                 else
                 {
@@ -458,7 +458,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                         };
                     }
-                    xProduct = conn.DoRequest<ResponseProduct>(string.Format("products/{0}", Zamowienia.Magento2.ReplaceSlash(sku)), rest.SendHelperREST.TypeREST.PUT, upd);
+                    xProduct = conn.DoRequest<ResponseProduct>(string.Format("products/{0}", Zamowienia.Magento2.ReplaceSlash(sku)), SendHelperREST.TypeREST.PUT, upd);
                 }
             }
             else
@@ -596,7 +596,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                     };
                 }
-                xProduct = conn.DoRequest<ResponseProduct>(string.Format("products/{0}", Zamowienia.Magento2.ReplaceSlash(sku)), rest.SendHelperREST.TypeREST.PUT, upd);
+                xProduct = conn.DoRequest<ResponseProduct>(string.Format("products/{0}", Zamowienia.Magento2.ReplaceSlash(sku)), SendHelperREST.TypeREST.PUT, upd);
             }
 
             

@@ -20,7 +20,6 @@ using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.SpecificPrices;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.StockAvailables;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Taxes;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.TaxRules;
-using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ExtensionMethods;
 using ixraLio.IoF;
 using ixraLio.objekty;

@@ -11,21 +11,14 @@ using Newtonsoft.Json.Linq;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Baselinker;
 using bralaVik.Helpers;
-using ixraLio.Eksport.Interface.Redcart.Import.MediaAssignments;
-using ixraLio.Eksport.Interface.Redcart.Import.ProductCategories;
-using ixraLio.Eksport.Interface.Redcart.Import.ProductsAttachments;
 using ixraLio.Eksport.Interface.Redcart.Import.ProductsOptions;
 using ixraLio.Eksport.Interface.Redcart.Import.ProductsOptionValues;
-using ixraLio.Eksport.Interface.Redcart.Import.ProductsParameters;
-using ixraLio.Eksport.Interface.Redcart.Import.ProductsParametersValues;
-using ixraLio.Eksport.Interface.Redcart.JsonObjects;
 using System.Xml.Serialization;
 using bralaVik.Helpers.New;
 using System.Security;
 using emo.eBase;
 using bralaVik.TowaryAgregacja;
 using bralaVik;
-using Entity_emoEntities_emo = ixraLio.Eksport.Interface.Xkom.Entity_emoEntities_emo;
 using ProductsOptionsCreate = ixraLio.Eksport.Interface.Redcart.Import.ProductsOptions.Create;
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -7,7 +7,6 @@ using emo.ExtensionMethods;
 using emo.ExtensionMethods.New;
 using emo.ExternalConnection;
 using ixraLio;
-using ixraLio.Eksport.Baselinker.Model;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.RedCart;
 

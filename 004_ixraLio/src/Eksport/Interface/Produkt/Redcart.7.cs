@@ -1,5 +1,4 @@
 using Defs = ixraLio.Eksport.Shops.Definitions.RedCart;
-using ixraLio.Eksport.Services;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using bralaVik.Helpers;

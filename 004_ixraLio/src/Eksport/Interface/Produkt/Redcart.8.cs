@@ -5,10 +5,8 @@ using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using Logo.Logo;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Model;
 using ixraLio.PierwszaKonfiguracja;
 using ixraLio.Eksport.Interface;
-using ixraLio.Eksport.Model.Validations;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {
@@ -16,15 +14,8 @@ namespace ixraLio.Eksport.Interface.Produkt
     /// Reads the shop's tax rate list. GetDane always hands back an empty list; the parsed values
     /// are not kept.
     /// </summary>
-    internal class Redcart : IProdukt
+    internal partial class Redcart : IProdukt
     {
-        #region Pola i właściwośći
-
-        public List<EventLogHelper> evLog { get; set; }
-        public input Wejscie { get; set; }
-
-        #endregion
-
         #region Metody
 
         public List<DictionaryShop> GetDane(bool withOutProducts)

@@ -38,8 +38,8 @@ namespace ixraLio.Eksport.Interface.Produkt
         public czegoSzukac szukajCo { get; set; }
         public string szukajNazwa { get; set; }
 
-        public ixraLio.Eksport.Interface.Produkt.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Produkt.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
 
         public ShopWare6()
         {

@@ -62,7 +62,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (demoInfo == null && !string.IsNullOrWhiteSpace(Wejscie.Produkt.Wlasciwosci.p_kodkreskowy) && Wejscie.Opcje.CzyWymusicSzukanieProduktowPoEAN)
                     demoInfo = CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Product && a.AdditionalInformation == Wejscie.Produkt.Wlasciwosci.p_kodkreskowy).FirstOrDefault();
                 if (demoInfo != null)
-                    _product = conn.DoRequest<Eksport.Shops.Definitions.ShoperRest.Products.Product>(string.Format("products/{0}", (int)demoInfo.Id), Eksport.Shops.SendHelperREST.TypeREST.GET);
+                    _product = conn.DoRequest<Eksport.Shops.Definitions.ShoperRest.Products.Product>(string.Format("products/{0}", (int)demoInfo.Id), Eksport.SendHelperREST.TypeREST.GET);
             }
 
             if (_product == null)
@@ -432,7 +432,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
-                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.Shops.SendHelperREST.TypeREST.DELETE);
+                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
                         if (conn.LastStatusCode == 404)
                             item.Remove = true;
@@ -442,7 +442,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
-                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.Shops.SendHelperREST.TypeREST.DELETE);
+                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
                         if (conn.LastStatusCode == 404)
                             item.Remove = true;
@@ -479,7 +479,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 discount_type = 2
                             };
 
-                            int? promoShopper = conn.DoRequest<int?>("specialoffers", Eksport.Shops.SendHelperREST.TypeREST.POST, definition);
+                            int? promoShopper = conn.DoRequest<int?>("specialoffers", Eksport.SendHelperREST.TypeREST.POST, definition);
                             if (promoShopper != null && promoShopper > 0)
                             {
                                 CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypeConnectShop.TypDictionary.Promo, Id = promoShopper, IsUpdated = true, Updated = DateTime.Now, Name = definition.date_to.ToString(), Remove = false });
@@ -529,7 +529,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
-                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.Shops.SendHelperREST.TypeREST.DELETE);
+                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
                         if (conn.LastStatusCode == 404)
                             item.Remove = true;
@@ -539,7 +539,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
-                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.Shops.SendHelperREST.TypeREST.DELETE);
+                        var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
                         if (conn.LastStatusCode == 404)
                             item.Remove = true;
@@ -672,7 +672,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         product_id = _product_id,
                                         discount_type = 2
                                     };
-                                    int? promoShopper = conn.DoRequest<int?>("specialoffers", Eksport.Shops.SendHelperREST.TypeREST.POST, definition);
+                                    int? promoShopper = conn.DoRequest<int?>("specialoffers", Eksport.SendHelperREST.TypeREST.POST, definition);
                                     if (promoShopper != null && promoShopper > 0)
                                     {
                                         CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypeConnectShop.TypDictionary.Promo, Id = promoShopper, IsUpdated = true, Updated = DateTime.Now, Name = definition.date_to.ToString(), Remove = false });
@@ -690,7 +690,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     stocks = new int[] { x.stock_id.Value },
                                     discount_type = 2
                                 };
-                                int? promoShopper2 = conn.DoRequest<int?>("specialoffers", Eksport.Shops.SendHelperREST.TypeREST.POST, definition2);
+                                int? promoShopper2 = conn.DoRequest<int?>("specialoffers", Eksport.SendHelperREST.TypeREST.POST, definition2);
                                 if (promoShopper2 != null && promoShopper2 > 0)
                                 {
                                     CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypeConnectShop.TypDictionary.Promo, Id = promoShopper2, IsUpdated = true, Updated = DateTime.Now, Name = definition2.date_to.ToString(), Remove = false });
@@ -885,12 +885,12 @@ namespace ixraLio.Eksport.Interface.Produkt
             // the save failed.
             if (_product_id > 0)
             {
-                isSavedProduct = conn.DoRequest<bool>("products/" + _product_id.ToString(), Eksport.Shops.SendHelperREST.TypeREST.PUT, product);
+                isSavedProduct = conn.DoRequest<bool>("products/" + _product_id.ToString(), Eksport.SendHelperREST.TypeREST.PUT, product);
             }
             else
             {
                 //Nowy produkt
-                _product_id = conn.DoRequest<int>("products", Eksport.Shops.SendHelperREST.TypeREST.POST, product);
+                _product_id = conn.DoRequest<int>("products", Eksport.SendHelperREST.TypeREST.POST, product);
                 if (_product_id > 0)
                 {
                     isSavedProduct = true;

@@ -1,12 +1,8 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface;
-using ixraLio.Eksport.Interface.Shops.Definitions.ShoperRest;
-using ixraLio.Eksport.Interface.Shops.ShoperRest;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
 using ixraLio.Helpers;
 using ixraLio.Logika;
 using emoWSDL;
@@ -20,38 +16,13 @@ namespace ixraLio.Eksport.Interface.Produkt
     partial class ShoperREST: IProdukt
     {
         /// <summary>
-        /// Obiekt z bazy cachowany do dalszej pracy
-        /// </summary>
-        public List<DictionaryShop> CacheObject
-        {
-            get; set;
-        }
-        /// <summary>
-        /// Event przekazujący informacje o stanie operacji do programu nadrzędnego
-        /// </summary>
-        public List<EventLogHelper> evLog
-        {
-            get; set;
-        }
-        /// <summary>
-        /// Wejscie
-        /// </summary>
-        public input Wejscie {
-            get; set;
-        }
-        /// <summary>
-        /// Wyjscie
-        /// </summary>
-        public output Wyjscie { get; set; }
-
-        /// <summary>
         /// Zapisanie produktów
         /// </summary>
         private void RetriveProducts(List<Shops.Definitions.ShoperRest.Manage.Bulk.Product> bulkProducts, Shops.ShoperREST conn)
         {
             // Posts the whole list as one bulk request. Results are matched back to output entries
             // by item id, which the callers fill with the product code.
-            var _req = conn.DoRequest<Response>("bulk", Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.POST, bulkProducts, false);
+            var _req = conn.DoRequest<Response>("bulk", SendHelperREST.TypeREST.POST, bulkProducts, false);
             if(_req != null)
             {
                 if (_req.errors && _req.items != null && _req.items.Length > 0)
@@ -426,7 +397,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             }
 
 
-            return conn.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products", Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
+            return conn.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
         }
         public bool WyslijWersje(string _lang, string _symbol, string _name)
         {
@@ -451,7 +422,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 // Only a result above zero is cached, so later lookups of the same name do not
                 // post again. Zero or less is returned as it is and is not cached.
-                var req = conn.DoRequest<int>("producers", Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.POST, send, false);
+                var req = conn.DoRequest<int>("producers", SendHelperREST.TypeREST.POST, send, false);
                 if(req > 0)
                 {
                     CacheObject.Add(new DictionaryShop() { Id = req, Name = producerName, Typ = TypDictionary.Producer });
@@ -500,7 +471,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 filters.producer_id = null;
             }
 
-            var req = conn.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products", Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
+            var req = conn.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
             //W przypadku, gdy szukanie po EAN nic nie zwróciło, wykonaj szukanie po kodzie
             if (!string.IsNullOrWhiteSpace(_ean) && Wejscie.Opcje.CzyWymusicSzukanieProduktowPoEAN && req.Count == 0)
             {
@@ -519,7 +490,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     //wyczysc wczesniejsze filtry
                     filters.producer_id = null;
                 }
-                req = conn.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products", Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
+                req = conn.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
             }
 
             if (req.Count > 0)
@@ -536,7 +507,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     {
                         filters.stock_ean = _ean;
                     }
-                    var _stock = conn.DoListRequest<Shops.Definitions.ShoperRest.Products.ListStocks, Shops.Definitions.ShoperRest.Products.Stock>("product-stocks", Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
+                    var _stock = conn.DoListRequest<Shops.Definitions.ShoperRest.Products.ListStocks, Shops.Definitions.ShoperRest.Products.Stock>("product-stocks", SendHelperREST.TypeREST.GET, filters, Wejscie.Opcje.EnableUrlEncode, 4);
                     if (_stock != null)
                     {
                         if (_stock.Count > 0)
@@ -572,7 +543,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         }
         private Shops.Definitions.ShoperRest.Manage.Products.Product GetProduct(Shops.ShoperREST conn, int product_id)
         {
-            var product = conn.DoRequest<Shops.Definitions.ShoperRest.Products.Product>(string.Format("products/{0}", product_id), Shops.Definitions.ShoperRest.SendHelperREST.TypeREST.GET, null, false);
+            var product = conn.DoRequest<Shops.Definitions.ShoperRest.Products.Product>(string.Format("products/{0}", product_id), SendHelperREST.TypeREST.GET, null, false);
             Shops.Definitions.ShoperRest.Manage.Products.Product result = null;
             // product_id above zero tells a real product from an empty response.
             if (product != null && product.product_id > 0)

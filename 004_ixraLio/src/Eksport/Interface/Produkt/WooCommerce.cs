@@ -2,11 +2,7 @@ using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.lormeVan;
 using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products;
-using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.ProductVariations;
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.Eksport.Interface.Stock;
-using ixraLio.Eksport.Interface.Stock.Response.WooCommerce._100;
-using ixraLio.Eksport.Interface.WooCommerce.Atrributes.Request;
 using ixraLio.Eksport.Interface.WooCommerce.Atrributes.Response;
 using ixraLio.Eksport.Interface.WooCommerce.Attributes.Response.AddTerm;
 using ixraLio.Eksport.Interface.WooCommerce.Attributes.Response.GetTerm;
@@ -1659,8 +1655,8 @@ namespace ixraLio.Eksport.Interface.Produkt
         public List<EventLogHelper> evLog { get; set; }
         public czegoSzukac szukajCo { get; set; }
         public string szukajNazwa { get; set; }
-        public ixraLio.Eksport.Interface.Produkt.input Wejscie { get; set; }
-        public ixraLio.Eksport.Interface.Produkt.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public List<DictionaryShop> CacheObject { get; set; }
 
         #endregion

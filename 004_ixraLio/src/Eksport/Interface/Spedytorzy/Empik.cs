@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Response.Empik.GetCarriers;
 
 namespace ixraLio.Eksport.Interface.Spedytorzy
 {

@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.StockManager;
-using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Attributes;
 using ixraLio.ERP.wyslij.stany;
 using ixraLio.objekty;
 using System.Collections.Generic;

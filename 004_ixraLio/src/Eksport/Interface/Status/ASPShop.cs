@@ -16,8 +16,8 @@ namespace ixraLio.Eksport.Interface.Status
     {
         #region IStatus Members
 
-        public Eksport.input Wejscie { get; set; }
-        public Eksport.output Wyjscie { get; set; }
+        public Eksport.Interface.input Wejscie { get; set; }
+        public Eksport.Interface.output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
 
         #endregion
@@ -26,8 +26,8 @@ namespace ixraLio.Eksport.Interface.Status
 
         public ASPShop()
         {
-            Wejscie = new Eksport.input();
-            Wyjscie = new Eksport.output();
+            Wejscie = new Eksport.Interface.input();
+            Wyjscie = new Eksport.Interface.output();
             ErrMsg = string.Empty;
             evLog = new List<EventLogHelper>();
         }

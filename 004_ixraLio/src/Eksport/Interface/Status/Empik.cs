@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Response.Empik.GetCarriers;
 using SendHelperREST;
 using System;
 using System.Collections.Generic;

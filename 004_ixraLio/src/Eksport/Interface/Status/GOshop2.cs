@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using calbetro.WSDL.GOshopAPI;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Enums;
 
 namespace ixraLio.Eksport.Interface.Status
 {

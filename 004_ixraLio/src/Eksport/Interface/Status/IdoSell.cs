@@ -7,8 +7,8 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SendHelperREST = calbetro.Connection.Connection.SendHelperREST;
-using static calbetro.Connection.Connection.SendHelperREST;
+using SendHelperREST = ixraLio.Eksport.SendHelperREST;
+using static ixraLio.Eksport.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.OrderStatus;
-using Formatowanie = ixraLio.Eksport.Shops.Definitions.SellyAPI.OrderStatus.Formatowanie;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.OrderDeliveries;
 
 namespace ixraLio.Eksport.Interface.Status

@@ -44,7 +44,7 @@ namespace ixraLio.Eksport.Interface.Status
             // Connects before Wejscie and Wyjscie are built, so every later call goes through an
             // already connected ShoploConnector.
             ShoploConnector.Connect();
-            this.Wejscie = new Eksport.Interface.Status.input();
+            this.Wejscie = new Eksport.Interface.input();
             this.Wyjscie = new output();
         }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using SendHelperREST = ixraLio.Eksport.Shops.SendHelperREST;
+using SendHelperREST = ixraLio.Eksport.SendHelperREST;
 
 
 
@@ -95,7 +95,7 @@ namespace ixraLio.Eksport.Interface.Status
 
             //Dla shipment
 
-		    var val =ixraLio.Eksport.Shops.SyliusREST.DoRequest<ixraLio.Eksport.Shops.Definitions.SyliusREST.Shipments.Shipment>("shipments/", ixraLio.Eksport.Shops.SendHelperREST.TypeREST.GET, null, "application/json");
+		    var val =ixraLio.Eksport.Shops.SyliusREST.DoRequest<ixraLio.Eksport.Shops.Definitions.SyliusREST.Shipments.Shipment>("shipments/", ixraLio.Eksport.SendHelperREST.TypeREST.GET, null, "application/json");
 
 		    // Shipment methods are appended after the order statuses; a null answer leaves only
 		    // those.
@@ -143,7 +143,7 @@ namespace ixraLio.Eksport.Interface.Status
 
             // Status.Id is used as the shipment id in the ship URL. The response is not checked,
             // so the method always returns true unless an exception is thrown.
-            var c = ixraLio.Eksport.Shops.SyliusREST.DoRequest<ixraLio.Eksport.Shops.Definitions.SyliusREST.Manage.Products.Response>(string.Format("orders/{0}/shipments/{1}/ship", Wejscie.Status.OrderId, Wejscie.Status.Id), ixraLio.Eksport.Shops.SendHelperREST.TypeREST.PUT, null, "application/json");
+            var c = ixraLio.Eksport.Shops.SyliusREST.DoRequest<ixraLio.Eksport.Shops.Definitions.SyliusREST.Manage.Products.Response>(string.Format("orders/{0}/shipments/{1}/ship", Wejscie.Status.OrderId, Wejscie.Status.Id), ixraLio.Eksport.SendHelperREST.TypeREST.PUT, null, "application/json");
 			
 			return true;
 	    }

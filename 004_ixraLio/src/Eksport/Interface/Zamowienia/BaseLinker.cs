@@ -26,7 +26,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
     {
         #region Wlasnosci
 
-        public global::ixraLio.Eksport.Interface.Zamowienia.output Wyjscie { get; set; }
+        public global::ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
         public List<ixraLio.Data.zamowienia> CurrentOrders { get; set; }
         public List<Eksport.Interface.Documents.ERPOrders> ErpOrders { get; set; }

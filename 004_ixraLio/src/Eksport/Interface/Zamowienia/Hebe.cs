@@ -1,6 +1,5 @@
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Enum.Hebe.Orders;
 using ixraLio.Eksport.Shops.Response.Hebe.Orders;
 using bralaVik.Helpers.New;
 using bralaVik.web;
@@ -15,9 +14,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
     {
         #region Publiczne
 
-        public ixraLio.Eksport.Interface.Zamowienia.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
 
-        public ixraLio.Eksport.Interface.Zamowienia.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
 
         public List<EventLogHelper> evLog { get; set; }
 
@@ -29,8 +28,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public Hebe()
         {
-            Wejscie = new ixraLio.Eksport.Interface.Zamowienia.input();
-            Wyjscie = new ixraLio.Eksport.Interface.Zamowienia.output();
+            Wejscie = new ixraLio.Eksport.Interface.input();
+            Wyjscie = new ixraLio.Eksport.Interface.output();
             evLog = new List<EventLogHelper>();
             CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();

@@ -6,7 +6,6 @@ using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using ixraLio.Data;
 using System.Globalization;
@@ -181,7 +180,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         query += string.Format("&order_state_codes={0}", Wejscie.Zam.StatusSKU.SKU);
                     }
 
-                    var response = emoApi.DoRequest<Orders.Orders>(query, Shops.SendHelperREST.TypeREST.GET);
+                    var response = emoApi.DoRequest<Orders.Orders>(query, Eksport.SendHelperREST.TypeREST.GET);
 
                     if (response != null)
                     {
@@ -229,7 +228,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                                     var acceptQuery = string.Format("orders/{0}/accept", (x.order_id));
 
-                                    emoApi.DoRequest<Shops.Response.Empik.Orders.Orders>(acceptQuery, Shops.SendHelperREST.TypeREST.PUT, acceptedOrderState);
+                                    emoApi.DoRequest<Shops.Response.Empik.Orders.Orders>(acceptQuery, Eksport.SendHelperREST.TypeREST.PUT, acceptedOrderState);
 
                                     // Only 204 counts as a successful accept. Any other code is
                                     // logged as an error together with the raw response body.

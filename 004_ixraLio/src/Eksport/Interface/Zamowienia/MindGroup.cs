@@ -11,7 +11,6 @@ using ixraLio.Eksport.Interface.Documents;
 using bralaVik.web;
 using EmoDataSetTableAdapters;
 using bbl_order;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 
 namespace ixraLio.Eksport.Interface.Zamowienia
@@ -23,8 +22,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
     /// </summary>
     internal class MindGroup : IZamowienia
     {
-        public Eksport.Interface.Zamowienia.input Wejscie { get; set; }
-        public Eksport.Interface.Zamowienia.output Wyjscie { get; set; }
+        public Eksport.Interface.input Wejscie { get; set; }
+        public Eksport.Interface.output Wyjscie { get; set; }
 
         public List<EventLogHelper> evLog { get; set; }
         public List<ixraLio.Data.zamowienia> CurrentOrders { get; set; }
@@ -32,8 +31,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public MindGroup()
         {
-            Wejscie = new Eksport.Interface.Zamowienia.input();
-            Wyjscie = new Eksport.Interface.Zamowienia.output();
+            Wejscie = new Eksport.Interface.input();
+            Wyjscie = new Eksport.Interface.output();
             evLog = new List<EventLogHelper>();
             CurrentOrders = new List<ixraLio.Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();

@@ -8,12 +8,7 @@ using emo.Eksport.EMO.Helpers;
 using ixraLio.Core;
 using ixraLio.Data;
 using ixraLio.DataSetsTableAdapters;
-using ixraLio.Eksport.Forms;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Shoper;
-using ixraLio.Eksport.Shops.B2B;
-using ixraLio.Eksport.Shops.Helpers;
-using ixraLio.Eksport.Shops.Models;
 using ixraLio.Helpers;
 using ixraLio.Logowanie;
 using ixraLio.Model.Dokumenty;
@@ -44,10 +39,8 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Telerik.Reporting.Graphics;
 using static bralaVik.Helpers.Enums;
-using static ixraLio.Eksport.Shops.B2B.Objects;
 using static ixraLio.Settings.GlobalSettings;
 using Color = System.Drawing.Color;
-using ConnectionHelper = ixraLio.Eksport.Shops.Helpers.ConnectionHelper;
 using File = System.IO.File;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

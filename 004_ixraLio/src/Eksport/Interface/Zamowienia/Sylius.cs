@@ -6,7 +6,6 @@ using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops.Definitions.SyliusREST.Orders;
 using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
-using wsdl = ixraLio.Eksport.Shops.Definitions.SyliusWSDL.Orders;
 using lormeVan;
 using bralaVik.DEV;
 using System.Windows.Forms;

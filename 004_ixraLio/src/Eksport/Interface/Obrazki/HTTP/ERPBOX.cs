@@ -1,7 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.MediaResponse;
 using System;
 using System.Collections.Generic;
 using System.Data;

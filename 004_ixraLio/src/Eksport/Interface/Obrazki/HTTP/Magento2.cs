@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using SendHelperREST = ixraLio.Eksport.Shops.SendHelperREST;
+using SendHelperREST = ixraLio.Eksport.SendHelperREST;
 using bralaVik.Helpers.New;
 using System.Threading.Tasks;
 using Z.EntityFramework.Extensions;

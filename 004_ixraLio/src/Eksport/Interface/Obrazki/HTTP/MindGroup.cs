@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ixraLio.DataNew;
-using SendHelperREST = ixraLio.Eksport.Shops.SendHelperREST;
+using SendHelperREST = ixraLio.Eksport.SendHelperREST;
 using bralaVik.Helpers.New;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

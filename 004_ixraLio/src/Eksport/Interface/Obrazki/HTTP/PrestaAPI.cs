@@ -4,7 +4,7 @@ using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using SendHelperREST = ixraLio.Eksport.Shops.SendHelperREST;
+using SendHelperREST = ixraLio.Eksport.SendHelperREST;
 using bralaVik.Helpers.New;
 using System.Data;
 using System.Linq;

@@ -3,7 +3,6 @@ using ixraLio.Eksport.Interface.Produkt;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {
@@ -56,7 +55,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             string preUrl = string.Format("images/{0}", atrybuty.po_Produkt);
 
             var response = restClient.DoRequest<ixraLio.Eksport.Interface.Obrazki.HTTP.Response.Sellasist.Images[]>(preUrl,
-                Shops.SendHelperREST.TypeREST.GET);
+                Eksport.SendHelperREST.TypeREST.GET);
 
             if (response != null)
             {

@@ -3,7 +3,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Products
     using System.Collections.Generic;
     using System.Reflection;
     using ixraLio.ExtensionMethods.Newtonsoft.Converters;
-    using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -1,0 +1,37 @@
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Manufacturers
+{
+    /// <summary>
+    /// Text in one shop language: the language id as an attribute, the text as the element.
+    /// </summary>
+    public class prestashopManufacturerLanguage
+    {
+        [XmlAttribute]
+        public int id { get; set; }
+        [XmlText]
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// Id of a linked resource, with its address as xlink:href.
+    /// </summary>
+    public class prestashopManufacturerLink_rewrite
+    {
+        [XmlAttribute(Form = XmlSchemaForm.Qualified, Namespace = "http://www.w3.org/1999/xlink")]
+        public string href { get; set; }
+        [XmlText]
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// One linked resource in the associations list.
+    /// </summary>
+    public class prestashopManufacturerAssociationsAddressesAddress
+    {
+        [XmlAttribute(Form = XmlSchemaForm.Qualified, Namespace = "http://www.w3.org/1999/xlink")]
+        public string href { get; set; }
+        public int? id { get; set; }
+    }
+}

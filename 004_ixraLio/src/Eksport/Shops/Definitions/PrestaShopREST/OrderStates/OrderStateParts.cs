@@ -1,0 +1,27 @@
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.OrderStates
+{
+    /// <summary>
+    /// Text in one shop language: the language id as an attribute, the text as the element.
+    /// </summary>
+    public class prestashopOrder_stateLanguage
+    {
+        [XmlAttribute]
+        public int id { get; set; }
+        [XmlText]
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// Text in one shop language: the language id as an attribute, the text as the element.
+    /// </summary>
+    public class prestashopOrder_stateLanguage1
+    {
+        [XmlAttribute]
+        public int id { get; set; }
+        [XmlText]
+        public string Value { get; set; }
+    }
+}

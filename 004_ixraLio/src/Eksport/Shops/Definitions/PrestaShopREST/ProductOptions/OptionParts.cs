@@ -1,0 +1,26 @@
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.ProductOptions
+{
+    /// <summary>
+    /// Text in one shop language: the language id as an attribute, the text as the element.
+    /// </summary>
+    public class prestashopProduct_optionLanguage
+    {
+        [XmlAttribute]
+        public int id { get; set; }
+        [XmlText]
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// One linked resource in the associations list.
+    /// </summary>
+    public class prestashopProduct_optionAssociationsProduct_option_valuesProduct_option_value
+    {
+        [XmlAttribute(Form = XmlSchemaForm.Qualified, Namespace = "http://www.w3.org/1999/xlink")]
+        public string href { get; set; }
+        public int? id { get; set; }
+    }
+}

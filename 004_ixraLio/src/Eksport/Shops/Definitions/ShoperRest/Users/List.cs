@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Reflection;
+using Additional_Fields = ixraLio.Eksport.Shops.Definitions.ShoperRest.Orders.Additional_Fields;
 
 namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Users
 {

@@ -210,35 +210,14 @@ namespace ixraLio.IAI_AddMenu {
         y,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="ApiMenu")]
     public partial class langInputType : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private string lang_idField;
         
         private string rolesField;
         
         private reloadMenuItemType reload_menu_itemField;
         
-        private display_limitType display_limitField;
-        
-        private sortType sortField;
-        
         private addMenuItemType[] menu_itemField;
-        
-        public string lang_id
-        {
-            get {
-                return this.lang_idField;
-            }
-            set {
-                this.lang_idField = value;
-                this.RaisePropertyChanged("lang_id");
-            }
-        }
         
         public string roles
         {
@@ -262,28 +241,6 @@ namespace ixraLio.IAI_AddMenu {
             }
         }
         
-        public display_limitType display_limit
-        {
-            get {
-                return this.display_limitField;
-            }
-            set {
-                this.display_limitField = value;
-                this.RaisePropertyChanged("display_limit");
-            }
-        }
-        
-        public sortType sort
-        {
-            get {
-                return this.sortField;
-            }
-            set {
-                this.sortField = value;
-                this.RaisePropertyChanged("sort");
-            }
-        }
-        
         [System.Xml.Serialization.XmlElementAttribute("item", IsNullable=true)]
         public addMenuItemType[] menu_item
         {
@@ -296,20 +253,8 @@ namespace ixraLio.IAI_AddMenu {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="ApiMenu")]
     public partial class addMenuItemType : object, System.ComponentModel.INotifyPropertyChanged {
         
@@ -443,14 +388,6 @@ namespace ixraLio.IAI_AddMenu {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.8.3752.0")]

@@ -1,5 +1,4 @@
 using API.Request;
-using emo.Common;
 
 namespace test
 {

@@ -1,14 +1,6 @@
 using Telerik.WinControls.Enumerations;
 using bralaVik.model;
-using emo.Domain.Classess;
-using emo.Domain.Translate;
-using calbetro.WSDL.ArrayOfProductProducent;
-using calbetro.WSDL.ArrayOfProductUnit;
-using calbetro.WSDL.emo;
-using calbetro.WSDL.ArrayOfProductToProductEntend;
-using calbetro.WSDL.ArrayOfProductToProducts;
 using ixraLio.Data.ELRALIN;
-using ixraLio.Data.Classess;
 using ixraLio.Data.Processing.Objects;
 using ixraLio.objekty.AB;
 using System;
@@ -16,7 +8,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using Z.EntityFramework.Extensions;
-using ixraLio.Data.Processing.Objects.File;
+using static ixraLio.Data.Processing.Objects.File;
 using System.Collections.Concurrent;
 using Stopwatch = System.Diagnostics.Stopwatch;
 
@@ -249,7 +241,7 @@ namespace ixraLio.Data.Processing
                         // This branch runs for every normal import and for standard-list files
                         // even with withoutHide. Otherwise the file type picks a price-only or
                         // availability-only update, and anything else is a full import.
-                        if ((!withoutHide) || WhatIsProcessingMethod(ax.FilesType) == ProcessingMethod.StandardList)
+                        if ((!withoutHide) || WhatIsProcessingMethod(ax.FilesType) == ProcessingMethod.Fast)
                         {
                             var updatePrices = products
                             .Where(b => b.Settings == xShop && b.Distributor == xDist && !string.IsNullOrEmpty(b.SKU))
@@ -1054,9 +1046,9 @@ namespace ixraLio.Data.Processing
                             // The description is stored as the "Opis" parameter for each shop. It
                             // is created if missing, then read back because a bulk insert of a
                             // single row does not reload it here.
-                            parametry descPar = db.parametries.FirstOrDefault(a => a.par_Nazwa == "Opis" && a.par_Sklep == xShop);
+                            ELRALIN.parametry descPar = db.parametries.FirstOrDefault(a => a.par_Nazwa == "Opis" && a.par_Sklep == xShop);
                             if (descPar == null) {
-                                descPar = new parametry { par_Nazwa = "Opis", par_Sklep = xShop, par_Widok = true,par_SK = ixraLio.objekty.AB.plik.HashString("Opis") };
+                                descPar = new ELRALIN.parametry { par_Nazwa = "Opis", par_Sklep = xShop, par_Widok = true,par_SK = ixraLio.objekty.AB.plik.HashString("Opis") };
                                 db.BulkInsert(new[] { descPar });
                                 descPar = db.parametries.First(a => a.par_Nazwa == "Opis" && a.par_Sklep == xShop);
                             }

@@ -1,11 +1,4 @@
 using CsvHelper;
-using calbetro.Connection.Functions;
-using emo.GPSR.Contexts;
-using emo.Interfaces.Telerik;
-using emo.SE.Objects.Product;
-using emo.SE.Objects.Product.Custom.Client;
-using ixraLio.Data.Objects;
-using ixraLio.Data.Objects.Product.Report;
 using Newtonsoft.Json;
 using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;

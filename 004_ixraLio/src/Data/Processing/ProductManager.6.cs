@@ -1,9 +1,6 @@
-using ixraLio.Data.Processing.Filters;
 using ixraLio.Data.Processing.Objects;
-using ixraLio.Data.Processing.Validation;
 using ixraLio.objekty;
 using ixraLio.objekty.AB;
-using ixraLio.objekty.LOG;
 using System;
 using System.Collections.Generic;
 using System.Data;

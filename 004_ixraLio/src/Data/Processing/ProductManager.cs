@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using ixraLio.Data.ELRALIN;
 using ixraLio.Data.Processing.Objects;
-using ixraLio.Data.Processing.Objects.File;
+using static ixraLio.Data.Processing.Objects.File;
 
 namespace ixraLio.Data.Processing
 {

@@ -1,7 +1,7 @@
 using CsvHelper;
 using CsvHelper.Configuration;
 using CsvHelper.TypeConversion;
-using ixraLio.objekty.ListToCSV;
+using static ixraLio.objekty.ListToCSV;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;

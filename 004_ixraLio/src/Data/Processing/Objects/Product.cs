@@ -1,4 +1,3 @@
-using ixraLio.Data.Processing.Filters;
 using ixraLio.objekty;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,7 @@
-using emo.GPSR.EntityFramework.Models;
-using emo.GPSR.EntityFramework.Repository;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.formatki;
 using ixraLio.formatki.DaneDystrybutorow;
-using telteRa.ixraLio.Import.emoImport;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 //------------------------------------------------------------------------------
-// Settings of part 004 (ixraLio): the ERP database connection that dcERPDataContext opens and
-// the addresses of the web services under pl/. The addresses point at this machine; the
+// Settings of part 004 (ixraLio): the ERP database connection that dcERPDataContext opens, the
+// addresses of the web services under pl/ and of the program's own web service (WebApiUrl, which
+// ixraLio.objekty.licencje calls). The addresses point at this machine; the
 // program's settings file (section applicationSettings/ixraLio.Properties.Settings, connection
 // string ixraLio.Properties.Settings.emos2sConnectionString) can name others.
 //------------------------------------------------------------------------------
@@ -67,6 +68,16 @@ namespace ixraLio.Properties {
         public string ixraLio_pl_platformaopon_PlatformaOponwebApi {
             get {
                 return ((string)(this["ixraLio_pl_platformaopon_PlatformaOponwebApi"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:47913/api/")]
+        public string WebApiUrl {
+            get {
+                return ((string)(this["WebApiUrl"]));
             }
         }
     }

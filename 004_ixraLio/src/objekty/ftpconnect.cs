@@ -21,7 +21,7 @@ namespace ixraLio.objekty
         /// A port of zero or less falls back to 21. Type "SFTP" selects SFTP and "FTPS" selects FTP
         /// over SSL; any other value, including different letter case, gives plain FTP.
         /// </summary>
-        public ftpconnect(FTP uFTP)
+        public ftpconnect(bralaVik.Rejestry.Helpers.FTP uFTP)
         {
             this.User = uFTP.User;
             this.Password = uFTP.Pwd;
@@ -55,7 +55,7 @@ namespace ixraLio.objekty
         /// <summary>
         /// Maps the settings exactly as the single-argument constructor does.
         /// </summary>
-        public ftpconnect(FTP uFTP, string _pathImg)
+        public ftpconnect(bralaVik.Rejestry.Helpers.FTP uFTP, string _pathImg)
         {
             this.User = uFTP.User;
             this.Password = uFTP.Pwd;

@@ -60,7 +60,7 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
         public static string GetMainVariantSku(ShoploConnector shoploConnector, string productId)
         {
             string sku = null;
-            var response = shoploConnector.ShoploGetRequest<Product>(Constants.URI_PRODUCT + "/" + productId, true);
+            var response = shoploConnector.ShoploGetRequest<Responses.Product>(Constants.URI_PRODUCT + "/" + productId, true);
 
             if (response != null)
             {
@@ -80,9 +80,9 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
         /// Returns the first product whose variant barcode matches, or null when the request fails
         /// or nothing matches.
         /// </summary>
-        public static Product GetProductIdByEAN(ShoploConnector shoploConnector, string ean)
+        public static Responses.Product GetProductIdByEAN(ShoploConnector shoploConnector, string ean)
         {
-            Product product = null;
+            Responses.Product product = null;
             var response = shoploConnector.ShoploGetRequest<Products>(Constants.URI_VARIANT + "?barcode=" + HttpUtility.UrlEncode(ean), false);
 
             if (response != null && response.products != null && response.products.Count() > 0)
@@ -97,9 +97,9 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
         /// Tries an exact sku filter first. Only if that finds nothing does it fall back to a
         /// free-text search, whose first hit may not have exactly this sku.
         /// </summary>
-        public static Product GetProductIdBySku(ShoploConnector shoploConnector, string sku)
+        public static Responses.Product GetProductIdBySku(ShoploConnector shoploConnector, string sku)
         {
-            Product product = null;
+            Responses.Product product = null;
             var response = shoploConnector.ShoploGetRequest<Products>(Constants.URI_VARIANT + "?sku=" + HttpUtility.UrlEncode(sku), false);
 
             if (response != null && response.products != null && response.products.Count() > 0)
@@ -140,14 +140,14 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
             return variantId;
         }
 
-        public static Product ChangeProductVisibility(ShoploConnector shoploConnector, int productId, int visiblility)
+        public static Responses.Product ChangeProductVisibility(ShoploConnector shoploConnector, int productId, int visiblility)
         {
-            return shoploConnector.ShoploPutRequest<Product>(Constants.URI_PRODUCT + "/" + productId.ToString(), new ProductVisibility { visibility = visiblility });
+            return shoploConnector.ShoploPutRequest<Responses.Product>(Constants.URI_PRODUCT + "/" + productId.ToString(), new ProductVisibility { visibility = visiblility });
         }
 
-        public static Variant ChangeVariantVisibility(ShoploConnector shoploConnector, int productId, int variantId, int visiblility)
+        public static Responses.Variant ChangeVariantVisibility(ShoploConnector shoploConnector, int productId, int variantId, int visiblility)
         {
-            return shoploConnector.ShoploPutRequest<Variant>(Constants.URI_PRODUCT + "/" + productId.ToString() + "/variants/" + variantId.ToString(), new VariantVisibility { visibility = visiblility });
+            return shoploConnector.ShoploPutRequest<Responses.Variant>(Constants.URI_PRODUCT + "/" + productId.ToString() + "/variants/" + variantId.ToString(), new VariantVisibility { visibility = visiblility });
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
                 }
                 else
                 {
-                    foreach (Variant v in variants.variants)
+                    foreach (Responses.Variant v in variants.variants)
                     {
                         if (ChangeVariantVisibility(shoploConnector, productId, v.id.Value, 0) == null)
                         {
@@ -189,7 +189,7 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
         /// </summary>
         public static bool HideProductVariants(ShoploConnector shoploConnector, string productSku)
         {
-            Product product = GetProductIdBySku(shoploConnector, productSku);
+            Responses.Product product = GetProductIdBySku(shoploConnector, productSku);
             return product != null && HideProductVariants(shoploConnector, product.id);
         }
 

@@ -11,7 +11,7 @@ namespace ixraLio.objekty.online.AMPPolska
         /// Reads the full feed with the DuzyXML types. The small feed has its own types in
         /// PrzetworzMalyXML, so each file needs its matching method.
         /// </summary>
-        public List<products.productsProduct> PrzetworzDuzyXML(string file)
+        public List<productsProduct> PrzetworzDuzyXML(string file)
         {
             products AMPPproducts = ConversionHelper.XMLToObject<products>(file);
             return AMPPproducts.product.ToList();

@@ -20,7 +20,7 @@ namespace ixraLio.objekty.online.InterAlnet
         {
             // The remote path is kept here because the base class reads only the connection
             // settings.
-            filePath = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "InterAlnetFilepath", true, Conn);
+            filePath = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "InterAlnetFilepath", true, Conn);
         }
 
         /// <summary>

@@ -20,10 +20,10 @@ namespace ixraLio.objekty.online.Karo
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            login = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginKaro", true, Conn);
-            haslo = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdKaro", true, Conn);
+            login = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginKaro", true, Conn);
+            haslo = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdKaro", true, Conn);
             // The link is never checked for emptiness, unlike the login and password.
-            url = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LinkDoPlikuKaro", true, Conn);
+            url = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LinkDoPlikuKaro", true, Conn);
         }
 
         public bool GetCheck()

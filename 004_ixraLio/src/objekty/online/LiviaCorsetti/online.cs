@@ -19,8 +19,8 @@ namespace ixraLio.objekty.online.LiviaCorsetti
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            login = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginLiviaCorsetti", true, Conn);
-            haslo = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdLiviaCorsetti", true, Conn);
+            login = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginLiviaCorsetti", true, Conn);
+            haslo = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdLiviaCorsetti", true, Conn);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace ixraLio.objekty.online.Marini
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            link = ixraLio.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "MariniLink", true, Conn);
+            link = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "MariniLink", true, Conn);
         }
 
         /// <summary>

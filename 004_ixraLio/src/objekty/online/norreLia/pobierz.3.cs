@@ -6,13 +6,8 @@ using System.Web.Script.Serialization;
 
 namespace ixraLio.objekty.online.norreLia
 {
-    public class pobierz
+    public partial class pobierz
     {
-        private String login;
-        private String pwd;
-        private String key;
-
-        string errMsg;
 
         /// <summary>
         /// Returns false only when an exception escapes to the outer catch; a bad login still

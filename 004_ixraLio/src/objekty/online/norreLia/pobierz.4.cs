@@ -7,13 +7,8 @@ using System.Web.Script.Serialization;
 
 namespace ixraLio.objekty.online.norreLia
 {
-    public class pobierz
+    public partial class pobierz
     {
-        String login;
-        String pwd;
-        String key;
-
-        String errMsg;
 
         // producenci
         public bool GetProducent(String _fileOut)

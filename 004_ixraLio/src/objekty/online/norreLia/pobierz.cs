@@ -10,7 +10,7 @@ using System.Net.NetworkInformation;
 
 namespace ixraLio.objekty.online.norreLia
 {
-    public class pobierz
+    public partial class pobierz
     {
         #region LOGOWANIE WYMIANA KLUCZE HASLA ITP
 

@@ -6,7 +6,7 @@ namespace ixraLio.objekty.online.Anda.Price
     /// One price row. All values stay as text, so number parsing is left to the caller.
     /// </summary>
     [XmlRoot(ElementName = "price")]
-    public class pricesPrice
+    public partial class pricesPrice
     {
         [XmlElement(ElementName = "code")]
         public string code { get; set; }

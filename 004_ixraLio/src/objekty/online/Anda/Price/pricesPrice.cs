@@ -10,7 +10,7 @@ namespace ixraLio.objekty.online.Anda.Price
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class pricesPrice {
+    public partial class pricesPrice {
         
         private string itemNumberField;
         

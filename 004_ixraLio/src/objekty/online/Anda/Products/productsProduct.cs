@@ -8,10 +8,7 @@ namespace ixraLio.objekty.online.Anda.Products
     /// One product from the Anda product feed. Element names come from the property names, so they
     /// must match the feed's spelling exactly.
     /// </summary>
-    [System.SerializableAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class productsProduct {
+    public partial class productsProduct {
         
         private string itemNumberField;
         
@@ -21,7 +18,6 @@ namespace ixraLio.objekty.online.Anda.Products
         
         private string secondaryColorField;
         
-        private string nameField;
         
         private string descriptionsField;
         
@@ -86,15 +82,6 @@ namespace ixraLio.objekty.online.Anda.Products
             }
             set {
                 this.secondaryColorField = value;
-            }
-        }
-        
-        public string name {
-            get {
-                return this.nameField;
-            }
-            set {
-                this.nameField = value;
             }
         }
         

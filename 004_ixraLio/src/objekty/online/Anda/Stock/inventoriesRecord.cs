@@ -10,7 +10,7 @@ namespace ixraLio.objekty.online.Anda.Stock
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class inventoriesRecord {
+    public partial class inventoriesRecord {
         
         private string itemNumberField;
         

@@ -19,7 +19,7 @@ namespace ixraLio.objekty.online.Axpol.IlosciXML
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
-    public class itemsItem
+    public partial class itemsItem
     {
         public string Kod { get; set; }
         /// <summary>

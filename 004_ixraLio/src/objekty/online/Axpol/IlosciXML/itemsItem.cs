@@ -7,10 +7,7 @@ namespace ixraLio.objekty.online.Axpol.IlosciXML
     using System.Xml.Serialization;
 
     [GeneratedCode("xsd", "4.8.3761.0")]
-    [Serializable()]
     [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(AnonymousType = true)]
     public partial class itemsItem
     {
         private string codeField;

@@ -14,7 +14,7 @@ namespace ixraLio.objekty.online.Axpol.ProduktyXML
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
-    public class RootRow
+    public partial class RootRow
     {
         public string CodeERP { get; set; }
         /// <summary>

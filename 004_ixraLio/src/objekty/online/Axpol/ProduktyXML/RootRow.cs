@@ -10,7 +10,6 @@ namespace ixraLio.objekty.online.Axpol.ProduktyXML
     [Serializable()]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(AnonymousType = true)]
     public partial class RootRow
     {
         private string ean_codeField;

@@ -5,8 +5,7 @@ namespace ixraLio.objekty.online.MarkiZeta.ProductsXML
     /// One offer from the feed. Name, category, description, images and attributes are child
     /// elements; id, unit, vat, url, price, avail, set and stock are attributes.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class offersO
+    public partial class offersO
     {
 
         private string catField;

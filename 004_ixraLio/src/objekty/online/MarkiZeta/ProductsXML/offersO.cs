@@ -10,11 +10,8 @@ namespace ixraLio.objekty.online.MarkiZeta.ProductsXML
     public partial class offersO
     {
 
-        private string idField;
 
-        private byte availField;
 
-        private string urlField;
 
         private string imgField;
 
@@ -24,49 +21,9 @@ namespace ixraLio.objekty.online.MarkiZeta.ProductsXML
 
         private string barcodeField;
 
-        private string nameField;
 
         private string categoryField;
 
-        private byte stockField;
-
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string id
-        {
-            get
-            {
-                return this.idField;
-            }
-            set
-            {
-                this.idField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public byte avail
-        {
-            get
-            {
-                return this.availField;
-            }
-            set
-            {
-                this.availField = value;
-            }
-        }
-
-        public string url
-        {
-            get
-            {
-                return this.urlField;
-            }
-            set
-            {
-                this.urlField = value;
-            }
-        }
 
         public string img
         {
@@ -116,18 +73,6 @@ namespace ixraLio.objekty.online.MarkiZeta.ProductsXML
             }
         }
 
-        public string name
-        {
-            get
-            {
-                return this.nameField;
-            }
-            set
-            {
-                this.nameField = value;
-            }
-        }
-
         public string category
         {
             get
@@ -140,16 +85,5 @@ namespace ixraLio.objekty.online.MarkiZeta.ProductsXML
             }
         }
 
-        public byte stock
-        {
-            get
-            {
-                return this.stockField;
-            }
-            set
-            {
-                this.stockField = value;
-            }
-        }
     }
 }

@@ -1,10 +1,6 @@
 namespace ixraLio.objekty.online.QUASANIA.Produkty {
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3761.0")]
-[System.SerializableAttribute()]
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
 public partial class ArrayOfProductsProductProductsProduct {
 
     private string typeofsuitcaseField;

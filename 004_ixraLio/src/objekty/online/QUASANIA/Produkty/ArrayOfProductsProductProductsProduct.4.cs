@@ -1,8 +1,4 @@
 namespace ixraLio.objekty.online.QUASANIA.Produkty {
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class ArrayOfProductsProductProductsProduct {
         
         /// <summary>

@@ -1,10 +1,6 @@
 namespace ixraLio.objekty.online.QUASANIA.Produkty
 {
 
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
     public partial class ArrayOfProductsProductProductsProduct
     {
 

@@ -5,9 +5,6 @@ using System.ComponentModel;
 
 namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko
 {
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class productsProduct {
         
         /// <summary>

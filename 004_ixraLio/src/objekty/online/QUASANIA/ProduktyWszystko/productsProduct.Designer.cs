@@ -202,7 +202,6 @@ namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko {
         
         private string maxrecommendedweightField;
         
-        private string methodofattachmentField;
         
         private string minimumlengthchildField;
         
@@ -516,491 +515,248 @@ namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko {
 
         private string wifirequiredField;
 
-        private string yearofreleaseField;
         
-        private string artlabelField;
         
-        private string useinvehicleField;
         
-        private string typeofbicyclelockField;
         
-        private string plugincapabilityField;
         
-        private string clampdiameterofsteeringwheelField;
         
-        private string diameterField;
         
-        private string axledimensionField;
         
-        private string bicyclebelldiameterField;
         
-        private string pedaltypeField;
         
-        private string positionField;
         
-        private string installationField;
         
-        private string removableField;
         
-        private string typeofbicyclebasketField;
         
-        private string suitablefordogField;
         
-        private string chainsizeField;
         
-        private string numberofspeedField;
         
-        private string numberoflinksField;
         
-        private string withrecessField;
         
-        private string materialsaddleclothField;
         
-        private string inchsizeField;
         
-        private string etrtosizeField;
         
-        private string typetyreField;
         
-        private string reflectionField;
         
-        private string inneroroutertubeField;
         
-        private string typeofkickstandField;
         
-        private string widthofmountingplateField;
         
-        private string brakecabletypeField;
         
-        private string typebicycleseatField;
         
-        private string adjustablefootrestField;
         
-        private string typeofbeltField;
         
-        private string recommendedmaximalageField;
         
-        private string recommendedminimalageField;
         
-        private string typeofvalveField;
         
-        private string threadedField;
         
-        private string typeofbicyclepumpField;
         
-        private string includingpressureregulatorField;
         
-        private string shoeplatetypeField;
         
-        private string barendtypeField;
         
-        private string lengthofchainguardField;
         
-        private string heightofchainguardField;
         
-        private string numberofspokesField;
         
-        private string numberofgearsField;
         
-        private string brakesField;
         
-        private string waterresistantField;
         
-        private string typeofbicyclelightingField;
         
-        private string lengthField;
         
-        private string spokethicknessField;
         
-        private string spokelengthField;
         
-        private string spokenipplelengthField;
         
-        private string typeofmudguardField;
         
-        private string lengthinmmField;
         
-        private string widthinmmField;
         
-        private string bottombrackettypeField;
         
-        private string bottombracketheightField;
         
-        private string typeofwireField;
         
-        private string bicyclegearsField;
         
-        private string cassettegearratioField;
         
-        private string valvelengthField;
         
-        private string steeringwidthField;
         
-        private string handlebarpositionField;
         
-        private string includeshandlebarplugsField;
         
-        private string innerdiameterField;
         
-        private string handlelengthField;
         
-        private string perpiecesetField;
         
-        private string ergonomicallyField;
         
-        private string withpressuregaugeField;
         
-        private string maxpressureField;
         
-        private string numberofteethField;
         
-        private string steeringheadsizeField;
         
-        private string mudguardrodsField;
         
-        private string typeofrearseatField;
         
-        private string lengthofseatpostField;
         
-        private string suspensionseatpostField;
 
-        private string sizeofsteertubeField;
 
-        private string frontsuspensionforkField;
 
-        private string suspensionexcursionField;
 
-        private string braketypeField;
 
-        private string lengthsteererField;
 
-        private string lengthwireField;
 
-        private string stemField;
 
-        private string stemdiameterField;
 
-        private string lengthstemField;
 
-        private string handlebarstemangleField;
 
-        private string numberofchainringsField;
 
-        private string attachmentsField;
 
-        private string stitchspacingField;
 
-        private string typeofcompressoraccessoryField;
 
-        private string maximumloadcapacityField;
 
-        private string typeofgripField;
 
-        private string suitableforebikesField;
 
-        private string pannierpositionField;
 
-        private string panniertypeField;
 
-        private string includingraincoverField;
 
-        private string lightingtypeField;
 
-        private string confirmationpositionField;
 
-        private string includingsensorField;
 
-        private string boltdistanceField;
 
-        private string cranklengthField;
 
-        private string numberofholesField;
 
-        private string outerdiameterField;
 
-        private string numberofbulletsField;
 
-        private string maximumrangeField;
 
-        private string numberofincludedbatteriesField;
 
-        private string collapsibleField;
 
-        private string includingbrakecablesField;
 
-        private string closureField;
 
-        private string thicknessbikelockField;
 
-        private string typeoflockField;
 
-        private string crankdepthField;
 
-        private string transmissionField;
 
-        private string patternField;
 
-        private string luggagerackwidthField;
 
-        private string withlaptopsectionField;
 
-        private string withextrafrontpocketField;
 
-        private string typeofbicycletoolsField;
 
-        private string sleevelengthField;
 
-        private string washinginstructionswashField;
 
-        private string washinginstructionsbleachField;
 
-        private string washinginstructionsdryField;
 
-        private string washinginstructionsironField;
 
-        private string sportField;
 
-        private string sizeadviceField;
 
-        private string waterrepellentField;
 
-        private string detachablesleevesField;
 
-        private string lockablepocketsField;
 
-        private string tapedseamsField;
 
-        private string withsuspendersField;
 
-        private string withpadField;
 
-        private string uvresistanceField;
 
-        private string rainproofField;
 
-        private string breathableField;
 
-        private string insulatingField;
 
-        private string windproofField;
 
-        private string typeofbicyclerimField;
 
-        private string numberofluxField;
 
-        private string ballheadsizeField;
 
-        private string connectionField;
 
-        private string withaltimeterField;
 
-        private string withcadencesensorField;
 
-        private string brakediskmountingField;
 
-        private string diameterbrakediscField;
 
-        private string helmetsizeheadcircumferenceField;
 
-        private string widthaxisField;
 
-        private string tyresField;
 
-        private string typeofsteeringstemField;
 
-        private string suitableforcamperorcaravanField;
 
-        private string glovessizeField;
 
-        private string touchscreentipField;
 
-        private string clampdiameterField;
 
-        private string shoesizeField;
 
-        private string socketheightField;
 
-        private string capacityingramsField;
 
-        private string outsidecornerField;
 
-        private string insidecornerField;
 
-        private string typeofballheadField;
 
-        private string maxcapacityField;
 
-        private string trouserlengthField;
 
-        private string suitablefortypeofseasonField;
 
-        private string headcircumferencehelmetField;
 
-        private string materialsportshelmetField;
 
-        private string suitablefornumberofbikesField;
 
-        private string raincoverforField;
 
-        private string typeofprotectivecoverField;
 
-        private string watchfunctionField;
 
-        private string calorymeasurementField;
 
-        private string heartratemeasurementField;
 
-        private string gpsField;
 
-        private string trainingfunctionField;
 
-        private string touchscreenField;
 
-        private string optionsforglassesField;
 
-        private string typesportsglasseslensField;
 
-        private string includesextralensField;
 
-        private string interchangeablelensField;
 
-        private string lenscategoryField;
 
-        private string polarizedlensField;
 
-        private string suitableforglassesField;
 
-        private string colorlensesField;
 
-        private string screwdiameterField;
 
-        private string typeofboltField;
 
-        private string suspensionField;
 
-        private string linedField;
 
-        private string sportswearoptionsField;
 
-        private string sportsteamField;
 
-        private string suitableforsportsField;
 
-        private string materialouterlayerField;
 
-        private string yearField;
 
-        private string insolestypeField;
 
-        private string cushioningField;
 
-        private string lengthinsoleField;
 
-        private string suitablefortypefootField;
 
-        private string suitablefortypeofshoeField;
 
-        private string typeofrucksackField;
 
-        private string compatiblelaptopsizeField;
 
-        private string sportscompetitionsField;
 
-        private string typeoffashionField;
 
-        private string fitField;
 
-        private string material1Field;
 
-        private string material2Field;
 
-        private string percentagematerial1Field;
 
-        private string percentagematerial2Field;
 
-        private string modelcyclingshoesField;
 
-        private string typeofcyclingshoesField;
 
-        private string clothingpropertiesField;
 
-        private string suitableformotorField;
 
-        private string closureoflegField;
 
-        private string bicyclebodytypeField;
 
-        private string prechargedField;
 
-        private string typeofbottleField;
 
-        private string watercolumnField;
 
-        private string shafttypeField;
 
-        private string cranksetversionField;
 
-        private string includinghoodField;
 
-        private string headshapeField;
 
-        private string typeofnutField;
 
-        private string waterproofField;
 
-        private string burninghoursField;
 
-        private string withholeField;
 
-        private string isolated1000vField;
 
-        private string withcenteringField;
 
-        private string suitablefornavigationField;
 
-        private string heartratesensorField;
 
-        private string withmapviewField;
 
-        private string withpowersensorField;
 
-        private string registrationfunctionField;
 
-        private string typeofbicyclecomputerField;
 
-        private string connectiontypeField;
 
-        private string wirelessField;
 
-        private string selfadhesiveField;
 
-        private string sparklessField;
 
-        private string quickswitchsystemField;
 
-        private string typeofmultitoolField;
 
-        private string numberofattachmentsField;
 
-        private string caseincludedField;
 
-        private string numberofaccessoiresField;
 
-        private string tiltableField;
 
-        private string typebikecarrierField;
 
-        private string typeofgearsField;
 
-        private string typedollstransportField;
 
-        private string suitablefortypeofdollField;
 
-        private string kindofdollField;
 
-        private string typeofbiketrailerField;
 
-        private string mountingtypeforbiketrailerField;
 
         private string typebagField;
 
@@ -1954,475 +1710,240 @@ namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko {
 
         private string craneversionField;
 
-        private string lengthslidingbarField;
 
-        private string thermostaticField;
 
-        private string lengthhoseField;
 
-        private string squeegeetypeField;
 
-        private string cutleryaccessoryField;
 
-        private string tapasaccessoryField;
 
-        private string includingringsField;
 
-        private string materialcurtainField;
 
-        private string kindofopenerField;
 
-        private string wastebinaccessoryField;
 
-        private string typeoficecreamaccessoryField;
 
-        private string applicationcleaningagentField;
 
-        private string softcloseField;
 
-        private string typeofcapField;
 
-        private string typeofashtrayField;
 
-        private string drylengthField;
 
-        private string typeofcoffeeaccessoryField;
 
-        private string typeoftableField;
 
-        private string contentsofsetField;
 
-        private string maximumheightField;
 
-        private string minimumheightField;
 
-        private string optiontoenlargeField;
 
-        private string includingdrawersField;
 
-        private string formtablelegField;
 
-        private string materialtableField;
 
-        private string materialtablebaseField;
 
-        private string capacityinmahField;
 
-        private string clotheslinetypeField;
 
-        private string dryingoptionsField;
 
-        private string typeofkitchenrollholderField;
 
-        private string withfoilholderField;
 
-        private string inasetField;
 
-        private string freezersafeField;
 
-        private string microwavesafeField;
 
-        private string bpafreeField;
 
-        private string kindoffreshkeepingboxField;
 
-        private string suitablefortypeoffoodField;
 
-        private string windshieldoptionsField;
 
-        private string windscreentypeField;
 
-        private string typebathmatField;
 
-        private string suitableforpapersizeField;
 
-        private string suitablefornumberofringsField;
 
-        private string foldertypeField;
 
-        private string stationeryField;
 
-        private string typeofpenField;
 
-        private string typeofpencilField;
 
-        private string typeofmarkerField;
 
-        private string suitablefortheshowerField;
 
-        private string worksonelectricityField;
 
-        private string typeofcolandersieveField;
 
-        private string typeofteaaccessoryField;
 
-        private string typetowelField;
 
-        private string designerField;
 
-        private string typeoftrayField;
 
-        private string editField;
 
-        private string thicknesscuttingboardField;
 
-        private string cuttingboardwidthField;
 
-        private string cuttingboardlengthField;
 
-        private string typeofofficesupplyField;
 
-        private string typeofplanterflowerpotField;
 
-        private string typeofdrinkingglassField;
 
-        private string diametershowerheadField;
 
-        private string switchingjettypehandshowerField;
 
-        private string switchingjettypeheadshowerField;
 
-        private string numberofspraypatternsshowerheadField;
 
-        private string preprintedField;
 
-        private string typeofetiketField;
 
-        private string whiteboardaccessoryField;
 
-        private string typeofbakingmouldField;
 
-        private string typeofbarbecueaccessoryField;
 
-        private string kindofpatiofurniturecoverField;
 
-        private string gardencovertypeField;
 
-        private string ovensafeField;
 
-        private string gardenchairtypeField;
 
-        private string includingpillowsField;
 
-        private string weedcontrolField;
 
-        private string gardentabletypeField;
 
-        private string parasoltypeField;
 
-        private string includesparasolbaseField;
 
-        private string diameterparasolpoleField;
 
-        private string includingprotectioncoverField;
 
-        private string kindofcoasterField;
 
-        private string typeofpaperField;
 
-        private string numberofsheetsField;
 
-        private string recycledField;
 
-        private string folderfilltypeField;
 
-        private string fittedsheetwidthField;
 
-        private string fittedsheetlengthField;
 
-        private string typeofbarglassField;
 
-        private string typeofbeerglassField;
 
-        private string especiallyforbathroomField;
 
-        private string typeofthumbtackField;
 
-        private string lightsourceField;
 
-        private string lightsourceshapeField;
 
-        private string deskaccessoryField;
 
-        private string powerinwattField;
 
-        private string mattressthicknessField;
 
-        private string deskorganizerField;
 
-        private string typeofspotlightField;
 
-        private string antiallergyField;
 
-        private string typeofpepperandsaltmillField;
 
-        private string bathroomtextilesField;
 
-        private string fireprotectiontypeField;
 
-        private string fireextinguishertypeField;
 
-        private string fireratingField;
 
-        private string withloosebottomField;
 
-        private string typeofplaidField;
 
-        private string typeofduvetField;
 
-        private string doorbelltypeField;
 
-        private string detectsField;
 
-        private string typeofclimatcontrolField;
 
-        private string wallassemblingField;
 
-        private string onoffswitchField;
 
-        private string runsautomaticallyField;
 
-        private string automaticallyturnsonandoffField;
 
-        private string integratedairqualitymeterField;
 
-        private string dehumidificationField;
 
-        private string cleaningtypeField;
 
-        private string heatingfunctionField;
 
-        private string fanshapeField;
 
-        private string bladelessField;
 
-        private string typeoffanField;
 
-        private string lightsourceremovableField;
 
-        private string typeofstoragecoverField;
 
-        private string furnitureaccessorytypeField;
 
-        private string amountofbottlesField;
 
-        private string minimumscreensizelaptopField;
 
-        private string typeoflaptopstandField;
 
-        private string suitableasasidetableField;
 
-        private string suitableforsittingField;
 
-        private string includingstorageField;
 
-        private string shapestoolField;
 
-        private string typestoolField;
 
-        private string typeoffurniturechassisField;
 
-        private string numberofstepspersectionField;
 
-        private string seatheightField;
 
-        private string typeofpillowField;
 
-        private string spraysurfaceField;
 
-        private string learningthemeField;
 
-        private string temperatureindicatorField;
 
-        private string co2meterField;
 
-        private string wirelessweathersensorField;
 
-        private string hygrometerField;
 
-        private string includesbarometerField;
 
-        private string includesaraingaugeField;
 
-        private string includesalarmfunctionField;
 
-        private string includingshiftingmetersField;
 
-        private string includinganemometerField;
 
-        private string timedisplayField;
 
-        private string displaymoonphaseField;
 
-        private string weatherforecastField;
 
-        private string frequencyField;
 
-        private string typetissueholderField;
 
-        private string rightorlefthandedField;
 
-        private string coverforField;
 
-        private string operationField;
 
-        private string includingarmrestField;
 
-        private string furniturefinishingField;
 
-        private string adjustmentmechanismField;
 
-        private string materialchassisField;
 
-        private string materialseatField;
 
-        private string adjustablebackrestField;
 
-        private string paddedseatField;
 
-        private string seatdepthField;
 
-        private string typediningchairField;
 
-        private string revolvingField;
 
-        private string typeoffurnitureField;
 
-        private string massagefunctionField;
 
-        private string bathrobelengthField;
 
-        private string typeofpestcontrolField;
 
-        private string antistaticField;
 
-        private string includinghammerloopField;
 
-        private string includingkneepocketField;
 
-        private string includingdringField;
 
-        private string kindofoverallField;
 
-        private string typeoftentField;
 
-        private string lengthtentField;
 
-        private string tentwidthField;
 
-        private string tentheightField;
 
-        private string headroomField;
 
-        private string weigthtentField;
 
-        private string numberoftemperaturesettingsField;
 
-        private string drillsuitableformaterialField;
 
-        private string drilldiameterField;
 
-        private string lengthofdrillField;
 
-        private string adjustableflameField;
 
-        private string hosestoragetypeField;
 
-        private string materialfillingField;
 
-        private string suitableforbedtypeField;
 
-        private string soundlevelField;
 
-        private string cuttingwidthField;
 
-        private string driveField;
 
-        private string selfdrivingField;
 
-        private string mulchfunctionField;
 
-        private string suitableforbranchdiameterField;
 
-        private string withturnableheadorbladeField;
 
-        private string telescopicField;
 
-        private string kindofleafblowerField;
 
-        private string efficiencyField;
 
-        private string integratedhosereelField;
 
-        private string pressurecontrolfeatureField;
 
-        private string regularityofuseField;
 
-        private string tankcapacityField;
 
-        private string typeofgasolinemotorField;
 
-        private string beveragedispensertypeField;
 
-        private string withtarefunctionField;
 
-        private string typeofcoffeeteaglassField;
 
-        private string suitablefortypeofcoffeeField;
 
-        private string plantnameField;
 
-        private string withnonslipbottomField;
 
-        private string transparentcoverField;
 
-        private string weightvacuumcleanerField;
 
-        private string typeofdustcollectionField;
 
-        private string vacuumcleanerbagorbaglessField;
 
-        private string numberofseatsField;
 
-        private string capacitycollectionreservoirField;
 
-        private string automatedcordrewinderField;
 
-        private string cordstoragespaceField;
 
-        private string dustintakecarpetField;
 
-        private string dustintakehardfloorsField;
 
-        private string dustemissionsField;
 
-        private string kindofvacuumcleanernozzleField;
 
-        private string hepaairfilterField;
 
-        private string rangevacuumcleanerField;
 
-        private string maximumcapacityvacuumbagField;
 
-        private string heightbarstoolField;
 
-        private string withbackrestField;
 
-        private string minimumseatheightField;
 
-        private string answeringmachineField;
 
-        private string handsfreecallsField;
 
-        private string includingphotokeysField;
 
-        private string adjustabletalkvolumeField;
 
-        private string adjustableringtonevolumeField;
 
-        private string interconnectingField;
 
-        private string keysizeField;
 
         private string typeofnumberrecognitionField;
 
@@ -3470,7 +2991,6 @@ namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko {
 
         private string removableplatesField;
 
-        private string antislipmatapplicationField;
 
         private string typeofdrinkingbagaccessoryField;
 
@@ -4320,481 +3840,243 @@ namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko {
 
         private string patellastrapField;
 
-        private string typeofbraceclosureField;
 
-        private string hingeorsplintField;
 
-        private string levelofprotectionField;
 
-        private string withinnershortField;
 
-        private string typeofswimmingtrunkField;
 
-        private string typefieldField;
 
-        private string typefingersaveField;
 
-        private string withfingersaveField;
 
-        private string includingaquagripField;
 
-        private string typeoflaceField;
 
-        private string bandlengthField;
 
-        private string insolesneakerField;
 
-        private string liningsneakerField;
 
-        private string typeofsneakersField;
 
-        private string sportsbramaterialField;
 
-        private string brasizeField;
 
-        private string suitableforbracketsField;
 
-        private string sizedentalprotectionField;
 
-        private string suitableformicrowaveField;
 
-        private string hardorsoftsoleField;
 
-        private string typeofslipperField;
 
-        private string kitetypeField;
 
-        private string numberofcontrollinesField;
 
-        private string dartflightthicknessField;
 
-        private string dartflightshapeField;
 
-        private string modeltracksuitField;
 
-        private string closingtracksuitField;
 
-        private string performanceorcasualField;
 
-        private string calfsizeField;
 
-        private string sizeheightField;
 
-        private string includingbrakeField;
 
-        private string gripsizeField;
 
-        private string suitableforfitnessField;
 
-        private string numberoflegsField;
 
-        private string edgepillowthicknessField;
 
-        private string trampolineoptionsField;
 
-        private string balancepointField;
 
-        private string framelengthField;
 
-        private string productweightunstrungField;
 
-        private string stringpatternField;
 
-        private string includingweightsField;
 
-        private string removableweightsField;
 
-        private string adjustabledumbbellField;
 
-        private string dumbbellmaterialField;
 
-        private string shoemodelField;
 
-        private string includingtrainingcomputerField;
 
-        private string beltsizeField;
 
-        private string typeoftennisbagField;
 
-        private string numberofspacesforracketsField;
 
-        private string numberofspacesforaccessoriesField;
 
-        private string numberofracketsField;
 
-        private string weightperpieceingramsField;
 
-        private string kindofdressField;
 
-        private string qualitybatField;
 
-        private string authorityqualitymarkField;
 
-        private string typeofdollhouseproductField;
 
-        private string carriersystemField;
 
-        private string profilewidthField;
 
-        private string modeldressField;
 
-        private string speciallookField;
 
-        private string numberofgoalsField;
 
-        private string materialnetField;
 
-        private string typeofgoalField;
 
-        private string moveableField;
 
-        private string interchangeablenetField;
 
-        private string materialcapField;
 
-        private string watchstrapcolourField;
 
-        private string materialofwatchstrapField;
 
-        private string watchclosuretypeField;
 
-        private string dialcolourField;
 
-        private string watchcasecolorField;
 
-        private string adjustablewatchbandField;
 
-        private string diameterwatchcasingField;
 
-        private string materialclockworkglassField;
 
-        private string materialofwatchcasingField;
 
-        private string shapeofwatchcasingField;
 
-        private string waterresistancewatchField;
 
-        private string clockworkField;
 
-        private string typeofwatchField;
 
-        private string optionsforwatchesField;
 
-        private string lengthwatchcasingField;
 
-        private string wiredbraField;
 
-        private string suitableforprosthesisField;
 
-        private string paddedbraField;
 
-        private string typeofbikinitopField;
 
-        private string shapewearField;
 
-        private string lengthofleggingField;
 
-        private string optionsforleggingsField;
 
-        private string shapewearlevelField;
 
-        private string kindofleggingField;
 
-        private string typeofbikinibottomField;
 
-        private string materialsportskirtField;
 
-        private string maxspeedField;
 
-        private string griptypeField;
 
-        private string typeofswimsuitField;
 
-        private string typegrindingjobField;
 
-        private string includingwaterlessvalveField;
 
-        private string suitablefortypeofsurfaceField;
 
-        private string itfapprovedField;
 
-        private string officialballforField;
 
-        private string tennisballtypeField;
 
-        private string highvisibilitycoatingField;
 
-        private string typeofvisorField;
 
-        private string includingprotectiveboxField;
 
-        private string materialgoggleslensField;
 
-        private string materialleotardField;
 
-        private string typeofgolfbagField;
 
-        private string batterylifeField;
 
-        private string typeofliningField;
 
-        private string kindofgpsField;
 
-        private string ballsizeField;
 
-        private string headsizeField;
 
-        private string runningtimeField;
 
-        private string knowngamesField;
 
-        private string gameseriesField;
 
-        private string yearofpublicationField;
 
-        private string typeoftiresField;
 
-        private string withpushrodField;
 
-        private string dollhouseaccessoriesField;
 
-        private string dollaccessoriesField;
 
-        private string clayweigthsinglepotField;
 
-        private string kindofactivitycentreField;
 
-        private string radiographicField;
 
-        private string typetoyvehicleField;
 
-        private string suitableforracetrackField;
 
-        private string mechanicalField;
 
-        private string scaleField;
 
-        private string typeofswingseatField;
 
-        private string typeofblockField;
 
-        private string multifunctionalField;
 
-        private string typeofdrawingboardField;
 
-        private string typeofsledField;
 
-        private string wayofbuildingField;
 
-        private string diameterlengthField;
 
-        private string depthbathField;
 
-        private string kindofswimmingpoolField;
 
-        private string swimmingtargetField;
 
-        private string swimmingpooloptionsField;
 
-        private string typepoolcleanerField;
 
-        private string kindofswimmingpoolfilterField;
 
-        private string typepoolpumpField;
 
-        private string withtimerField;
 
-        private string modelkitthemeField;
 
-        private string typeofwalkingcarField;
 
-        private string kindofmodellingclayField;
 
-        private string typeofgroundsheetField;
 
-        private string inflatableboatoptionsField;
 
-        private string racetrackseriesField;
 
-        private string numberoftrackpartsField;
 
-        private string kindofracetrackpartField;
 
-        private string tracklengthField;
 
-        private string figurineField;
 
-        private string suitableforindoorField;
 
-        private string slideoptionsField;
 
-        private string slidelengthField;
 
-        private string kindofplaysetField;
 
-        private string maximumspeedField;
 
-        private string dollsclothingField;
 
-        private string themefordollclothesField;
 
-        private string kindofdollclothingField;
 
-        private string tractorbrandsField;
 
-        private string pedalvehicleoptionsField;
 
-        private string dronecameraField;
 
-        private string maximumreachField;
 
-        private string includingcontrollerField;
 
-        private string batteryvehicleoptionsField;
 
-        private string rubbertiresField;
 
-        private string lengthtrackField;
 
-        private string gokartoptionsField;
 
-        private string typeofgokartField;
 
-        private string includingbottomField;
 
-        private string withslideField;
 
-        private string withfurnitureField;
 
-        private string withsandboxField;
 
-        private string kindofplayhouseField;
 
-        private string withswingField;
 
-        private string withdoorbellField;
 
-        private string withkitchenField;
 
-        private string withclimbingwallField;
 
-        private string withverandaField;
 
-        private string preassembledField;
 
-        private string pretreatmentwoodField;
 
-        private string includingsunprotectionField;
 
-        private string predrilledpartsField;
 
-        private string typeofdroneField;
 
-        private string paddingtonField;
 
-        private string numberofplayelementsField;
 
-        private string typeofplaytableField;
 
-        private string withwaterdrainField;
 
-        private string withwaterwheelField;
 
-        private string withwaterfountainField;
 
-        private string sizetrampolineField;
 
-        private string hoverboardoptionsField;
 
-        private string typeofselfbalancingelectricvehicleField;
 
-        private string displaybatterystatusField;
 
-        private string typeofwalkietalkieuseField;
 
-        private string includingbabymonitorField;
 
-        private string dualchannelscanfunctionField;
 
-        private string includingchannelscanField;
 
-        private string stopwatchfeatureField;
 
-        private string typeofwalkietalkieField;
 
-        private string includingvoxField;
 
-        private string typediaryField;
 
-        private string closedonallsidesField;
 
-        private string woodensticksField;
 
-        private string includingballboxballsField;
 
-        private string includingwindowsField;
 
-        private string kindofplaytentField;
 
-        private string includingplaytunnelField;
 
-        private string maximumdistanceremotecontrolField;
 
-        private string kindofstampField;
 
-        private string kindofclockField;
 
-        private string difficultyField;
 
-        private string numberofjetsField;
 
-        private string claysetField;
 
-        private string typewheelcenterField;
 
-        private string minimumsteeringwheelheightField;
 
-        private string scooteroptionsField;
 
-        private string approvedbytherdwField;
 
-        private string kindofscooterField;
 
-        private string cuddlytoysthemeField;
 
-        private string themecuddlytoysField;
 
-        private string knifeshapeField;
 
-        private string typeofstanleyknifeField;
 
-        private string typemodeldecorationField;
 
-        private string growingchairField;
 
-        private string detachableorfixedtrayField;
 
-        private string kindofdollfurnitureField;
 
-        private string kindofironingbeadsField;
 
-        private string typeofshapesorterField;
 
-        private string withplaymatField;
 
-        private string withballpitField;
 
-        private string babyprojectoroptionsField;
 
-        private string pushrodheightField;
 
-        private string storageField;
 
-        private string kindofdollcarriageField;
 
-        private string globeoptionsField;
 
-        private string electricallypoweredField;
 
         private string kindofyarnField;
 
@@ -4916,6 +4198,5 @@ namespace ixraLio.objekty.online.QUASANIA.ProduktyWszystko {
 
         private string numberofminifiguresField;
 
-        private string kindofplaymatField;
     }
 }

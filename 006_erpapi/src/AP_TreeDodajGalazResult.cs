@@ -8,7 +8,6 @@ namespace erp_api
 	/// Result row of AP_TreeDodajGalaz: one unnamed Decimal(18,0) scalar, held as a nullable
 	/// decimal so a NULL result becomes null.
 	/// </summary>
-	[global::System.Data.Linq.Mapping.ResultTypeAttribute(typeof(global::System.Nullable<decimal>))]
 	public class AP_TreeDodajGalazResult
 	{
 

@@ -8,7 +8,6 @@ namespace erp_api
 	/// Result row of JL_DodajWTleDokumentMagazynowy; same single unnamed scalar, but declared
 	/// Decimal(38,0), so values beyond 18 digits must still fit decimal.
 	/// </summary>
-	[global::System.Data.Linq.Mapping.ResultTypeAttribute(typeof(global::System.Nullable<decimal>))]
 	public class JL_DodajWTleDokumentMagazynowyResult
 	{
 

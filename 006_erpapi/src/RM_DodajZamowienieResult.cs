@@ -8,7 +8,6 @@ namespace erp_api
 	/// Result row of RM_DodajZamowienie: a single unnamed scalar column, read back as a nullable
 	/// decimal so a NULL result maps to null rather than failing.
 	/// </summary>
-	[global::System.Data.Linq.Mapping.ResultTypeAttribute(typeof(global::System.Nullable<decimal>))]
 	public class RM_DodajZamowienieResult
 	{
 

@@ -16,10 +16,18 @@ namespace erp_api
 	{
 		
 		/// <summary>
-		/// Attribute-based mapping source. The constructors below take their own MappingSource
-		/// argument, so this field is not the one they pass to the base class.
+		/// Attribute-based mapping source, passed to the base class by the constructor that takes
+		/// only a connection; the other constructors take their own MappingSource argument.
 		/// </summary>
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+
+        /// <summary>
+        /// Takes an open connection and maps it with the attribute mapping source above.
+        /// </summary>
+        public WaproDataContext(IDbConnection connection) :
+                base(connection, mappingSource)
+        {
+        }
 
         /// <summary>
         /// Takes a connection string. The caller chooses the mapping source, which must be

@@ -26,3 +26,27 @@ namespace j3AmrhgkCleVTGdEwA
         public static void BZ0I8Rqb4() { }
     }
 }
+
+namespace StringDecoder
+{
+    // The same helper as WaproDataContext (006) reaches it: StringDecoder.Lookup.tE1kD1vbB(key).
+    public static class Lookup
+    {
+        public static string tE1kD1vbB(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+namespace StringResources
+{
+    // The same helper as PdfPrinter (007) reaches it: StringResources.StringDecoder.rU3EHxiimq(key).
+    public static class StringDecoder
+    {
+        public static string rU3EHxiimq(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+// The same helper as Form1 (007) reaches it: StringTable.Get(key).
+public static class StringTable
+{
+    public static string Get(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+}

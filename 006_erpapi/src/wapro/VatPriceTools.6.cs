@@ -1,4 +1,3 @@
-using InsERT;
 
 using System;
 using System.Data;

@@ -1,10 +1,8 @@
-using erp_api.Helpers;
 using System;
 using System.Data.Linq;
 using System.Data.SqlClient;
 using System.Linq;
 using erp_api.wapro;
-using erp_api.wapro.ws;
 
 namespace erp_api.wapro
 {
@@ -116,6 +114,7 @@ namespace erp_api.wapro
         public class TowarQty
         {
             public int ID { get; set; }
+            public ARTYKUL Towar { get; set; }
             public decimal Qty { get; set; }
         }
     }

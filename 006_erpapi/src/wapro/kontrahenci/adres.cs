@@ -139,7 +139,7 @@ namespace erp_api.wapro.kontrahenci
                         // This assumes that the partner with Adr_Id exists. If FirstOrDefault
                         // returns null, the next assignment throws, and the catch turns that into
                         // ErrMsg with a false result.
-                        KONTRAHENT kONTRAHENT = waproDataContext.KONTRAHENTs.Where((KONTRAHENT w) => w.ID_KONTRAHENTA == base.Adr_Id).FirstOrDefault();
+                        KONTRAHENT kONTRAHENT = waproDataContext.KONTRAHENTs.Where((KONTRAHENT w) => w.ID_KONTRAHENTA == this.Adr_Id).FirstOrDefault();
                         // With ReplaceCompanyName off, NAZWA stays unchanged. NAZWA_PELNA is still
                         // written a few lines below in this method, but not in Dodaj3 or
                         // Dodaj3Decimal.
@@ -157,7 +157,7 @@ namespace erp_api.wapro.kontrahenci
                         // The KONTRAHENT row is already submitted here, so the history comparison
                         // uses the new input values against the stored history, not against the
                         // row that was just overwritten.
-                        ADRESY_KONTRAHENTA aDRESY_KONTRAHENTA = waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == base.Adr_Id).OrderByDescending((ADRESY_KONTRAHENTA o) => o.DATA_OD).FirstOrDefault();
+                        ADRESY_KONTRAHENTA aDRESY_KONTRAHENTA = waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == this.Adr_Id).OrderByDescending((ADRESY_KONTRAHENTA o) => o.DATA_OD).FirstOrDefault();
                         // With no history yet, the first row is always inserted, whatever the
                         // current address is.
                         if (aDRESY_KONTRAHENTA != null)
@@ -206,7 +206,7 @@ namespace erp_api.wapro.kontrahenci
                         // postal code and the partner id together. A change to either the street
                         // or the postal code therefore does not match the old row, and a new row
                         // is inserted instead.
-                        MIEJSCE_DOSTAWY mIEJSCE_DOSTAWY = waproDataContext.MIEJSCE_DOSTAWies.Where((MIEJSCE_DOSTAWY w) => w.ULICA_LOKAL == MakeAdres(base.Adr_adres, base.Adr_NrDomu, base.Adr_NrLokalu) && w.KOD_POCZTOWY == base.Adr_Kod && w.ID_KONTRAHENTA == (decimal?)base.Adr_Id).FirstOrDefault();
+                        MIEJSCE_DOSTAWY mIEJSCE_DOSTAWY = waproDataContext.MIEJSCE_DOSTAWies.Where((MIEJSCE_DOSTAWY w) => w.ULICA_LOKAL == MakeAdres(this.Adr_adres, this.Adr_NrDomu, this.Adr_NrLokalu) && w.KOD_POCZTOWY == this.Adr_Kod && w.ID_KONTRAHENTA == (decimal?)this.Adr_Id).FirstOrDefault();
                         string fIRMA = string.Empty;
                         // FIRMA is cut to the first 50 characters. A null Adr_Nazwa throws here
                         // before anything is written for this address type.
@@ -295,7 +295,7 @@ namespace erp_api.wapro.kontrahenci
                     {
                         // This is the same main-address update as Dodaj, but through the mapping
                         // whose key column is int. No address history row is written on this path.
-                        KONTRAHENT8210Int kONTRAHENT8210Int = waproDataContext.KONTRAHENT8210Ints.Where((KONTRAHENT8210Int w) => w.ID_KONTRAHENTA == base.Adr_Id).FirstOrDefault();
+                        KONTRAHENT8210Int kONTRAHENT8210Int = waproDataContext.KONTRAHENT8210Ints.Where((KONTRAHENT8210Int w) => w.ID_KONTRAHENTA == this.Adr_Id).FirstOrDefault();
                         if (ReplaceCompanyName)
                         {
                             kONTRAHENT8210Int.NAZWA = base.Adr_Nazwa;
@@ -309,7 +309,7 @@ namespace erp_api.wapro.kontrahenci
                     }
                     else if (base.Adr_TypAdresu == 3)
                     {
-                        MIEJSCE_DOSTAWY mIEJSCE_DOSTAWY = waproDataContext.MIEJSCE_DOSTAWies.Where((MIEJSCE_DOSTAWY w) => w.ULICA_LOKAL == MakeAdres(base.Adr_adres, base.Adr_NrDomu, base.Adr_NrLokalu) && w.KOD_POCZTOWY == base.Adr_Kod && w.ID_KONTRAHENTA == (decimal?)base.Adr_Id).FirstOrDefault();
+                        MIEJSCE_DOSTAWY mIEJSCE_DOSTAWY = waproDataContext.MIEJSCE_DOSTAWies.Where((MIEJSCE_DOSTAWY w) => w.ULICA_LOKAL == MakeAdres(this.Adr_adres, this.Adr_NrDomu, this.Adr_NrLokalu) && w.KOD_POCZTOWY == this.Adr_Kod && w.ID_KONTRAHENTA == (decimal?)this.Adr_Id).FirstOrDefault();
                         string fIRMA = string.Empty;
                         fIRMA = ((base.Adr_Nazwa.Length <= 50) ? base.Adr_Nazwa : base.Adr_Nazwa.Substring(0, 50));
                         if (mIEJSCE_DOSTAWY != null)
@@ -380,7 +380,7 @@ namespace erp_api.wapro.kontrahenci
                     {
                         // Same as Dodaj3, but for databases where the key column of KONTRAHENCI is
                         // not reported as int.
-                        KONTRAHENT8210Decimal kONTRAHENT8210Decimal = waproDataContext.KONTRAHENT8210Decimals.Where((KONTRAHENT8210Decimal w) => w.ID_KONTRAHENTA == base.Adr_Id).FirstOrDefault();
+                        KONTRAHENT8210Decimal kONTRAHENT8210Decimal = waproDataContext.KONTRAHENT8210Decimals.Where((KONTRAHENT8210Decimal w) => w.ID_KONTRAHENTA == this.Adr_Id).FirstOrDefault();
                         if (ReplaceCompanyName)
                         {
                             kONTRAHENT8210Decimal.NAZWA = base.Adr_Nazwa;
@@ -394,7 +394,7 @@ namespace erp_api.wapro.kontrahenci
                     }
                     else if (base.Adr_TypAdresu == 3)
                     {
-                        MIEJSCE_DOSTAWY mIEJSCE_DOSTAWY = waproDataContext.MIEJSCE_DOSTAWies.Where((MIEJSCE_DOSTAWY w) => w.ULICA_LOKAL == MakeAdres(base.Adr_adres, base.Adr_NrDomu, base.Adr_NrLokalu) && w.KOD_POCZTOWY == base.Adr_Kod && w.ID_KONTRAHENTA == (decimal?)base.Adr_Id).FirstOrDefault();
+                        MIEJSCE_DOSTAWY mIEJSCE_DOSTAWY = waproDataContext.MIEJSCE_DOSTAWies.Where((MIEJSCE_DOSTAWY w) => w.ULICA_LOKAL == MakeAdres(this.Adr_adres, this.Adr_NrDomu, this.Adr_NrLokalu) && w.KOD_POCZTOWY == this.Adr_Kod && w.ID_KONTRAHENTA == (decimal?)this.Adr_Id).FirstOrDefault();
                         string fIRMA = string.Empty;
                         fIRMA = ((base.Adr_Nazwa.Length <= 50) ? base.Adr_Nazwa : base.Adr_Nazwa.Substring(0, 50));
                         if (mIEJSCE_DOSTAWY != null)
@@ -462,7 +462,7 @@ namespace erp_api.wapro.kontrahenci
                         waproDataContext.SubmitChanges();
                         // The history rule matches Dodaj. The first history row here is written
                         // without NIP.
-                        ADRESY_KONTRAHENTA lastAdres = waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == base.Adr_Id).OrderByDescending((ADRESY_KONTRAHENTA o) => o.DATA_OD).FirstOrDefault();
+                        ADRESY_KONTRAHENTA lastAdres = waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == this.Adr_Id).OrderByDescending((ADRESY_KONTRAHENTA o) => o.DATA_OD).FirstOrDefault();
                         if (lastAdres != null)
                         {
                             if (lastAdres.MIEJSCOWOSC.Trim().ToLower() != base.Adr_Miejscowosc.Trim().ToLower() || lastAdres.ULICA_LOKAL.Trim().ToLower() != MakeAdres(base.Adr_adres, base.Adr_NrDomu, base.Adr_NrLokalu).Trim().ToLower() || lastAdres.KOD_POCZTOWY.Trim() != base.Adr_Kod.Trim())
@@ -507,9 +507,9 @@ namespace erp_api.wapro.kontrahenci
                         // found, with no order, instead of adding a dated row. DATA_OD stays
                         // unchanged, and a row is inserted only when the partner has no history at
                         // all.
-                        if (waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == base.Adr_Id).Count() >= 1)
+                        if (waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == this.Adr_Id).Count() >= 1)
                         {
-                            ADRESY_KONTRAHENTA aDRESY_KONTRAHENTA = waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == base.Adr_Id).FirstOrDefault();
+                            ADRESY_KONTRAHENTA aDRESY_KONTRAHENTA = waproDataContext.ADRESY_KONTRAHENTAs.Where((ADRESY_KONTRAHENTA w) => w.ID_KONTRAHENTA == this.Adr_Id).FirstOrDefault();
                             aDRESY_KONTRAHENTA.MIEJSCOWOSC = base.Adr_Miejscowosc;
                             aDRESY_KONTRAHENTA.SYM_KRAJU = Adr_KrajSybmol;
                             aDRESY_KONTRAHENTA.KOD_POCZTOWY = base.Adr_Kod;

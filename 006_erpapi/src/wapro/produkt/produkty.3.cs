@@ -1,17 +1,8 @@
 using System;
 using System.Linq;
-using erp_api.asseco;
-using erp_api.asseco.produkty;
 using subiekt_api;
 using subiekt_api.pro;
 using erp_api.wapro.produkt;
-using erp_api.wapro.klient;
-using erp_api.wapro.rabat;
-using erp_api.wapro.konto_rozrachunkowe;
-using erp_api.wapro.dokument;
-using erp_api.wapro.okres_obrachunkowy;
-using erp_api.wapro.transakcja;
-using erp_api.wapro.dostawa;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Linq.Mapping;

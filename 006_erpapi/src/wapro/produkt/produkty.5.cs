@@ -237,7 +237,7 @@ WHERE ID_ARTYKULU = {2} AND ID_MAGAZYNU = {3}";
 
             try
             {
-                var wersja = VatPriceTools.ZnajdzWersje(Conn, null);
+                var wersja = VatPriceTools.ZnajdzWersje(conn, null);
                 using (WaproDataContext db = new WaproDataContext(conn))
                 {
                     db.Transaction = trans;

@@ -5,7 +5,6 @@ using System.Data.Linq.Mapping;
 using System.Data.Linq;
 using subiekt_api;
 using subiekt_api.pro;
-using subiekt_api.pro.transakcja;
 
 namespace erp_api.wapro.produkt
 {

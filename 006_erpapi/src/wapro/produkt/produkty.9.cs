@@ -13,28 +13,8 @@ namespace erp_api.wapro.produkt
     /// method joins the caller's transaction. Errors are reported as a false or -1 return with the
     /// text in ErrMsg, not thrown.
     /// </summary>
-    public class produkty : Produkt
+    public partial class produkty : Produkt
     {
-        private decimal tw_cena_zakupu_netto;
-        private decimal tw_cena_zakupu_brutto;
-        private decimal tw_IdKategorii;
-        private decimal tw_IdCenyDom;
-        private decimal tw_IdJednostki;
-        private string tw_Wyroznik;
-        private string tw_RodzajSlownie;
-
-        public decimal Tw_IdKategoriiTree { get; set; }
-        public String ErrMsg { get; set; }
-        public Boolean KopiujNaMagazyn { get; set; }
-        public int FirmaId { get; set; }
-        public String INDEKS_PRODUCENTA { get; set; }
-
-        /// <summary>
-        /// Every method builds its data context on this connection, so conn and trans must be set
-        /// and open before any call.
-        /// </summary>
-        private SqlConnection conn;
-        private SqlTransaction trans;
 
         /// <summary>
         /// Copies the row with ID _NumerNaMagaznieWirtualnym from warehouse _MagazynEmoWirtualny

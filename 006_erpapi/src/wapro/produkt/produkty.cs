@@ -1,5 +1,3 @@
-using erp_api.Exceptions;
-using erp_api.tools;
 using System;
 using System.Data.Common;
 using System.Data.SqlClient;

@@ -1,10 +1,8 @@
-using erp_api.SymfoniaParserDll;
 using subiekt_api.dok;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using table;
 
 namespace erp_api.wapro.dokumenty.zamowienia
 {

@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Text;
 using bralaVik;
+using ixraLio.Eksport.Interface.DataAccess;
 
 
 

@@ -1,3 +1,4 @@
+using ixraLio.Eksport.Shops.Definitions.Ceneo.Error;
 using ixraLio.ExtensionMethods;
 using Newtonsoft.Json;
 using System;

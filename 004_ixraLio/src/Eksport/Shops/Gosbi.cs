@@ -1,5 +1,6 @@
 using emo.ERP;
 using emo.Synchro.SynchroCore;
+using ixraLio.Eksport.Shops.Definitions.Allegro;
 using ixraLio.Eksport.Shops.Definitions.Gosbi;
 using Newtonsoft.Json;
 using System;

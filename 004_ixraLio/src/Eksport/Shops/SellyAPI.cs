@@ -2,6 +2,7 @@ namespace ixraLio.Eksport.Shops
 {
     using Chilkat;
 
+    using ixraLio.Eksport.Interface.Config;
     using emo.Common;
 
     using ixraLio.Eksport.Interface.Obrazki.HTTP;

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Threading;
 using System.Text.RegularExpressions;
 using emo.Synchro.SynchroCore;
+using ixraLio.Eksport.Shops.Definitions.Prestashop;
 using emo.ERP.Amazon;
 
 namespace ixraLio.Eksport.Shops

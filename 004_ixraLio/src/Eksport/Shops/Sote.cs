@@ -1,4 +1,5 @@
 using ixraLio.Eksport.Shops.Definitions;
+using ixraLio.Eksport.Shops.Definitions.SOTE;
 using calbetro.WSDL.SoteAPI;
 using System;
 using System.Collections.Generic;

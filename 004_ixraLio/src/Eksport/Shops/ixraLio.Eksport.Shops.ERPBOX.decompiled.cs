@@ -18,6 +18,7 @@ using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops.Definitions;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Login;
 using ixraLio.ExtensionMethods;
 using ixraLio.GUI;
 using InsERT;

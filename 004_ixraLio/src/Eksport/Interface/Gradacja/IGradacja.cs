@@ -8,6 +8,7 @@ using ixraLio.Eksport.Interface.Powiazany;
 using ixraLio.Eksport.Interface.Magazyn;
 using ixraLio.Eksport.Interface.Stany;
 using ixraLio.Eksport.Interface.Platnosc;
+using ixraLio.Eksport.WSK_api;
 using ixraLio.Data;
 using syroLio;
 using static ixraLio.welvoNo;

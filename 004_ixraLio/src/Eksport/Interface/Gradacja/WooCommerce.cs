@@ -1,6 +1,7 @@
 using bralaVik;
 using bralaVik.Helpers.New;
 using System.Collections.Generic;
+using static ixraLio.Eksport.Interface.Gradacja.input;
 
 namespace ixraLio.Eksport.Interface.Gradacja
 {

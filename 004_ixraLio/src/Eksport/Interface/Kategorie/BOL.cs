@@ -1,5 +1,6 @@
 using calbetro.Connection;
 using bralaVik.Helpers.New;
+using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

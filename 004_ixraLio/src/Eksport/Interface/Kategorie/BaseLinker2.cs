@@ -11,6 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using System.Xml;
+using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

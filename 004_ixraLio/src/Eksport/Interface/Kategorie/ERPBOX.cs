@@ -1,4 +1,5 @@
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Categories;
 using ixraLio.ExtensionMethods.DataTable;
 using System;
 using System.Collections.Generic;

@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using System.Xml;
+using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

@@ -1,6 +1,7 @@
 using calbetro.Connection;
 using calbetro.Connection.eBay;
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Shops.Definitions.eBay;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

@@ -7,6 +7,7 @@ using System.Xml;
 using ixraLio.Eksport.Shops;
 using System.Web;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Categories;
+using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Services.Language;
 using ixraLio.ExtensionMethods;
 using ixraLio.ExtensionMethods.DataTable;
 

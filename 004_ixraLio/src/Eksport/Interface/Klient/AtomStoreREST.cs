@@ -6,6 +6,7 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using static ixraLio.Eksport.SendHelperREST;
 using AddCustomerRequest = ixraLio.Eksport.Interface.Klient.Request.AtomStoreREST.AddCustomer;
 using AddCustomerResponse = ixraLio.Eksport.Interface.Klient.Response.AtomStoreREST.AddCustomer;
 

@@ -2,6 +2,7 @@ using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Extensions.Baselinker;
 using ixraLio.Eksport.Shops.Request.BOL.SetOrderTracking;
 using System;
 using System.Collections.Generic;

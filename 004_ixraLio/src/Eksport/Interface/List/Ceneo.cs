@@ -1,6 +1,7 @@
 using bralaVik.Helpers.HTTP;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.SetOrderShipment;
 using System;
 using System.Collections.Generic;
 using System.Linq;

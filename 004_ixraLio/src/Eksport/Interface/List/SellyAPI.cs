@@ -1,3 +1,4 @@
+using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Order;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

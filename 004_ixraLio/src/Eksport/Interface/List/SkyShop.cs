@@ -1,4 +1,5 @@
 using ixraLio.Eksport.Interface.List;
+using ixraLio.Eksport.Shops.Definitions.SkyShop.AuthenticationMessages;
 using System.Collections.Generic;
 using System.Web;
 

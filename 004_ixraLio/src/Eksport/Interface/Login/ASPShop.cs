@@ -4,6 +4,8 @@ using System.Linq;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
+using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
+using ixraLio.Eksport.Interface.Urzadzenie;
 using ixraLio.Eksport.Shops;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;

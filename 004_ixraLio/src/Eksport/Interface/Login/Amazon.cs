@@ -3,11 +3,13 @@ using DocumentFormat.OpenXml.Office.CoverPageProps;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
+using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments;
 
 namespace ixraLio.Eksport.Interface.Login
 {

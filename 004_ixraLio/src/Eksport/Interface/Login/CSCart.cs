@@ -1,6 +1,7 @@
 using bralaVik.Helpers.New;
 using bralaVik.Interfejsy;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Products.Csharp;
 using Newtonsoft.Json;
 using System;
 

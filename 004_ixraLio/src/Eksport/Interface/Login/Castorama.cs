@@ -4,6 +4,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
+using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
 using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;

@@ -1,5 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Response.Empik;
 using System.Collections.Generic;
 
 namespace ixraLio.Eksport.Interface.Login

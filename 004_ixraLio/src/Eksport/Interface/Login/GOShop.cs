@@ -1,4 +1,5 @@
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Interface.Exceptions;
 using ixraLio.pl.goshop.emo.www;
 using Newtonsoft.Json;
 using System;

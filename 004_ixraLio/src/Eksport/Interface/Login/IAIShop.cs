@@ -1,6 +1,7 @@
 using emo.Context;
 using bralaVik.Helpers.New;
 using calbetro.WSDL.IAI_GetShopsData;
+using ixraLio.Eksport.Interface.Exceptions;
 using ixraLio.Eksport.Interface.Produkt;
 using System;
 using System.Collections.Generic;

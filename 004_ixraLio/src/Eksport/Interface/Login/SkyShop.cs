@@ -1,4 +1,5 @@
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
 using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;

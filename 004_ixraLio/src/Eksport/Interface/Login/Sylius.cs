@@ -1,3 +1,4 @@
+using ixraLio.Eksport.Interface.Exceptions;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
+using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Wix.Login;
 using ixraLio.LogHelper;

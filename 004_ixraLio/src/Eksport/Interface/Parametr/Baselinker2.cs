@@ -8,6 +8,7 @@ using emo;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;
+using ixraLio.Eksport.Interface.Zamowienia.Serialize.Baselinker.JSON;
 using Newtonsoft.Json;
 
 namespace ixraLio.Eksport.Interface.Parametr

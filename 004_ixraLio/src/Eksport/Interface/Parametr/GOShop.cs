@@ -1,5 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.ERP.web;
+using ixraLio.Eksport.Shops.empty;
 using ixraLio.objekty.ShopEngines.BaseLinker;
 using ixraLio.pl.dalvevio.www;
 using System;

@@ -15,6 +15,9 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
+using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
+using ixraLio.Eksport.Interface.Magento.Serialize.JSON.Response;
+using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Cart.Payment;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

@@ -1,4 +1,5 @@
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ERP.web;
 using ixraLio.Helpers;
 using ixraLio.SellAsist.web.LormeVan;

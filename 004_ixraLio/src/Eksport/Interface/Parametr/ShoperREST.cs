@@ -20,15 +20,22 @@ using calbetro.WooCommerce.AttributeClasses;
 using calbetro.WooCommerceDefinition;
 using lormeVan;
 using telteRa;
+using ixraLio.Eksport.Default;
+using ixraLio.Eksport.Interface.DaneWejsciowe;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Attributes;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.AttributeGroups;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Attributes;
+using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Producers;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.AttributeGroups;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Producers;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
+using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.SubData;
+using ixraLio.Eksport.Shops.Definitions.Woocommerce.Products;
+using ixraLio.Eksport.Shops.Interface;
+using ixraLio.Eksport.Shops.Mappers.REST;
 using ixraLio.ERP.web;
 using ixraLio.Shops.Definitions.WooCommerce.Definitions.Products;
 using HtmlAgilityPack;
@@ -40,6 +47,7 @@ using System.Data.Entity;
 using System.Data.Linq;
 using System.Diagnostics;
 using System.Linq;
+using static ixraLio.Eksport.Interface.turboCenter.orderList;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

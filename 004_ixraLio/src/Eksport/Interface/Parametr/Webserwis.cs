@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ixraLio.Eksport.Shops;
 using jaldeTecCms.DataProvider.Emoforms;
+using ixraLio.Eksport.System;
 using ixraLio.ERP.Interfaces;
 using ixraLio.ERP.Models;
 using System.Web;

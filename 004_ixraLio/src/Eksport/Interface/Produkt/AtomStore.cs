@@ -3,6 +3,7 @@ using bralaVik.Helpers.New;
 using calbetro.WSDL.AtomApiService;
 using ixraLio.DataNew;
 using ixraLio.ERP;
+using ixraLio.Eksport.Interface.Atrybuty;
 using ixraLio.Eksport.Interface.Kategorie;
 using ixraLio.ExtensionMethods;
 using System;

@@ -1,4 +1,17 @@
+using ixraLio.Eksport.CustomItems;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Attribute;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Categories;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductAddEan;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductAddResponse;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductSearchResponse;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsDelete;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsUpdate;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateResponse;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateVAT;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Rabaty;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Warehouse;
 using ixraLio.ExtensionMethods;
 using ixraLio.Producent.Producenci;
 using bralaVik.Helpers.New;

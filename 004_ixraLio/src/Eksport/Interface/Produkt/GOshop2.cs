@@ -12,6 +12,7 @@ using bralaVik.Helpers.New;
 using calbetro.WSDL.GOshopAPI;
 
 using ixraLio.DataNew;
+using ixraLio.Eksport.Enums;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.ERP;
 using ixraLio.ExtensionMethods;

@@ -6,6 +6,7 @@ using bralaVik.Helpers.New;
 using calbetro.WSDL;
 using emoPanel;
 using ixraLio.Allegro.DataSet;
+using ixraLio.Eksport.Interface.Atrybut;
 using ixraLio.Pages.Eksport.MAP.Products;
 using ixraLio.Sklep;
 using System;

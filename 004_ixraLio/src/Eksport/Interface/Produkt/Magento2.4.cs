@@ -4,6 +4,7 @@ using lormeVan.ModelSerwisu;
 using ixraLio.Ekstensions;
 using ixraLio.Eksport.Interface.Login;
 using ixraLio.Eksport.Interface.Produkt.TierPrices;
+using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using Newtonsoft.Json;

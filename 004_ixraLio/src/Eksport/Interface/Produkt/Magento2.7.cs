@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http.Headers;
+using ixraLio.Eksport.Towary;
+using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using Newtonsoft.Json;
+using ixraLio.Eksport.Tables;
 using System.Security.Cryptography;
 using PhoneNumbers;
 using Newtonsoft.Json.Linq;
 using ixraLio.Settings;
 
+using ixraLio.Eksport.Common;
 
 using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON;
 

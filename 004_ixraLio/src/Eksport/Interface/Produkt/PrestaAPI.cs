@@ -20,6 +20,7 @@ using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.SpecificPrices;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.StockAvailables;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Taxes;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.TaxRules;
+using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ExtensionMethods;
 using ixraLio.IoF;
 using ixraLio.objekty;

@@ -7,6 +7,7 @@ using emo.ExtensionMethods;
 using emo.ExtensionMethods.New;
 using emo.ExternalConnection;
 using ixraLio;
+using ixraLio.Eksport.Baselinker.Model;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.RedCart;
 

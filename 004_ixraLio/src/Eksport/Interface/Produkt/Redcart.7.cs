@@ -1,4 +1,5 @@
 using Defs = ixraLio.Eksport.Shops.Definitions.RedCart;
+using ixraLio.Eksport.Services;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using bralaVik.Helpers;

@@ -5,8 +5,10 @@ using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using Logo.Logo;
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Model;
 using ixraLio.PierwszaKonfiguracja;
 using ixraLio.Eksport.Interface;
+using ixraLio.Eksport.Model.Validations;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

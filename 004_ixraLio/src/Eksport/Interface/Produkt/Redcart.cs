@@ -9,6 +9,7 @@ using bralaVik.Data.Model;
 using bralaVik.Helpers.Base;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Status;
+using ixraLio.Eksport.Model.InputMethod;
 using ixraLio.objekty;
 using System.Web.Script.Serialization;
 

@@ -10,6 +10,7 @@ using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Input;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
+using ixraLio.Eksport.Shops.Helpers.SellRocket;
 using ixraLio.ERP;
 using ixraLio.ExtensionMethods;
 using BaselinkerInput = ixraLio.Eksport.Shops.Definitions.Baselinker.Input;

@@ -9,6 +9,7 @@ using ixraLio.Eksport.Shops.Definitions.SellyAPI.ProductUpdatePrices;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.SellyAPI.Response.AddAttributesGroup;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.AddProductVariantResponse;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.AddProductVariant;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.ProductVariantResponse;
@@ -38,6 +39,7 @@ using System.Net.Http;
 using lormeVan;
 using System.Web.Services.Description;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.Response.GetProductVariant;
+using ixraLio.Eksport.Shops.Definitions.SellyAPI.Response.GetProductCategory;
 using Telerik.WinControls.Data;
 
 namespace ixraLio.Eksport.Interface.Produkt;

@@ -1,3 +1,4 @@
+using ixraLio.Eksport.Interface.SendHelper;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products;

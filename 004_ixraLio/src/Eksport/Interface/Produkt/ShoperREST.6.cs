@@ -2,6 +2,8 @@ using bralaVik.Helpers.New;
 using bralaVik.Interface.Objects;
 using bralaVik.Interface.Objects.Tools;
 using bralaVik.Interface.Produkt;
+using ixraLio.Eksport.Interface.Kategoria;
+using ixraLio.Eksport.Interface.Tools;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Response.Empik.GetCarriers;
 
 namespace ixraLio.Eksport.Interface.Spedytorzy
 {

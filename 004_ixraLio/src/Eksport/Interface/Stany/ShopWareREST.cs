@@ -1,4 +1,5 @@
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.StockManager;
+using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Attributes;
 using ixraLio.ERP.wyslij.stany;
 using ixraLio.objekty;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Shops.Response.Empik.GetCarriers;
 using SendHelperREST;
 using System;
 using System.Collections.Generic;

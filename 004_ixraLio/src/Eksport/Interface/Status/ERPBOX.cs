@@ -1,5 +1,16 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Delivery;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.GetOrderNotes;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Login;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.OrderNote;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.OrderStatus;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.OrderStatusResponse;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.OrderTag;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Payments;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Platforms;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Statuses;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Tag;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

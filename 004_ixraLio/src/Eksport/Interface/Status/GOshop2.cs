@@ -5,6 +5,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using calbetro.WSDL.GOshopAPI;
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Shops.Enums;
 
 namespace ixraLio.Eksport.Interface.Status
 {

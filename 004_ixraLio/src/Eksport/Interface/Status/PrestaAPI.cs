@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ixraLio.Eksport.Lp.Service;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -1,4 +1,5 @@
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Interface.Order;
 using ixraLio.Eksport.Shops;
 using System; 
 using System.Collections.Generic; 

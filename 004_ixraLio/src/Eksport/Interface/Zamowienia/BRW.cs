@@ -5,6 +5,7 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Response.BRW.Orders;
+using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using System;
 using System.Collections.Generic;

@@ -6,6 +6,7 @@ using ixraLio.Eksport.Shops.Request.Bitrix.Order.List;
 using ixraLio.Eksport.Shops.Response.Bitrix.Company;
 using ixraLio.Eksport.Shops.Response.Bitrix.OrderId;
 using ixraLio.Eksport.Shops.Response.Bitrix.UserField;
+using ixraLio.Eksport.Shops.ResponseBase;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

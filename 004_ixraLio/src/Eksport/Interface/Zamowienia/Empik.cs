@@ -7,6 +7,8 @@ using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Response.Empik.Orders;
+using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using Stat = ixraLio.Eksport.Interface.Status;
 using Order = ixraLio.Eksport.Shops.Response.Empik.Orders.Order;

@@ -1,5 +1,6 @@
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Enum.Hebe.Orders;
 using ixraLio.Eksport.Shops.Response.Hebe.Orders;
 using bralaVik.Helpers.New;
 using bralaVik.web;

@@ -2,6 +2,7 @@ using bralaVik.Helpers.New;
 using syroLio.WSDL_api;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
+using ixraLio.Eksport.WSK_api;
 using ixraLio.ERP;
 using System.Collections.Generic;
 using static bralaVik.web.dok;

@@ -5,12 +5,15 @@ using System.Web.UI;
 using System.Web.Script.Serialization;
 using ixraLio.Eksport.Shops;
 using bralaVik.web;
+using ixraLio.Eksport.Interface.Client;
 using bralaVik;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.Helpers;
 using ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell;
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Interface.Zamowienia.Request.IdoSell;
 using ixraLio.Data;
+using ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell.Pay;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

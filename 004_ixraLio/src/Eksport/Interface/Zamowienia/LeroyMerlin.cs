@@ -6,6 +6,7 @@ using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using ixraLio.Data;
 using System.Globalization;

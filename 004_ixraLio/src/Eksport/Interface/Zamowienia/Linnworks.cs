@@ -5,6 +5,7 @@ using bralaVik.web;
 using emo.mag.mag_1008;
 using ixraLio.Compare;
 using ixraLio.Data;
+using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Filtering.Orders;

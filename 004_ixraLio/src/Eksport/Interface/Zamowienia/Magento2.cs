@@ -5,6 +5,7 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON;
+using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;

@@ -11,6 +11,7 @@ using ixraLio.Eksport.Interface.Documents;
 using bralaVik.web;
 using EmoDataSetTableAdapters;
 using bbl_order;
+using static ixraLio.Eksport.Shops.SendHelperREST;
 
 
 namespace ixraLio.Eksport.Interface.Zamowienia

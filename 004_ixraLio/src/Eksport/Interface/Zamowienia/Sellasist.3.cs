@@ -13,6 +13,7 @@ using emoHttpREST.RESTHelper;
 using emoHttpREST.RESTHelper.Response;
 using ixraLio.DataNew;
 using ixraLio.Eksport;
+using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;

@@ -1,7 +1,10 @@
 using bralaVik.Helpers.SellAsist;
+using ixraLio.Eksport.Interface.Baselinker;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Invoices;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.HelpersShops;
+using ixraLio.Eksport.XComponent.EMO;
 using Newtonsoft.Json;
 using ixraLio.DataNew;
 using System;

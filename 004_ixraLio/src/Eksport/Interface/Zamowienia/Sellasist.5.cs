@@ -9,6 +9,7 @@ using bralaVik.web;
 using lormeVan.Macierze;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Documents;
+using ixraLio.Eksport.Interface.Form;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts;
 using ixraLio.Eksport.Shops;
 using Microsoft.Win32;
@@ -16,7 +17,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Gantt;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.BaseLinker.getOrderPackageID;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts.GetReceiptsId;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -9,9 +9,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using static ixraLio.Eksport.Shops.SendHelperREST;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetProductsDataWarehouse;
 using ixraLio.Eksport.Interface.Sellasist.Status.Request;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
+using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -5,6 +5,8 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Shopware6;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.AddInvoice;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.GetOrdersPOST;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.AddInvoice;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderStatuses;

@@ -1,8 +1,10 @@
 using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
+using ixraLio.Eksport.Interface.Documents.Context;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops.Definitions.Shopify.Orders;
+using ixraLio.Eksport.Shops.Definitions.Shopify.Products;
 using ixraLio.Eksport.Shops.Request.Shopify.GraphQL.TaxId;
 using ixraLio.Eksport.Shops.Response.Shopify;
 using ixraLio.Eksport.Shops.Response.Shopify.GraphQL;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 
+using ixraLio.Eksport.Interface.Kontrahent;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -1,6 +1,7 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.MediaResponse;
 using System;
 using System.Collections.Generic;
 using System.Data;

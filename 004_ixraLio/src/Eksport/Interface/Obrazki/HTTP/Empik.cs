@@ -2,6 +2,7 @@ using bralaVik.Helpers.New;
 using emoBaseTools.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.Empik.Input;
 using SocketToMe.Services;
 using System;
 using System.Collections.Generic;

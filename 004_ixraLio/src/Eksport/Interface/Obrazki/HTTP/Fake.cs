@@ -3,6 +3,7 @@ using emoBaseTools;
 using emoBaseTools.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.Fake.Input;
 using SocketToMe.Services;
 using System;
 using System.Collections.Generic;

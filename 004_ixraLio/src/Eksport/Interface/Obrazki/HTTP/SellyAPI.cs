@@ -9,6 +9,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
+using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

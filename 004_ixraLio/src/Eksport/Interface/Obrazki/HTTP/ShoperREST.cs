@@ -8,6 +8,7 @@ using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage;
+using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.ProductImages;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
 using ixraLio.ExtensionMethods;

@@ -50,3 +50,12 @@ public static class StringTable
 {
     public static string Get(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
 }
+
+namespace PjJXSr28gSl7PxAPkrxI
+{
+    // The same helper as PosnetFiscalDriver (009) reaches it: PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(key).
+    public static class kLv3Eb28nvxunyEiAZGY
+    {
+        public static string tWy2wHIM5Mj(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}

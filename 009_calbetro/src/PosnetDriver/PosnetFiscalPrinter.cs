@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using Fiscalization.Tools;
-using Fiscalization.Interface;
+using lormeVan.Fiscalization.Tools;
+using lormeVan.Fiscalization.Interface;
 
 namespace PosnetDriver
 {

@@ -1,5 +1,5 @@
-using Fiscalization.Interface;
-using Fiscalization.Tools;
+using lormeVan.Fiscalization.Interface;
+using lormeVan.Fiscalization.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;

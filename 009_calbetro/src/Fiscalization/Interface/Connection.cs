@@ -1,6 +1,6 @@
 using System.Reflection;
 
-namespace Fiscalization.Interface
+namespace lormeVan.Fiscalization.Interface
 {
 	/// <summary>
 	/// The numeric values are the device-handle types passed to POS_CreateDeviceHandle.
@@ -10,6 +10,9 @@ namespace Fiscalization.Interface
 	{
 		RS232 = 1,
 		USB = 2,
-		NETWORK = 3
+		NETWORK = 3,
+		// The names the settings screen uses for the same two kinds.
+		Local = RS232,
+		TCP_IP = NETWORK
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Fiscalization.Interface
+namespace lormeVan.Fiscalization.Interface
 {
     internal class Elzab : IKasa
     {

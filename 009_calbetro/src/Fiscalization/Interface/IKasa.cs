@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace Fiscalization.Interface
+namespace lormeVan.Fiscalization.Interface
 {
 	/// <summary>
 	/// Contract for cash-register drivers; both methods report their outcome through Message.

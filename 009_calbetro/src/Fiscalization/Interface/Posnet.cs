@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using Fiscalization.Tools;
+using lormeVan.Fiscalization.Tools;
 
-namespace Fiscalization.Interface
+namespace lormeVan.Fiscalization.Interface
 {
 	/// <summary>
 	/// Fiscal-register driver built on the ToolPosnet calls; VAT rates read from the device are

@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
-namespace Fiscalization.Tools
+namespace lormeVan.Fiscalization.Tools
 {
 	/// <summary>
 	/// P/Invoke declarations for libposcmbth.dll plus a lookup from the driver's numeric error

@@ -59,3 +59,20 @@ namespace PjJXSr28gSl7PxAPkrxI
         public static string tWy2wHIM5Mj(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
     }
 }
+
+namespace Resources
+{
+    // The same helper as QueryCatalog (009) reaches it: Resources.StringTable.KcT6tGlDS4(key).
+    public static class StringTable
+    {
+        public static string KcT6tGlDS4(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+// The same helper as ErpQueryCatalog and ProductGateway (009) reach it: SqlTextLookup.GetText(key), SqlTextLookup.SZ068USNDK(key).
+public static class SqlTextLookup
+{
+    public static string GetText(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+
+    public static string SZ068USNDK(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+}

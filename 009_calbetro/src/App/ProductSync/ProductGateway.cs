@@ -3,7 +3,6 @@ namespace App.ProductSync;
 using lormeVan.Set.Produkty;
 using System;
 using System.Linq;
-using NkPlgRh2A3S1WN4uXTp;
 using System.Data.SqlClient;
 using erp_api;
 

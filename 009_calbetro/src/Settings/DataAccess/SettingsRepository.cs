@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using lormeVan.Get.Ustawienia;
 using System.Data;
 using System.Data.SqlClient;
-using UA9Qw3hFb2ttcysCd6f;
+using ErpQueries;
 
 namespace Settings.DataAccess
 {
@@ -68,12 +68,12 @@ namespace Settings.DataAccess
 
         public DataTable LadowaniePanstwa()
         {
-            LookupQueries _Slowniki = new LookupQueries();
+            QueryCatalog _Slowniki = new QueryCatalog();
             return Ladowanie("dbo.Addrcountr", _Slowniki.Panstwa());
         }
         public DataTable LadowanieStawkaVAT()
         {
-            LookupQueries _Slowniki = new LookupQueries();
+            QueryCatalog _Slowniki = new QueryCatalog();
             return Ladowanie("dbo.Stvatr", _Slowniki.StawkaVAT());
         }
         public DataTable LadowanieWalut(string _query)

@@ -1,0 +1,41 @@
+using System.Data;
+using System.Data.SqlClient;
+
+namespace lormeVan.Get.Ustawienia
+{
+    /// <summary>
+    /// Reads the ERP's dictionaries (countries, VAT rates, currencies, fiscal devices, price levels
+    /// ...) for the settings screens, each as a DataTable. Conn must be open; ErrMsg holds the
+    /// last failure.
+    /// </summary>
+    public interface IUstawienia
+    {
+        int IdUstawienia { get; set; }
+
+        int IdFirmy { get; set; }
+
+        string ErrMsg { get; set; }
+
+        SqlConnection Conn { get; set; }
+
+        DataTable LadowanieTransakcji();
+
+        DataTable LadowanieGrupyTw();
+
+        DataTable LadowanieKontroliRezerwacji();
+
+        DataTable LadowaniePanstwa();
+
+        DataTable LadowanieStawkaVAT();
+
+        DataTable LadowanieWalut(string _query);
+
+        DataTable LadowanieRaportow(string _query);
+
+        DataTable LadowanieUrzadzenFiskalnych();
+
+        DataTable LadowanieCzasDostepnosc(bool _update);
+
+        DataTable LadowaniePoziomowCen(string server, bool automatyczny = false, bool pokazac_systemowe_wzorce = true);
+    }
+}

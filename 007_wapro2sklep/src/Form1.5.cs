@@ -10,7 +10,6 @@ using System.Linq;
 using System.Transactions;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Telerik.WinControls.RichTextEditor.UI;
 using Telerik.WinControls.UI;
 using w2sE.Suites.allegro_api;
 using w2sE.Suites.allegro_api.Order;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Web.Services.Protocols;
 using Telerik.WinControls;
-using Telerik.WinControls.Extensions;
 using Telerik.WinControls.UI;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 

@@ -6,7 +6,6 @@ using bralaVik.Delegates;
 using bralaVik.NET;
 using bralaVik.Operations;
 using lormeVan.Helpers.mod_DBAthentification;
-using Telerik.WinControls.Layouts;
 using ixraLio.DBModel;
 using System.Net.Mail;
 using ixraLio.formatki;

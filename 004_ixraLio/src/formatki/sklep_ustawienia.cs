@@ -13,7 +13,6 @@ using static ixraLio.emo;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Data;
-using Telerik.Windows.Documents.Model;
 
 namespace ixraLio.formatki
 {

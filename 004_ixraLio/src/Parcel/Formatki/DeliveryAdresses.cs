@@ -19,7 +19,6 @@ using lormeVan.Set.Kontrahent;
 using ixraLio.Parcel.model;
 using Newtonsoft.Json;
 using uniKonfigurator2.Model;
-using static Telerik.WinControls.UI.HighlightedParagraph;
 
 
 

@@ -16,7 +16,6 @@ using bralaVik.Helpers.New;
 using Telerik.Reporting;
 using Telerik.Reporting.NativeBarcodes;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
 using Z.EntityFramework.Extensions;
 
 namespace ixraLio.Parcel.Formatki

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Telerik.WinControls.Layouts;
 using Telerik.WinControls.UI;
 using ixraLio.formatki;
 using System.Drawing.Printing;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.UI.Export;
 using wapro2sklep.model;
 using System.Web;
 using System.Data.Linq;

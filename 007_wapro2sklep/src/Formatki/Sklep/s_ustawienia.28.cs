@@ -26,15 +26,12 @@ using ixraLio.Eksport.Tools.Metody.InsertFromExports;
 using subiekt_api.Tools;
 using subiekt_api.Model.Models;
 using System.Security.AccessControl;
-using Telerik.WinControls.UI.Docking;
 using wapro2sklep.Base;
 using static lormeVan.Set.Zamowienia.ITwierdzenie;
 using lormeVan.Set.Zamowienia;
 using static wapro2sklep.model.restore_bases;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Helpers;
-using static Telerik.Windows.Documents.Spreadsheet.Model.RuleType;
-using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 
 
 

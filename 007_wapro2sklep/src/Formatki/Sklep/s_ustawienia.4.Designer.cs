@@ -19,7 +19,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Formatki;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;
-    using Telerik.WinControls.UI.Docking;
     using Helpers;
     using model;
     using Newtonsoft.Json;
@@ -57,7 +56,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Payment = wapro2sklep.model.Payment;
     using emo.extErp;
     using bralaVik.Models;
-    using Telerik.WinControls.RichTextEditor.UI.Commands;
 
     public partial class s_ustawienia : RadForm
     {

@@ -38,7 +38,6 @@ using wapro2sklep.Modul_Handlowy;
 using Control = System.Windows.Forms.Control;
 using GroupBox = System.Windows.Forms.GroupBox;
 using Image = System.Drawing.Image;
-using MenuItem = Telerik.WinControls.UI.MenuItem;
 using Panel = System.Windows.Forms.Panel;
 using Process = System.Diagnostics.Process;
 using ProgressBar = System.Windows.Forms.ProgressBar;

@@ -27,7 +27,6 @@ using bralaVik.Rejestry.Helpers;
 using webserwis_proba;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.GanttView.Commands;
 using bralaVik.zam.Eksport;
 using System.Security.Policy;
 

@@ -32,12 +32,8 @@ namespace wapro2sklep.Formatki.Sklep
     using System.Web;
     using System.Windows.Forms;
     using Telerik.WinControls.Data;
-    using Telerik.WinControls.UI.Export;
     using Telerik.Windows.Documents;
     using Telerik.Windows.Documents.Spreadsheet.Model;
-    using Telerik.Windows.Documents.Spreadsheet.Model.Shapes.ScreenTips;
-    using Telerik.Windows.Documents.Spreadsheet.Model.Triggers;
-    using Telerik.Windows.Documents.Spreadsheet.Utilities;
     using wapro2sklep.api.allegro;
     using wapro2sklep.api.allegro.wyszukiwanie;
     using wapro2sklep.api.erp.Shared;

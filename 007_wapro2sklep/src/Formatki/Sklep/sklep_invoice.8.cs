@@ -24,7 +24,6 @@ using ixraLio.Eksport.Interface.Documents.UserAddress;
 using Telerik.WinControls;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.TableView;
 using wapro2sklep.Columns.Printout.shopPayment;
 using wapro2sklep.Formatki.Sklep.forms;
 using wapro2sklep.model;

@@ -3,7 +3,6 @@ using WinFormHtmlEditor;
 using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.RichTextEditor;
 using emo.EntityFramework.Utilities;
 using Telerik.WinControls.Export;
 using wapro2sklep.exceptions;

@@ -7,24 +7,16 @@ using System.Data.SqlClient;
 
 using emo.wapro.sqlite.ManagerWaproSqliteNamespace;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Native;
-using Telerik.WinControls.Elements;
 using Telerik.WinControls;
 using Telerik.WinForms.Documents;
 using Telerik.WinForms.Documents.FormatProviders;
-using Telerik.WinForms.Documents.FormatProviders.Txt;
 using Telerik.WinForms.Documents.FormatProviders.Html;
 using Telerik.WinForms.Documents.Model;
-using Telerik.WinForms.Documents.Model.Styles;
-using Telerik.WinForms.Documents.UI.Dialogs;
-using Telerik.WinForms.Documents.FormatProviders.Pdf;
 
 
 
-using Telerik.WinControls.UI.Commands;
 
 using wapro2sklep.Properties;
-using Telerik.WinForms.Documents.FormatProviders.Docx;
 
 
 

@@ -19,7 +19,6 @@ using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty;
-using Telerik.Licensing;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;

@@ -14,7 +14,6 @@ using ixraLio.emoDatabaseTools;
 using ixraLio.ixraLio;
 using ixraLio.ixraLio.Thread;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
 
 namespace wapro2sklep.Formatki.Wapro;
 

@@ -18,7 +18,6 @@ using System.Web;
 using Z.EntityFramework.Extensions;
 using lormeVan.Get;
 using s2s = calbetro.Connection.UstawieniaHelpers.SklepUstawienia;
-using Telerik.WinControls.UI.Export;
 using System.Transactions;
 namespace wapro2sklep.Formatki.Wapro {
     public partial class w_produkty : RadForm {

@@ -24,7 +24,6 @@ using ixraLio.Objekty.Emo;
 using ixraLio.objekty.ERP.wyslij;
 using Newtonsoft.Json;
 using Telerik.WinControls.UI;
-using TelerikExport;
 using wapro2sklep.Helpers;
 using wapro2sklep.model;
 using erp = wapro2sklep.Formatki.Wapro;

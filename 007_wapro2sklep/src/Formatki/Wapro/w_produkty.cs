@@ -16,7 +16,6 @@ using ixraLio.Obrazki;
 using ixraLio.Xml;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Export;
 using wapro2sklep.model;
 using Control = System.Windows.Forms.Control;
 

@@ -19,7 +19,6 @@ namespace wapro2sklep.Formatki.Wapro
     using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
     using Telerik.Windows.Documents.Spreadsheet.Model;
     using bralaVik.Helpers;
-    using Telerik.WinControls.Layouts;
     using global::wapro2sklep.Formatki.Komunikaty;
     using global::wapro2sklep.model.Base;
 

@@ -7,7 +7,6 @@ using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
 using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using Settings1 = ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments.Settings;
 using static ixraLio.Eksport.Shops.Castorama;

@@ -28,7 +28,6 @@ using ixraLio.Eksport.Shops.Definitions.ShoperRest.Promo;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Rebates;
 using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.OptionUpdate;
 using Options = ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;
-using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities;
 using OptionGroup = ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionGroups.OptionGroup;
 using Shoper_PhysicalLInk = ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product;

@@ -16,7 +16,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Gantt;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.BaseLinker.getOrderPackageID;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts.GetReceiptsId;

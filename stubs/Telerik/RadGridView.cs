@@ -422,9 +422,17 @@ namespace Telerik.WinControls.UI
 
         internal void OnRowsChanged(GridViewCollectionChangedEventArgs e)
         {
-            if (e.GridViewTemplate == MasterTemplate && currentRow != null && !MasterTemplate.Rows.Contains(currentRow))
-                SetCurrent(null, currentColumn, false);
+            if (e.GridViewTemplate == MasterTemplate) KeepCurrentShown();
             RowsChanged?.Invoke(this, e);
+        }
+
+        /// <summary>When the current row leaves the rows shown, the first row shown becomes current.</summary>
+        void KeepCurrentShown()
+        {
+            if (currentRow == null || MasterTemplate.ChildRows.Contains(currentRow)) return;
+            var first = MasterTemplate.ChildRows.FirstOrDefault();
+            foreach (var r in MasterTemplate.Rows) r.selectedSilently = r == first;
+            SetCurrent(first, currentColumn, false);
         }
 
         internal void OnCellValueChanged(GridViewRowInfo row, GridViewDataColumn column)
@@ -434,7 +442,11 @@ namespace Telerik.WinControls.UI
             RowsChanged?.Invoke(this, new GridViewCollectionChangedEventArgs(row.ViewTemplate, NotifyCollectionChangedAction.ItemChanged, new[] { row }, null, "Cells"));
         }
 
-        internal void OnFilterChanged() => FilterChanged?.Invoke(this, new GridViewCollectionChangedEventArgs(MasterTemplate, NotifyCollectionChangedAction.Reset, null, null));
+        internal void OnFilterChanged()
+        {
+            KeepCurrentShown();
+            FilterChanged?.Invoke(this, new GridViewCollectionChangedEventArgs(MasterTemplate, NotifyCollectionChangedAction.Reset, null, null));
+        }
         internal void OnSortChanged() => SortChanged?.Invoke(this, new GridViewCollectionChangedEventArgs(MasterTemplate, NotifyCollectionChangedAction.Reset, null, null));
 
         internal void OnRowSelectionSet(GridViewRowInfo row)

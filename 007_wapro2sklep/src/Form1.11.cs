@@ -19,7 +19,6 @@ using wapro2sklep.Formatki.Aukcje;
 using wapro2sklep.Formatki.FormaPlatnosci;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.model;
-using WinFormHtmlEditor;
 using Telerik.WinControls.UI;
 
 namespace wapro2sklep

@@ -21,7 +21,6 @@ using wapro2sklep.Funkcje.ModulSklep;
 using emo.Sklep.Models;
 using wapro2sklep.Formatki;
 using wapro2sklep.Formatki.Kurier;
-using WinFormHtmlEditor;
 using Telerik.Svg.Converter;
 using wapro2sklep.Strings;
 using wapro2sklep.model;

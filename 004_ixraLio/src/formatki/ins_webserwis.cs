@@ -20,7 +20,6 @@ using ixraLio.dane;
 using ixraLio.Eksport.Interface;
 using ixraLio.objekty;
 using ixraLio.regex;
-using viesapiLibrary;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Threading;

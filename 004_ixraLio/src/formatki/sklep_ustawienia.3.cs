@@ -1,4 +1,3 @@
-using Ayu.Localization.Json;
 using Microsoft.Win32.TaskScheduler;
 using System.IO;
 using System.Management;
@@ -20,8 +19,6 @@ using bralaVik.dict;
 using calbetro.WSDL.SkanerWS;
 using System.Web.Services;
 using System.ServiceProcess;
-using Ayu.Localization;
-using Ayu.Localization.Controls;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using bralaVik;

@@ -7,7 +7,6 @@ using emo.SE.Objects.Product.Custom.Client;
 using ixraLio.Data.Objects;
 using ixraLio.Data.Objects.Product.Report;
 using Newtonsoft.Json;
-using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;
 using System.Data.Entity;
 

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Web;
-using viesapiLibrary;
 
 namespace ixraLio.Eksport.Shops
 {

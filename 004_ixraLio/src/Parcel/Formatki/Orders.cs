@@ -14,7 +14,6 @@ using System.Net;
 using System.Windows.Forms;
 using bralaVik.Helpers.New;
 using Telerik.Reporting;
-using Telerik.Reporting.NativeBarcodes;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Z.EntityFramework.Extensions;

@@ -6,7 +6,6 @@ using Telerik.Windows.Data;
 using lormeVan.Class;
 using System.Web.Services;
 using System.Data.SqlClient;
-using viesapiLibrary;
 using ixraLio.Parcel.Formatki.Helpers;
 using lormeVan;
 using Telerik.Windows.Documents.Fixed.Model.Text;

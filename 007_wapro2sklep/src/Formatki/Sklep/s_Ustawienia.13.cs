@@ -5,7 +5,6 @@ using ixraLio;
 using ixraLio.Controllers;
 using ixraLio.Helpers;
 using ixraLio.Types.tDocuments;
-using HtmlEditor;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using platnosci.BL.models;

@@ -15,7 +15,6 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Z.EntityFramework.Extensions;
 using wapro2sklep.model;
-using WinFormHtmlEditor;
 
 namespace wapro2sklep.Formatki.Sklep
 {

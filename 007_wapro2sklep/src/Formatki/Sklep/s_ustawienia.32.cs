@@ -28,8 +28,6 @@ using Telerik.WinControls.UI.Export;
 using Telerik.WinControls.UI.Localization;
 using Telerik.WinControls.UI.Skins;
 using TelerikExport;
-using WinFormHtmlEditor.Helpers;
-using WinFormHtmlEditor.Toolbar;
 using wapro2sklep.model;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -44,7 +44,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Export;
     using Telerik.WinControls.Data;
     using wapro2sklep;
-    using System.Linq.Dynamic;
     using Telerik.WinControls.Primitives;
     using erp_api.biltaSaldKonSubService;
     

@@ -19,7 +19,6 @@ using wapro2sklep.Code.Helpers;
 using wapro2sklep.Code.Helpers.Control;
 using wapro2sklep.emo.Sklep.Code.Rejestry;
 using wapro2sklep.emowap2sklep.Code.Rejestry;
-using WinFormHtmlEditor;
 
 
 namespace wapro2sklep.Formatki.Sklep

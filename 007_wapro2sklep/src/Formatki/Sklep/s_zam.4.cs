@@ -18,7 +18,6 @@ using calbetro.Connection.Connection.Configuration;
 
 using wapro2sklep.model;
 using bralaVik.Cryptography;
-using Z.EntityFramework.Plus;
 using System.Data.Entity;
 using System.Transactions;
 using API.Response;

@@ -1,6 +1,4 @@
 using DocumentFormat.OpenXml.Spreadsheet;
-using WinFormHtmlEditor;
-using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.RichTextEditor;

@@ -9,7 +9,6 @@ using wapro2sklep.model;
 using wapro2sklep.Formatki;
 using Telerik.WinControls.UI.Export;
 using System.ComponentModel;
-using Z.EntityFramework.Plus;
 using System.Transactions;
 using lormeVan.Set.Printing;
 using allegro_api;

@@ -51,7 +51,6 @@ using Z.EntityFramework.Extensions;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI.Data;
 using DocumentFormat.OpenXml.Drawing.Charts;
-using DocumentFormat.OpenXml.Office2013.Drawing.Command;
 using Telerik.WinControls.RichTextEditor;
 using allegro_api.Domain;
 using System.Threading.Tasks;

@@ -34,7 +34,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Web;
-using viesapiLibrary;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

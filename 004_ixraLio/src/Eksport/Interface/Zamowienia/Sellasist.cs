@@ -42,7 +42,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using Telerik.Reporting.Graphics;
 using static bralaVik.Helpers.Enums;
 using static ixraLio.Eksport.Shops.B2B.Objects;
 using static ixraLio.Settings.GlobalSettings;

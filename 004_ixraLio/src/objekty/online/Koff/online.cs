@@ -1,5 +1,4 @@
 using Chilkat;
-using Chilkat_v935;
 using System;
 using System.IO;
 using System.Net;

@@ -16,7 +16,6 @@ using bralaVik.Helpers.Extensions;
 using Msg = bralaVik.Helpers.Message;
 using InsERT.Moria.Sfera;
 using Newtonsoft.Json;
-using EntityFramework.Extensions;
 using lormeVan.Set.Produkty;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.DaneDomyslne;

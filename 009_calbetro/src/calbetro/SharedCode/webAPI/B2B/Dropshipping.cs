@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CrystalDecisions.CrystalReports.Engine;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.ModelDanych;

@@ -5,7 +5,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Waluty;
 using InsERT.Mox.ObiektyBiznesowe;

@@ -1,5 +1,4 @@
 using System;
-using InsERT.Moria.API;
 using calbetro.Connection;
 using emo.Context;
 using InsERT.Moria.ModelDanych;

@@ -2,19 +2,14 @@ namespace InvoiceCustomerSync
 {
     using lormeVan.Set.Faktury;
     using lormeVan.Set.Zamowienia;
-    using InsERT.Mox.DatabaseAccess;
-    using InsERT.Mox.EntityFrameworkSupport;
     using InsERT.Mox.ObiektyBiznesowe;
-    using InsERT.Moria.API;
     using InsERT.Moria.Asortymenty;
     using InsERT.Moria.CennikiICeny;
-    using InsERT.Moria.DaneDomyslne;
     using InsERT.Moria.Dokumenty.Logistyka;
     using InsERT.Moria.Kasa;
     using InsERT.Moria.Klienci;
     using InsERT.Moria.ModelDanych;
     using InsERT.Moria.ModelOrganizacyjny;
-    using InsERT.Moria.Narzedzia;
     using InsERT.Moria.Sfera;
     using System;
     using System.Collections.Generic;

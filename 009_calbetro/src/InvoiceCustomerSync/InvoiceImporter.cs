@@ -10,11 +10,8 @@ using subiekt_api.Faktury;
 using subiekt_api.Common;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.API;
 using calbetro.Connection;
-using InsERT.Moria.Faktury;
 using InsERT.Moria.Dokumenty;
-using InsERT.Moria.Wersjonowanie;
 
 namespace InvoiceCustomerSync
 {

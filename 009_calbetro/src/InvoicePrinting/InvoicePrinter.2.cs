@@ -1,10 +1,7 @@
 using bralaVik;
 using System;
 using System.Linq;
-using InsERT.Moria.API;
-using InsERT.Moria.DaneDomyslne;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
 
 namespace InvoicePrinting

@@ -1,8 +1,6 @@
 using lormeVan.Set.Faktury;
 using InsERT;
-using InsERT.Moria.API;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;

@@ -6,7 +6,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.Sfera.Okna.Wspolne;
 using InsERT.Mox.Product;
 using System;
 using System.Collections.Generic;

@@ -11,17 +11,13 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 using System.Windows.Forms;
-using InsERT.Moria.API;
-using InsERT.Mox.Devices;
 using InsERT.Moria.Dokumenty.Logistyka;
-using InsERT.Mox.DatabaseAccess.QueryBuilder;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.ObiektyBiznesowe;
 using System.Transactions;
 using InsERT.Moria.Wydruki;
 using InsERT.Moria.Wydruki.Enums;
 using Z.EntityFramework.Extensions;
-using InsERT.Mox.Core.DependencyInjection;
 using lormeVan.Set.NexoDrukarki;
 using lormeVan.Set.Zamowienia;
 

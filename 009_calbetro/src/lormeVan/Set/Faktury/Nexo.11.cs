@@ -1,17 +1,12 @@
 using InsERT;
 using InsERT.Moria;
-using InsERT.Moria.API;
 using InsERT.Moria.Dokumenty;
 using InsERT.Moria.Dokumenty.Logistyka;
-using InsERT.Moria.Faktury;
 using InsERT.Moria.Klienci;
-using InsERT.Moria.Magazyny;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.Sfera.Okna.Klienci;
 using InsERT.Moria.Urzadzenia;
-using InsERT.Mox.Database.Schematy.Dokumenty;
 using InsERT.Mox.Product;
 using Newtonsoft.Json;
 using System.Data.SqlClient;

@@ -9,7 +9,6 @@ using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Klienci;
-using InsERT.Mox.DataAccess.EntityFramework;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,6 @@
-using InsERT.Mox.Core;
 using InsERT.Moria.CennikiICeny;
-using InsERT.Moria.DaneDomyslne;
 using InsERT.Moria.Dokumenty.Logistyka;
-using InsERT.Moria.Katalog;
 using InsERT.Moria.Klienci;
-using InsERT.Moria.Kraje;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.PolaWlasne2;
@@ -15,10 +11,7 @@ using System.Linq;
 using System.Data;
 using System.Linq.Expressions;
 using lormeVan.Set.Zamowienia;
-using InsERT.Mox.DataAccess.EntityFramework;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
-using InsERT.Moria.PolaWlasne2.Adv2;
 using InsERT.Moria.Kasa;
 
 namespace lormeVan.Set.Faktury

@@ -4,7 +4,6 @@ using lormeVan.Set.Connection;
 using lormeVan.Set.Logistyka;
 using lormeVan.Set.Zamowienia;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.BibliotekaDokumentow;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;

@@ -6,7 +6,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.CennikiICeny;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Numeracja;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Kasa;
 

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using lormeVan.Dane;
 using erp_api;
 using erp_api.classes;
-using InsERT.Mox.SessionDesigner.Api;
 using lormeVan.Set;
 using lormeVan.Gui;
 using lormeVan.Komunikaty;

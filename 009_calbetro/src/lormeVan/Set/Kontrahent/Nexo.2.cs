@@ -1,11 +1,9 @@
-using InsERT.Mox.DatabaseAccess.QueryBuilder;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using System;
 using System.Linq;
 using InsERT.Moria.Klienci;
 using lormeVan.Fiskalizacja;
-using InsERT.Mox.Core.MethodCallValidation.Validators;
 using emo.WebApiClient.Api;
 using bralaVik.Helpers.New;
 

@@ -13,11 +13,9 @@ using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Mox.DataAccess.EntityFramework;
 
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.PolaWlasne2;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 
 
 namespace lormeVan.Set.Kontrahent

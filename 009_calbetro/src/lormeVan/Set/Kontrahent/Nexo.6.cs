@@ -1,7 +1,6 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using lormeVan.Set.Zamowienia;
-using InsERT.Mox.DatabaseAccess;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;

@@ -1,10 +1,6 @@
 using bralaVik.Helpers;
-using InsERT.Mox.Core;
-using InsERT.Mox.DatabaseAccess;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Mox.OperacjeNaRodzajachTypow;
 using InsERT.Mox.Validation;
-using InsERT.Moria.API;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
@@ -18,7 +14,6 @@ using Podmiot = InsERT.Moria.ModelDanych.Podmiot;
 using System.Transactions;
 using System.Data.SqlClient;
 using System.Data;
-using dbg = InsERT.Mox.Core.Debugger;
 using emo;
 using bralaVik.Helpers.New;
 

@@ -7,7 +7,6 @@ using erp_api;
 using bralaVik.Helpers;
 using emo.Helpers;
 using InsERT;
-using InsERT.Mox.Kontrahent.SKU;
 using subiekt_api;
 using calbetro.Connection;
 using lormeVan.Set.Zamowienia.Opcje;

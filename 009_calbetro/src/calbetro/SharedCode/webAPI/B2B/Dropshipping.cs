@@ -4,11 +4,8 @@ using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.ModelDanych;
 using System.Linq.Expressions;
 using System.Data.Linq;
-using InsERT.Moria.Magazyny;
 using InsERT.Moria.Dokumenty;
-using InsERT.Mox.DatabaseAccess;
 using InsERT.Moria.Klienci;
-using InsERT.Moria.Cenniki;
 
 namespace calbetro.SharedCode.webAPI.B2B
 {

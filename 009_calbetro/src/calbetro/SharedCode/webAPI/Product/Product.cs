@@ -1,4 +1,3 @@
-using InsERT.Moria.Magazyny;
 using InsERT.Moria.ModelDanych;
 using System.Net.Http;
 using InsERT.Moria.Asortymenty;

@@ -5,7 +5,6 @@ using emo.Common;
 using lormeVan.Class;
 using System.Web.Services;
 using System.Data.SqlClient;
-using viesapiLibrary;
 using ixraLio.Parcel.Formatki.Helpers;
 using lormeVan;
 using lormeVan.elreLio;

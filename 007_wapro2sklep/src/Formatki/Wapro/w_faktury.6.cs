@@ -8,7 +8,6 @@ using wapro2sklep.Set;
 using wapro2sklep.model;
 using wapro2sklep.Formatki;
 using System.ComponentModel;
-using Z.EntityFramework.Plus;
 using System.Transactions;
 using lormeVan.Set.Printing;
 using allegro_api;

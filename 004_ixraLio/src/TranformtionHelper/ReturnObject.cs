@@ -9,7 +9,7 @@ namespace ixraLio.TranformtionHelper
     public class ReturnObject
     {
         public string Content { get; set; }
-        public object XMLObject { get; set; }
+        public System.Collections.IEnumerable XMLObject { get; set; }
         public bool Error { get; set; }
         public string Message { get; set; }
         public string StackTrace { get; set; }

@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace wapro2sklep.tests.Objekty004
+{
+    /// <summary>
+    /// The feed parsers (the readers' connectors) on small hand-made feeds of each kind: what
+    /// products, prices and stocks they yield.
+    /// </summary>
+    public class FeedParsersTests : IDisposable
+    {
+        private readonly string file = Path.GetTempFileName();
+
+        public void Dispose()
+        {
+            File.Delete(file);
+        }
+
+        // The connectors are internal to the program, which reaches its readers by type name.
+        private static object Call(string connector, string method, string argument)
+        {
+            Type type = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType(connector, true);
+            object instance = Activator.CreateInstance(type, true);
+            return type.GetMethod(method).Invoke(instance, new object[] { argument });
+        }
+
+        private static object Get(object item, string property) => item.GetType().GetProperty(property).GetValue(item);
+
+        [Fact]
+        public void XmlFeed_YieldsProductsWithPricesAndStock()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><offer>" +
+                "<product><symbol>S-1</symbol><name>Kubek</name><stock>12</stock><ean>5901234123457</ean>" +
+                "<nettoPrice>10.50</nettoPrice><bruttoPrice>12.92</bruttoPrice>" +
+                "<images><image id=\"1\">http://127.0.0.1/1.jpg</image></images></product>" +
+                "<product><symbol>S-2</symbol><name>Talerz</name><stock>0</stock><nettoPrice>3</nettoPrice></product></offer>");
+
+            var products = ((IEnumerable)Call("ixraLio.objekty.online.Satya.SatyaConnector", "PrzetworzProduktyDuzyXML", file)).Cast<object>().ToList();
+
+            Assert.Equal(2, products.Count);
+            Assert.Equal("S-1", Get(products[0], "symbol"));
+            Assert.Equal(10.50m, Get(products[0], "nettoPrice"));
+            Assert.Equal("12", Get(products[0], "stock"));
+            Assert.Equal("http://127.0.0.1/1.jpg", Get(((Array)Get(products[0], "images")).GetValue(0), "Value"));
+            Assert.Equal(3m, Get(products[1], "nettoPrice"));
+        }
+
+        [Fact]
+        public void CsvFeed_YieldsRowsByColumnCaption_AndABrokenFileYieldsNone()
+        {
+            File.WriteAllText(file,
+                "Product ID;Wholesale gross price;Wholesale net price;Promotion;Discount;Distinguished;Special;Availability\r\n" +
+                "101;12.30;10.00;n;n;n;n;5\r\n" +
+                "102;24.60;20.00;y;n;n;n;0\r\n");
+
+            var rows = ((IEnumerable)Call("ixraLio.objekty.online.TZPoland.TZPolandConnector", "PrzetworzSmall", file)).Cast<object>().ToList();
+
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("101", Get(rows[0], "ProductID"));
+            Assert.Equal(10.00m, Get(rows[0], "WholesaleNetPrice"));
+            Assert.Equal("0", Get(rows[1], "Availability"));
+
+            File.Delete(file);
+            Assert.Empty((IEnumerable)Call("ixraLio.objekty.online.TZPoland.TZPolandConnector", "PrzetworzSmall", file));
+        }
+
+        [Fact]
+        public void JsonFeed_YieldsStockPerSku()
+        {
+            string json = "{\"data\":[{\"productSKU\":\"AP-1\",\"quantity\":\"15\"},{\"productSKU\":\"AP-2\",\"quantity\":\"0\"}]," +
+                          "\"pagination\":{\"totalRecords\":2,\"currentPage\":1,\"totalPages\":1}}";
+
+            object stany = Call("ixraLio.objekty.online.AODACi.AODACiConnector", "PrzetworzStanyJSON", json);
+
+            var data = (Array)Get(stany, "data");
+            Assert.Equal(2, data.Length);
+            Assert.Equal("AP-1", Get(data.GetValue(0), "productSKU"));
+            Assert.Equal("15", Get(data.GetValue(0), "quantity"));
+            Assert.Equal(1, Get(Get(stany, "pagination"), "totalPages"));
+        }
+
+        [Fact]
+        public void FeedWithStrayControlCharacters_LoadsAfterCleaning()
+        {
+            string feed = "<products><product><name>Kub\u0001ek\u000B</name></product></products>";
+            Assert.Throws<System.Xml.XmlException>(() => System.Xml.Linq.XDocument.Parse(feed));
+
+            var doc = System.Xml.Linq.XDocument.Parse(ixraLio.objekty.zleZnaki.XmlString(feed));
+            Assert.Equal("Kubek", doc.Root.Element("product").Element("name").Value);
+            Assert.Equal("a\U0001F600b", ixraLio.objekty.zleZnaki.RemoveInvalidXmlChars("a\uFFFE\U0001F600\u0002b"));
+        }
+    }
+}

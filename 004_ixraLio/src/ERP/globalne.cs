@@ -698,7 +698,7 @@ namespace ixraLio.ERP
             set { errMsg = value; }
         }
         [XmlArray("dokumenty")]
-        [XmlArrayItem("dokument", typeof(ixraLio.ERP.dok))]
+        [XmlArrayItem("dokument", typeof(bralaVik.web.dok))]
         public System.Collections.ArrayList Dokumenty {
             get { return dokumenty; }
             // Assigning appends the given object as one element; it does not replace the existing

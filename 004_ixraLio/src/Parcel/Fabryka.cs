@@ -1,5 +1,5 @@
 using System.Linq;
-using static ixraLio.Shipping;
+using static ixraLio.Parcel.Shipping;
 
 namespace ixraLio.Parcel
 {
@@ -55,6 +55,9 @@ namespace ixraLio.Parcel
                         break;
                     case Curriers.GEIS:
                         Wynikowy = new Interface.GEIS();
+                        break;
+                    case Curriers.Furgonetka:
+                        Wynikowy = new Interface.Furgonetka();
                         break;
                     // A delivery type whose courier has no case here falls back to Fake rather
                     // than failing, so missing mappings show up only as Fake behaviour.
@@ -131,6 +134,11 @@ namespace ixraLio.Parcel
                 case Curriers.GEIS:
                     {
                         Wynikowy = new Interface.GEIS();
+                        break;
+                    }
+                case Curriers.Furgonetka:
+                    {
+                        Wynikowy = new Interface.Furgonetka();
                         break;
                     }
                 // Any courier value without its own case, including undefined enum values cast

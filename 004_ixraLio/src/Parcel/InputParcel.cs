@@ -1,6 +1,6 @@
 using bralaVik;
 using lormeVan;
-using ixraLio.Shipping;
+using static ixraLio.Parcel.Shipping;
 using System;
 using System.Collections.Generic;
 

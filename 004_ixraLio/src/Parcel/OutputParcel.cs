@@ -1,4 +1,4 @@
-using ixraLio.Shipping;
+using static ixraLio.Parcel.Shipping;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -187,7 +187,7 @@ namespace ixraLio.Parcel
 
             // ToUpper uses the current culture, and a null deliveryName throws here. Names outside
             // the cases below return Currier None (0) with a null Prefix, so callers must check
-            // for None before using the prefix. "Furgonetka" has no case and also lands there.
+            // for None before using the prefix.
             switch (deliveryName.ToUpper())
             {
                 case "APACZKA":
@@ -234,6 +234,10 @@ namespace ixraLio.Parcel
                 case "GEIS":
                     currierPrefix.Currier = Curriers.GEIS;
                     currierPrefix.Prefix = "GEIS_";
+                    break;
+                case "FURGONETKA":
+                    currierPrefix.Currier = Curriers.Furgonetka;
+                    currierPrefix.Prefix = "Furgonetka_";
                     break;
             }
 

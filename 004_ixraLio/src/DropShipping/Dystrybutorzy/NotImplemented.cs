@@ -1,4 +1,3 @@
-using Authorization;
 using ixraLio.Data.ELRALIN;
 using ixraLio.ERP;
 using System.Collections.Generic;

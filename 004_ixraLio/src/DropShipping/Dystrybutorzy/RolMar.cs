@@ -8,7 +8,6 @@ using bralaVik.Cryptography;
 using ixraLio.Eksport;
 using ixraLio.DropShipping.Dystrybutorzy.Response.RolMar;
 using ixraLio.DropShipping.Dystrybutorzy.Orders.RolMar;
-using Authorization;
 using ixraLio.Data.ELRALIN;
 namespace ixraLio.DropShipping.Dystrybutorzy
 {

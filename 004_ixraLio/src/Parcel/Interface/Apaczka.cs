@@ -4,7 +4,7 @@ using ixraLio.Parcel.Interface.APACZKA;
 using ixraLio.Parcel.Interface.APACZKA.Request;
 using ixraLio.Parcel.Interface.APACZKA.Response;
 using Newtonsoft.Json.Linq;
-using Shipping;
+using static ixraLio.Parcel.Shipping;
 using System;
 using System.Data;
 using System.Globalization;
@@ -212,8 +212,8 @@ namespace ixraLio.Parcel.Interface
                 var phoneReceiver = ApaczkaCommon.NormalizePhone(input.Receiver?.contactPhone, input.Receiver?.country);
                 var phoneSender   = ApaczkaCommon.NormalizePhone(input.Shipper?.contactPhone,   input.Shipper?.country);
 
-                // draft:false builds a real order rather than a draft.
-                var order = ApaczkaCommon.BuildOrder(input, serviceIdLocal, phoneReceiver, phoneSender, draft:false);
+                // isZebra:false asks for a PDF label.
+                var order = ApaczkaCommon.BuildOrder(input, serviceIdLocal, phoneReceiver, phoneSender, isZebra:false);
 
                 // WRAP
                 var env = new OrderSendRequest { order = order };

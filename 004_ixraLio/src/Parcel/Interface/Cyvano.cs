@@ -54,7 +54,7 @@ namespace ixraLio.Parcel.Interface
                         // before the first call on the client.
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
                         var auth = new calbetro.WSDL.SandBoxCyvano.Auth { login = input.UserName, password = input.Pwd };
                         var order = new calbetro.WSDL.SandBoxCyvano.Order
@@ -117,7 +117,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.WebCyvano.Auth { login = input.UserName, password = input.Pwd };
@@ -203,7 +203,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.SandBoxCyvano.Auth { login = input.Authorization.UserName, password = input.Authorization.Pwd };
@@ -270,7 +270,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.WebCyvano.Auth { login = input.Authorization.UserName, password = input.Authorization.Pwd };
@@ -382,7 +382,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.SandBoxCyvano.Auth { login = input.Authorization.UserName, password = input.Authorization.Pwd };
@@ -421,7 +421,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.WebCyvano.Auth { login = input.Authorization.UserName, password = input.Authorization.Pwd };
@@ -496,7 +496,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.SandBoxCyvano.Auth { login = input.Authorization.UserName, password = input.Authorization.Pwd };
@@ -698,7 +698,7 @@ namespace ixraLio.Parcel.Interface
                     {
                         if (conf.IsDebug)
                         {
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo));
                         }
 
                         var auth = new calbetro.WSDL.WebCyvano.Auth { login = input.Authorization.UserName, password = input.Authorization.Pwd };

@@ -1,4 +1,4 @@
-using ixraLio.Shipping;
+using static ixraLio.Parcel.Shipping;
 using WebDHL = calbetro.WSDL.WebDHL;
 using SandboxDHL = calbetro.WSDL.SandboxDHL;
 using System;
@@ -578,7 +578,7 @@ namespace ixraLio.Parcel.Interface
                         // These flags apply to the whole shipment. Any NONSTANDARD entry marks
                         // every piece non-standard, and any PALLET entry makes every piece a
                         // pallet. Entries with other SKUs are ignored here.
-                        foreach (ixraLio.Shipping.DeliveryType del in input.Addservices)
+                        foreach (ixraLio.Parcel.Shipping.DeliveryType del in input.Addservices)
                         {
                             switch (del.SKU)
                             {
@@ -752,7 +752,7 @@ namespace ixraLio.Parcel.Interface
                         bool nonstandard = false;
                         string typePackage = "PACKAGE";
 
-                        foreach (ixraLio.Shipping.DeliveryType del in input.Addservices)
+                        foreach (ixraLio.Parcel.Shipping.DeliveryType del in input.Addservices)
                         {
                             switch (del.SKU)
                             {

@@ -48,7 +48,7 @@ namespace ixraLio.Parcel.Interface
                     using (var client = new WSDL.SandboxDPD.DPDPackageObjServicesClient())
                     {
                         if (conf.IsDebug)
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                         // A non-numeric UserID passes validation above but is sent as FID 0.
                         int masterFID = 0;
@@ -88,7 +88,7 @@ namespace ixraLio.Parcel.Interface
                     using (var client = new WSDL.WebDPD.DPDPackageObjServicesClient())
                     {
                         if (conf.IsDebug)
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                         int masterFID = 0;
                         int.TryParse(input.UserID, out masterFID);
@@ -152,7 +152,7 @@ namespace ixraLio.Parcel.Interface
                 using (var client = new WSDL.StateDPD.DPDInfoServicesObjEventsClient())
                 {
                     if (conf.IsDebug)
-                        client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                        client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                     int mastetFID = 0;
                     int.TryParse(input.Authorization.UserID, out mastetFID);
@@ -374,7 +374,7 @@ namespace ixraLio.Parcel.Interface
             using (var client = new WSDL.SandboxDPD.DPDPackageObjServicesClient())
             {
                 if (conf.IsDebug)
-                    client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                    client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                 var services = new WSDL.SandboxDPD.dpdServicesParamsV1();
                 services.policy = WSDL.SandboxDPD.policyDSPEnumV1.STOP_ON_FIRST_ERROR;
@@ -415,7 +415,7 @@ namespace ixraLio.Parcel.Interface
             using (var client = new WSDL.WebDPD.DPDPackageObjServicesClient())
             {
                 if (conf.IsDebug)
-                    client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                    client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                 var services = new WSDL.WebDPD.dpdServicesParamsV1();
                 services.policy = WSDL.WebDPD.policyDSPEnumV1.STOP_ON_FIRST_ERROR;
@@ -473,7 +473,7 @@ namespace ixraLio.Parcel.Interface
                     using (var client = new WSDL.SandboxDPD.DPDPackageObjServicesClient())
                     {
                         if (conf.IsDebug)
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                         //send package
                         var auth = new WSDL.SandboxDPD.authDataV1()
@@ -690,7 +690,7 @@ namespace ixraLio.Parcel.Interface
                     using (var client = new WSDL.WebDPD.DPDPackageObjServicesClient())
                     {
                         if (conf.IsDebug)
-                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrCalbetro, string.Empty));
+                            client.Endpoint.EndpointBehaviors.Add(new SoapLoggerBehavior(conf.ConnStrEmo, string.Empty));
 
                         //send package
                         var auth = new WSDL.WebDPD.authDataV1()

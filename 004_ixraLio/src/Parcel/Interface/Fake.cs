@@ -1,8 +1,5 @@
-using lormeVan.Eksport.Voucher;
 using ixraLio.Eksport;
 using ixraLio.Parcel.Connection;
-using ixraLio.Parcel.Interface.Enitites;
-using ixraLio.Parcel.Resources;
 using System.Data.SqlClient;
 using System.Text.Json.Nodes;
 namespace ixraLio.Parcel.Interface

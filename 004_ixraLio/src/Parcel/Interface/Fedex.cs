@@ -1,9 +1,6 @@
 using emo.Common;
-using lormeVan.Eksport.Voucher;
 using ixraLio.Eksport;
 using ixraLio.Parcel.Connection;
-using ixraLio.Parcel.Interface.Enitites;
-using ixraLio.Parcel.Resources;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

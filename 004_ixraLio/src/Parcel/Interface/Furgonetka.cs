@@ -1,6 +1,4 @@
 using System;
-using calbetro.Connection.Api;
-using calbetro.WSDL;
 using ixraLio.Eksport;
 using ixraLio.Model;
 using ixraLio.Parcel.Connection;

@@ -3,7 +3,7 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using ixraLio.Parcel.Connection;
 
-namespace ixraLio.Parcel.Interface
+namespace ixraLio.Parcel
 {
     /// <summary>
     /// Endpoint behaviour that only affects the client side: it registers a message inspector on
@@ -13,7 +13,7 @@ namespace ixraLio.Parcel.Interface
     {
         private readonly string _connStr;
         private readonly string _accessToken;
-        public SoapLoggerBehavior(string connStr, string accessToken)
+        public SoapLoggerBehavior(string connStr, string accessToken = "")
         { _connStr = connStr; _accessToken = accessToken; }
 
         /// <summary>

@@ -138,7 +138,6 @@ namespace ixraLio.Parcel.Formatki {
         private readonly bool OnlyOneConnection;
         private readonly IDbConnectionConfigurationParameters AppConfig;
 
-        private IContainer components;
         private Telerik.WinControls.Themes.Windows8Theme windows8Theme1;
         private Telerik.WinControls.UI.RadGridView dGVOrders;
         private Telerik.WinControls.UI.RadWaitingBar radWaitingBar1;

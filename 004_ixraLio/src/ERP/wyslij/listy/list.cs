@@ -36,10 +36,7 @@ namespace ixraLio.ERP.wyslij.listy
             set { dokument = value; }
         }
 
-        /// <summary>
-        /// The attribute name is used exactly as written, and readers must match it the same way.
-        /// </summary>
-        [System.Xml.Serialization.XmlAttribute(" ERPNumber")]
+        [System.Xml.Serialization.XmlAttribute("ERPNumber")]
         public string ERPNumber
         {
             get { return erpNumber; }

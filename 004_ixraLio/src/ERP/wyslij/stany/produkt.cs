@@ -25,8 +25,8 @@ namespace ixraLio.ERP.wyslij.stany
         private decimal ilosc;
         private decimal iloscAll;
         /// <summary>
-        /// Nullable decimals cannot be XmlAttributes. XmlSerializer rejects nullable value types as
-        /// attributes, so building a serializer for this type fails while these stay attributes.
+        /// XmlSerializer takes no nullable value types as attributes, so these go out through the
+        /// text properties below, and an empty value leaves the attribute out.
         /// </summary>
         private decimal? stanFizyczny;
         private decimal? stanWirtualny;
@@ -77,25 +77,46 @@ namespace ixraLio.ERP.wyslij.stany
             set { iloscAll = value; }
         }
 
-        [System.Xml.Serialization.XmlAttribute("StanFizyczny")]
+        [System.Xml.Serialization.XmlIgnore]
         public decimal? StanFizyczny
         {
             get { return stanFizyczny; }
             set { stanFizyczny = value; }
         }
 
-        [System.Xml.Serialization.XmlAttribute("StanWirtualny")]
+        [System.Xml.Serialization.XmlAttribute("StanFizyczny")]
+        public string StanFizycznyXml
+        {
+            get { return stanFizyczny?.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            set { stanFizyczny = string.IsNullOrEmpty(value) ? (decimal?)null : decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture); }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
         public decimal? StanWirtualny
         {
             get { return stanWirtualny; }
             set { stanWirtualny = value; }
         }
 
-        [System.Xml.Serialization.XmlAttribute("Odebrano")]
+        [System.Xml.Serialization.XmlAttribute("StanWirtualny")]
+        public string StanWirtualnyXml
+        {
+            get { return stanWirtualny?.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            set { stanWirtualny = string.IsNullOrEmpty(value) ? (decimal?)null : decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture); }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
         public bool? Odebrano
         {
             get { return odebrano; }
             set { odebrano = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute("Odebrano")]
+        public string OdebranoXml
+        {
+            get { return odebrano.HasValue ? System.Xml.XmlConvert.ToString(odebrano.Value) : null; }
+            set { odebrano = string.IsNullOrEmpty(value) ? (bool?)null : System.Xml.XmlConvert.ToBoolean(value); }
         }
 
         [System.Xml.Serialization.XmlAttribute("Akcja")]

@@ -19,7 +19,6 @@ using wapro2sklep.Formatki.Harmonogram;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.Formatki.Wapro;
 using wapro2sklep.model;
-using wapro2sklep.Properties;
 
 namespace wapro2sklep
 {

@@ -12,8 +12,6 @@ using lormeVan.Get.Query;
 using ixraLio.Parcel;
 using ixraLio.Parcel.Formatki;
 using ixraLio.TKit;
-using erp_api.Model;
-using erp_api.Services.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -21,10 +19,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using wapro2sklep.emowsl;
 using wapro2sklep.Formatki;
-using wapro2sklep.Properties;
-using wapro2sklep.save;
 
 namespace wapro2sklep
 {

@@ -50,3 +50,12 @@ public static class StringTable
 {
     public static string Get(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
 }
+
+namespace w04CrGDVtYjancZTU8M
+{
+    // The same helper as the connection settings (007) reach it: Dmrq7xDluTrurjy02AH.yq6DyVM0yi(key).
+    public static class Dmrq7xDluTrurjy02AH
+    {
+        public static string yq6DyVM0yi(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}

@@ -65,7 +65,7 @@ namespace wapro2sklep.model
 
         public int delivery_TypePrinter { get; set; }
 
-        public virtual Sklepy.sklepy Sklepy { get; set; }
+        public virtual sklepy Sklepy { get; set; }
 
         public virtual model.Shipping Shipping { get; set; }
 

@@ -45,7 +45,7 @@ namespace wapro2sklep.model
         [System.ComponentModel.DataAnnotations.StringLength(255)]
         public string doc_HostName { get; set; }
 
-        public virtual Sklepy.sklepy sklepy { get; set; }
+        public virtual sklepy sklepy { get; set; }
 
         public Document()
         {

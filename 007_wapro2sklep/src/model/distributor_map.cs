@@ -23,6 +23,6 @@ namespace wapro2sklep.model
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("Sklepy")]
         public int? dist_Shop { get; set; }
 
-        public virtual Sklepy.sklepy Sklepy { get; set; }
+        public virtual sklepy Sklepy { get; set; }
     }
 }

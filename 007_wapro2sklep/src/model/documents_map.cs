@@ -26,6 +26,6 @@ namespace wapro2sklep.model
 
         public int? docm_Status { get; set; }
 
-        public virtual Sklepy.sklepy sklepy { get; set; }
+        public virtual sklepy sklepy { get; set; }
     }
 }

@@ -21,7 +21,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Data;
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
-    using wapro2sklep.Properties;
 
     public partial class s_ustawienia : RadForm
     {

@@ -46,7 +46,6 @@ namespace wapro2sklep.Formatki.Sklep
     using wapro2sklep;
     using System.Linq.Dynamic;
     using Telerik.WinControls.Primitives;
-    using erp_api.biltaSaldKonSubService;
     
     using aa = emo.extErp.biltaKasService;
     using a = emo.extErp.biltaSaldKonService;

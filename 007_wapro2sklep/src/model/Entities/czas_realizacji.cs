@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace wapro2sklep.model
+{
+    // Row of the program's own database table czas_realizacji, as the emow2s context maps it.
+    [Table("czas_realizacji")]
+    public partial class czas_realizacji
+    {
+        [Key]
+        public int czasr_Id { get; set; }
+        public int? czasr_Lp { get; set; }
+        public int? czasr_Kolejnosc { get; set; }
+        [StringLength(255)]
+        public string czasr_Dostepnosc { get; set; }
+        [StringLength(255)]
+        public string czasr_Jest { get; set; }
+        [StringLength(255)]
+        public string czasr_Niema { get; set; }
+        [StringLength(255)]
+        public string czasr_WartoscJest { get; set; }
+        [StringLength(255)]
+        public string czasr_WartoscNieMa { get; set; }
+        public int? czasr_TypPrzedzialu { get; set; }
+        public int? czasr_Oparty_Na { get; set; }
+        public int? czasr_Typ { get; set; }
+        public int? czasr_Sklep { get; set; }
+        public virtual czas_typ czas_typ { get; set; }
+        public virtual sklepy sklepy { get; set; }
+    }
+}

@@ -25,7 +25,7 @@ namespace wapro2sklep.Formatki.Sklep
             int feq = 1;
 
             Raport raport = new Raport();
-            dcWapro = new Wapro(ConnStr);
+            dcWapro = new model.Wapro.Wapro(ConnStr);
 
             dcEmo = new emow2s(Form1.GetConnStr(emo_db, 10));
             dcWapro.Configuration.AutoDetectChangesEnabled = false;

@@ -542,14 +542,5 @@ namespace wapro2sklep.Formatki.Sklep
                 }
             };
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

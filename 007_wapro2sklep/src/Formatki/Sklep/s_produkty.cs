@@ -35,7 +35,7 @@ public partial class s_produkty : RadForm
 {
     public string typWebserwisu { get; set; }
 
-    private Wapro dcWapro { get; set; }
+    private model.Wapro.Wapro dcWapro { get; set; }
 
     private emow2s dcEmo { get; set; }
 
@@ -158,7 +158,6 @@ public partial class s_produkty : RadForm
     private Button _btnDupSymbol;
     private Button _btnDupEAN;
 
-    private IContainer components;
     private BackgroundWorker bWload;
     private BackgroundWorker bWexport;
     private ContextMenuStrip cMS;

@@ -39,14 +39,12 @@ namespace wapro2sklep.Formatki.Sklep
 {
     public partial class s_ustawienia : RadForm
     {
-        public class SamplesInvoice
+        public partial class SamplesInvoice
         {
             public int DokumentId { get; set; }
-            public string Numer { get; set; }
             public int UserId { get; set; }
             public string Currency { get; set; } = "PLN";
             public Currencies Currencies { get; set; } = new Currencies();
-            public string ErrMsg { get; set; }
         }
 
         private SamplesInvoice GetSamplesInvoice(int FirmaId, int typ, string sygnatura)

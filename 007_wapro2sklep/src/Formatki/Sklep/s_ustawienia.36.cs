@@ -4,7 +4,7 @@ namespace wapro2sklep.Formatki.Sklep
 {
     public partial class s_ustawienia : RadForm
     {
-        public class Seller
+        public partial class Seller
         {
             public string uz_Nazwisko { get; set; }
             public string uz_Imie { get; set; }
@@ -33,21 +33,14 @@ namespace wapro2sklep.Formatki.Sklep
         /// <summary>
         /// Only SamplesInvoice sets defaults; the other holders leave strings null until assigned.
         /// </summary>
-        public class SamplesInvoice
+        public partial class SamplesInvoice
         {
             /// <summary>
             /// Numer and ErrMsg default to empty rather than null, so they can be read or
             /// concatenated without a null check.
             /// </summary>
             public string Numer { get; set; } = string.Empty;
-            public int DokumentId { get; set; }
-            public int UserId { get; set; }
             public string ErrMsg { get; set; } = string.Empty;
-            /// <summary>
-            /// New instances start with PLN as the currency, so code that never sets it treats the
-            /// entry as a złoty document.
-            /// </summary>
-            public string Currency { get; set; } = "PLN";
         }
     }
 }

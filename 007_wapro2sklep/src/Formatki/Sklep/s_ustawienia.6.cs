@@ -21,50 +21,6 @@ namespace wapro2sklep.Formatki.Sklep
 {
     public partial class s_ustawienia : RadForm
     {
-        private readonly int IdUstawienia;
-
-        private DataSet DSA;
-
-        private List<Record> lKlasyfikacjaKh;
-        private List<Record> lWarehouses;
-
-        private List<ShopStatus> lShopStatus;
-
-        public Produkty uProdukty { get; set; }
-        public SMTP uSMTP { get; set; }
-        public EventLogHelper evLog { get; set; }
-
-        private SqlConnection Conn;
-        private SqlConnection ConnEmo;
-        private TextBox txtPort;
-        private TextBox txtTo;
-        private TextBox txtMail;
-        private TextBox txtPwd;
-        private TextBox txtUser;
-        private TextBox txtHost;
-        private Button butZapisz;
-        private System.ComponentModel.BackgroundWorker bWLoad;
-        private System.Windows.Forms.ListView lVStanyWieleBaz;
-        private System.Windows.Forms.ComboBox cBpwNegocjacja;
-        private System.Windows.Forms.ComboBox cBpwMinimalna;
-        private System.Windows.Forms.ComboBox cBpwDostawa;
-        private System.Windows.Forms.ComboBox cBpwZapowiedz;
-        private System.Windows.Forms.ComboBox cBpwBestseller;
-        private System.Windows.Forms.ComboBox cBpwStart;
-        private System.Windows.Forms.ComboBox cBpwNowosc;
-        private System.Windows.Forms.ComboBox cBpwPromocja;
-        private RadCheckBox chkSMTPSSL;
-        private RadCheckBox chkSMTPInnyPriorWysylkiEmail;
-        private RadCheckBox chkSMTPTLS;
-        private RadGridView rGVSource;
-        private RadGridView rGVMapaVAT;
-        private RadGridView rGVDocsExport;
-        private System.Windows.Forms.ComboBox CBpwPole1;
-        private System.Windows.Forms.ComboBox CBpwPole2;
-        private System.Windows.Forms.ComboBox CBpwPole3;
-        private System.Windows.Forms.ComboBox CBpwPole4;
-        private System.Windows.Forms.ComboBox cBpwGaugeProductWeight;
-
         private void ZapiszPolaWlasne()
         {
             uProdukty.PwStart = cBpwStart.SelectedValue != null ? cBpwStart.SelectedValue.ToString() : string.Empty;

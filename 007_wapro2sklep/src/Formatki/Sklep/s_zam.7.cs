@@ -274,13 +274,5 @@ namespace wapro2sklep.Formatki.Sklep
                 dGVzam.CurrentRow = dGVzam.ChildRows[0];
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

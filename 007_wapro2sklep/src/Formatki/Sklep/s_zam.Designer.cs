@@ -5,8 +5,6 @@ namespace wapro2sklep.Formatki.Sklep
 
     public partial class s_zam
     {
-        private IContainer components;
-
         private ContextMenuStrip contextMenuStrip1;
 
         public BackgroundWorker bWload;

@@ -19,10 +19,6 @@ namespace wapro2sklep.Formatki.Sklep
         /// </summary>
         public int? OneOrderID = null;
 
-        public List<int> OneOrderIDs = new List<int>();
-
-        public int IdUstawienia;
-
         List<long> GetInvoices(DateTime dateOrder)
         {
             // Stays empty if the query throws, so callers cannot tell a failure from no matches.

@@ -43,7 +43,6 @@ namespace wapro2sklep.Formatki.Sklep
 	public partial class sklep_invoice : RadForm
 	{
 		public bool OneOrder = false;
-		public int? OneOrderID = null;
 		public List<int> OneOrderIDs = new List<int>();
 		public List<string> OrderNumbers = new List<string>();
 

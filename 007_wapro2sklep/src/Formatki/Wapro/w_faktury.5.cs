@@ -202,14 +202,5 @@ namespace wapro2sklep.Formatki.Wapro
                 Clipboard.SetText(dGVzam.CurrentCell.Value.ToString());
             }
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,0 +1,200 @@
+namespace wapro2sklep.Properties
+{
+    /// <summary>
+    /// The user's connection settings (SQL Server, databases, login) and paths, kept in the
+    /// userSettings section of wapro2sklep.exe.config and in the user's own settings file.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string sqlServer
+        {
+            get
+            {
+                return ((string)(this["sqlServer"]));
+            }
+            set
+            {
+                this["sqlServer"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string sqlBaza
+        {
+            get
+            {
+                return ((string)(this["sqlBaza"]));
+            }
+            set
+            {
+                this["sqlBaza"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string sqlBaza2
+        {
+            get
+            {
+                return ((string)(this["sqlBaza2"]));
+            }
+            set
+            {
+                this["sqlBaza2"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string sqlUser
+        {
+            get
+            {
+                return ((string)(this["sqlUser"]));
+            }
+            set
+            {
+                this["sqlUser"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string sqlPwd
+        {
+            get
+            {
+                return ((string)(this["sqlPwd"]));
+            }
+            set
+            {
+                this["sqlPwd"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool sqlNT
+        {
+            get
+            {
+                return ((bool)(this["sqlNT"]));
+            }
+            set
+            {
+                this["sqlNT"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool isNavireo
+        {
+            get
+            {
+                return ((bool)(this["isNavireo"]));
+            }
+            set
+            {
+                this["isNavireo"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string NexoUID
+        {
+            get
+            {
+                return ((string)(this["NexoUID"]));
+            }
+            set
+            {
+                this["NexoUID"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string NexoPwd
+        {
+            get
+            {
+                return ((string)(this["NexoPwd"]));
+            }
+            set
+            {
+                this["NexoPwd"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string PDFPath
+        {
+            get
+            {
+                return ((string)(this["PDFPath"]));
+            }
+            set
+            {
+                this["PDFPath"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string AppPath
+        {
+            get
+            {
+                return ((string)(this["AppPath"]));
+            }
+            set
+            {
+                this["AppPath"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool UpdateConfig
+        {
+            get
+            {
+                return ((bool)(this["UpdateConfig"]));
+            }
+            set
+            {
+                this["UpdateConfig"] = value;
+            }
+        }
+    }
+}

@@ -22,7 +22,6 @@ using Telerik.WinControls.UI;
 using UchwytyAPI;
 using UchwytyAPI.Controllers;
 using UchwytyAPI.models;
-using wapro2sklep.Klasy;
 using wapro2sklep.model;
 using static Form1;
 using Font = System.Drawing.Font;

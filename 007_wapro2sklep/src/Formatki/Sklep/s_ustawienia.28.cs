@@ -23,8 +23,6 @@ using ixraLio.Eksport.Tools.Metody.AttributesSample;
 using bralaVik.Helpers.Base;
 using bralaVik;
 using ixraLio.Eksport.Tools.Metody.InsertFromExports;
-using subiekt_api.Tools;
-using subiekt_api.Model.Models;
 using System.Security.AccessControl;
 using wapro2sklep.Base;
 using static lormeVan.Set.Zamowienia.ITwierdzenie;
@@ -39,14 +37,12 @@ namespace wapro2sklep.Formatki.Sklep
 {
     public partial class s_ustawienia : RadForm
     {
-        public class SamplesInvoice
+        public partial class SamplesInvoice
         {
             public int DokumentId { get; set; }
-            public string Numer { get; set; }
             public int UserId { get; set; }
             public string Currency { get; set; } = "PLN";
             public Currencies Currencies { get; set; } = new Currencies();
-            public string ErrMsg { get; set; }
         }
 
         private SamplesInvoice GetSamplesInvoice(int FirmaId, int typ, string sygnatura)

@@ -44,7 +44,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Data;
     using wapro2sklep;
     using Telerik.WinControls.Primitives;
-    using erp_api.biltaSaldKonSubService;
     
     using aa = emo.extErp.biltaKasService;
     using a = emo.extErp.biltaSaldKonService;

@@ -10,7 +10,6 @@ namespace wapro2sklep.Formatki.Wapro
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
-    using global::Models;
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
     using lormeVan.Get.Produkty;

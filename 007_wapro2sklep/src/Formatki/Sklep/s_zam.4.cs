@@ -18,7 +18,6 @@ using calbetro.Connection.Connection.Configuration;
 
 using wapro2sklep.model;
 using bralaVik.Cryptography;
-using Z.EntityFramework.Plus;
 using System.Data.Entity;
 using System.Transactions;
 using API.Response;
@@ -27,13 +26,11 @@ using bralaVik.Rejestry.Helpers;
 using webserwis_proba;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.GanttView.Commands;
 using bralaVik.zam.Eksport;
 using System.Security.Policy;
 
 using API.Request;
 using lormevan.Rejestry;
-using wapro2sklep.Formatki.Sklep.About;
 using bralaVik.ERP.Dokumenty;
 using bralaVik.CRM.Struktury;
 using ixraLio.Eksport;

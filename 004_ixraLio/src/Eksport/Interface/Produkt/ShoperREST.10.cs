@@ -13,7 +13,6 @@ using HtmlAgilityPack;
 using Newtonsoft.Json;
 using System.Linq;
 using emo.WebDAVFileClient;
-using Microsoft.Win32.TaskSchedulerEditor;
 using emo.Model.Eksport;
 using Dorlalin.Zamowienia.Model.Do_pobrania.Model_z_wszystkich;
 
@@ -27,7 +26,6 @@ using ixraLio.Eksport.Shops.Definitions.ShoperRest.Promo;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Rebates;
 using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.OptionUpdate;
 using Options = ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;
-using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities;
 using OptionGroup = ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionGroups.OptionGroup;
 using Shoper_PhysicalLInk = ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product;

@@ -5,11 +5,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using lormeVan.Set.Sync;
-using lormeVan.Set.Zamowienia.SubiektGT;
 using lormeVan.Set.Connection;
 using lormeVan.Set.Faktury;
 using System.Threading;
+using Message = lormeVan.Set.PZ.Message;
 
 namespace Integration.Subiekt
 {

@@ -188,14 +188,14 @@ namespace lormeVan.Magazyny
             if (confirmedIdsByCatalog == null || confirmedIdsByCatalog.Count == 0)
                 return report;
 
-            // Each row is decided on its own; only rows with the UpdateSource verdict are written.
+            // Each row is decided on its own; only rows with the Resolve verdict are written.
             var rows = Read(sklepId);
             foreach (var row in rows)
             {
                 var verdict = calbetro.SharedCode.Magazyny.WarehouseIdentity.Decide(
                     row.TypeId, row.MagazynId, mainCatalog, confirmedIdsByCatalog);
 
-                if (verdict.Action != calbetro.SharedCode.Magazyny.WarehouseIdentityAction.UpdateSource)
+                if (verdict.Action != calbetro.SharedCode.Magazyny.WarehouseIdentityAction.Resolve)
                 {
                     // Nothing to write; an unresolved row stays unresolved.
                     if (row.TypeId == 0)
@@ -325,7 +325,7 @@ namespace lormeVan.Magazyny
                 {
                     var verdict = calbetro.SharedCode.Magazyny.WarehouseIdentity.Decide(
                         typeId, row.MagazynId, mainCatalog, confirmedIdsByCatalog);
-                    if (verdict.Action != calbetro.SharedCode.Magazyny.WarehouseIdentityAction.UpdateSource)
+                    if (verdict.Action != calbetro.SharedCode.Magazyny.WarehouseIdentityAction.Resolve)
                         continue;
                     typeId = verdict.TypeId;
                     typeName = verdict.TypeName;

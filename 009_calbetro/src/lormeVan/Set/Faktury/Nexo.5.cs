@@ -14,7 +14,7 @@ namespace lormeVan.Set.Faktury
         /// line finds a note position with equal code and quantity. Otherwise it corrects the note,
         /// and it refuses when the invoice has more lines.
         /// </summary>
-        public Message RemoveWZ(global::Invoice doc)
+        public Message RemoveWZ(Invoice doc)
         {
             Message rcc = new Message() { Result = false, Msg = string.Empty };
             // Cleared so an error text from an earlier call is not reported with this result.

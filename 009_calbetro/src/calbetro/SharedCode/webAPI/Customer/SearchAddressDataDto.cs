@@ -1,3 +1,5 @@
+using lormeVan.Set.Kontrahent;
+
 namespace calbetro.SharedCode.webAPI.Customer
 {
 	/// <summary>

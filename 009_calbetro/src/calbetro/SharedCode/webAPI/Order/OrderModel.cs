@@ -2,6 +2,7 @@ using Microsoft.SqlServer.Server;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using lormeVan.Set.Faktury;
 
 namespace calbetro.SharedCode.webAPI.Order
 {

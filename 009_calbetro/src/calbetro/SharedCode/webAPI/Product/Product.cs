@@ -2,7 +2,6 @@ using InsERT.Moria.ModelDanych;
 using System.Net.Http;
 using InsERT.Moria.Asortymenty;
 using calbetro.SharedCode.webAPI.B2B;
-using calbetro.SharedCode.webAPI.Orders;
 
 namespace calbetro.SharedCode.webAPI.Product
 {

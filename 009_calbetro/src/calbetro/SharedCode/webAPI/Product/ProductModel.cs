@@ -2,6 +2,7 @@ using InsERT.Moria.ModelDanych;
 using System;
 using System.Collections.Generic;
 using Z.BulkOperations;
+using static ixraLio.Eksport.produkt;
 
 namespace calbetro.SharedCode.webAPI.Product
 {

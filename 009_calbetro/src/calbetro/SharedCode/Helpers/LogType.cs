@@ -1,0 +1,10 @@
+namespace calbetro.SharedCode.Helpers
+{
+    /// <summary>
+    /// The kind of a session log entry.
+    /// </summary>
+    public enum LogType
+    {
+        Info
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace lormeVan.Set.Faktury
+{
+    /// <summary>
+    /// A print template chosen in the settings: for invoices the ERP template (Wzorzec) of a kind
+    /// of printed object (KluczObiektuWydruku), for receipts the template type (Type, Typ).
+    /// </summary>
+    public class WzorzecWydruku
+    {
+        public Guid KluczObiektuWydruku { get; set; }
+
+        public int Wzorzec { get; set; }
+
+        public int Typ { get; set; }
+
+        public int Type { get; set; }
+    }
+}

@@ -1,0 +1,100 @@
+namespace lormeVan.Set.Kontrahent
+{
+    /// <summary>
+    /// An address to give a customer in the ERP (main, delivery, one-off), with the receiving
+    /// person and, for parcel lockers, the delivery point.
+    /// </summary>
+    public class Adres
+    {
+        public string Symbol { get; set; } = string.Empty;
+
+        public string Nazwa { get; set; } = string.Empty;
+
+        public string PelnaNazwa { get; set; } = string.Empty;
+
+        public string NIP { get; set; } = string.Empty;
+
+        public string Osoba { get; set; } = string.Empty;
+
+        public string Ulica { get; set; } = string.Empty;
+
+        public string NrDomu { get; set; } = string.Empty;
+
+        public string NrLokalu { get; set; } = string.Empty;
+
+        public string KodPocztowy { get; set; } = string.Empty;
+
+        public string Miasto { get; set; } = string.Empty;
+
+        public string Wojewodztwo { get; set; } = string.Empty;
+
+        public string Kraj { get; set; } = string.Empty;
+
+        public string Telefon { get; set; } = string.Empty;
+
+        public string DeliveryPoint { get; set; } = string.Empty;
+    }
+
+    /// <summary>
+    /// An address as the ERP holds it, read back by GetAdres: its Id (0 when none), the country's
+    /// Id and ISO code, and the delivery place it stands for.
+    /// </summary>
+    public class Adresy
+    {
+        public int Id { get; set; }
+
+        public int MiejsceDostawyId { get; set; }
+
+        public string Nazwa { get; set; } = string.Empty;
+
+        public string NazwaPelna { get; set; } = string.Empty;
+
+        public string NIP { get; set; } = string.Empty;
+
+        public string Ulica { get; set; } = string.Empty;
+
+        public string NrDomu { get; set; } = string.Empty;
+
+        public string NrLokalu { get; set; } = string.Empty;
+
+        public string KodPocztowy { get; set; } = string.Empty;
+
+        public string Miejscowosc { get; set; } = string.Empty;
+
+        public string Linia1 { get; set; } = string.Empty;
+
+        public string Telefon { get; set; } = string.Empty;
+
+        public int Kraj { get; set; }
+
+        public string KrajISO { get; set; } = string.Empty;
+
+        public bool IsEmpty { get; set; }
+    }
+
+    /// <summary>
+    /// The kind of a customer's address.
+    /// </summary>
+    public enum TypAdresu
+    {
+        glowny,
+        korepondencyjny,
+        dostawy,
+        jednorazowy,
+        // The name the invoice screen uses for the main address.
+        Glowny = glowny
+    }
+
+    /// <summary>
+    /// How a customer is looked for besides the tax id: by e-mail, by name, by phone; the invoice screen's
+    /// Mail and Name.
+    /// </summary>
+    public enum SearchType
+    {
+        czyNIPEmail,
+        czyNIPName,
+        czyTelefon,
+        Mail,
+        Name
+    }
+}

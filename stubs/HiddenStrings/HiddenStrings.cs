@@ -84,3 +84,31 @@ namespace w04CrGDVtYjancZTU8M
         public static string yq6DyVM0yi(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
     }
 }
+
+namespace CurrencyCodes
+{
+    // The same helper as DistributorOffer (009) reaches it: CurrencyCodes.StringTable.Get(key).
+    public static class StringTable
+    {
+        public static string Get(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+namespace App.Startup
+{
+    // The obfuscator's start-up hook as ErpQueryCatalog (009) reaches it: with nothing hidden here
+    // there is nothing to set up.
+    public static class Bootstrapper
+    {
+        public static void Initialize() { }
+    }
+}
+
+namespace Startup
+{
+    // The same start-up hook as QueryCatalog (009) reaches it.
+    public static class Bootstrap
+    {
+        public static void Initialize() { }
+    }
+}

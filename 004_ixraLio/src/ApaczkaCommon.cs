@@ -10,7 +10,6 @@ using ixraLio.Parcel.Connection;
 using ixraLio.Parcel.Interface.APACZKA.Request;
 using ixraLio.Parcel.Interface.APACZKA.Response;
 using ixraLio.Parcel.Shipping;
-using emo.Context.model;
 
 internal static class ApaczkaCommon
 {

@@ -1,13 +1,7 @@
 using allegro_api.Formatki;
 using allegro_api.Formatki.Allegro;
-using bralaVik.Extensions.ss;
 using bralaVik.Helpers;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.Wapro.Handel.Klient;
-using bralaVik.Wapro.model;
-using bralaVik.Wapro.Towar.Cennik;
-using bralaVik.Wapro.Towar.Podstawowe;
-using emo.Domain.Nomenklatura;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,7 +9,6 @@ using wapro2sklep.Strony.Wapro;
 using wapro2sklep.Strony.Sklep;
 using wapro2sklep.Strony.Wapro.Powiazania;
 
-using bralaVik.Extension;
 using allegro_api.Model.Orders;
 using allegro_api.Model.Invoices;
 using allegro_api.Live;

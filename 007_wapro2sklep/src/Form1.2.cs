@@ -8,10 +8,9 @@ using Microsoft.Win32.TaskScheduler;
 using Telerik.WinControls;
 using allegro_api;
 using allegro_api.Helpers;
-using bralaVik.Database;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using emo.Description;
 using lormeVan.api.model;
 using ixraLio;
 using ixraLio.kolekcje;
@@ -32,6 +31,7 @@ using RadToggleSwitchElement = Telerik.WinControls.Primitives.RadToggleSwitchEle
 using ToggleState = Telerik.WinControls.Enumerations.ToggleState;
 using wapro2sklep.model;
 using bralaVik.Cryptography;
+using Delivery = bralaVik.Rejestry.Helpers.Delivery;
 
 namespace wapro2sklep
 {

@@ -6,6 +6,7 @@ using allegro_api.obiekty;
 using allegro_api.obiekty.Allegro.szablon;
 using bralaVik;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using ixraLio.ERP.baza;
 using ixraLio.formatki.firma_licencja;
 using ixraLio.funkcje;

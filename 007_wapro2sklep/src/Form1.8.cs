@@ -137,7 +137,7 @@ namespace wapro2sklep
             CheckTCPIP(evLog());
         }
 
-        public static void CheckTCPIP(bralaVik.Helpers.EventLogHelper evLog)
+        public static void CheckTCPIP(bralaVik.Helpers.New.EventLogHelper evLog)
         {
             TcpConnectionInformation[] tcpConnections = IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections();
 

@@ -18,7 +18,6 @@ using System.Web;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using wapro2sklep.model;
-using emo.Context;
 using System.Runtime.CompilerServices;
 
 namespace wapro2sklep

@@ -369,7 +369,7 @@ namespace ixraLio.AutomaticAction
         /// WhatToDo and invoices must not be null. Each rule's EventControl and ActionControl must
         /// be set, and matched Data controls need a value.
         /// </summary>
-        public static List<Invoice> ShopInvoicesProcess(List<ToDo> WhatToDo, List<Invoice> invoices, bralaVik.Helpers.EventLogHelper evLog, bool addLog)
+        public static List<Invoice> ShopInvoicesProcess(List<ToDo> WhatToDo, List<Invoice> invoices, bralaVik.Helpers.New.EventLogHelper evLog, bool addLog)
         {
             // A new list is used so that the caller's list is not changed when invoices are
             // excluded.
@@ -496,7 +496,7 @@ namespace ixraLio.AutomaticAction
         /// rules see the changes made by earlier ones. Every change is recorded in AutomatActions,
         /// and IsAutomatAction is set for most of them.
         /// </summary>
-        public static List<bralaVik.web.dok> ShopOrderProcess(List<ToDo> WhatToDo, List<bralaVik.web.dok> orders, bralaVik.Helpers.EventLogHelper evLog, bool addLog)
+        public static List<bralaVik.web.dok> ShopOrderProcess(List<ToDo> WhatToDo, List<bralaVik.web.dok> orders, bralaVik.Helpers.New.EventLogHelper evLog, bool addLog)
         {
             List<bralaVik.web.dok> GoodOrders = new List<bralaVik.web.dok>();
 

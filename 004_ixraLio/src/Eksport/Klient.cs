@@ -3,6 +3,7 @@ using ixraLio.ERP.wyslij.kontrahenci;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Klient;
 using ixraLio.Eksport.Interface.GetDane;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace ixraLio.Eksport
 {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.Eksport.Interface.GetDane;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace ixraLio.Eksport
 {

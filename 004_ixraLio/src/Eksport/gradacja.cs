@@ -2,6 +2,7 @@ using bralaVik.Rejestry.Helpers;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Gradacja;
 using ixraLio.Eksport.Interface.GetDane;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace ixraLio.Eksport
 {

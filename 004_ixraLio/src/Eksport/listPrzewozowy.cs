@@ -4,6 +4,7 @@ using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.List;
 using bralaVik.Rejestry.Helpers;
 using System.Collections.Generic;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace ixraLio.Eksport
 {

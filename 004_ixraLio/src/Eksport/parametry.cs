@@ -8,6 +8,7 @@ using ixraLio.Eksport.Interface.Parametr;
 using ixraLio.Eksport.Interface.GetDane;
 using System.Threading;
 using ixraLio.Eksport.Interface;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace ixraLio.Eksport
 {
@@ -28,7 +29,7 @@ namespace ixraLio.Eksport
             set;
         }
 
-        public parametry(string Aplikacja, int IdUstawienia, Webserwis uWebserwis, Produkty uProdukty, string connStrCalbetro, IGetDane log = null, bralaVik.Helpers.EventLogHelper evLog = null)
+        public parametry(string Aplikacja, int IdUstawienia, Webserwis uWebserwis, Produkty uProdukty, string connStrCalbetro, IGetDane log = null, bralaVik.Helpers.New.EventLogHelper evLog = null)
         {
             ErrMsg = string.Empty;
             this.ConnStrCalbetro = connStrCalbetro;

@@ -5,6 +5,7 @@ using ixraLio.ERP.transport;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Platnosc;
 using System.Collections.Generic;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace ixraLio.Eksport
 {

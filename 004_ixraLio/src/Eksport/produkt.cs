@@ -19,6 +19,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Xml;
 using Z.EntityFramework.Extensions;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 using static ixraLio.Eksport.Interface.Produkt.ProduktOutPut;
 using static ixraLio.Helpers.DataTableToObject;
 using DataTableToObject = ixraLio.Helpers.DataTableToObject;
@@ -62,7 +63,7 @@ namespace ixraLio.Eksport
         /// <summary>
         /// Logi do eventlogu windowsa
         /// </summary>
-        bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
        
         /// <summary>
         /// Pobieranie danych
@@ -106,7 +107,7 @@ namespace ixraLio.Eksport
         /// data is loaded for idUstawienia. uProdukty is read in both cases, so it must not be
         /// null.
         /// </summary>
-        public produkt(string aplikacja, int idUstawienia, List<DictionaryShop> CacheFromERP, List<grupaAtrybutow> GrupaAtrybutow, Options opcje, Webserwis uWebserwis, Produkty uProdukty, string connStrEmo, bralaVik.Helpers.EventLogHelper evlog = null, IGetDane log = null)
+        public produkt(string aplikacja, int idUstawienia, List<DictionaryShop> CacheFromERP, List<grupaAtrybutow> GrupaAtrybutow, Options opcje, Webserwis uWebserwis, Produkty uProdukty, string connStrEmo, bralaVik.Helpers.New.EventLogHelper evlog = null, IGetDane log = null)
         {
             // Registers the Z.EntityFramework.Extensions license before any BulkInsert, BulkUpdate
             // or BulkDelete call.

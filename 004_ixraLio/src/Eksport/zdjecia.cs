@@ -34,7 +34,7 @@ namespace ixraLio.Eksport
 		/// </summary>
 		public string ErrMsg { get; set; }
 		private IGetDane oLog;
-		private bralaVik.Helpers.EventLogHelper EVLog;
+		private bralaVik.Helpers.New.EventLogHelper EVLog;
 		private readonly string ConnStrEmo;
 		private readonly int IdUstawienia;
 
@@ -66,7 +66,7 @@ namespace ixraLio.Eksport
 		/// <param name="log">Inwerface klasy GETDane służaca do pobrania informacji o ustawieniach (Opcjonalnie).</param>
 		public zdjecia(string Aplikacja, int IdUstawienia,
 						bralaVik.Rejestry.Helpers.Webserwis uWebserwis, bralaVik.Rejestry.Helpers.Produkty uProdukty,
-						string connStrEmo, bralaVik.Helpers.EventLogHelper evlog, IGetDane log = null)
+						string connStrEmo, bralaVik.Helpers.New.EventLogHelper evlog, IGetDane log = null)
 		{
 
 			this.ConnStrEmo = connStrEmo;
@@ -142,7 +142,7 @@ namespace ixraLio.Eksport
 		/// file, an HTTP failure or an exception is written to evLog when evLog is set, and the
 		/// method returns false.
 		/// </summary>
-		public static bool ExportELRALIN(ref RapProdukt _raport, ref RapImg _raportImg, zdjecia.Product drz, string typWebserwisu, bralaVik.Rejestry.Helpers.Webserwis uWebserwis, bralaVik.Rejestry.Helpers.Obrazki uObrazki, bralaVik.Rejestry.Helpers.FTP uFTP, int IdUstawienia, string ConnStr, bralaVik.Helpers.EventLogHelper evLog)
+		public static bool ExportELRALIN(ref RapProdukt _raport, ref RapImg _raportImg, zdjecia.Product drz, string typWebserwisu, bralaVik.Rejestry.Helpers.Webserwis uWebserwis, bralaVik.Rejestry.Helpers.Obrazki uObrazki, bralaVik.Rejestry.Helpers.FTP uFTP, int IdUstawienia, string ConnStr, bralaVik.Helpers.New.EventLogHelper evLog)
 		{
 			bool rt = false;
 			long idos = 0;

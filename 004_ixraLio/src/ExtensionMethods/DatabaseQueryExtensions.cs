@@ -1,4 +1,3 @@
-using emo.Context;
 using System;
 using System.Data.SqlClient;
 using System.Linq;

@@ -1,4 +1,5 @@
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -14,7 +14,7 @@ namespace ixraLio.formatki
         private request Current;
         public int ActionId;
         private long id;
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
         public int IdUstawienia { get; set; }
         private System.Collections.Generic.List<RequestModelView> lRequests = new System.Collections.Generic.List<RequestModelView>();
 

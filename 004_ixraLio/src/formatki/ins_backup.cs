@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 
 namespace ixraLio.formatki
 {

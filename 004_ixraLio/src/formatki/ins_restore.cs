@@ -10,7 +10,7 @@ namespace ixraLio.formatki
     public class ins_restore : Telerik.WinControls.UI.RadForm
     {
         private bool zamknij = true;
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
         private readonly string ConnStr;
         public string App { get; set; }
         public string Mssql { get; set; }

@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.dane;
 using ixraLio.Eksport.Interface;

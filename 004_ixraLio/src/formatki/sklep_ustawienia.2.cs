@@ -1,19 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using bralaVik.Const;
-using bralaVik.Delegates;
-using bralaVik.NET;
-using bralaVik.Operations;
 using lormeVan.Helpers.mod_DBAthentification;
 using Telerik.WinControls.Layouts;
 using ixraLio.DBModel;
 using System.Net.Mail;
 using ixraLio.formatki;
-using bralaVik.WSDLs;
 using ixraLio.Helpers.Services;
 using ixraLio.Helpers;
-using bralaVik.NET.File;
 using bralaVik.Rejestry.Helpers;
 
 namespace ixraLio.formatki

@@ -10,13 +10,8 @@ using System.ServiceModel.Channels;
 
 using lormeVan.modul.Sprzedaz;
 using bralaVik.web;
-using bralaVik.tab;
-using bralaVik.rap;
-using bralaVik.tow;
 using Newtonsoft.Json;
 using lormeVan.classes;
-using bralaVik.slo;
-using bralaVik.dict;
 using calbetro.WSDL.SkanerWS;
 using System.Web.Services;
 using System.ServiceProcess;

@@ -1,7 +1,4 @@
-using bralaVik.rap;
-using bralaVik.rap.panel;
 using bralaVik.web;
-using bralaVik.web.ProviderModels.Shops.Psows;
 using lormeVan.classes;
 using lormeVan.modul.Produkcja;
 using lormeVan.modul.Reklamacja;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 

@@ -23,7 +23,7 @@ namespace PdfPrinting
 		/// Prints a PDF to the named printer without showing a dialog; failures are only logged,
 		/// and only when an event log is given.
 		/// </summary>
-		public static void Print(byte[] pdfData, string printer, bralaVik.Helpers.EventLogHelper eventLog)
+		public static void Print(byte[] pdfData, string printer, bralaVik.Helpers.New.EventLogHelper eventLog)
 		{
 			try
 			{

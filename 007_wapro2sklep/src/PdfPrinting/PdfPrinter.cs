@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 

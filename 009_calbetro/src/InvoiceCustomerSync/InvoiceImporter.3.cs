@@ -1,7 +1,6 @@
 using System;
 using InsERT.Moria.API;
 using calbetro.Connection;
-using emo.Context;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Klienci;
 using lormeVan.Set.Faktury;

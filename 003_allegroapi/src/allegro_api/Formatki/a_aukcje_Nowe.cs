@@ -49,7 +49,7 @@ namespace allegro_api.Formatki
         private int currentWirtualny;
         public lormeVan.Get.Produkty.Properties Wlasciwosci { get; set; }
         private lormeVan.Get.Produkty.AllegroViewModel CurrentRecord;
-        public bralaVik.Helpers.EventLogHelper evLog;
+        public bralaVik.Helpers.New.EventLogHelper evLog;
         private long numerDoSprawdzenia;
         public long WybranaAukcja { get; set; }
         private bool checkWszystkieAukcje = false;

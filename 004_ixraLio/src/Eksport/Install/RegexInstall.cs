@@ -1,4 +1,3 @@
-using emoTools;
 using ixraLio.Sprzedaz.Dokument;
 using System;
 using System.Collections.Generic;

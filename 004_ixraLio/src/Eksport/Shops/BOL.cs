@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using bralaVik.Helpers.New;
-using bralaVik.Ustawienia;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.eSklep.Helpers.Filters;
 using ixraLio.ExtensionMethods;

@@ -1,5 +1,3 @@
-using emo.ERP;
-using emo.Synchro.SynchroCore;
 using ixraLio.Eksport.Shops.Definitions.Gosbi;
 using Newtonsoft.Json;
 using System;

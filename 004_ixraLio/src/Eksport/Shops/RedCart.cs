@@ -1,4 +1,3 @@
-using emo;
 using ixraLio.Eksport.Shops.Definitions.RedCart;
 using Newtonsoft.Json;
 using System;

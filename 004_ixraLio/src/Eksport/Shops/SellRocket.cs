@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Ustawienia;
 using ixraLio.DataNew;
 using Newtonsoft.Json;
 using System;

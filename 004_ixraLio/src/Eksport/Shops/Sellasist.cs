@@ -1,4 +1,3 @@
-using emo.ERP;
 using ixraLio.Eksport.Shops.Definitions.Sellasist;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using Newtonsoft.Json;

@@ -2,7 +2,6 @@ namespace ixraLio.Eksport.Shops
 {
     using Chilkat;
 
-    using emo.Common;
 
     using ixraLio.Eksport.Interface.Obrazki.HTTP;
     using ixraLio.Eksport.Shops.Definitions.SellyAPI;

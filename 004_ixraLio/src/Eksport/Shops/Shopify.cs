@@ -1,4 +1,3 @@
-using emo.ERP;
 using ixraLio.Eksport.Shops.Definitions.Shopify;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -8,8 +7,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Text.RegularExpressions;
-using emo.Synchro.SynchroCore;
-using emo.ERP.Amazon;
 
 namespace ixraLio.Eksport.Shops
 {

@@ -23,7 +23,7 @@ namespace ixraLio.Parcel.Formatki
         /// <summary>
         /// Log
         /// </summary>
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         private UniversalControl.Order item;
 

@@ -17,6 +17,7 @@ namespace ixraLio.Parcel.Formatki
     using Telerik.WinControls.Data;
     using Telerik.WinControls.Enumerations;
     using Telerik.WinControls.UI;
+    using Delivery = bralaVik.Rejestry.Helpers.Delivery;
     using Clipboard = global::System.Windows.Forms.Clipboard;
     using Control = global::System.Windows.Forms.Control;
 

@@ -38,6 +38,7 @@ using Telerik.WinControls.Primitives;
 using System.Windows.Forms;
 using Telerik.WinControls.UI.Export;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 
 namespace ixraLio.Parcel.Formatki
 {

@@ -1,8 +1,6 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using bralaVik.HelpersApp;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.UserAndPermissions.Helpers;
 using lormeVan.Set.Kontrahent;
 using ixraLio.objekty;
 using ixraLio.Parcel.Controls.Deliveries;
@@ -18,7 +16,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Z.EntityFramework.Extensions;
-using static bralaVik.Helpers.SQLHelper;
 using AppConfiguration = calbetro.Connection.Connection.Configuration.IDbConnectionConfigurationParameters;
 using System;
 using System.Collections.Generic;

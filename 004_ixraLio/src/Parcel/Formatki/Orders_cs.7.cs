@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using ixraLio.Properties;
-using emo.Common;
 using Telerik.Windows.Data;
 using lormeVan.Class;
 using System.Web.Services;
@@ -16,7 +15,6 @@ using Telerik.Windows.Documents.Fixed.Model.Images;
 using static dalvaRen.DataResult;
 using Telerik.WinControls.UI.Docking;
 using Microsoft.Win32.TaskScheduler;
-using emo.Context.dalveRa_Ctx;
 using static calbetro.WSDL.ParcelShipment.DPD.SinglePackageRequiredData;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using calbetro.Connection.Connection.Configuration;
-using bralaVik.Erp;
 
 namespace ixraLio.Parcel.Formatki {
     public partial class Orders_cs : Telerik.WinControls.UI.RadForm {
@@ -130,7 +129,7 @@ namespace ixraLio.Parcel.Formatki {
 
         private readonly string UrlAPI = String.Empty;
 
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         private readonly string ConnStrEmo;
         private readonly string ConnStr;

@@ -11,7 +11,7 @@ namespace ixraLio.Parcel.Formatki
 {
     public partial class PackageSizes_cs : Telerik.WinControls.UI.RadForm
     {
-        private bralaVik.Helpers.EventLogHelper evLog;
+        private bralaVik.Helpers.New.EventLogHelper evLog;
 
         public decimal Amount;
         private bool isLocation;
@@ -106,7 +106,7 @@ namespace ixraLio.Parcel.Formatki
         private Telerik.WinControls.UI.RadDropDownList cbPrinter;
         private Telerik.WinControls.UI.RadLabel lbPrinter;
 
-        public PackageSizes_cs(string emoProgramu, string connStrEmo, int idUstawienia, bralaVik.Helpers.EventLogHelper EVLog)
+        public PackageSizes_cs(string emoProgramu, string connStrEmo, int idUstawienia, bralaVik.Helpers.New.EventLogHelper EVLog)
         {
             InitializeComponent();
             EmoProgramName = emoProgramu;

@@ -12,6 +12,7 @@ using System.Drawing.Printing;
 using System.IO;
 using ixraLio.Parcel.model;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using calbetro.Connection;
 using ixraLio.Parcel.Helpers;
 using bralaVik.Rejestry.Helpers;

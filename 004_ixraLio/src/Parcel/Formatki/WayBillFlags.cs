@@ -19,7 +19,7 @@ namespace ixraLio.Parcel.Formatki
         #region PROPERTIES
 
         public string ERPDB { get; set; }
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
         private List<waybill_flag> lMaps = new List<waybill_flag>();
         private List<StateDelivery> lStates = new List<StateDelivery>();
         private List<Flag> lFlags { get; set; } = new List<Flag>();

@@ -42,7 +42,7 @@ namespace ixraLio.Parcel.Formatki
         /// </summary>
         List<WayBillStateViewModel> lStates = new List<WayBillStateViewModel>();
 
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         #endregion
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
-using emoTools.Forms;
 using Telerik.WinControls.Data;
 
 namespace ixraLio.Parcel.Formatki
@@ -36,7 +35,7 @@ namespace ixraLio.Parcel.Formatki
         public int PrinterId { get; set; }
 
         #region EventLoger
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         #endregion
 

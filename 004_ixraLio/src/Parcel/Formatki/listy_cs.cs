@@ -10,6 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.Parcel.model;
 using Delivery = ixraLio.Parcel.model.Delivery;

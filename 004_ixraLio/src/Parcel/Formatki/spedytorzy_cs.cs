@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ixraLio.Parcel.model;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 
 namespace ixraLio.Parcel.Formatki

@@ -64,7 +64,7 @@ namespace ixraLio.Parcel.Formatki {
         /// <summary>
         /// Obiekt logujący
         /// </summary>
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }          //Obiekt odpowiedzialny za logowanie
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }          //Obiekt odpowiedzialny za logowanie
         /// <summary>
         /// sposób i szablon wysyłki
         /// </summary>

@@ -40,7 +40,7 @@ namespace ixraLio.Parcel.Formatki
         public bralaVik.Rejestry.Helpers.Delivery uDeliveryMain { get; set; }
         public string EmoProgramName { get; set; }
         public int IdUstawienia { get; set; }
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
         public static int Curierr { get; set; }
         // połączenie z bazą emo.pl
         readonly string ConnStrEmo;

@@ -1,4 +1,3 @@
-using emo.Common;
 using lormeVan.Eksport.Voucher;
 using ixraLio.Eksport;
 using ixraLio.Parcel.Connection;

@@ -1,6 +1,4 @@
-using emo.Context;
 using bralaVik;
-using bralaVik.Services;
 using ixraLio.ExtensionMethods;
 using PhoneNumbers;
 using System.Collections.Concurrent;

@@ -527,7 +527,7 @@ namespace ixraLio.formatki.ListaPlikow
             try
             {
                 // This log helper is handed to the processing instance through its evLog property.
-                bralaVik.Helpers.EventLogHelper evLogHlpr = new EventLogHelper(ConnStr, Sklep, "Action2osCommerce", uProdukty.errSystem, uProdukty.errDB);
+                bralaVik.Helpers.New.EventLogHelper evLogHlpr = new EventLogHelper(ConnStr, Sklep, "Action2osCommerce", uProdukty.errSystem, uProdukty.errDB);
 
                 DataSet dsAssembly = new DataSet();
 

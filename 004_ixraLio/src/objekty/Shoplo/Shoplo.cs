@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using System.Collections;
 using ixraLio.objekty.Shoplo;
-using emo. Core;
 
 namespace ixraLio.objekty.Shoplo
 {

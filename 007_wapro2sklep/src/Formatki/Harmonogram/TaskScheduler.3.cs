@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
-using bralaVik.Harmonogram;
 using bralaVik.Cryptography;
 using bralaVik.Rejestry.Helpers;
 using wapro2sklep.model;

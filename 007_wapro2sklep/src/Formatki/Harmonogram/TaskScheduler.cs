@@ -7,6 +7,7 @@ using Telerik.WinControls.UI;
 using System.ServiceProcess;
 using bralaVik.Rejestry;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik;
 using System.Collections.Generic;
 using bralaVik.Rejestry.Helpers;

@@ -1,5 +1,4 @@
 using AdvancedIntegration.Portal.Allegro;
-using emo.Context;
 using bralaVik.Helpers.New;
 using ixraLio;
 using ixraLio.Controllers;

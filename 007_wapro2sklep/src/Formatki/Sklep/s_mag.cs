@@ -9,6 +9,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;

@@ -352,7 +352,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                 dcWapro.ARTYKUL_BLOB.BulkDelete(lArtBlob);
                                                 lTowaryZdjecia.RemoveAll(C => C.INDEKS_KATALOGOWY == c.Symbol);
                                             }
-                                            var zjecia = tdtImages.Where(img => img.Product == c.Symbol);
+                                            var zjecia = tdtImages.Where(img => img.Symbol == c.Symbol);
                                             foreach (var dr in zjecia)
                                             {
                                                 if (sender.CancellationPending)
@@ -693,7 +693,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                                         DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, pr);
                                                                         if (exportAtrybutu)
                                                                         {
-                                                                            foreach (var w in ds.Warranty.Where(C => C.Token == pr.Token))
+                                                                            foreach (var w in ds.Warranty.Where(C => C.Produkt == pr.Id))
                                                                             {
                                                                                 DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, pr, w);
                                                                             }
@@ -963,7 +963,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                             DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, c);
                                                             if (exportAtrybutu && ds.Warranty != null && ds.Warranty.Count() > 0)
                                                             {
-                                                                foreach (var w in ds.Warranty.Where(C => C.Token == c.Token && C.Symbol == c.Symbol))
+                                                                foreach (var w in ds.Warranty.Where(C => C.Produkt == c.Id && C.Symbol == c.Symbol))
                                                                 {
                                                                     DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, c, w);
                                                                 }

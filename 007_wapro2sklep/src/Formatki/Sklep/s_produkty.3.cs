@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using ixraLio.raport.subiekt;
 using Telerik.WinControls.UI;
 using Application = System.Windows.Forms.Application;

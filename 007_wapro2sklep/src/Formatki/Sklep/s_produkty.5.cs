@@ -25,6 +25,7 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI;
 using wapro2sklep.Formatki.Wapro;
+using Produkty = bralaVik.web.ProduktyPomoc.Produkty;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -1,11 +1,8 @@
 using calbetro.Connection;
-using emo.Context;
 using bralaVik;
-using bralaVik.Context;
 using bralaVik.Helpers;
-using bralaVik.helper;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.tools;
 using bralaVik.web;
 using ixraLio.Control;
 using ixraLio.Eksport;
@@ -32,8 +29,8 @@ using wapro2sklep.Formatki.Common;
 using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
 using wapro2sklep.opcje;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 using Helper = wapro2sklep.App_Code.Helpers;
-using Parameters = bralaVik.web.Parameters;
 
 namespace wapro2sklep.Formatki.Sklep;
 
@@ -360,8 +357,8 @@ public partial class s_produkty : RadForm
         if (konwertujWariantySwoobodne && ds.Products.Count() > 0 && ds.Warranty != null && ds.Warranty.Count() > 0)
         {
             //przygotowanie danych
-            var prodDummy = ds.Products.Where(x => x.Typ == Produkty.TypProduktu.dummy).ToList();
-            var prodParent = ds.Products.Where(x => x.Typ == Produkty.TypProduktu.parent).ToList();
+            var prodDummy = ds.Products.Where(x => x.Typ == bralaVik.web.ProduktyPomoc.Produkty.TypProduktu.dummy).ToList();
+            var prodParent = ds.Products.Where(x => x.Typ == bralaVik.web.ProduktyPomoc.Produkty.TypProduktu.parent).ToList();
             // The join yields the parent product (y), not the variant row, so a parent appears
             // once per matching variant; duplicates are possible when a parent has several
             // variants.

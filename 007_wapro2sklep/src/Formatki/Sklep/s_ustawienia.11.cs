@@ -15,7 +15,6 @@ using System.Data.SqlClient;
 using System.Data.Entity;
 using wapro2sklep.API.Sklep;
 using Telerik.WinControls.UI.Docking;
-using emoTools;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.Enumerations;
 using lormeVan.Bll.Services;

@@ -9,7 +9,6 @@ using Telerik.WinControls.Data;
 using lormeVan.Get.Ustawienia;
 using Telerik.WinControls;
 using bralaVik.Helpers.New;
-using emo.TelerikForm;
 using ixraLio;
 using ixraLio.Eksport.Interface.Fields;
 using ixraLio.Eksport.Interface.GetDane;

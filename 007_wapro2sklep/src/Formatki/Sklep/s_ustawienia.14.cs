@@ -1,6 +1,5 @@
 using bralaVik;
 using bralaVik.Helpers.New;
-using bralaVik.HelpersAllegro;
 using Telerik.WinControls;
 using System;
 using System.Collections.Generic;

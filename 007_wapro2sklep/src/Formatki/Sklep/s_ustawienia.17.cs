@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using lormeVan;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.formatki;

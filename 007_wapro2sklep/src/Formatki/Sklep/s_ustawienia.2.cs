@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using calbetro.Connection.Formatka;
 using bralaVik.Rejestry;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.Zainteresowani;
-using emo.SkyComObj;
 using lormeVan.Get.Ustawienia;
 using lormeVan.Helpers;
 using ixraLio;
@@ -22,6 +20,7 @@ using wapro2sklep.model;
 using wapro2sklep.Trans;
 using ixraLio.Eksport.Shops.Allegro;
 using ixraLio.Architecture;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -41,7 +40,7 @@ namespace wapro2sklep.Formatki.Sklep
         private bool enableModuleInvoice;
         private bool enableBSW;
         private bool enableModule2sklep;
-        private bralaVik.Helpers.EventLogHelper eventLog;
+        private bralaVik.Helpers.New.EventLogHelper eventLog;
 
         public int MarketPlaceId { get { return marketPlaceId; } set { marketPlaceId = value; } }
 
@@ -58,7 +57,7 @@ namespace wapro2sklep.Formatki.Sklep
         public bool EnableModuleInvoice { get { return enableModuleInvoice; } set { enableModuleInvoice = value; } }
         public bool EnableBSW { get { return enableBSW; } set { enableBSW = value; } }
         public bool EnableModule2sklep { get { return enableModule2sklep; } set { enableModule2sklep = value; } }
-        public bralaVik.Helpers.EventLogHelper evLog { get { return eventLog; } set { eventLog = value; } }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get { return eventLog; } set { eventLog = value; } }
 
         /// <summary>
         /// This sets FirmaId from the stored settings id. It needs IdUstawienia and ConnEmoStr to

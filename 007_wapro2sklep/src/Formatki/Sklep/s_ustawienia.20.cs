@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using calbetro.Connection;
-using bralaVik.emo;
 using bralaVik;
 using wapro2sklep.model;
 using bralaVik.Helpers;
@@ -14,6 +13,7 @@ using bralaVik.Rejestry;
 using bralaVik.Rejestry.Helpers;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
+using Delivery = wapro2sklep.model.Delivery;
 
 namespace wapro2sklep.Formatki.Sklep {
 public partial class s_ustawienia : RadForm {

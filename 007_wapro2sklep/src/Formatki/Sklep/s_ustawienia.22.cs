@@ -1,6 +1,5 @@
 namespace wapro2sklep.Formatki.Sklep
 {
-    using bralaVik.Extensions;
     using bralaVik.Helpers;
     using bralaVik.Rejestry.Helpers;
     using ixraLio.Eksport;

@@ -2,13 +2,9 @@ namespace wapro2sklep.Formatki.Sklep
 {
     using calbetro.Connection;
     using bralaVik;
-    using bralaVik.Binding;
     using bralaVik.Helpers;
     using bralaVik.Helpers.New;
-    using bralaVik.Ksiegowosc;
-    using bralaVik.Models.Tables.Config.SDA;
     using bralaVik.Rejestry;
-    using emo.emoSystem;
     using lormeVan.Get;
     using lormeVan.Get.Ustawienia;
     using ixraLio;
@@ -48,15 +44,8 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Primitives;
     using erp_api.biltaSaldKonSubService;
     
-    using aa = emo.extErp.biltaKasService;
-    using a = emo.extErp.biltaSaldKonService;
-    using b = emo.extErp.biltaSaldKonSubService;
-    using c = emo.extErp.BiltaService.BilService;
-    using d = emo.extErp.BiltaService.SubService;
     using LoginAllegro = wapro2sklep.model.LoginAllegro;
     using Payment = wapro2sklep.model.Payment;
-    using emo.extErp;
-    using bralaVik.Models;
     using Telerik.WinControls.RichTextEditor.UI.Commands;
 
     public partial class s_ustawienia : RadForm

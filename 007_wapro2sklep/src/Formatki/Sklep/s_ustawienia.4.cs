@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using ixraLio;
 using ixraLio.ERP;
 using calbetro.Connection;
-using emo.Context.Modules;
-using emo.Modules.Module_Sklep.Screens;
 using lormeVan;
 using wapro2sklep.Helpers;
 

@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using emo.Baza;
-using emo.Program;
 using wapro2sklep.baza;
 using Telerik.WinControls.UI;
 using wapro2sklep.Formatki.Eksport;
 using Microsoft.Win32.TaskScheduler;
 using wapro2sklep.Eksport;
-using emoTools;
 using wapro2sklep.Formatki.Partnerzy;
 using wapro2sklep.parametry;
-using emoTools.Windows.Forms.CustomControls;
 using wapro2sklep.Formatki.Sklep.Stan;
 #if !NEWSFR
 using wapro2sklep.Model;

@@ -1,8 +1,6 @@
 using Allegro;
 using calbetro.Connection;
 using bralaVik.Helpers;
-using bralaVik.Szablony;
-using emo.erp;
 using System;
 using System.Collections.Generic;
 using System.Data;

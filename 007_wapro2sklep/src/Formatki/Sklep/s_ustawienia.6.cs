@@ -1,5 +1,6 @@
 using bralaVik;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using lormeVan;
 using lormeVan.Get.Ustawienia;

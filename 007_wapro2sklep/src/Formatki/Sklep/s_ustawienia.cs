@@ -4,16 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using DocumentFormat.OpenXml.Wordprocessing;
 using calbetro.Connection;
-using bralaVik.Data;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.Ustawienia;
-using bralaVik.Ustawienia.Programy;
-using bralaVik.Ustawienia.Programy.Handel;
-using bralaVik.Ustawienia.Programy.Wysylka;
-using bralaVik.Export.Firebird;
-using bralaVik.Export.MS;
-using emoContext;
 using lormeVan.Get;
 using lormeVan.Get.Ustawienia;
 using ixraLio.Additions;
@@ -54,8 +47,9 @@ using Runtime = ixraLio.Eksport.Helpers.Runtime;
 using TableLayoutSettings = System.Windows.Forms.TableLayoutSettings;
 using Unit = ixraLio.Eksport.Interface.Product.Unit;
 using WebAPI = ixraLio.Model.WebAPI;
-using bralaVik.Helpers.Messages;
 using WebApp;
+using Delivery = wapro2sklep.model.Delivery;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -18,7 +18,6 @@ using bralaVik;
 using bralaVik.web;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using bralaVik.Mail;
 
 namespace wapro2sklep.Formatki.Sklep
 {

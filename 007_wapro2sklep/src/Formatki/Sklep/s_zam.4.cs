@@ -35,17 +35,15 @@ using API.Request;
 using lormevan.Rejestry;
 using wapro2sklep.Formatki.Sklep.About;
 using bralaVik.ERP.Dokumenty;
-using bralaVik.CRM.Struktury;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Status;
-using bralaVik.web.tranzacja;
 using two_platform_webserwis_emow2s;
 using Telerik.WinControls.UI.Localization;
 using lormeVan.Fabryczne;
-using bralaVik.Windows.NW;
-using bralaVik.net;
 using Microsoft.Win32.TaskScheduler;
+using Delivery = wapro2sklep.model.Delivery;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -9,11 +9,10 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
 using wapro2sklep.Helper.Sklep;
-using Helper = bralaVik.Helpers.Helper;
-using bralaVik.Extensions;
 using System.IO;
 using System.Net;
 

@@ -8,13 +8,11 @@ using ixraLio.formatki;
 using wapro2sklep.model;
 using ixraLio.formatki.sklep;
 using bralaVik.web;
-using emo.DB.Helpers;
 using Telerik.WinControls.UI;
 using lormeVan.src.Helpers;
 using bralaVik.Helpers;
 using System.Transactions;
 using DocumentFormat.OpenXml.EMMA;
-using bralaVik.allegro;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -1,12 +1,9 @@
 namespace wapro2sklep.Formatki.Sklep
 {
-    using bralaVik.archiwizacja;
     using bralaVik.Helpers;
-    using bralaVik.Helpers.Datanew.Settings;
+    using bralaVik.Helpers.New;
     using bralaVik.Rejestry.Helpers;
     using bralaVik.web;
-    using bralaVik.web.JSON.Allegro;
-    using bralaVik.web.SendingMessage;
     using lormeVan.Set.FormatkiTelerik.src.AppProcessHelper;
     using lormeVan.Set.Zamowienia;
     using GB;
@@ -58,6 +55,7 @@ namespace wapro2sklep.Formatki.Sklep
     using DocumentFormat.OpenXml.Packaging;
     using SubiektAPI.Subiekt;
     using SubiektAPI.Subiekt.Payments;
+    using Delivery = wapro2sklep.model.Delivery;
 
     public partial class s_zam : RadForm
     {

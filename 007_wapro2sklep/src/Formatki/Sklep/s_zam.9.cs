@@ -15,17 +15,14 @@ using calbetro.Connection.ErpInsert;
 using lormeVan;
 
 using bralaVik.Helpers;
+
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 
-using bralaVik.Licencja;
-using bralaVik.Licencja.Model;
-using bralaVik.Licencja.Helpers;
 
 using wapro2sklep.Helpers;
-using emo.Context;
 using svc = wapro2sklep.Formatki.Sklep.s_zam_context;
 using bralaVik;
-using emo;
 using static wapro2sklep.model.emow2s;
 
 namespace wapro2sklep.Formatki.Sklep

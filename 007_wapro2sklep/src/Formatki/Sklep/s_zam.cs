@@ -1,9 +1,8 @@
-using bralaVik.Base;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
-using bralaVik.Zwi1;
 using lormeVan.Set.Zamowienia;
 using ixraLio.Properties;
 using Newtonsoft.Json;
@@ -21,6 +20,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
+using Delivery = wapro2sklep.model.Delivery;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -12,7 +12,6 @@ using System.IO;
 using wapro2sklep.ApiLibs.Model;
 using lormeVan.WebApi.Models.Dokument;
 using Newtonsoft.Json;
-using bralaVik.Helpers.Json;
 using bralaVik.Helpers.New;
 using bralaVik.web;
 using lormeVan.Set.Zamowienia;
@@ -20,7 +19,6 @@ using lormeVan.Set.Faktury;
 using bralaVik.Helpers;
 using Telerik.WinControls.UI;
 using Microsoft.Win32.TaskScheduler;
-using emo.Data.MSSQL;
 
 namespace wapro2sklep.Formatki.Sklep
 {

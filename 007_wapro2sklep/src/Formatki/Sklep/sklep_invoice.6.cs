@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using wapro2sklep.Formatki.Sklep.konfiguracja;
 using calbetro.Connection;
-using emo.Context.API;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;

@@ -28,7 +28,6 @@ using Telerik.WinControls.UI.TableView;
 using wapro2sklep.Columns.Printout.shopPayment;
 using wapro2sklep.Formatki.Sklep.forms;
 using wapro2sklep.model;
-using static bralaVik.fn;
 using wapro2sklep.model.Invoice;
 using Telerik.WinControls.Data;
 

@@ -1,23 +1,9 @@
 using bralaVik;
 using bralaVik.Helpers;
-using bralaVik.Helpers.DataBase;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 
 using bralaVik.web;
-using emo.emoAllegroAPI;
-using emo.emoAllegroDescriptionEditor;
-using emo.emoAmazonAPI;
-using emo.emoBallooAPI;
-using emo.emoBaseLinkerAPI;
-using emo.emoDawanda;
-using emo.emoERPAPI;
-using emo.emoFarfetchAPI;
-using emo.emoFieldsAPI;
-using emo.emoInFaktAPI;
-using emo.emoLiveAPI;
-using emo.emoSubiektGT;
-using emo.emoWoocommerceAPI;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
@@ -36,7 +22,6 @@ using WMS_API.eksport;
 using WMS_API.inout;
 using System.Transactions;
 using Telerik.WinControls.UI;
-using emo.emoAlphaFaktorAPI;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -9,7 +9,6 @@ using System.Data.Linq;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
-using bralaVik.Helpers.EFExt;
 using emo.Context;
 using wapro2sklep.model;
 using wapro2sklep.Helpers;
@@ -34,7 +33,7 @@ namespace wapro2sklep.Formatki.Sklep
         private bralaVik.Rejestry.Helpers.Webserwis dmg;
         private bralaVik.Rejestry.Helpers.SMTP dmh;
         private bralaVik.Rejestry.Helpers.FTP dmi;
-        private bralaVik.Helpers.EventLogHelper dmj;
+        private bralaVik.Helpers.New.EventLogHelper dmj;
         private string dmk;
         private string dml;
         public string BWSUser { get { return dmd; } set { dmd = value; } }
@@ -47,7 +46,7 @@ namespace wapro2sklep.Formatki.Sklep
         public bralaVik.Rejestry.Helpers.Webserwis uWebserwis { get { return dmg; } set { dmg = value; } }
         public bralaVik.Rejestry.Helpers.SMTP uSMTP { get { return dmh; } set { dmh = value; } }
         public bralaVik.Rejestry.Helpers.FTP uFTP { get { return dmi; } set { dmi = value; } }
-        public bralaVik.Helpers.EventLogHelper evLog { get { return dmj; } set { dmj = value; } }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get { return dmj; } set { dmj = value; } }
         public List<ixraLio.Eksport.Interface.Documents.Order> xInvoice;
         private List<Viewer> xViewer;
         private List<RaportReceipt> xReport;
@@ -244,7 +243,7 @@ namespace wapro2sklep.Formatki.Sklep
             return dtDateTime;
         }
 
-        public static List<ixraLio.Eksport.Interface.Documents.ERPOrders> GetErpOrders(DateTime dateOrder, int IdUstawienia, bralaVik.Helpers.EventLogHelper evLog, bool? allSettings = false)
+        public static List<ixraLio.Eksport.Interface.Documents.ERPOrders> GetErpOrders(DateTime dateOrder, int IdUstawienia, bralaVik.Helpers.New.EventLogHelper evLog, bool? allSettings = false)
         {
             List<ixraLio.Eksport.Interface.Documents.ERPOrders> erpOrders = new List<ixraLio.Eksport.Interface.Documents.ERPOrders>();
             try

@@ -4,7 +4,6 @@ using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.RichTextEditor;
-using emo.EntityFramework.Utilities;
 using Telerik.WinControls.Export;
 using wapro2sklep.exceptions;
 using DocumentFormat.OpenXml;
@@ -29,16 +28,13 @@ using ixraLio.Projects.ZalacznikiFirma;
 using wapro2sklep.model.Wapro;
 using allegro;
 using erp_api.model;
-using static bralaVik.Enumeratory;
 using ixraLio.Projects.Kategorie;
 using GRID_WYSZUKANIE_PRODUKT = erp_api.model.GRID_WYSZUKANIE_PRODUKT;
 using System.Transactions;
 using erp_api;
-using static bralaVik.Narzedzia;
 using wapro2sklep.sklep.MasterUrl;
 using wapro2sklep.sklep.MasterUrl.DTO;
 using wapro2sklep.Formatki.Erp.Aukcje_Ustawienia;
-using bralaVik.web.ProduktyPomoc.Grid;
 
 namespace wapro2sklep.Formatki.Sklep
 {

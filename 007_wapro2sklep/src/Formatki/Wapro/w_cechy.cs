@@ -12,6 +12,7 @@ using bralaVik.Rejestry.Helpers;
 using ixraLio.Eksport;
 using ixraLio.ERP.web;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using System.Diagnostics;
 using System.IO;
 using ixraLio.Narzedzia;

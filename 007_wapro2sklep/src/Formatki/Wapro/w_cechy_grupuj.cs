@@ -50,8 +50,8 @@ namespace wapro2sklep.Formatki.Wapro
         public DataSet ds;
         string errMsg = string.Empty;
 
-        private bralaVik.Helpers.EventLogHelper _evLog;
-        public bralaVik.Helpers.EventLogHelper evLog
+        private bralaVik.Helpers.New.EventLogHelper _evLog;
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get { return _evLog; }
             set { _evLog = value; }

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using calbetro.Connection;
-using emo.Context;
-using emo.Context.Model;
 using bralaVik.Helpers;
 using OpenXmlDocument = DocumentFormat.OpenXml.Wordprocessing.Document;
 using bralaVik.Rejestry;

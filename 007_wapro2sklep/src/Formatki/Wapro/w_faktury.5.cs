@@ -1,5 +1,3 @@
-using emo.Commons.Logger;
-using emoTools;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using wapro2sklep.ClassFile;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using lormeVan;
-using emo.Paczki;
 using wapro2sklep.Emo;
 using wapro2sklep.Set;
 using wapro2sklep.model;
@@ -24,10 +23,8 @@ using wapro2sklep.Po_nowemu.Dane;
 using wapro2sklep.Po_nowemu.Exports.WinControls;
 using Telerik.WinControls.UI.Export.GridViewExcelML.Serialization;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
-using emoAllegro.data;
 using lormeVan.Fiskal.Fiskalizacja;
 using erp_api;
-using emo.Fiskal.Settings;
 
 namespace wapro2sklep.Formatki.Wapro
 {

@@ -55,14 +55,14 @@ namespace wapro2sklep.Formatki.Wapro
         private bool tmp;
         private string dokumentyDoUsuniecia = string.Empty;
 
-        private bralaVik.Helpers.EventLogHelper buc;
+        private bralaVik.Helpers.New.EventLogHelper buc;
         private bralaVik.Rejestry.Helpers.SMTP bud;
         private bralaVik.Rejestry.Helpers.Produkty bue;
         private bralaVik.Rejestry.Helpers.Webserwis buf;
         private bralaVik.Rejestry.Helpers.SMS bug;
         private bralaVik.Rejestry.Helpers.FTP buh;
 
-        public bralaVik.Helpers.EventLogHelper evLog
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get { return buc; }
             set { buc = value; }

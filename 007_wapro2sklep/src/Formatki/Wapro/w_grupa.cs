@@ -43,7 +43,7 @@ namespace wapro2sklep.Formatki.Wapro
         private System.Drawing.Color originalNodeColor;
 
         // obiekty
-        bralaVik.Helpers.EventLogHelper _evLog;
+        bralaVik.Helpers.New.EventLogHelper _evLog;
         bralaVik.Rejestry.Helpers.Produkty _uProdukty;
         bralaVik.Rejestry.Helpers.Webserwis _uWebserwis;
 
@@ -54,7 +54,7 @@ namespace wapro2sklep.Formatki.Wapro
             set => _czyKatAsortyment = value;
         }
 
-        public bralaVik.Helpers.EventLogHelper evLog
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get => _evLog;
             set => _evLog = value;

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using Telerik.WinControls.UI;
 
 namespace wapro2sklep.Formatki.Wapro

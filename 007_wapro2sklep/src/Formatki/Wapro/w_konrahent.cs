@@ -20,7 +20,7 @@ namespace wapro2sklep.Formatki.Wapro
 
         private HelpProvider helpProvider;
 
-        bralaVik.Helpers.EventLogHelper cdp;
+        bralaVik.Helpers.New.EventLogHelper cdp;
         bralaVik.Rejestry.Helpers.Produkty cdq;
         bralaVik.Rejestry.Helpers.Webserwis cdr;
 
@@ -54,7 +54,7 @@ namespace wapro2sklep.Formatki.Wapro
         string ConnStr { get { return cdn; } set { cdn = value; } }
         string ConnStrEmo { get { return cdo; } set { cdo = value; } }
 
-        public bralaVik.Helpers.EventLogHelper evLog
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get
             {

@@ -11,6 +11,8 @@ using System.Diagnostics;
 
 using bralaVik.Helpers;
 
+using bralaVik.Helpers.New;
+
 using ixraLio.Eksport.Interface.Obrazki;
 
 using erp_api.wapro;

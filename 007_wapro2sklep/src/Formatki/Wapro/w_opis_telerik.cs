@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using emo.wapro.sqlite.ManagerWaproSqliteNamespace;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Native;
 using Telerik.WinControls.Elements;

@@ -73,12 +73,12 @@ namespace wapro2sklep.Formatki.Wapro
         /// <summary>
         /// Logi systemowe
         /// </summary>
-        private bralaVik.Helpers.EventLogHelper evLogi;
+        private bralaVik.Helpers.New.EventLogHelper evLogi;
 
         /// <summary>
         /// logi systemowe
         /// </summary>
-        public bralaVik.Helpers.EventLogHelper evLog
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get { return evLogi; }
             set { evLogi = value; }

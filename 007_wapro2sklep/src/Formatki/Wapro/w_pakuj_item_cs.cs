@@ -141,8 +141,8 @@ namespace wapro2sklep.Formatki.Wapro
         /// </summary>
         private int Step = 0;
 
-        private bralaVik.Helpers.EventLogHelper _evLog;
-        public bralaVik.Helpers.EventLogHelper evLog
+        private bralaVik.Helpers.New.EventLogHelper _evLog;
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get { return _evLog; }
             set { _evLog = value; }

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Z.BulkOperations;
 using bralaVik.Helpers.New;
 using bralaVik.Helpers;
-using bralaVik.Metody;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Model;
 using ixraLio.Data.S2S;

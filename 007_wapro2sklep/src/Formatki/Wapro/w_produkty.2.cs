@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using emo.Context;
 using bralaVik.Helpers;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.WebServices;
 using lormeVan.Get.Produkty;
 using lormeVan.Get.Query;
 using Telerik.WinControls;

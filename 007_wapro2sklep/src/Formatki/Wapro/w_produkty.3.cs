@@ -1,9 +1,3 @@
-using bralaVik.Rejestry.Code.QueryHandlers.Erp.ProduktyQueries;
-using bralaVik.Rejestry.Code.QueryHandlers.Erp.TowaryMagazynowQueries;
-using bralaVik.Rejestry.Code.QueryHandlers.Sklep;
-using bralaVik.Rejestry.Code.Queries.Erp.ProduktyQueries;
-using bralaVik.Rejestry.Code.Queries.Erp.TowaryMagazynowQueries;
-using bralaVik.Rejestry.Code.Queries.Sklep;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Get.Query;
 using ixraLio.Eksport.Interface.Obrazki;
@@ -29,7 +23,6 @@ using calbetro.Connection;
 using calbetro.Connection.Classes;
 using bralaVik;
 using bralaVik.Helpers;
-using bralaVik.Rejestry.Query.Sklep.CategoriesQueries.ExportCategoriesQueries;
 using lormeVan.Query;
 using ixraLio.Eksport.Entity;
 using ixraLio.Eksport.Interface;
@@ -57,7 +50,6 @@ using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using wapro2sklep.model.ViewModels;
-using static bralaVik.Helpers.LogEmoError;
 
 namespace wapro2sklep.Formatki.Wapro
 {

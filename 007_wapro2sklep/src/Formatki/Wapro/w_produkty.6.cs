@@ -28,10 +28,7 @@ using bralaVik.Rejestry.Helpers;
 using System.ComponentModel;
 using Telerik.WinControls.UI;
 using System.Xml.Linq;
-using bralaVik.Sklepy;
 using bralaVik.Rejestry;
-using emo.Sklepy.Naspranie;
-using bralaVik.Converters;
 
 namespace wapro2sklep.Formatki.Wapro
 {

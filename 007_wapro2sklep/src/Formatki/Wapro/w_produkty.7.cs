@@ -16,7 +16,7 @@ using Telerik.WinControls.UI;
 using wapro2sklep;
 using wapro2sklep.Formatki.Wapro;
 using wapro2sklep.model;
-using static bralaVik.Helpers.New;
+using bralaVik.Helpers.New;
 using Eksport = ixraLio.Eksport;
 
 namespace wapro2sklep.Formatki.Wapro

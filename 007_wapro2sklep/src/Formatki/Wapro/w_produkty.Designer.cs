@@ -1,6 +1,5 @@
 namespace wapro2sklep.Formatki.Wapro
 {
-    using emoFormsTK.Localize;
     using System;
     using System.ComponentModel;
     using System.Linq;

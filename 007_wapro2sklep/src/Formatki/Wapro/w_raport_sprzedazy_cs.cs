@@ -17,6 +17,7 @@ using wapro2sklep.model;
 using bralaVik.Rejestry.Helpers;
 using Telerik.WinControls.Primitives;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using static wapro2sklep.Formatki.Allegro.Wydruk.a_wydruk_faktura_cs;
 using wapro2sklep.Helpers;
 using ixraLio.objekty;

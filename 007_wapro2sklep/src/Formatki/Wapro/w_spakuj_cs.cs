@@ -1,7 +1,7 @@
 #region Using directive
-using emo.Context.Models;
 using bralaVik;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry;
 using bralaVik.Rejestry.Helpers;
 using System;
@@ -12,12 +12,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using emo.Providers;
 using Newtonsoft.Json;
 using lormeVan.Get.Query;
 using ixraLio.formatki;
 using wapro2sklep.model;
 using ixraLio.Parcel.Formatki;
+using Delivery = bralaVik.Rejestry.Helpers.Delivery;
 #endregion
 
 

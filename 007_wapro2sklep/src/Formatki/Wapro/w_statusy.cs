@@ -1,6 +1,7 @@
 using DocumentFormat.OpenXml;
 using Telerik.WinControls.UI;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Set.Zamowienia;
 using ixraLio.ERP;

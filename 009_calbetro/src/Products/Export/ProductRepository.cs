@@ -9,6 +9,7 @@ using System.Diagnostics;
 using lormeVan.Get.Produkty;
 using emo.Context;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 
 namespace Products.Export
 {

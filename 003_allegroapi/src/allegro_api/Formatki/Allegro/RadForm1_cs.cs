@@ -22,7 +22,7 @@ namespace allegro_api.Formatki.Allegro
         private DateTime uDataZakonczenia;
         private bralaVik.Rejestry.Helpers.Allegro uuAllegro;
         private Produkty uuProdukty;
-        private bralaVik.Helpers.EventLogHelper uevLog;
+        private bralaVik.Helpers.New.EventLogHelper uevLog;
         private bool uWymusREST;
         private IContainer components;
         private Telerik.WinControls.Themes.Windows8Theme windows8Theme1;
@@ -111,7 +111,7 @@ namespace allegro_api.Formatki.Allegro
             }
         }
 
-        public bralaVik.Helpers.EventLogHelper evLog
+        public bralaVik.Helpers.New.EventLogHelper evLog
         {
             get
             {

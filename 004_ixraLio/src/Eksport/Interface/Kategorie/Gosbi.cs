@@ -14,13 +14,13 @@ namespace ixraLio.Eksport.Interface.Kategorie
     class Gosbi : IKategorie
     {
         #region IKategorie Members
-        public bralaVik.Modules.Eksport.XmlStructures.input Wejscie { get; set; }
-        public bralaVik.Modules.Eksport.XmlStructures.output Wyjscie { get; set; }
+        public ixraLio.Eksport.Interface.input Wejscie { get; set; }
+        public ixraLio.Eksport.Interface.output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
         public Gosbi()
         {
-            Wejscie = new bralaVik.Modules.Eksport.XmlStructures.input();
-            Wyjscie = new bralaVik.Modules.Eksport.XmlStructures.output();
+            Wejscie = new ixraLio.Eksport.Interface.input();
+            Wyjscie = new ixraLio.Eksport.Interface.output();
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using bralaVik.Helpers;
-using bralaVik.Modules.Eksport.XmlStructures;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {
@@ -16,8 +15,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         
         public Hebe()
         {
-            Wejscie = new bralaVik.Modules.Eksport.XmlStructures.input();
-            Wyjscie = new bralaVik.Modules.Eksport.XmlStructures.output();
+            Wejscie = new ixraLio.Eksport.Interface.input();
+            Wyjscie = new ixraLio.Eksport.Interface.output();
 
             ErrMsg = string.Empty;
         }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
-using Ek = bralaVik.Modules.Eksport;
 using Shops = ixraLio.Eksport.Shops;
 using Sh6 = ixraLio.Eksport.Shops.Definitions.Linnworks;
 
@@ -19,12 +18,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
     class Linnworks : IKategorie
     {
         #region IKategorie Members
-        public Ek.XmlStructures.input Wejscie
+        public ixraLio.Eksport.Interface.input Wejscie
         {
             get;
             set;
         }
-        public Ek.XmlStructures.output Wyjscie
+        public ixraLio.Eksport.Interface.output Wyjscie
         {
             get;
             set;
@@ -37,8 +36,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         public Linnworks()
             : base()
         {
-            Wejscie = new Ek.XmlStructures.input();
-            Wyjscie = new Ek.XmlStructures.output();
+            Wejscie = new ixraLio.Eksport.Interface.input();
+            Wyjscie = new ixraLio.Eksport.Interface.output();
         }
 
         public bool Pobierz()

@@ -13,12 +13,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
     class Magento1x : IKategorie
     {
         #region IKategorie Members
-        public bralaVik.Modules.Eksport.XmlStructures.input Wejscie
+        public ixraLio.Eksport.Interface.input Wejscie
         {
             get;
             set;
         }
-        public bralaVik.Modules.Eksport.XmlStructures.output Wyjscie
+        public ixraLio.Eksport.Interface.output Wyjscie
         {
             get;
             set;
@@ -31,8 +31,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         public Magento1x()
             : base()
         {
-            Wejscie = new bralaVik.Modules.Eksport.XmlStructures.input();
-            Wyjscie = new bralaVik.Modules.Eksport.XmlStructures.output();
+            Wejscie = new ixraLio.Eksport.Interface.input();
+            Wyjscie = new ixraLio.Eksport.Interface.output();
         }
 
         public bool Pobierz()

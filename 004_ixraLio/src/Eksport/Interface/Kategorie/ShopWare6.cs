@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using bralaVik.Helpers;
-using Ek = bralaVik.Modules.Eksport;
 using Shops = ixraLio.Eksport.Shops;
 using Sh6 = ixraLio.Eksport.Shops.Definitions.Shopware6;
 using System.Web;
@@ -18,12 +17,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
     class ShopWare6 : IKategorie
     {
         #region IKategorie Members
-        public Ek.XmlStructures.input Wejscie
+        public ixraLio.Eksport.Interface.input Wejscie
         {
             get;
             set;
         }
-        public Ek.XmlStructures.output Wyjscie
+        public ixraLio.Eksport.Interface.output Wyjscie
         {
             get;
             set;
@@ -36,8 +35,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         public ShopWare6()
             : base()
         {
-            Wejscie = new Ek.XmlStructures.input();
-            Wyjscie = new Ek.XmlStructures.output();
+            Wejscie = new ixraLio.Eksport.Interface.input();
+            Wyjscie = new ixraLio.Eksport.Interface.output();
         }
 
         public bool Pobierz()

@@ -22,9 +22,9 @@ namespace ixraLio.Eksport.Interface.Klient
             this.ErrMsg = String.Empty;
         }
 
-        public List<bralaVik.web.Klient> Pobierz()
+        public List<ixraLio.Eksport.Interface.Klient.Klient> Pobierz()
         {
-            return new List<bralaVik.web.Klient>();
+            return new List<ixraLio.Eksport.Interface.Klient.Klient>();
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Linq;
 using bralaVik.web;
 using ixraLio.ERP.wyslij.kontrahenci;
 using ixraLio.objekty.ShopEngines.BaseLinker;
+using adres = bralaVik.web.adres;
 
 namespace ixraLio.Eksport.Interface.Klient
 {

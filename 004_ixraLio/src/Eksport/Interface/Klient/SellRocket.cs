@@ -36,9 +36,9 @@ namespace ixraLio.Eksport.Interface.Klient
         /// order adapter, which uses this adapter's Wejscie. Returns an empty list when the
         /// download fails.
         /// </summary>
-        public List<bralaVik.web.Klient> Pobierz()
+        public List<ixraLio.Eksport.Interface.Klient.Klient> Pobierz()
         {
-            List<bralaVik.web.Klient> xLista = new List<bralaVik.web.Klient>();
+            List<ixraLio.Eksport.Interface.Klient.Klient> xLista = new List<ixraLio.Eksport.Interface.Klient.Klient>();
             Zamowienia.SellRocket xZamowienia = new Zamowienia.SellRocket();
             xZamowienia.evLog = new List<EventLogHelper>();
             xZamowienia.Wejscie = this.Wejscie;
@@ -47,7 +47,7 @@ namespace ixraLio.Eksport.Interface.Klient
             {
                 foreach (bralaVik.web.dok xDoc in xZamowienia.Wyjscie.ListaZam.Dokumenty)
                 {
-                    bralaVik.web.Klient xKlient;
+                    ixraLio.Eksport.Interface.Klient.Klient xKlient;
                     // Buyers are matched by NIP when the order has one, otherwise by e-mail. A
                     // company and a private buyer sharing an e-mail are therefore kept apart.
                     if (!String.IsNullOrEmpty(xDoc.F_NIP))
@@ -62,8 +62,8 @@ namespace ixraLio.Eksport.Interface.Klient
                     // addresses and change no fields.
                     if (xKlient == null)
                     {
-                        bralaVik.web.Klient xK = new bralaVik.web.Klient();
-                        xK.Adresy = new List<bralaVik.web.Adres>();
+                        ixraLio.Eksport.Interface.Klient.Klient xK = new ixraLio.Eksport.Interface.Klient.Klient();
+                        xK.Adresy = new List<ixraLio.Eksport.Interface.Klient.Adres>();
                         xK.CzyAdresDostawy = false;
                         xK.Eksport = true;
                         xK.Firma = !String.IsNullOrEmpty(xDoc.F_NIP) ? xDoc.F_Nazwa : String.Empty;
@@ -76,7 +76,7 @@ namespace ixraLio.Eksport.Interface.Klient
                         xK.NIP = !String.IsNullOrEmpty(xDoc.F_NIP) ? xDoc.F_NIP : String.Empty;
                         xK.PESEL = String.Empty;
                         xK.Telefon = xDoc.F_Telefon;
-                        xK.Pracownik = new bralaVik.web.Pracownik();
+                        xK.Pracownik = new ixraLio.Eksport.Interface.Klient.Pracownik();
                         xK.Pracownik.Imie = xDoc.Uzytkownik.Imie;
                         xK.Pracownik.Mail = xDoc.F_Mail;
                         xK.Pracownik.Nazwisko = xDoc.Uzytkownik.Nazwisko;
@@ -92,7 +92,7 @@ namespace ixraLio.Eksport.Interface.Klient
                             if (xAdres.Typ == "2" || xAdres.Typ == "3")
                             {
                                 xK.Adresy.Add(
-                                    new bralaVik.web.Adres()
+                                    new ixraLio.Eksport.Interface.Klient.Adres()
                                     {
                                         Id = (int)xAdres.Id,
                                         KodPocztowy = xAdres.Kod,
@@ -105,7 +105,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                         PelnaNazwa = xAdres.NIP,
                                         Symbol = String.Format("s2sExp{0}", xAdres.Id.ToString().PadLeft(12, '0')),
                                         Telefon = xAdres.Telefon,
-                                        Typ = xAdres.Typ == "2" ? bralaVik.Typy.TypAdresu.Dostawa : bralaVik.Typy.TypAdresu.Faktura,
+                                        Typ = xAdres.Typ == "2" ? ixraLio.Eksport.Interface.Klient.TypAdresu.dostawy : ixraLio.Eksport.Interface.Klient.TypAdresu.glowny,
                                         Ulica = xAdres.Ulica
                                     }
                                 );

@@ -35,7 +35,7 @@ namespace ixraLio.Eksport.Interface.Klient
             return false;
         }
 
-        public List<bralaVik.web.Klient> Pobierz()
+        public List<ixraLio.Eksport.Interface.Klient.Klient> Pobierz()
         {
             // Returns null, not an empty list, so callers must check for null before iterating.
             this.ErrMsg = "Metoda nie została zaimplementowana.";

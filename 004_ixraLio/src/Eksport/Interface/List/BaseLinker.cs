@@ -1,4 +1,3 @@
-using emo.BaseLinker;
 using bralaVik.Helpers;
 using ixraLio.objekty.ShopEngines.BaseLinker;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;

@@ -1,4 +1,3 @@
-using bralaVik.Helpers.HTTP;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
 using System;

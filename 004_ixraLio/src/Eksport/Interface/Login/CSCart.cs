@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Interfejsy;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;

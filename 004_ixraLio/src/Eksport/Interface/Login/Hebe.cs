@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Interface;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Request.Hebe.Login;
 using System.Collections.Generic;

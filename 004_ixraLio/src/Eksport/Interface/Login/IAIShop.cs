@@ -1,4 +1,3 @@
-using emo.Context;
 using bralaVik.Helpers.New;
 using calbetro.WSDL.IAI_GetShopsData;
 using ixraLio.Eksport.Interface.Produkt;

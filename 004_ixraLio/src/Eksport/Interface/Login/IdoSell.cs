@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Interface;
 using ixraLio.Eksport.Interface.Login.Response.IdoSell;
 using ixraLio.Eksport.Shops;
 using System;

@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Interface;
 using ixraLio.pl.com.elralin.magento.v2;
 using System;
 using System.Collections.Generic;

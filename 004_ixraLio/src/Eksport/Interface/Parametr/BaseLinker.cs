@@ -1,6 +1,5 @@
 using bralaVik.Helpers.Tools;
 using ixraLio.ExtensionMethods;
-using bralaVik.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;

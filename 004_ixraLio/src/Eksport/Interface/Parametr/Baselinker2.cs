@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq;
 using colib;
 using ixraLio.Eksport.Shops;
-using emo;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using colib;
 using ixraLio.Eksport.Shops;
-using emo;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;

@@ -2,7 +2,6 @@ using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
-using emo;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;

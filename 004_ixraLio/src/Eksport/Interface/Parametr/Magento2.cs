@@ -1,9 +1,5 @@
-using emo;
-using bralaVik.Components;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using bralaVik.SDK;
-using bralaVik.Serializer;
 using ixraLio.ERP.web;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;

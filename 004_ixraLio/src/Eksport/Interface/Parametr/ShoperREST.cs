@@ -1,7 +1,6 @@
 using Amz.SPAPI.Models.FeedsApi;
 using CsvHelper;
 using calbetro.Api.API_DPD.DPD;
-using bralaVik.Classes;
 using bralaVik.Helpers.New;
 using calbetro.eBay;
 using calbetro.eBay.ixraLio;

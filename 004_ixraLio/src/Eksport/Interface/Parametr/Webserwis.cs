@@ -11,7 +11,6 @@ using System.Xml;
 using ixraLio.ERP;
 using lormeVan;
 using bralaVik.Helpers.New;
-using bralaVik.Base;
 using ixraLio.ERP.web;
 using Newtonsoft.Json;
 

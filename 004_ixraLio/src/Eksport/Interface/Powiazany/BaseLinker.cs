@@ -1,6 +1,5 @@
 using bralaVik.Helpers.Tools;
 using ixraLio.ExtensionMethods;
-using bralaVik.Models;
 using ixraLio.Import.Base;
 using ixraLio.objekty.ShopEngines.BaseLinker.Common;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;

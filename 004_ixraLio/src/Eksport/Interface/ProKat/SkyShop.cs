@@ -1,4 +1,3 @@
-using emo.Context.Helper;
 using ixraLio.Converts.Convert;
 using ixraLio.Eksport.Interface.ProKat;
 using System;

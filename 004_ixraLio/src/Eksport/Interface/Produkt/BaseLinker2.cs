@@ -1,7 +1,6 @@
 using bralaVik.CurrentHelpers;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using emo.ERP.Extensions.New;
 using ixraLio.ComboBox;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;

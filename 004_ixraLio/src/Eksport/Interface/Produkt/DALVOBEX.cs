@@ -6,7 +6,6 @@ using ixraLio.Rabaty;
 using ixraLio.Synchro;
 using calbetro.Connection;
 using bralaVik;
-using bralaVik.Extensions;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using DocumentFormat.OpenXml.Office2010.Excel;
 using calbetro.Connection.Extensions;
 using bralaVik.Helpers.New;
 using calbetro.WSDL;
-using emoPanel;
 using ixraLio.Allegro.DataSet;
 using ixraLio.Pages.Eksport.MAP.Products;
 using ixraLio.Sklep;

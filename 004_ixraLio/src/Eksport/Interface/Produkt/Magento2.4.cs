@@ -1,4 +1,3 @@
-using bralaVik.Globalization;
 using bralaVik.Helpers.New;
 using lormeVan.ModelSerwisu;
 using ixraLio.Ekstensions;

@@ -6,7 +6,6 @@ using System.Reflection;
 using Newtonsoft.Json;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
 using ixraLio.ERP;
-using bralaVik.Instances.EmoConfiguarion;
 using bralaVik.Helpers;
 using Newtonsoft.Json.Linq;
 using ixraLio.Eksport.Shops;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
-using emo.Context;
 using Newtonsoft.Json.Linq;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Baselinker;
@@ -16,8 +15,6 @@ using ixraLio.Eksport.Interface.Redcart.Import.ProductsOptionValues;
 using System.Xml.Serialization;
 using bralaVik.Helpers.New;
 using System.Security;
-using emo.eBase;
-using bralaVik.TowaryAgregacja;
 using bralaVik;
 using ProductsOptionsCreate = ixraLio.Eksport.Interface.Redcart.Import.ProductsOptions.Create;
 namespace ixraLio.Eksport.Interface.Produkt

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using bralaVik.Helpers.New;
-using emo.ExtensionMethods;
-using emo.ExtensionMethods.New;
-using emo.ExternalConnection;
 using ixraLio;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.RedCart;
@@ -53,7 +50,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     ErrMsg = string.Format("Błąd podczas pobierania dystrybutora/dostawcy w Redcart. Dystrybutor: {0}, Produkt: {1}. Opis błędu: {2}", Wejscie.Produkt.Opis.p_Dystrybutor, Wejscie.Produkt.Wlasciwosci.p_PN, ex.Message),
                     ShopId = Wejscie.IdUstawienia,
                     SKU = Wejscie.Produkt.Wlasciwosci.p_PN,
-                    Type = EventHelper.EventTypeDefinitions.ERP_Error
+                    Type = EventType.ERP
                 });
             }
 
@@ -110,7 +107,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     ErrMsg = string.Format("Błąd podczas usuwania atrybutów w Redcart. Produkt: {0}. Opis błędu: {1}", idSklepu, ex.Message),
                     ShopId = Wejscie.IdUstawienia,
-                    Type = EventHelper.EventTypeDefinitions.ERP_Error
+                    Type = EventType.ERP
                 });
             }
 
@@ -149,7 +146,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     ErrMsg = string.Format("Błąd podczas pobierania wariantów w metodzie PobierzAtrybuty. Symbol: {0}. Opis: {1}", symbolRodzic, ex.Message),
                     ShopId = Wejscie.IdUstawienia,
                     SKU = symbolRodzic,
-                    Type = EventHelper.EventTypeDefinitions.ERP_Error
+                    Type = EventType.ERP
                 });
 
                 return new List<Shops.Definitions.RedCart.InventoryOptions.Inventory_Options>();

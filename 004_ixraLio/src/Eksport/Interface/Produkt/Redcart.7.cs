@@ -18,7 +18,6 @@ using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.Xml.Linq;
 using ixraLio.objekty.Retry;
-using static bralaVik.Helpers.AESHelper;
 using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 using ixraLio.ERP;

@@ -5,8 +5,6 @@ using System.Dynamic;
 using System.Globalization;
 using System.Linq;
 using System.Web;
-using bralaVik.Data.Model;
-using bralaVik.Helpers.Base;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.objekty;

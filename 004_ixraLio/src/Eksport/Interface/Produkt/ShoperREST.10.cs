@@ -11,9 +11,7 @@ using ixraLio.Formularze;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using System.Linq;
-using emo.WebDAVFileClient;
 using Microsoft.Win32.TaskSchedulerEditor;
-using emo.Model.Eksport;
 using Dorlalin.Zamowienia.Model.Do_pobrania.Model_z_wszystkich;
 
 using Dorlalin.Zamowienia.Model.CG;

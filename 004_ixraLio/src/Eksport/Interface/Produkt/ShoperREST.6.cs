@@ -1,7 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Interface.Objects;
-using bralaVik.Interface.Objects.Tools;
-using bralaVik.Interface.Produkt;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;

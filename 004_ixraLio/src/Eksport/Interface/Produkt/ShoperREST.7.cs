@@ -2,8 +2,6 @@ namespace ixraLio.Eksport.Interface.Produkt
 {
     using bralaVik.Helpers;
     using bralaVik.Helpers.New;
-    using emo.emo_Connection_V2;
-    using emo.emo_Connection_V2.ShoperREST;
     using lormeVan.Magazyn;
     using ixraLio.Eksport.Shops;
     using ixraLio.Magazyn;

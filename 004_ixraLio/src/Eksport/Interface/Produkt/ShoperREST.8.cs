@@ -1,4 +1,3 @@
-using bralaVik.Concrete;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;

@@ -5,7 +5,6 @@ using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.Helpers;
 using ixraLio.Logika;
-using emoWSDL;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using Newtonsoft.Json.Linq;
 using OAuth;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using bralaVik.Enumerators;
 using System.Linq.Expressions;
 using System.Data.Odbc;
 

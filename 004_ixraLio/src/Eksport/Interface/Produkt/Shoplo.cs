@@ -1,6 +1,5 @@
 using Chilkat;
 using bralaVik;
-using bralaVik.Extensions;
 using bralaVik.Helpers.New;
 using ixraLio.Data;
 using ixraLio.Data.ELRALIN;
@@ -1710,7 +1709,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// </summary>
         public System.Data.DataSet PobierzProdukty()
         {
-            System.Data.DataSet produktyDS = bralaVik.Helpers.New.ProduktyPomoc.GetDS();
+            System.Data.DataSet produktyDS = ixraLio.Eksport.Interface.Produkt.ProduktyPomoc.GetDS();
             try
             {
                 var endpointPath = "products";

@@ -1,6 +1,4 @@
 using bralaVik;
-using bralaVik.Attributes;
-using bralaVik.ExtensionMethods.Security;
 using bralaVik.Helpers.New;
 using calbetro.WSDL.ERP.BL;
 using lormeVan;

@@ -1,7 +1,5 @@
-using Emo.WSDL.DokumentSS;
 using bralaVik;
 using bralaVik.ERP.Dokumenty;
-using bralaVik.WcfCOMProduct.Data;
 using ixraLio.objekty.ShopEngines.BaseLinker;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder;

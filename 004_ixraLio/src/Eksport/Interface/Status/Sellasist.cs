@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using bralaVik.ERP;
 using bralaVik.ERP.Dokumenty;
-using bralaVik.Helpers.DataBase;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using emo.Context.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.WooCommerce.Output.Payments;

@@ -1,7 +1,6 @@
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using bralaVik.Interface.Model;
 using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;

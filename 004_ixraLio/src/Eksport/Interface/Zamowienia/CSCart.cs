@@ -4,7 +4,6 @@ using System;
 using System.Xml;
 using System.Xml.Serialization;
 using bralaVik.Helpers;
-using bralaVik.web.emo;
 using ixraLio.Eksport.Interface.Documents;
 
 #endregion

@@ -1,7 +1,6 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using bralaVik.web.mag;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;

@@ -10,6 +10,7 @@ using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.ELRALINOnline;
 using ixraLio.Eksport.Shops.Definitions.ELRALINOnline.Orders;
+using Message = ixraLio.Eksport.Shops.Definitions.ELRALINOnline.Message;
 using ELRALINOnlineShop = ixraLio.Eksport.Shops.ELRALINOnline;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

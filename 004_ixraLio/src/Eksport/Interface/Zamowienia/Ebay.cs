@@ -1,4 +1,3 @@
-using emo.Connector;
 using lormeVan.Dictionary.shopZam;
 using ixraLio.Model.ERP;
 using ixraLio.Model.Log;
@@ -9,13 +8,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using emo.Wifi;
 using bralaVik;
 using calbetro.Connection;
-using emo.wMenu;
-using bralaVik.Model;
-using emo.wMenu.MSSQL;
-using bralaVik.Helpers.Model;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Model.MSSQL.Orders;

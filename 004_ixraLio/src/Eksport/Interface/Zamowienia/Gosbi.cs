@@ -167,7 +167,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         zam.UwagaHandlowiec = string.Empty;
                         // Every downloaded order is exported as a receipt document.
                         zam.Dok_Dokument = "Paragon";
-                        this.Wyjscie.ListaZam.Dokumenty.Add((object)zam);
+                        this.Wyjscie.ListaZam.Dokumenty.Add(zam);
                     }
                 }
                 else if (GosbiShop.LastStatusCode != 200 && !string.IsNullOrWhiteSpace(GosbiShop.ErrMsg) && this.evLog != null)
@@ -291,7 +291,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             adres1.Numer = string.Empty;
             adres1.Lokal = string.Empty;
             adres1.Kraj = "PL";
-            zam.Adresy.Add((object)adres1);
+            zam.Adresy.Add(adres1);
             adres adres2 = new adres();
             adres2.Typ = "2";
             adres2.Id = zamID;
@@ -306,7 +306,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             adres2.Numer = string.Empty;
             adres2.Lokal = string.Empty;
             adres2.Kraj = "PL";
-            zam.Adresy.Add((object)adres2);
+            zam.Adresy.Add(adres2);
         }
 
         private void UstawAdresDostawy(dok zam, long zamID, ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Data xOrder)
@@ -325,7 +325,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             adres.Numer = string.Empty;
             adres.Lokal = string.Empty;
             adres.Kraj = "PL";
-            zam.Adresy.Add((object)adres);
+            zam.Adresy.Add(adres);
         }
 
         private void UstawProdukty(dok zam, long zamID, ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Data xOrder)

@@ -11,7 +11,6 @@ using ixraLio.Data;
 using System.Globalization;
 using System.Web;
 using bralaVik.Helpers.New;
-using bralaVik.web.Extensions;
 using Orders = ixraLio.Eksport.Shops.Response.LeroyMerlin.Orders;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

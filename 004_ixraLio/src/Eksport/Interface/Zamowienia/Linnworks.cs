@@ -1,8 +1,6 @@
 using bralaVik;
 using bralaVik.Helpers.New;
-using bralaVik.tw;
 using bralaVik.web;
-using emo.mag.mag_1008;
 using ixraLio.Compare;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;

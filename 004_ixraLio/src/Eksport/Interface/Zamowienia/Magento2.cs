@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using Zestaw = bralaVik.web.Zestaw;
 
 namespace ixraLio.Eksport.Interface.Zamowienia {
     internal class Magento2 : IZamowienia {

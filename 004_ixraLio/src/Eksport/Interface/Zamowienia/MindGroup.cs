@@ -9,7 +9,6 @@ using ixraLio.Eksport.Shops.Definitions.MindGroupREST;
 using ixraLio.Eksport.Shops.Definitions.MindGroupREST.Orders;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.web;
-using EmoDataSetTableAdapters;
 using bbl_order;
 
 

@@ -5,7 +5,6 @@ using System.Collections.Concurrent;
 using System.Net.Http;
 using Newtonsoft.Json;
 using bralaVik.web;
-using bralaVik.log;
 using ixraLio.Data;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

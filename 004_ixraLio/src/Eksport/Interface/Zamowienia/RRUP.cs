@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Zestaw = bralaVik.web.Zestaw;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

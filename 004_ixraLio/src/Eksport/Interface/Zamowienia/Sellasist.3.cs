@@ -1,16 +1,9 @@
 using CsvHelper;
-using bralaVik.emoDB;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using emo.Models;
-using emo.Panels;
-using emo.Panels.Klient;
-using emo.Web.ProductsChanges;
 using lormeVan.Forms.BaseLiniker;
 using lormeVan.Forms.Renew.Users;
-using emoHttpREST.RESTHelper;
-using emoHttpREST.RESTHelper.Response;
 using ixraLio.DataNew;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.Documents;

@@ -1,4 +1,3 @@
-using bralaVik.Helpers.SellAsist;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Invoices;
 using ixraLio.Eksport.Shops;

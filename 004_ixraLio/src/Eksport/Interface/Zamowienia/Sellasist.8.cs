@@ -1,5 +1,3 @@
-using emo.Base;
-using emo.ShopAPI;
 using ixraLio;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;

@@ -1,10 +1,5 @@
-using bralaVik.Common;
-using bralaVik.Common.Documents;
-using bralaVik.Common.Documents.Payment;
-using bralaVik.Common.Documents.RegisteredOffice;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using emo.Eksport.EMO.Helpers;
 using ixraLio.Core;
 using ixraLio.Data;
 using ixraLio.DataSetsTableAdapters;
@@ -38,7 +33,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Telerik.Reporting.Graphics;
-using static bralaVik.Helpers.Enums;
 using static ixraLio.Settings.GlobalSettings;
 using Color = System.Drawing.Color;
 using File = System.IO.File;

@@ -22,6 +22,7 @@ using ixraLio.Eksport.Shops.Definitions.ShoperRest.Shippings;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.UnitsReworked;
 using ixraLio.objekty;
 using Newtonsoft.Json;
+using Zestaw = bralaVik.web.Zestaw;
 using Formatting = System.Xml.Formatting;
 using Product = ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product;
 

@@ -7,7 +7,6 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops.Definitions.SyliusREST.Orders;
 using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
 using lormeVan;
-using bralaVik.DEV;
 using System.Windows.Forms;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

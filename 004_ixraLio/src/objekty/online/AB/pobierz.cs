@@ -4,7 +4,6 @@ using System.Linq;
 
 using System.IO;
 using System.Xml.Serialization;
-using emo.Main.Addons;
 using Chilkat;
 
 namespace ixraLio.objekty.online.AB
@@ -32,13 +31,13 @@ namespace ixraLio.objekty.online.AB
         /// </summary>
         public pobierz(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            this.login = emo.Main.Addons.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginAB", true, Conn);
-            this.pwd = emo.Main.Addons.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdAB", true, Conn);
-            this.kod = emo.Main.Addons.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "KodAB", true, Conn);
-            this.use_cache = emo.Main.Addons.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "UseCacheAB", true, Conn);
-            this.cache_refresh = emo.Main.Addons.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "RefreshCacheAB", true, Conn);
+            this.login = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginAB", true, Conn);
+            this.pwd = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdAB", true, Conn);
+            this.kod = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "KodAB", true, Conn);
+            this.use_cache = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "UseCacheAB", true, Conn);
+            this.cache_refresh = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "RefreshCacheAB", true, Conn);
             // Only the exact string "True" enables metagroups. "true" or "1" leaves it off.
-            this.use_metagroups = emo.Main.Addons.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "UseMetaGroups", true, Conn).Equals("True") ? true : false;
+            this.use_metagroups = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "UseMetaGroups", true, Conn).Equals("True") ? true : false;
 
             // A missing registry value becomes "0", so the gateway always gets an explicit cache
             // flag.

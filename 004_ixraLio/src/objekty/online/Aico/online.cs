@@ -1,5 +1,3 @@
-using emoKonektor;
-using emoLib;
 using ixraLio.objekty.globalne;
 using ixraLio.objekty.online.Downloaders.Ftp;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using emoComponents;
 using lormeVan;
 using ixraLio.objekty.online.BigBuy;
 using Chilkat;

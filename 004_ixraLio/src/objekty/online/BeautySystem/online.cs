@@ -1,5 +1,3 @@
-using emo.Base.Common;
-using emo.wwrBase.Common;
 using telteRa;
 using telteRa.wersja;
 using OAuth;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using bralaVik.Model;
 using ixraLio.objekty.online.Coffeedesk;
 using Newtonsoft.Json;
 

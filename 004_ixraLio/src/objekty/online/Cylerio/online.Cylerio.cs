@@ -3,16 +3,13 @@ using System.ComponentModel;
 using System.Web;
 using System.Windows.Forms;
 using bralaVik;
-using bralaVik.Reflection;
 using calbetro.WSDL;
 using lormeVan;
 using lormeVan.Classes;
 
 using lormeVan.klasy.symfonia;
-using emo.Context;
 using lormeVan.klasy.ziob;
 using lormeVan.Settings.Main;
-using static bralaVik.Registry;
 using lormeVan.Uslugi;
 using lormeVan.Tabele.DelIdent;
 using lormeVan.Categories.TableAdapters;

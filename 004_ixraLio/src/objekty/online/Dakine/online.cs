@@ -43,7 +43,7 @@ namespace ixraLio.objekty.online.Dakine
                     chilkatHttp.FollowRedirects = true;
 
                     chilkatHttp.BasicAuth = true;
-                    chilkatHttp.UserAgent = bralaVik.webserwisy.UserAgent;
+                    chilkatHttp.UserAgent = ixraLio.webserwisy.UserAgent;
                     // The whole body is loaded into a string here only to test that it is
                     // non-blank, so a large feed is fully read just for the check.
                     var resp = chilkatHttp.QuickGetStr(this.LinkDoPliku);
@@ -87,7 +87,7 @@ namespace ixraLio.objekty.online.Dakine
                     chilkatHttp.UrlDecode("utf-8");
                     chilkatHttp.FollowRedirects = true;
                     chilkatHttp.BasicAuth = true;
-                    chilkatHttp.UserAgent = bralaVik.webserwisy.UserAgent;
+                    chilkatHttp.UserAgent = ixraLio.webserwisy.UserAgent;
 
                     return chilkatHttp.Download(this.LinkDoPliku, _file);
 

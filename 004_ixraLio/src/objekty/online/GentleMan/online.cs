@@ -1,4 +1,3 @@
-using emo.SessionData;
 using System;
 using System.IO;
 

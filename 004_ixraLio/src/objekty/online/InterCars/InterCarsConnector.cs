@@ -1,5 +1,4 @@
 using CsvHelper;
-using emo.WebServices;
 using ixraLio.TranformtionHelper;
 using System;
 using System.Collections.Generic;

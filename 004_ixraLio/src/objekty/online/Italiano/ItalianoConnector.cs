@@ -1,4 +1,3 @@
-using emo.WebServices;
 using ixraLio.objekty.online.Italiano.DuzyCSV;
 using ixraLio.objekty.online.Italiano.ParametryCSV;
 using ixraLio.objekty.online.JMK.DuzyCSV;

@@ -1,7 +1,6 @@
 using Chilkat;
 using CsvHelper;
 using CsvHelper.Configuration.Attributes;
-using emo.WebServices;
 using ixraLio.objekty.online.JMK.DuzyCSV;
 using ixraLio.TranformtionHelper;
 using System.Collections.Generic;

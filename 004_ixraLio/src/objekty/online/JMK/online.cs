@@ -1,5 +1,4 @@
 using Chilkat;
-using emo.WebServices;
 using ixraLio.pomocnicze;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -52,7 +52,7 @@ namespace ixraLio.objekty.online.Kamai24
                         http.UrlDecode("utf-8");
                         http.FollowRedirects = true;
                         http.BasicAuth = true;
-                        http.UserAgent = emo.Tools.webserwisy.UserAgent;
+                        http.UserAgent = ixraLio.webserwisy.UserAgent;
                         // Returns false without setting ErrMsg when the download fails without an
                         // exception.
                         return http.Download(link, _file);

@@ -46,7 +46,7 @@ namespace ixraLio.objekty.online.KenayAg
                     // address.
                     request.FollowRedirects = true;
                     request.BasicAuth = true;
-                    request.UserAgent = emo.Tools.webserwisy.UserAgent;
+                    request.UserAgent = ixraLio.webserwisy.UserAgent;
                     return request.Download(url, _file);
                 }
                 else

@@ -50,7 +50,7 @@ namespace ixraLio.objekty.online.Koff
                     if (ChilkatUnlock.UnlockComponent("CHILKAT_UNLOCK_CODE"))
                     {
                         http.UseIEProxy = true;
-                        http.UserAgent = emo.Tools.webserwisy.UserAgent;
+                        http.UserAgent = ixraLio.webserwisy.UserAgent;
                         http.CookieDir = "memory";
                         http.SendCookies = true;
                         http.SaveCookies = true;

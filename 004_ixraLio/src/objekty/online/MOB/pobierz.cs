@@ -1,5 +1,4 @@
 using Chilkat;
-using emo.Main.Registry;
 using ixraLio.Helpers;
 using ixraLio.webservices.BLToolKit;
 using System;

@@ -1,5 +1,4 @@
 using calbetro.Connection;
-using emo.Context;
 using bralaVik;
 using calbetro.WSDL;
 using lormeVan.Properties;
@@ -158,7 +157,7 @@ namespace ixraLio.objekty.online.Stricker
 
             try
             {
-                var web = new bralaVik.webserwis
+                var web = new ixraLio.objekty.webserwis
                 {
                     Kodowanie = Encoding.UTF8
                 };

@@ -135,7 +135,7 @@ namespace ixraLio.objekty.online.Topex
                 http1.CookieDir = "memory";
                 http1.SendCookies = true;
                 http1.SaveCookies = true;
-                http1.UserAgent = bralaVik.webserwisy.UserAgent;
+                http1.UserAgent = ixraLio.webserwisy.UserAgent;
 
                 //ustawienie HTTP requesta
                 Chilkat.HttpRequest req = new Chilkat.HttpRequest();

@@ -1,5 +1,3 @@
-using emo.Sekurak.api;
-using emoTools.apiClient;
 using ixraLio.ERP.web;
 using ixraLio.objekty;
 using ixraLio.objekty.AB;

@@ -3,7 +3,6 @@ using InsERT;
 using System.Data.SqlClient;
 using System.Data;
 using bralaVik;
-using EMO._Log;
 namespace lormeVan.Set.Connection
 {
     public partial class Error

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using EMO._Log;
 using bralaVik;
 using lormeVan;
 using calbetro.Connection.Connection.Configuration;

@@ -1,4 +1,3 @@
-using EMO._Log;
 using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Connection.Helpers;
 using bralaVik;

@@ -23,7 +23,6 @@ using System.Windows.Forms;
 
 using lormeVan.Set.Connection;
 using bralaVik;
-using bralaVik.Dane;
 using lormeVan.Set.Dictionary.NexoLocalServer;
 using lormeVan.Set.Zamowienia;
 

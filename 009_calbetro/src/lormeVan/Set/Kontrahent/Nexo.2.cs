@@ -6,7 +6,6 @@ using System.Linq;
 using InsERT.Moria.Klienci;
 using lormeVan.Fiskalizacja;
 using InsERT.Mox.Core.MethodCallValidation.Validators;
-using emo.WebApiClient.Api;
 using bralaVik.Helpers.New;
 
 namespace lormeVan.Set.Kontrahent

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using lormeVan.Set.Kontrahent;
-using bralaVik.Data;
 using bralaVik.Helpers.New;
 
 using InsERT.Moria.Sfera;

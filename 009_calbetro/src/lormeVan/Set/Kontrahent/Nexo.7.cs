@@ -19,7 +19,6 @@ using System.Transactions;
 using System.Data.SqlClient;
 using System.Data;
 using dbg = InsERT.Mox.Core.Debugger;
-using emo;
 using bralaVik.Helpers.New;
 
 namespace lormeVan.Set.Kontrahent

@@ -1,9 +1,5 @@
-using bralaVik.Data;
 using bralaVik.Helpers;
-using bralaVik.modGlobal;
-using emo.Language;
-using emo.Set.Kontrahent.Models;
-using emo.Set.Main.ValidationAndCalculation.ValidationData;
+using bralaVik.Helpers.New;
 using InsERT.Moria.DaneDomyslne;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;

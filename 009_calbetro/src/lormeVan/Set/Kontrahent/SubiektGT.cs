@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using erp_api;
 using bralaVik.Helpers;
-using emo.Helpers;
+using bralaVik.Helpers.New;
 using InsERT;
 using InsERT.Mox.Kontrahent.SKU;
 using subiekt_api;

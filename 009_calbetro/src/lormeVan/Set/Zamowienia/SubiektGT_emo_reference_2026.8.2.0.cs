@@ -1,32 +1,22 @@
 using InsERT;
-using emo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
-using emo.Model.DataContext;
-using emo.Querries;
-using emo.Model;
-using emo.Querries.Sprzedaz;
 using lormeVan.Model.ERP.Dokumenty;
 using System.Threading.Tasks;
-using emo.Model.Data;
 using bralaVik;
 using calbetro.Connection;
 using calbetro.Connection.Helpers;
 using lormeVan.Set.Connection;
 using lormeVan.Set.Faktury;
 using bralaVik.ERP.Dokumenty;
-using emo.Receipt;
-using bralaVik.Connection.Models;
 using lormeVan.Model.ERP;
 using bralaVik.Helpers.New;
 using bralaVik.Helpers;
 using System.Threading;
-using emo.Dekretacja;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using bralaVik.ERP.Ogolne;
 using System.Net.Http;
 using InsERT.Mox.ModelDanych;
 using InsERT.Mox.ObiektyDanych;
@@ -38,6 +28,7 @@ using System.Data.SqlTypes;
 using lormeVan.Set.Zamowienia;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
+using Message = bralaVik.Helpers.Message;
 
 namespace lormeVan.Set.Zamowienia
 {

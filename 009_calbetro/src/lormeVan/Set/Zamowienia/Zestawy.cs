@@ -10,7 +10,6 @@ using erp_api.wapro;
 using lormeVan.Set;
 using bralaVik;
 using bralaVik.ERP;
-using bralaVik.main;
 using bralaVik.web;
 using bralaVik.ERP.Dokumenty;
 

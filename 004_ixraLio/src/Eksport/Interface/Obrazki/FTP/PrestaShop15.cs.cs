@@ -2,7 +2,6 @@ using bralaVik.Rejestry.Helpers;
 using ixraLio.ERP;
 using System;
 using System.Collections.Generic;
-using bralaVik.Rejestry.Helpers.Images.Resize;
 using System.IO;
 using System.Threading.Tasks;
 using bralaVik;

@@ -1,5 +1,4 @@
 using bralaVik.Rejestry.Helpers;
-using bralaVik.Rejestry.Helpers.Images.Resize;
 using ixraLio.ERP;
 using System;
 using System.Collections.Generic;

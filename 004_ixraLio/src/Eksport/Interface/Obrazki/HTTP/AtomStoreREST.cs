@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using emoBaseTools.Services;
 using ixraLio.Eksport.Shops;
 using ixraLio.Helpers;
 using ixraLio.Model;

@@ -1,9 +1,7 @@
-using emo.BaseLinker;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.Text;
-using emo.SQL.DC;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty.ModuleReturn;

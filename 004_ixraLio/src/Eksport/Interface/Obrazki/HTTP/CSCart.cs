@@ -4,7 +4,6 @@ using System.Net.Http;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Vml;
 using bralaVik.Helpers.New;
-using emoBaseTools.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Modul.eksport.HTTP;
 using Newtonsoft.Json;

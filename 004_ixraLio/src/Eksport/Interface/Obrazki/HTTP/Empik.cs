@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using emoBaseTools.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
 using SocketToMe.Services;

@@ -1,6 +1,4 @@
 using bralaVik.Helpers.New;
-using emoBaseTools;
-using emoBaseTools.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
 using SocketToMe.Services;

@@ -4,11 +4,9 @@ using System.Linq;
 using ixraLio.DataNew;
 using bralaVik.Helpers.New;
 using ixraLio.Model;
-using emoBaseTools;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Firmao;
 using Newtonsoft.Json;
-using emoBaseTools.Helpers.New;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

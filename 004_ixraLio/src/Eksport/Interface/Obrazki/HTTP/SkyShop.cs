@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Web;
-using emo.ERP.ImageResizerLib;
 using ixraLio.Eksport.Interface.Produkt;
 using System.Collections.Concurrent;
 

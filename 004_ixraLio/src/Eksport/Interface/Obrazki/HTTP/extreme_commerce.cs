@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using bralaVik.Helpers.New;
-using emoBaseTools;
-using emoBaseTools.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Modul.eksport.HTTP;
 using Newtonsoft.Json;

@@ -1,5 +1,3 @@
-using emoSystem;
-using emoSystem.objekty.data;
 using System.Windows.Forms;
 namespace ixraLio.objekty.online.QUASANIA.Produkty
 {

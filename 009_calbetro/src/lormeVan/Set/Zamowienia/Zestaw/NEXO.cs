@@ -1,5 +1,4 @@
 using bralaVik.web;
-using bralaVik.XML;
 using lormeVan.API;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,7 @@
+namespace bralaVik.Text
+{
+    public static class StringText
+    {
+        public const string Empty = "";
+    }
+}

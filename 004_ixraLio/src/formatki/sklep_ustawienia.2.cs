@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using lormeVan.Helpers.mod_DBAthentification;
-using Telerik.WinControls.Layouts;
 using ixraLio.DBModel;
 using System.Net.Mail;
 using ixraLio.formatki;
@@ -424,13 +423,5 @@ namespace ixraLio.formatki
 
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using InsERT.Moria.API;
 using calbetro.Connection;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Klienci;

@@ -1,3 +1,4 @@
+using ixraLio.Eksport.Shops.Definitions.Allegro;
 using ixraLio.Eksport.Shops.Definitions.Gosbi;
 using Newtonsoft.Json;
 using System;

@@ -15,7 +15,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Formatki;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;
-    using Telerik.WinControls.UI.Docking;
     using Helpers;
     using model;
     using Newtonsoft.Json;
@@ -40,13 +39,10 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Export;
     using Telerik.WinControls.Data;
     using wapro2sklep;
-    using System.Linq.Dynamic;
     using Telerik.WinControls.Primitives;
-    using erp_api.biltaSaldKonSubService;
     
     using LoginAllegro = wapro2sklep.model.LoginAllegro;
     using Payment = wapro2sklep.model.Payment;
-    using Telerik.WinControls.RichTextEditor.UI.Commands;
 
     public partial class s_ustawienia : RadForm
     {

@@ -2,19 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using wapro2sklep.baza;
 using Telerik.WinControls.UI;
-using wapro2sklep.Formatki.Eksport;
 using Microsoft.Win32.TaskScheduler;
-using wapro2sklep.Eksport;
-using wapro2sklep.Formatki.Partnerzy;
-using wapro2sklep.parametry;
-using wapro2sklep.Formatki.Sklep.Stan;
 #if !NEWSFR
-using wapro2sklep.Model;
 #endif
 using System.Transactions;
-using wapro2sklep.Formatki.Sklep.Konwencja;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -12,7 +12,6 @@ using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
-using wapro2sklep.Helper.Sklep;
 using System.IO;
 using System.Net;
 

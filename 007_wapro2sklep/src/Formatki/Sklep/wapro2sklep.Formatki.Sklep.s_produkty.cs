@@ -1,25 +1,18 @@
 using DocumentFormat.OpenXml.Spreadsheet;
-using WinFormHtmlEditor;
-using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.RichTextEditor;
 using Telerik.WinControls.Export;
-using wapro2sklep.exceptions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Validation;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using wapro2sklep.klasy;
 using calbetro.Connection;
 using wapro2sklep.model;
 using bralaVik.web;
 using bralaVik.web.ProduktyPomoc;
-using erp_api.erp_api_wapro;
 using bralaVik;
 using www.selvovo.pl.erp;
-using wapro2sklep.erp_api.erp_api_selvovo_pl;
 using S3iM.MasterUrl;
 using ixraLio.Projects.TPS_Tłumaczenie;
 using System.Data.SqlClient;
@@ -27,14 +20,10 @@ using ixraLio.Projects.TPS_Tłumaczenie.EANy;
 using ixraLio.Projects.ZalacznikiFirma;
 using wapro2sklep.model.Wapro;
 using allegro;
-using erp_api.model;
 using ixraLio.Projects.Kategorie;
 using GRID_WYSZUKANIE_PRODUKT = erp_api.model.GRID_WYSZUKANIE_PRODUKT;
 using System.Transactions;
 using erp_api;
-using wapro2sklep.sklep.MasterUrl;
-using wapro2sklep.sklep.MasterUrl.DTO;
-using wapro2sklep.Formatki.Erp.Aukcje_Ustawienia;
 
 namespace wapro2sklep.Formatki.Sklep
 {

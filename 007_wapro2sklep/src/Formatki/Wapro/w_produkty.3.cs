@@ -31,7 +31,6 @@ using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;
 using Telerik.WinControls.UI;
-using wapro2sklep.Properties;
 using ERPHelper = wapro2sklep.model.ERPHelper;
 using Task = System.Threading.Tasks.Task;
 using System.Data.Entity;
@@ -45,11 +44,9 @@ using Telerik.WinControls.Export;
 using Telerik.WinControls.UI.Data;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using DocumentFormat.OpenXml.Office2013.Drawing.Command;
-using Telerik.WinControls.RichTextEditor;
 using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using wapro2sklep.model.ViewModels;
 
 namespace wapro2sklep.Formatki.Wapro
 {

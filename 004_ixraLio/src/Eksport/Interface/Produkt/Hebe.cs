@@ -5,6 +5,7 @@ using calbetro.Connection.Extensions;
 using bralaVik.Helpers.New;
 using calbetro.WSDL;
 using ixraLio.Allegro.DataSet;
+using ixraLio.Eksport.Interface.Atrybut;
 using ixraLio.Pages.Eksport.MAP.Products;
 using ixraLio.Sklep;
 using System;

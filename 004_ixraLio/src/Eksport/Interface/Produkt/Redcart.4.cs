@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio;
+using ixraLio.Eksport.Baselinker.Model;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.RedCart;
 

@@ -1,4 +1,6 @@
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Interface.Kategoria;
+using ixraLio.Eksport.Interface.Tools;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;

@@ -3,6 +3,7 @@ using bralaVik.Helpers.New;
 using bralaVik.web;
 using ixraLio.Compare;
 using ixraLio.Data;
+using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Filtering.Orders;

@@ -6,6 +6,7 @@ using lormeVan.Forms.BaseLiniker;
 using lormeVan.Forms.Renew.Users;
 using ixraLio.DataNew;
 using ixraLio.Eksport;
+using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
@@ -26,7 +27,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Web;
-using viesapiLibrary;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

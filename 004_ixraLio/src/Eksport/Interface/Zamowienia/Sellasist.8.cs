@@ -1,10 +1,12 @@
 using ixraLio;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
+using ixraLio.Eksport.Interface.File;
 using ixraLio.Eksport.Interface.Sellasist.Status;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist;
+using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
 using ixraLio.Eksport.Shops;

@@ -1,5 +1,3 @@
-using InsERT.Mox.Formatting;
-using InsERT.Mox.ObiektyBiznesowe.Synchronizacja;
 using InsERT.Moria.ModelDanych;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
@@ -7,42 +5,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Moria.API.DocumentHelpers;
 using System.Data;
 using Msg = bralaVik.Helpers.Message;
 using InsERT.Moria.Sfera;
 using Newtonsoft.Json;
-using EntityFramework.Extensions;
 using lormeVan.Set.Produkty;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.DaneDomyslne;
-using InsERT.Moria.KodyKreskowe;
 using InsERT.Moria.Waluty;
-using InsERT.Moria.Kontrahenci;
 using Newtonsoft.Json.Linq;
 using calbetro.Connection.Enums;
 using InsERT.Moria.Flagi;
-using InsERT.Mox.DatabaseAccess;
-using InsERT.Moria.API;
-using InsERT.Mox.DatabaseAccess.Queries;
-using InsERT.Moria.BibliotekaDokumentow.Predefiniowane;
-using InsERT.Moria.GenerowanieDokumentow;
-using InsERT.Moria.API.Polecenia;
 using calbetro.Connection.Models.API;
-using InsERT.Moria.KursyWalut;
-using InsERT.Moria.Serwis;
-using InsERT.Mox.DomyslnaDrukarka;
-using InsERT.Moria.DokumentyRozrachunku;
 using bralaVik;
 using RalnoVan.ExtensionMethods;
 using lormeVan.Set.Common.Functions;
-using InsERT.Moria.SzczegolyOperacji;
 using Newtonsoft.Json.Converters;
-using InsERT.Moria.Finanse;
 using HtmlAgilityPack;
-using InsERT.Moria.ObiektyReklamowe;
-using InsERT.Moria.Banki;
-using InsERT.Moria.API.Komunikaty;
 
 
 namespace lormeVan.Set.Faktury

@@ -1,9 +1,7 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using InsERT.Moria.DaneDomyslne;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;

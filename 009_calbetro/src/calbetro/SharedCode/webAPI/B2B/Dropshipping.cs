@@ -1,15 +1,11 @@
 using System.Collections.Generic;
-using CrystalDecisions.CrystalReports.Engine;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.ModelDanych;
 using System.Linq.Expressions;
 using System.Data.Linq;
-using InsERT.Moria.Magazyny;
 using InsERT.Moria.Dokumenty;
-using InsERT.Mox.DatabaseAccess;
 using InsERT.Moria.Klienci;
-using InsERT.Moria.Cenniki;
 
 namespace calbetro.SharedCode.webAPI.B2B
 {

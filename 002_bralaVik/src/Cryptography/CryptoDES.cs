@@ -56,12 +56,9 @@ namespace bralaVik.Cryptography
                     return Encoding.UTF8.GetString(ms.ToArray());
                 }
             }
-            catch (FormatException)
+            catch (Exception)
             {
-                return string.Empty;
-            }
-            catch (CryptographicException)
-            {
+                // A value that is no Base64, or not coded with this key, has no plain text.
                 return string.Empty;
             }
         }

@@ -14,12 +14,22 @@ namespace bralaVik.Helpers.New
         {
             get
             {
-                return typeof(EventType).GetFields(BindingFlags.Public | BindingFlags.Static)
-                    .Select(f => new KeyValuePair<string, int>(f.Name, (int)f.GetValue(null)))
-                    .GroupBy(p => p.Value)
-                    .Select(g => g.First())
-                    .ToList();
+                return Names.Select(n => new KeyValuePair<string, int>(n.Value, n.Key)).ToList();
             }
+        }
+
+        private static readonly Dictionary<int, string> Names = typeof(EventType)
+            .GetFields(BindingFlags.Public | BindingFlags.Static)
+            .GroupBy(f => (int)f.GetValue(null))
+            .ToDictionary(g => g.Key, g => g.First().Name);
+
+        /// <summary>
+        /// The main name of a kind: the first one EventType gives its number (Error, not Blad).
+        /// </summary>
+        public static string Name(EventType type)
+        {
+            string name;
+            return Names.TryGetValue((int)type, out name) ? name : ((int)type).ToString();
         }
     }
 }

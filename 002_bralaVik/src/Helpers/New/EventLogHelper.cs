@@ -106,7 +106,7 @@ namespace bralaVik.Helpers.New
             {
                 var line = new StringBuilder()
                     .Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append('\t')
-                    .Append(type).Append('\t')
+                    .Append(Errors.Name(type)).Append('\t')
                     .Append(idUstawienia).Append('\t')
                     .Append(sku).Append('\t')
                     .Append((message ?? string.Empty).Replace("\r", " ").Replace("\n", " "))

@@ -87,6 +87,7 @@ namespace Telerik.WinControls.UI
             view.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridViewColumn c) { syncing = true; try { c.Width = e.Column.Width; } finally { syncing = false; } } PlaceFilterBoxes(); };
             view.ColumnDisplayIndexChanged += (s, e) => PlaceFilterBoxes();
             view.Scroll += (s, e) => PlaceFilterBoxes();
+            view.Leave += (s, e) => { if (view.CurrentCell != null) LeaveRow(view.CurrentCell.RowIndex); };
             view.DataError += (s, e) => e.ThrowException = false;
             view.KeyDown += (s, e) => OnKeyDown(e);
             view.KeyUp += (s, e) => OnKeyUp(e);
@@ -798,13 +799,27 @@ namespace Telerik.WinControls.UI
             e.Cancel = a.Cancel;
         }
 
-        void View_RowValidated(object sender, DataGridViewCellEventArgs e)
+        void View_RowValidated(object sender, DataGridViewCellEventArgs e) => LeaveRow(e.RowIndex);
+
+        /// <summary>The user left a row: a new row typed into joins the grid once pending edits are done.</summary>
+        void LeaveRow(int rowIndex)
         {
-            if (syncing || e.RowIndex < 0 || e.RowIndex >= view.Rows.Count) return;
-            var vr = view.Rows[e.RowIndex];
-            if (!(vr.Tag is GridViewNewRowInfo pending) || vr.IsNewRow) return;
-            // the new row is complete: it joins the grid (and the data source when bound)
-            var values = Columns.Select(c => new KeyValuePair<GridViewDataColumn, object>(c, pending.GetValue(c))).ToList();
+            if (syncing || rowIndex < 0 || rowIndex >= view.Rows.Count) return;
+            var vr = view.Rows[rowIndex];
+            if (!(vr.Tag is GridViewNewRowInfo) || vr.IsNewRow) return;
+            if (IsHandleCreated) BeginInvoke(new Action(() => CommitNewRow(vr)));
+            else CommitNewRow(vr);
+        }
+
+        void CommitNewRow(DataGridViewRow vr)
+        {
+            if (!(vr.Tag is GridViewNewRowInfo pending) || vr.DataGridView != view || vr.IsNewRow) return;
+            // the values the row shows, and for hidden columns the values given to it
+            var values = Columns.Select(c =>
+            {
+                var vc = view.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == c);
+                return new KeyValuePair<GridViewDataColumn, object>(c, vc != null ? c.Parse(vr.Cells[vc.Index].Value) : pending.GetValue(c));
+            }).ToList();
             GridViewRowInfo added;
             if (MasterTemplate.BoundList != null) added = MasterTemplate.AddToSource(values);
             else
@@ -820,7 +835,6 @@ namespace Telerik.WinControls.UI
         void View_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             if (!(e.Row.Tag is GridViewRowInfo row) || row is GridViewNewRowInfo) return;
-            int before = MasterTemplate.Rows.Count;
             MasterTemplate.Rows.Remove(row);
             if (MasterTemplate.Rows.Contains(row)) e.Cancel = true;
         }
@@ -835,10 +849,14 @@ namespace Telerik.WinControls.UI
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        int lastViewRow = -1;
+
         void View_CurrentCellChanged(object sender, EventArgs e)
         {
             if (syncing) return;
             var c = view.CurrentCell;
+            if (lastViewRow >= 0 && (c == null || c.RowIndex != lastViewRow)) LeaveRow(lastViewRow);
+            lastViewRow = c?.RowIndex ?? -1;
             var row = c == null ? null : RowAt(c.RowIndex);
             var col = c == null ? currentColumn : ColumnAt(c.ColumnIndex);
             if (c != null && row == null) return;

@@ -23,7 +23,6 @@ using MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton;
 using RadButton = Telerik.WinControls.UI.RadButton;
 using RadRadioButton = Telerik.WinControls.UI.RadRadioButton;
 using RadTextBox = Telerik.WinControls.UI.RadTextBox;
-using RadTextBoxElement = Telerik.WinControls.UI.RadTextBoxElement;
 using ToggleState = Telerik.WinControls.Enumerations.ToggleState;
 using wapro2sklep.model;
 using bralaVik.Cryptography;

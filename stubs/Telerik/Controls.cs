@@ -28,7 +28,6 @@ namespace Telerik.WinControls.UI
 
     public class RadButtonElement : LightVisualElement
     {
-        public bool ShowBorder { get; set; } = true;
         public ElementShape Shape { get; set; }
         public FillPrimitive ButtonFillElement { get; } = new FillPrimitive();
         public BorderPrimitive BorderElement { get; } = new BorderPrimitive();
@@ -50,7 +49,6 @@ namespace Telerik.WinControls.UI
 
     public class RadLabelElement : LightVisualElement
     {
-        public bool BorderVisible { get; set; }
     }
 
     public class RadLabel : Label, ISupportInitialize
@@ -65,7 +63,6 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
     }
 
-    public class RadTextBoxElement : VisualElement { }
 
     public class RadTextBox : TextBox, ISupportInitialize
     {
@@ -73,7 +70,6 @@ namespace Telerik.WinControls.UI
         bool reverting;
         public string ThemeName { get; set; } = ThemeResolutionService.ApplicationThemeName;
         public RootRadElement RootElement { get; } = new RootRadElement();
-        public RadTextBoxElement TextBoxElement { get; } = new RadTextBoxElement();
         /// <summary>Grey text shown while the box is empty.</summary>
         public string NullText { get; set; }
         public event TextChangingEventHandler TextChanging;
@@ -444,13 +440,12 @@ namespace Telerik.WinControls.UI
                 if (filling) return;
                 if (items[e.Index] is RadCheckedListDataItem ci) ci.Checked = e.NewValue == CheckState.Checked;
             };
-            items.Changed += (s, e) => { Invalidate(); ItemCheckedChanged?.Invoke(this, EventArgs.Empty); };
+            items.Changed += (s, e) => Invalidate();
         }
 
         public string ThemeName { get; set; } = ThemeResolutionService.ApplicationThemeName;
         public RadListDataItemCollection Items => items;
         public IEnumerable<RadCheckedListDataItem> CheckedItems => items.OfType<RadCheckedListDataItem>().Where(i => i.Checked).ToList();
-        public event EventHandler ItemCheckedChanged;
 
         public object DataSource { get => dataSource; set { dataSource = value; Rebind(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value; Rebind(); } }
@@ -637,7 +632,6 @@ namespace Telerik.WinControls.UI
         }
 
         public string ThemeName { get; set; } = ThemeResolutionService.ApplicationThemeName;
-        public RadWaitingBarElement WaitingBarElement => element;
         public Control AssociatedControl { get; set; }
         public bool ShowText { get; set; }
         public Size WaitingIndicatorSize { get; set; } = new Size(50, 14);
@@ -706,12 +700,6 @@ namespace Telerik.WinControls.UI
         public RadMenuItem() { }
         public RadMenuItem(string text) { Text = text; }
         public bool IsChecked { get; set; }
-        public bool CheckOnClick { get; set; }
-        protected override void OnClick(EventArgs e)
-        {
-            if (CheckOnClick) IsChecked = !IsChecked;
-            base.OnClick(e);
-        }
     }
 
     public class RadMenuSeparatorItem : RadMenuItemBase { }

@@ -18,13 +18,10 @@ namespace Telerik.WinControls.Data
         public NotifyCollectionChangedAction Action { get; }
         public IList NewItems { get; }
         public IList OldItems { get; }
-        public int NewStartingIndex { get; }
-        public int OldStartingIndex { get; }
         public string PropertyName { get; }
-        public NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction action, IList newItems = null, IList oldItems = null,
-            int newIndex = -1, int oldIndex = -1, string propertyName = null)
+        public NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction action, IList newItems = null, IList oldItems = null, string propertyName = null)
         {
-            Action = action; NewItems = newItems; OldItems = oldItems; NewStartingIndex = newIndex; OldStartingIndex = oldIndex; PropertyName = propertyName;
+            Action = action; NewItems = newItems; OldItems = oldItems; PropertyName = propertyName;
         }
     }
 
@@ -74,8 +71,6 @@ namespace Telerik.WinControls.Data
         None, IsLike, IsNotLike, IsLessThan, IsLessThanOrEqualTo, IsEqualTo, IsNotEqualTo, IsGreaterThanOrEqualTo, IsGreaterThan,
         StartsWith, EndsWith, Contains, NotContains, IsNull, IsNotNull, IsContainedIn, IsNotContainedIn, IsIn, IsNotIn
     }
-
-    public enum FilterLogicalOperator { And, Or }
 
     /// <summary>One condition on a column's value.</summary>
     public class FilterDescriptor
@@ -143,7 +138,6 @@ namespace Telerik.WinControls.Data
 
     public class FilterDescriptorCollection : NotifyingCollection<FilterDescriptor>
     {
-        public FilterLogicalOperator LogicalOperator { get; set; }
         public void Add(string propertyName, FilterOperator filterOperator, object value) => Add(new FilterDescriptor(propertyName, filterOperator, value));
         public bool Contains(string propertyName) => this.Any(d => string.Equals(d.PropertyName, propertyName, StringComparison.OrdinalIgnoreCase));
         public void Remove(string propertyName) { foreach (var d in this.Where(d => d.PropertyName == propertyName).ToList()) Remove(d); }

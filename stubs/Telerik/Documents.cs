@@ -114,7 +114,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
     public class Workbook
     {
         public List<Worksheet> Worksheets { get; } = new List<Worksheet>();
-        public Worksheet ActiveWorksheet => Worksheets.FirstOrDefault();
     }
 }
 
@@ -313,8 +312,7 @@ namespace Telerik.WinControls.Export
     {
         readonly RadGridView grid;
         public GridViewSpreadExport(RadGridView grid) { this.grid = grid; }
-        public string SheetName { get; set; } = "Sheet1";
-        public bool ExportVisualSettings { get; set; }
+        const string SheetName = "Sheet1";
 
         public void RunExport(Stream stream, SpreadExportRenderer renderer)
         {

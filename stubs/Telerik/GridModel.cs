@@ -21,7 +21,6 @@ namespace Telerik.WinControls.UI
     public enum BestFitColumnMode { None, HeaderCells, DataCells, DisplayedDataCells, DisplayedCells, AllCells, SummaryRowCells, SystemCells, FilterCells }
     public enum PinnedColumnPosition { None, Left, Right }
     public enum RadSortOrder { None, Ascending, Descending }
-    public enum GridViewSelectionMode { FullRowSelect, CellSelect }
 
     public interface IGridViewDefinition { }
     public class TableViewDefinition : IGridViewDefinition { }
@@ -48,7 +47,6 @@ namespace Telerik.WinControls.UI
         public bool AllowResize { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowFiltering { get; set; } = true;
-        public bool AllowReorder { get; set; } = true;
         public bool VisibleInColumnChooser { get; set; } = true;
         public bool IsPinned { get; set; }
         public PinnedColumnPosition PinPosition { get; set; }
@@ -56,10 +54,8 @@ namespace Telerik.WinControls.UI
         public bool StretchVertically { get; set; }
         public ImageLayout ImageLayout { get; set; }
         public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;
-        public ContentAlignment HeaderTextAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public object Tag { get; set; }
         public int Index => this is GridViewDataColumn d && OwnerTemplate != null ? OwnerTemplate.Columns.IndexOf(d) : -1;
-        public bool IsCurrent => OwnerTemplate?.Owner?.CurrentColumn == this;
 
         public RadSortOrder SortOrder
         {
@@ -77,8 +73,6 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        /// <summary>Widens the column to fit its header and the values it shows.</summary>
-        public void BestFit() => OwnerTemplate?.Owner?.BestFitColumn(this);
 
         internal void Changed() => OwnerTemplate?.OnColumnsChanged();
         public override string ToString() => Name;
@@ -94,10 +88,8 @@ namespace Telerik.WinControls.UI
         public Type DataType { get => dataType ?? DefaultType; set => dataType = value; }
         protected virtual Type DefaultType => typeof(string);
         public string FormatString { get; set; }
-        public IFormatProvider FormatInfo { get; set; }
         public string Expression { get; set; }
         public bool EnableExpressionEditor { get; set; }
-        public object NullValue { get; set; }
         /// <summary>Milliseconds the filter row waits after typing before it filters.</summary>
         public int AutoFilterDelay { get; set; }
 
@@ -120,7 +112,7 @@ namespace Telerik.WinControls.UI
             if (value == null || value is DBNull) return string.Empty;
             if (!string.IsNullOrEmpty(FormatString))
             {
-                try { return string.Format(FormatInfo ?? CultureInfo.CurrentCulture, FormatString, value); }
+                try { return string.Format(CultureInfo.CurrentCulture, FormatString, value); }
                 catch (FormatException) { }
             }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
@@ -146,7 +138,6 @@ namespace Telerik.WinControls.UI
         public decimal Maximum { get; set; } = decimal.MaxValue;
         public bool ThousandsSeparator { get; set; }
         public decimal Step { get; set; } = 1;
-        public bool ShowUpDownButtons { get; set; } = true;
 
         internal override string FormatValue(object value)
         {
@@ -167,7 +158,6 @@ namespace Telerik.WinControls.UI
         protected override Type DefaultType => typeof(bool);
         public bool EnableHeaderCheckBox { get; set; }
         public bool CheckFilteredRows { get; set; } = true;
-        public bool ThreeState { get; set; }
     }
 
     public class GridViewDateTimeColumn : GridViewDataColumn
@@ -328,7 +318,6 @@ namespace Telerik.WinControls.UI
         string errorText;
         public string ErrorText { get => errorText; set { errorText = value; ViewTemplate?.Owner?.InvalidateRow(this); } }
         public int Height { get; set; } = 24;
-        public int MinHeight { get; set; }
         public bool IsExpanded { get; set; }
         public bool AllowResize { get; set; } = true;
         public bool IsPinned { get; set; }
@@ -355,12 +344,6 @@ namespace Telerik.WinControls.UI
         }
 
         internal bool selectedSilently { get => selected; set => selected = value; }
-
-        public bool IsCurrent
-        {
-            get => ViewTemplate?.Owner?.CurrentRow == this;
-            set { var g = ViewTemplate?.Owner; if (g != null && value) g.CurrentRow = this; }
-        }
 
         /// <summary>The rows of the child templates that belong to this row through the grid's relations.</summary>
         public IList<GridViewRowInfo> ChildRows => ViewTemplate?.Owner?.ChildRowsOf(this) ?? new List<GridViewRowInfo>();
@@ -406,7 +389,6 @@ namespace Telerik.WinControls.UI
 
         internal void SetInitialValue(GridViewDataColumn column, object value) => values[column] = column.Parse(value);
 
-        public void InvalidateRow() => ViewTemplate?.Owner?.InvalidateRow(this);
         public void Delete() => ViewTemplate?.Rows.Remove(this);
         public void EnsureVisible() => ViewTemplate?.Owner?.EnsureVisible(this);
     }
@@ -458,13 +440,6 @@ namespace Telerik.WinControls.UI
         }
 
         public void Add(GridViewRowInfo row) => Insert(list.Count, row);
-
-        public GridViewDataRowInfo AddNew()
-        {
-            var row = owner.NewRowInfo();
-            Add(row);
-            return row;
-        }
 
         public GridViewDataRowInfo NewRow() => owner.NewRowInfo();
 
@@ -558,7 +533,7 @@ namespace Telerik.WinControls.UI
             Rows = new GridViewRowCollection(this);
             MasterViewInfo = new GridViewInfo(this);
             FilterDescriptors.CollectionChanged += (s, e) => { Invalidate(); Owner?.OnFilterChanged(); };
-            SortDescriptors.CollectionChanged += (s, e) => { Invalidate(); Owner?.OnSortChanged(); };
+            SortDescriptors.CollectionChanged += (s, e) => Invalidate();
             GroupDescriptors.CollectionChanged += (s, e) => Invalidate();
         }
 
@@ -598,11 +573,8 @@ namespace Telerik.WinControls.UI
         public bool ShowRowHeaderColumn { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowFilteringRow { get; set; } = true;
-        public bool ShowHeaderCellButtons { get; set; }
-        public bool ShowGroupedColumns { get; set; }
         public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get; set; }
         public IGridViewDefinition ViewDefinition { get; set; } = new TableViewDefinition();
-        public GridViewSelectionMode SelectionMode { get; set; }
 
         public bool ReadOnly
         {
@@ -811,7 +783,7 @@ namespace Telerik.WinControls.UI
             var filters = FilterDescriptors.ToList();
             if (filters.Count > 0)
             {
-                bool any = FilterDescriptors.LogicalOperator == FilterLogicalOperator.Or;
+                bool any = false;
                 rows = rows.Where(r =>
                 {
                     foreach (var f in filters)
@@ -902,7 +874,6 @@ namespace Telerik.WinControls.UI
         public GridViewRelation() { }
         public GridViewRelation(GridViewTemplate parent) { ParentTemplate = parent; }
         public GridViewRelation(GridViewTemplate parent, GridViewTemplate child) { ParentTemplate = parent; ChildTemplate = child; }
-        public string RelationName { get; set; }
         public GridViewTemplate ParentTemplate { get; set; }
         public GridViewTemplate ChildTemplate { get; set; }
         public List<string> ParentColumnNames { get; } = new List<string>();
@@ -969,7 +940,6 @@ namespace Telerik.WinControls.UI
         public int RowIndex => Row?.Index ?? -1;
         public int ColumnIndex => Column?.Index ?? -1;
     }
-    public delegate void GridViewCellCancelEventHandler(object sender, GridViewCellCancelEventArgs e);
 
     public class CellValidatingEventArgs : GridViewCellCancelEventArgs
     {
@@ -979,13 +949,6 @@ namespace Telerik.WinControls.UI
     }
     public delegate void CellValidatingEventHandler(object sender, CellValidatingEventArgs e);
 
-    public class RowValidatingEventArgs : CancelEventArgs
-    {
-        public RowValidatingEventArgs(GridViewRowInfo row) { Row = row; }
-        public GridViewRowInfo Row { get; }
-    }
-    public delegate void RowValidatingEventHandler(object sender, RowValidatingEventArgs e);
-
     public class GridViewRowEventArgs : EventArgs
     {
         public GridViewRowEventArgs(GridViewRowInfo row) { Row = row; }
@@ -993,13 +956,12 @@ namespace Telerik.WinControls.UI
     }
     public delegate void GridViewRowEventHandler(object sender, GridViewRowEventArgs e);
 
-    public class CurrentRowChangedEventArgs : EventArgs
+    public class RowValidatingEventArgs : CancelEventArgs
     {
-        public CurrentRowChangedEventArgs(GridViewRowInfo oldRow, GridViewRowInfo newRow) { OldRow = oldRow; CurrentRow = newRow; }
-        public GridViewRowInfo OldRow { get; }
-        public GridViewRowInfo CurrentRow { get; }
+        public RowValidatingEventArgs(GridViewRowInfo row) { Row = row; }
+        public GridViewRowInfo Row { get; }
     }
-    public delegate void CurrentRowChangedEventHandler(object sender, CurrentRowChangedEventArgs e);
+    public delegate void RowValidatingEventHandler(object sender, RowValidatingEventArgs e);
 
     public class GridViewClipboardEventArgs : CancelEventArgs
     {
@@ -1013,8 +975,7 @@ namespace Telerik.WinControls.UI
 
     public class ContextMenuOpeningEventArgs : CancelEventArgs
     {
-        public ContextMenuOpeningEventArgs(object provider, RadDropDownMenu menu) { ContextMenuProvider = provider; ContextMenu = menu; }
-        public object ContextMenuProvider { get; }
+        public ContextMenuOpeningEventArgs(object provider, RadDropDownMenu menu) { ContextMenu = menu; }
         public RadDropDownMenu ContextMenu { get; set; }
     }
     public delegate void ContextMenuOpeningEventHandler(object sender, ContextMenuOpeningEventArgs e);
@@ -1025,18 +986,13 @@ namespace Telerik.WinControls.UI
     public class LightVisualElement : VisualElement
     {
         public static readonly RadProperty DrawFillProperty = new RadProperty("DrawFill");
-        public static readonly RadProperty DrawBorderProperty = new RadProperty("DrawBorder");
         public static readonly RadProperty GradientStyleProperty = new RadProperty("GradientStyle");
         public static readonly RadProperty TextAlignmentProperty = new RadProperty("TextAlignment");
-        public static readonly RadProperty BorderColorProperty = new RadProperty("BorderColor");
         public bool DrawFill { get => Get(DrawFillProperty, false); set => Set(DrawFillProperty, value); }
-        public bool DrawBorder { get => Get(DrawBorderProperty, false); set => Set(DrawBorderProperty, value); }
         public GradientStyles GradientStyle { get => Get(GradientStyleProperty, GradientStyles.Solid); set => Set(GradientStyleProperty, value); }
         public ContentAlignment TextAlignment { get => Get(TextAlignmentProperty, ContentAlignment.MiddleLeft); set => Set(TextAlignmentProperty, value); }
-        public Color BorderColor { get => Get(BorderColorProperty, Color.Empty); set => Set(BorderColorProperty, value); }
         public Color BackColor2 { get; set; }
         public Image Image { get; set; }
-        public ContentAlignment ImageAlignment { get; set; }
         public bool TextWrap { get; set; }
         public string ToolTipText { get; set; }
         internal bool IsDrawFillSet => IsSet(DrawFillProperty);
@@ -1052,8 +1008,6 @@ namespace Telerik.WinControls.UI
         public GridViewRowInfo RowInfo { get; internal set; }
         public object Value { get; internal set; }
         public bool IsSelected { get; internal set; }
-        public bool IsCurrent { get; internal set; }
-        public RadGridView GridControl { get; internal set; }
         internal void SetText(string text) => Text = text;
     }
 
@@ -1064,7 +1018,6 @@ namespace Telerik.WinControls.UI
     {
         public GridViewRowInfo RowInfo { get; internal set; }
         public bool IsSelected { get; internal set; }
-        public bool IsCurrent { get; internal set; }
     }
     public class GridDataRowElement : GridRowElement { }
 

@@ -104,7 +104,6 @@ namespace Telerik.WinControls.UI
         public Icon TrayIcon { get => icon.Icon; set => icon.Icon = value; }
         public Icon BalloonIcon { get; set; }
         public bool ShowTrayIcon { get => icon.Visible; set => icon.Visible = value; }
-        public string TooltipText { get => icon.Text; set => icon.Text = value; }
 
         /// <summary>Shows the balloon over the tray icon.</summary>
         public void ShowBalloonTip(string title, string text, Icon balloonIcon = null)
@@ -150,10 +149,8 @@ namespace Telerik.WinControls.UI
         public Image ContentImage { get; set; }
         /// <summary>Seconds before the alert closes.</summary>
         public int AutoCloseDelay { get; set; } = 10;
-        public bool AutoClose { get; set; } = true;
         public bool ShowPinButton { get; set; } = true;
         public bool ShowOptionsButton { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
         public bool AutoSize { get; set; }
         public Size FixedSize { get; set; }
         public DesktopAlertPopup Popup { get; } = new DesktopAlertPopup();
@@ -187,7 +184,7 @@ namespace Telerik.WinControls.UI
             content.Click += (s, e) => form.Close();
             var area = Screen.PrimaryScreen.WorkingArea;
             form.Location = new Point(area.Right - form.Width - 8, area.Bottom - form.Height - 8);
-            if (AutoClose && AutoCloseDelay > 0)
+            if (AutoCloseDelay > 0)
             {
                 var t = new Timer { Interval = AutoCloseDelay * 1000 };
                 t.Tick += (s, e) => { t.Dispose(); form.Close(); };
@@ -425,7 +422,6 @@ namespace Telerik.WinControls.UI
 
         /// <summary>Printing draws the pages, which needs the PDF renderer this stand-in lacks.</summary>
         public void Print() => throw new NotSupportedException("No PDF renderer is available to print " + PdfViewerElement.DocumentPath + ".");
-        public void UnloadDocument() => PdfViewerElement.DocumentPath = null;
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -32,8 +32,6 @@ namespace Telerik.WinControls.UI
     public class GridTableElement : LightVisualElement
     {
         public int RowHeight { get; set; } = 24;
-        public int TableHeaderHeight { get; set; } = 30;
-        public bool ShowSelfReferenceLines { get; set; }
     }
 
     public class RadGridViewElement : LightVisualElement
@@ -67,9 +65,6 @@ namespace Telerik.WinControls.UI
             view.CurrentCellChanged += View_CurrentCellChanged;
             view.CellClick += (s, e) => { var a = Args(e.RowIndex, e.ColumnIndex); if (a != null) CellClick?.Invoke(this, a); };
             view.CellDoubleClick += (s, e) => { var a = Args(e.RowIndex, e.ColumnIndex); if (a != null) CellDoubleClick?.Invoke(this, a); };
-            view.CellContentClick += View_CellContentClick;
-            view.CellBeginEdit += View_CellBeginEdit;
-            view.CellEndEdit += (s, e) => { var a = Args(e.RowIndex, e.ColumnIndex); if (a != null) CellEndEdit?.Invoke(this, a); };
             view.EditingControlShowing += (s, e) =>
             {
                 var c = view.CurrentCell;
@@ -79,6 +74,7 @@ namespace Telerik.WinControls.UI
             };
             view.CellValidating += View_CellValidating;
             view.RowValidating += View_RowValidating;
+            view.DefaultValuesNeeded += View_DefaultValuesNeeded;
             view.RowValidated += View_RowValidated;
             view.UserDeletingRow += View_UserDeletingRow;
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
@@ -118,9 +114,7 @@ namespace Telerik.WinControls.UI
         public SortDescriptorCollection SortDescriptors => MasterTemplate.SortDescriptors;
         public GroupDescriptorCollection GroupDescriptors => MasterTemplate.GroupDescriptors;
         public GridViewRelationCollection Relations { get; } = new GridViewRelationCollection();
-        public RadGridViewElement GridViewElement => gridElement;
         public GridTableElement TableElement => gridElement.TableElement;
-        public RadGridViewElement GridElement => gridElement;
         public RootRadElement RootElement { get; } = new RootRadElement();
         public RadGridView ElementTree => this;
         public string ThemeName { get; set; } = ThemeResolutionService.ApplicationThemeName;
@@ -139,23 +133,17 @@ namespace Telerik.WinControls.UI
         public bool EnableGrouping { get => MasterTemplate.EnableGrouping; set => MasterTemplate.EnableGrouping = value; }
         public bool EnableCustomGrouping { get => MasterTemplate.EnableCustomGrouping; set => MasterTemplate.EnableCustomGrouping = value; }
         public bool MultiSelect { get => MasterTemplate.MultiSelect; set { MasterTemplate.MultiSelect = value; ApplySettings(); } }
-        public GridViewSelectionMode SelectionMode { get => MasterTemplate.SelectionMode; set { MasterTemplate.SelectionMode = value; ApplySettings(); } }
         public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get => MasterTemplate.AutoSizeColumnsMode; set { MasterTemplate.AutoSizeColumnsMode = value; OnColumnsChanged(MasterTemplate); } }
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnColumnsChanged(MasterTemplate); } }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowGroupPanelScrollbars { get; set; }
         public bool ShowItemToolTips { get => view.ShowCellToolTips; set => view.ShowCellToolTips = value; }
         public bool ShowNoDataText { get; set; } = true;
-        public bool ShowCellErrors { get => view.ShowCellErrors; set => view.ShowCellErrors = value; }
-        public bool ShowRowErrors { get => view.ShowRowErrors; set => view.ShowRowErrors = value; }
         public bool AutoSizeRows { get; set; }
         public bool AutoScroll { get; set; }
         public bool EnableGestures { get; set; }
         public bool EnableHotTracking { get; set; } = true;
         public bool EnableTheming { get; set; } = true;
-        public bool EnableKineticScrolling { get; set; }
-        public bool UseScrollbarsInHierarchy { get; set; }
-        public bool IsInEditMode => view.IsCurrentCellInEditMode;
         /// <summary>The number of rows of the master template.</summary>
         public int RowCount => MasterTemplate.Rows.Count;
 
@@ -167,10 +155,10 @@ namespace Telerik.WinControls.UI
             var hit = view.HitTest(p.X, p.Y);
             var row = RowAt(hit.RowIndex);
             if (row == null) return null;
-            var rowEl = new GridDataRowElement { RowInfo = row, IsSelected = row.IsSelected, IsCurrent = row == currentRow };
+            var rowEl = new GridDataRowElement { RowInfo = row, IsSelected = row.IsSelected };
             var col = ColumnAt(hit.ColumnIndex) as GridViewDataColumn;
             if (col == null) return rowEl;
-            return rowEl.Add(new GridDataCellElement { RowInfo = row, ColumnInfo = col, Value = row.GetValue(col), GridControl = this });
+            return rowEl.Add(new GridDataCellElement { RowInfo = row, ColumnInfo = col, Value = row.GetValue(col) });
         }
 
         public override ContextMenuStrip ContextMenuStrip
@@ -203,7 +191,7 @@ namespace Telerik.WinControls.UI
                 if (currentRow == null) return null;
                 var col = (currentColumn ?? Columns.FirstOrDefault(c => c.IsVisible)) as GridViewDataColumn;
                 if (col == null) return null;
-                return new GridDataCellElement { RowInfo = currentRow, ColumnInfo = col, Value = currentRow.GetValue(col), GridControl = this, IsCurrent = true };
+                return new GridDataCellElement { RowInfo = currentRow, ColumnInfo = col, Value = currentRow.GetValue(col) };
             }
         }
 
@@ -216,23 +204,17 @@ namespace Telerik.WinControls.UI
         public event GridViewCellEventHandler CellDoubleClick;
         public event GridViewCellEventHandler CellValueChanged;
         public event GridViewCellEventHandler CellEditorInitialized;
-        public event GridViewCellEventHandler CellEndEdit;
-        public event GridViewCellEventHandler CommandCellClick;
-        public event GridViewCellCancelEventHandler CellBeginEdit;
         public event CellValidatingEventHandler CellValidating;
         public event RowValidatingEventHandler RowValidating;
-        public event GridViewRowEventHandler UserAddedRow;
+        /// <summary>Raised when the user starts a new row, to fill in its first values.</summary>
+        public event GridViewRowEventHandler DefaultValuesNeeded;
         public event GridViewCollectionChangedEventHandler RowsChanged;
         public event GridViewCollectionChangingEventHandler RowsChanging;
         public event EventHandler SelectionChanged;
-        public event CurrentRowChangedEventHandler CurrentRowChanged;
-        public event EventHandler CurrentCellChanged;
         public event GridViewClipboardEventHandler Copying;
         public event ContextMenuOpeningEventHandler ContextMenuOpening;
         public event ToolTipTextNeededEventHandler ToolTipTextNeeded;
         public event GridViewCollectionChangedEventHandler FilterChanged;
-        public event GridViewCollectionChangedEventHandler SortChanged;
-        public event EventHandler DataBindingComplete;
 
         // ---------------- methods ----------------
 
@@ -245,13 +227,6 @@ namespace Telerik.WinControls.UI
         public void ClearSelection()
         {
             foreach (var r in MasterTemplate.Rows) r.selectedSilently = false;
-            SyncSelectionToView();
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void SelectAll()
-        {
-            foreach (var r in MasterTemplate.ChildRows) r.selectedSilently = true;
             SyncSelectionToView();
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -416,7 +391,6 @@ namespace Telerik.WinControls.UI
                 first.selectedSilently = true;
                 SetCurrent(first, currentColumn, false);
             }
-            DataBindingComplete?.Invoke(this, EventArgs.Empty);
         }
 
         internal void OnRowsChanging(GridViewCollectionChangingEventArgs e) => RowsChanging?.Invoke(this, e);
@@ -448,7 +422,6 @@ namespace Telerik.WinControls.UI
             KeepCurrentShown();
             FilterChanged?.Invoke(this, new GridViewCollectionChangedEventArgs(MasterTemplate, NotifyCollectionChangedAction.Reset, null, null));
         }
-        internal void OnSortChanged() => SortChanged?.Invoke(this, new GridViewCollectionChangedEventArgs(MasterTemplate, NotifyCollectionChangedAction.Reset, null, null));
 
         internal void OnRowSelectionSet(GridViewRowInfo row)
         {
@@ -499,10 +472,13 @@ namespace Telerik.WinControls.UI
 
         void SetCurrent(GridViewRowInfo row, GridViewColumn column, bool moveView)
         {
-            var old = currentRow;
-            bool colChanged = column != currentColumn;
             currentRow = row;
             currentColumn = column;
+            if (moveView && row != null && !MultiSelect)
+            {
+                foreach (var r in MasterTemplate.Rows) r.selectedSilently = r == row;
+                SyncSelectionToView();
+            }
             if (moveView && IsHandleCreated && !syncing)
             {
                 FlushView();
@@ -520,10 +496,7 @@ namespace Telerik.WinControls.UI
                 }
                 catch (InvalidOperationException) { }
                 finally { syncing = false; }
-                if (row != null && !row.IsSelected && !MultiSelect) { foreach (var r in MasterTemplate.Rows) r.selectedSilently = r == row; SyncSelectionToView(); }
             }
-            if (old != row) CurrentRowChanged?.Invoke(this, new CurrentRowChangedEventArgs(old, row));
-            if (old != row || colChanged) CurrentCellChanged?.Invoke(this, EventArgs.Empty);
         }
 
         void OnLocalizationChanged(object sender, EventArgs e) { if (!IsDisposed) RequestView(); }
@@ -584,7 +557,6 @@ namespace Telerik.WinControls.UI
             view.AllowUserToDeleteRows = !readOnly && !t.ReadOnly && t.AllowDeleteRow;
             view.ReadOnly = !edit;
             view.MultiSelect = t.MultiSelect;
-            view.SelectionMode = t.SelectionMode == GridViewSelectionMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             view.RowHeadersVisible = t.ShowRowHeaderColumn;
             view.ColumnHeadersVisible = t.ShowColumnHeaders;
             view.AllowUserToOrderColumns = t.AllowColumnReorder;
@@ -635,7 +607,6 @@ namespace Telerik.WinControls.UI
                 vc.Frozen = c.IsPinned && c.PinPosition != PinnedColumnPosition.Right;
                 vc.DefaultCellStyle.Alignment = Align(c.TextAlignment);
                 vc.DefaultCellStyle.WrapMode = c.WrapText ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
-                vc.HeaderCell.Style.Alignment = Align(c.HeaderTextAlignment);
                 var sort = SortDescriptors.FirstOrDefault(s => s.PropertyName == c.Name);
                 if (sort != null) vc.HeaderCell.SortGlyphDirection = sort.Direction == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                 view.Columns.Add(vc);
@@ -726,7 +697,7 @@ namespace Telerik.WinControls.UI
 
             if (!rowFormats.TryGetValue(e.RowIndex, out var rowEl))
             {
-                rowEl = new GridDataRowElement { RowInfo = row, IsSelected = row.IsSelected, IsCurrent = row == currentRow };
+                rowEl = new GridDataRowElement { RowInfo = row, IsSelected = row.IsSelected };
                 RowFormatting?.Invoke(this, new RowFormattingEventArgs(rowEl));
                 rowFormats[e.RowIndex] = rowEl;
             }
@@ -734,7 +705,7 @@ namespace Telerik.WinControls.UI
 
             if (CellFormatting != null || ViewCellFormatting != null)
             {
-                var cell = new GridDataCellElement { RowInfo = row, ColumnInfo = col, Value = row.GetValue(col), GridControl = this, IsSelected = row.IsSelected, IsCurrent = row == currentRow && col == currentColumn };
+                var cell = new GridDataCellElement { RowInfo = row, ColumnInfo = col, Value = row.GetValue(col), IsSelected = row.IsSelected };
                 string before = text ?? string.Empty;
                 cell.SetText(before);
                 CellFormatting?.Invoke(this, new CellFormattingEventArgs(cell));
@@ -776,6 +747,15 @@ namespace Telerik.WinControls.UI
             finally { syncing = false; }
             // a handler may have refused the change: the cell shows what the row holds
             if (!(row is GridViewNewRowInfo) && !Equals(row.GetValue(col), col.Parse(value))) UpdateViewCell(row, col);
+        }
+
+        void View_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        {
+            var pending = new GridViewNewRowInfo(MasterTemplate);
+            e.Row.Tag = pending;
+            DefaultValuesNeeded?.Invoke(this, new GridViewRowEventArgs(pending));
+            foreach (DataGridViewColumn vc in view.Columns)
+                if (vc.Tag is GridViewDataColumn c && pending.GetValue(c) is object v) e.Row.Cells[vc.Index].Value = ViewValue(pending, c);
         }
 
         void View_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -829,7 +809,6 @@ namespace Telerik.WinControls.UI
                 MasterTemplate.Rows.Add(added);
             }
             vr.Tag = added;
-            UserAddedRow?.Invoke(this, new GridViewRowEventArgs(added));
         }
 
         void View_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -863,22 +842,6 @@ namespace Telerik.WinControls.UI
             SetCurrent(row, col, false);
         }
 
-        void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (!(ColumnAt(e.ColumnIndex) is GridViewCommandColumn)) return;
-            var a = Args(e.RowIndex, e.ColumnIndex);
-            if (a != null) CommandCellClick?.Invoke(this, a);
-        }
-
-        void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
-        {
-            if (CellBeginEdit == null) return;
-            var row = RowAt(e.RowIndex) ?? new GridViewNewRowInfo(MasterTemplate);
-            var a = new GridViewCellCancelEventArgs(row, ColumnAt(e.ColumnIndex));
-            CellBeginEdit(this, a);
-            e.Cancel = a.Cancel;
-        }
-
         void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left || !MasterTemplate.EnableSorting) return;
@@ -896,7 +859,7 @@ namespace Telerik.WinControls.UI
             var row = RowAt(e.RowIndex);
             var col = ColumnAt(e.ColumnIndex) as GridViewDataColumn;
             if (row == null || col == null) return;
-            var cell = new GridDataCellElement { RowInfo = row, ColumnInfo = col, Value = row.GetValue(col), GridControl = this };
+            var cell = new GridDataCellElement { RowInfo = row, ColumnInfo = col, Value = row.GetValue(col) };
             cell.SetText(col.FormatValue(cell.Value));
             var a = new ToolTipTextNeededEventArgs(cell, cell.Text);
             ToolTipTextNeeded(cell, a);
@@ -1008,6 +971,7 @@ namespace Telerik.WinControls.UI
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
                 ColumnHeadersHeight = 28;
                 ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 DoubleBuffered = true;
             }
 

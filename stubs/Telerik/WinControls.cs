@@ -39,12 +39,9 @@ namespace Telerik.WinControls
         public string Name { get; set; }
         public bool Enabled { get; set; } = true;
         public bool StretchVertically { get; set; }
-        public bool StretchHorizontally { get; set; } = true;
         public bool ApplyShapeToControl { get; set; }
         public Padding Padding { get; set; }
         public Padding Margin { get; set; }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
         public ElementVisibility Visibility
         {
             get => Get(VisibilityProperty, ElementVisibility.Visible);
@@ -200,12 +197,10 @@ namespace Telerik.WinControls
     public class RadThemeComponentBase : Component
     {
         public string ThemeName { get; protected set; }
-        public virtual void DeserializeTheme() { }
     }
 
     public class RadThemeManager : Component
     {
-        public void LoadAndRegisterThemeFromFile(string fileName) { }
     }
 }
 
@@ -228,8 +223,6 @@ namespace Telerik.WinControls.Primitives
     public class FillPrimitive : VisualElement
     {
         public Color BackColor2 { get; set; }
-        public Color BackColor3 { get; set; }
-        public Color BackColor4 { get; set; }
         public int NumberOfColors { get; set; } = 2;
         public GradientStyles GradientStyle { get; set; }
     }
@@ -238,19 +231,7 @@ namespace Telerik.WinControls.Primitives
     public class BorderPrimitive : VisualElement
     {
         public BorderBoxStyle BoxStyle { get; set; }
-        public Color ForeColor2 { get; set; }
-        public Color ForeColor3 { get; set; }
-        public Color ForeColor4 { get; set; }
-        public Color InnerColor { get; set; }
-        public Color LeftColor { get; set; }
-        public Color TopColor { get; set; }
-        public Color RightColor { get; set; }
-        public Color BottomColor { get; set; }
         public float Width { get; set; } = 1f;
-        public float LeftWidth { get; set; }
-        public float TopWidth { get; set; }
-        public float RightWidth { get; set; }
-        public float BottomWidth { get; set; }
         public GradientStyles GradientStyle { get; set; }
     }
 }

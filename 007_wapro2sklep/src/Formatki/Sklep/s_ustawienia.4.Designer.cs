@@ -43,9 +43,7 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Export;
     using Telerik.WinControls.Data;
     using wapro2sklep;
-    using System.Linq.Dynamic;
     using Telerik.WinControls.Primitives;
-    using erp_api.biltaSaldKonSubService;
     
     using aa = emo.extErp.biltaKasService;
     using a = emo.extErp.biltaSaldKonService;

@@ -18,7 +18,6 @@ using calbetro.Connection.Connection.Configuration;
 
 using wapro2sklep.model;
 using bralaVik.Cryptography;
-using Z.EntityFramework.Plus;
 using System.Data.Entity;
 using System.Transactions;
 using API.Response;
@@ -32,7 +31,6 @@ using System.Security.Policy;
 
 using API.Request;
 using lormevan.Rejestry;
-using wapro2sklep.Formatki.Sklep.About;
 using bralaVik.ERP.Dokumenty;
 using bralaVik.CRM.Struktury;
 using ixraLio.Eksport;

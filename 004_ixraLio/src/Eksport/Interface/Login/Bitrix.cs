@@ -4,7 +4,6 @@ using bralaVik.Helpers.New;
 using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using rtf2html;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops;

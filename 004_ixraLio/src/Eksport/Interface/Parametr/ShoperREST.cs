@@ -1,4 +1,3 @@
-using Amz.SPAPI.Models.FeedsApi;
 using CsvHelper;
 using calbetro.Api.API_DPD.DPD;
 using bralaVik.Classes;

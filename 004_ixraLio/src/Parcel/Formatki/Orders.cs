@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using bralaVik.Helpers.New;
 using Telerik.Reporting;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
 using Z.EntityFramework.Extensions;
 
 namespace ixraLio.Parcel.Formatki

@@ -7,7 +7,6 @@ using ixraLio.Eksport.conv;
 using ixraLio.Eksport.zdjecia;
 using ixraLio.raport.subiekt;
 using erp_api.wapro;
-using erp_api.wapro.helper;
 using erp_api.wapro.produkt;
 using Microsoft.Win32.TaskScheduler;
 using System;
@@ -19,7 +18,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using subiekt_api.pro.wykrywacz;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Export;
@@ -543,15 +541,6 @@ namespace wapro2sklep.Formatki.Sklep
             }
                 }
             };
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -23,18 +23,13 @@ using ixraLio.Eksport.Tools.Metody.AttributesSample;
 using bralaVik.Helpers.Base;
 using bralaVik;
 using ixraLio.Eksport.Tools.Metody.InsertFromExports;
-using subiekt_api.Tools;
-using subiekt_api.Model.Models;
 using System.Security.AccessControl;
-using Telerik.WinControls.UI.Docking;
 using wapro2sklep.Base;
 using static lormeVan.Set.Zamowienia.ITwierdzenie;
 using lormeVan.Set.Zamowienia;
 using static wapro2sklep.model.restore_bases;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Helpers;
-using static Telerik.Windows.Documents.Spreadsheet.Model.RuleType;
-using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 
 
 
@@ -42,14 +37,12 @@ namespace wapro2sklep.Formatki.Sklep
 {
     public partial class s_ustawienia : RadForm
     {
-        public class SamplesInvoice
+        public partial class SamplesInvoice
         {
             public int DokumentId { get; set; }
-            public string Numer { get; set; }
             public int UserId { get; set; }
             public string Currency { get; set; } = "PLN";
             public Currencies Currencies { get; set; } = new Currencies();
-            public string ErrMsg { get; set; }
         }
 
         private SamplesInvoice GetSamplesInvoice(int FirmaId, int typ, string sygnatura)

@@ -23,11 +23,9 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
-using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Export;
 using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.UI.Skins;
-using TelerikExport;
+using WinFormHtmlEditor.Helpers;
+using WinFormHtmlEditor.Toolbar;
 using wapro2sklep.model;
 
 namespace wapro2sklep.Formatki.Sklep

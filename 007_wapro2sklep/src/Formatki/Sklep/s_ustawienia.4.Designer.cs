@@ -19,7 +19,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Formatki;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;
-    using Telerik.WinControls.UI.Docking;
     using Helpers;
     using model;
     using Newtonsoft.Json;
@@ -45,7 +44,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Data;
     using wapro2sklep;
     using Telerik.WinControls.Primitives;
-    using erp_api.biltaSaldKonSubService;
     
     using aa = emo.extErp.biltaKasService;
     using a = emo.extErp.biltaSaldKonService;
@@ -56,7 +54,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Payment = wapro2sklep.model.Payment;
     using emo.extErp;
     using bralaVik.Models;
-    using Telerik.WinControls.RichTextEditor.UI.Commands;
 
     public partial class s_ustawienia : RadForm
     {

@@ -38,7 +38,6 @@ using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;
 using Telerik.WinControls.UI;
-using wapro2sklep.Properties;
 using ERPHelper = wapro2sklep.model.ERPHelper;
 using Task = System.Threading.Tasks.Task;
 using System.Data.Entity;
@@ -51,11 +50,10 @@ using Z.EntityFramework.Extensions;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI.Data;
 using DocumentFormat.OpenXml.Drawing.Charts;
-using Telerik.WinControls.RichTextEditor;
+using DocumentFormat.OpenXml.Office2013.Drawing.Command;
 using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using wapro2sklep.model.ViewModels;
 using static bralaVik.Helpers.LogEmoError;
 
 namespace wapro2sklep.Formatki.Wapro

@@ -161,7 +161,7 @@ namespace ixraLio.Data.Processing
             catch (Exception se)
             {
                 /* Zapisz błąm w logu baza */
-                db.SingleInsert<bralaVik.model.EventLog>(new bralaVik.model.EventLog()
+                db.SingleInsert<ELRALIN.EventLog>(new ELRALIN.EventLog()
                 {
                     ev_Data = DateTime.Now,
                     ev_Sklep = settings,

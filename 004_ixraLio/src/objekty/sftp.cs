@@ -1,6 +1,5 @@
 using calbetro.Connection;
 using lormeVan.Models.SC;
-using ixraLio.komponenty;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

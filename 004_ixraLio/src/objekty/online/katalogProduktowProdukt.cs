@@ -1,6 +1,5 @@
 using Chilkat;
 
-using ixraLio.objekty.online.Alstor.Stovaris.DuzyXML;
 
 using Newtonsoft.Json;
 

@@ -1,4 +1,3 @@
-using ixraLio.objekty.ShopEngines.Shoplo.Enums;
 using ixraLio.objekty.ShopEngines.Shoplo.Responses;
 using ixraLio.objekty.ShopEngines.Shoplo.Sendables;
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using ixraLio.objekty.baza.defs;
 
 namespace ixraLio.objekty.baza.action
 {

@@ -1,6 +1,5 @@
 using ixraLio.objekty.AB;
 using ixraLio.objekty.baza.action;
-using ixraLio.pl.abcdata.gateway;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

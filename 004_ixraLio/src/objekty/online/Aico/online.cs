@@ -1,6 +1,5 @@
 using emoKonektor;
 using emoLib;
-using ixraLio.objekty.globalne;
 using ixraLio.objekty.online.Downloaders.Ftp;
 using System;
 

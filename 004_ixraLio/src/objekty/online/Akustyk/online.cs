@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Chilkat;
-using ixraLio.dane;
 using System.Net.Mail;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;

@@ -1,6 +1,5 @@
 using Chilkat;
 using ixraLio.Eksport;
-using ixraLio.Synchronizacja;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Chilkat;
-using ixraLio.Synchronizacja;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.IO;

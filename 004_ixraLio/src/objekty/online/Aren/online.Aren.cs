@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Xml;
 using System.Net;
-using ixraLio.Synchronizacja;
 
 
 namespace ixraLio.objekty.online.Aren

@@ -1,5 +1,4 @@
 using ixraLio.objekty.online.Downloaders.Http;
-using ixraLio.Objekty.WorkerObject;
 using System.Net;
 using System.Text;
 using System.Web;

@@ -1,4 +1,3 @@
-using ixraLio.Objekty.WorkerObject;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -7,7 +7,6 @@ namespace ixraLio.objekty.online.BelvoVo
     using CsvHelper;
     using CsvHelper.Configuration;
     using calbetro.Connection;
-    using ixraLio.objekty.online.MegaPolHurt;
     using ixraLio.Properties;
 
     /// <summary>

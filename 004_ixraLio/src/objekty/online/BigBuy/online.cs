@@ -26,7 +26,6 @@ using Helpers = ixraLio.Helpers;
 using System.Diagnostics;
 using System.IO;
 using ixraLio.objekty.online.BigBuy.ProductImagesJSON;
-using ixraLio.objekty.online.BigBuy.StocksJSON;
 using ixraLio.objekty.online.BigBuy.FTPProdukty;
 using ixraLio.objekty.online.BigBuy.FilesFTP;
 

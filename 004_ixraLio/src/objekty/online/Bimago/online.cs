@@ -4,7 +4,6 @@ namespace ixraLio.objekty.online.Bimago
     using System.ComponentModel;
     using Chilkat;
     using calbetro.Connection;
-    using ixraLio.objekty.online.MegaPolHurt;
     using ixraLio.Properties;
     using ixraLio.objekty.online.Bimago.DuzyXML;
 

@@ -16,7 +16,6 @@ using static bralaVik.Registry;
 using lormeVan.Uslugi;
 using lormeVan.Tabele.DelIdent;
 using lormeVan.Categories.TableAdapters;
-using ixraLio.Services;
 using ixraLio.objekty.online.Cylerio.DuzyXML;
 
 namespace ixraLio.objekty.online.Cylerio

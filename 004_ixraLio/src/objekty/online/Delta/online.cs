@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Chilkat;
 using ixraLio.Helpers;
-using ixraLio.objekty.zasoby;
 
 namespace ixraLio.objekty.online.Delta {
     internal class DeltaConnector {

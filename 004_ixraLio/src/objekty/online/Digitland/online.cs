@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ixraLio.Helpers;
-using ixraLio.objekty.zasoby;
 using Chilkat;
 
 namespace ixraLio.objekty.online.Digitland {

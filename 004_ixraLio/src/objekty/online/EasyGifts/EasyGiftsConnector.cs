@@ -1,6 +1,5 @@
 using ixraLio.Helpers;
 using ixraLio.objekty.online.EasyGifts.ProduktyXML;
-using ixraLio.Utils;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

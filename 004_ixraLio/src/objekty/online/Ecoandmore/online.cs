@@ -1,6 +1,4 @@
 using ixraLio.Eksport;
-using ixraLio.objekty.accounts.mag;
-using ixraLio.objekty.products.mag;
 using System.Windows.Forms;
 
 namespace ixraLio.objekty.online.Ecoandmore

@@ -1,6 +1,4 @@
-using ixraLio.objekty.accounts.mag;
 using ixraLio.objekty.online.Downloaders.HttpStream;
-using ixraLio.objekty.products.mag;
 using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using Chilkat;
-using bribeVo;
 using ixraLio.Helpers;
 using ixraLio.objekty.online.FxMusic.DuzyXML;
 using ixraLio.objekty.online.FxMusic.MalyXML;

@@ -1,5 +1,4 @@
 using Chilkat;
-using bribeVo;
 using ixraLio.Helpers;
 using ixraLio.objekty.online.GaleriaSportowa.DuzyOdziezXML;
 using ixraLio.objekty.online.GaleriaSportowa.DuzyXML;

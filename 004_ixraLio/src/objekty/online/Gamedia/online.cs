@@ -1,5 +1,4 @@
 using ixraLio;
-using ixraLio.objekty.online.Gamedia.Access;
 using ixraLio.objekty.online.Gamedia.Description;
 using Newtonsoft.Json;
 using Telerik.WinControls;
@@ -10,7 +9,6 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using bribeVo;
 
 namespace ixraLio.objekty.online.Gamedia
 {

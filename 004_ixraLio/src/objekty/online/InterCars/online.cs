@@ -1,6 +1,5 @@
 using Chilkat;
 using calbetro.WSDL.SOAP;
-using ixraLio.objekty.online.InterCars.CenyCSV;
 using Newtonsoft.Json;
 using OAuth;
 using System;

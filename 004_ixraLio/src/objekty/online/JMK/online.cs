@@ -1,6 +1,5 @@
 using Chilkat;
 using emo.WebServices;
-using ixraLio.pomocnicze;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;

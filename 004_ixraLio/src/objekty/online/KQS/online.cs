@@ -1,7 +1,5 @@
 using ixraLio.Helpers;
 using ixraLio.objekty.online.KQS.DuzyCSV;
-using Kompozytowy;
-using Kompozytowy.Zamowienia;
 using System;
 using System.Text;
 using System.Xml.Linq;

@@ -1,5 +1,4 @@
 using ixraLio.Helpers;
-using ixraLio.objekty.online.Kamai24.DuzyXML;
 using System.Collections.Generic;
 using System.Linq;
 

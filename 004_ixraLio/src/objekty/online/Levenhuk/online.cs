@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
-using ixraLio.Components;
 
 namespace ixraLio.objekty.online.Levenhuk;
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Text;
-using ixraLio.Components;
 using ixraLio.objekty.online.Downloaders.Http;
 
 namespace ixraLio.objekty.online.LibraGdynia;

@@ -1,7 +1,6 @@
 using Chilkat;
 using emo.Main.Registry;
 using ixraLio.Helpers;
-using ixraLio.webservices.BLToolKit;
 using System;
 using System.IO;
 

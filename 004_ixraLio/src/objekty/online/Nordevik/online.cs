@@ -1,5 +1,4 @@
 using Chilkat;
-using ixraLio.Services;
 using System;
 using System.IO;
 using System.ServiceModel;

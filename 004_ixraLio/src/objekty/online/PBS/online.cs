@@ -1,7 +1,6 @@
 using ixraLio.objekty.online.Primavera;
 using System;
 using System.Xml.Serialization;
-using ixraLio.Helpers.Settings;
 using System.IO;
 
 namespace ixraLio.objekty.online.PBS

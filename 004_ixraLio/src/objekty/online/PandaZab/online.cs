@@ -1,7 +1,5 @@
-using ixraLio.objekty.online.Jurczak;
 using System;
 using System.Data;
-using ixraLio.Helpers.Settings;
 using System.Net;
 using System.IO;
 

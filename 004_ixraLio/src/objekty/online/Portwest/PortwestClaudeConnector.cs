@@ -2,7 +2,6 @@ using CsvHelper.Configuration;
 using CsvHelper.TypeConversion;
 using lormeVan.B2B;
 using ixraLio.TranformtionHelper;
-using dalvaRen.PortFolder;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,4 @@
 using System;
-using ixraLio.Helpers.Settings;
 using ixraLio.objekty.online;
 using ixraLio.Helpers;
 using System.IO;

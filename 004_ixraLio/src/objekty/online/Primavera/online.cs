@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using ixraLio.objekty.online;
-using ixraLio.Helpers.Settings;
 using System.IO;
 using System.Net;
 

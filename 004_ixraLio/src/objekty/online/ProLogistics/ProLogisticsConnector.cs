@@ -1,8 +1,6 @@
 namespace ixraLio.objekty.online.ProLogistics
 {
     using Chilkat;
-    using DuzyXML;
-    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
     using System.Security.Authentication;

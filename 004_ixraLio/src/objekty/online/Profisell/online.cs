@@ -2,7 +2,6 @@ namespace ixraLio.objekty.online.Profisell
 {
     using System;
     using Newtonsoft.Json;
-    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
 

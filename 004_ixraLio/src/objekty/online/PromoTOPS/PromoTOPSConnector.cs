@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using ixraLio.objekty.online.PromoTOPS.ProduktyKategorieJSON;
 using ixraLio.objekty.online.PromoTOPS.ProduktyJSON;
-using ixraLio.objekty.online.PromoTOPS.ProduktyCenyJSON;
-using ixraLio.objekty.online.PromoTOPS.ProduktyStanyJSON;
 
 namespace ixraLio.objekty.online.PromoTOPS
 {

@@ -1,6 +1,5 @@
 namespace ixraLio.objekty.online.PromotionWay
 {
-    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -1,5 +1,4 @@
 using Chilkat;
-using ixraLio.objekty.online.Sportechiklep.DuzyXml;
 using System;
 
 namespace ixraLio.objekty.online.Sollux

@@ -1,8 +1,5 @@
 using Chilkat;
 using ixraLio.Helpers;
-using ixraLio.objekty.online.Sportechiklep.DuzyXml;
-using ixraLio.objekty.Sportvida.Local.Xml;
-using ixraLio.Services;
 using System.CodeDom;
 using System.IO;
 using System.IO.Packaging;

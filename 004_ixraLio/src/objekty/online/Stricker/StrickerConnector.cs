@@ -1,5 +1,4 @@
 using ixraLio.Helpers;
-using ixraLio.objekty.online.Stricker.DuzyXML.NEW;
 using ixraLio.objekty.online.Stricker.StanyXML.NEW;
 using System;
 using System.Collections.Generic;

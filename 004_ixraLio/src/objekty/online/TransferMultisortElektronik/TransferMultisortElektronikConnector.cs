@@ -4,7 +4,6 @@ using ixraLio.objekty.online.TransferMultisortElektronik.DuzyCSV;
 using ixraLio.objekty.online.TransferMultisortElektronik.DuzyXML;
 using ixraLio.objekty.online.TransferMultisortElektronik.KategorieXML;
 using ixraLio.objekty.online.TransferMultisortElektronik.MalyXML;
-using ixraLio.objektyAplikacji;
 using ixraLio.TranformtionHelper;
 using System;
 using System.Collections.Generic;

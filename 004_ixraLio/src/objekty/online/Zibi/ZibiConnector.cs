@@ -1,6 +1,5 @@
 using ixraLio.Helpers;
 using ixraLio.objekty.baza;
-using ixraLio.objekty.produkty;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;

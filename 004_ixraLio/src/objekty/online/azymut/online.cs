@@ -1,6 +1,3 @@
-using ixraLio.objekty.online.SSL;
-using ixraLio.objekty.online.SSL.ConnectionConfiguration;
-using ixraLio.objekty.online.SSL.ProgramInfo;
 using System;
 using System.IO;
 using System.Text;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using ixraLio.Helpers;
-using ixraLio.objekty.zasoby;
 using Chilkat;
 using System.Net.Http;
 

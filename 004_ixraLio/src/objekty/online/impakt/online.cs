@@ -8,7 +8,6 @@ namespace ixraLio.objekty.online.impakt
 	using System.Xml.Serialization;
 	using Newtonsoft.Json;
 	using System.ComponentModel;
-	using strings;
 
 	public class online
 	{

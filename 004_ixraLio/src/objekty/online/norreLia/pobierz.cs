@@ -5,7 +5,6 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
-using ixraLio.objekty.online.oferciak;
 using System.Net.NetworkInformation;
 
 namespace ixraLio.objekty.online.norreLia

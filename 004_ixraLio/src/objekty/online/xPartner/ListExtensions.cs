@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ixraLio.objekty.online.xPartner
+namespace ixraLio
 {
     public static class ListExtensions
     {

@@ -1,6 +1,5 @@
 using ixraLio.Helpers;
 using ixraLio.objekty.baza;
-using ixraLio.objekty.towary;
 using System;
 using System.Collections.Concurrent;
 using System.IO;

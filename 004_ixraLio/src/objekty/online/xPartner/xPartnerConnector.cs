@@ -1,6 +1,5 @@
 using ixraLio.Helpers;
 using ixraLio.objekty.baza;
-using ixraLio.objekty.produkty;
 using System;
 using System.Collections.Generic;
 using System.Data;

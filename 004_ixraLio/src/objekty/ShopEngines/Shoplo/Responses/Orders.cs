@@ -2,8 +2,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using bralaVik.httpRequest;
 using bralaVik;
-using ixraLio.enumy;
-using ixraLio.emo_Config;
 using Newtonsoft.Json.Converters;
 using ixraLio.objekty.ShopEngines.Shoplo.Sendables;
 using bralaVik.Stejl;

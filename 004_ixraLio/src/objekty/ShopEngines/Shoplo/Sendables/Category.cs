@@ -1,4 +1,3 @@
-using ixraLio.objekty.ShopEngines.Shoplo.Enums;
 
 namespace ixraLio.objekty.ShopEngines.Shoplo.Sendables
 {

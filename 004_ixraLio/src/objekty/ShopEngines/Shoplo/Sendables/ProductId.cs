@@ -1,4 +1,3 @@
-using ixraLio.objekty.ShopEngines.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ixraLio.objekty.ShopEngines.Shoplo.Common;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ixraLio.objekty.ShopEngines.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ixraLio.objekty.ShopEngines.Shoplo.Common;

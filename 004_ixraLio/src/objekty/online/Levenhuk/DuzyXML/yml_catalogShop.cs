@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
-using ixraLio.Components;
 
 namespace ixraLio.objekty.online.Levenhuk.DuzyXML
 {

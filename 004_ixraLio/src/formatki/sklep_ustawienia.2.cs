@@ -6,7 +6,6 @@ using bralaVik.Delegates;
 using bralaVik.NET;
 using bralaVik.Operations;
 using lormeVan.Helpers.mod_DBAthentification;
-using Telerik.WinControls.Layouts;
 using ixraLio.DBModel;
 using System.Net.Mail;
 using ixraLio.formatki;
@@ -430,13 +429,5 @@ namespace ixraLio.formatki
 
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,6 +1,5 @@
 using CsvHelper;
 using Newtonsoft.Json;
-using Z.EntityFramework.Plus;
 using Telerik.WinControls.UI;
 using System.Data.Entity;
 

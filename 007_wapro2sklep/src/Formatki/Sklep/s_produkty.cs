@@ -12,9 +12,6 @@ using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.objekty.ERP.wyslij;
 using ixraLio.tlumaczenie;
-using erp_api.Router.Model;
-using erp_api.Subiekt.Error.Messages;
-using subiekt_api.Error.Messages;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -27,11 +24,8 @@ using System.Text;
 using System.Windows.Forms;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using wapro2sklep.App_Code;
-using wapro2sklep.Formatki.Common;
 using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
-using wapro2sklep.opcje;
 using Helper = wapro2sklep.App_Code.Helpers;
 using Parameters = bralaVik.web.Parameters;
 
@@ -41,7 +35,7 @@ public partial class s_produkty : RadForm
 {
     public string typWebserwisu { get; set; }
 
-    private Wapro dcWapro { get; set; }
+    private model.Wapro.Wapro dcWapro { get; set; }
 
     private emow2s dcEmo { get; set; }
 
@@ -164,7 +158,6 @@ public partial class s_produkty : RadForm
     private Button _btnDupSymbol;
     private Button _btnDupEAN;
 
-    private IContainer components;
     private BackgroundWorker bWload;
     private BackgroundWorker bWexport;
     private ContextMenuStrip cMS;

@@ -1,30 +1,18 @@
 using System.IO.Compression;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Layouts;
 using Telerik.WinControls.UI;
 using emoOpt;
 using emoTools;
 using System.Runtime.CompilerServices;
 using Telerik.WinControls.Themes;
-using wapro2sklep.Text;
-using wapro2sklep.Document;
-using wapro2sklep.Order;
 using ixraLio.Eksport;
-using wapro2sklep.OrderAction;
-using wapro2sklep.Order.Download;
-using wapro2sklep.baseERP2Shop;
-using wapro2sklep.Status;
-using wapro2sklep.Order.Download.Schema;
 using wapro2sklep.model;
-using Telerik.WinControls.UI.Docking;
 using lormeVan.Sqlite;
 using lormeVan.WFMAG;
 using bralaVik.Extensions;
 using bralaVik.web;
 using System.Data.OleDb;
-using wapro2sklep.Product;
-using wapro2sklep.Product.Download.Schema;
 using bralaVik;
 using bralaVik.ERP.Dokumenty;
 using bralaVik.ERP;
@@ -32,7 +20,6 @@ using bralaVik.ERP.Eksport;
 using ixraLio.objekty;
 using bralaVik.ERP.Konfiguracja;
 using emo.Sqlite;
-using TelerikExport;
 using wapro2sklep.Status.Export.Engine.Schema;
 using bralaVik.allegro;
 using allegro_api.Model.Order;
@@ -48,7 +35,6 @@ using lormeVan.Set.Document;
 using lormeVan.Set.ERP;
 using lormeVan.Set.Potwierdzenie.Qoutes;
 using lormeVan.Set.PZ;
-using wapro2sklep.Formatki.Helper;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -1,5 +1,4 @@
 using calbetro.Connection;
-using lormeVan.Models.SC;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

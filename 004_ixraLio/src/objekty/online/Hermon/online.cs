@@ -39,7 +39,7 @@ namespace ixraLio.objekty.online.Hermon
         private string HermonLogin = string.Empty;
         private string HermonHaslo = string.Empty;
         private string HermonToken = string.Empty;
-        private string url = " http://203.0.113.10:81/client-service/";
+        private string url = Properties.Settings.Default.HermonUrl;
         private string ConnStr = string.Empty;
         private string errMsg = string.Empty;
         #endregion

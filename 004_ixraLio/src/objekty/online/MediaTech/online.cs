@@ -7,8 +7,9 @@ namespace ixraLio.objekty.online.MediaTech
 {
     public class online
     {
-        const string _url = "http://203.0.113.9/index.asp";
-        const string _urlFile = "http://203.0.113.9/Narzedzia/Katalog/KatalogXML.asp";
+        static readonly string _host = Properties.Settings.Default.MediaTechHost;
+        static readonly string _url = "http://" + _host + "/index.asp";
+        static readonly string _urlFile = "http://" + _host + "/Narzedzia/Katalog/KatalogXML.asp";
 
         private string errMsg;
         public string ErrMsg
@@ -72,9 +73,9 @@ namespace ixraLio.objekty.online.MediaTech
                     req.AddParam("haslo", pwd);
                     req.AddParam("zmienna_", "zapisz");
                     req.AddParam("P_", "");
-                    HttpResponse resp = http.SynchronousRequest("203.0.113.9", 80, false, req);
+                    HttpResponse resp = http.SynchronousRequest(_host, 80, false, req);
 
-                    if (http.FinalRedirectUrl == "http://203.0.113.9/index2.asp")
+                    if (http.FinalRedirectUrl == "http://" + _host + "/index2.asp")
                     {
                         success = http.Download(_urlFile, _file);
                         if (success == true)
@@ -144,9 +145,9 @@ namespace ixraLio.objekty.online.MediaTech
                         req.AddParam("haslo", pwd);
                         req.AddParam("zmienna_", "zapisz");
                         req.AddParam("P_", "");
-                        HttpResponse resp = http.SynchronousRequest("203.0.113.9", 80, false, req);
+                        HttpResponse resp = http.SynchronousRequest(_host, 80, false, req);
 
-                        if (http.FinalRedirectUrl == "http://203.0.113.9/index2.asp")
+                        if (http.FinalRedirectUrl == "http://" + _host + "/index2.asp")
                         {
                             rc = true;
                             errMsg = String.Empty;

@@ -13,8 +13,8 @@ public class pobierz : Downloaders.Ftp.AbstractFtpDownloadWrapper
     private string cenyPath;
     private string loginCeny;
     private string pwdCeny;
-    private static string superSiodemkaHost = "203.0.113.10";
-    private static string superSiodemkaCenyHost = "203.0.113.11";
+    private static string superSiodemkaHost = Properties.Settings.Default.Super7Host;
+    private static string superSiodemkaCenyHost = Properties.Settings.Default.Super7CenyHost;
 
     private string errMsg;
 

@@ -13,7 +13,6 @@ using lormeVan.Settings.Main;
 using lormeVan.Uslugi;
 using lormeVan.Tabele.DelIdent;
 using lormeVan.Categories.TableAdapters;
-using ixraLio.Services;
 using ixraLio.objekty.online.Cylerio.DuzyXML;
 
 namespace ixraLio.objekty.online.Cylerio

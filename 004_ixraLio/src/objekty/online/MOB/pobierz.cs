@@ -1,6 +1,5 @@
 using Chilkat;
 using ixraLio.Helpers;
-using ixraLio.webservices.BLToolKit;
 using System;
 using System.IO;
 

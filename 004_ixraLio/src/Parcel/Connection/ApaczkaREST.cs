@@ -48,7 +48,7 @@ namespace ixraLio.Parcel.Connection
         #endregion
         #region Apaczka
 
-        private const string BaseUrl = "https://www.apaczka.pl/api/v2/";
+        private static string BaseUrl => global::ixraLio.Properties.Settings.Default.Parcel_ApaczkaUrl;
         private const int ExpiresMinutes = 10;
 
         private string AppId { get; set; } = string.Empty;

@@ -328,7 +328,7 @@ namespace ixraLio.Parcel.Connection
         /// </summary>
         /// <param name="invoke">Parametr URL</param>
         /// <returns></returns>
-        private string GetUrl(string invoke = "") => Sandbox ? $"https://apis-sandbox.fedex.com{invoke}" : $"https://apis.fedex.com{invoke}";
+        private string GetUrl(string invoke = "") => (Sandbox ? global::ixraLio.Properties.Settings.Default.Parcel_FedexSandboxUrl : global::ixraLio.Properties.Settings.Default.Parcel_FedexUrl) + invoke;
 
         /// <summary>
         /// Zwraca auth potrzebny do uruchomienia metod (np jak uruchamiamy nasz program na kilku klientów, żeby nie logować się od nowa

@@ -23,8 +23,8 @@ namespace ixraLio.Parcel.Connection
     /// </summary>
     internal sealed class FurgonetkaREST : IDisposable
     {
-        private const string OAuthTokenUrl = "https://api.furgonetka.pl/oauth/token";
-        private const string ApiBaseUrl = "https://api.furgonetka.pl/api/rest/";
+        private static string OAuthTokenUrl => global::ixraLio.Properties.Settings.Default.Parcel_FurgonetkaUrl + "oauth/token";
+        private static string ApiBaseUrl => global::ixraLio.Properties.Settings.Default.Parcel_FurgonetkaUrl + "api/rest/";
 
         private readonly string _clientId;
         private readonly string _clientSecret;

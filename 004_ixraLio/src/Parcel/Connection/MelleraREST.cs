@@ -280,7 +280,7 @@ namespace ixraLio.Parcel.Connection
         /// </summary>
         /// <param name="invoke">Parametr URL</param>
         /// <returns></returns>
-        private string GetUrl(string invoke = "") => Sandbox ? $"https://sandbox-api-shipx-pl.easypack24.net/{invoke}" : $"https://api-shipx-pl.easypack24.net/{invoke}";
+        private string GetUrl(string invoke = "") => (Sandbox ? global::ixraLio.Properties.Settings.Default.Parcel_MelleraSandboxUrl : global::ixraLio.Properties.Settings.Default.Parcel_MelleraUrl) + invoke;
 
         private void SetAuthorizationParams(string API, bool sandbox, string id, string nrTrucker)
         {

@@ -1,5 +1,3 @@
-using District.Log.Controller;
-using District.Log.Model;
 using calbetro.WSDL.SandBoxCyvano;
 using calbetro.WSDL.WebCyvano;
 using ixraLio.Parcel.Interface;

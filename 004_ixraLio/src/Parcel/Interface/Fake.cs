@@ -1,7 +1,6 @@
 using ixraLio.Eksport;
 using ixraLio.Parcel.Connection;
 using System.Data.SqlClient;
-using System.Text.Json.Nodes;
 namespace ixraLio.Parcel.Interface
 {
     //***********************************************************

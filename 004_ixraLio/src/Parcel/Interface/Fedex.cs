@@ -1,4 +1,3 @@
-using emo.Common;
 using ixraLio.Eksport;
 using ixraLio.Parcel.Connection;
 using Newtonsoft.Json;

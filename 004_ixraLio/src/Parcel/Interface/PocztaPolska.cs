@@ -255,10 +255,9 @@ namespace ixraLio.Parcel.Interface
 
                                 if (input.COD)
                                 {
-                                    // The cash-on-delivery amount is cast to int, so 149.99 is
-                                    // sent as 149; the insurance amount below keeps input.Amount
-                                    // uncast.
-                                    shipment.pobranie = new pobranieType { kwotaPobrania = (int)input.Amount, kwotaPobraniaSpecified = true, sposobPobrania = sposobPobraniaType.RACHUNEK_BANKOWY, sposobPobraniaSpecified = true, tytulem = input.Reference, nrb = input.NRB };
+                                    // The cash-on-delivery amount goes in grosze, so 149.99 is
+                                    // sent as 14999; the insurance amount below is in złoty.
+                                    shipment.pobranie = new pobranieType { kwotaPobrania = (int)(input.Amount * 100), kwotaPobraniaSpecified = true, sposobPobrania = sposobPobraniaType.RACHUNEK_BANKOWY, sposobPobraniaSpecified = true, tytulem = input.Reference, nrb = input.NRB };
                                 }
 
                                 if (input.Insurance)

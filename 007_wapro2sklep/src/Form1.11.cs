@@ -15,6 +15,8 @@ using ixraLio;
 using ixraLio.formatki;
 using ixraLio.ExtensionMethods;
 using ixraLio.Helpers;
+using wapro2sklep.Formatki.Aukcje;
+using wapro2sklep.Formatki.FormaPlatnosci;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.model;
 using WinFormHtmlEditor;

@@ -19,6 +19,7 @@ using wapro2sklep.Formatki.Harmonogram;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.Formatki.Wapro;
 using wapro2sklep.model;
+using wapro2sklep.Properties;
 
 namespace wapro2sklep
 {

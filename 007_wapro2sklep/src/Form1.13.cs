@@ -12,6 +12,8 @@ using lormeVan.Get.Query;
 using ixraLio.Parcel;
 using ixraLio.Parcel.Formatki;
 using ixraLio.TKit;
+using erp_api.Model;
+using erp_api.Services.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -19,7 +21,10 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using wapro2sklep.emowsl;
 using wapro2sklep.Formatki;
+using wapro2sklep.Properties;
+using wapro2sklep.save;
 
 namespace wapro2sklep
 {

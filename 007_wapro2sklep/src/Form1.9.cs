@@ -17,6 +17,7 @@ using RT = Telerik.WinControls.RadThemeManager;
 using System.ServiceProcess;
 using static wapro2sklep.Helpers.helper;
 using calbetro.Connection.Connection.Configuration;
+using wapro2sklep.Properties;
 using calbetro.Connection.Formatka;
 using ixraLio.DataNew;
 using ixraLio.objekty;

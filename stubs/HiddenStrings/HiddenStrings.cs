@@ -59,3 +59,31 @@ namespace w04CrGDVtYjancZTU8M
         public static string yq6DyVM0yi(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
     }
 }
+
+namespace wapro2sklep.Strings
+{
+    // The maker's string table as Form1 (007) reaches it: Strs.GetString(Strs.StringsList.X). Its
+    // texts are not in the first commit; like the other hidden-string helpers it decodes nothing and
+    // a text reads as <name>.
+    public static class Strs
+    {
+        public enum StringsList
+        {
+            strFIRMA_ID_STR,
+            strFKPAR_nrtransg_STR,
+            strF_NIE_POKAZUJ_GRAFIKI_STR,
+            strKLT_ADRZ_NA_DOKUMENCIE_STR,
+            strMDEL_KURIER_WAPRO_FLAG_STR,
+            strMODUL_KURIER_APLIKACJA_STR,
+            strNIE_POSIADASZ_LICENCJ_STR,
+            strNMS_QUERYCHECKORDERELIGIBILITY_STR,
+            strNMS_QUERYPAKOWANIEFIELD_STR,
+            strNMS_QUERYPAKOWANIE_JOIN_STR,
+            strNO_TAB_ACCESS_STR_1,
+            strNO_TAB_ACCESS_STR_5,
+            strSKLEP_STR
+        }
+
+        public static string GetString(StringsList key) => "<" + key + ">";
+    }
+}

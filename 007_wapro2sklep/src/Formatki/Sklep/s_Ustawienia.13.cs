@@ -27,6 +27,7 @@ using Telerik.WinControls.UI.Export.GridViewExcelMLExport;
 using UchwytyAPI;
 using UchwytyAPI.Controllers;
 using UchwytyAPI.models;
+using wapro2sklep.Klasy;
 using wapro2sklep.model;
 using static Form1;
 using Font = System.Drawing.Font;

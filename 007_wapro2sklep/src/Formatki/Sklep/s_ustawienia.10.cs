@@ -10,6 +10,7 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
+using wapro2sklep.Properties;
 using wapro2sklep.model;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -13,6 +13,7 @@ using Telerik.WinControls.Data;
 using Z.EntityFramework.Extensions;
 using System.Data.SqlClient;
 using System.Data.Entity;
+using wapro2sklep.API.Sklep;
 using Telerik.WinControls.UI.Docking;
 using emoTools;
 using Telerik.WinControls.UI.Data;

@@ -14,9 +14,12 @@ using lormeVan.Helpers;
 using ixraLio;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
+using erp_api.Helpers;
 using subiekt_api;
 using Telerik.WinControls.UI;
+using wapro2sklep.helpers;
 using wapro2sklep.model;
+using wapro2sklep.Trans;
 using ixraLio.Eksport.Shops.Allegro;
 using ixraLio.Architecture;
 

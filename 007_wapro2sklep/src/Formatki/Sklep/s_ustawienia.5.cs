@@ -4,13 +4,21 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using emo.Baza;
 using emo.Program;
+using wapro2sklep.baza;
 using Telerik.WinControls.UI;
+using wapro2sklep.Formatki.Eksport;
 using Microsoft.Win32.TaskScheduler;
+using wapro2sklep.Eksport;
 using emoTools;
+using wapro2sklep.Formatki.Partnerzy;
+using wapro2sklep.parametry;
 using emoTools.Windows.Forms.CustomControls;
+using wapro2sklep.Formatki.Sklep.Stan;
 #if !NEWSFR
+using wapro2sklep.Model;
 #endif
 using System.Transactions;
+using wapro2sklep.Formatki.Sklep.Konwencja;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -33,6 +33,7 @@ using System.Security.Policy;
 
 using API.Request;
 using lormevan.Rejestry;
+using wapro2sklep.Formatki.Sklep.About;
 using bralaVik.ERP.Dokumenty;
 using bralaVik.CRM.Struktury;
 using ixraLio.Eksport;

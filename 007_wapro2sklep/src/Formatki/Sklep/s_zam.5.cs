@@ -11,6 +11,7 @@ using wapro2sklep.model;
 using bralaVik.Helpers;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
+using wapro2sklep.Helper.Sklep;
 using Helper = bralaVik.Helpers.Helper;
 using bralaVik.Extensions;
 using System.IO;

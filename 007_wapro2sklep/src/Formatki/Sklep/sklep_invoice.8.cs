@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
+using wapro2sklep.Class;
+using wapro2sklep.Columns.Grid.Designer;
+using wapro2sklep.Columns.Printout.Designer;
 using calbetro.Connection;
 using bralaVik;
 using lormeVan.Set.Faktury;
@@ -22,8 +25,11 @@ using Telerik.WinControls;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.TableView;
+using wapro2sklep.Columns.Printout.shopPayment;
+using wapro2sklep.Formatki.Sklep.forms;
 using wapro2sklep.model;
 using static bralaVik.fn;
+using wapro2sklep.model.Invoice;
 using Telerik.WinControls.Data;
 
 namespace wapro2sklep.Formatki.Sklep

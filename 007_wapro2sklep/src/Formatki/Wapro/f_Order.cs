@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using wapro2sklep.Set;
 using Telerik.WinControls.UI;
 
 namespace wapro2sklep.Formatki.Wapro

@@ -14,6 +14,7 @@ using bralaVik.Helpers;
 using lormeVan.Get.Query;
 
 using wapro2sklep.model;
+using wapro2sklep.Formatki.BasesM;
 using Telerik.WinControls;
 using lormeVan.Set.Zamowienia;
 

@@ -23,6 +23,7 @@ using Telerik.WinForms.Documents.FormatProviders.Pdf;
 
 using Telerik.WinControls.UI.Commands;
 
+using wapro2sklep.Properties;
 using Telerik.WinForms.Documents.FormatProviders.Docx;
 
 

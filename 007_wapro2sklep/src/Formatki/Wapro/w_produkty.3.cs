@@ -38,6 +38,7 @@ using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;
 using Telerik.WinControls.UI;
+using wapro2sklep.Properties;
 using ERPHelper = wapro2sklep.model.ERPHelper;
 using Task = System.Threading.Tasks.Task;
 using System.Data.Entity;
@@ -55,6 +56,7 @@ using Telerik.WinControls.RichTextEditor;
 using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
+using wapro2sklep.model.ViewModels;
 using static bralaVik.Helpers.LogEmoError;
 
 namespace wapro2sklep.Formatki.Wapro

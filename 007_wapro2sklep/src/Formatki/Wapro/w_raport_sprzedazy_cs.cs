@@ -23,7 +23,10 @@ using ixraLio.objekty;
 using ixraLio.objekty.Excel;
 using static wapro2sklep.Formatki.Wapro.Ustawienia.w_raport_stocks_cs;
 using System.Configuration;
+using wapro2sklep.Formatki.Allegro.Wydruk;
 using System.IO.Ports;
+using wapro2sklep.WaproFiles;
+using wapro2sklep.algorytmy;
 
 namespace wapro2sklep.Formatki.Wapro
 {

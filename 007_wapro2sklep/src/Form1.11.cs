@@ -67,7 +67,7 @@ namespace wapro2sklep
         }
         private void fTPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            sklep_ftp f = new sklep_ftp(this.uFTP);
+            ftp_katalog f = new ftp_katalog(this.uFTP);
             f.MdiParent = this;
             f.HelpSubiekt = true;
             f.Show();

@@ -33,13 +33,13 @@ namespace wapro2sklep
         private void OtwarcieParagonow()
         {
             string webserwis = Form1.uLicencja.Webserwis;
-            Licencja licencja = this.uLicencjaModule("#modWapro2SklepERP#");
+            Licencja licencja = uLicencjaModule("#modWapro2SklepERP#");
             // The module counts as licensed only when the module licence names the same web
             // service as the main licence.
             bool flag = webserwis == licencja.Webserwis;
             bool flag2 = this.checkWebConnection();
             bool isLicense = this.IsLicense;
-            Form1.ResultLicense resultLicense = this.SprawdzLicencjeModule("#modWapro2SklepERP#", 20);
+            Form1.ResultLicense resultLicense = SprawdzLicencjeModule("#modWapro2SklepERP#", 20);
             int receiptWarehouse = this.uProdukty.ReceiptWarehouse;
             int receiptPriceId = this.uProdukty.ReceiptPriceId;
             // The warehouse and price list ids must both be positive. A negative id fails here,
@@ -47,16 +47,16 @@ namespace wapro2sklep
             // message at the bottom.
             if (isLicense && resultLicense.IsLicense && flag && flag2 && receiptWarehouse > 0 && receiptPriceId > 0)
             {
-                sklep_receipt sklep_receipt = new sklep_receipt(this.GetConnStr(10), this.GetConnStr("Wapro2Sklep", 0));
+                sklep_receipt sklep_receipt = new sklep_receipt(GetConnStr(10), GetConnStr("Wapro2Sklep", 0));
                 sklep_receipt.IdUstawienia = Form1.SklepId;
                 sklep_receipt.IdFirma = Form1.FirmaId;
                 sklep_receipt.uSMTP = this.uSMTP;
-                sklep_receipt.BWSUser = this.uLicencjaModule("#modWapro2SklepERP#").User;
-                sklep_receipt.BWSPwd = this.uLicencjaModule("#modWapro2SklepERP#").User;
+                sklep_receipt.BWSUser = uLicencjaModule("#modWapro2SklepERP#").User;
+                sklep_receipt.BWSPwd = uLicencjaModule("#modWapro2SklepERP#").User;
                 sklep_receipt.uProdukty = this.uProdukty;
                 sklep_receipt.uWebserwis = this.uWebserwis;
                 sklep_receipt.uFTP = this.uFTP;
-                sklep_receipt.IdProgramu = this.GetProgram();
+                sklep_receipt.IdProgramu = GetProgram();
                 sklep_receipt.evLog = this.evLog();
                 sklep_receipt.MdiParent = this;
                 // Reprocessing incomplete orders takes priority over any order filters. The window
@@ -114,7 +114,7 @@ namespace wapro2sklep
 
         private void harmonogramZadanToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            wapro2sklep.Formatki.Harmonogram.TaskScheduler taskScheduler = new wapro2sklep.Formatki.Harmonogram.TaskScheduler(this.GetConnStr("Wapro2Sklep", 10), this.GetProgram());
+            wapro2sklep.Formatki.Harmonogram.TaskScheduler taskScheduler = new wapro2sklep.Formatki.Harmonogram.TaskScheduler(GetConnStr("Wapro2Sklep", 10), GetProgram());
             taskScheduler.MdiParent = this;
             taskScheduler.evLog = this.evLog();
             taskScheduler.SklepId = Form1.SklepId;
@@ -134,7 +134,7 @@ namespace wapro2sklep
             bool isLicense = this.IsLicense;
             if (isLicense && flag)
             {
-                wapro2sklep.Formatki.Wapro.w_faktury w_faktury = new wapro2sklep.Formatki.Wapro.w_faktury(this.GetConnStr(10), this.GetConnStr("Wapro2Sklep", 10), this.uProdukty.WylaczRaportDokumentowFaktur, this.uProdukty.FormOnlyInvoice, this.uProdukty.FormOnlyInvoiceEmail, this.uProdukty.InvoicesFromBefore, this.uProdukty.FormOnlyReceipt, this.uProdukty.FormOnlyReceiptEmail, this.uProdukty.NotSent);
+                wapro2sklep.Formatki.Wapro.w_faktury w_faktury = new wapro2sklep.Formatki.Wapro.w_faktury(GetConnStr(10), GetConnStr("Wapro2Sklep", 10), this.uProdukty.WylaczRaportDokumentowFaktur, this.uProdukty.FormOnlyInvoice, this.uProdukty.FormOnlyInvoiceEmail, this.uProdukty.InvoicesFromBefore, this.uProdukty.FormOnlyReceipt, this.uProdukty.FormOnlyReceiptEmail, this.uProdukty.NotSent);
                 w_faktury.IdUstawienia = Form1.SklepId;
                 w_faktury.evLog = this.evLog();
                 w_faktury.uSMTP = this.uSMTP;
@@ -143,12 +143,12 @@ namespace wapro2sklep
                 w_faktury.uWebserwis = this.uWebserwis;
                 w_faktury.uSMS = this.uSMS;
                 w_faktury.Webserwis = this.uWebserwis.typWebserwisu;
-                w_faktury.IdProgramu = this.GetProgram();
+                w_faktury.IdProgramu = GetProgram();
                 w_faktury.MdiParent = this;
                 w_faktury.IdFirma = Form1.FirmaId;
                 // The invoice module is enabled per web service named in the main licence, not by
                 // the module licence used for receipts.
-                w_faktury.EnableModuleInvoice = this.IsModuleInvoice(Form1.uLicencja.Webserwis);
+                w_faktury.EnableModuleInvoice = IsModuleInvoice(Form1.uLicencja.Webserwis);
                 w_faktury.Show();
                 return;
             }
@@ -167,7 +167,7 @@ namespace wapro2sklep
         private void bWSToolStripMenuItem_Click(object sender, EventArgs e)
         {
             calbetro.Connection.Connection.Configuration.IDbConnectionConfigurationParameters dbConfigParameters = new DbConfigParameters();
-            ixraLio.formatki.firma_licencja firma_licencja = new ixraLio.formatki.firma_licencja(this.GetConnStr("Wapro2Sklep", 10));
+            ixraLio.formatki.firma_licencja firma_licencja = new ixraLio.formatki.firma_licencja(GetConnStr("Wapro2Sklep", 10));
             firma_licencja.MdiParent = this;
             firma_licencja.CmdUser = bralaVik.Cryptography.CryptoDES.Decrypt(dbConfigParameters.UserName, "FakeDB");
             firma_licencja.CmdPwd = bralaVik.Cryptography.CryptoDES.Decrypt(dbConfigParameters.Password, "FakeDB");
@@ -182,13 +182,13 @@ namespace wapro2sklep
             firma_licencja.ApplicationSource = "WAPRO2SKLEP";
             firma_licencja.ApplicationPath = Application.StartupPath;
             firma_licencja.Soft_ID = 21;
-            firma_licencja.uLicencja = this.uLicencjaModule("#modWapro2SklepERP#");
+            firma_licencja.uLicencja = uLicencjaModule("#modWapro2SklepERP#");
             firma_licencja.Show();
         }
 
         private void historiaZamówieńToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OrderHistory orderHistory = new OrderHistory(this.GetConnStr("Wapro2Sklep", 10), Form1.SklepId, this.uProdukty.ZamowieniaZPrzed);
+            OrderHistory orderHistory = new OrderHistory(GetConnStr("Wapro2Sklep", 10), Form1.SklepId, this.uProdukty.ZamowieniaZPrzed);
             orderHistory.MdiParent = this;
             orderHistory.IsCheckFileBWS = this.IsCheckFileBWS;
             orderHistory.evLog = this.evLog();
@@ -206,7 +206,7 @@ namespace wapro2sklep
             {
                 num = this.uProdukty.ReceiptDownload;
             }
-            DocumentHistory documentHistory = new DocumentHistory(this.GetConnStr("Wapro2Sklep", 10), Form1.SklepId, num);
+            DocumentHistory documentHistory = new DocumentHistory(GetConnStr("Wapro2Sklep", 10), Form1.SklepId, num);
             documentHistory.MdiParent = this;
             documentHistory.Show();
         }
@@ -239,7 +239,7 @@ namespace wapro2sklep
 
         private void statusyZamówieńToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            fSendStatus fSendStatus = new fSendStatus(this.GetConnStr("Wapro2Sklep", 10));
+            fSendStatus fSendStatus = new fSendStatus(GetConnStr("Wapro2Sklep", 10));
             fSendStatus.IdUstawienia = Form1.SklepId;
             fSendStatus.MdiParent = this;
             fSendStatus.evLog = this.evLog();
@@ -249,7 +249,7 @@ namespace wapro2sklep
         private void sklepToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             calbetro.Connection.Connection.Configuration.IDbConnectionConfigurationParameters dbConfigParameters = new DbConfigParameters();
-            ixraLio.formatki.firma_licencja firma_licencja = new ixraLio.formatki.firma_licencja(this.GetConnStr("Wapro2Sklep", 10));
+            ixraLio.formatki.firma_licencja firma_licencja = new ixraLio.formatki.firma_licencja(GetConnStr("Wapro2Sklep", 10));
             firma_licencja.MdiParent = this;
             firma_licencja.CmdUser = bralaVik.Cryptography.CryptoDES.Decrypt(dbConfigParameters.UserName, "FakeDB");
             firma_licencja.CmdPwd = bralaVik.Cryptography.CryptoDES.Decrypt(dbConfigParameters.Password, "FakeDB");
@@ -265,7 +265,7 @@ namespace wapro2sklep
             firma_licencja.ApplicationSource = "WAPRO2SKLEP";
             firma_licencja.ApplicationPath = Application.StartupPath;
             firma_licencja.Soft_ID = 7;
-            firma_licencja.uLicencja = this.uLicencjaModule("#modWapro2SklepERP#");
+            firma_licencja.uLicencja = uLicencjaModule("#modWapro2SklepERP#");
             firma_licencja.Show();
         }
 
@@ -279,8 +279,8 @@ namespace wapro2sklep
             bool isLicense = this.IsLicense;
             if (isLicense && flag)
             {
-                a_document a_document = new a_document(new DbConfigParameters(), this.GetConnStr(0), this.GetConnStr("Wapro2Sklep", 0), "doklad", this.uAllegro.InvoiceDays);
-                a_document.IdProgramu = this.GetProgram();
+                a_document a_document = new a_document(new DbConfigParameters(), GetConnStr(0), GetConnStr("Wapro2Sklep", 0), "doklad", this.uAllegro.InvoiceDays);
+                a_document.IdProgramu = GetProgram();
                 a_document.IdUstawienia = Form1.SklepId;
                 a_document.IdFirmy = Form1.FirmaId;
                 a_document.MdiParent = this;
@@ -300,7 +300,7 @@ namespace wapro2sklep
 
         private void informacjaOProduktachWSklepirToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShopProducts shopProducts = new ShopProducts(this.GetConnStr("Wapro2Sklep", 10), Form1.SklepId);
+            ShopProducts shopProducts = new ShopProducts(GetConnStr("Wapro2Sklep", 10), Form1.SklepId);
             shopProducts.MdiParent = this;
             shopProducts.evLog = this.evLog();
             shopProducts.Show();
@@ -308,7 +308,7 @@ namespace wapro2sklep
 
         private void sklepowyCacheToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShopCache shopCache = new ShopCache(this.GetConnStr("Wapro2Sklep", 10), Form1.SklepId);
+            ShopCache shopCache = new ShopCache(GetConnStr("Wapro2Sklep", 10), Form1.SklepId);
             shopCache.MdiParent = this;
             shopCache.evLog = this.evLog();
             shopCache.Show();
@@ -373,7 +373,7 @@ namespace wapro2sklep
                     foreach (MarketPlace marketPlace in list)
                     {
                         string text = string.Empty;
-                        fMarketPlace.TypeMarketPlace typeMarketPlace = fMarketPlace.TypesMarketPlace.Where(t => t.Id == marketPlace.MarketPlaceId).FirstOrDefault<fMarketPlace.TypeMarketPlace>();
+                        fMarketPlace.TypeMarketPlace typeMarketPlace = fMarketPlace.TypesMarketPlace.Where(t => t.Id == marketPlace.TypeMarketPlace).FirstOrDefault<fMarketPlace.TypeMarketPlace>();
                         // Rows whose type has no matching entry in the known types get no menu
                         // entries at all.
                         if (typeMarketPlace != null)
@@ -440,8 +440,8 @@ namespace wapro2sklep
             // elsewhere in this form.
             if (this.CheckLicense().IsLicense)
             {
-                s_ustawienia s_ustawienia = new s_ustawienia(this.GetConnStr(10), this.GetConnStr("Wapro2Sklep", 10), Form1.SklepId);
-                s_ustawienia.IdProgramu = this.GetProgram();
+                s_ustawienia s_ustawienia = new s_ustawienia(GetConnStr(10), GetConnStr("Wapro2Sklep", 10), Form1.SklepId);
+                s_ustawienia.IdProgramu = GetProgram();
                 s_ustawienia.MarketPlaceId = emoTSMI.RecordId;
                 // The window title comes from the menu label, which includes the type name and the
                 // "zestaw" suffix.

@@ -164,7 +164,7 @@ namespace wapro2sklep
             foreach (var m in MyPlaces)
             {
                 string mtypeName = string.Empty;
-                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                 var isItem = subitems.Where(a => a.RecordId == m.Id).FirstOrDefault();
                 if ((mtype != null) && (isItem == null))
                 {
@@ -221,7 +221,7 @@ namespace wapro2sklep
                 foreach (var m in MyPlaces)
                 {
                     string mtypeName = string.Empty;
-                    var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                    var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                     var isItem = subitems.Where(a => a.RecordId == m.Id).FirstOrDefault();
                     if ((mtype != null) && (isItem == null))
                     {
@@ -313,7 +313,7 @@ namespace wapro2sklep
             foreach (var m in MyPlaces)
             {
                 string mtypeName = string.Empty;
-                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                 var isItem = subitems.Where(a => a.RecordId == m.Id).FirstOrDefault();
                 if ((mtype != null) && (isItem == null))
                 {
@@ -357,10 +357,10 @@ namespace wapro2sklep
             foreach (var m in MyPlaces)
             {
                 string mtypeName = string.Empty;
-                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                 // The match runs against the snapshot taken before this loop. Two places of the
                 // same type that are both new in one pass can therefore each add an entry.
-                var isItem = subitems.Where(a => a.MarketPlaceId == m.MarketPlaceTypeId).FirstOrDefault();
+                var isItem = subitems.Where(a => a.MarketPlaceId == m.TypeMarketPlace).FirstOrDefault();
                 if ((mtype != null) && (isItem == null))
                 {
                     mtypeName = mtype.Name;

@@ -77,7 +77,7 @@ namespace wapro2sklep
         {
             try
             {
-                using (obvinia myDb = new obvinia(GetConnStr("obvinia", 10)))
+                using (emow2s myDb = new emow2s(GetConnStr("obvinia", 10)))
                 {
                     var mylist = myDb.AppAccesses.Where(q => q.UserId == appUser.Id).ToList();
 

@@ -93,7 +93,7 @@ namespace wapro2sklep{
                     })) {
                         if (queues.Count > 0) {
                             foreach (int item in queues) {
-                                var docMgx = context.Documents_Processing.Where(x => x.proc_SklepId == ustawienieId && x.proc_TypeId == typeDoc && x.proc_NumberId == item).FirstOrDefault();
+                                var docMgx = context.Document_Processings.Where(x => x.proc_SklepId == ustawienieId && x.proc_TypeId == typeDoc && x.proc_NumberId == item).FirstOrDefault();
                                 int errIn = result.Where(x => x == item).Count();
                                 // Skips orders already in processing, already added, or with an ID
                                 // of zero or less.

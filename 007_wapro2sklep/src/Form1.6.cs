@@ -19,7 +19,7 @@ namespace wapro2sklep
 			List<int> cIDs = new List<int>();
 			try
 			{
-				using (model.emow2s db = new model.emow2s(GetConnStr(), hibernationTime))
+				using (model.emow2s db = new model.emow2s(GetConnStr(), uProdukty.CzasPostoju))
 				{
 					db.Database.CommandTimeout = 0;
 					DateTime rDate = DateTime.Now.AddDays(-1);
@@ -81,7 +81,7 @@ namespace wapro2sklep
 			List<int> to_block = new List<int>();
 			try
 			{
-				using (model.emow2s db = new model.emow2s(GetConnStr(), hibernationTime))
+				using (model.emow2s db = new model.emow2s(GetConnStr(), uProdukty.CzasPostoju))
 				{
 					db.Database.CommandTimeout = 0;
 					DateTime rDate = DateTime.Now.AddDays(-1 * days);

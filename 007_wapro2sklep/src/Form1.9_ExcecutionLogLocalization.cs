@@ -26,7 +26,7 @@ namespace wapro2sklep
             {
                 MdiParent = this,
                 IdUstawienia = SklepId,
-                IdProgramu = this.GetProgram()
+                IdProgramu = GetProgram()
             }; fm.Show();
         }
 
@@ -175,7 +175,7 @@ namespace wapro2sklep
                 new allegro_api.Formatki.Allegro.a_zamowienia_pobrane(GetConnStr(10), GetConnStr("13", 10), "13")
                 {
                     IdUstawienia = SklepId,
-                    IdProgramu = this.GetProgram(),
+                    IdProgramu = GetProgram(),
                     evLog = this.evLog(),
                     MdiParent = this
                 }
@@ -212,7 +212,7 @@ namespace wapro2sklep
                 }
 
                 new allegro_api.Formatki.Allegro.a_parowanie(GetConnStr(10), GetConnStr("13", 10), "13",
-                    this.GetERPDatabase(), erpNazwaPlatnosci)
+                    GetERPDatabase(), erpNazwaPlatnosci)
                 {
                     IdUstawienia = SklepId,
                     SKUs = parametryLiniiPolecen.SKUs,
@@ -220,7 +220,7 @@ namespace wapro2sklep
                     czyAsortymentowe = uProdukty.MapKatAsort,
                     FirmaId = Form1.FirmaId,
                     MagazynId = GetMagazynId(),
-                    IdProgramu = this.GetProgram(),
+                    IdProgramu = GetProgram(),
                     evLog = this.evLog(),
                     uAllegro = this.uAllegro,
                     MdiParent = this
@@ -246,7 +246,7 @@ namespace wapro2sklep
                     evLog = this.evLog(),
                     IdUstawienia = SklepId,
                     MagazynId = GetMagazynId(),
-                    IdProgramu = this.GetProgram(),
+                    IdProgramu = GetProgram(),
                     FirmaId = Form1.FirmaId,
                     MdiParent = this
                 }
@@ -271,7 +271,7 @@ namespace wapro2sklep
             if (IsLicense && result)
                 new allegro_api.Formatki.Allegro.a_paczka(GetConnStr(0), GetConnStr("13", 0), "13", GetERPDatabase(), erpNazwaPlatnosci, null)
                 {
-                    IdProgramu = this.GetProgram(),
+                    IdProgramu = GetProgram(),
                     IdUstawienia = SklepId,
                     uAllegro = this.uAllegro,
                     uProdukty = this.uProdukty,
@@ -295,7 +295,7 @@ namespace wapro2sklep
             if (IsLicense && result)
                 new allegro_api.Formatki.Allegro.WayBills(GetConnStr("13", 0), Form1.SklepId, erpNazwaPlatnosci, GetERPDatabase())
                 {
-                    IdProgramu = this.GetProgram(),
+                    IdProgramu = GetProgram(),
                     uAllegro = this.uAllegro,
                     uProdukty = this.uProdukty,
                     evLog = this.evLog(),
@@ -327,7 +327,7 @@ namespace wapro2sklep
 #endif
                 fmPaczki.QueryItem = lormeVan.Get.Query.ConfigurationManager.GetWartosc(GetProgram(), "WybStan");
                 fmPaczki.AppName = "Import paczek";
-                fmPaczki.IdProgramu = this.GetProgram();
+                fmPaczki.IdProgramu = GetProgram();
                 fmPaczki.IdUstawienia = SklepId;
                 fmPaczki.uAllegro = this.uAllegro;
                 fmPaczki.uProdukty = this.uProdukty;

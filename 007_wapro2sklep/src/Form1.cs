@@ -1,6 +1,5 @@
 using ixraLio;
 using Microsoft.Win32;
-using SG9KiyIbtdgGDf12qr = global::SvmF4T7K9TvdFSnL3U.J4W90NWszJkDFa7p1tP;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -55,7 +54,7 @@ namespace wapro2sklep
     public static bool FirstRun;
     private DataSet ds;
     private DataTable dt;
-    private static List<SqlConnection> lConnections;
+    private static List<SqlConnection> lConnections = new List<SqlConnection>();
     public static bool? czyJestPolaczenieAllegro;
     private bralaVik.Rejestry.Helpers.SMTP uSMTP;
     internal bralaVik.Rejestry.Helpers.SMS uSMS;
@@ -251,7 +250,7 @@ namespace wapro2sklep
     {
       Form1.SklepId = _sklepID;
       this.OdpalUstawienia();
-      this.GetConnemoDB(10);
+      GetConnemoDB(10);
       string connStr = Form1.GetConnStr(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1897227631 >> 2 ^ 474303419), 10);
       Form1.FirmaId = ixraLio.ERP.baza.sklepy.GetFirmaId(Form1.SklepId, connStr);
       this.SklepKonfiguracja = ixraLio.ERP.baza.sklepy.GetName(Form1.SklepId, connStr);

@@ -2,7 +2,8 @@ namespace wapro2sklep.Properties
 {
     /// <summary>
     /// The user's connection settings (SQL Server, databases, login) and paths, kept in the
-    /// userSettings section of wapro2sklep.exe.config and in the user's own settings file.
+    /// userSettings section of wapro2sklep.exe.config and in the user's own settings file; and the
+    /// program's fixed texts (applicationSettings).
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
@@ -194,6 +195,39 @@ namespace wapro2sklep.Properties
             set
             {
                 this["UpdateConfig"] = value;
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Nie masz aktywnej licencji. Jeżeli potrzebujesz dostępu skontaktuj się z producentem.")]
+        public string msgLicence
+        {
+            get
+            {
+                return ((string)(this["msgLicence"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Wapro2Sklep")]
+        public string caption
+        {
+            get
+            {
+                return ((string)(this["caption"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("wapro2sklep")]
+        public string AutoName
+        {
+            get
+            {
+                return ((string)(this["AutoName"]));
             }
         }
     }

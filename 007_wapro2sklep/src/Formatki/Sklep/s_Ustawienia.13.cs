@@ -53,7 +53,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
                     // Match on statpro_Id: a new Id is inserted, an existing one gets its symbol
                     // and display name refreshed, so running this again adds no duplicates.
-                    status_program sprogem = dc.Status_Programs.FirstOrDefault(x => x.statpro_Id == dr.Id);
+                    status_program sprogem = dc.status_program.FirstOrDefault(x => x.statpro_Id == dr.Id);
                     if (sprogem == null)
                     {
                         // The display name is "Name (Code)", e.g. Name "Nowe" and Code "N" give

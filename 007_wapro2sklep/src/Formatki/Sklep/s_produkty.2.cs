@@ -156,7 +156,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         lBulkOpis.Add(new ARTYKUL() { ID_ARTYKULU = produktID, ID_MAGAZYNU = idMagazynu, OPIS = c.Opis });
                                         foreach (var sklp in lSklepy)
                                         {
-                                            List<opis> xOpisy = dcEmo.Opisy.Where(C => C.o_Produkt == produktID && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).ToList();
+                                            List<opis> xOpisy = dcEmo.opis.Where(C => C.o_Produkt == produktID && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).ToList();
                                             if (xOpisy != null && xOpisy.Count > 0)
                                             {
                                                 xOpisy.ForEach(o =>
@@ -505,9 +505,9 @@ namespace wapro2sklep.Formatki.Sklep
                                                                 foreach (var sklp in lSklePy)
                                                                 {
                                                                     opis OpisW2s = null;
-                                                                    if (dcEmow2s.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
+                                                                    if (dcEmow2s.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
                                                                     {
-                                                                        OpisW2s = dcEmow2s.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
+                                                                        OpisW2s = dcEmow2s.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
                                                                     }
                                                                     if (OpisW2s == null)
                                                                     {
@@ -704,9 +704,9 @@ namespace wapro2sklep.Formatki.Sklep
                                                                         foreach (var sklp in lSklePy)
                                                                         {
                                                                             opis xOpis = null;
-                                                                            if (dtEo.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
+                                                                            if (dtEo.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
                                                                             {
-                                                                                xOpis = dtEo.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
+                                                                                xOpis = dtEo.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
                                                                             }
                                                                             if (xOpis == null)
                                                                             {
@@ -975,7 +975,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                                 foreach (var sklp in lSklepy)
                                                                 {
                                                                     opis xOpis = null;
-                                                                    xOpis = dcEmo.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
+                                                                    xOpis = dcEmo.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
                                                                     if (xOpis == null)
                                                                     {
                                                                         xOpis = new opis();

@@ -57,7 +57,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // after CheckDbString. This runs before the merge below, so a field that
                         // was renamed in the shop is deleted here by its old name and then
                         // inserted again.
-                        foreach (var item in dok.additional_fields.Where(x => x.addf_Sklep == IdUstawienia).ToList())
+                        foreach (var item in dok.additional_field.Where(x => x.addf_Sklep == IdUstawienia).ToList())
                             if (lFields.Where(x => x.ShopName == CheckDbString(item.addf_Name)).FirstOrDefault() == null)
                                 dok.SingleDelete(item);
 
@@ -66,7 +66,7 @@ namespace wapro2sklep.Formatki.Sklep
                             // The lookup uses SKU as the shop's key for the field, while the
                             // deletion above goes by name. A row whose name differs from the shop
                             // name but whose SKU matches is deleted above and then merged back in.
-                            additional_field tran = dok.additional_fields.Where(x => x.addf_Sklep == IdUstawienia && x.addf_ShopId == field.SKU).FirstOrDefault();
+                            additional_field tran = dok.additional_field.Where(x => x.addf_Sklep == IdUstawienia && x.addf_ShopId == field.SKU).FirstOrDefault();
                             if (tran == null)
                                 additionalFields.Add(new additional_field()
                                 {
@@ -97,7 +97,7 @@ namespace wapro2sklep.Formatki.Sklep
                         ColumnType.DataSource = lFieldEmoType;
                         ColumnType.DisplayMember = "Name";
                         ColumnType.ValueMember = "Type";
-                        rgvAdditionalFields.DataSource = dok.additional_fields.Where(x => x.addf_Sklep == IdUstawienia).ToList();
+                        rgvAdditionalFields.DataSource = dok.additional_field.Where(x => x.addf_Sklep == IdUstawienia).ToList();
                     }
                     catch (Exception ex)
                     {
@@ -277,7 +277,7 @@ namespace wapro2sklep.Formatki.Sklep
                             // Existing sources are looked up by SKU, but new ones store d.Id as
                             // source_ShopId. These agree only when the shop's SKU equals the id's
                             // string form.
-                            Source tran = dok.sources.Where(x => x.source_Sklep == IdUstawienia && x.source_ShopId == d.SKU).FirstOrDefault();
+                            Source tran = dok.Sources.Where(x => x.source_Sklep == IdUstawienia && x.source_ShopId == d.SKU).FirstOrDefault();
                             if (tran == null)
                                 lChannel.Add(new Source()
                                 {

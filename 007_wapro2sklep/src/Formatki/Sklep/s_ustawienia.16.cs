@@ -353,7 +353,7 @@ namespace wapro2sklep.Formatki.Sklep
                     {
                         int id = 0;
                         int.TryParse(s.Id.ToString(), out id);
-                        model.statusy_produktu q = db.Statusy_Produktus.Where(a => a.stp_Sklep == IdUstawienia && a.stp_SklepId == id).FirstOrDefault();
+                        model.statusy_produktu q = db.statusy_produktu.Where(a => a.stp_Sklep == IdUstawienia && a.stp_SklepId == id).FirstOrDefault();
                         if (q == null)
                         {
                             lDodajD.Add(new model.statusy_produktu

@@ -290,7 +290,7 @@ namespace wapro2sklep.Formatki.Sklep
 							// message. A null cell value throws on ToString instead, and that
 							// exception is reported by the catch below.
 							int.TryParse(gridViewRowInfo.Cells["statm_Id"].Value.ToString(), out idStatusMapa);
-							status_mapa status_Mapa = emow2s.Status_Mapas.Where(x => x.statm_Id == idStatusMapa).FirstOrDefault();
+							status_mapa status_Mapa = emow2s.status_mapa.Where(x => x.statm_Id == idStatusMapa).FirstOrDefault();
 							if (status_Mapa != null)
 							{
 								// The new row's statm_Sklep is IdUstawienia, not the source row's
@@ -304,7 +304,7 @@ namespace wapro2sklep.Formatki.Sklep
 									status_Zaplacone = status_Mapa.status_Zaplacone,
 									statm_Typ = status_Mapa.statm_Typ
 								};
-								emow2s.Status_Mapas.Add(status_Mapa1);
+								emow2s.status_mapa.Add(status_Mapa1);
 								// Saving inside the loop means one failing row reports its own
 								// error and does not undo the rows saved before it.
 								emow2s.SaveChanges();
@@ -349,10 +349,10 @@ namespace wapro2sklep.Formatki.Sklep
 							int.TryParse(gridViewRowInfo.Cells["statm_Id"].Value.ToString(), out idStatusMapa);
 							// A row that is already gone yields null and is skipped without a
 							// message, so deleting the same selection twice does no harm.
-							status_mapa status_Mapa = emow2s.Status_Mapas.Where(x => x.statm_Id == idStatusMapa).FirstOrDefault();
+							status_mapa status_Mapa = emow2s.status_mapa.Where(x => x.statm_Id == idStatusMapa).FirstOrDefault();
 							if (status_Mapa != null)
 							{
-								emow2s.Status_Mapas.Remove(status_Mapa);
+								emow2s.status_mapa.Remove(status_Mapa);
 								emow2s.SaveChanges();
 							}
 						}

@@ -165,11 +165,11 @@ namespace wapro2sklep.Formatki.Sklep
                             {
                                  // The lookup is by id alone and is not limited to the current
                                  // shop.
-                                 var entry = conn.Status_Mapas.Where(p => p.statm_Id == id).FirstOrDefault();
+                                 var entry = conn.status_mapa.Where(p => p.statm_Id == id).FirstOrDefault();
 
                                 if (e.Action == Telerik.WinControls.Data.NotifyCollectionChangedAction.Remove && entry != null)
                                 {
-                                    conn.Status_Mapas.Remove(entry);
+                                    conn.status_mapa.Remove(entry);
                                     conn.SaveChanges();
                                 }
                                 else
@@ -196,7 +196,7 @@ namespace wapro2sklep.Formatki.Sklep
                                             statm_Typ = typ
                                         };
 
-                                        conn.Status_Mapas.Add(entry);
+                                        conn.status_mapa.Add(entry);
                                         conn.SaveChanges();
                                     }
                                 }

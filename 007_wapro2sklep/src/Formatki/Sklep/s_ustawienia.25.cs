@@ -217,7 +217,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                     // ToList materialises the rows before the context is disposed at the end of
                     // the using block.
-                    dgvWzorceWydukow.DataSource = dc.wzorce_wydruku_mapas.Where(s => s.wwm_Ustawienie == IdUstawienia)
+                    dgvWzorceWydukow.DataSource = dc.wzorce_wydruku_mapa.Where(s => s.wwm_Ustawienie == IdUstawienia)
                             .ToList();
                 }
             }
@@ -274,7 +274,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // Non-add actions need wwm_Id set. A row whose insert failed has
                                 // no id to look up.
                                 var id = (int)gRow.Cells["wwm_Id"].Value;
-                                var oWzorzceWydrukuRow = dc.wzorce_wydruku_mapas.FirstOrDefault(x => x.wwm_Id == id);
+                                var oWzorzceWydrukuRow = dc.wzorce_wydruku_mapa.FirstOrDefault(x => x.wwm_Id == id);
                                 if (e.Action == NotifyCollectionChangedAction.Remove)
                                 {
                                     dc.SingleDelete(oWzorzceWydrukuRow);

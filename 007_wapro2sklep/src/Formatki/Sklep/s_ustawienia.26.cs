@@ -40,7 +40,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // the shop has no source with the same name. Otherwise the row is
                                 // flagged with an error text instead. A null source_Name throws
                                 // here and ends up in the catch.
-                                if (context.sources.Where(a => a.source_Name == row.Cells["source_Name"].Value.ToString() && a.source_Sklep == this.IdUstawienia).Count() == 0 && sId == 0)
+                                if (context.Sources.Where(a => a.source_Name == row.Cells["source_Name"].Value.ToString() && a.source_Sklep == this.IdUstawienia).Count() == 0 && sId == 0)
                                 {
 
                                     // Empty cells get defaults: empty text, false, 0 for the
@@ -75,7 +75,7 @@ namespace wapro2sklep.Formatki.Sklep
                             else if (e.Action == Telerik.WinControls.Data.NotifyCollectionChangedAction.Remove)
                             {
                                 int sId = (row.Cells["source_Id"].Value == null ? 0 : (int)row.Cells["source_Id"].Value);
-                                var s = context.sources.FirstOrDefault(a => a.source_Id == sId);
+                                var s = context.Sources.FirstOrDefault(a => a.source_Id == sId);
                                 // Rows that were never saved have source_Id 0 and are only dropped
                                 // from the grid, with no database call.
                                 if (sId > 0)
@@ -87,7 +87,7 @@ namespace wapro2sklep.Formatki.Sklep
                             {
                                 // Any action other than Add or Remove is treated as an edit. A row
                                 // with no saved record matches nothing and is skipped.
-                                var s = context.sources.FirstOrDefault(a => a.source_Id == (row.Cells["source_Id"].Value == null ? 0 : (int)row.Cells["source_Id"].Value));
+                                var s = context.Sources.FirstOrDefault(a => a.source_Id == (row.Cells["source_Id"].Value == null ? 0 : (int)row.Cells["source_Id"].Value));
 
 
                                 if (s != null)

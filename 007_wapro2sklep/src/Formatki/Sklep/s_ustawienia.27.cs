@@ -42,7 +42,7 @@ namespace wapro2sklep.Formatki.Sklep
                         using (emow2s context = new(ConnEmo.ConnectionString))
                         {
                             // A null id cell is looked up as id 0.
-                            var status = context.status_msgs.FirstOrDefault(a => a.msgs_Id == (int)(((rowInfo.Cells[0].Value == null) ? 0 : rowInfo.Cells[0].Value)));
+                            var status = context.status_Message.FirstOrDefault(a => a.msgs_Id == (int)(((rowInfo.Cells[0].Value == null) ? 0 : rowInfo.Cells[0].Value)));
                             if (status != null)
                             {
                                 status.msgs_Status = (int?)((rowInfo.Cells[6].Value == null) ? 0 : rowInfo.Cells[6].Value);
@@ -84,7 +84,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // At most one export row per shop and document type is kept; a
                                 // second Add for the same type writes nothing and leaves cell 9
                                 // unset.
-                                var exports = context.documents_exports.Where(c => c.doce_Sklep == this.IdUstawienia && c.doce_Document == typeDoc).Count();
+                                var exports = context.documents_export.Where(c => c.doce_Sklep == this.IdUstawienia && c.doce_Document == typeDoc).Count();
                                 if (exports == 0)
                                 {
                                     wapro2sklep.model.documents_export exs = new()
@@ -112,7 +112,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // delete and update to hit the same record. A null id becomes 0
                                 // and deletes nothing.
                                 int Id = (int)(((rowInfo.Cells[7].Value == null) ? 0 : rowInfo.Cells[7].Value));
-                                var t = context.documents_exports.Where(q => q.doce_Id == Id);
+                                var t = context.documents_export.Where(q => q.doce_Id == Id);
                                 // BulkDelete runs directly against the database without loading
                                 // entities, so no SaveChanges call is needed.
                                 context.BulkDelete(t);
@@ -122,7 +122,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // Any action other than Add or Remove is treated as an edit; when
                                 // no record has this id the change is silently dropped.
                                 int Id = (int)(((rowInfo.Cells[0].Value == null) ? 0 : rowInfo.Cells[0].Value));
-                                var et = context.documents_exports.Where(q => q.doce_Id == Id).FirstOrDefault();
+                                var et = context.documents_export.Where(q => q.doce_Id == Id).FirstOrDefault();
                                 if (et is not null)
                                 {
                                     et.doce_Export = (bool)(((rowInfo.Cells[2].Value is not null) && (bool)((rowInfo.Cells[2].Value))));

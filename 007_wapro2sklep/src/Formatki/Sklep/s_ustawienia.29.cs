@@ -180,12 +180,12 @@ namespace wapro2sklep.Formatki.Sklep
 
                     using (emow2s emow2s = new emow2s(ConnEmo.ConnectionString)) {
 
-                        List<wapro2sklep.model.status_program> statPro = emow2s.Status_Programs.ToList();
+                        List<wapro2sklep.model.status_program> statPro = emow2s.status_program.ToList();
                         emow2s.BulkDelete(statPro);
                         ZaladujStatusyProgramu(emow2s);
                         // Read back after the reload so the cached list reflects what is now
                         // stored, sorted by name.
-                        lStatusesProgram = emow2s.Status_Programs.OrderBy(o => o.statpro_Nazwa).ToList();
+                        lStatusesProgram = emow2s.status_program.OrderBy(o => o.statpro_Nazwa).ToList();
                         this.Close();
 
                     }

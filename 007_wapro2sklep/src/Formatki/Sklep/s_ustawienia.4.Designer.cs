@@ -147,7 +147,7 @@ namespace wapro2sklep.Formatki.Sklep
                     }
 
                     var lSt = ZaladujStatusyProgramu(ctx);
-                    lStatusesProgram = ctx.Status_Programs.OrderBy(x => x.statpro_Nazwa).ToList();
+                    lStatusesProgram = ctx.status_program.OrderBy(x => x.statpro_Nazwa).ToList();
                     var lStDelete = new List<status_program>();
 
                     foreach (var l in lStatusesProgram)
@@ -163,7 +163,7 @@ namespace wapro2sklep.Formatki.Sklep
                     {
                         foreach (var type in lType)
                         {
-                            if (ctx.Status_Mapas.Where(x => x.statm_Sklep == IdUstawienia && x.statm_StatusProgram == stat.statpro_Id && x.statm_Typ == type.Id).Count() == 0)
+                            if (ctx.status_mapa.Where(x => x.statm_Sklep == IdUstawienia && x.statm_StatusProgram == stat.statpro_Id && x.statm_Typ == type.Id).Count() == 0)
                             {
                                 status_mapa sSklep = new status_mapa();
                                 sSklep.statm_StatusProgram = stat.statpro_Id;
@@ -176,14 +176,14 @@ namespace wapro2sklep.Formatki.Sklep
                         }
                     }
 
-                    lStatusMap = ctx.Status_Mapas.Where(x => x.statm_Sklep == IdUstawienia).ToList();
+                    lStatusMap = ctx.status_mapa.Where(x => x.statm_Sklep == IdUstawienia).ToList();
                     lERPState = lStatusesProgram.Select(x => new Record { Id = x.statpro_Id, Name = x.statpro_Nazwa }).ToList();
 
                     lPayments = ctx.Payments.Where(x => x.payment_Setting == IdUstawienia).OrderBy(x => x.payment_Name).ToList();
                     lDeliveries = ctx.Deliveries.Where(x => x.delivery_Setting == IdUstawienia).OrderBy(x => x.delivery_Name).ToList();
                     lMaps = ctx.PaymentMaps.Where(x => x.pmap_Setting == IdUstawienia).ToList();
-                    lPaymentType = ctx.PaymentType.ToList();
-                    lLogin = ctx.LoginAllegro.ToList();
+                    lPaymentType = ctx.PaymentTypes.ToList();
+                    lLogin = ctx.LoginAllegros.ToList();
                 }
             }
             catch (Exception ex)

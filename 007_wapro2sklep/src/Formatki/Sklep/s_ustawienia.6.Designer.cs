@@ -94,7 +94,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                         using (emow2s context = new emow2s(ConnEmo.ConnectionString))
                         {
-                            var mapp = context.additional_fields.FirstOrDefault(x => x.addf_Sklep == IdUstawienia && x.addf_Id == Id);
+                            var mapp = context.additional_field.FirstOrDefault(x => x.addf_Sklep == IdUstawienia && x.addf_Id == Id);
 
                             if (mapp != null)
                             {

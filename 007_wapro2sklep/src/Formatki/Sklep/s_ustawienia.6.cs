@@ -196,7 +196,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                     // Only export rules for this settings record are listed, matched on
                     // doce_Sklep.
-                    this.rGVDocsExport.DataSource = (from a in dc.documents_exports
+                    this.rGVDocsExport.DataSource = (from a in dc.documents_export
                                                      where a.doce_Sklep == IdUstawienia
                                                      select a).ToList();
                 }
@@ -257,7 +257,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                     // Only stock sources for this settings record are listed, matched on
                     // source_Sklep.
-                    this.rGVSource.DataSource = (from a in dc.sources
+                    this.rGVSource.DataSource = (from a in dc.Sources
                                                  where a.source_Sklep == IdUstawienia
                                                  select a).ToList();
                 }

@@ -238,7 +238,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // Each known event without a row for this shop gets one with status 0, so
                         // the grid lists every event; the check keeps reopening the form from
                         // adding duplicates.
-                        if (db.status_msgs.Where(r => r.msgs_Sklep == this.IdUstawienia && r.msgs_Message == lE.Id).FirstOrDefault() == null)
+                        if (db.status_Message.Where(r => r.msgs_Sklep == this.IdUstawienia && r.msgs_Message == lE.Id).FirstOrDefault() == null)
                         {
                             // SingleInsert writes at once, one query per missing event, before the
                             // rows are read back below.
@@ -247,7 +247,7 @@ namespace wapro2sklep.Formatki.Sklep
                     }
 
                     // Read after the inserts so the new default rows are included.
-                    List<status_msg> lMsg = db.status_msgs.Where(r => r.msgs_Sklep == this.IdUstawienia).ToList();
+                    List<status_msg> lMsg = db.status_Message.Where(r => r.msgs_Sklep == this.IdUstawienia).ToList();
 
                     GridViewComboBoxColumn lFristColum = this.rGVEvents.Columns["msgs_Message"] as GridViewComboBoxColumn;
                     lFristColum.DataSource = lormeVan.Set.Zamowienia.ImportDokumentu.Events;

@@ -30,7 +30,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // branch change that list itself. Only the CurrentStates branch starts from a
                     // new list.
                     global::System.Collections.Generic.List<global::System.Int32> statuses = orderScope.epy.load.uProdukty.StatusPobrania;
-                    global::System.Data.Entity.DbSet<wapro2sklep.model.status_mapa> statusMapSet = emow2s.Status_Mapas;
+                    global::System.Data.Entity.DbSet<wapro2sklep.model.status_mapa> statusMapSet = emow2s.status_mapa;
                     global::System.Collections.Generic.List<wapro2sklep.model.status_mapa> statusMaps = statusMapSet.Where(status_mapa => status_mapa.statm_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia).ToList();
                     bool oneOrderMode;
                     // States given by name for this run replace the configured status ids. Names
@@ -252,9 +252,9 @@ namespace wapro2sklep.Formatki.Sklep
                         global::System.Data.Entity.DbSet<wapro2sklep.model.Delivery> deliverySet = emow2s.Deliveries;
                         global::System.Collections.Generic.List<wapro2sklep.model.Delivery> newDeliveries = deliveryGroups.GroupJoin(deliverySet.Where(delivery => delivery.delivery_Setting == (global::System.Int32?)orderScope.epy.load.IdUstawienia && delivery.delivery_Name != null), s_zam.pl.elc.enw, s_zam.pl.elc.enx, s_zam.pl.elc.eny).Where(s_zam.pl.elc.enz).Select(orderScope.epy.epv).ToList();
                         global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> sourceGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.pl.elc.eoa));
-                        global::System.Data.Entity.DbSet<wapro2sklep.model.Source> sourceSet = emow2s.sources;
+                        global::System.Data.Entity.DbSet<wapro2sklep.model.Source> sourceSet = emow2s.Sources;
                         global::System.Collections.Generic.List<wapro2sklep.model.Source> newSources = sourceGroups.GroupJoin(sourceSet.Where(source => source.source_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia), s_zam.pl.elc.eob, s_zam.pl.elc.eoc, s_zam.pl.elc.eod).Where(s_zam.pl.elc.eoe).Select(orderScope.epy.epw).ToList();
-                        global::System.Collections.Generic.List<wapro2sklep.model.LoginAllegro> newLogins = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.Int64>(s_zam.pl.elc.eof)).GroupJoin(emow2s.LoginAllegro, s_zam.pl.elc.eog, s_zam.pl.elc.eoh, s_zam.pl.elc.eoi).Where(s_zam.pl.elc.eoj).Select(s_zam.pl.elc.eok).ToList();
+                        global::System.Collections.Generic.List<wapro2sklep.model.LoginAllegro> newLogins = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.Int64>(s_zam.pl.elc.eof)).GroupJoin(emow2s.LoginAllegros, s_zam.pl.elc.eog, s_zam.pl.elc.eoh, s_zam.pl.elc.eoi).Where(s_zam.pl.elc.eoj).Select(s_zam.pl.elc.eok).ToList();
                         if (newPayments.Count > 0)
                         {
                             // The bulk inserts run before the per-order loop, so the shopSources
@@ -289,7 +289,7 @@ namespace wapro2sklep.Formatki.Sklep
                         global::System.Collections.Generic.List<global::System.Int32> updateOnlyStatuses = orderScope.epy.load.uProdukty.UpdateOrderOnlyWithStatus;
                         global::System.Collections.Generic.List<global::System.Int32> statusAktualizacji = orderScope.epy.load.uProdukty.StatusAktualizacji;
                         global::System.Collections.Generic.List<global::bralaVik.web.dok> removedOrders = new global::System.Collections.Generic.List<global::bralaVik.web.dok>();
-                        global::System.Data.Entity.DbSet<wapro2sklep.model.Source> shopSourceSet = emow2s.sources;
+                        global::System.Data.Entity.DbSet<wapro2sklep.model.Source> shopSourceSet = emow2s.Sources;
                         global::System.Collections.Generic.List<wapro2sklep.model.Source> shopSources = shopSourceSet.Where(source => source.source_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia).ToList();
                         global::System.Collections.Generic.List<wapro2sklep.model.permanent_error> permanentErrors = new global::System.Collections.Generic.List<wapro2sklep.model.permanent_error>();
                         global::System.Collections.Generic.List<global::System.Int32> removeStatuses = orderScope.epy.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.eol)).ToList();
@@ -978,7 +978,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     continue;
                                 }
                             }
-                            global::System.Data.Entity.DbSet<wapro2sklep.model.Document_Processing> processingSet = emow2s.Documents_Processing;
+                            global::System.Data.Entity.DbSet<wapro2sklep.model.Document_Processing> processingSet = emow2s.Document_Processings;
                             // A processing row of type 0 means this order is already being
                             // handled. Such an order is reported as a permanent error and removed,
                             // not returned twice.
@@ -1272,7 +1272,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     // The processing row is saved for each returned order. It
                                     // blocks the same order in later runs, and its rows are
                                     // counted at the end as the number being processed.
-                                    emow2s.Documents_Processing.Add(new global::wapro2sklep.model.Document_Processing
+                                    emow2s.Document_Processings.Add(new global::wapro2sklep.model.Document_Processing
                                     {
                                         proc_Date = global::System.DateTime.Now,
                                         proc_NumberId = orderItem.zamowienie.Id,
@@ -1313,7 +1313,7 @@ namespace wapro2sklep.Formatki.Sklep
                             orderScope.epy.load.evLog.WriteEntry(loadReturnParameters.errMsg, global::System.Diagnostics.EventLogEntryType.Error);
                         }
                     }
-                    global::System.Data.Entity.DbSet<wapro2sklep.model.Document_Processing> processedSet = emow2s.Documents_Processing;
+                    global::System.Data.Entity.DbSet<wapro2sklep.model.Document_Processing> processedSet = emow2s.Document_Processings;
                     // Counts every order of this shop still marked as processing, including ones
                     // from earlier runs.
                     IloscPrzetwarzanychZamowien = processedSet.Where(processing => processing.proc_SklepId == (global::System.Int32?)orderScope.epy.load.IdUstawienia && processing.proc_TypeId == 0).ToList<wapro2sklep.model.Document_Processing>().Count;

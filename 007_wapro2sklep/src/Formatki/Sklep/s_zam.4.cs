@@ -1945,7 +1945,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
                     foreach (var zDok in param.lOrders)
                     {
-                        var queueCategory = db.Documents_Processing.Where(w => w.proc_NumberId == zDok.Id && w.proc_SklepId == param.IdUstawienia && w.proc_TypeId == 0).ToList();
+                        var queueCategory = db.Document_Processings.Where(w => w.proc_NumberId == zDok.Id && w.proc_SklepId == param.IdUstawienia && w.proc_TypeId == 0).ToList();
                         db.BulkDelete(queueCategory);
                     }
                 }

@@ -285,7 +285,7 @@ namespace wapro2sklep.Formatki.Sklep
                         db.SingleUpdate(zamLog);
 
                         //linie zamówienia nie mogą mieć możliwości powielania
-                        var zamLinie = db.zamowienia_linies.Where(k => k.lzl_Document == zamLog.lz_Id).ToList();
+                        var zamLinie = db.zamowienia_lines.Where(k => k.lzl_Document == zamLog.lz_Id).ToList();
                         // Marks every stored line as removed first. Only products found again in
                         // the incoming list are cleared back to false below, so the flag ends up
                         // showing which products dropped out of the order.

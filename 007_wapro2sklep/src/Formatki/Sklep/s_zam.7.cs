@@ -72,7 +72,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // Marks are fetched and bulk-deleted one order at a time, which means one
                         // query and one delete per order in lOrders. An empty lOrders deletes
                         // nothing.
-                        IEnumerable<Document_Processing> doc_po = db.Documents_Processing.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0 && w.proc_NumberId == zDok.Id).ToList();
+                        IEnumerable<Document_Processing> doc_po = db.Document_Processings.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0 && w.proc_NumberId == zDok.Id).ToList();
                         db.BulkDelete(doc_po);
                     }
                 }
@@ -206,7 +206,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
                     using (emow2s db = new emow2s(Form1.GetConnStr("emow2s", 10)))
                     {
-                        IEnumerable<Document_Processing> doc_po = db.Documents_Processing.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0).ToList();
+                        IEnumerable<Document_Processing> doc_po = db.Document_Processings.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0).ToList();
                         db.BulkDelete(doc_po);
                     }
 

@@ -163,7 +163,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
 
                     // Only messages with a status above zero are loaded.
-                    lMessages = dataModel.status_msgs.Where(a => a.msgs_Sklep == IdUstawienia && a.msgs_Status > 0).ToList();
+                    lMessages = dataModel.status_Message.Where(a => a.msgs_Sklep == IdUstawienia && a.msgs_Status > 0).ToList();
                 }
                 catch (Exception e)
                 {
@@ -271,7 +271,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                     // The null check and the greater-than-zero check together keep only sources
                     // that are mapped to a real warehouse, which means an id of 1 or more.
-                    listaRet = dataModel.sources.Where(a => a.source_Sklep == IdUstawienia && a.source_Warehouse != null && a.source_Warehouse > 0).ToList();
+                    listaRet = dataModel.Sources.Where(a => a.source_Sklep == IdUstawienia && a.source_Warehouse != null && a.source_Warehouse > 0).ToList();
 
                 }
                 catch (Exception e)

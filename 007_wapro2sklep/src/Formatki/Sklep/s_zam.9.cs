@@ -113,7 +113,7 @@ namespace wapro2sklep.Formatki.Sklep
                 List<Source> source = new List<Source>();
                 try
                 {
-                    source = dataModel.sources.Where(q => q.source_Sklep == IdUstawienia).ToList();
+                    source = dataModel.Sources.Where(q => q.source_Sklep == IdUstawienia).ToList();
                 }
                 catch (Exception ex)
                 {
@@ -144,7 +144,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // FirstOrDefault picks an arbitrary row if several mappings share shop, type
                     // and shop status. Keep that triple unique in the data, or the returned symbol
                     // may differ between runs.
-                    status_mapa st = dataModel.Status_Mapas.Where(q => q.statm_Sklep == IdUstawienia && q.statm_Typ == typeStatus && q.statm_StatusSklep == changeStatus)
+                    status_mapa st = dataModel.status_mapa.Where(q => q.statm_Sklep == IdUstawienia && q.statm_Typ == typeStatus && q.statm_StatusSklep == changeStatus)
                                                      .FirstOrDefault();
 
                     if (st != null)

@@ -323,7 +323,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 using (emow2s mag = new emow2s(Form1.GetConnStr("ecommerce", 10)))
                 {
-                    var processings = mag.Documents_Processing.Where(
+                    var processings = mag.Document_Processings.Where(
                         p => p.proc_TypeId == (int)TypeProcessing.Zamowienie &&
                         p.proc_SklepId == IdUstawienia &&
                         p.proc_Date <= dateRemove).ToList();

@@ -119,7 +119,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // A value of 0 removes the command timeout, because the per-invoice lookups
                     // below can run long on large histories.
                     db.Database.CommandTimeout = 0;
-                    var sources = db.sources.Where(a => a.source_Sklep == IdUstawienia).ToList();
+                    var sources = db.Sources.Where(a => a.source_Sklep == IdUstawienia).ToList();
                     var DokVar = new List<ixraLio.Eksport.Interface.Documents.Invoice>();
                     foreach (var inv in xInvoice)
                     {

@@ -35,16 +35,16 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     // Export rows, status mappings and processing rows are read once from the shop
                     // database, filtered by this shop.
-                    lDocExport = wdb.documents_exports.Where(x => x.doce_Sklep == (int?)IdUstawienia).ToList();
+                    lDocExport = wdb.documents_export.Where(x => x.doce_Sklep == (int?)IdUstawienia).ToList();
                     // Only mappings with a shop status above zero are loaded.
-                    lStatusMap = wdb.Status_Mapas.Where(x => x.statm_Sklep == (int?)IdUstawienia && x.statm_StatusSklep > 0).Select(x => new MapStatus()
+                    lStatusMap = wdb.status_mapa.Where(x => x.statm_Sklep == (int?)IdUstawienia && x.statm_StatusSklep > 0).Select(x => new MapStatus()
                     {
                         Status = x.statm_StatusProgram,
                         ShopStatus = x.statm_StatusSklep,
                         StatusSKU = x.status_program.statpro_Symbol,
                         TypeStatus = x.statm_Typ
                     }).ToList();
-                    documentProcessings = wdb.Documents_Processing.Where(x => x.proc_SklepId == IdUstawienia).ToList();
+                    documentProcessings = wdb.Document_Processings.Where(x => x.proc_SklepId == IdUstawienia).ToList();
                 }
 
 

@@ -100,7 +100,7 @@ namespace wapro2sklep.Formatki.Wapro {
                         using (emow2s model = new emow2s(ConnStrEmo)) {
                             // This list of export rows for the shop is not read below; the
                             // per-document rows come from lDocExport.
-                            var exports = model.documents_exports.Where(f => f.doce_Sklep == this.IdUstawienia).ToList();
+                            var exports = model.documents_export.Where(f => f.doce_Sklep == this.IdUstawienia).ToList();
                             // Loaded once per run so that the name of the status returned by the
                             // shop can be looked up for the log text without extra queries.
                             List<statusy> statusy = model.statusy.Where(f => f.st_Sklep == this.IdUstawienia).ToList();

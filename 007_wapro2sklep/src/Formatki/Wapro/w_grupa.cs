@@ -445,7 +445,7 @@ namespace wapro2sklep.Formatki.Wapro
                             {
                                 // An existing (group, category) pair is not inserted again, so
                                 // clicking twice creates no duplicate.
-                                var drM = db.kategorie_mapas.Where(x => x.kat_GrupaSubiekt == grupaS && x.km_Kategoria == idKategoria).FirstOrDefault();
+                                var drM = db.kategorie_mapa.Where(x => x.kat_GrupaSubiekt == grupaS && x.km_Kategoria == idKategoria).FirstOrDefault();
                                 if (drM == null)
                                 {
                                     var drN = new model.kategorie_mapa();
@@ -457,7 +457,7 @@ namespace wapro2sklep.Formatki.Wapro
                             }
                             else if (czyKatAsortyment && grupaS > 0)
                             {
-                                var drM = db.kategorie_mapas.Where(x => x.kat_GrupaSubiekt == grupaS && x.km_Kategoria == idKategoria).FirstOrDefault();
+                                var drM = db.kategorie_mapa.Where(x => x.kat_GrupaSubiekt == grupaS && x.km_Kategoria == idKategoria).FirstOrDefault();
                                 if (drM == null)
                                 {
                                     var drN = new model.kategorie_mapa();
@@ -540,7 +540,7 @@ namespace wapro2sklep.Formatki.Wapro
                             long idKat = 0;
 
                             // czy istnieje mapa w bazie calbetro
-                            model.kategorie_mapa drMapa = db.kategorie_mapas.Where(x => x.kat_GrupaSubiekt == idGrupy && x.kategorie.kat_Sklep == IdUstawienia).FirstOrDefault();
+                            model.kategorie_mapa drMapa = db.kategorie_mapa.Where(x => x.kat_GrupaSubiekt == idGrupy && x.kategorie.kat_Sklep == IdUstawienia).FirstOrDefault();
                             if (drMapa != null)
                                 idKat = drMapa.kategorie.kat_SklepId.GetValueOrDefault();
 
@@ -571,7 +571,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     // sent as top level.
                                     foreach (KategorieERP drParent in lGrupa.Where(x => x.KOD_TREE == dr.Rodzic))
                                     {
-                                        model.kategorie_mapa drMapaParent = db.kategorie_mapas.Where(x => x.kat_GrupaSubiekt == drParent.ID && x.kategorie.kat_Sklep == IdUstawienia).FirstOrDefault();
+                                        model.kategorie_mapa drMapaParent = db.kategorie_mapa.Where(x => x.kat_GrupaSubiekt == drParent.ID && x.kategorie.kat_Sklep == IdUstawienia).FirstOrDefault();
                                         if (drMapaParent != null)
                                         {
                                             idRodzic = drMapaParent.kategorie.kat_SklepId.GetValueOrDefault();
@@ -731,7 +731,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                     using (var db = new wapro2sklep.model.emow2s(ConnStrCalbetro))
                     {
-                        model.kategorie_mapa drM = db.kategorie_mapas.Where(x => x.kat_GrupaSubiekt == grupasubiekt && x.km_Kategoria == idShopKat).FirstOrDefault();
+                        model.kategorie_mapa drM = db.kategorie_mapa.Where(x => x.kat_GrupaSubiekt == grupasubiekt && x.km_Kategoria == idShopKat).FirstOrDefault();
                         if (drM != null)
                         {
                             kategoria = drM.kategorie.kat_SklepId.GetValueOrDefault();

@@ -394,7 +394,7 @@ namespace wapro2sklep.Formatki.Wapro
                     case Action.Kategoria:
                         using (emow2s dataDb = new emow2s(ConnStrEmo))
                         {
-                            var dr = dataDb.kategorie_mapa_produkties.Where(x => x.kmp_ProduktId == produktErpId && x.kmp_Kategoria == kategoriaEmoId).FirstOrDefault();
+                            var dr = dataDb.kategorie_mapa_produkty.Where(x => x.kmp_ProduktId == produktErpId && x.kmp_Kategoria == kategoriaEmoId).FirstOrDefault();
                             
                             // Insert only when the box is ticked and no mapping exists, delete
                             // only when it is unticked and a mapping exists; every other
@@ -483,7 +483,7 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             // Unlike the match in bWSzukaj_DoWork, this one also requires the shop
                             // category id.
-                            var dr = dataDb.kategorie_mapa_produkties.Where(x => x.kmp_ProduktId == produktErpId && x.kmp_Kategoria == kategoriaEmoId && x.kmp_KategoriaSklep == kategoriaShopId).FirstOrDefault();
+                            var dr = dataDb.kategorie_mapa_produkty.Where(x => x.kmp_ProduktId == produktErpId && x.kmp_Kategoria == kategoriaEmoId && x.kmp_KategoriaSklep == kategoriaShopId).FirstOrDefault();
 
                             if (dr == null && isCategory)
                             {

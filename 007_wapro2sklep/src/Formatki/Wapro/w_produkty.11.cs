@@ -221,7 +221,7 @@ namespace wapro2sklep.Formatki.Wapro
                             // with Wirtualny as 0 or null.
                             if (wirtualny > 0)
                             {
-                                o = db.Opisy
+                                o = db.opis
                                     .Where(x =>
                                     x.o_Produkt == produkt
                                             && x.o_Sklep == Form1.SklepId
@@ -231,7 +231,7 @@ namespace wapro2sklep.Formatki.Wapro
                             else
                             {
                                 // Wirtualny = 0 
-                                o = db.Opisy
+                                o = db.opis
                                     .Where(x =>
                                     x.o_Produkt == produkt
                                             && x.o_Sklep == Form1.SklepId
@@ -258,7 +258,7 @@ namespace wapro2sklep.Formatki.Wapro
                                 o.o_Title = row.Cells["title"].Value == null ? string.Empty : row.Cells["title"].Value.ToString();
                                 o.o_Tag = row.Cells["_aggregator_attributes_sekcja"].Value == null ? string.Empty : row.Cells["_aggregator_attributes_sekcja"].Value.ToString();
 
-                                db.Opisy.Add(o);
+                                db.opis.Add(o);
                                 db.SaveChanges();
                             }
                             else

@@ -35,7 +35,7 @@ namespace wapro2sklep.Formatki.Wapro
             {
                 using (var db = new emow2s(ConnEmo.ConnectionString))
                 {
-                    var opisy = db.Opisy.Where(o => o.o_Sklep == IdUstawienia).ToList();
+                    var opisy = db.opis.Where(o => o.o_Sklep == IdUstawienia).ToList();
                     db.BulkDelete(opisy);
                     uProdukty.UsunOpisZBazyW2S = false;
                     uProdukty.Save();

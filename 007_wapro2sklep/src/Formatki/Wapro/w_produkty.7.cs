@@ -655,7 +655,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                         using (emow2s db = new emow2s(Form1.GetConnStr(Form1.ConnectionType.Sklep, 10)))
                         {
-                            foreach (wapro2sklep.model.kategorie_mapa_produkty item in db.kategorie_mapa_produkties.Where(p => p.kmp_ProduktId == _Id && p.kategorie.kat_Sklep == this.IdUstawienia).ToList())
+                            foreach (wapro2sklep.model.kategorie_mapa_produkty item in db.kategorie_mapa_produkty.Where(p => p.kmp_ProduktId == _Id && p.kategorie.kat_Sklep == this.IdUstawienia).ToList())
                             {
                                 produktInput.ProduktyWKategorii.Add(new Eksport.Interface.ProKat.ProKat()
                                 {

@@ -118,7 +118,7 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             using (var emoS2sEntity3 = new emow2s(Form1.GetConnStr("emoEntity3", 10)))
                             {
-                                wKlient.lCzasRealizacji = emoS2sEntity3.Statusy_Produktus.Where(x=>x.stp_Sklep == IdUstawienia).ToList();
+                                wKlient.lCzasRealizacji = emoS2sEntity3.statusy_produktu.Where(x=>x.stp_Sklep == IdUstawienia).ToList();
                             }
                         }
 

@@ -248,9 +248,9 @@ namespace wapro2sklep.Formatki.Wapro
                                 // Finds the description for this product, the current shop and the
                                 // same Wirtualny value, so one product can hold separate
                                 // descriptions per Wirtualny value.
-                                if (context.Opisy.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).Count() > 0)
+                                if (context.opis.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).Count() > 0)
                                 {
-                                    dekl = context.Opisy.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).First();
+                                    dekl = context.opis.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).First();
                                 }
 
                                 if (dekl == null)
@@ -266,7 +266,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     dekl.o_Description = dr.MetaDescription;
                                     dekl.o_Keywords = dr.MetaKeywords;
                                     dekl.o_Wirtualny = p._wirtualny;
-                                    context.Opisy.Add(dekl);
+                                    context.opis.Add(dekl);
                                     context.SaveChanges();
                                 }
                                 else

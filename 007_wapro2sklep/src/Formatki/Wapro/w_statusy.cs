@@ -435,7 +435,7 @@ namespace wapro2sklep.Formatki.Wapro
                         }
                         // The mapping is chosen by settings id, completion type (2 or 4) and
                         // program status symbol. It is ignored for finished orders.
-                        wapro2sklep.model.status_mapa status_mapa = (from x in emow2s.Status_Mapas
+                        wapro2sklep.model.status_mapa status_mapa = (from x in emow2s.status_mapa
                                                                      where x.statm_Sklep == (int?)IdUstawienia && (int?)x.statm_Typ == (int?)typeStatusProgram && x.status_program.statpro_Symbol == item.Status
                                                                      select x).FirstOrDefault();
                         if (status_mapa != null && !item.IsFinished)

@@ -17,6 +17,8 @@ namespace wapro2sklep.model
         public Nullable<int> TypeShipping { get; set; }
         public int Flag { get; set; }
         public int ShippingERP { get; set; }
+        [ForeignKey("sklepy")]
+        public int Settings { get; set; }
         public virtual sklepy sklepy { get; set; }
     }
 }

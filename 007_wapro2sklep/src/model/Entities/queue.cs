@@ -12,7 +12,7 @@ namespace wapro2sklep.model
     {
         [Key]
         public int Id { get; set; }
-        public int OrderID { get; set; }
+        public int? OrderID { get; set; }
         public int DocType { get; set; }
         public int? Setting { get; set; }
         public DateTime? Date { get; set; }

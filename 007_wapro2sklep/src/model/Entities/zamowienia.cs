@@ -32,6 +32,29 @@ namespace wapro2sklep.model
         [StringLength(255)]
         public string lz_Uwagi { get; set; }
         public Nullable<int> lz_Source { get; set; }
+        [StringLength(255)]
+        public string lz_NumerListu { get; set; }
+        [StringLength(100)]
+        public string lz_NumerERP { get; set; }
+        [StringLength(100)]
+        public string lz_NumerFaktury { get; set; }
+        [StringLength(50)]
+        public string lz_Telefon { get; set; }
+        [StringLength(255)]
+        public string lz_Hash { get; set; }
+        public Nullable<Guid> lz_GUID { get; set; }
+        public Nullable<bool> lz_CzyFaktura { get; set; }
+        public Nullable<bool> lz_Zrealizowano { get; set; }
+        public bool lz_Usunieto { get; set; }
+        public bool lz_Spakowano { get; set; }
+        public bool lz_CanBeFulfilled { get; set; }
+        public Nullable<int> lz_MarketPlace { get; set; }
+        [StringLength(100)]
+        public string lz_ViesIdentifier { get; set; }
+        [StringLength(50)]
+        public string lz_Version { get; set; }
+        [StringLength(100)]
+        public string lz_HostName { get; set; }
         public virtual sklepy sklepy { get; set; }
     }
 }

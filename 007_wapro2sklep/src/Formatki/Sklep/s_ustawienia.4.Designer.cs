@@ -19,7 +19,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Formatki;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;
-    using Telerik.WinControls.UI.Docking;
     using Helpers;
     using model;
     using Newtonsoft.Json;
@@ -44,7 +43,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Export;
     using Telerik.WinControls.Data;
     using wapro2sklep;
-    using System.Linq.Dynamic;
     using Telerik.WinControls.Primitives;
     
     using aa = emo.extErp.biltaKasService;
@@ -56,7 +54,6 @@ namespace wapro2sklep.Formatki.Sklep
     using Payment = wapro2sklep.model.Payment;
     using emo.extErp;
     using bralaVik.Models;
-    using Telerik.WinControls.RichTextEditor.UI.Commands;
 
     public partial class s_ustawienia : RadForm
     {

@@ -13,6 +13,7 @@ using emoHttpREST.RESTHelper;
 using emoHttpREST.RESTHelper.Response;
 using ixraLio.DataNew;
 using ixraLio.Eksport;
+using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
@@ -33,7 +34,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Web;
-using viesapiLibrary;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -7,7 +7,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
+using wapro2sklep.Helpery;
+using wapro2sklep.MojeKlasy;
 using wapro2sklep.model;
+using wapro2sklep.Okna;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Newtonsoft.Json;
@@ -89,7 +92,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                         using (emow2s context = new emow2s(ConnEmo.ConnectionString))
                         {
-                            var mapp = context.additional_fields.FirstOrDefault(x => x.addf_Sklep == IdUstawienia && x.addf_Id == Id);
+                            var mapp = context.additional_field.FirstOrDefault(x => x.addf_Sklep == IdUstawienia && x.addf_Id == Id);
 
                             if (mapp != null)
                             {

@@ -31,6 +31,7 @@ using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;
 using Telerik.WinControls.UI;
+using wapro2sklep.Properties;
 using ERPHelper = wapro2sklep.model.ERPHelper;
 using Task = System.Threading.Tasks.Task;
 using System.Data.Entity;

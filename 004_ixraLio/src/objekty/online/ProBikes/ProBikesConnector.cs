@@ -1,6 +1,7 @@
 namespace ixraLio.objekty.online.ProBikes
 {
     using Chilkat;
+    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
     using System.Security.Authentication;

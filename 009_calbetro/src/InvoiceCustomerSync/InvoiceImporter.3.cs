@@ -1,6 +1,5 @@
 using System;
 using calbetro.Connection;
-using emo.Context;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Klienci;
 using lormeVan.Set.Faktury;

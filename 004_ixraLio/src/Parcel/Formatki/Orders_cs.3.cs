@@ -32,6 +32,7 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.Primitives;
 using System.Windows.Forms;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 
 namespace ixraLio.Parcel.Formatki
 {

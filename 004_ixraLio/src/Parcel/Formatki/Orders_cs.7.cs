@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using ixraLio.Properties;
-using emo.Common;
 using lormeVan.Class;
 using System.Web.Services;
 using System.Data.SqlClient;
@@ -11,7 +10,6 @@ using lormeVan.elreLio;
 using static lormeVan.elreLio.Common;
 using static dalvaRen.DataResult;
 using Microsoft.Win32.TaskScheduler;
-using emo.Context.dalveRa_Ctx;
 using static calbetro.WSDL.ParcelShipment.DPD.SinglePackageRequiredData;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;

@@ -7,6 +7,7 @@ using ixraLio.Eksport.conv;
 using ixraLio.Eksport.zdjecia;
 using ixraLio.raport.subiekt;
 using erp_api.wapro;
+using erp_api.wapro.helper;
 using erp_api.wapro.produkt;
 using Microsoft.Win32.TaskScheduler;
 using System;
@@ -18,11 +19,13 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using subiekt_api.pro.wykrywacz;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI;
 using wapro2sklep.Formatki.Wapro;
+using Produkty = bralaVik.web.ProduktyPomoc.Produkty;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -31,18 +31,17 @@ using System.Security.Policy;
 
 using API.Request;
 using lormevan.Rejestry;
+using wapro2sklep.Formatki.Sklep.About;
 using bralaVik.ERP.Dokumenty;
-using bralaVik.CRM.Struktury;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Status;
-using bralaVik.web.tranzacja;
 using two_platform_webserwis_emow2s;
 using Telerik.WinControls.UI.Localization;
 using lormeVan.Fabryczne;
-using bralaVik.Windows.NW;
-using bralaVik.net;
 using Microsoft.Win32.TaskScheduler;
+using Delivery = wapro2sklep.model.Delivery;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -1942,7 +1941,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
                     foreach (var zDok in param.lOrders)
                     {
-                        var queueCategory = db.Documents_Processing.Where(w => w.proc_NumberId == zDok.Id && w.proc_SklepId == param.IdUstawienia && w.proc_TypeId == 0).ToList();
+                        var queueCategory = db.Document_Processings.Where(w => w.proc_NumberId == zDok.Id && w.proc_SklepId == param.IdUstawienia && w.proc_TypeId == 0).ToList();
                         db.BulkDelete(queueCategory);
                     }
                 }

@@ -8,13 +8,11 @@ using ixraLio.formatki;
 using wapro2sklep.model;
 using ixraLio.formatki.sklep;
 using bralaVik.web;
-using emo.DB.Helpers;
 using Telerik.WinControls.UI;
 using lormeVan.src.Helpers;
 using bralaVik.Helpers;
 using System.Transactions;
 using DocumentFormat.OpenXml.EMMA;
-using bralaVik.allegro;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -72,7 +70,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // Marks are fetched and bulk-deleted one order at a time, which means one
                         // query and one delete per order in lOrders. An empty lOrders deletes
                         // nothing.
-                        IEnumerable<Document_Processing> doc_po = db.Documents_Processing.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0 && w.proc_NumberId == zDok.Id).ToList();
+                        IEnumerable<Document_Processing> doc_po = db.Document_Processings.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0 && w.proc_NumberId == zDok.Id).ToList();
                         db.BulkDelete(doc_po);
                     }
                 }
@@ -206,7 +204,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
                     using (emow2s db = new emow2s(Form1.GetConnStr("emow2s", 10)))
                     {
-                        IEnumerable<Document_Processing> doc_po = db.Documents_Processing.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0).ToList();
+                        IEnumerable<Document_Processing> doc_po = db.Document_Processings.Where(w => w.proc_SklepId == IdUstawienia && w.proc_TypeId == 0).ToList();
                         db.BulkDelete(doc_po);
                     }
 

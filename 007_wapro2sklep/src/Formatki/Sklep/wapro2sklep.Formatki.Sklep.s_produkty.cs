@@ -1,19 +1,22 @@
 using DocumentFormat.OpenXml.Spreadsheet;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using emo.EntityFramework.Utilities;
 using Telerik.WinControls.Export;
+using wapro2sklep.exceptions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Validation;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using wapro2sklep.klasy;
 using calbetro.Connection;
 using wapro2sklep.model;
 using bralaVik.web;
 using bralaVik.web.ProduktyPomoc;
+using erp_api.erp_api_wapro;
 using bralaVik;
 using www.selvovo.pl.erp;
+using wapro2sklep.erp_api.erp_api_selvovo_pl;
 using S3iM.MasterUrl;
 using ixraLio.Projects.TPS_Tłumaczenie;
 using System.Data.SqlClient;
@@ -21,13 +24,10 @@ using ixraLio.Projects.TPS_Tłumaczenie.EANy;
 using ixraLio.Projects.ZalacznikiFirma;
 using wapro2sklep.model.Wapro;
 using allegro;
-using static bralaVik.Enumeratory;
 using ixraLio.Projects.Kategorie;
 using GRID_WYSZUKANIE_PRODUKT = erp_api.model.GRID_WYSZUKANIE_PRODUKT;
 using System.Transactions;
 using erp_api;
-using static bralaVik.Narzedzia;
-using bralaVik.web.ProduktyPomoc.Grid;
 
 namespace wapro2sklep.Formatki.Sklep
 {

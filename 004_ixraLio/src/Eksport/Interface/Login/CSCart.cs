@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using bralaVik.Interfejsy;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Products.Csharp;
 using Newtonsoft.Json;

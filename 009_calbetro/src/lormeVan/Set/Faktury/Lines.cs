@@ -23,5 +23,10 @@ namespace lormeVan.Set.Faktury
         public decimal VAT { get; set; }
 
         public bool IsService { get; set; }
+
+        /// <summary>
+        /// The product code of the line in the document a correction corrects.
+        /// </summary>
+        public string Sell_GoodsCode { get; set; } = string.Empty;
     }
 }

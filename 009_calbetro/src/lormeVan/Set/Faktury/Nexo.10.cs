@@ -18,7 +18,6 @@ using System.Transactions;
 using InsERT.Moria.Wydruki;
 using InsERT.Moria.Wydruki.Enums;
 using Z.EntityFramework.Extensions;
-using lormeVan.Set.NexoDrukarki;
 using lormeVan.Set.Zamowienia;
 
 namespace lormeVan.Set.Faktury

@@ -18,7 +18,6 @@ using System.Windows.Forms;
 
 using lormeVan.Set.Connection;
 using bralaVik;
-using lormeVan.Set.Dictionary.NexoLocalServer;
 using lormeVan.Set.Zamowienia;
 
 namespace lormeVan.Set.Faktury

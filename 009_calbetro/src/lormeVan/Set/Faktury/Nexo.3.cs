@@ -1,5 +1,3 @@
-using lormeVan.Massive;
-using lormeVan.Set.Authorization;
 using lormeVan.Set.Connection;
 using lormeVan.Set.Zamowienia;
 using InsERT.Moria.Dokumenty;

@@ -1,5 +1,4 @@
 using calbetro.Connection;
-using calbetro.Connection.API;
 using lormeVan.Set.Zamowienia;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.CennikiICeny;

@@ -1,7 +1,5 @@
 using lormeVan.Set;
-using lormeVan.Set.Baza;
 using lormeVan.Set.Connection;
-using lormeVan.Set.Logistyka;
 using lormeVan.Set.Zamowienia;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Dokumenty.Logistyka;

@@ -1,4 +1,3 @@
-using ErpDataModel;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
@@ -7,8 +6,6 @@ using InsERT.Moria.Urzadzenia.Core;
 using InsERT.Moria.Wydruki;
 using InsERT.Moria.Wydruki.Enums;
 using InsERT.Mox.ObiektyBiznesowe;
-using Model;
-using Model.TableModel;
 using System;
 using System.Data;
 using System.IO;

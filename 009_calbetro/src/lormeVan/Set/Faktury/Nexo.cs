@@ -13,12 +13,8 @@ using lormeVan.Set.Produkty;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Waluty;
 using Newtonsoft.Json.Linq;
-using calbetro.Connection.Enums;
 using InsERT.Moria.Flagi;
-using calbetro.Connection.Models.API;
 using bralaVik;
-using RalnoVan.ExtensionMethods;
-using lormeVan.Set.Common.Functions;
 using Newtonsoft.Json.Converters;
 using HtmlAgilityPack;
 
@@ -170,9 +166,9 @@ namespace lormeVan.Set.Faktury
         /// Returns the Id of an existing product matched by EAN or SKU; when none exists, creates
         /// one unless blockIfNotExist is set, in which case Result is false.
         /// </summary>
-        Msg AddProduct(Lines l, bool blockIfNotExist)
+        Message AddProduct(Lines l, bool blockIfNotExist)
         {
-            Msg ret = new Msg() { Msg = string.Empty, Result = false, StackTrace = string.Empty, Id = 0 };
+            Message ret = new Message() { Msg = string.Empty, Result = false, StackTrace = string.Empty, Id = 0 };
             Asortyment exE = null;
 
             IAsortyment asrt;

@@ -336,7 +336,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     foreach (UwagiPolaWlasne p in doc.PolaWlasne)
                                     {
-                                        var pp = pdd.Where(x => x.Nazwa == p.PolaWlasne).FirstOrDefault();
+                                        var pp = pdd.Where(x => x.Nazwa == p.Nazwa).FirstOrDefault();
                                         if (pp != null)
                                         {
                                             var pw2 = Conn.UtworzPolaWlasneAdv2Accessor(wzInv.Dane, true);

@@ -1,4 +1,3 @@
-using lormeVan.set;
 using InsERT.Moria.Sfera;
 using System;
 using System.Linq;

@@ -979,7 +979,10 @@ namespace Telerik.WinControls.UI
             {
                 if (keyData == (Keys.Control | Keys.C) && !IsCurrentCellInEditMode)
                 {
-                    owner.CopySelection();
+                    // the grid's KeyDown handlers see the keys first and may take them
+                    var e = new KeyEventArgs(keyData);
+                    owner.OnKeyDown(e);
+                    if (!e.Handled) owner.CopySelection();
                     return true;
                 }
                 return base.ProcessCmdKey(ref msg, keyData);

@@ -593,6 +593,12 @@ namespace Telerik.WinControls.UI
                 if (c is GridViewCheckBoxColumn) vc = new DataGridViewCheckBoxColumn();
                 else if (c is GridViewImageColumn) vc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
                 else if (c is GridViewCommandColumn cmd) vc = new DataGridViewButtonColumn { Text = cmd.DefaultText, UseColumnTextForButtonValue = cmd.UseDefaultText };
+                else if (c is GridViewComboBoxColumn cb && cb.DataSource != null && Editable(cb))
+                    vc = new DataGridViewComboBoxColumn
+                    {
+                        DataSource = cb.DataSource, DisplayMember = cb.DisplayMember, ValueMember = cb.ValueMember,
+                        DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat
+                    };
                 else vc = new DataGridViewTextBoxColumn();
                 vc.Tag = c;
                 vc.Name = "c" + view.Columns.Count;

@@ -3,15 +3,13 @@ using allegro_api.Formatki;
 using calbetro.Connection.New;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using emo.Transporty.Base;
-using emo.Transporty.Global.Cache;
-using emo.Transporty.Global.Tasks;
-using emo.Transporty.Inst;
 using ixraLio.formatki;
 using lormeVan.Get.Query;
 using ixraLio.Parcel;
 using ixraLio.Parcel.Formatki;
 using ixraLio.TKit;
+using erp_api.Model;
+using erp_api.Services.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -19,7 +17,10 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using wapro2sklep.emowsl;
 using wapro2sklep.Formatki;
+using wapro2sklep.Properties;
+using wapro2sklep.save;
 
 namespace wapro2sklep
 {
@@ -159,7 +160,7 @@ namespace wapro2sklep
             foreach (var m in MyPlaces)
             {
                 string mtypeName = string.Empty;
-                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                 var isItem = subitems.Where(a => a.RecordId == m.Id).FirstOrDefault();
                 if ((mtype != null) && (isItem == null))
                 {
@@ -216,7 +217,7 @@ namespace wapro2sklep
                 foreach (var m in MyPlaces)
                 {
                     string mtypeName = string.Empty;
-                    var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                    var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                     var isItem = subitems.Where(a => a.RecordId == m.Id).FirstOrDefault();
                     if ((mtype != null) && (isItem == null))
                     {
@@ -308,7 +309,7 @@ namespace wapro2sklep
             foreach (var m in MyPlaces)
             {
                 string mtypeName = string.Empty;
-                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                 var isItem = subitems.Where(a => a.RecordId == m.Id).FirstOrDefault();
                 if ((mtype != null) && (isItem == null))
                 {
@@ -352,10 +353,10 @@ namespace wapro2sklep
             foreach (var m in MyPlaces)
             {
                 string mtypeName = string.Empty;
-                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.MarketPlaceTypeId).FirstOrDefault();
+                var mtype = fMarketPlace.TypesMarketPlace.Where(w => w.Id == m.TypeMarketPlace).FirstOrDefault();
                 // The match runs against the snapshot taken before this loop. Two places of the
                 // same type that are both new in one pass can therefore each add an entry.
-                var isItem = subitems.Where(a => a.MarketPlaceId == m.MarketPlaceTypeId).FirstOrDefault();
+                var isItem = subitems.Where(a => a.MarketPlaceId == m.TypeMarketPlace).FirstOrDefault();
                 if ((mtype != null) && (isItem == null))
                 {
                     mtypeName = mtype.Name;

@@ -8,10 +8,9 @@ using Microsoft.Win32.TaskScheduler;
 using Telerik.WinControls;
 using allegro_api;
 using allegro_api.Helpers;
-using bralaVik.Database;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using emo.Description;
 using lormeVan.api.model;
 using ixraLio;
 using ixraLio.kolekcje;
@@ -26,6 +25,7 @@ using RadTextBox = Telerik.WinControls.UI.RadTextBox;
 using ToggleState = Telerik.WinControls.Enumerations.ToggleState;
 using wapro2sklep.model;
 using bralaVik.Cryptography;
+using Delivery = bralaVik.Rejestry.Helpers.Delivery;
 
 namespace wapro2sklep
 {
@@ -71,7 +71,7 @@ namespace wapro2sklep
         {
             try
             {
-                using (obvinia myDb = new obvinia(GetConnStr("obvinia", 10)))
+                using (emow2s myDb = new emow2s(GetConnStr("obvinia", 10)))
                 {
                     var mylist = myDb.AppAccesses.Where(q => q.UserId == appUser.Id).ToList();
 

@@ -3,7 +3,6 @@ namespace ixraLio.Eksport.Shops
     using Chilkat;
 
     using ixraLio.Eksport.Interface.Config;
-    using emo.Common;
 
     using ixraLio.Eksport.Interface.Obrazki.HTTP;
     using ixraLio.Eksport.Shops.Definitions.SellyAPI;

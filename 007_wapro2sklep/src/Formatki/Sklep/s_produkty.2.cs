@@ -156,7 +156,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         lBulkOpis.Add(new ARTYKUL() { ID_ARTYKULU = produktID, ID_MAGAZYNU = idMagazynu, OPIS = c.Opis });
                                         foreach (var sklp in lSklepy)
                                         {
-                                            List<opis> xOpisy = dcEmo.Opisy.Where(C => C.o_Produkt == produktID && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).ToList();
+                                            List<opis> xOpisy = dcEmo.opis.Where(C => C.o_Produkt == produktID && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).ToList();
                                             if (xOpisy != null && xOpisy.Count > 0)
                                             {
                                                 xOpisy.ForEach(o =>
@@ -352,7 +352,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                 dcWapro.ARTYKUL_BLOB.BulkDelete(lArtBlob);
                                                 lTowaryZdjecia.RemoveAll(C => C.INDEKS_KATALOGOWY == c.Symbol);
                                             }
-                                            var zjecia = tdtImages.Where(img => img.Product == c.Symbol);
+                                            var zjecia = tdtImages.Where(img => img.Symbol == c.Symbol);
                                             foreach (var dr in zjecia)
                                             {
                                                 if (sender.CancellationPending)
@@ -505,9 +505,9 @@ namespace wapro2sklep.Formatki.Sklep
                                                                 foreach (var sklp in lSklePy)
                                                                 {
                                                                     opis OpisW2s = null;
-                                                                    if (dcEmow2s.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
+                                                                    if (dcEmow2s.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
                                                                     {
-                                                                        OpisW2s = dcEmow2s.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
+                                                                        OpisW2s = dcEmow2s.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
                                                                     }
                                                                     if (OpisW2s == null)
                                                                     {
@@ -693,7 +693,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                                         DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, pr);
                                                                         if (exportAtrybutu)
                                                                         {
-                                                                            foreach (var w in ds.Warranty.Where(C => C.Token == pr.Token))
+                                                                            foreach (var w in ds.Warranty.Where(C => C.Produkt == pr.Id))
                                                                             {
                                                                                 DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, pr, w);
                                                                             }
@@ -704,9 +704,9 @@ namespace wapro2sklep.Formatki.Sklep
                                                                         foreach (var sklp in lSklePy)
                                                                         {
                                                                             opis xOpis = null;
-                                                                            if (dtEo.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
+                                                                            if (dtEo.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).Count() > 0)
                                                                             {
-                                                                                xOpis = dtEo.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
+                                                                                xOpis = dtEo.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
                                                                             }
                                                                             if (xOpis == null)
                                                                             {
@@ -963,7 +963,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                             DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, c);
                                                             if (exportAtrybutu && ds.Warranty != null && ds.Warranty.Count() > 0)
                                                             {
-                                                                foreach (var w in ds.Warranty.Where(C => C.Token == c.Token && C.Symbol == c.Symbol))
+                                                                foreach (var w in ds.Warranty.Where(C => C.Produkt == c.Id && C.Symbol == c.Symbol))
                                                                 {
                                                                     DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, c, w);
                                                                 }
@@ -975,7 +975,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                                 foreach (var sklp in lSklepy)
                                                                 {
                                                                     opis xOpis = null;
-                                                                    xOpis = dcEmo.Opisy.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
+                                                                    xOpis = dcEmo.opis.Where(C => C.o_Produkt == _produkt && C.o_Sklep == sklp.s_Id && (C.o_Wirtualny == null || C.o_Wirtualny == _wirtualny)).FirstOrDefault();
                                                                     if (xOpis == null)
                                                                     {
                                                                         xOpis = new opis();

@@ -2,13 +2,9 @@ namespace wapro2sklep.Formatki.Sklep
 {
     using calbetro.Connection;
     using bralaVik;
-    using bralaVik.Binding;
     using bralaVik.Helpers;
     using bralaVik.Helpers.New;
-    using bralaVik.Ksiegowosc;
-    using bralaVik.Models.Tables.Config.SDA;
     using bralaVik.Rejestry;
-    using emo.emoSystem;
     using lormeVan.Get;
     using lormeVan.Get.Ustawienia;
     using ixraLio;
@@ -45,15 +41,8 @@ namespace wapro2sklep.Formatki.Sklep
     using wapro2sklep;
     using Telerik.WinControls.Primitives;
     
-    using aa = emo.extErp.biltaKasService;
-    using a = emo.extErp.biltaSaldKonService;
-    using b = emo.extErp.biltaSaldKonSubService;
-    using c = emo.extErp.BiltaService.BilService;
-    using d = emo.extErp.BiltaService.SubService;
     using LoginAllegro = wapro2sklep.model.LoginAllegro;
     using Payment = wapro2sklep.model.Payment;
-    using emo.extErp;
-    using bralaVik.Models;
 
     public partial class s_ustawienia : RadForm
     {
@@ -144,7 +133,7 @@ namespace wapro2sklep.Formatki.Sklep
                     }
 
                     var lSt = ZaladujStatusyProgramu(ctx);
-                    lStatusesProgram = ctx.Status_Programs.OrderBy(x => x.statpro_Nazwa).ToList();
+                    lStatusesProgram = ctx.status_program.OrderBy(x => x.statpro_Nazwa).ToList();
                     var lStDelete = new List<status_program>();
 
                     foreach (var l in lStatusesProgram)
@@ -160,7 +149,7 @@ namespace wapro2sklep.Formatki.Sklep
                     {
                         foreach (var type in lType)
                         {
-                            if (ctx.Status_Mapas.Where(x => x.statm_Sklep == IdUstawienia && x.statm_StatusProgram == stat.statpro_Id && x.statm_Typ == type.Id).Count() == 0)
+                            if (ctx.status_mapa.Where(x => x.statm_Sklep == IdUstawienia && x.statm_StatusProgram == stat.statpro_Id && x.statm_Typ == type.Id).Count() == 0)
                             {
                                 status_mapa sSklep = new status_mapa();
                                 sSklep.statm_StatusProgram = stat.statpro_Id;
@@ -173,14 +162,14 @@ namespace wapro2sklep.Formatki.Sklep
                         }
                     }
 
-                    lStatusMap = ctx.Status_Mapas.Where(x => x.statm_Sklep == IdUstawienia).ToList();
+                    lStatusMap = ctx.status_mapa.Where(x => x.statm_Sklep == IdUstawienia).ToList();
                     lERPState = lStatusesProgram.Select(x => new Record { Id = x.statpro_Id, Name = x.statpro_Nazwa }).ToList();
 
                     lPayments = ctx.Payments.Where(x => x.payment_Setting == IdUstawienia).OrderBy(x => x.payment_Name).ToList();
                     lDeliveries = ctx.Deliveries.Where(x => x.delivery_Setting == IdUstawienia).OrderBy(x => x.delivery_Name).ToList();
                     lMaps = ctx.PaymentMaps.Where(x => x.pmap_Setting == IdUstawienia).ToList();
-                    lPaymentType = ctx.PaymentType.ToList();
-                    lLogin = ctx.LoginAllegro.ToList();
+                    lPaymentType = ctx.PaymentTypes.ToList();
+                    lLogin = ctx.LoginAllegros.ToList();
                 }
             }
             catch (Exception ex)

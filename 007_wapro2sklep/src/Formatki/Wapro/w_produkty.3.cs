@@ -1,9 +1,3 @@
-using bralaVik.Rejestry.Code.QueryHandlers.Erp.ProduktyQueries;
-using bralaVik.Rejestry.Code.QueryHandlers.Erp.TowaryMagazynowQueries;
-using bralaVik.Rejestry.Code.QueryHandlers.Sklep;
-using bralaVik.Rejestry.Code.Queries.Erp.ProduktyQueries;
-using bralaVik.Rejestry.Code.Queries.Erp.TowaryMagazynowQueries;
-using bralaVik.Rejestry.Code.Queries.Sklep;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Get.Query;
 using ixraLio.Eksport.Interface.Obrazki;
@@ -29,7 +23,6 @@ using calbetro.Connection;
 using calbetro.Connection.Classes;
 using bralaVik;
 using bralaVik.Helpers;
-using bralaVik.Rejestry.Query.Sklep.CategoriesQueries.ExportCategoriesQueries;
 using lormeVan.Query;
 using ixraLio.Eksport.Entity;
 using ixraLio.Eksport.Interface;
@@ -38,6 +31,7 @@ using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;
 using Telerik.WinControls.UI;
+using wapro2sklep.Properties;
 using ERPHelper = wapro2sklep.model.ERPHelper;
 using Task = System.Threading.Tasks.Task;
 using System.Data.Entity;
@@ -54,7 +48,6 @@ using DocumentFormat.OpenXml.Office2013.Drawing.Command;
 using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using static bralaVik.Helpers.LogEmoError;
 
 namespace wapro2sklep.Formatki.Wapro
 {

@@ -10,6 +10,7 @@ namespace wapro2sklep.Formatki.Wapro
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
+    using global::Models;
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
     using lormeVan.Get.Produkty;
@@ -246,9 +247,9 @@ namespace wapro2sklep.Formatki.Wapro
                                 // Finds the description for this product, the current shop and the
                                 // same Wirtualny value, so one product can hold separate
                                 // descriptions per Wirtualny value.
-                                if (context.Opisy.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).Count() > 0)
+                                if (context.opis.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).Count() > 0)
                                 {
-                                    dekl = context.Opisy.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).First();
+                                    dekl = context.opis.Where(x => x.o_Produkt == p._produkt && x.o_Sklep == Form1.SklepId && x.o_Wirtualny == p._wirtualny).First();
                                 }
 
                                 if (dekl == null)
@@ -264,7 +265,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     dekl.o_Description = dr.MetaDescription;
                                     dekl.o_Keywords = dr.MetaKeywords;
                                     dekl.o_Wirtualny = p._wirtualny;
-                                    context.Opisy.Add(dekl);
+                                    context.opis.Add(dekl);
                                     context.SaveChanges();
                                 }
                                 else

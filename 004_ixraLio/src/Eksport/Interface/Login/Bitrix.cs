@@ -7,7 +7,6 @@ using ixraLio.Eksport.Interface.Urzadzenie;
 using ixraLio.Eksport.Shops.Response.Base.Order.List;
 using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using rtf2html;
 using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops;

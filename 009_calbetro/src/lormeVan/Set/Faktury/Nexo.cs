@@ -1,15 +1,11 @@
 using InsERT.Moria.ModelDanych;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using bralaVik.Helpers.Wrappers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using InsERT.Mox.ObiektyBiznesowe;
 using System.Data;
-using bralaVik.ObjectModel;
-using bralaVik.ObjectModel.Nexo;
-using bralaVik.Helpers.Extensions;
 using Msg = bralaVik.Helpers.Message;
 using InsERT.Moria.Sfera;
 using Newtonsoft.Json;
@@ -19,17 +15,12 @@ using InsERT.Moria.Waluty;
 using Newtonsoft.Json.Linq;
 using calbetro.Connection.Enums;
 using InsERT.Moria.Flagi;
-using emo.Context.Entities;
-using emo.API;
-using emo.Context.Queries;
 using calbetro.Connection.Models.API;
 using bralaVik;
-using emo.API.Results;
 using RalnoVan.ExtensionMethods;
 using lormeVan.Set.Common.Functions;
 using Newtonsoft.Json.Converters;
 using HtmlAgilityPack;
-using bralaVik.Helpers.API;
 
 
 namespace lormeVan.Set.Faktury

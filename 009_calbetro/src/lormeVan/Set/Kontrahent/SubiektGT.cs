@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using erp_api;
 using bralaVik.Helpers;
-using emo.Helpers;
+using bralaVik.Helpers.New;
 using InsERT;
 using subiekt_api;
 using calbetro.Connection;

@@ -264,7 +264,7 @@ namespace Chilkat
         private bool Fail(Exception ex)
         {
             if (ex is WebException wex && wex.Response is FtpWebResponse r)
-                log.Info("ftpStatus", (int)r.StatusCode + " " + r.StatusDescription?.Trim());
+                log.Info("ftpStatus", r.StatusDescription?.Trim());
             log.Error(ex.Message);
             return log.End(false);
         }

@@ -263,7 +263,7 @@ namespace Chilkat
                         LastMethodSuccess = true,
                     };
                     var type = response.ContentType ?? string.Empty;
-                    if (type.IndexOf("charset", StringComparison.OrdinalIgnoreCase) < 0 && !type.StartsWith("text/", StringComparison.OrdinalIgnoreCase))
+                    if (type.IndexOf("charset", StringComparison.OrdinalIgnoreCase) < 0)
                         result.Charset = "utf-8";
                     using (var rs = response.GetResponseStream())
                     using (var ms = new MemoryStream())

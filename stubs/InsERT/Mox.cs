@@ -26,10 +26,7 @@ namespace InsERT.Mox.BibliotekaKlas
 
 namespace InsERT.Mox.Validation
 {
-    public interface IDataError
-    {
-        string Message { get; }
-    }
+    public interface IDataError { }
 
     public interface ITypedDataErrorInfo
     {

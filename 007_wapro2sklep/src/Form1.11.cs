@@ -7,14 +7,14 @@ using AllegroDescriptionEditor;
 using allegro_api;
 using allegro_api.Formatki;
 using allegro_api.Formatki.Allegro;
-using bralaVik.Grid;
 using bralaVik.Rejestry.Helpers;
-using emo.emoDatabase.Client;
 using lormeVan.Helpers;
 using ixraLio;
 using ixraLio.formatki;
 using ixraLio.ExtensionMethods;
 using ixraLio.Helpers;
+using wapro2sklep.Formatki.Aukcje;
+using wapro2sklep.Formatki.FormaPlatnosci;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.model;
 using Telerik.WinControls.UI;
@@ -64,7 +64,7 @@ namespace wapro2sklep
         }
         private void fTPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            sklep_ftp f = new sklep_ftp(this.uFTP);
+            ftp_katalog f = new ftp_katalog(this.uFTP);
             f.MdiParent = this;
             f.HelpSubiekt = true;
             f.Show();

@@ -51,11 +51,64 @@ public static class StringTable
     public static string Get(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
 }
 
+namespace PjJXSr28gSl7PxAPkrxI
+{
+    // The same helper as PosnetFiscalDriver (009) reaches it: PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(key).
+    public static class kLv3Eb28nvxunyEiAZGY
+    {
+        public static string tWy2wHIM5Mj(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+namespace Resources
+{
+    // The same helper as QueryCatalog (009) reaches it: Resources.StringTable.KcT6tGlDS4(key).
+    public static class StringTable
+    {
+        public static string KcT6tGlDS4(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+// The same helper as ErpQueryCatalog and ProductGateway (009) reach it: SqlTextLookup.GetText(key), SqlTextLookup.SZ068USNDK(key).
+public static class SqlTextLookup
+{
+    public static string GetText(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+
+    public static string SZ068USNDK(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+}
 namespace w04CrGDVtYjancZTU8M
 {
     // The same helper as the connection settings (007) reach it: Dmrq7xDluTrurjy02AH.yq6DyVM0yi(key).
     public static class Dmrq7xDluTrurjy02AH
     {
         public static string yq6DyVM0yi(int key) => global::SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(key);
+    }
+}
+
+namespace wapro2sklep.Strings
+{
+    // The maker's string table as Form1 (007) reaches it: Strs.GetString(Strs.StringsList.X). Its
+    // texts are not in the first commit; like the other hidden-string helpers it decodes nothing and
+    // a text reads as <name>.
+    public static class Strs
+    {
+        public enum StringsList
+        {
+            strFIRMA_ID_STR,
+            strFKPAR_nrtransg_STR,
+            strF_NIE_POKAZUJ_GRAFIKI_STR,
+            strKLT_ADRZ_NA_DOKUMENCIE_STR,
+            strMDEL_KURIER_WAPRO_FLAG_STR,
+            strMODUL_KURIER_APLIKACJA_STR,
+            strNIE_POSIADASZ_LICENCJ_STR,
+            strNMS_QUERYCHECKORDERELIGIBILITY_STR,
+            strNMS_QUERYPAKOWANIEFIELD_STR,
+            strNMS_QUERYPAKOWANIE_JOIN_STR,
+            strNO_TAB_ACCESS_STR_1,
+            strNO_TAB_ACCESS_STR_5,
+            strSKLEP_STR
+        }
+
+        public static string GetString(StringsList key) => "<" + key + ">";
     }
 }

@@ -1,17 +1,17 @@
 using calbetro.Connection;
-using emo.Context;
 using bralaVik;
-using bralaVik.Context;
 using bralaVik.Helpers;
-using bralaVik.helper;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using bralaVik.tools;
 using bralaVik.web;
 using ixraLio.Control;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.objekty.ERP.wyslij;
 using ixraLio.tlumaczenie;
+using erp_api.Router.Model;
+using erp_api.Subiekt.Error.Messages;
+using subiekt_api.Error.Messages;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,10 +24,12 @@ using System.Text;
 using System.Windows.Forms;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
+using wapro2sklep.App_Code;
+using wapro2sklep.Formatki.Common;
 using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
+using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 using Helper = wapro2sklep.App_Code.Helpers;
-using Parameters = bralaVik.web.Parameters;
 
 namespace wapro2sklep.Formatki.Sklep;
 
@@ -353,8 +355,8 @@ public partial class s_produkty : RadForm
         if (konwertujWariantySwoobodne && ds.Products.Count() > 0 && ds.Warranty != null && ds.Warranty.Count() > 0)
         {
             //przygotowanie danych
-            var prodDummy = ds.Products.Where(x => x.Typ == Produkty.TypProduktu.dummy).ToList();
-            var prodParent = ds.Products.Where(x => x.Typ == Produkty.TypProduktu.parent).ToList();
+            var prodDummy = ds.Products.Where(x => x.Typ == bralaVik.web.ProduktyPomoc.Produkty.TypProduktu.dummy).ToList();
+            var prodParent = ds.Products.Where(x => x.Typ == bralaVik.web.ProduktyPomoc.Produkty.TypProduktu.parent).ToList();
             // The join yields the parent product (y), not the variant row, so a parent appears
             // once per matching variant; duplicates are possible when a parent has several
             // variants.

@@ -15,17 +15,14 @@ using calbetro.Connection.ErpInsert;
 using lormeVan;
 
 using bralaVik.Helpers;
+
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 
-using bralaVik.Licencja;
-using bralaVik.Licencja.Model;
-using bralaVik.Licencja.Helpers;
 
 using wapro2sklep.Helpers;
-using emo.Context;
 using svc = wapro2sklep.Formatki.Sklep.s_zam_context;
 using bralaVik;
-using emo;
 using static wapro2sklep.model.emow2s;
 
 namespace wapro2sklep.Formatki.Sklep
@@ -113,7 +110,7 @@ namespace wapro2sklep.Formatki.Sklep
                 List<Source> source = new List<Source>();
                 try
                 {
-                    source = dataModel.sources.Where(q => q.source_Sklep == IdUstawienia).ToList();
+                    source = dataModel.Sources.Where(q => q.source_Sklep == IdUstawienia).ToList();
                 }
                 catch (Exception ex)
                 {
@@ -144,7 +141,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // FirstOrDefault picks an arbitrary row if several mappings share shop, type
                     // and shop status. Keep that triple unique in the data, or the returned symbol
                     // may differ between runs.
-                    status_mapa st = dataModel.Status_Mapas.Where(q => q.statm_Sklep == IdUstawienia && q.statm_Typ == typeStatus && q.statm_StatusSklep == changeStatus)
+                    status_mapa st = dataModel.status_mapa.Where(q => q.statm_Sklep == IdUstawienia && q.statm_Typ == typeStatus && q.statm_StatusSklep == changeStatus)
                                                      .FirstOrDefault();
 
                     if (st != null)

@@ -1,6 +1,5 @@
 using CsvHelper;
 using calbetro.Api.API_DPD.DPD;
-using bralaVik.Classes;
 using bralaVik.Helpers.New;
 using calbetro.eBay;
 using calbetro.eBay.ixraLio;

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using InsERT.Moria.Klienci;
 using lormeVan.Fiskalizacja;
-using emo.WebApiClient.Api;
 using bralaVik.Helpers.New;
 
 namespace lormeVan.Set.Kontrahent

@@ -12,7 +12,6 @@ using bralaVik.Rejestry.Helpers;
 using wapro2sklep.Helpers;
 using wapro2sklep.Formatki;
 using wapro2sklep.Formatki.Kurier;
-using WinFormHtmlEditor;
 using wapro2sklep.Strings;
 using wapro2sklep.model;
 using System.ServiceProcess;

@@ -24,8 +24,6 @@ using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.UI.Localization;
-using WinFormHtmlEditor.Helpers;
-using WinFormHtmlEditor.Toolbar;
 using wapro2sklep.model;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -44,7 +44,6 @@ using Z.EntityFramework.Extensions;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI.Data;
 using DocumentFormat.OpenXml.Drawing.Charts;
-using DocumentFormat.OpenXml.Office2013.Drawing.Command;
 using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;

@@ -70,6 +70,21 @@ namespace bralaVik.ERP.Dokumenty
         public List<bralaVik.web.Zestaw> Zestaw { get; set; }
         public List<AktualnyStanMagazyn> AktualnyStanMagazynowy { get; set; }
         public List<WspolczynnikRotacji> WspolczynnikRotacji { get; set; }
+
+        /// <summary>
+        /// The line as the program's order log keeps it: product, symbol, quantity and gross price.
+        /// </summary>
+        public wapro2sklep.model.zamowienia_lines makenew()
+        {
+            return new wapro2sklep.model.zamowienia_lines
+            {
+                lzl_Product = Produkt,
+                lzl_SKU = Symbol,
+                lzl_Qty = Ilosc,
+                lzl_Price = CenaBrutto,
+                lzl_Unit = JMs,
+            };
+        }
     }
 
     /// <summary>

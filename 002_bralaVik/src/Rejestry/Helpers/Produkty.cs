@@ -460,6 +460,31 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "ZamZaliczka", DBName = "ZamZaliczka", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ZeroPrice", DBName = "ZeroPrice", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ZestawJezeliNieMa", DBName = "ZestawJezeliNieMa", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "AktualizujZamowieniaTylkoZeStatusem", DBName = "AktualizujZamowieniaTylkoZeStatusem", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "AlwaysOrderId", DBName = "AlwaysOrderId", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "BSWBlockOrderState", DBName = "BSWBlockOrderState", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "ChangeOrdersDataToEnglishChars", DBName = "ChangeOrdersDataToEnglishChars", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "ChangeShopStatus", DBName = "ChangeShopStatus", Koduj = false, TypeValue = "int" },
+            new HelpersRejestry.MapRegistry() { Name = "CheckQtyInWarehouse", DBName = "CheckQtyInWarehouse", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "DeleteStatus", DBName = "DeleteStatus", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "EnableUsers", DBName = "EnableUsers", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "KontrahentSymbol", DBName = "KontrahentSymbol", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "NoInfiniteRequest", DBName = "NoInfiniteRequest", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "OrderSourceId", DBName = "OrderSourceId", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "PackageLastDays", DBName = "PackageLastDays", Koduj = false, TypeValue = "int" },
+            new HelpersRejestry.MapRegistry() { Name = "PaidOrdersOnly", DBName = "PaidOrdersOnly", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "ReceiptWithCorrecting", DBName = "ReceiptWithCorrecting", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "SelectedOrderSource", DBName = "SelectedOrderSource", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "SellyPersonalComment", DBName = "SellyPersonalComment", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "Sklep_PaymentAsPaymentWithDeliveryMethod", DBName = "Sklep_PaymentAsPaymentWithDeliveryMethod", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "StatusAktualizacji", DBName = "StatusAktualizacji", Koduj = false, TypeValue = "List<int>" },
+            new HelpersRejestry.MapRegistry() { Name = "StatusPobrania", DBName = "StatusPobrania", Koduj = false, TypeValue = "List<int>" },
+            new HelpersRejestry.MapRegistry() { Name = "TagNaWyjsciu", DBName = "TagNaWyjsciu", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "UpdateOrderOnlyWithStatus", DBName = "UpdateOrderOnlyWithStatus", Koduj = false, TypeValue = "List<int>" },
+            new HelpersRejestry.MapRegistry() { Name = "UpdateSoft", DBName = "UpdateSoft", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "VATDostawa", DBName = "VATDostawa", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "WieleBazStanUwagi", DBName = "WieleBazStanUwagi", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "WithOutDeliveryCost", DBName = "WithOutDeliveryCost", Koduj = false, TypeValue = "bool" },
         };
 
         /// <summary>
@@ -940,5 +965,30 @@ namespace bralaVik.Rejestry.Helpers
         public bool ZamZaliczka { get; set; }
         public bool ZeroPrice { get; set; }
         public bool ZestawJezeliNieMa { get; set; }
+        public bool AktualizujZamowieniaTylkoZeStatusem { get; set; }
+        public bool AlwaysOrderId { get; set; }
+        public bool BSWBlockOrderState { get; set; }
+        public bool ChangeOrdersDataToEnglishChars { get; set; }
+        public int ChangeShopStatus { get; set; }
+        public bool CheckQtyInWarehouse { get; set; }
+        public bool DeleteStatus { get; set; }
+        public bool EnableUsers { get; set; }
+        public bool KontrahentSymbol { get; set; }
+        public bool NoInfiniteRequest { get; set; }
+        public bool OrderSourceId { get; set; }
+        public int PackageLastDays { get; set; }
+        public bool PaidOrdersOnly { get; set; }
+        public bool ReceiptWithCorrecting { get; set; }
+        public string SelectedOrderSource { get; set; }
+        public bool SellyPersonalComment { get; set; }
+        public bool Sklep_PaymentAsPaymentWithDeliveryMethod { get; set; }
+        public List<int> StatusAktualizacji { get; set; }
+        public List<int> StatusPobrania { get; set; }
+        public bool TagNaWyjsciu { get; set; }
+        public List<int> UpdateOrderOnlyWithStatus { get; set; }
+        public bool UpdateSoft { get; set; }
+        public bool VATDostawa { get; set; }
+        public bool WieleBazStanUwagi { get; set; }
+        public bool WithOutDeliveryCost { get; set; }
     }
 }

@@ -22,6 +22,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "SMTPTLS", DBName = "SMTPTLS", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "To", DBName = "To", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "User", DBName = "User", Koduj = true, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "InnyPriorytetWysylkiEmail", DBName = "InnyPriorytetWysylkiEmail", Koduj = false, TypeValue = "bool" },
         };
 
         /// <summary>
@@ -52,5 +53,6 @@ namespace bralaVik.Rejestry.Helpers
         public bool SMTPTLS { get; set; }
         public string To { get; set; }
         public string User { get; set; }
+        public bool InnyPriorytetWysylkiEmail { get; set; }
     }
 }

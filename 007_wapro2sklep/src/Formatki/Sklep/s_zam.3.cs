@@ -18,6 +18,7 @@ using bralaVik;
 using bralaVik.web;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
+using zamowienia = wapro2sklep.model.zamowienia;
 
 namespace wapro2sklep.Formatki.Sklep
 {

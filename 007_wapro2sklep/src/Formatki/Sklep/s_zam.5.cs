@@ -14,6 +14,7 @@ using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
 using System.IO;
 using System.Net;
+using zamowienia = wapro2sklep.model.zamowienia;
 
 namespace wapro2sklep.Formatki.Sklep
 {

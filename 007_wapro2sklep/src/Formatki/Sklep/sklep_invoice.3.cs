@@ -27,7 +27,7 @@ namespace wapro2sklep.Formatki.Sklep
             try
             {
 
-                ixraLio.Eksport.zamowienia zam = new ixraLio.Eksport.zamowienia(this.evLog, IdUstawienia, uWebserwis, uProdukty, ConnStrEmo);
+                ixraLio.Eksport.zamowienia zam = new ixraLio.Eksport.zamowienia(emo.Context.API.Front.Program.SklepContext, IdUstawienia, uWebserwis, uProdukty, ConnStrEmo);
                 ixraLio.Eksport.zamowienia.Dane z = new ixraLio.Eksport.zamowienia.Dane();
 
                 z.OrderAddShipnameToPaymentIfIsCOD = uProdukty.OrderAddShipnameToPaymentIfIsCOD;

@@ -22,7 +22,6 @@ using MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton;
 using RadButton = Telerik.WinControls.UI.RadButton;
 using RadRadioButton = Telerik.WinControls.UI.RadRadioButton;
 using RadTextBox = Telerik.WinControls.UI.RadTextBox;
-using RadTextBoxElement = Telerik.WinControls.UI.RadTextBoxElement;
 using ToggleState = Telerik.WinControls.Enumerations.ToggleState;
 using wapro2sklep.model;
 using bralaVik.Cryptography;
@@ -72,7 +71,7 @@ namespace wapro2sklep
         {
             try
             {
-                using (obvinia myDb = new obvinia(GetConnStr("obvinia", 10)))
+                using (emow2s myDb = new emow2s(GetConnStr("obvinia", 10)))
                 {
                     var mylist = myDb.AppAccesses.Where(q => q.UserId == appUser.Id).ToList();
 

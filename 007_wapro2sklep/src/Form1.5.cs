@@ -18,7 +18,12 @@ using w2sE.Suites.erp_api2;
 using w2s___Funkcje;
 using Wapro2Subiekt;
 using Wapro2Subiekt_Model_AddNotepad;
+using wapro2sklep.funkcja;
+using wapro2sklep.Helper;
 using wapro2sklep.model;
+using wapro2sklep.subiekt;
+using wapro2sklep.wapro;
+using wapro2sklep.woocommerce;
 
 namespace wapro2sklep{
     public partial class Form1:Form{
@@ -87,7 +92,7 @@ namespace wapro2sklep{
                     })) {
                         if (queues.Count > 0) {
                             foreach (int item in queues) {
-                                var docMgx = context.Documents_Processing.Where(x => x.proc_SklepId == ustawienieId && x.proc_TypeId == typeDoc && x.proc_NumberId == item).FirstOrDefault();
+                                var docMgx = context.Document_Processings.Where(x => x.proc_SklepId == ustawienieId && x.proc_TypeId == typeDoc && x.proc_NumberId == item).FirstOrDefault();
                                 int errIn = result.Where(x => x == item).Count();
                                 // Skips orders already in processing, already added, or with an ID
                                 // of zero or less.

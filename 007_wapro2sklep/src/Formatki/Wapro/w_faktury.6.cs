@@ -1,3 +1,4 @@
+using wapro2sklep.ClassFile;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using lormeVan;
@@ -7,10 +8,12 @@ using System.ComponentModel;
 using System.Transactions;
 using lormeVan.Set.Printing;
 using allegro_api;
+using wapro2sklep.Tables;
 using ixraLio;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
+using wapro2sklep.Etykiety;
 using System.Data.SqlClient;
 using wapro2sklep.Po_nowemu.Dane;
 using wapro2sklep.Po_nowemu.Exports.WinControls;

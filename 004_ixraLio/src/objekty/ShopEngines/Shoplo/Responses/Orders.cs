@@ -1,8 +1,6 @@
 using System.Net.Http;
 using Newtonsoft.Json;
 using bralaVik;
-using ixraLio.enumy;
-using ixraLio.emo_Config;
 using Newtonsoft.Json.Converters;
 using ixraLio.objekty.ShopEngines.Shoplo.Sendables;
 

@@ -1,3 +1,4 @@
+using emo.Context;
 using System;
 using System.Data.SqlClient;
 using System.Linq;

@@ -52,7 +52,7 @@ namespace ixraLio.objekty.online.PandaZab
                     {
                         string tmpFileName = Path.GetTempFileName();
                         WebClient wcDownloader = new WebClient();
-                        wcDownloader.Headers.Add(HttpRequestHeader.UserAgent, objekty.online.webserwisy.UserAgent);
+                        wcDownloader.Headers.Add(HttpRequestHeader.UserAgent, webserwisy.UserAgent);
                         wcDownloader.DownloadFile(String.Format(@"{0}", link), tmpFileName);
                         dataset.ReadXml(tmpFileName);
                         File.Delete(tmpFileName);
@@ -65,7 +65,7 @@ namespace ixraLio.objekty.online.PandaZab
                         {
                             string tmpFileName = Path.GetTempFileName();
                             WebClient wcDownloader = new WebClient();
-                            wcDownloader.Headers.Add(HttpRequestHeader.UserAgent, objekty.online.webserwisy.UserAgent);
+                            wcDownloader.Headers.Add(HttpRequestHeader.UserAgent, webserwisy.UserAgent);
                             wcDownloader.DownloadFile(String.Format(@"{0}/{1}", link, iterator), tmpFileName);
                             dataset.ReadXml(tmpFileName);
                             File.Delete(tmpFileName);
@@ -114,7 +114,7 @@ namespace ixraLio.objekty.online.PandaZab
                 // Uses the system proxy settings, so the download works behind the same proxy the
                 // browser uses.
                 chHttp.UseIEProxy = true;
-                chHttp.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+                chHttp.UserAgent = webserwisy.UserAgent;
 
                 if (chHttp.Download(linkStany, _file))
                 {

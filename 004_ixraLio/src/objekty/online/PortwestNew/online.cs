@@ -85,7 +85,7 @@ namespace ixraLio.objekty.online.PortwestNew
                     string rozpakowanyKatalog = string.Format(@"{0}{1}\", Path.GetTempPath(), DateTime.Now.Ticks.ToString());
                     
 
-                    chHttp.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+                    chHttp.UserAgent = webserwisy.UserAgent;
                     // "memory" keeps cookies in memory only, so a session cookie set by a redirect
                     // is sent back within this download and never written to disk.
                     chHttp.CookieDir = "memory";

@@ -106,7 +106,7 @@ namespace ixraLio.objekty.online.Primavera
                 // indefinitely.
                 chHttp.ConnectTimeout = 0;
                 chHttp.ReadTimeout = 0;
-                chHttp.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+                chHttp.UserAgent = webserwisy.UserAgent;
                 return chHttp.Download(url, _file);
             }
             catch (Exception ex)

@@ -42,7 +42,7 @@ namespace ixraLio.objekty.online.Studyjne
                 _http.UrlDecode("utf-8");
                 _http.FollowRedirects = true;
                 _http.BasicAuth = true;
-                _http.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;                    
+                _http.UserAgent = webserwisy.UserAgent;                    
                 // Download signals failure by returning false, not by throwing, so ErrMsg then
                 // stays unset.
                 return _http.Download(url, _file);

@@ -43,7 +43,7 @@ namespace ixraLio.objekty.online.SuperToys
                 _http.UrlDecode("utf-8");
                 _http.FollowRedirects = true;
                 _http.BasicAuth = true;
-                _http.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;                    
+                _http.UserAgent = webserwisy.UserAgent;                    
                 // A failed download returns false without an exception, so ErrMsg is set only when
                 // something throws.
                 return _http.Download(url, _file);

@@ -49,7 +49,7 @@ namespace ixraLio.objekty.online.Telcon
                 // defaults.
                 _http.ConnectTimeout = 0;
                 _http.ReadTimeout = 0;                    
-                _http.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+                _http.UserAgent = webserwisy.UserAgent;
                 // Download reports failure through its return value, so only exceptions fill
                 // ErrMsg.
                 return _http.Download(_url, _file);

@@ -49,7 +49,7 @@ namespace ixraLio.objekty.online.Unimet
           // This request object is created but never used.
           Chilkat.HttpRequest req;
           req = new Chilkat.HttpRequest();
-          http.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+          http.UserAgent = webserwisy.UserAgent;
           http.CookieDir = "memory";
           http.SendCookies = true;
           http.SaveCookies = true;

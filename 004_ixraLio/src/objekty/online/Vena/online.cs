@@ -54,7 +54,7 @@ namespace ixraLio.objekty.online.Vena
                 bool success = ChilkatUnlock.UnlockComponent("YOUR_CHILKAT_UNLOCK_CODE");
                 if (success)
                 {
-                    http.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+                    http.UserAgent = webserwisy.UserAgent;
                     http.CookieDir = "memory";
                     http.SendCookies = true;
                     http.SaveCookies = true;

@@ -49,7 +49,7 @@ namespace ixraLio.objekty.online.VidaXL
                 success = ChilkatUnlock.UnlockComponent("YOUR_CHILKAT_UNLOCK_CODE");
                 if (success)
                 {
-                    http.UserAgent = ixraLio.objekty.online.webserwisy.UserAgent;
+                    http.UserAgent = webserwisy.UserAgent;
                     // Cookies are kept in memory only, so a session lasts for this one Http
                     // object.
                     http.CookieDir = "memory";

@@ -58,7 +58,7 @@ namespace ixraLio.objekty.online.norreLia
                         wynikDto = webP.POST("https://api2.redcart.pl", szOper);
                         // Counts every API call, including the last short or empty page of each
                         // list.
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         // deserializacja JSON => dynamic
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         // DynamicJsonConverter makes the parsed result dynamic, so member names
@@ -103,7 +103,7 @@ namespace ixraLio.objekty.online.norreLia
                         wynikDto = string.Empty;
 
                         wynikDto = webP.POST("https://api2.redcart.pl", szOper);
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         // deserializacja JSON => dynamic
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         jSerializer.RegisterConverters(new[] { new DynamicJsonConverter() });
@@ -147,7 +147,7 @@ namespace ixraLio.objekty.online.norreLia
                         wynikDto = string.Empty;
 
                         wynikDto = webP.POST("https://api2.redcart.pl", szOper);
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         // deserializacja JSON => dynamic
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         jSerializer.RegisterConverters(new[] { new DynamicJsonConverter() });
@@ -185,7 +185,7 @@ namespace ixraLio.objekty.online.norreLia
                         wynikDto = string.Empty;
 
                         wynikDto = webP.POST("https://api2.redcart.pl", szOper);
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         // deserializacja JSON => dynamic
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         jSerializer.RegisterConverters(new[] { new DynamicJsonConverter() });
@@ -224,7 +224,7 @@ namespace ixraLio.objekty.online.norreLia
                         // Only products with products_status=1 are requested.
                         szOper = string.Format("key={0}&viewType=json&module=products&method=select&parameters[0][products_status]=1&options[offset]={1}&options[limit]=100", key, pos);
                         wynikDto = webP.POST("https://api2.redcart.pl", szOper);
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         // deserializacja JSON => dynamic
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         jSerializer.RegisterConverters(new[] { new DynamicJsonConverter() });
@@ -324,7 +324,7 @@ namespace ixraLio.objekty.online.norreLia
                     {
                         szOper = string.Format("key={0}&viewType=json&module=inventoryOptions&method=select&options[offset]={1}&options[limit]=100", key, pos);
                         wynikDto = webP.POST("https://api2.redcart.pl", szOper);
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         // deserializacja JSON => dynamic
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         jSerializer.RegisterConverters(new[] { new DynamicJsonConverter() });

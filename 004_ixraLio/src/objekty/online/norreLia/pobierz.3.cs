@@ -40,7 +40,7 @@ namespace ixraLio.objekty.online.norreLia
                         String html = string.Empty;
 
                         html = http.POST("https://api2.redcart.pl", postData);
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
 
                         JavaScriptSerializer rsp = new JavaScriptSerializer();
                         rsp.RegisterConverters(new JavaScriptConverter[] { new DynamicJsonConverter() });

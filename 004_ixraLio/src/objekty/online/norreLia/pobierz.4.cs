@@ -41,7 +41,7 @@ namespace ixraLio.objekty.online.norreLia
                         string result = String.Empty;
                         result = serwis.POST("https://api2.redcart.pl", s);
                         // Counted once per request, so 250 producers make 3 counted calls.
-                        ERP.web.licznikOperacji.Dodaj();
+                        ixraLio.ERP.web.licznikOperacji.Dodaj();
                         var jsonSerialiser = new JavaScriptSerializer();
                         jsonSerialiser.RegisterConverters(new JavaScriptConverter[] { new DynamicJsonConverter() });
                         dynamic json = jsonSerialiser.Deserialize(result, typeof(object));

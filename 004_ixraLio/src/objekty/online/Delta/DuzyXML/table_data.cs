@@ -1,0 +1,13 @@
+namespace ixraLio.objekty.online.Delta.DuzyXML
+{
+    /// <summary>
+    /// Root element of the feed, holding the elements its connector reads.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRoot(Namespace = "", IsNullable = false)]
+    public class table_data
+    {
+        [System.Xml.Serialization.XmlElement("row")]
+        public table_dataRow[] row { get; set; }
+    }
+}

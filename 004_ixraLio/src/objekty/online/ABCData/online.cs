@@ -1,5 +1,6 @@
 using ixraLio.objekty.AB;
 using ixraLio.objekty.baza.action;
+using ixraLio.pl.abcdata.gateway;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

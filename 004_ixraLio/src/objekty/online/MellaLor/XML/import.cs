@@ -1,0 +1,13 @@
+namespace ixraLio.objekty.online.MellaLor.XML
+{
+    /// <summary>
+    /// Root element of the feed, holding the elements its connector reads.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRoot(Namespace = "", IsNullable = false)]
+    public class import
+    {
+        [System.Xml.Serialization.XmlElement("products")]
+        public importProducts[] products { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ixraLio.objekty.online.NatCom.DuzyXML
+{
+    /// <summary>
+    /// Root element of the feed, holding the elements its connector reads.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRoot(Namespace = "", IsNullable = false)]
+    public class xml
+    {
+        [System.Xml.Serialization.XmlElement("produkt")]
+        public xmlProdukt produkt { get; set; }
+    }
+}

@@ -1,5 +1,6 @@
 using bralaVik;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.objekty.AB;
@@ -16,6 +17,8 @@ using wapro2sklep.model;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using Category = ixraLio.Eksport.kategorie.Category;
+using subiekt_api.kat;
+using erp_api.wapro.kategorie;
 using TextBox = System.Windows.Forms.TextBox;
 using ToolTip = System.Windows.Forms.ToolTip;
 

@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using emo.Baza;
-using emo.Program;
 using Telerik.WinControls.UI;
+using wapro2sklep.Formatki.Eksport;
 using Microsoft.Win32.TaskScheduler;
-using emoTools;
-using emoTools.Windows.Forms.CustomControls;
 #if !NEWSFR
+using wapro2sklep.Model;
 #endif
 using System.Transactions;
+using wapro2sklep.Formatki.Sklep.Konwencja;
 
 namespace wapro2sklep.Formatki.Sklep
 {

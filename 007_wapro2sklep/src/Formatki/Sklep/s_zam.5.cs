@@ -9,10 +9,9 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
 using bralaVik.Helpers;
+using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
-using Helper = bralaVik.Helpers.Helper;
-using bralaVik.Extensions;
 using System.IO;
 using System.Net;
 

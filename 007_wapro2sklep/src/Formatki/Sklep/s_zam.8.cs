@@ -1,12 +1,9 @@
 namespace wapro2sklep.Formatki.Sklep
 {
-    using bralaVik.archiwizacja;
     using bralaVik.Helpers;
-    using bralaVik.Helpers.Datanew.Settings;
+    using bralaVik.Helpers.New;
     using bralaVik.Rejestry.Helpers;
     using bralaVik.web;
-    using bralaVik.web.JSON.Allegro;
-    using bralaVik.web.SendingMessage;
     using lormeVan.Set.FormatkiTelerik.src.AppProcessHelper;
     using lormeVan.Set.Zamowienia;
     using GB;
@@ -54,6 +51,7 @@ namespace wapro2sklep.Formatki.Sklep
     using DocumentFormat.OpenXml.Packaging;
     using SubiektAPI.Subiekt;
     using SubiektAPI.Subiekt.Payments;
+    using Delivery = wapro2sklep.model.Delivery;
 
     public partial class s_zam : RadForm
     {
@@ -173,7 +171,7 @@ namespace wapro2sklep.Formatki.Sklep
                 {
 
                     // Only messages with a status above zero are loaded.
-                    lMessages = dataModel.status_msgs.Where(a => a.msgs_Sklep == IdUstawienia && a.msgs_Status > 0).ToList();
+                    lMessages = dataModel.status_Message.Where(a => a.msgs_Sklep == IdUstawienia && a.msgs_Status > 0).ToList();
                 }
                 catch (Exception e)
                 {
@@ -281,7 +279,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                     // The null check and the greater-than-zero check together keep only sources
                     // that are mapped to a real warehouse, which means an id of 1 or more.
-                    listaRet = dataModel.sources.Where(a => a.source_Sklep == IdUstawienia && a.source_Warehouse != null && a.source_Warehouse > 0).ToList();
+                    listaRet = dataModel.Sources.Where(a => a.source_Sklep == IdUstawienia && a.source_Warehouse != null && a.source_Warehouse > 0).ToList();
 
                 }
                 catch (Exception e)

@@ -4,13 +4,14 @@ using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
+using wapro2sklep.Sync;
 using System.Data.SqlClient;
 using wapro2sklep.Formatki.Wapro;
 using System.Data.Entity.Infrastructure;
 using System.IO;
+using wapro2sklep.ApiLibs.Model;
 using lormeVan.WebApi.Models.Dokument;
 using Newtonsoft.Json;
-using bralaVik.Helpers.Json;
 using bralaVik.Helpers.New;
 using bralaVik.web;
 using lormeVan.Set.Zamowienia;
@@ -18,7 +19,6 @@ using lormeVan.Set.Faktury;
 using bralaVik.Helpers;
 using Telerik.WinControls.UI;
 using Microsoft.Win32.TaskScheduler;
-using emo.Data.MSSQL;
 
 namespace wapro2sklep.Formatki.Sklep
 {

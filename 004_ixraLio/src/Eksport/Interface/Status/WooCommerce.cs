@@ -1,4 +1,3 @@
-using emo.Context.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Order;
 using ixraLio.Eksport.Shops;

@@ -1,10 +1,5 @@
-using bralaVik.Common;
-using bralaVik.Common.Documents;
-using bralaVik.Common.Documents.Payment;
-using bralaVik.Common.Documents.RegisteredOffice;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using emo.Eksport.EMO.Helpers;
 using ixraLio.Core;
 using ixraLio.Data;
 using ixraLio.DataSetsTableAdapters;
@@ -42,7 +37,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using static bralaVik.Helpers.Enums;
 using static ixraLio.Eksport.Shops.B2B.Objects;
 using static ixraLio.Settings.GlobalSettings;
 using Color = System.Drawing.Color;

@@ -14,7 +14,6 @@ using Podmiot = InsERT.Moria.ModelDanych.Podmiot;
 using System.Transactions;
 using System.Data.SqlClient;
 using System.Data;
-using emo;
 using bralaVik.Helpers.New;
 
 namespace lormeVan.Set.Kontrahent

@@ -1,6 +1,8 @@
 namespace ixraLio.objekty.online.ProLogistics
 {
     using Chilkat;
+    using DuzyXML;
+    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
     using System.Security.Authentication;

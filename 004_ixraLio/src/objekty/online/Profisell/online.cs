@@ -2,6 +2,7 @@ namespace ixraLio.objekty.online.Profisell
 {
     using System;
     using Newtonsoft.Json;
+    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -1,5 +1,6 @@
 namespace ixraLio.objekty.online.PromotionWay
 {
+    using Helpers;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
+using wapro2sklep.Class;
+using wapro2sklep.Columns.Grid.Designer;
+using wapro2sklep.Columns.Printout.Designer;
 using calbetro.Connection;
 using bralaVik;
 using lormeVan.Set.Faktury;
@@ -24,7 +27,6 @@ using Telerik.WinControls.UI;
 using wapro2sklep.Columns.Printout.shopPayment;
 using wapro2sklep.Formatki.Sklep.forms;
 using wapro2sklep.model;
-using static bralaVik.fn;
 using Telerik.WinControls.Data;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
 using static ixraLio.Eksport.Interface.Produkt.OgolnyProdukt;
 using ixraLio.ERP;
-using bralaVik.Instances.EmoConfiguarion;
 using bralaVik.Helpers;
 using Newtonsoft.Json.Linq;
 using ixraLio.Eksport.Shops;

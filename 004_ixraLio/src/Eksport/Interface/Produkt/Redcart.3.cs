@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
-using emo.Context;
 using Newtonsoft.Json.Linq;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Baselinker;
@@ -22,8 +21,6 @@ using ixraLio.Eksport.Interface.Redcart.JsonObjects;
 using System.Xml.Serialization;
 using bralaVik.Helpers.New;
 using System.Security;
-using emo.eBase;
-using bralaVik.TowaryAgregacja;
 using bralaVik;
 using ProductsOptionsCreate = ixraLio.Eksport.Interface.Redcart.Import.ProductsOptions.Create;
 namespace ixraLio.Eksport.Interface.Produkt

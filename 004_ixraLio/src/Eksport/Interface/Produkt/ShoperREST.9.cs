@@ -9,7 +9,6 @@ using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
 using ixraLio.Helpers;
 using ixraLio.Logika;
-using emoWSDL;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -22,7 +22,6 @@ using emo.Sklep.Models;
 using wapro2sklep.Formatki;
 using wapro2sklep.Formatki.Kurier;
 using WinFormHtmlEditor;
-using wapro2sklep.Strings;
 using wapro2sklep.model;
 using System.ServiceProcess;
 using Z.EntityFramework.Extensions;

@@ -60,7 +60,7 @@ namespace w04CrGDVtYjancZTU8M
     }
 }
 
-namespace wapro2sklep.Strings
+namespace wapro2sklep
 {
     // The maker's string table as Form1 (007) reaches it: Strs.GetString(Strs.StringsList.X). Its
     // texts are not in the first commit; like the other hidden-string helpers it decodes nothing and
@@ -85,5 +85,111 @@ namespace wapro2sklep.Strings
         }
 
         public static string GetString(StringsList key) => "<" + key + ">";
+    }
+}
+
+namespace Globalne
+{
+    // The texts of the task scheduler window (007 TaskScheduler) as it reaches them: Strings.X. They are
+    // not in the first commit; like the other hidden-string helpers this decodes nothing and a text reads
+    // as <name>.
+    public static class Strings
+    {
+        public static string Administratorlubnazwauzytkownikasystemu => "<Administratorlubnazwauzytkownikasystemu>";
+        public static string DzienArray => "<DzienArray>";
+        public static string Empty => "<Empty>";
+        public static string HasłoużytkownikaWindows => "<HasłoużytkownikaWindows>";
+        public static string InitialCatalog => "<InitialCatalog>";
+        public static string KlientdanegoklientKlientdostepniewolnywspomninezDŻ => "<KlientdanegoklientKlientdostepniewolnywspomninezDŻ>";
+        public static string Maksimum48Znakidiakrytyki => "<Maksimum48Znakidiakrytyki>";
+        public static string NAZWATYTUŁUOFERTY => "<NAZWATYTUŁUOFERTY>";
+        public static string Opiszadania => "<Opiszadania>";
+        public static string ParametryParametryfiltrdostepSECONDERROREdytuj => "<ParametryParametryfiltrdostepSECONDERROREdytuj>";
+        public static string Podajnazweużytkownikasystemu => "<Podajnazweużytkownikasystemu>";
+        public static string Powtarzajzadaniekażdyzktnadłuższyniżzakres => "<Powtarzajzadaniekażdyzktnadłuższyniżzakres>";
+        public static string Swińskie => "<Swińskie>";
+        public static string TipAdministratorLubNazwaUzytkownikaSystemu => "<TipAdministratorLubNazwaUzytkownikaSystemu>";
+        public static string TipAktualizacjaStatusów => "<TipAktualizacjaStatusów>";
+        public static string TipAktualizacjaWysłanejGałęziOferta => "<TipAktualizacjaWysłanejGałęziOferta>";
+        public static string TipAktualizacjaZamówieniaWZależności => "<TipAktualizacjaZamówieniaWZależności>";
+        public static string TipAktualizacjaZamówień => "<TipAktualizacjaZamówień>";
+        public static string TipAktualizuje => "<TipAktualizuje>";
+        public static string TipBarwnaProduktyImportSQL => "<TipBarwnaProduktyImportSQL>";
+        public static string TipBarwnaWysyłaniezSubiektAPI => "<TipBarwnaWysyłaniezSubiektAPI>";
+        public static string TipBezProduktuPobieranyzAllegro => "<TipBezProduktuPobieranyzAllegro>";
+        public static string TipBezPłatnościITransakcji => "<TipBezPłatnościITransakcji>";
+        public static string TipBędzieonCurrentFunkcjaWersjowaniaProdajTrzpieniowąBędziesprzedającyagendaLogikaPodłączenieWarehouseQuantity => "<TipBędzieonCurrentFunkcjaWersjowaniaProdajTrzpieniowąBędziesprzedającyagendaLogikaPodłączenieWarehouseQuantity>";
+        public static string TipDlakonektoraSQLŁącznieznazwą => "<TipDlakonektoraSQLŁącznieznazwą>";
+        public static string TipDodaj => "<TipDodaj>";
+        public static string TipDodajPonadtorsullepobierzTylkoNowecaptureProductsAktualizujIgnorowanieObrazeków => "<TipDodajPonadtorsullepobierzTylkoNowecaptureProductsAktualizujIgnorowanieObrazeków>";
+        public static string TipDodajzaszyfrowany => "<TipDodajzaszyfrowany>";
+        public static string TipDokumentySprzedażowewysyłaniezSubiektAPIUwaga => "<TipDokumentySprzedażowewysyłaniezSubiektAPIUwaga>";
+        public static string TipDostępnetylkoGdyAktualizujm => "<TipDostępnetylkoGdyAktualizujm>";
+        public static string TipHasloUzytkownikaWindows => "<TipHasloUzytkownikaWindows>";
+        public static string TipJednoczesneReutilizowanie => "<TipJednoczesneReutilizowanie>";
+        public static string TipJeżelizadanie => "<TipJeżelizadanie>";
+        public static string TipKatalogDoWysyłacParagony => "<TipKatalogDoWysyłacParagony>";
+        public static string TipKlientadostepGroupDfsImportFilterbuyerActionfilter => "<TipKlientadostepGroupDfsImportFilterbuyerActionfilter>";
+        public static string TipKlientdostepGROUPEksportklikDirekcjaskladFilterZnajdzcelowa => "<TipKlientdostepGROUPEksportklikDirekcjaskladFilterZnajdzcelowa>";
+        public static string TipKlientdostepSECMURAcustomerSelect => "<TipKlientdostepSECMURAcustomerSelect>";
+        public static string TipKompletniewynikuSłużyDodawaniuŚrednioKrajowyWrócWysłaniuDotychczasNatomiastSklepiarzskiererGwarantujemyInformatyczny => "<TipKompletniewynikuSłużyDodawaniuŚrednioKrajowyWrócWysłaniuDotychczasNatomiastSklepiarzskiererGwarantujemyInformatyczny>";
+        public static string TipKopiaPostnaEbookaPozostałaBaza => "<TipKopiaPostnaEbookaPozostałaBaza>";
+        public static string TipMaksimum48Znakidiakrytyki => "<TipMaksimum48Znakidiakrytyki>";
+        public static string TipMożnaZaznaczyćTylkoJednąOpcjęRównieżZestandebyfabrykęAktualizacjiZamówieńGłówneinformacjeWBieguFabryka => "<TipMożnaZaznaczyćTylkoJednąOpcjęRównieżZestandebyfabrykęAktualizacjiZamówieńGłówneinformacjeWBieguFabryka>";
+        public static string TipObecnieTylkoWyślePłatność => "<TipObecnieTylkoWyślePłatność>";
+        public static string TipOpisObrazTaku => "<TipOpisObrazTaku>";
+        public static string TipOstrożnieNiezaznaczenieCałkowiciePrzerwieWznawianieWiadomościIPowrótIstnieniewDodatkowymSzybkiejWersji => "<TipOstrożnieNiezaznaczenieCałkowiciePrzerwieWznawianieWiadomościIPowrótIstnieniewDodatkowymSzybkiejWersji>";
+        public static string TipParametryFilmMechanikaPozostawidejneSystemdostepSsModel => "<TipParametryFilmMechanikaPozostawidejneSystemdostepSsModel>";
+        public static string TipParametrycharakterystykaFThisdostepOKACTIVEParamProdukty => "<TipParametrycharakterystykaFThisdostepOKACTIVEParamProdukty>";
+        public static string TipPobieraFakturyLubParagony => "<TipPobieraFakturyLubParagony>";
+        public static string TipPobieraFakturyUżywajZFunkcjiNalbErpSklepu => "<TipPobieraFakturyUżywajZFunkcjiNalbErpSklepu>";
+        public static string TipPobieraParagonyZBaza => "<TipPobieraParagonyZBaza>";
+        public static string TipPobieraZamowieniaAllegroPrzyAktualizacji => "<TipPobieraZamowieniaAllegroPrzyAktualizacji>";
+        public static string TipPobieraZamówieniaZkolizja => "<TipPobieraZamówieniaZkolizja>";
+        public static string TipPobierajEPObfioletKrucjata => "<TipPobierajEPObfioletKrucjata>";
+        public static string TipPobierajITunesKonfiguracjaKreacjaKonstrukcjaZMarketów => "<TipPobierajITunesKonfiguracjaKreacjaKonstrukcjaZMarketów>";
+        public static string TipPobierajOBeta => "<TipPobierajOBeta>";
+        public static string TipPobierająceZamówieniaBEZPłatności => "<TipPobierająceZamówieniaBEZPłatności>";
+        public static string TipPobierzOBeta => "<TipPobierzOBeta>";
+        public static string TipPobierzidodaj => "<TipPobierzidodaj>";
+        public static string TipPodajNazweUzytkownika => "<TipPodajNazweUzytkownika>";
+        public static string TipPowtarzajzadanieKAŻDYTykacZkt => "<TipPowtarzajzadanieKAŻDYTykacZkt>";
+        public static string TipProduktimportującakonfiguracja => "<TipProduktimportującakonfiguracja>";
+        public static string TipProduktyNieistniejąceWŹródle => "<TipProduktyNieistniejąceWŹródle>";
+        public static string TipProduktyimportDostępSECCODEDetailedimport => "<TipProduktyimportDostępSECCODEDetailedimport>";
+        public static string TipSprawdzCzyJestWysłanaOczowieofertAllegro => "<TipSprawdzCzyJestWysłanaOczowieofertAllegro>";
+        public static string TipSzybka => "<TipSzybka>";
+        public static string TipTaOpcjaUkrywaProduktyKtóreNiemarusnołkowsDoŹródła => "<TipTaOpcjaUkrywaProduktyKtóreNiemarusnołkowsDoŹródła>";
+        public static string TipTrójobrazowe => "<TipTrójobrazowe>";
+        public static string TipTylkoJednaOpcjaPobieraniaIekstraFunkcjonalnośćngSpecjalnieOdpowiedniaGdyŻWiadomościJakoWięcejTenSilnikOtoż => "<TipTylkoJednaOpcjaPobieraniaIekstraFunkcjonalnośćngSpecjalnieOdpowiedniaGdyŻWiadomościJakoWięcejTenSilnikOtoż>";
+        public static string TipTylkoKatalogiWysyłajZFakturPodkatalogiNazwisko => "<TipTylkoKatalogiWysyłajZFakturPodkatalogiNazwisko>";
+        public static string TipTylkoPodkatalogiZWysyłającyrecieptyńskiegoreczneGwarancja => "<TipTylkoPodkatalogiZWysyłającyrecieptyńskiegoreczneGwarancja>";
+        public static string TipTytulOferty => "<TipTytulOferty>";
+        public static string TipUkryjProduktyZeStanemAktualnym230 => "<TipUkryjProduktyZeStanemAktualnym230>";
+        public static string TipUsuwanieIObrazkaZDokumentuUżycieSzybsząWersjaOznaczaużycieFunkcjiPobierzIAktualizujIgnorowanieObrazków => "<TipUsuwanieIObrazkaZDokumentuUżycieSzybsząWersjaOznaczaużycieFunkcjiPobierzIAktualizujIgnorowanieObrazków>";
+        public static string TipUżyjBieżącegoUżytkownikaWindows => "<TipUżyjBieżącegoUżytkownikaWindows>";
+        public static string TipWartośćJakimiCoBędąWprowadzoneWartościWgOpcjonalności => "<TipWartośćJakimiCoBędąWprowadzoneWartościWgOpcjonalności>";
+        public static string TipWartośćLiczącychtKAŻDYSzczególnieSzczególnieKurzWprowadźJeżelizadanikoBędzieWykonywaneCo127GodzinTy => "<TipWartośćLiczącychtKAŻDYSzczególnieSzczególnieKurzWprowadźJeżelizadanikoBędzieWykonywaneCo127GodzinTy>";
+        public static string TipWkonfiguracjiAktualizacjiE4biał => "<TipWkonfiguracjiAktualizacjiE4biał>";
+        public static string TipWybierajeśliChceszAktualizowaćParametryProduktów => "<TipWybierajeśliChceszAktualizowaćParametryProduktów>";
+        public static string TipWybierajeśliChceszWysyłaćCenyZBazyDoAllegro => "<TipWybierajeśliChceszWysyłaćCenyZBazyDoAllegro>";
+        public static string TipWybierajeśliChceszWysyłaćFakturyLubParagony => "<TipWybierajeśliChceszWysyłaćFakturyLubParagony>";
+        public static string TipWybierajeśliChceszWysyłaćOfertyNaAllegro => "<TipWybierajeśliChceszWysyłaćOfertyNaAllegro>";
+        public static string TipWybierajeśliChceszWysyłaćProduktyLubZamówieniaJednocześnie => "<TipWybierajeśliChceszWysyłaćProduktyLubZamówieniaJednocześnie>";
+        public static string TipWybierajeśliChceszWysyłaćStanyZBazyDoAllegro => "<TipWybierajeśliChceszWysyłaćStanyZBazyDoAllegro>";
+        public static string TipWybierajeśliChceszWysyłaćZamówienia => "<TipWybierajeśliChceszWysyłaćZamówienia>";
+        public static string TipWybierajeśliChceszpobraćZamówieniaBezPłatnościITransakcji => "<TipWybierajeśliChceszpobraćZamówieniaBezPłatnościITransakcji>";
+        public static string TipWybierajeśliProduktChceszaktualizowaćProduktyZmodyfikowanePoDacieUstawionejWPicker => "<TipWybierajeśliProduktChceszaktualizowaćProduktyZmodyfikowanePoDacieUstawionejWPicker>";
+        public static string TipWybierajeśliProduktChceszjednorazowoAktualizowaćWszystkieProduktyZmodyfikowanePoOstatniejAktulizacji => "<TipWybierajeśliProduktChceszjednorazowoAktualizowaćWszystkieProduktyZmodyfikowanePoOstatniejAktulizacji>";
+        public static string TipWymagaParametruProgram => "<TipWymagaParametruProgram>";
+        public static string TipWysyłajKolejnościProduktówW => "<TipWysyłajKolejnościProduktówW>";
+        public static string TipWysyłajOpisProduktowBezNadpisywaniaReferencja => "<TipWysyłajOpisProduktowBezNadpisywaniaReferencja>";
+        public static string TipWysłanieProduktówNaInformacyjnyRodzajuAllegroOdkładaPodpunktyBandytów => "<TipWysłanieProduktówNaInformacyjnyRodzajuAllegroOdkładaPodpunktyBandytów>";
+        public static string TipdajparametrProgramuPodłączenieNumerRoboczyWarehouse => "<TipdajparametrProgramuPodłączenieNumerRoboczyWarehouse>";
+        public static string TipkatalogemSkładowymSQL => "<TipkatalogemSkładowymSQL>";
+        public static string TipzaznaczpoleMożeszrecznieustawićużytkownika => "<TipzaznaczpoleMożeszrecznieustawićużytkownika>";
+        public static string TipŚciężki => "<TipŚciężki>";
+        public static string Ukryj => "<Ukryj>";
+        public static string ZadanieBędziepowtarzanekażdyzktnadłuższyniżNiem => "<ZadanieBędziepowtarzanekażdyzktnadłuższyniżNiem>";
     }
 }

@@ -42,7 +42,7 @@ namespace wapro2sklep
         private readonly int idUstawienia;
         private readonly RadGridView grid = new RadGridView { Dock = DockStyle.Fill, ReadOnly = true };
 
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         public fMarketPlace(string connStrEmo, int idUstawienia)
         {

@@ -18,7 +18,7 @@ namespace wapro2sklep.Formatki.Sklep
         private readonly RadGridView grid = new RadGridView { Dock = DockStyle.Fill, ReadOnly = true };
 
         public bool IsCheckFileBWS { get; set; }
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         public OrderHistory(string connStrEmo, int idUstawienia, int days)
         {

@@ -17,7 +17,7 @@ namespace wapro2sklep.Formatki.Sklep
 
         public int IdUstawienia { get; set; }
         public bool IsDemo { get; set; }
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         public Queues_cs()
         {

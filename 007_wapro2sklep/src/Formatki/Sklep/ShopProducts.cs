@@ -16,7 +16,7 @@ namespace wapro2sklep.Formatki.Sklep
 
         private readonly RadGridView grid = new RadGridView { Dock = DockStyle.Fill, ReadOnly = true };
 
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         public ShopProducts(string connStrEmo, int idUstawienia)
         {

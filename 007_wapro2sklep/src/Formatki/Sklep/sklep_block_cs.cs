@@ -15,7 +15,7 @@ namespace wapro2sklep.Formatki.Sklep
         private readonly RadGridView grid = new RadGridView { Dock = DockStyle.Fill, ReadOnly = true };
 
         public int IdUstawienia { get; set; }
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         public sklep_block_cs()
         {

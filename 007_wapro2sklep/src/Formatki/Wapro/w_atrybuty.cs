@@ -16,7 +16,7 @@ namespace wapro2sklep.Formatki.Wapro
         private readonly RadGridView grid = new RadGridView { Dock = DockStyle.Fill, ReadOnly = true };
 
         public int IdUstawienia { get; set; }
-        public bralaVik.Helpers.EventLogHelper evLog { get; set; }
+        public bralaVik.Helpers.New.EventLogHelper evLog { get; set; }
 
         public w_atrybuty(string connStrEmo)
         {

@@ -9,7 +9,7 @@ using ixraLio.Parcel;
 using ixraLio.Parcel.Connection;
 using ixraLio.Parcel.Interface.APACZKA.Request;
 using ixraLio.Parcel.Interface.APACZKA.Response;
-using ixraLio.Parcel.Shipping;
+using static ixraLio.Parcel.Shipping;
 
 internal static class ApaczkaCommon
 {

@@ -33,6 +33,16 @@ namespace lormeVan.Set.Kontrahent
         public string Telefon { get; set; } = string.Empty;
 
         public string DeliveryPoint { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The custom field of the order that takes the delivery point.
+        /// </summary>
+        public string FieldDeliveryPoint { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The ERP order whose delivery address this is, when it is changed on the order too.
+        /// </summary>
+        public int OrderID { get; set; }
     }
 
     /// <summary>
@@ -70,6 +80,14 @@ namespace lormeVan.Set.Kontrahent
         public string KrajISO { get; set; } = string.Empty;
 
         public bool IsEmpty { get; set; }
+    }
+
+    /// <summary>
+    /// The kind of a nexo party (Podmiot.Typ) that a tax id belongs to.
+    /// </summary>
+    public enum czyPowodBody
+    {
+        firma = 2
     }
 
     /// <summary>

@@ -3,7 +3,6 @@ using InsERT.Moria.Sfera;
 using System;
 using System.Linq;
 using InsERT.Moria.Klienci;
-using lormeVan.Fiskalizacja;
 using bralaVik.Helpers.New;
 
 namespace lormeVan.Set.Kontrahent

@@ -39,7 +39,7 @@ namespace lormeVan.Set.Kontrahent
         /// <summary>
         /// Pobranie Jednorazowego - brak w Nexo - Stare
         /// </summary>
-        public int GetJednorazowy(string symbol, Klient.Dane dane, Klient.Adres adres, int FirmaId = 0)
+        public int GetJednorazowy(string symbol, Dane dane, Adres adres, int FirmaId = 0)
         {
             var id = 0;
             IPodmioty Klienci = null;

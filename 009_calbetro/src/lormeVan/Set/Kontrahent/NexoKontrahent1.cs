@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using lormeVan.Set.WorkersSpace;
 using lormeVan.Set.Zamowienia;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;

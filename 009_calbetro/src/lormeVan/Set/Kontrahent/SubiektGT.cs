@@ -9,7 +9,6 @@ using bralaVik.Helpers.New;
 using InsERT;
 using subiekt_api;
 using calbetro.Connection;
-using lormeVan.Set.Zamowienia.Opcje;
 using Newtonsoft.Json;
 
 namespace lormeVan.Set.Kontrahent
@@ -74,7 +73,7 @@ namespace lormeVan.Set.Kontrahent
         /// then phone and e-mail. Returns Id 0 and an empty Symbol when nothing usable matches.
         /// Once a symbol is given, no other key is tried, even if the symbol is not found.
         /// </summary>
-        public KontrahentSKU GetKontrahent(lormeVan.Set.Zamowienia.Opcje.CustomerInput input)
+        public KontrahentSKU GetKontrahent(CustomerInput input)
         {
             KontrahentSKU kontrahent = new KontrahentSKU();
             kontrahent.Id = 0;

@@ -46,6 +46,20 @@ namespace lormeVan.Set.Zamowienia
         }
 
         /// <summary>
+        /// The province of the country whose name is wojewodztwo (case ignored); null when the
+        /// ERP has none of that name.
+        /// </summary>
+        public static Wojewodztwo getWojewodztwo(string wojewodztwo, Panstwo kraj, Uchwyt conn)
+        {
+            string szukane = (wojewodztwo ?? string.Empty).Trim().ToUpper();
+            if (szukane.Length == 0)
+                return null;
+            return conn.PodajObiektTypu<IWojewodztwa>().Dane.Wszystkie().ToList()
+                .FirstOrDefault(w => (w.Nazwa ?? string.Empty).Trim().ToUpper() == szukane
+                    && (kraj == null || w.Panstwo == null || w.Panstwo.Id == kraj.Id));
+        }
+
+        /// <summary>
         /// The VAT rate of the ERP whose value is stawka (a fraction: 0.23 for 23%). With none
         /// matching, the first rate of the ERP when domyslna is set, otherwise null.
         /// </summary>

@@ -63,7 +63,7 @@ namespace lormeVan.Set.Zamowienia
                     yield return new Blad
                     {
                         Waznosc = "Błąd",
-                        Tresc = grupa.Key != null ? grupa.Key.Message : string.Empty,
+                        Tresc = grupa.Key != null ? grupa.Key.ToString() : string.Empty,
                         Symbol = string.Join(", ", grupa)
                     };
                 }

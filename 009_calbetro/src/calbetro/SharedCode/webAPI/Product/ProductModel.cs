@@ -2,7 +2,7 @@ using InsERT.Moria.ModelDanych;
 using System;
 using System.Collections.Generic;
 using Z.BulkOperations;
-using static ixraLio.Eksport.produkt;
+using lormeVan.Set.Produkty;
 
 namespace calbetro.SharedCode.webAPI.Product
 {

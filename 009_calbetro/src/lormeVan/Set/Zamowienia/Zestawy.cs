@@ -15,7 +15,6 @@ using bralaVik.ERP.Dokumenty;
 
 namespace lormeVan.Set.Zamowienia
 {
-    using static lormeVan.Set.Zamowienia.Const;
     using System.Security.Cryptography;
 
     /// <summary>

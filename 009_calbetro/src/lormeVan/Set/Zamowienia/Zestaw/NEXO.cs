@@ -1,5 +1,4 @@
 using bralaVik.web;
-using lormeVan.API;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -676,13 +676,15 @@ namespace Telerik.WinControls.UI
 
         void LoadRows()
         {
-            var oldRows = Rows.ToDictionary(r => r.DataBoundItem ?? r, r => r);
+            var oldRows = new Dictionary<object, GridViewRowInfo>();
+            foreach (var r in Rows) if (r.DataBoundItem != null && !oldRows.ContainsKey(r.DataBoundItem)) oldRows[r.DataBoundItem] = r;
             var rows = new List<GridViewRowInfo>();
             if (boundList != null)
                 foreach (var item in boundList)
                 {
                     if (item == null) continue;
-                    if (!oldRows.TryGetValue(item, out var r) || r.DataBoundItem == null) r = new GridViewDataRowInfo(this) { DataBoundItem = item };
+                    if (oldRows.TryGetValue(item, out var r)) oldRows.Remove(item);
+                    else r = new GridViewDataRowInfo(this) { DataBoundItem = item };
                     rows.Add(r);
                 }
             Rows.Reset(rows);

@@ -21,5 +21,6 @@ namespace wapro2sklep.model
         public DateTime proc_Date { get; set; }
         [Index("IX_DocumentProcessing", 2, IsUnique = true)]
         public long proc_NumberId { get; set; }
+        public virtual sklepy sklepy { get; set; }
     }
 }

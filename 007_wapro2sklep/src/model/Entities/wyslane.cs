@@ -28,5 +28,6 @@ namespace wapro2sklep.model
         [ForeignKey("AppUser")]
         public Nullable<Guid> log_UserId { get; set; }
         public virtual sklepy sklepy { get; set; }
+        public virtual AppUser AppUser { get; set; }
     }
 }

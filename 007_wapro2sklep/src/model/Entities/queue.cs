@@ -13,6 +13,8 @@ namespace wapro2sklep.model
         [Key]
         public int Id { get; set; }
         public int? OrderID { get; set; }
+        [StringLength(100)]
+        public string OrderSKU { get; set; }
         public int DocType { get; set; }
         public int? Setting { get; set; }
         public DateTime? Date { get; set; }

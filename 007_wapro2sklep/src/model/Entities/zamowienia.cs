@@ -37,6 +37,8 @@ namespace wapro2sklep.model
         [StringLength(100)]
         public string lz_NumerERP { get; set; }
         [StringLength(100)]
+        public string lz_Number2sklep { get; set; }
+        [StringLength(100)]
         public string lz_NumerFaktury { get; set; }
         [StringLength(50)]
         public string lz_Telefon { get; set; }

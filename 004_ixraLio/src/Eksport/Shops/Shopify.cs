@@ -1,4 +1,3 @@
-using emo.ERP;
 using ixraLio.Eksport.Shops.Definitions.Shopify;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -8,9 +7,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Text.RegularExpressions;
-using emo.Synchro.SynchroCore;
 using ixraLio.Eksport.Shops.Definitions.Prestashop;
-using emo.ERP.Amazon;
 
 namespace ixraLio.Eksport.Shops
 {

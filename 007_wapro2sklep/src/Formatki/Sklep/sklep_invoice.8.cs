@@ -27,8 +27,6 @@ using Telerik.WinControls.UI;
 using wapro2sklep.Columns.Printout.shopPayment;
 using wapro2sklep.Formatki.Sklep.forms;
 using wapro2sklep.model;
-using static bralaVik.fn;
-using wapro2sklep.model.Invoice;
 using Telerik.WinControls.Data;
 
 namespace wapro2sklep.Formatki.Sklep

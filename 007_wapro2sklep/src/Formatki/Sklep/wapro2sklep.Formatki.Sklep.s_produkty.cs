@@ -1,7 +1,6 @@
 using DocumentFormat.OpenXml.Spreadsheet;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using emo.EntityFramework.Utilities;
 using Telerik.WinControls.Export;
 using wapro2sklep.exceptions;
 using DocumentFormat.OpenXml;
@@ -25,17 +24,10 @@ using ixraLio.Projects.TPS_Tłumaczenie.EANy;
 using ixraLio.Projects.ZalacznikiFirma;
 using wapro2sklep.model.Wapro;
 using allegro;
-using erp_api.model;
-using static bralaVik.Enumeratory;
 using ixraLio.Projects.Kategorie;
 using GRID_WYSZUKANIE_PRODUKT = erp_api.model.GRID_WYSZUKANIE_PRODUKT;
 using System.Transactions;
 using erp_api;
-using static bralaVik.Narzedzia;
-using wapro2sklep.sklep.MasterUrl;
-using wapro2sklep.sklep.MasterUrl.DTO;
-using wapro2sklep.Formatki.Erp.Aukcje_Ustawienia;
-using bralaVik.web.ProduktyPomoc.Grid;
 
 namespace wapro2sklep.Formatki.Sklep
 {

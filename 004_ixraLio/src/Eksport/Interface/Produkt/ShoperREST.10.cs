@@ -12,8 +12,6 @@ using ixraLio.Formularze;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using System.Linq;
-using emo.WebDAVFileClient;
-using emo.Model.Eksport;
 using Dorlalin.Zamowienia.Model.Do_pobrania.Model_z_wszystkich;
 
 using Dorlalin.Zamowienia.Model.CG;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using bralaVik.Helpers.New;
-using emoBaseTools;
-using emoBaseTools.Helpers.New;
 using ixraLio.Eksport.Shops.Definitions.Magento;
 using ixraLio.Eksport.Shops.Definitions.Shopware;
 using ixraLio.Eksport.Shops.Definitions.extreme_commerce;

@@ -93,7 +93,7 @@ namespace wapro2sklep
             }
             else
             {
-                MessageBox.Show(Settings.Default.msgLicence, Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Properties.Settings.Default.msgLicence, Properties.Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -198,7 +198,7 @@ namespace wapro2sklep
                 HelpSubiekt = true,
                 ModRewrite = true,
                 MdiParent = this,
-                softName = Settings.Default.AutoName,
+                softName = Properties.Settings.Default.AutoName,
                 TimeOut = uProdukty.CzasPostoju
             };
             apii.Show();
@@ -236,7 +236,7 @@ namespace wapro2sklep
             }
             else
             {
-                MessageBox.Show(Settings.Default.msgLicence, Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Properties.Settings.Default.msgLicence, Properties.Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -270,7 +270,7 @@ namespace wapro2sklep
             }
             else
             {
-                MessageBox.Show(Settings.Default.msgLicence, Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Properties.Settings.Default.msgLicence, Properties.Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -288,7 +288,7 @@ namespace wapro2sklep
             }
             else
             {
-                MessageBox.Show(Settings.Default.msgLicence, Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Properties.Settings.Default.msgLicence, Properties.Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -424,7 +424,7 @@ namespace wapro2sklep
             }
             else
             {
-                MessageBox.Show(Settings.Default.msgLicence, Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Properties.Settings.Default.msgLicence, Properties.Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -446,7 +446,7 @@ namespace wapro2sklep
             }
             else
             {
-                MessageBox.Show(Settings.Default.msgLicence, Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Properties.Settings.Default.msgLicence, Properties.Settings.Default.caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

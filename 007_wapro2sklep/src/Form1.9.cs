@@ -47,7 +47,7 @@ namespace wapro2sklep
             menuStrip1.Enabled = false;
 
             calbetro.Connection.Connection.Configuration.IDbConnectionConfigurationParameters dbConfigParameters = new DbConfigParameters();
-            if (!string.IsNullOrEmpty(dbConfigParameters.SecondDatabaseName) && string.IsNullOrEmpty(Settings.Default.sqlBaza2))
+            if (!string.IsNullOrEmpty(dbConfigParameters.SecondDatabaseName) && string.IsNullOrEmpty(Properties.Settings.Default.sqlBaza2))
             {
                 dbConfigParameters.SecondDatabaseName = string.Empty;
             }

@@ -38,7 +38,7 @@ namespace ixraLio.objekty.online.Garett
 					http.UrlDecode("utf-8");
 					http.FollowRedirects = true; // awaryjnie włączyć
 					http.BasicAuth = true;
-					http.UserAgent = objekty.webserwisy.UserAgent;
+					http.UserAgent = webserwisy.UserAgent;
 					// Download writes the response straight to _file and returns its success flag;
 					// no error text is set on failure.
 					return http.Download(url, _file);

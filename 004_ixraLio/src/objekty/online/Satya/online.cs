@@ -29,7 +29,7 @@ namespace ixraLio.objekty.online.Satya
             try
             {
               
-                var connector = new ixraLio.objekty.online.Satya.webserwis();
+                var connector = new webserwis();
                 connector.Auth = new NetworkCredential(login,password);
                 // Errors are reported through connector.Error and not by exceptions, so the
                 // message is checked before parsing.

@@ -261,7 +261,7 @@ namespace ixraLio.objekty.online.bajtel
         /// </summary>
         private void DodajKategorie(string _nazwa, DataTable _dt)
         {
-            string kod = AB.plik.HashString(_nazwa);
+            string kod = objekty.AB.plik.HashString(_nazwa);
 
             DataRow dr;
             DataRow[] rows = _dt.Select(string.Format("[Id]='{0}'", kod));

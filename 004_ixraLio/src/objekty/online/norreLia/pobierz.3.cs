@@ -33,7 +33,7 @@ namespace ixraLio.objekty.online.norreLia
                     int offsetG = 0;
 
                     String doWyslaniaGrupy = "<kategorie>";
-                    ERP.web.webserwis http = new ERP.web.webserwis();
+                    webserwis http = new webserwis();
                     while (kontynuujGrupy)
                     {
                         postData = String.Format("key={0}&viewType=json&module=categories&parameters=&method=select&options[offset]={1}&options[limit]=100", key, offsetG);

@@ -24,7 +24,7 @@ namespace ixraLio.objekty.online.norreLia
 
                 // Sign-in passes only when the stored pwd equals the hash of login followed by
                 // key; otherwise an error document is written instead of the list.
-                if (pwd == AB.plik.HashString(login + key))         // jeśli haslo ok.
+                if (pwd == objekty.AB.plik.HashString(login + key))         // jeśli haslo ok.
                 {
                     String xml = "<?xml version=\"1.0\" standalone=\"yes\"?>";
                     bool isNext = true;

@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.Bagstar2b.DuzyXML
     public class list
     {
         [System.Xml.Serialization.XmlElement("product")]
-        public listProduct[] product { get; set; }
+        public System.Collections.Generic.List<listProduct> product { get; set; }
     }
 }

@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.Delta.DuzyXMLNowy
     public class table_data
     {
         [System.Xml.Serialization.XmlElement("row")]
-        public table_dataRow[] row { get; set; }
+        public System.Collections.Generic.List<table_dataRow> row { get; set; }
     }
 }

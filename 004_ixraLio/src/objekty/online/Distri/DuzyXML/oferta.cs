@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.Distri.DuzyXML
     public class oferta
     {
         [System.Xml.Serialization.XmlElement("produkt")]
-        public ofertaProdukt[] produkt { get; set; }
+        public System.Collections.Generic.List<ofertaProdukt> produkt { get; set; }
     }
 }

@@ -7,7 +7,8 @@ namespace ixraLio.objekty.online.MellaLor.XML
     [System.Xml.Serialization.XmlRoot(Namespace = "", IsNullable = false)]
     public class import
     {
-        [System.Xml.Serialization.XmlElement("products")]
-        public importProducts[] products { get; set; }
+        [System.Xml.Serialization.XmlArray("products")]
+        [System.Xml.Serialization.XmlArrayItem("product", IsNullable = false)]
+        public importProduct[] products { get; set; }
     }
 }

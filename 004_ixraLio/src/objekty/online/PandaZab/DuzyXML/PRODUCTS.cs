@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.PandaZab.DuzyXML
     public class PRODUCTS
     {
         [System.Xml.Serialization.XmlElement("PRODUCT")]
-        public PRODUCTSPRODUCT[] PRODUCT { get; set; }
+        public System.Collections.Generic.List<PRODUCTSPRODUCT> PRODUCT { get; set; }
     }
 }

@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.WIHA.DuzyXML
     public class BMECAT
     {
         [System.Xml.Serialization.XmlElement("T_NEW_CATALOG")]
-        public BMECATT_NEW_CATALOG[] T_NEW_CATALOG { get; set; }
+        public BMECATT_NEW_CATALOG T_NEW_CATALOG { get; set; }
     }
 }

@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.hurtCrosso.DuzyXML
     public class towary
     {
         [System.Xml.Serialization.XmlElement("towar")]
-        public towaryTowar[] towar { get; set; }
+        public System.Collections.Generic.List<towaryTowar> towar { get; set; }
     }
 }

@@ -1,10 +1,10 @@
-namespace ixraLio.objekty.online.MellaLor.XML
+namespace ixraLio.objekty.online.QUASANIA.Produkty
 {
     /// <summary>
     /// Element of the feed that the reader names; it holds no values that the program reads.
     /// </summary>
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
-    public class importProducts
+    public class Class1
     {
     }
 }

@@ -17,7 +17,7 @@ namespace ixraLio.objekty.online.Alstor
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            link = ixraLio.Helpers.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LinkAlstor", true, Conn);
+            link = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LinkAlstor", true, Conn);
         }
 
         public bool GetDuzyXML(string _fileOut)

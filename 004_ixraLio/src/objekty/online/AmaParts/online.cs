@@ -18,8 +18,8 @@ namespace ixraLio.objekty.online.AmaParts
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            this.AmaPartsCSV = ixraLio.Helpers.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AmaPartsCSV", true, Conn);
-            this.AmaPartsParametryCSV = ixraLio.Helpers.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AmaPartsParametryCSV", true, Conn);
+            this.AmaPartsCSV = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AmaPartsCSV", true, Conn);
+            this.AmaPartsParametryCSV = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AmaPartsParametryCSV", true, Conn);
 
         }
         public bool GetDuzyCSV(string _file)

@@ -77,8 +77,8 @@ namespace ixraLio.objekty.online.Axami
         /// </summary>
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            this.login = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AxamiLogin", true, Conn);
-            this.password = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AxamiPassword", true, Conn);
+            this.login = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AxamiLogin", true, Conn);
+            this.password = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AxamiPassword", true, Conn);
             this.cookie = new CookieContainer();
             this.doLogout = true;
         }

@@ -45,18 +45,18 @@ namespace ixraLio.objekty.online.Axpol
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            this.adresFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "HostAxpol", true, Conn);
-            this.loginFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginAxpol", true, Conn);
-            this.hasloFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdAxpol", true, Conn);
+            this.adresFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "HostAxpol", true, Conn);
+            this.loginFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginAxpol", true, Conn);
+            this.hasloFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdAxpol", true, Conn);
             // Only the exact text "True" enables the flag; "true" or an empty value leaves it
             // false.
-            this.trybFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PasywnyAxpol", true, Conn).Equals("True") ? true : false;
-            this.portFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PortAxpol", true, Conn);
-            this.adresZdjeciaFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "HostZdjeciaAxpol", true, Conn);
-            this.loginZdjeciaFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginZdjeciaAxpol", true, Conn);
-            this.hasloZdjeciaFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdZdjeciaAxpol", true, Conn);
-            this.trybZdjeciaFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PasywnyZdjeciaAxpol", true, Conn).Equals("True") ? true : false;
-            this.portZdjeciaFTP = calbetro.WSDL.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PortZdjeciaAxpol", true, Conn);
+            this.trybFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PasywnyAxpol", true, Conn).Equals("True") ? true : false;
+            this.portFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PortAxpol", true, Conn);
+            this.adresZdjeciaFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "HostZdjeciaAxpol", true, Conn);
+            this.loginZdjeciaFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LoginZdjeciaAxpol", true, Conn);
+            this.hasloZdjeciaFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PwdZdjeciaAxpol", true, Conn);
+            this.trybZdjeciaFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PasywnyZdjeciaAxpol", true, Conn).Equals("True") ? true : false;
+            this.portZdjeciaFTP = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PortZdjeciaAxpol", true, Conn);
 
             // One-time Chilkat license unlock per process.
             if (!_unlocked)

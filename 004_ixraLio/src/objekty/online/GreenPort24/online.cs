@@ -18,7 +18,7 @@ namespace ixraLio.objekty.online.GreenPort24
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            link = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "GreenPort24Link", signKomunikatow: true, Conn);
+            link = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "GreenPort24Link", true, Conn);
         }
 
         public bool GetFile(string _fileOut)

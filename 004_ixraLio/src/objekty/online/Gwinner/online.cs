@@ -23,7 +23,7 @@ namespace ixraLio.objekty.online.Gwinner
         {
             // Reads the feed link from the settings registry once. GetCheck and GetProduktyXML
             // both use this stored value.
-            UrlDuzyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "GwinnerLinkDoPlikuDuzyXML", signKomunikatow: true, Conn);
+            UrlDuzyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "GwinnerLinkDoPlikuDuzyXML", true, Conn);
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace ixraLio.objekty.online.Silver
                     // Characters invalid in XML are stripped before saving, so later XML parsing
                     // of the file does not fail on them. The text is not checked for being
                     // well-formed.
-                    System.IO.File.WriteAllText(_fileOut, ixraLio.ConversionHelper.zleZnaki.RemoveInvalidXmlChars(service), Encoding.UTF8);
+                    System.IO.File.WriteAllText(_fileOut, zleZnaki.RemoveInvalidXmlChars(service), Encoding.UTF8);
                 }
             }
             catch (Exception ex)
@@ -82,7 +82,7 @@ namespace ixraLio.objekty.online.Silver
                 else
                 {
                     //Jeżeli dostawca posiada errory nazw znaków, skorzystaj z tego
-                    System.IO.File.WriteAllText(_fileOut, ixraLio.ConversionHelper.zleZnaki.RemoveInvalidXmlChars(service), Encoding.UTF8);
+                    System.IO.File.WriteAllText(_fileOut, zleZnaki.RemoveInvalidXmlChars(service), Encoding.UTF8);
                 }
             }
             catch (Exception ex)

@@ -21,8 +21,8 @@ namespace ixraLio.objekty.online.Sollux
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            DuzyXML = ixraLio.ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SolluxDuzyXML", true, Conn);
-            MalyXML = ixraLio.ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SolluxMalyXML", true, Conn);
+            DuzyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SolluxDuzyXML", true, Conn);
+            MalyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SolluxMalyXML", true, Conn);
         }
 
         public bool GetProduktyDuzyXML(string _file)
@@ -50,7 +50,7 @@ namespace ixraLio.objekty.online.Sollux
                     http.UrlDecode("utf-8");
                     http.FollowRedirects = true;
                     http.BasicAuth = true;
-                    http.UserAgent = ixraLio.Services.webserwisy.UserAgent;
+                    http.UserAgent = webserwisy.UserAgent;
 
                     return http.Download(url, _file);
                 }

@@ -21,7 +21,7 @@ namespace ixraLio.objekty.online.SoundStation
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            DuzyXML = ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SoundStationLink", true, Conn);
+            DuzyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SoundStationLink", true, Conn);
         }
 
         public bool GetFile(string _file)
@@ -45,7 +45,7 @@ namespace ixraLio.objekty.online.SoundStation
                     // never cut off.
                     http.ConnectTimeout = 0;
                     http.ReadTimeout = 0;
-                    http.UserAgent = ixraLio.Services.webserwisy.UserAgent;
+                    http.UserAgent = webserwisy.UserAgent;
 
                     return http.Download(url, _file);
                 }

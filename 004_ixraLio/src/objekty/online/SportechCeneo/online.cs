@@ -20,7 +20,7 @@ namespace ixraLio.objekty.online.SportechCeneo
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            url = ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportechUrl", true, Conn);
+            url = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportechUrl", true, Conn);
         }
 
         public bool GetFile(string _file)

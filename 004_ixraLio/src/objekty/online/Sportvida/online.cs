@@ -30,9 +30,9 @@ namespace ixraLio.objekty.online.Sportvida
         /// </summary>
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            DuzyXML = ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportvidaLink", true, Conn);
-            Login = ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportvidaLogin", true, Conn);
-            Haslo = ToolKit.rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportvidaHaslo", true, Conn);
+            DuzyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportvidaLink", true, Conn);
+            Login = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportvidaLogin", true, Conn);
+            Haslo = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SportvidaHaslo", true, Conn);
         }
 
         public bool GetProduktyDuzyXML(string _file)
@@ -53,7 +53,7 @@ namespace ixraLio.objekty.online.Sportvida
                 http.BasicAuth = true;
                 http.Password = Haslo;
                 http.Login = Login;
-                http.UserAgent = ixraLio.Services.webserwisy.UserAgent;
+                http.UserAgent = webserwisy.UserAgent;
 
                 // Unlike the other downloaders, this one has no try/catch, so an exception from
                 // Download reaches the caller.

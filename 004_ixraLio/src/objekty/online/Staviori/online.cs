@@ -31,7 +31,7 @@ namespace ixraLio.objekty.online.Staviori
             bool result = true;
             try
             {
-                webserwis _webserwis = new ixraLio.webserwis();
+                webserwis _webserwis = new webserwis();
                 _webserwis.Kodowanie = Encoding.GetEncoding("ISO-8859-2");
                 // Timeout of 600000 ms, i.e. 10 minutes, because the feed can be large.
                 _webserwis.TimeOut = 600000;
@@ -46,7 +46,7 @@ namespace ixraLio.objekty.online.Staviori
                     // Characters XML forbids are removed before parsing, since XDocument.Parse
                     // would otherwise throw XmlException on them. The file is then written by
                     // XDocument.Save with its own encoding, not ISO-8859-2.
-                    XDocument xdocument = XDocument.Parse(ixraLio.ConversionHelper.zleZnaki.RemoveInvalidXmlChars(service));
+                    XDocument xdocument = XDocument.Parse(zleZnaki.RemoveInvalidXmlChars(service));
                     xdocument.Save(_fileOut);
                 }
             }

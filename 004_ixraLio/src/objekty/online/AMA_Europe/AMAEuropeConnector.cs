@@ -30,7 +30,7 @@ namespace ixraLio.objekty.online.AMA_Europe
                 csv.DefineCultureInfo(new CultureInfo("en-US", false));
 
                 string text = File.ReadAllText(_file);
-                Results results = csv.GetTransformatedObject(text);
+                TranformtionHelper.ReturnObject results = csv.GetTransformatedObject(text);
 
                 return results.XMLObject.Cast<object>().ToList().Cast<Produkty>().ToList();
             }

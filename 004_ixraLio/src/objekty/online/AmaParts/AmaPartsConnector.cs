@@ -33,7 +33,7 @@ namespace ixraLio.objekty.online.AmaParts
                 csv.DefineCultureInfo(new CultureInfo("en-US", false));
 
                 string text = File.ReadAllText(_file);
-                Results results = csv.GetTransformatedObject(text);
+                TranformtionHelper.ReturnObject results = csv.GetTransformatedObject(text);
 
                 return results.XMLObject.Cast<object>().ToList().Cast<Produkty>().ToList();
             }
@@ -62,7 +62,7 @@ namespace ixraLio.objekty.online.AmaParts
                 csv.DefineCultureInfo(new CultureInfo("en-US", false));
 
                 string text = File.ReadAllText(_file);
-                Results results = csv.GetTransformatedObject(text);
+                TranformtionHelper.ReturnObject results = csv.GetTransformatedObject(text);
 
                 return results.XMLObject.Cast<object>().ToList().Cast<Parametry>().ToList();
             }

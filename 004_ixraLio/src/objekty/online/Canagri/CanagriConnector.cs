@@ -28,7 +28,7 @@ namespace ixraLio.objekty.online.Canagri
 				// en-US culture makes "12.50" parse as a decimal point, whatever the machine's
 				// locale.
 				csv.DefineCultureInfo(new System.Globalization.CultureInfo("en-US", false));
-				ixraLio.TranformtionHelper.TransformationResult tr = csv.GetTransformatedObject(System.IO.File.ReadAllText(_file));
+				ixraLio.TranformtionHelper.ReturnObject tr = csv.GetTransformatedObject(System.IO.File.ReadAllText(_file));
 				var o = ((System.Collections.IEnumerable)tr.XMLObject).Cast<ixraLio.objekty.online.Canagri.DuzyCSV.Produkty>()
 				.ToList();
 				return o;

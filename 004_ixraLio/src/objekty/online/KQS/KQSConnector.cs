@@ -31,7 +31,7 @@ namespace ixraLio.objekty.online.KQS
 
                 string inputText = File.ReadAllText(_file);
 
-                CSVResult result = csv.GetTransformatedObject(inputText);
+                TranformtionHelper.ReturnObject result = csv.GetTransformatedObject(inputText);
 
                 return result.XMLObject.Cast<DuzyCSV.Item>().ToList<Item>();
             }

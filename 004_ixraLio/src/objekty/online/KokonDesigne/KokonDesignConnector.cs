@@ -32,7 +32,7 @@ namespace ixraLio.objekty.online.KokonDesigne  {
                 using (var reader = System.IO.File.OpenText(_file)) {
                     rawHTML = reader.ReadToEnd();
                 }
-                XmlMapping map = csv.GetTransformatedObject(rawHTML);
+                TranformtionHelper.ReturnObject map = csv.GetTransformatedObject(rawHTML);
                 // The Cast throws if the mapped objects are not DuzyCSV.Item, and that exception
                 // is swallowed into a null return.
                 var z = map.XMLObject.Cast<objekty.online.KokonDesigne.DuzyCSV.Item>().ToList();
@@ -62,7 +62,7 @@ namespace ixraLio.objekty.online.KokonDesigne  {
                 using (var reader = System.IO.File.OpenText(_file)) {
                     rawHTML = reader.ReadToEnd();
                 }
-                XmlMapping map = csv.GetTransformatedObject(rawHTML);
+                TranformtionHelper.ReturnObject map = csv.GetTransformatedObject(rawHTML);
                 var z = map.XMLObject.Cast<objekty.online.KokonDesigne.MalyCSV.Item>().ToList();
                 var chunks = z.ChunkBy(chunk);
                 return chunks;

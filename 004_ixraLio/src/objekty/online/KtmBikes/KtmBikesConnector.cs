@@ -36,7 +36,7 @@ namespace ixraLio.objekty.online.KtmBikes
 
                 string inputText = File.ReadAllText(_file);
                 
-                CSVResult result = csv.GetTransformatedObject(inputText);
+                TranformtionHelper.ReturnObject result = csv.GetTransformatedObject(inputText);
 
                 return result.XMLObject.Cast<DuzyCSV.Item>().ToList().ChunkBy(chunk);
             }

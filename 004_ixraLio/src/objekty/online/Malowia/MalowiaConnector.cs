@@ -43,7 +43,7 @@ namespace ixraLio.objekty.online.Malowia
 
                 string csvContent = System.IO.File.ReadAllText(_file);
 
-                CSVList CSVProducts = csv.GetTransformatedObject(csvContent);
+                TranformtionHelper.ReturnObject CSVProducts = csv.GetTransformatedObject(csvContent);
 
                 IEnumerable<Item> prod = CSVProducts.XMLObject.Cast<Item>().Select(x => x);
                 List<Item> products = prod.ToList();

@@ -1,5 +1,4 @@
 using ixraLio.objekty;
-using ixraLio.WSDL;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;

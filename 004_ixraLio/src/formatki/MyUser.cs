@@ -1,4 +1,3 @@
-using lormeVan.Data;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
@@ -12,7 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using ixraLio.Parcel.Formatki.UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 
 namespace ixraLio.formatki
 {

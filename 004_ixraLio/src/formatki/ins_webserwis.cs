@@ -17,7 +17,6 @@ using System.Xml.XPath;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
-using ixraLio.dane;
 using ixraLio.Eksport.Interface;
 using ixraLio.objekty;
 using ixraLio.regex;

@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using lormeVan.Helpers.mod_DBAthentification;
-using ixraLio.DBModel;
 using System.Net.Mail;
 using ixraLio.formatki;
-using ixraLio.Helpers.Services;
 using ixraLio.Helpers;
 using bralaVik.Rejestry.Helpers;
 

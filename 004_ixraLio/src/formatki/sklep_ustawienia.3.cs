@@ -3,27 +3,21 @@ using System.IO;
 using System.Management;
 
 
-using calbetro.WSDL.ReportTransfer;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
-using lormeVan.modul.Sprzedaz;
 using bralaVik.web;
 using Newtonsoft.Json;
-using lormeVan.classes;
-using calbetro.WSDL.SkanerWS;
 using System.Web.Services;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using bralaVik;
 using Telerik.WinControls;
-using lormeVan.modul.FinancialOperations;
 using System.Net.Http;
 using calbetro.Connection;
-using ixraLio.Parcel.Formatki.UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 using static ixraLio.formatki.sklep_ustawienia;
-using ixraLio.Services;
 
 namespace ixraLio.formatki
 {

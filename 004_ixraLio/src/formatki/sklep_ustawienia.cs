@@ -1,11 +1,8 @@
-using ixraLio.formatki.Ustawienia;
 using ixraLio.ERP;
 using ixraLio.ERP.baza;
-using ixraLio.ERP.IAIP;
 using ixraLio.formatki;
 using ixraLio.objekty;
 using ixraLio.Properties;
-using ixraLio.XL_M;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,10 +1,5 @@
 using bralaVik.web;
-using lormeVan.classes;
-using lormeVan.modul.Produkcja;
-using lormeVan.modul.Reklamacja;
-using lormeVan.modul.Sprzedaz;
-using ixraLio.Parcel.Formatki.UniversalControl;
-using ixraLio.Services;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 using HtmlAgilityPack;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;

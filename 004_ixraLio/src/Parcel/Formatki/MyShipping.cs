@@ -1,8 +1,6 @@
 namespace ixraLio.Parcel.Formatki
 {
     using ixraLio.formatki;
-    using ixraLio.helpers;
-    using ixraLio.Parcel.helpers;
     using ixraLio.Parcel.model;
     using bralaVik.Helpers;
     using bralaVik.Helpers.New;

@@ -7,20 +7,17 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using lormeVan.Set.Helpers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UniversalControl;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Cryptography;
-using ixraLio.Parcel.formatki.New_form;
 using bralaVik.Helpers;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using calbetro.Connection;
 using ExceptionHandler = lormeVan.Set.Wyjatki.ExceptionHandler;
-using calbetro.Connection.Interface;
 
 namespace ixraLio.Parcel.Formatki
 {

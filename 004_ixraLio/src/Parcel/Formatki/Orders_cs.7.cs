@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using ixraLio.Properties;
-using lormeVan.Class;
 using System.Web.Services;
 using System.Data.SqlClient;
-using ixraLio.Parcel.Formatki.Helpers;
 using lormeVan;
-using lormeVan.elreLio;
 using static lormeVan.elreLio.Common;
 using static dalvaRen.DataResult;
 using Microsoft.Win32.TaskScheduler;

@@ -13,13 +13,8 @@ using ixraLio.Parcel.model;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using calbetro.Connection;
-using ixraLio.Parcel.Helpers;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.formatki.DaneDystrybutorow;
-using ixraLio.Parcel.Integracje;
-using ixraLio.Parcel.API.Interface;
-using ixraLio.Parcel.API;
-using static ixraLio.formatki.frmFuncje;
 using System.Management;
 using System.Diagnostics;
 
@@ -399,7 +394,7 @@ namespace ixraLio.Parcel.Formatki
             public string PoleSpedytor { get; set; } = string.Empty;
             public string PolePaczki { get; set; } = string.Empty;
             public List<ixraLio.Parcel.Shipping.PackagePack> ManyPackages { get; set; } = new List<ixraLio.Parcel.Shipping.PackagePack>();
-            public Connection.Configuration.IDbConnectionConfigurationParameters AppConfig { get; set; }
+            public calbetro.Connection.Connection.Configuration.IDbConnectionConfigurationParameters AppConfig { get; set; }
             public EventLogHelper evLog { get; set; } = null;
             public BackgroundWorker bw { get; set; }
             public string UserBSW { get; set; } = string.Empty;

@@ -1,5 +1,5 @@
 using ixraLio.Parcel.model;
-using ixraLio.UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

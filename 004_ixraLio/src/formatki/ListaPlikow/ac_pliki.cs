@@ -10,7 +10,6 @@ using System.Reflection;
 using System.IO;
 
 using bralaVik.Helpers;
-using ixraLio.objekty.AB;
 using bralaVik.Helpers.New;
 using ixraLio.ERP;
 using bralaVik.Rejestry.Helpers;

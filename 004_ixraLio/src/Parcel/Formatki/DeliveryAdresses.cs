@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 using calbetro.Connection.Connection.Configuration;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
@@ -15,7 +15,6 @@ using static lormeVan.Set.Fabryka;
 using lormeVan.Set.Kontrahent;
 using ixraLio.Parcel.model;
 using Newtonsoft.Json;
-using uniKonfigurator2.Model;
 
 
 

@@ -19,7 +19,7 @@ using Z.EntityFramework.Extensions;
 
 namespace ixraLio.Parcel.Formatki
 {
-    public partial class Orders : Telerik.WinControls.UI.RadForm
+    public partial class Orders_cs : Telerik.WinControls.UI.RadForm
     {
         /// <summary>
         /// Builds the order list for parcel shipping: picks orders from the ERP, assigns each a
@@ -39,7 +39,7 @@ namespace ixraLio.Parcel.Formatki
                     // Printers are fetched once here for the main setting and filtered again per
                     // order, so printer lookups in the loop cost no database round trips.
                     var lPrinters = con.Printers.Where(a => a.Setting == input.IdUstawienia).ToList();
-                    string nameMain = config.GetProgramName(input.IdProgramu);
+                    string nameMain = config_cs.GetProgramName(input.IdProgramu);
                     // Id 0 stands for the main program. Orders whose Setting is 0 are matched
                     // against it and against deliveries of any setting further down.
                     lShops.Add(new model.sklepy() { s_Id = 0, s_Nazwa = nameMain });

@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
 using Telerik.WinControls.UI;
-using static UniversalControl;
-using static Shipping;
+using static ixraLio.Parcel.Formatki.UniversalControl;
+using static ixraLio.Parcel.Shipping;
 using bralaVik.Helpers.New;
 using ixraLio.Parcel.model;
 using calbetro.WSDL;
@@ -36,7 +36,7 @@ namespace ixraLio.Parcel.Formatki {
                         // Only orders with more than one package are split. An order with a single
                         // package keeps IsSplit false and goes out unchanged.
                         var buff = (from a in input.ManyPackages
-                                    group a by a.OrderId into b
+                                    group a by a.OrderID into b
                                     where b.Count() > 1
                                     select b.Key).ToList<Int32>();
                         foreach (int orderId in buff) {
@@ -51,9 +51,9 @@ namespace ixraLio.Parcel.Formatki {
                                 // and clones with SplitId 1 and 2.
                                 orderOrg.IsSplit = true;
                                 orderOrg.SplitId = iNumber;
-                                foreach (PackagePack pack in (from a in input.ManyPackages where a.OrderId == orderId select a).ToList<PackagePack>()) {
+                                foreach (PackagePack pack in (from a in input.ManyPackages where a.OrderID == orderId select a).ToList<PackagePack>()) {
                                     if (iNumber > 0) {
-                                        UniversalControl.Order orderbuf = orderOrg.ShallowClone();
+                                        UniversalControl.Order orderbuf = Shipping.ShallowClone(orderOrg);
                                         // Only the original order (SplitId 0) keeps cash on
                                         // delivery, so the COD amount is charged once and not once
                                         // per parcel.
@@ -103,9 +103,8 @@ namespace ixraLio.Parcel.Formatki {
                             }
                             else {
                                 item.TrackingNumber = string.Empty;
-                                // The first non-premium address in lDeliveryAddress is used for
-                                // every order in the batch, not an address looked up per order.
-                                MiejsceDostawy oAddress = input.lDeliveryAddress.Where((a) => a.Premium == false).FirstOrDefault<MiejsceDostawy>();
+                                // The order's own delivery address, chosen in the order list.
+                                MiejsceDostawy oAddress = input.lDeliveryAddress.Where((a) => a.Id == item.DeliveryAddressId).FirstOrDefault<MiejsceDostawy>();
                                 if (oAddress != null) {
                                     Delivery xTemplate = null;
                                     // A delivery template attached to the order takes priority.
@@ -129,7 +128,7 @@ namespace ixraLio.Parcel.Formatki {
                                         }
                                     }
                                     if (xTemplate != null) {
-                                        DeliveryType checkService = DeliveryTypes(connStrEmo).Where((a) => a.Id == item.DeliveryID).FirstOrDefault<DeliveryType>();
+                                        Shipping.DeliveryType checkService = DeliveryTypes(connStrEmo).Where((a) => a.Id == item.DeliveryID).FirstOrDefault<Shipping.DeliveryType>();
                                         IParcel oParcel = Fabryka.WybierzSpedytora(checkService.Id, connStrEmo);
                                         CurrierPrefix enumCurrier = ChooseCurrier(GetCurrierName(checkService.Currier));
                                         // The carrier registry is keyed by program, setting and
@@ -172,13 +171,13 @@ namespace ixraLio.Parcel.Formatki {
                                                 parcelRegistry.Save();
                                             }
                                             MiejsceDostawy PreparedAddress = PrepereAddress(oAddress, input.evLog);
-                                            List<DeliveryType> lMachineOptions = new List<DeliveryType>();
+                                            List<Shipping.DeliveryType> lMachineOptions = new List<Shipping.DeliveryType>();
                                             // Additional services are a semicolon-separated list
                                             // of SKUs. An SKU that is not found among
                                             // GetAdditionalServices is dropped without notice.
                                             if (!string.IsNullOrEmpty(xTemplate.delivery_AddServices)) {
                                                 foreach (string addService in xTemplate.delivery_AddServices.Split(new Char[] { ';' })) {
-                                                    var buf4 = GetAdditionalServices().Where((a) => a.SKU == addService).FirstOrDefault<DeliveryType>();
+                                                    var buf4 = GetAdditionalServices().Where((a) => a.SKU == addService).FirstOrDefault<Shipping.DeliveryType>();
                                                     if (buf4 != null) {
                                                         lMachineOptions.Add(buf4);
                                                     }
@@ -232,8 +231,8 @@ namespace ixraLio.Parcel.Formatki {
                                             // description of the last package. Without packages,
                                             // the single template size is used, and a missing
                                             // dimension becomes 0.
-                                            if (input.ManyPackages != null && input.ManyPackages.Where((a) => a.OrderId == item.Id).Count() > 0) {
-                                                List<PackagePack> lTempPackages = input.ManyPackages.Where((a) => a.OrderId == item.Id).ToList();
+                                            if (input.ManyPackages != null && input.ManyPackages.Where((a) => a.OrderID == item.Id).Count() > 0) {
+                                                List<PackagePack> lTempPackages = input.ManyPackages.Where((a) => a.OrderID == item.Id).ToList();
                                                 if (input.SplitMultiParcelIntoSingles && item.IsSplit) {
                                                     // When the order is split, only the package that
                                                     // carries this copy's SplitId is sent. Each split
@@ -335,7 +334,7 @@ namespace ixraLio.Parcel.Formatki {
                                                     Printer oPrinter = context.Printers.Where((a) => a.Setting == input.IdUstawienia && a.PrintId == item.Printer).FirstOrDefault<Printer>();
                                                     Int32 buf3 = item.TypePrinter;
                                                     if (oPrinter != null) {
-                                                        PrintType labelType = GetLabels().Where((a) => a.Setting == input.IdUstawienia && a.Id == item.Printer).FirstOrDefault<PrintType>();
+                                                        PrintType labelType = GetLabelType(item.Carrier, input.IdUstawienia, item.Printer, connStrEmo, out _);
                                                         // The mapping is 1 to Zebra, 2 to Laser and 3 to
                                                         // thermal. Any other value, 0 included, gives 0.
                                                         switch (oPrinter.TypePrint) {
@@ -572,7 +571,7 @@ namespace ixraLio.Parcel.Formatki {
                                                         curY += rowH;
                                                         zpl += string.Format("^FO50,{0}^GB700,1,2^FS", curY); curY += 10; // Linia oddzielajaca
 
-                                                        foreach (ItemPack productLine in input.lItems.Where(a => a.OrderId == item.Id)) {
+                                                        foreach (ItemPack productLine in input.lItems.Where(a => a.OrderID == item.Id)) {
                                                             string cleanName = SimplifyPolish(productLine.Name);
                                                             string qtyStr = productLine.Qty.ToString("F1");
                                                             string line1 = cleanName;
@@ -636,7 +635,7 @@ namespace ixraLio.Parcel.Formatki {
                                                         PrintPDF.PrintFile(Encoding.UTF8.GetBytes(zpl), item.Printer, input.evLog, item.TypePrinter);
                                                     }
                                                     else {
-                                                        byte[] pdfContent = CreateZebraPdf(input.lItems.Where(a => a.OrderId == item.Id).ToList(), input.evLog);
+                                                        byte[] pdfContent = CreateZebraPdf(input.lItems.Where(a => a.OrderID == item.Id).ToList(), input.evLog);
                                                         if (pdfContent != null) {
                                                             // A PDF that could not be built (null) is not
                                                             // printed.
@@ -661,7 +660,7 @@ namespace ixraLio.Parcel.Formatki {
                                                             // list and change the key.
                                                             List<string> lSkus = lItems.Select(i => i.SKU).OrderBy(sku => sku).ToList();
                                                             string skus = string.Join(",", lSkus);
-                                                            string sKToken = AB.plik.HashString(skus);
+                                                            string sKToken = objekty.AB.plik.HashString(skus);
                                                             waybill_datacollection collectData = context.Waybill_datacollections.Where(o => o.SK == sKToken).FirstOrDefault();
                                                             if (collectData == null) {
                                                                 collectData = new waybill_datacollection() {

@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Cryptography;
@@ -17,7 +17,6 @@ using bralaVik.Helpers;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using calbetro.Connection;
-using ExceptionHandler = lormeVan.Set.Wyjatki.ExceptionHandler;
 
 namespace ixraLio.Parcel.Formatki
 {
@@ -305,7 +304,7 @@ namespace ixraLio.Parcel.Formatki
             if (makeOrders == null || makeOrders.Count == 0)
                 return;
 
-            var itemsForOrders = lItems.Where(x => x.Id == makeOrders.Select(o => o.Id).FirstOrDefault()).ToList();
+            var itemsForOrders = lItems.Where(x => makeOrders.Any(o => o.Id == x.OrderID)).ToList();
             OutputMakeShipping output = MakeShipping(new InuputMakeShipping()
             {
                 SplitMultiParcelIntoSingles = uDeliveryMain.SplitMultiParcelIntoSingles,
@@ -340,10 +339,10 @@ namespace ixraLio.Parcel.Formatki
             }, this.ConnStrEmo);
             lOrdersShipping = output.lOrders;
 
-            foreach (Order o in output.lOrders.Where(a => !a.WasSplit))
+            foreach (Order o in output.lOrders.Where(a => !a.IsSplit))
             {
                 lOrders.Remove(o);
-                foreach (ItemPack i in lItems.Where(a => a.Id == o.Id).ToList())
+                foreach (ItemPack i in lItems.Where(a => a.OrderID == o.Id).ToList())
                 {
                     lItems.Remove(i);
                 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 
 namespace ixraLio.Parcel.Formatki
 {

@@ -284,6 +284,7 @@ namespace ixraLio.Parcel.Formatki
         public class Order
         {
             public bool IsReplaceDeliveryMethod { get; set; }
+            public List<string> ProcessingErrors { get; set; }
             public int SplitId { get; set; }
             public bool IsSplit { get; set; }
             public int CustomerId { get; set; }

@@ -222,7 +222,7 @@ namespace ixraLio.Parcel.Formatki
 
         private List<CurrierList> lCurriers = new List<CurrierList>();
 
-        private List<DeliveryType> lShippings = new List<DeliveryType>();
+        private List<Shipping.DeliveryType> lShippings = new List<Shipping.DeliveryType>();
 
         private List<model.Shipping> modelShiplings = new List<model.Shipping>();
 

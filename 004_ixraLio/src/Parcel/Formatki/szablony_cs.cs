@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
-using static Shipping;
+using static ixraLio.Parcel.Shipping;
 
 namespace ixraLio.Parcel.Formatki
 {

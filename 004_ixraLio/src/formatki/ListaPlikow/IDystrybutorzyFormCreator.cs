@@ -7,6 +7,6 @@ namespace ixraLio.formatki.ListaPlikow
     /// </summary>
     public interface IDystrybutorzyFormCreator
     {
-        Form CreateDystrybutorzyForm(string connStr, int sklep, bralaVik.Helpers.EventLogHelper evLog);
+        Form CreateDystrybutorzyForm(string connStr, int sklep, bralaVik.Helpers.New.EventLogHelper evLog);
     }
 }

@@ -101,7 +101,7 @@ namespace ixraLio.Parcel.Formatki
         private void bWload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             GridViewComboBoxColumn gvTypeShipping = dGVShipping.Columns["TypeShipping"] as GridViewComboBoxColumn;
-            gvTypeShipping.DataSource = Shipping.GetCurriers();
+            gvTypeShipping.DataSource = ixraLio.Parcel.Shipping.GetCurriers();
             gvTypeShipping.DisplayMember = "Name";
             gvTypeShipping.ValueMember = "Id";
 

@@ -166,7 +166,7 @@ namespace ixraLio.Parcel.Formatki
 
                 if (filds.Count > 0)
                 {
-                    UniversalControl.MakeField(selectPage, filds, but_Click, but_Click2, windows8Theme1.ThemeName, uDelivery, evLog: evLog, saveCheckBox: true);
+                    UniversalControl.MakeField(selectPage, filds, but_Click, but_Click2, windows8Theme1.ThemeName, uDelivery, evLog: evLog, withCheckButton: true);
                 }
             }
 
@@ -260,7 +260,7 @@ namespace ixraLio.Parcel.Formatki
 
                     if (filds.Count > 0)
                     {
-                        UniversalControl.MakeField(selectPage, filds, exists ? but_Click : but_Click3, but_Click2, windows8Theme1.ThemeName, uDelivery, evLog: evLog , saveCheckBox : exists);
+                        UniversalControl.MakeField(selectPage, filds, exists ? but_Click : but_Click3, but_Click2, windows8Theme1.ThemeName, uDelivery, evLog: evLog , withCheckButton : exists);
                     }
                     else
                     {

@@ -3,7 +3,6 @@ namespace allegro_api.Formatki.Allegro
     using allegro_api.Extensions;
     using allegro_api.obiekty;
     using bralaVik.Rejestry.Helpers;
-    using ixraLio.Connection;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

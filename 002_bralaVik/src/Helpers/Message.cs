@@ -2,13 +2,10 @@ namespace bralaVik.Helpers
 {
     /// <summary>
     /// Outcome of one ERP operation: whether it went through, the id it produced and the message
-    /// with the stack trace of a failure.
+    /// with the stack trace of a failure. It is the documents' Message (lormeVan.Set.Faktury), so
+    /// an outcome of either name passes where the documents expect theirs.
     /// </summary>
-    public class Message
+    public class Message : lormeVan.Set.Faktury.Message
     {
-        public int Id { get; set; }
-        public bool Result { get; set; }
-        public string Msg { get; set; }
-        public string StackTrace { get; set; }
     }
 }

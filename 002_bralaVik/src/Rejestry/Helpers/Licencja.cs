@@ -32,6 +32,19 @@ namespace bralaVik.Rejestry.Helpers
         }
 
         /// <summary>
+        /// Loads the "Licencja" settings that programName keeps for one module (rejestry, e.g.
+        /// "WAPRO"): a section of their own under the program's licence settings, for the shop
+        /// idUstawienia.
+        /// </summary>
+        public Licencja(string connStr, string programName, int idUstawienia, string rejestry)
+        {
+            this.Rejestry = HelpersRejestry.GetRegistry(HelpersRejestry.GetRegistry(programName, "Licencja"), rejestry);
+            this.IdUstawienia = idUstawienia;
+            this.ConnStr = connStr;
+            HelperBase.Open(new HelperBase.Input() { ConnStr = this.ConnStr, IdUstawienia = this.IdUstawienia, Maps = this.Maps, Rejestry = this.Rejestry }, this);
+        }
+
+        /// <summary>
         /// Writes the properties back to the settings they were loaded from.
         /// </summary>
         public void Save()

@@ -26,7 +26,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "AllowChangeEmail", DBName = "AllowChangeEmail", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "AlwaysItem", DBName = "AlwaysItem", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "Attribut2Description", DBName = "Attribut2Description", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "AvailabilityField", DBName = "AvailabilityField", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "AvailabilityField", DBName = "AvailabilityField", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "B2BCustomer", DBName = "B2BCustomer", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "B2Bdb", DBName = "B2Bdb", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "B2BDebug", DBName = "B2BDebug", Koduj = false, TypeValue = "bool" },
@@ -36,7 +36,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "B2BOutputDocument", DBName = "B2BOutputDocument", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "B2BPaymentCustomer", DBName = "B2BPaymentCustomer", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "B2BPaymentReseller", DBName = "B2BPaymentReseller", Koduj = false, TypeValue = "int" },
-            new HelpersRejestry.MapRegistry() { Name = "B2BPurchasePrice", DBName = "B2BPurchasePrice", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "B2BPurchasePrice", DBName = "B2BPurchasePrice", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "B2BPwd", DBName = "B2BPwd", Koduj = true, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "B2BReseller", DBName = "B2BReseller", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "B2BUser", DBName = "B2BUser", Koduj = true, TypeValue = "string" },
@@ -135,11 +135,11 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "ExpAtrybutMagazyn", DBName = "ExpAtrybutMagazyn", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ExpAtrybutPola", DBName = "ExpAtrybutPola", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ExpAtrybutWaga", DBName = "ExpAtrybutWaga", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "ExportCustomersDiscount", DBName = "ExportCustomersDiscount", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "ExportCustomersDiscount", DBName = "ExportCustomersDiscount", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "ExportDomyslnyKanalSprzedazy", DBName = "ExportDomyslnyKanalSprzedazy", Koduj = false, TypeValue = "int" },
-            new HelpersRejestry.MapRegistry() { Name = "FiltrCena", DBName = "FiltrCena", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "FiltrCena", DBName = "FiltrCena", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "FiltrDostawca", DBName = "FiltrDostawca", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "FiltrDostepnosc", DBName = "FiltrDostepnosc", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "FiltrDostepnosc", DBName = "FiltrDostepnosc", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "FiltrGrupa", DBName = "FiltrGrupa", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "FiltrProducent", DBName = "FiltrProducent", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ForeignKey_Enable", DBName = "ForeignKey_Enable", Koduj = false, TypeValue = "bool" },
@@ -154,7 +154,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "GrupaKontrahenta", DBName = "GrupaKontrahenta", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "GUSCheckNIP", DBName = "GUSCheckNIP", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "IleSzybka", DBName = "IleSzybka", Koduj = false, TypeValue = "int" },
-            new HelpersRejestry.MapRegistry() { Name = "IMPE_ART_EXTRA", DBName = "IMPE_ART_EXTRA", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "IMPE_ART_EXTRA", DBName = "IMPE_ART_EXTRA", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "IndeksProducentaJakoLokalizacja", DBName = "IndeksProducentaJakoLokalizacja", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceCategory", DBName = "InvoiceCategory", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceChangeStatus", DBName = "InvoiceChangeStatus", Koduj = false, TypeValue = "int" },
@@ -358,7 +358,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "SklepBezPromocji", DBName = "SklepBezPromocji", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "SklepBezZestawu", DBName = "SklepBezZestawu", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "SklepCecha", DBName = "SklepCecha", Koduj = false, TypeValue = "string" },
-            new HelpersRejestry.MapRegistry() { Name = "SklepCechaWartosc", DBName = "SklepCechaWartosc", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "SklepCechaWartosc", DBName = "SklepCechaWartosc", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "SklepCenaDetal", DBName = "SklepCenaDetal", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "SklepCenaHurt", DBName = "SklepCenaHurt", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "SklepCenaNetto3", DBName = "SklepCenaNetto3", Koduj = false, TypeValue = "string" },
@@ -376,7 +376,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "SklepObsluga", DBName = "SklepObsluga", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "SklepOpisProduktu", DBName = "SklepOpisProduktu", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "SklepOpisW2S", DBName = "SklepOpisW2S", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "SklepSkroconyProduktu", DBName = "SklepSkroconyProduktu", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "SklepSkroconyProduktu", DBName = "SklepSkroconyProduktu", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "SklepSymbolFK", DBName = "SklepSymbolFK", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "SklepSymbolProduktu", DBName = "SklepSymbolProduktu", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "SklepTylkoStan", DBName = "SklepTylkoStan", Koduj = false, TypeValue = "bool" },
@@ -411,7 +411,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "TagInStock", DBName = "TagInStock", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "TagOutOfStock", DBName = "TagOutOfStock", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "TaxVIES", DBName = "TaxVIES", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "TimeReceipt", DBName = "TimeReceipt", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "TimeReceipt", DBName = "TimeReceipt", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "TranslacjaJednostekMiar", DBName = "TranslacjaJednostekMiar", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "TylkoAdresGlowny", DBName = "TylkoAdresGlowny", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "tylkoCena", DBName = "tylkoCena", Koduj = false, TypeValue = "bool" },
@@ -531,7 +531,7 @@ namespace bralaVik.Rejestry.Helpers
         public bool AllowChangeEmail { get; set; }
         public bool AlwaysItem { get; set; }
         public bool Attribut2Description { get; set; }
-        public string AvailabilityField { get; set; }
+        public bool AvailabilityField { get; set; }
         public string B2BCustomer { get; set; }
         public string B2Bdb { get; set; }
         public bool B2BDebug { get; set; }
@@ -541,7 +541,7 @@ namespace bralaVik.Rejestry.Helpers
         public int B2BOutputDocument { get; set; }
         public int B2BPaymentCustomer { get; set; }
         public int B2BPaymentReseller { get; set; }
-        public string B2BPurchasePrice { get; set; }
+        public bool B2BPurchasePrice { get; set; }
         public string B2BPwd { get; set; }
         public string B2BReseller { get; set; }
         public string B2BUser { get; set; }
@@ -640,11 +640,11 @@ namespace bralaVik.Rejestry.Helpers
         public bool ExpAtrybutMagazyn { get; set; }
         public bool ExpAtrybutPola { get; set; }
         public bool ExpAtrybutWaga { get; set; }
-        public bool ExportCustomersDiscount { get; set; }
+        public string ExportCustomersDiscount { get; set; }
         public int ExportDomyslnyKanalSprzedazy { get; set; }
-        public bool FiltrCena { get; set; }
+        public string FiltrCena { get; set; }
         public bool FiltrDostawca { get; set; }
-        public bool FiltrDostepnosc { get; set; }
+        public string FiltrDostepnosc { get; set; }
         public bool FiltrGrupa { get; set; }
         public bool FiltrProducent { get; set; }
         public bool ForeignKey_Enable { get; set; }
@@ -659,7 +659,7 @@ namespace bralaVik.Rejestry.Helpers
         public int GrupaKontrahenta { get; set; }
         public bool GUSCheckNIP { get; set; }
         public int IleSzybka { get; set; }
-        public string IMPE_ART_EXTRA { get; set; }
+        public bool IMPE_ART_EXTRA { get; set; }
         public bool IndeksProducentaJakoLokalizacja { get; set; }
         public int InvoiceCategory { get; set; }
         public int InvoiceChangeStatus { get; set; }
@@ -863,7 +863,7 @@ namespace bralaVik.Rejestry.Helpers
         public bool SklepBezPromocji { get; set; }
         public bool SklepBezZestawu { get; set; }
         public string SklepCecha { get; set; }
-        public bool SklepCechaWartosc { get; set; }
+        public string SklepCechaWartosc { get; set; }
         public string SklepCenaDetal { get; set; }
         public string SklepCenaHurt { get; set; }
         public string SklepCenaNetto3 { get; set; }
@@ -881,7 +881,7 @@ namespace bralaVik.Rejestry.Helpers
         public bool SklepObsluga { get; set; }
         public string SklepOpisProduktu { get; set; }
         public bool SklepOpisW2S { get; set; }
-        public bool SklepSkroconyProduktu { get; set; }
+        public string SklepSkroconyProduktu { get; set; }
         public bool SklepSymbolFK { get; set; }
         public string SklepSymbolProduktu { get; set; }
         public bool SklepTylkoStan { get; set; }
@@ -916,7 +916,7 @@ namespace bralaVik.Rejestry.Helpers
         public string TagInStock { get; set; }
         public string TagOutOfStock { get; set; }
         public bool TaxVIES { get; set; }
-        public string TimeReceipt { get; set; }
+        public int TimeReceipt { get; set; }
         public bool TranslacjaJednostekMiar { get; set; }
         public bool TylkoAdresGlowny { get; set; }
         public bool tylkoCena { get; set; }

@@ -1,8 +1,6 @@
 namespace ixraLio.Parcel.Formatki
 {
     using ixraLio.formatki;
-    using ixraLio.helpers;
-    using ixraLio.Parcel.helpers;
     using ixraLio.Parcel.model;
     using bralaVik.Helpers;
     using bralaVik.Helpers.New;
@@ -103,7 +101,7 @@ namespace ixraLio.Parcel.Formatki
         private void bWload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             GridViewComboBoxColumn gvTypeShipping = dGVShipping.Columns["TypeShipping"] as GridViewComboBoxColumn;
-            gvTypeShipping.DataSource = Shipping.GetCurriers();
+            gvTypeShipping.DataSource = ixraLio.Parcel.Shipping.GetCurriers();
             gvTypeShipping.DisplayMember = "Name";
             gvTypeShipping.ValueMember = "Id";
 

@@ -4,8 +4,19 @@ using System.Reflection;
 
 namespace bralaVik.Helpers.New
 {
-    public static class Errors
+    /// <summary>
+    /// The kinds of log entries (static), and a shop's reply that lists errors, as a JSON:API
+    /// body { "errors": [ { "detail": ... } ] } reads into it.
+    /// </summary>
+    public class Errors
     {
+        public List<Error> errors { get; set; }
+
+        public class Error
+        {
+            public string detail { get; set; }
+        }
+
         /// <summary>
         /// The kinds of log entries for a list: Key is the name shown, Value the number stored in
         /// EventLog.ev_Type. One pair per number, named by its first name in EventType.

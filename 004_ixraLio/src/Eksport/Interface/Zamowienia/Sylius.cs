@@ -7,6 +7,7 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops.Definitions.SyliusREST.Orders;
 using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
 using lormeVan;
+using bralaVik.Helpers.New;
 using System.Windows.Forms;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

@@ -8,9 +8,10 @@ namespace bralaVik.Helpers
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
-        /// Seconds from 1970-01-01 UTC to the given time (a local time unless its Kind says UTC).
+        /// Seconds from 1970-01-01 UTC to the given time (a local time unless its Kind says UTC); also
+        /// called on a date (date.DateTimeToUnixTimestamp()).
         /// </summary>
-        public static int DateTimeToUnixTimestamp(DateTime dateTime)
+        public static int DateTimeToUnixTimestamp(this DateTime dateTime)
         {
             return (int)(dateTime.ToUniversalTime() - Epoch).TotalSeconds;
         }

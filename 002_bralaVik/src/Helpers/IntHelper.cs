@@ -5,9 +5,10 @@ namespace bralaVik.Helpers
     public static class IntHelper
     {
         /// <summary>
-        /// The number in the text, or 0 when the text is empty or no whole number.
+        /// The number in the text, or 0 when the text is empty or no whole number; also called on a
+        /// text ("P-3".Replace("P-", "").ParseString() reads a price level).
         /// </summary>
-        public static int ParseString(string value)
+        public static int ParseString(this string value)
         {
             int result;
             return int.TryParse((value ?? string.Empty).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : 0;

@@ -77,7 +77,7 @@ namespace ixraLio.objekty.online.AquaNova
             SendHelper.DoRequest(UrlDuzyXML, true, "", "");
             SendHelper.ExtendWaitingTime = false;
 
-            if (HttpStatusCode.OK != SendHelper.LastStatusCode)
+            if ((int)HttpStatusCode.OK != SendHelper.LastStatusCode)
             {
                 errMsg = string.Format("Wystąpił błąd podczas próby pobrania pliku, zwrócono kod odpowiedzi HTTP: {0}", SendHelper.LastStatusCode);
                 if (!string.IsNullOrWhiteSpace(SendHelper.LastError))

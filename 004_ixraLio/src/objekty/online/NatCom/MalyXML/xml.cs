@@ -8,6 +8,6 @@ namespace ixraLio.objekty.online.NatCom.MalyXML
     public class xml
     {
         [System.Xml.Serialization.XmlElement("produkt")]
-        public xmlProdukt produkt { get; set; }
+        public System.Collections.Generic.List<xmlProdukt> produkt { get; set; }
     }
 }

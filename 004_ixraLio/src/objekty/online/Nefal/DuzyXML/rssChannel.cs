@@ -1,10 +1,12 @@
 namespace ixraLio.objekty.online.Nefal.DuzyXML
 {
     /// <summary>
-    /// Element of the feed that the reader names; it holds no values that the program reads.
+    /// The channel of the feed, holding its product items.
     /// </summary>
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
     public class rssChannel
     {
+        [System.Xml.Serialization.XmlElement("item")]
+        public rssChannelItem[] item { get; set; }
     }
 }

@@ -116,10 +116,10 @@ namespace AllegroSync {
 
                     foreach (DataRow row in table.Rows) {
                         var id = 0;
-                        // A foreign ident that is not numeric is read as 0.
-                        int.TryParse(row["kat_ForeignIdent"].ToString(), out id);
+                        // A local id that is not numeric is read as 0.
+                        int.TryParse(row["kat_Id"].ToString(), out id);
                         result.Add(new Category {
-                            AllegroID = row["kat_Id"].ToString(),
+                            AllegroID = row["kat_ForeignIdent"].ToString(),
                             Id = id,
                             Name = row["kat_Nazwa"].ToString()
                         });
@@ -256,7 +256,7 @@ namespace AllegroSync {
                             var active = false;
                             var partNumber = false;
                             var producer = false;
-                            int.TryParse(row["[allegro_AdditionalField.id]"].ToString(), out id);
+                            int.TryParse(row["allegro_AdditionalField.id"].ToString(), out id);
                             bool.TryParse(row["allegro_AdditionalField.aktywne"].ToString(), out active);
                             bool.TryParse(row["allegro_AdditionalField.allegroPN"].ToString(), out partNumber);
                             bool.TryParse(row["allegro_AdditionalField.allegro_producer"].ToString(), out producer);
@@ -285,7 +285,7 @@ namespace AllegroSync {
         private int GetNextCategoryId(SqlConnection connection) {
             var id = 0;
             using (var command = new SqlCommand("if exists(SELECT [allegro_TabKategorie.id],allegro_TabKategorie.kat_Sklep FROM allegro_TabKategorie WHERE " +
-                                                "kat_Sklep=@sklep and allegro_TabKategorie.kat_Id=(SELECT MIN(allegro_TabKategorie.kat_Id) FROM allegro_TabKategorieWHERE kat_Sklep=@sklep))begin " +
+                                                "kat_Sklep=@sklep and allegro_TabKategorie.kat_Id=(SELECT MIN(allegro_TabKategorie.kat_Id) FROM allegro_TabKategorie WHERE kat_Sklep=@sklep))begin " +
                                                 "SELECT @id_out = MIN(allegro_TabKategorie.kat_Id)-1 FROM allegro_TabKategorie WHERE kat_Sklep=@sklep end else begin set @id_out =-1 end", connection)) {
                 command.Parameters.Add("@sklep", SqlDbType.Int).Value = IdUstawienia;
                 command.Parameters.Add("@id_out", SqlDbType.Int);
@@ -302,7 +302,7 @@ namespace AllegroSync {
         /// </summary>
         private string GetCategoryForeignIdent(int categoryId, SqlConnection connection) {
             var ident = string.Empty;
-            using (var command = new SqlCommand("SELECT ForeignIdent FROM allegro_TabKategorie WHERE kat_Id=@id AND kat_Sklep = @sklep AND kat_CzySklep = 1", connection)) {
+            using (var command = new SqlCommand("SELECT @ident=kat_ForeignIdent FROM allegro_TabKategorie WHERE kat_Id=@id AND kat_Sklep = @sklep AND kat_CzySklep = 1", connection)) {
                 command.CommandType = CommandType.Text;
                 command.Parameters.Add("@id", SqlDbType.Int).Value = categoryId;
                 command.Parameters.Add("@sklep", SqlDbType.Int).Value = IdUstawienia;
@@ -344,7 +344,7 @@ namespace AllegroSync {
                         // A category with no parameters still counts toward progress below.
                         if (response.parameters != null) {
                             fieldCommand = new SqlCommand("DodajAktualizujAllegroAdditionalField_REST_API", Conn) {
-                                CommandType = CommandType.Text
+                                CommandType = CommandType.StoredProcedure
                             };
                             fieldCommand.Parameters.Add("@id_out", SqlDbType.Int);
                             fieldCommand.Parameters.Add("@allegroID", SqlDbType.NVarChar, 50);

@@ -384,7 +384,7 @@ namespace ixraLio.Parcel.Formatki
             public int IdProgramu { get; set; }
             public bool SplitMultiParcelIntoSingles { get; set; }
             public Guid? EmoUserID { get; set; }
-            public Control UIContext { get; set; }
+            public System.Windows.Forms.Control UIContext { get; set; }
             public bool OnlyOneConnection { get; set; }
             public bool ErrorCmdLog { get; set; }
             public bool IsCheckFileBWS { get; set; } = false;

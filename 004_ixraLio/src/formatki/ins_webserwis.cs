@@ -306,7 +306,7 @@ namespace ixraLio.formatki
 
             ixraLio.regex.Regex _regex = new ixraLio.regex.Regex();
 
-            _regex.Ustaw_webUser = new rejestry().md5(DateTime.Now.ToLongTimeString()).Substring(0, 8).Replace("+", "").Replace("-", "");
+            _regex.Ustaw_webUser = new ixraLio.objekty.rejestry().md5(DateTime.Now.ToLongTimeString()).Substring(0, 8).Replace("+", "").Replace("-", "");
             _regex.Ustaw_webPwd = LosoweHaslo(8);
 
             _regex.Ustaw_dbHost = uMySQL.Host;

@@ -10,6 +10,7 @@ namespace wapro2sklep.tests.Parcel004
     /// <summary>
     /// A courier's jobs against the test's own server on 127.0.0.1, where the courier's address setting points.
     /// </summary>
+    [Collection(CourierServer.SettingsCollection)]
     public class CourierCallTests
     {
         private static InputParcel Parcel(bool cod) => new InputParcel

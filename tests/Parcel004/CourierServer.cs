@@ -23,6 +23,11 @@ namespace wapro2sklep.tests.Parcel004
             public WebHeaderCollection Headers = new WebHeaderCollection();
         }
 
+        /// <summary>
+        /// The courier tests point the program's shared settings at their servers, so they run one at a time.
+        /// </summary>
+        public const string SettingsCollection = "Parcel004 courier settings";
+
         private readonly HttpListener listener = new HttpListener();
         public readonly List<Call> Calls = new List<Call>();
         public string Url { get; }
@@ -49,6 +54,7 @@ namespace wapro2sklep.tests.Parcel004
                     var (status, contentType, body) = answer(call);
                     byte[] b = Encoding.UTF8.GetBytes(body ?? "");
                     ctx.Response.StatusCode = status;
+                    if (status == 401) ctx.Response.AddHeader("WWW-Authenticate", "Basic realm=\"courier\"");
                     ctx.Response.ContentType = contentType;
                     ctx.Response.ContentLength64 = b.Length;
                     ctx.Response.OutputStream.Write(b, 0, b.Length);
@@ -64,7 +70,7 @@ namespace wapro2sklep.tests.Parcel004
         {
             var type = typeof(ixraLio.Parcel.Shipping).Assembly.GetType("ixraLio.Properties.Settings");
             var settings = (SettingsBase)type.GetProperty("Default").GetValue(null);
-            settings[name] = url;
+            lock (type) settings[name] = url;
         }
 
         public void Dispose()

@@ -10,6 +10,7 @@ namespace wapro2sklep.tests.Parcel004
     /// <summary>
     /// The GLS courier over the ADE WebAPI (SOAP) against the test's own server on 127.0.0.1.
     /// </summary>
+    [Collection(CourierServer.SettingsCollection)]
     public class GlsCourierTests
     {
         const string Ns = "https://adeplus.gls-poland.com/adeplus/pm1/ade_webapi2.php";

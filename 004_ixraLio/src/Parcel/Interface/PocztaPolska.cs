@@ -21,9 +21,9 @@ namespace ixraLio.Parcel.Interface
                 using (calbetro.WSDL.labs.ElektronicznyNadawca labsService = new calbetro.WSDL.labs.ElektronicznyNadawca())
                 {
                     if (input.Sandbox)
-                        labsService.Url = "https://en-testwebapi.poczta-polska.pl/websrv/labs.php";
+                        labsService.Url = global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaSandboxUrl;
                     else
-                        labsService.Url = "https://e-nadawca.poczta-polska.pl/websrv/labs.php";
+                        labsService.Url = global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaUrl;
 
                     NetworkCredential credential = new NetworkCredential();
                     credential.UserName = input.UserName;
@@ -34,9 +34,9 @@ namespace ixraLio.Parcel.Interface
                     // The credential is registered for the same host that the Url above points to,
                     // so Basic auth is sent only to the environment that was chosen.
                     if (input.Sandbox)
-                        credCache.Add(new Uri("https://en-testwebapi.poczta-polska.pl"), "Basic", credential);
+                        credCache.Add(new Uri(global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaSandboxUrl), "Basic", credential);
                     else
-                        credCache.Add(new Uri("https://e-nadawca.poczta-polska.pl"), "Basic", credential);
+                        credCache.Add(new Uri(global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaUrl), "Basic", credential);
 
                     labsService.Credentials = credCache;
 
@@ -97,9 +97,9 @@ namespace ixraLio.Parcel.Interface
                 using (calbetro.WSDL.labs.ElektronicznyNadawca labsService = new calbetro.WSDL.labs.ElektronicznyNadawca())
                 {
                     if (input.Authorization.Sandbox)
-                        labsService.Url = "https://en-testwebapi.poczta-polska.pl/websrv/labs.php";
+                        labsService.Url = global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaSandboxUrl;
                     else
-                        labsService.Url = "https://e-nadawca.poczta-polska.pl/websrv/labs.php";
+                        labsService.Url = global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaUrl;
 
                     NetworkCredential credential = new NetworkCredential();
                     credential.UserName = input.Authorization.UserName;
@@ -108,9 +108,9 @@ namespace ixraLio.Parcel.Interface
                     CredentialCache credCache = new CredentialCache();
 
                     if (input.Authorization.Sandbox)
-                        credCache.Add(new Uri("https://en-testwebapi.poczta-polska.pl"), "Basic", credential);
+                        credCache.Add(new Uri(global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaSandboxUrl), "Basic", credential);
                     else
-                        credCache.Add(new Uri("https://e-nadawca.poczta-polska.pl"), "Basic", credential);
+                        credCache.Add(new Uri(global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaUrl), "Basic", credential);
 
                     labsService.Credentials = credCache;
 
@@ -162,9 +162,9 @@ namespace ixraLio.Parcel.Interface
                 {
                     #region Authorization
                     if (input.Authorization.Sandbox)
-                        labsService.Url = "https://en-testwebapi.poczta-polska.pl/websrv/labs.php";
+                        labsService.Url = global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaSandboxUrl;
                     else
-                        labsService.Url = "https://e-nadawca.poczta-polska.pl/websrv/labs.php";
+                        labsService.Url = global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaUrl;
 
                     NetworkCredential credential = new NetworkCredential();
                     credential.UserName = input.Authorization.UserName;
@@ -173,9 +173,9 @@ namespace ixraLio.Parcel.Interface
                     CredentialCache credCache = new CredentialCache();
 
                     if (input.Authorization.Sandbox)
-                        credCache.Add(new Uri("https://en-testwebapi.poczta-polska.pl"), "Basic", credential);
+                        credCache.Add(new Uri(global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaSandboxUrl), "Basic", credential);
                     else
-                        credCache.Add(new Uri("https://e-nadawca.poczta-polska.pl"), "Basic", credential);
+                        credCache.Add(new Uri(global::ixraLio.Properties.Settings.Default.Parcel_PocztaPolskaUrl), "Basic", credential);
 
                     labsService.Credentials = credCache;
                     #endregion

@@ -89,5 +89,23 @@ namespace ixraLio.Properties {
                 return ((string)(this["Parcel_GLSSandboxUrl"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://e-nadawca.poczta-polska.pl/websrv/labs.php")]
+        public string Parcel_PocztaPolskaUrl {
+            get {
+                return ((string)(this["Parcel_PocztaPolskaUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://en-testwebapi.poczta-polska.pl/websrv/labs.php")]
+        public string Parcel_PocztaPolskaSandboxUrl {
+            get {
+                return ((string)(this["Parcel_PocztaPolskaSandboxUrl"]));
+            }
+        }
     }
 }

@@ -8,7 +8,6 @@ using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Interface.Zamowienia;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty;
-using ixraLio.Sellasist;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.ERP.raporty.platnosci;
-using ixraLio.ERP.transport;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Platnosc;
 using System.Collections.Generic;

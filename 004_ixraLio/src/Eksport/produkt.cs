@@ -954,6 +954,22 @@ namespace ixraLio.Eksport
             Szybka = 2
         }
 
+        /// <summary>
+        /// Everything downloaded from the shop by Pobierz: products, variants, versions,
+        /// parameters, related products, pictures, bundles and the shop's dictionary cache.
+        /// </summary>
+        public class Contener
+        {
+            public List<ProduktyPomoc.Produkty> Products { get; set; }
+            public List<ProduktyPomoc.Wariant> Warranty { get; set; }
+            public List<ProduktyPomoc.Wersja> Versions { get; set; }
+            public List<ProduktyPomoc.Parametry> Parameters { get; set; }
+            public List<ProduktyPomoc.Powiazane> Related { get; set; }
+            public List<ProduktyPomoc.Images> Images { get; set; }
+            public List<ProduktyPomoc.Bundle> Bundles { get; set; }
+            public List<ProduktyPomoc.DictionaryShop> CacheObject { get; set; }
+        }
+
         public class ErrorMsg
         {
             public string ErrMsg { get; set; }

@@ -1,4 +1,3 @@
-using ixraLio.Sprzedaz.Dokument;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;

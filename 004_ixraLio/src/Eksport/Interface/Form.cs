@@ -30,6 +30,7 @@ namespace ixraLio.Eksport.Interface
         /// </summary>
         public List<long> Downloaded { get; set; }
         public string ConnStrEmo { get; set; }
+        public string ConnStrCalbetro { get; set; }
         public int CzasPostoju { get; set; }
         public int IdUstawienia { get; set; }
        

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Text;
 using bralaVik;
-using ixraLio.Eksport.Interface.DataAccess;
 
 
 

@@ -1,7 +1,6 @@
 using ixraLio;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.ExtensionMethods;
-using beldeLor;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using Newtonsoft.Json;

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Net.Http;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
-using ixraLio.eSklep.Helpers.Filters;
 using ixraLio.ExtensionMethods;
-using ixraLio.Sql;
 using Newtonsoft.Json;
 
 namespace ixraLio.Eksport.Shops

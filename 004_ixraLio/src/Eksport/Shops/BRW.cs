@@ -1,4 +1,3 @@
-using beldeLor;
 using bralaVik.Helpers;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.ExtensionMethods;

@@ -1,5 +1,4 @@
 using Chilkat;
-using beldeLor;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio;

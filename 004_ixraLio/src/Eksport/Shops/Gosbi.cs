@@ -1,4 +1,3 @@
-using ixraLio.Eksport.Shops.Definitions.Allegro;
 using ixraLio.Eksport.Shops.Definitions.Gosbi;
 using Newtonsoft.Json;
 using System;

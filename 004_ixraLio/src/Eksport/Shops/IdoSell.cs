@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
-using ixraLio.Sql;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

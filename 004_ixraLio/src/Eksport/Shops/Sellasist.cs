@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Diagnostics;
-using ixraLio.Eksport.Shops.Definitions.Allegro;
 
 namespace ixraLio.Eksport.Shops
 {

@@ -2,7 +2,6 @@ namespace ixraLio.Eksport.Shops
 {
     using Chilkat;
 
-    using ixraLio.Eksport.Interface.Config;
 
     using ixraLio.Eksport.Interface.Obrazki.HTTP;
     using ixraLio.Eksport.Shops.Definitions.SellyAPI;

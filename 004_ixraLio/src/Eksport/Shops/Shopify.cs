@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Text.RegularExpressions;
-using ixraLio.Eksport.Shops.Definitions.Prestashop;
 
 namespace ixraLio.Eksport.Shops
 {

@@ -7,16 +7,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.Shopware6;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Document;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Media;
-using ixraLio.Narzedzia;
 using System.Web;
 using System.Diagnostics;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Media;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.GetOrdersPOST;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Update;
 using Chilkat;
 using Newtonsoft.Json.Linq;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Document;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Media;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Media;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.GetOrdersPOST;
 
 namespace ixraLio.Eksport.Shops
 {
@@ -42,7 +41,7 @@ namespace ixraLio.Eksport.Shops
         public bool LastRequestResult { get; set; }
         public string LastRequestResponse { get; set; }
         public int LastStatusCode { get; set; }
-        public Errors LastErrorOccurred { get; set; }
+        public Definitions.Shopware6.Output.Error.Body LastErrorOccurred { get; set; }
         public string LastResponseBody { get; set; } = string.Empty;
 
         private string Url { get; set; }
@@ -252,7 +251,7 @@ namespace ixraLio.Eksport.Shops
                     ret_value = String.Empty;
                     // If the body is not error JSON, this deserialization throws out of the
                     // method, and the request is then not logged.
-                    LastErrorOccurred = JsonConvert.DeserializeObject<Errors>(body);
+                    LastErrorOccurred = JsonConvert.DeserializeObject<Definitions.Shopware6.Output.Error.Body>(body);
                     if (LastErrorOccurred != null && LastErrorOccurred.errors != null && LastErrorOccurred.errors.Count() > 0)
                         ErrMsg = LastErrorOccurred.errors.FirstOrDefault().detail;
                     else
@@ -479,7 +478,7 @@ namespace ixraLio.Eksport.Shops
             {
                 // A null or non-JSON response here can throw, and the exception propagates out of
                 // Authorize to the caller of DoRequest.
-                LastErrorOccurred = JsonConvert.DeserializeObject<Errors>(ret);
+                LastErrorOccurred = JsonConvert.DeserializeObject<Definitions.Shopware6.Output.Error.Body>(ret);
                 if (LastErrorOccurred != null && LastErrorOccurred.errors != null && LastErrorOccurred.errors.Count() > 0)
                     ErrMsg = LastErrorOccurred.errors.FirstOrDefault().title;
                 else
@@ -507,7 +506,7 @@ namespace ixraLio.Eksport.Shops
             {
                 try
                 {
-                    LastErrorOccurred = JsonConvert.DeserializeObject<Errors>(response);
+                    LastErrorOccurred = JsonConvert.DeserializeObject<Definitions.Shopware6.Output.Error.Body>(response);
                     if (LastErrorOccurred != null && LastErrorOccurred.errors != null && LastErrorOccurred.errors.Count() > 0)
                         ErrMsg = LastErrorOccurred.errors.FirstOrDefault().title;
                     else
@@ -522,7 +521,7 @@ namespace ixraLio.Eksport.Shops
             {
                 try
                 {
-                    LastErrorOccurred = JsonConvert.DeserializeObject<Errors>(response);
+                    LastErrorOccurred = JsonConvert.DeserializeObject<Definitions.Shopware6.Output.Error.Body>(response);
                     if (LastErrorOccurred != null && LastErrorOccurred.errors != null && LastErrorOccurred.errors.Count() > 0)
                         ErrMsg = LastErrorOccurred.errors.FirstOrDefault().title;
                     else

@@ -1,6 +1,4 @@
 using ixraLio.Eksport.Shops.Definitions;
-using ixraLio.Eksport.Shops.Definitions.SOTE;
-using calbetro.WSDL.SoteAPI;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
@@ -8,6 +6,7 @@ using System.Linq;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Web;
+using calbetro.WSDL.SoteAPI;
 
 namespace ixraLio.Eksport.Shops
 {

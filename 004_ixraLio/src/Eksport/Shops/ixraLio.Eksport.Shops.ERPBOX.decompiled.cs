@@ -18,11 +18,10 @@ using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops.Definitions;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.Login;
 using ixraLio.ExtensionMethods;
-using ixraLio.GUI;
 using InsERT;
 using Newtonsoft.Json;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Login;
 
 namespace ixraLio.Eksport.Shops;
 

@@ -1,4 +1,3 @@
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.GetDane
 {

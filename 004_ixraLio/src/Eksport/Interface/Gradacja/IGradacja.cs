@@ -1,4 +1,3 @@
-using syroLio.WSDL_api;
 using bralaVik.Helpers.New;
 using ixraLio.ERP;
 using System.Collections.Generic;
@@ -8,10 +7,7 @@ using ixraLio.Eksport.Interface.Powiazany;
 using ixraLio.Eksport.Interface.Magazyn;
 using ixraLio.Eksport.Interface.Stany;
 using ixraLio.Eksport.Interface.Platnosc;
-using ixraLio.Eksport.WSK_api;
 using ixraLio.Data;
-using syroLio;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Gradacja
 {

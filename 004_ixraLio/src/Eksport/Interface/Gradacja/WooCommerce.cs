@@ -1,7 +1,6 @@
 using bralaVik;
 using bralaVik.Helpers.New;
 using System.Collections.Generic;
-using static ixraLio.Eksport.Interface.Gradacja.input;
 
 namespace ixraLio.Eksport.Interface.Gradacja
 {

@@ -1,9 +1,9 @@
-using calbetro.WSDL.AtomApiService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

@@ -1,16 +1,13 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.calbeTro;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Kategorie.Response.AtomStoreREST.GetCategories;
 using ixraLio.Eksport.Shops;
-using ixraLio.Jobs.Definitions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
 using System.Xml;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

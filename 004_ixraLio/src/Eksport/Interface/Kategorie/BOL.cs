@@ -1,6 +1,5 @@
 using calbetro.Connection;
 using bralaVik.Helpers.New;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

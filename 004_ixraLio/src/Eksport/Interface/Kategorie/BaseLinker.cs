@@ -6,10 +6,6 @@ using System.Xml;
 
 using bralaVik.Helpers.New;
 using ixraLio.objekty.ShopEngines.BaseLinker;
-using GetCategoriesResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetCategories;
-using GetCategoriesRequest = ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get.GetCategories;
-using AddCategoryRequest = ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddCategory;
-using AddCategoryResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddCategory;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

@@ -1,17 +1,14 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using calbetro.WSDL.calbeTro;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Kategorie;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
-using ixraLio.Jobs.Definitions;
 using System;
 using System.Linq;
 using System.Text;
 using System.Web;
 using System.Xml;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

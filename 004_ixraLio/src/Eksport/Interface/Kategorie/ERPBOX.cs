@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.Categories;
 using ixraLio.ExtensionMethods.DataTable;
 using System;
 using System.Collections.Generic;
@@ -7,6 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Xml;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.Categories;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

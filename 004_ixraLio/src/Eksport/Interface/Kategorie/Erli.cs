@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.calbeTro;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Request.Erli;
@@ -11,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using System.Xml;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

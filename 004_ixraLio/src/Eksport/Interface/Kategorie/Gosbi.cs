@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using bralaVik.Helpers;
-using ixraLio.Comperia.Dictionary;
 using System.Web;
 
 namespace ixraLio.Eksport.Interface.Kategorie

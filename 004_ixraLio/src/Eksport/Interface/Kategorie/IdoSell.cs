@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Linq;
 using bralaVik.Helpers;
-using ixraLio.Comperia.Dictionary;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

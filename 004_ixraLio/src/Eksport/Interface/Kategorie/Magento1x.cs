@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using bralaVik.Helpers;
-using ixraLio.Comperia.Dictionary;
 using ixraLio.pl.com.elralin.magento.v2;
 
 namespace ixraLio.Eksport.Interface.Kategorie

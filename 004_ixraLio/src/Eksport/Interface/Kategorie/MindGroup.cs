@@ -8,6 +8,7 @@ using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.MindGroupREST;
 using System.Xml;
 using ixraLio.Eksport.Shops.Definitions;
+using ProductCategory = ixraLio.Eksport.Shops.Definitions.MindGroupREST.ProductCategory;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

@@ -1,7 +1,5 @@
 using calbetro.Connection;
-using calbetro.Connection.eBay;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Definitions.eBay;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

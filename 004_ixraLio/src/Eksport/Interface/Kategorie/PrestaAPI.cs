@@ -7,7 +7,6 @@ using System.Xml;
 using ixraLio.Eksport.Shops;
 using System.Web;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Categories;
-using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Services.Language;
 using ixraLio.ExtensionMethods;
 using ixraLio.ExtensionMethods.DataTable;
 

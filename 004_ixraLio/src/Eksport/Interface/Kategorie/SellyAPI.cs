@@ -10,7 +10,6 @@ using ixraLio.Eksport.Shops.Definitions.SellyAPI.Categories;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.AddCategory;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.AddCategoryResponse;
 using Newtonsoft.Json;
-using SendHelperREST;
 using ixraLio.ExtensionMethods;
 using Microsoft.CSharp.RuntimeBinder;
 using Category = ixraLio.Eksport.Shops.Definitions.SellyAPI.Categories.Category;

@@ -8,7 +8,6 @@ using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Categories;
 using ixraLio.ExtensionMethods.DataTable;
 using ixraLio.objekty;
-using ERP.Settings;
 using Newtonsoft.Json;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Web;
-using ixraLio.Eksport.Product;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.CategoriesTree;

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Web;
 using System.Xml;
 using ixraLio.Eksport.Interface.Kategorie;
-using ixraLio.Eksport.Product;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods.DataTable;
-using ERP.Settings;
 using ixraLio.Eksport.Shops.Response.Shopify.CustomCollection;
 
 

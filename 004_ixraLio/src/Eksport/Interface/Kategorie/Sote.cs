@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops;
-using calbetro.WSDL.SoteCategory;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,8 +4,6 @@ using System.Xml;
 using System.Web;
 using ixraLio.objekty;
 using Newtonsoft.Json.Linq;
-using ixraLio.Eksport.NewObjects;
-using telteRa;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

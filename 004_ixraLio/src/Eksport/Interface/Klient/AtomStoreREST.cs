@@ -40,12 +40,12 @@ namespace ixraLio.Eksport.Interface.Klient
         /// Pobiera listę kontrahentów z systemu www
         /// </summary>
         /// <returns>Lista kontrahentów</returns>
-        public List<ERP.Dane.kontrahent.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
             try
             {
                 List<User> users = new List<User>();
-                List<ERP.Dane.kontrahent.Klient> customers = new List<ERP.Dane.kontrahent.Klient>();
+                List<Klient> customers = new List<Klient>();
 
                 Shops.AtomStoreREST atom = new Shops.AtomStoreREST(Wejscie.ConnStrEmo, Wejscie.CzasPostoju, Wejscie.Url, Wejscie.IdUstawienia);
                 atom.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
@@ -78,9 +78,9 @@ namespace ixraLio.Eksport.Interface.Klient
                             var invoiceAddress = user.addresses.FirstOrDefault(a => { return a.invoice == true; });
                             var deliveryAddress = user.addresses.FirstOrDefault(a => { return a._default == true && a.invoice == false; });
 
-                            var customer = new ERP.Dane.kontrahent.Klient
+                            var customer = new Klient
                             {
-                                Adresy = new List<ERP.Dane.kontrahent.Adres>(),
+                                Adresy = new List<Adres>(),
                                 CzyAdresDostawy = deliveryAddress != null,
                                 Eksport = true,
                                 Firma = invoiceAddress != null && !String.IsNullOrWhiteSpace(invoiceAddress.company) ? invoiceAddress.company.Trim() : String.Empty,
@@ -92,7 +92,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                 NIP = invoiceAddress != null && !String.IsNullOrWhiteSpace(invoiceAddress.company) ? invoiceAddress.nip.Trim() : string.Empty,
                                 PESEL = string.Empty,
                                 Telefon = !String.IsNullOrWhiteSpace(user.phone) ? user.phone.Trim() : String.Empty,
-                                Pracownik = new ERP.Dane.kontrahent.Pracownik() { Imie = user.first_name.Trim(), Mail = user.email.Trim(), Nazwisko = user.last_name.Trim(), Telefon = !String.IsNullOrWhiteSpace(user.phone) ? user.phone.Trim() : String.Empty },
+                                Pracownik = new Pracownik() { Imie = user.first_name.Trim(), Mail = user.email.Trim(), Nazwisko = user.last_name.Trim(), Telefon = !String.IsNullOrWhiteSpace(user.phone) ? user.phone.Trim() : String.Empty },
                                 REGON = string.Empty,
                                 Symbol = String.Format("s2sExp{0}", user.id.ToString().PadLeft(6, '0')),
                             };
@@ -112,7 +112,7 @@ namespace ixraLio.Eksport.Interface.Klient
 
                                 string name = !String.IsNullOrWhiteSpace(invoiceAddress.company) ? invoiceAddress.company.Trim() : String.Format("{0} {1}", invoiceAddress.firstname, invoiceAddress.lastname);
 
-                                customer.Adresy.Add(new ERP.Dane.kontrahent.Adres()
+                                customer.Adresy.Add(new Adres()
                                 {
                                     Id = user.id,
                                     KodPocztowy = invoiceAddress.postcode.Trim(),
@@ -125,7 +125,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                     PelnaNazwa = name,
                                     Symbol = String.Format("s2sExp{0}", user.id.ToString().PadLeft(6, '0')),
                                     Telefon = !String.IsNullOrWhiteSpace(invoiceAddress.phone) ? invoiceAddress.phone.Trim() : string.Empty,
-                                    Typ = ERP.Dane.kontrahent.TypAdresu.glowny,
+                                    Typ = TypAdresu.glowny,
                                     Ulica = invoiceAddress.street.Trim()
                                 });
                             }
@@ -142,7 +142,7 @@ namespace ixraLio.Eksport.Interface.Klient
 
                                 string name = !String.IsNullOrWhiteSpace(deliveryAddress.company) ? deliveryAddress.company.Trim() : String.Format("{0} {1}", deliveryAddress.firstname, deliveryAddress.lastname);
 
-                                customer.Adresy.Add(new ERP.Dane.kontrahent.Adres()
+                                customer.Adresy.Add(new Adres()
                                 {
                                     Id = user.id,
                                     KodPocztowy = deliveryAddress.postcode.Trim(),
@@ -155,7 +155,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                     PelnaNazwa = name,
                                     Symbol = String.Format("s2sExp{0}", user.id.ToString().PadLeft(6, '0')),
                                     Telefon = !String.IsNullOrWhiteSpace(deliveryAddress.phone) ? deliveryAddress.phone.Trim() : string.Empty,
-                                    Typ = ERP.Dane.kontrahent.TypAdresu.dostawy
+                                    Typ = TypAdresu.dostawy
                                 });
                             }
                             // A customer with neither an invoice nor a default delivery address is
@@ -182,14 +182,14 @@ namespace ixraLio.Eksport.Interface.Klient
                 if (evLog != null)
                     evLog.Add(new EventLogHelper() { ErrMsg = ErrMsg, ShopId = Wejscie.IdUstawienia, SKU = "Klienci", StackTrace = string.Empty, Type = EventType.Error });
 
-                return new List<ERP.Dane.kontrahent.Klient>();
+                return new List<Klient>();
             }
             catch (Exception ex)
             {
                 if (evLog != null)
                     evLog.Add(new EventLogHelper() { ErrMsg = String.Format("Błąd przy pobieraniu Kontrahentów. Opis: {0}", ex.Message), ShopId = Wejscie.IdUstawienia, SKU = string.Empty, StackTrace = string.Empty, Type = EventType.Critical });
 
-                return new List<ERP.Dane.kontrahent.Klient>();
+                return new List<Klient>();
             }
         }
 

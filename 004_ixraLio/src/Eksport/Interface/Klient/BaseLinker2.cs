@@ -58,9 +58,9 @@ namespace ixraLio.Eksport.Interface.Klient
         /// Pobiera listę kontrahentów z systemu www
         /// </summary>
         /// <returns>Lista kontrahentów</returns>
-        public List<ERP.Dane.kontrahent.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
-            var Klienci = new List<ERP.Dane.kontrahent.Klient>();
+            var Klienci = new List<Klient>();
 
             Interface.Zamowienia.BaseLinker2 b = new Zamowienia.BaseLinker2();
             b.evLog = new List<EventLogHelper>();
@@ -75,7 +75,7 @@ namespace ixraLio.Eksport.Interface.Klient
                 {
                     xDoc = (dok)item;
 
-                    ERP.Dane.kontrahent.Klient k;
+                    Klient k;
 
                     if (!String.IsNullOrEmpty(xDoc.F_NIP))
                         k = Klienci.Where(a => a.NIP == xDoc.F_NIP).FirstOrDefault();
@@ -84,8 +84,8 @@ namespace ixraLio.Eksport.Interface.Klient
 
                     if (k == null)
                     {
-                        ERP.Dane.kontrahent.Klient w = new ERP.Dane.kontrahent.Klient();
-                        w.Adresy = new List<ERP.Dane.kontrahent.Adres>();
+                        Klient w = new Klient();
+                        w.Adresy = new List<Adres>();
                         w.CzyAdresDostawy = false;
                         w.Eksport = true;
                         w.Firma = !String.IsNullOrEmpty(xDoc.F_NIP) ? xDoc.F_Nazwa : String.Empty;
@@ -97,7 +97,7 @@ namespace ixraLio.Eksport.Interface.Klient
                         w.NIP = !String.IsNullOrEmpty(xDoc.F_NIP) ? xDoc.F_NIP : string.Empty;
                         w.PESEL = string.Empty;
                         w.Telefon = xDoc.F_Telefon;
-                        w.Pracownik = new ERP.Dane.kontrahent.Pracownik() { Imie = xDoc.Uzytkownik.Imie, Mail = xDoc.F_Mail, Nazwisko = xDoc.Uzytkownik.Nazwisko, Telefon = w.Telefon };
+                        w.Pracownik = new Pracownik() { Imie = xDoc.Uzytkownik.Imie, Mail = xDoc.F_Mail, Nazwisko = xDoc.Uzytkownik.Nazwisko, Telefon = w.Telefon };
                         w.REGON = string.Empty;
                         // The symbol comes from the document id padded to 12 digits, e.g. id 5
                         // gives "s2sExp000000000005".
@@ -109,7 +109,7 @@ namespace ixraLio.Eksport.Interface.Klient
                             // types are ignored.
                             if (adr.Typ == "2" || adr.Typ == "3")
                             {
-                                w.Adresy.Add(new ERP.Dane.kontrahent.Adres()
+                                w.Adresy.Add(new Adres()
                                 {
                                     Id = (int)(adr.Id),
                                     KodPocztowy = adr.Kod,
@@ -122,7 +122,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                     PelnaNazwa = adr.NIP,
                                     Symbol = String.Format("s2sExp{0}", adr.Id.ToString().PadLeft(12, '0')),
                                     Telefon = adr.Telefon,
-                                    Typ = adr.Typ == "2" ? ERP.Dane.kontrahent.TypAdresu.glowny : ERP.Dane.kontrahent.TypAdresu.dostawy,
+                                    Typ = adr.Typ == "2" ? TypAdresu.glowny : TypAdresu.dostawy,
                                     Ulica = adr.Ulica
                                 });
                             }

@@ -21,13 +21,13 @@ namespace ixraLio.Eksport.Interface.Klient
             Wyjscie = new output();
         }
 
-        public List<ERP.Dane.kontrahent.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
 
             // Returns an empty list but still sets ErrMsg, so callers can tell the call was not
             // served.
             ErrMsg = "Nie zaimplementowano!";
-            return new List<ERP.Dane.kontrahent.Klient>();
+            return new List<Klient>();
         }
 
         public bool Wyslij(ref ERP.wyslij.kontrahenci.Raport _raport)

@@ -20,10 +20,10 @@ namespace ixraLio.Eksport.Interface.Klient
             ErrMsg = string.Empty;
         }
 
-        public List<ERP.Dane.kontrahent.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
             // Always returns an empty list and never null.
-            return new List<ERP.Dane.kontrahent.Klient>();
+            return new List<Klient>();
         }
 
         public bool Wyslij(ref ERP.wyslij.kontrahenci.Raport _raport)

@@ -36,7 +36,7 @@ namespace ixraLio.Eksport.Interface.Klient
         /// Unlike the other platforms, this one returns null, so callers must check for it before
         /// iterating.
         /// </summary>
-        public List<ERP.Dane.kontrahent.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
             ErrMsg = "Metoda nie została zaimplementowana.";
             return null;

@@ -1,8 +1,6 @@
 using bralaVik.Helpers.New;
-using syroLio.WSDL_api;
 using ixraLio.ERP.wyslij;
 using System.Collections.Generic;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Klient
 {

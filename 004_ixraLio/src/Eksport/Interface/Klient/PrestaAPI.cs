@@ -35,10 +35,10 @@ namespace ixraLio.Eksport.Interface.Klient
             xCountries = PrestaShopREST.DoCollectionRequest<Shops.Definitions.PrestaShopREST.Countries.prestashop, prestashopCountry>(Wejscie.IdUstawienia, "countries?display=full", "countries", SendHelperREST.TypeREST.GET, null, true);
         }
 
-        public List<Eksport.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
             ErrMsg = string.Empty;
-            List<Eksport.Klient> xReturn = new List<Eksport.Klient>();
+            List<Klient> xReturn = new List<Klient>();
             ErrMsg = string.Empty;
             try
             {
@@ -66,7 +66,7 @@ namespace ixraLio.Eksport.Interface.Klient
                     var xAdresy = xAddresses.Where(a => a.id_customer.Value == xKlient.id).ToList();
                     if (xAdresy != null && xAdresy.Count > 0)
                     {
-                        var xK = new Eksport.Klient();
+                        var xK = new Klient();
                         xK.Adresy = new List<Eksport.Adres>();
                         xK.Id = xKlient.id;
                         xK.Eksport = true;

@@ -46,9 +46,9 @@ namespace ixraLio.Eksport.Interface.Klient
         /// Builds customers from the downloaded orders; nothing is returned when the order download
         /// fails.
         /// </summary>
-        public List<Eksport.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
-            var xReturn = new List<Eksport.Klient>();
+            var xReturn = new List<Klient>();
 
             var xZ = new Zamowienia.RRUP();
             xZ.evLog = new List<EventLogHelper>();
@@ -57,7 +57,7 @@ namespace ixraLio.Eksport.Interface.Klient
             {
                 foreach (dok xDoc in xZ.Wyjscie.ListaZam.Dokumenty)
                 {
-                    Eksport.Klient xKlient = null;
+                    Klient xKlient = null;
                     // Customers are deduplicated by NIP when the order has one, otherwise by
                     // e-mail; a repeat order from the same customer adds no addresses.
                     if (!string.IsNullOrEmpty(xDoc.F_NIP))
@@ -71,7 +71,7 @@ namespace ixraLio.Eksport.Interface.Klient
 
                     if(xKlient == null)
                     {
-                        var xK = new Eksport.Klient();
+                        var xK = new Klient();
                         xK.Adresy = new List<Eksport.Adres>();
                         xK.CzyAdresDostawy = false;
                         xK.Eksport = true;

@@ -20,10 +20,10 @@ namespace ixraLio.Eksport.Interface.Klient
             Wyjscie = new output();
         }
 
-        public List<Eksport.Klient> Pobierz()
+        public List<Klient> Pobierz()
         {
             ErrMsg = "Nie zaimplementowano!";
-            return new List<Eksport.Klient>();
+            return new List<Klient>();
         }
 
         public bool Wyslij(ref Raport _raport)

@@ -1,4 +1,3 @@
-using calbetro.WSDL.SoteCustomer;
 using ixraLio.ERP.wyslij.kontrahenci;
 using ixraLio.Eksport.Shops;
 using System;

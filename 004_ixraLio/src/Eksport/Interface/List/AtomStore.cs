@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using calbetro.WSDL.AtomApiService;
 using ixraLio.ERP.wyslij.listy;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.List
 {

@@ -2,7 +2,6 @@ using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Extensions.Baselinker;
 using ixraLio.Eksport.Shops.Request.BOL.SetOrderTracking;
 using System;
 using System.Collections.Generic;

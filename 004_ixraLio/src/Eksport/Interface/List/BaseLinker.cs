@@ -1,7 +1,6 @@
 using bralaVik.Helpers;
 using ixraLio.objekty.ShopEngines.BaseLinker;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Set;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Set;

@@ -1,9 +1,7 @@
 using bralaVik.Helpers.New;
-using syroLio.WSDL_api;
 using ixraLio.ERP.wyslij.listy;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.List
 {

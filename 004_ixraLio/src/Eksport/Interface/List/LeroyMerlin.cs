@@ -1,6 +1,5 @@
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Extensions.Baselinker;
 using System;
 using System.Collections.Generic;
 using System.Linq;

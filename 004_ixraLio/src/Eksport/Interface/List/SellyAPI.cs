@@ -1,4 +1,3 @@
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Order;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

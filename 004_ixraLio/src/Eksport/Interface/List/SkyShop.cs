@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Interface.List;
-using ixraLio.Eksport.Shops.Definitions.SkyShop.AuthenticationMessages;
 using System.Collections.Generic;
 using System.Web;
 

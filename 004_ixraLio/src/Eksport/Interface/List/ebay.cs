@@ -1,7 +1,5 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.Ebay.ModelFulfillment;
-using ixraLio.Eksport.Shops.Extensions.Baselinker;
 using System;
 using System.Collections.Generic;
 using System.Linq;

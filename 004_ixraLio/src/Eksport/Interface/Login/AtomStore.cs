@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.Eksport.Interface.Urzadzenie;
-using ixraLio.Eksport.Mapper.atomstore;
-using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using calbetro.WSDL.AtomApiService;
 using static ixraLio.Eksport.Shops.Castorama;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.Login
 {

@@ -1,14 +1,7 @@
 using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.Payment;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.List;
-using ixraLio.Eksport.Shops.Response.Ebay.Order.PaymentDisputeSummary;
 using ixraLio.Eksport.Shops.Definitions.Wix.Login;
 using ixraLio.Eksport.Shops;
 using static ixraLio.Eksport.Shops.Castorama;

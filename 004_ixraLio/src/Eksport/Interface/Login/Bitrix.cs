@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.Eksport.Interface.Urzadzenie;
-using ixraLio.Eksport.Shops.Response.Base.Order.List;
-using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 using ixraLio.Eksport.Shops;
 

@@ -1,6 +1,5 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Products.Csharp;
 using Newtonsoft.Json;
 using System;
 

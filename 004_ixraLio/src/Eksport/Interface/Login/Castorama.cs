@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using DocumentFormat.OpenXml.Spreadsheet;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
-using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 
 namespace ixraLio.Eksport.Interface.Login

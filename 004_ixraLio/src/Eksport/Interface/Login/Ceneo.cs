@@ -1,8 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetPayments;
-using ixraLio.Eksport.Shops.Response.Ceneo;
-using ixraLio.Eksport.Shops.Todo;
 using System.Collections.Generic;
 using System.Web.Services.Description;
 

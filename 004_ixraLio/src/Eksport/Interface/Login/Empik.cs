@@ -1,7 +1,7 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Response.Empik;
 using System.Collections.Generic;
+using ixraLio.Eksport.Shops.Response.Empik;
 
 namespace ixraLio.Eksport.Interface.Login
 {

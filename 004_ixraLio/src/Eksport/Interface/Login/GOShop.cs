@@ -1,9 +1,8 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Exceptions;
-using ixraLio.pl.goshop.emo.www;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using ixraLio.pl.goshop.emo.www;
 
 namespace ixraLio.Eksport.Interface.Login
 {

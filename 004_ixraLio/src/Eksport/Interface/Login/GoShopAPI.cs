@@ -1,12 +1,11 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.GOshopAPI;
-using ixraLio.eksport.API.forms;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using calbetro.WSDL.GOshopAPI;
 
 namespace ixraLio.Eksport.Interface.Login
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Interface.Gosbi.Response;
 using Newtonsoft.Json;
 using ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders;
 

@@ -1,10 +1,9 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.IAI_GetShopsData;
-using ixraLio.Eksport.Interface.Exceptions;
 using ixraLio.Eksport.Interface.Produkt;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
+using calbetro.WSDL.IAI_GetShopsData;
 
 namespace ixraLio.Eksport.Interface.Login
 {

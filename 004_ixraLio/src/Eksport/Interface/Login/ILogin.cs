@@ -1,9 +1,6 @@
 using bralaVik.Helpers.New;
-using syroLio.WSDL_api;
-using ixraLio.Authorization;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Login
 {

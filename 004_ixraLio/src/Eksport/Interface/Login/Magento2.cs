@@ -1,6 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Magento.Order;
-using ixraLio.Eksport.Interface.Magento.Warehouses;
 using ixraLio.Eksport.Shops;
 using ixraLio.pl.com.elralin.magento.v2;
 using System;

@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Sellasist.Status.Response.Statuses;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;

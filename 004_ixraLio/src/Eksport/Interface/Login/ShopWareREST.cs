@@ -1,6 +1,5 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Interface.Exceptions;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
 using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using ixraLio.Eksport.Interface.Exceptions;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,5 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Response.Wayfair.OAuth;
 using System;
 using System.Collections.Generic;
 

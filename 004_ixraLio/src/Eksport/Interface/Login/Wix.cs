@@ -2,13 +2,9 @@ using System.Collections.Generic;
 
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.DatabaseContext.KSH.KshBasicOfferFieldsModel;
-using ixraLio.Eksport.Interface.Produkt.Shared.GettersHelper.Producent;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Wix.Login;
-using ixraLio.LogHelper;
 using Newtonsoft.Json;
-using Settings = ixraLio.Eksport.Shops.Definitions.Mellera.Output.Login.Settings;
 using static ixraLio.Eksport.Shops.Castorama;
 
 namespace ixraLio.Eksport.Interface.Login

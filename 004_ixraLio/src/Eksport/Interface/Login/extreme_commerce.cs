@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Category;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using bralaVik;
 using bralaVik.Helpers;
 using ixraLio.Eksport.Interface.List;
 using ixraLio.objekty.ShopEngines.BaseLinker;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Set;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Set;
 
 namespace ixraLio.Eksport.Interface.Magazyn

@@ -1,6 +1,4 @@
-using syroLio.WSDL_api;
 using bralaVik.Helpers.New;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Magazyn
 {

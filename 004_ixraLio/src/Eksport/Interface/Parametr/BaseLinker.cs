@@ -7,7 +7,6 @@ using ixraLio.ERP.web;
 using ixraLio.objekty.ShopEngines.BaseLinker.Common;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;
-using BaseLinkerHelper = ixraLio.objekty.ShopEngines.BaseLinker.BaseLinkerHelper;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

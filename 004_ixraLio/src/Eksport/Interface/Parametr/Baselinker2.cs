@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using colib;
 using ixraLio.Eksport.Shops;
 using DocumentFormat.OpenXml.Office2010.Word;
 using System.Data.Common.CommandTrees;
 using System.Timers;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Baselinker.JSON;
 using Newtonsoft.Json;
 
 namespace ixraLio.Eksport.Interface.Parametr

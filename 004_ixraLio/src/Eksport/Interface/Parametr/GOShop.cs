@@ -1,12 +1,12 @@
 using bralaVik.Helpers.New;
 using ixraLio.ERP.web;
-using ixraLio.Eksport.Shops.empty;
 using ixraLio.objekty.ShopEngines.BaseLinker;
-using ixraLio.pl.dalvevio.www;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using ixraLio.pl.dalvevio.www;
+using Common = ixraLio.objekty.ShopEngines.BaseLinker.Common;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

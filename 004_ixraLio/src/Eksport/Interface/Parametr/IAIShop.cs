@@ -7,15 +7,13 @@ using System.Net.Http;
 using System.Security.Cryptography;
 using Telerik.WinControls.Data;
 using System.Xml.Serialization;
-using ixraLio.FTP.Shops;
-using From;
 
 
 using ixraLio.Eksport.Interface.Parametr;
 using bralaVik.Helpers.New;
+using System.ServiceModel;
 using GP = calbetro.WSDL.IAI_GetProducts;
 using SP = calbetro.WSDL.IAI_SetProducts;
-using System.ServiceModel;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

@@ -4,16 +4,12 @@ using ixraLio.ERP.web;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
 using ixraLio.Exceptions;
-using ixraLio.Subiekt;
 using PhoneNumbers;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
-using ixraLio.Eksport.Interface.Magento.Serialize.JSON.Response;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Cart.Payment;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

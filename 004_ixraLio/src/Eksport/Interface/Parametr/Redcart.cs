@@ -4,7 +4,6 @@ using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.RedCart.ProductsTemplates;
 using ixraLio.Eksport.Shops.Definitions.RedCart.ProductsTemplatesValues;
-using ixraLio.Eksport.Shops.empty;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,6 @@
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ERP.web;
 using ixraLio.Helpers;
-using ixraLio.SellAsist.web.LormeVan;
 using bralaVik.Helpers.New;
 using System;
 using System.Collections.Generic;

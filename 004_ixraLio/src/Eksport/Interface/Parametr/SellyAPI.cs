@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ixraLio.Eksport.Shops.Definitions.SellyAPI.Product.Update;
-using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ERP.web;
 using bralaVik.Helpers.New;
 using Newtonsoft.Json;

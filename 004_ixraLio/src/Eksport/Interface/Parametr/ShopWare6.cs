@@ -1,6 +1,4 @@
-using ixraLio.Eksport.Shops.Helpers;
 using ixraLio.ERP.web;
-using ixraLio.SellAsist.web.LormeVan;
 using bralaVik.Helpers.New;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Attribute = ixraLio.Eksport.Interface.WooCommerce.Input.ProductAddAttributes.Attribute;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

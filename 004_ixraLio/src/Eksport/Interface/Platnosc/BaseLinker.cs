@@ -1,7 +1,6 @@
 using bralaVik.Helpers.Tools;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty.ShopEngines.BaseLinker.Common;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add;
 using ixraLio.ERP.raporty.platnosci;
 

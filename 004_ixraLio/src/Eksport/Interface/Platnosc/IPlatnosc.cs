@@ -1,6 +1,5 @@
 using bralaVik.Helpers.New;
 using ixraLio.ERP.raporty.platnosci;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Platnosc
 {

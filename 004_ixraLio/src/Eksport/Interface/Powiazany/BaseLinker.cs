@@ -1,8 +1,6 @@
 using bralaVik.Helpers.Tools;
 using ixraLio.ExtensionMethods;
-using ixraLio.Import.Base;
 using ixraLio.objekty.ShopEngines.BaseLinker.Common;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;

@@ -1,8 +1,6 @@
-using syroLio.WSDL_api;
 using bralaVik.Helpers.New;
 using System.Windows.Forms;
 using ixraLio.ERP;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Powiazany
 {

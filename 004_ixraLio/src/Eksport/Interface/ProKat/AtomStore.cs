@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using calbetro.WSDL.AtomApiService;
 using ixraLio.objekty;
 using bralaVik.Helpers.New;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

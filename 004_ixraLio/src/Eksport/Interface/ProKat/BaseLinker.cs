@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ixraLio.ERP.wyslij.prokat;
 using ixraLio.objekty.ShopEngines.BaseLinker;
-using ixraLio.Core;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

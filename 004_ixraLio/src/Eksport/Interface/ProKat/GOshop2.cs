@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using calbetro.WSDL.GOshopAPI;
 using ixraLio.Eksport.Shops;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using bralaVik.Helpers.New;
+using calbetro.WSDL.GOshopAPI;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

@@ -1,9 +1,7 @@
-using syroLio.WSDL_api;
 using ixraLio.ERP;
 using bralaVik.Helpers.New;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

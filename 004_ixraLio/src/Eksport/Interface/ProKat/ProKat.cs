@@ -1,20 +1,12 @@
 #region using
 
 using calbetro.WSDL;
-using calbetro.WSDL.GOShop_SetProductToCategory;
-using calbetro.WSDL.IAI_GetMenu;
-using lormeVan.Class.Resources.IAI.s2;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.AuraERP;
-using ixraLio.Eksport.Shops.AuraERP.Item;
-using ixraLio.Eksport.Shops.AuraERP.ItemsCategory;
 using ixraLio.Eksport.Shops.Definitions.SyliusREST.Manage.Products;
 using ixraLio.Eksport.Shops.Definitions.SyliusREST.Taxons;
 using ixraLio.Eksport.Shops.WooCommerce;
-using ixraLio.Eksport.Shops.WooCommerce.Definitions.Product;
 using ixraLio.objekty;
 using ixraLio.objekty.Action;
-using ixraLio.pl.goshop.emo.www;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -23,8 +15,9 @@ using System.Linq;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Xml;
-using Params = SendHelper.Params;
 using SyliusREST = ixraLio.Eksport.Shops.SyliusREST;
+using calbetro.WSDL.IAI_GetMenu;
+using ixraLio.pl.goshop.emo.www;
 using EventLog = ixraLio.objekty.EventLog;
 
 #endregion

@@ -1,30 +1,14 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.SoteProduct;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Products;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.AddProductCategories;
 using ixraLio.Eksport.Shops.Definitions.SellyAPI.ProductCategories;
-using ixraLio.Eksport.Shops.Definitions.SkyShop.ProductCategoryError;
-using ixraLio.Eksport.Shops.Definitions.SkyShop.ProductCategoryOk;
-using ixraLio.Eksport.Shops.Magento2NS;
 using ixraLio.Eksport.Shops.Request.Shopify.Collection;
 using ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct;
-using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory;
-using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Definitions;
-using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Request;
-using ixraLio.Eksport.Shops.ShopWareREST.ProductCategory;
-using ixraLio.Eksport.Shops.SkyShopNS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Result;
-using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.ResultFull;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories.ColectionParameters;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories.Manage;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductCategories.GetMultipleCategoriesProduct;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductCategories.GetProductCategory;
-using static ixraLio.Eksport.Shops.Interface.Shop;
+using calbetro.WSDL.SoteProduct;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

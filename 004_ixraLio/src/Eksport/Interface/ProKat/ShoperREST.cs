@@ -1,27 +1,14 @@
-using calbetro.WSDL.SoteProduct;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Products;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles;
-using ixraLio.Eksport.Shops.Magento2NS;
 using ixraLio.Eksport.Shops.Request.Shopify.Collection;
-using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory;
-using ixraLio.Eksport.Shops.SkyShopNS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
-using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.ProductOption.CreateCustomProductOptions;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage;
-using static ixraLio.Eksport.Shops.Definitions.WooCommerce.Params.ParametryProductWooCommerce;
-using static ixraLio.Eksport.Shops.Definitions.WooCommerce.Products.Json.WooCommerceProduktVeriationResult;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.CreateVariant;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowaOpcja;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowyAtrybut;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.Optionsy;
 using static ixraLio.Eksport.Shops.Request.Shopify.Collection.AddProductToCollection;
 using static ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct.Create;
-using static ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Create;
+using calbetro.WSDL.SoteProduct;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

@@ -1,23 +1,9 @@
-using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
-using ixraLio.Eksport.Shops.Definitions.SkyShop.Article;
-using ixraLio.Eksport.Shops.Magento2NS;
 using ixraLio.Eksport.Shops.Request.Shopify.Collection;
 using ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct;
-using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory;
-using ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Request;
-using ixraLio.Eksport.Shops.SkyShopNS;
 using System.Collections.Generic;
 using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
-using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.ProductOption.CreateCustomProductOptions;
-using static ixraLio.Eksport.Shops.Definitions.SkyShop.ArticleResult;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.CreateVariant;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowaOpcja;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowyAtrybut;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.Optionsy;
 using static ixraLio.Eksport.Shops.Request.Shopify.Collection.AddProductToCollection;
 using static ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct.Create;
-using static ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Request.Create;
 namespace ixraLio.Eksport.Interface.ProKat
 {
     /// <summary>

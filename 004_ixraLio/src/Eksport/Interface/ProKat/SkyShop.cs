@@ -1,13 +1,7 @@
-using ixraLio.Converts.Convert;
 using ixraLio.Eksport.Interface.ProKat;
-using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
-using ixraLio.Eksport.Shops.Definitions.SkyShop.Article;
-using ixraLio.Eksport.Shops.SkyShopNS;
 using System;
 using System.Collections.Generic;
 using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
-using static ixraLio.Eksport.Shops.Definitions.SkyShop.ArticleResult;
-using static ixraLio.Eksport.Shops.Definitions.SkyShop.PutArticletDefinitions;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

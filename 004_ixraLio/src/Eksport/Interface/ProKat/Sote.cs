@@ -1,18 +1,11 @@
-using calbetro.WSDL.SoteProduct;
 using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
-using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.ProductOption.CreateCustomProductOptions;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.CreateVariant;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowaOpcja;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.NowyAtrybut;
-using static ixraLio.Eksport.Shops.Magento2NS.Magento2.Optionsy;
 using static ixraLio.Eksport.Shops.Request.Shopify.Collection.AddProductToCollection;
 using static ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct.Create;
-using static ixraLio.Eksport.Shops.ShopWareREST.AddProductCategory.Create;
+using calbetro.WSDL.SoteProduct;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

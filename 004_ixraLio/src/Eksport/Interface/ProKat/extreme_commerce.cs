@@ -1,4 +1,3 @@
-using calbetro.Connection.SQL;
 using bralaVik.Helpers.New;
 using System.Collections.Generic;
 

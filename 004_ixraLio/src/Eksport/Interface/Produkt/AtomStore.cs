@@ -1,9 +1,6 @@
-using Eksport.Interface.Produkt;
 using bralaVik.Helpers.New;
-using calbetro.WSDL.AtomApiService;
 using ixraLio.DataNew;
 using ixraLio.ERP;
-using ixraLio.Eksport.Interface.Atrybuty;
 using ixraLio.Eksport.Interface.Kategorie;
 using ixraLio.ExtensionMethods;
 using System;
@@ -14,6 +11,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

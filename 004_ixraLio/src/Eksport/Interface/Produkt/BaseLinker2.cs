@@ -1,21 +1,18 @@
 using bralaVik.CurrentHelpers;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.ComboBox;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Input;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty;
 using ixraLio.objekty.Allegro;
-using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetProductsData;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using static ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetProductsData.Product;
 using EventLogHelper = bralaVik.Helpers.New.EventLogHelper;
 using EventType = bralaVik.Helpers.New.EventType;
 

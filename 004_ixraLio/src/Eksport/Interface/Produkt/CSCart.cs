@@ -1,5 +1,4 @@
 using ixraLio.ERP;
-using ixraLio.ERP.Getters.Dictionaries;
 using System;
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -96,7 +96,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             return true;
         }
 
-        public bool Szybka(paczka xProdukt, System.Collections.Generic.List<DictionaryShop.GroupPrice> prices)
+        public bool Szybka(paczka xProdukt, System.Collections.Generic.List<GroupPrice> prices)
         {
             evLog.Add(new EventLogHelper() { ErrMsg = " Metoda szybka nie jest zaimplementowana", ShopId = Wejscie.IdUstawienia, Type = EventType.Debug });
             return false;

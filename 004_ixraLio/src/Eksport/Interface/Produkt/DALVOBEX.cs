@@ -2,8 +2,6 @@ using CsvHelper;
 using CsvHelper.Configuration;
 using ixraLio.ERP;
 using ixraLio.Eksport.Shops;
-using ixraLio.Rabaty;
-using ixraLio.Synchro;
 using calbetro.Connection;
 using bralaVik;
 using bralaVik.Helpers;

@@ -2,14 +2,9 @@ using System.Collections.Generic;
 using System.Web;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.objekty.Action.edit;
 using ixraLio.objekty;
 using ixraLio.ERP;
 using System.Data.Linq;
-using calbetro.WSDL.ELRALINOnline_ExportStatus;
-using calbetro.WSDL.ELRALINOnline_ExportPrices;
-using calbetro.WSDL.ELRALINOnline_DeactivateProducts;
-using Generic;
 
 
 namespace ixraLio.Eksport.Interface.Produkt

@@ -1,5 +1,14 @@
-using ixraLio.Eksport.CustomItems;
 using ixraLio.Eksport.Shops;
+using ixraLio.ExtensionMethods;
+using bralaVik.Helpers.New;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Web;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Attribute;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Categories;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductAddEan;
@@ -12,18 +21,6 @@ using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateResponse;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateVAT;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Rabaty;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Warehouse;
-using ixraLio.ExtensionMethods;
-using ixraLio.Producent.Producenci;
-using bralaVik.Helpers.New;
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Globalization;
-using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Web;
-using static ixraLio.FileHandlers.CustomerDataMapper.CustomDataMapper;
 using Warehouse = ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Warehouse;
 
 namespace ixraLio.Eksport.Interface.Produkt

@@ -95,7 +95,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             return true;
         }
 
-        public bool Szybka(paczka xProdukt, List<DictionaryShop.GroupPrice> prices)
+        public bool Szybka(paczka xProdukt, List<GroupPrice> prices)
         {
             evLog.Add(new EventLogHelper() { ErrMsg = " Metoda szybka nie jest zaimplementowana", ShopId = Wejscie.IdUstawienia, Type = EventType.Debug });
             return false;

@@ -1,7 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Obrazki.HTTP;
 using ixraLio.Eksport.Interface.ProKat;
-using ixraLio.Eksport.Interface.Shop.Helper;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Request.Erli;

@@ -1,12 +1,12 @@
 using System;
 namespace ixraLio.Eksport.Interface.Produkt
 {
-    public class ExtensionMethods
+    public static class ExtensionMethods
     {
         /// <summary>
         /// Strips zero or empty default fields so the shop keeps its existing values.
         /// </summary>
-        public static string RemoveDefaults(string xml)
+        public static string RemoveDefaults(this string xml)
         {
             // Matching is exact text, so only these literal forms are dropped: "0.00", extra
             // whitespace, other attribute order or a self-closing pkwiu tag stay. Descriptions are

@@ -1,13 +1,12 @@
-using ixraLio.pl.goshop.emo.www;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using IxraLio.Model;
 using bralaVik.Helpers.New;
 using bralaVik.Helpers;
 using ixraLio.ERP;
 using ixraLio.Eksport.Interface.Status;
+using ixraLio.pl.goshop.emo.www;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -9,15 +9,14 @@ using System.Text.RegularExpressions;
 
 using bralaVik.Helpers.New;
 
-using calbetro.WSDL.GOshopAPI;
 
 using ixraLio.DataNew;
-using ixraLio.Eksport.Enums;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.ERP;
 using ixraLio.ExtensionMethods;
 
 using Newtonsoft.Json;
+using calbetro.WSDL.GOshopAPI;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -1,13 +1,7 @@
-using Allegro;
 using DocumentFormat.OpenXml.ExtendedProperties;
 using DocumentFormat.OpenXml.Office2010.Excel;
-using calbetro.Connection.Extensions;
 using bralaVik.Helpers.New;
 using calbetro.WSDL;
-using ixraLio.Allegro.DataSet;
-using ixraLio.Eksport.Interface.Atrybut;
-using ixraLio.Pages.Eksport.MAP.Products;
-using ixraLio.Sklep;
 using System;
 using System.Collections.Generic;
 using System.Data;

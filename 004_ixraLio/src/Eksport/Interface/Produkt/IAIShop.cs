@@ -3,7 +3,6 @@ using ixraLio.DataNew;
 using ixraLio.ERP;
 using ixraLio.objekty;
 using ixraLio.objekty.Action;
-using ixraLio.objekty.Action.Interface;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -528,7 +527,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// Bulk "quick" update of stock, prices, visibility and VAT for existing shop products. It
         /// skips attribute rows, works in chunks of 100, and only edits, never creates.
         /// </summary>
-        public bool Szybka(paczka xProdukt, List<ixraLio.DataNew.GroupPrice> prices)
+        public bool Szybka(paczka xProdukt, List<GroupPrice> prices)
         {
             bool ret = false;
             try

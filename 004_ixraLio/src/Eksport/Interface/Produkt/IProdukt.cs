@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using static ixraLio.welvoNo;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Inventory;
 using ixraLio.Eksport.Interface.Produkt.IAI.Stock;
 

@@ -8,7 +8,6 @@ using ixraLio.Eksport.Shops.Definitions.Linnworks.GetItem;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Inventory;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Inventory.ItemsImages;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Result;
-using ixraLio.Eksport.Shops.Definitions.Variations;
 using ixraLio.ExtensionMethods;
 using Newtonsoft.Json;
 using System;

@@ -6,8 +6,6 @@ using System.Web.Services.Protocols;
 using ixraLio.pl.com.elralin.magento.v2;
 using ixraLio.ERP;
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.Eksport.Interface.Stock;
-using ixraLio.ERP.Getters.Dictionaries;
 using bralaVik.Helpers.New;
 namespace ixraLio.Eksport.Interface.Produkt
 {

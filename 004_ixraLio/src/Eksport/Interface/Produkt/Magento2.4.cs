@@ -1,9 +1,6 @@
 using bralaVik.Helpers.New;
-using lormeVan.ModelSerwisu;
-using ixraLio.Ekstensions;
 using ixraLio.Eksport.Interface.Login;
 using ixraLio.Eksport.Interface.Produkt.TierPrices;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using Newtonsoft.Json;
@@ -11,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using ixraLio.ERP;
 
 #nullable disable
 namespace ixraLio.Eksport.Interface.Produkt;

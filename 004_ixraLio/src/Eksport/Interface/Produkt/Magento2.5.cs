@@ -1,7 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.ProKat;
 using ixraLio.Eksport.Interface.Zamowienia;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,25 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http.Headers;
-using ixraLio.Eksport.Towary;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using Newtonsoft.Json;
-using ixraLio.Eksport.Tables;
 using System.Security.Cryptography;
 using PhoneNumbers;
 using Newtonsoft.Json.Linq;
-using ixraLio.Settings;
 
-using ixraLio.Eksport.Common;
 
 using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON;
 
-using ixraLio.Core;
-using ixraLio.Core.Config;
 using Telerik.WinControls.UI;
-using ixraLio.Eksportv2.Towary.Models;
-using ixraLio.Eksportv2.Towary;
-using ixraLio.Eksportv2.Interfaces;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

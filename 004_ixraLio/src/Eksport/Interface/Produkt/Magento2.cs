@@ -1,11 +1,7 @@
 using ixraLio.Eksport.Interface.Login;
-using ixraLio.Eksport.Interface.Magento.Warehouses;
-using ixraLio.Eksport.Interface.Magento.Warehouses.Product;
 using ixraLio.Eksport.Interface.Produkt;
-using ixraLio.Eksport.Interface.Produkt.Extended;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Interface.Zamowienia;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
@@ -18,7 +14,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Text.Json;
 using System.Threading.Tasks;
-using static ixraLio.Eksport.Interface.Produkt.PresentaMag2;
 using ixraLio.Eksport.Shops;
 
 namespace ixraLio.Eksport.Interface.Produkt

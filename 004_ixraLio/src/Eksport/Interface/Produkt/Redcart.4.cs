@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio;
-using ixraLio.Eksport.Baselinker.Model;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.RedCart;
 

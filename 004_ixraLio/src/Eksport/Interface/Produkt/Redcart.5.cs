@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using System.Web.Script.Serialization;
-using AddMydatePrototype;
 using bralaVik.Helpers.New;
 using lormeVan;
 using ixraLio.Eksport.Interface.Redcart.Import.ProductsOptions;

@@ -1,10 +1,8 @@
 using Defs = ixraLio.Eksport.Shops.Definitions.RedCart;
-using ixraLio.Eksport.Services;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.NewClasses;
 using ixraLio.objekty;
 using Newtonsoft.Json;
 using System;
@@ -18,7 +16,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.Xml.Linq;
-using ixraLio.objekty.Retry;
 using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 using ixraLio.ERP;

@@ -3,12 +3,8 @@ using ixraLio.objekty;
 using System;
 using System.Collections.Generic;
 using System.Web.Script.Serialization;
-using Logo.Logo;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Model;
-using ixraLio.PierwszaKonfiguracja;
 using ixraLio.Eksport.Interface;
-using ixraLio.Eksport.Model.Validations;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

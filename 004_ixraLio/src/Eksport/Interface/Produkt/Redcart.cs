@@ -7,7 +7,6 @@ using System.Linq;
 using System.Web;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.Eksport.Model.InputMethod;
 using ixraLio.objekty;
 using System.Web.Script.Serialization;
 

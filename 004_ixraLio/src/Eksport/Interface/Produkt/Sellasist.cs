@@ -1,6 +1,5 @@
 using CsvHelper.Configuration;
 using ixraLio.Eksport.Interface.Produkt.Response.Sellasist;
-using ixraLio.Eksport.Interface.Produkt.Response.Sellasist.GET;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.ERP;

@@ -1,14 +1,10 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.ERP;
-using ixraLio.ERP.Definitions;
-using ixraLio.ERP.text;
 using ixraLio.ERP.web;
-using ixraLio.ERP.xml;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Update;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Product.AddVarianToParent;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;

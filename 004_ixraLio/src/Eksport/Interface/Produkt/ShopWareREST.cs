@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Config;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;

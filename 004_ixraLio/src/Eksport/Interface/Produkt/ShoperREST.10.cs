@@ -1,38 +1,26 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
-using ixraLio.AllegroGroup;
 using ixraLio.DataNew;
-using ixraLio.Eksport.Main;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductPromo;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
 using ixraLio.ERP;
-using ixraLio.Formularze;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using System.Linq;
-using Dorlalin.Zamowienia.Model.Do_pobrania.Model_z_wszystkich;
 
-using Dorlalin.Zamowienia.Model.CG;
 using Newtonsoft.Json.Linq;
 using System.Security.Policy;
 using static ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.List;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Gauges;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Promo;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Rebates;
-using static ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.OptionUpdate;
 using Options = ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities;
 using OptionGroup = ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionGroups.OptionGroup;
 using Shoper_PhysicalLInk = ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Taxes;
-using ixraLio.Eksport.Shops.MarketPlace.Allegro;
 using Newtonsoft.Json.Serialization;
-using static ixraLio.AllegroGroup.Dictionaries.Type;
-using static ixraLio.Model_Produkt_Import_Export.Model_wspolny_pu_pz_doc.ShoperRestModel.Data;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Error;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -4,7 +4,6 @@ using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductPromo;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
-using ixraLio.Produkty;
 using HtmlAgilityPack;
 using System;
 using System.Collections.Generic;

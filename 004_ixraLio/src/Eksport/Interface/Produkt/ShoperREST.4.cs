@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionGroups;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionValues;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;

@@ -1,4 +1,3 @@
-using ixraLio.Eksport.Interface.SendHelper;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products;

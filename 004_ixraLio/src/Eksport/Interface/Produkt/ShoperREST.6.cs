@@ -1,15 +1,11 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Kategoria;
-using ixraLio.Eksport.Interface.Tools;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Options;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionValues;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
-using ixraLio.Main.local;
 using ixraLio.objekty.ERP.wyslij;
-using ixraLio.Ustawienia;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -2,9 +2,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 {
     using bralaVik.Helpers;
     using bralaVik.Helpers.New;
-    using lormeVan.Magazyn;
     using ixraLio.Eksport.Shops;
-    using ixraLio.Magazyn;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;

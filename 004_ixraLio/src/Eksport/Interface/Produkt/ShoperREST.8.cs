@@ -1,13 +1,7 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.ClientLimits;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Stocks;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductPrices;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductPromo;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStockPrice;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
 using ixraLio.ERP;
 using Newtonsoft.Json;

@@ -1,14 +1,9 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface;
-using ixraLio.Eksport.Interface.Shops.Definitions.ShoperRest;
-using ixraLio.Eksport.Interface.Shops.ShoperRest;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
 using ixraLio.Helpers;
-using ixraLio.Logika;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

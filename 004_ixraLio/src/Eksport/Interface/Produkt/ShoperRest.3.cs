@@ -7,20 +7,10 @@ using ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Languages;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering;
 using System.Windows.Forms;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStock;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductPrice;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Variant;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductsOptions;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionGroups;
-using ixraLio.Eksport.UI.Pages.Imports;
 using bralaVik;
 
-using ixraLio.Eksport.Shops.Functions.Language;
-using ixraLio.Eksport.Shops.Functions.Image;
-using ixraLio.Eksport.Shops.Functions.CategoryPost;
-using ixraLio.Eksport.Shops.Functions.Product;
-using ixraLio.Eksport.Shops.Functions;
 
 using bralaVik.Helpers.New;
 using ShoperRESTCONN = ixraLio.Eksport.Shops.ShoperREST;

@@ -11,8 +11,6 @@ using ixraLio.objekty;
 using ixraLio.objekty.ShopEngines.Shoplo;
 using ixraLio.objekty.ShopEngines.Shoplo.Responses;
 using ixraLio.objekty.ShopEngines.Shoplo.Sendables;
-using ixraLio.Produkty;
-using ixraLio.SendHelper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,16 +1,13 @@
 using bralaVik;
 using bralaVik.Helpers.New;
-using calbetro.WSDL.ERP.BL;
 using lormeVan;
 using ixraLio.DataNew;
 using ixraLio.ERP;
 using ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductDefinition;
 using ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductsAttributesDefinition;
-using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
 using ixraLio.Eksport.Interface.Zamowienia.SkyShopNS.AttributesDefinition;
 using ixraLio.Eksport.Interface.Zamowienia;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Class;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,11 +21,9 @@ using System.Xml.Serialization;
 using ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductExportDefinition;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.ExtensionMethods;
-using ixraLio.Interface.Eksport.Metoda.OgolnaGalerii;
 using System.Web;
 using HtmlAgilityPack;
 using SkyShopS = ixraLio.Eksport.Shops.SkyShop;
-using SkyShopAPI = ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition.SkyShopAPI;
 using SkyShopAPIItemCats_data = ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductExportDefinition.SkyShopAPIItemCats_data;
 
 namespace ixraLio.Eksport.Interface.Produkt

@@ -1,7 +1,4 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.SoteAPI;
-using calbetro.WSDL.SoteProduct;
-using calbetro.WSDL.SoteProducer;
 using ixraLio.DataNew;
 using ixraLio.ERP;
 using ixraLio.Eksport.Interface.Status;
@@ -15,6 +12,9 @@ using System.Data.Entity.Migrations;
 using System.Linq;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
+using calbetro.WSDL.SoteAPI;
+using calbetro.WSDL.SoteProduct;
+using calbetro.WSDL.SoteProducer;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -529,7 +529,7 @@ namespace ixraLio.Eksport.Interface.Produkt {
         /// variants. Items without attributes are written straight to the output with the shop id
         /// they already have, and are never sent.
         /// </summary>
-        public bool Szybka(paczka xProdukt, List<Models.GroupPrice> prices) {
+        public bool Szybka(paczka xProdukt, List<GroupPrice> prices) {
             bool xOK = false;
             ixraLio.Eksport.Shops.Definitions.SyliusREST.Bulk.Variants.Collection xPaczka = new ixraLio.Eksport.Shops.Definitions.SyliusREST.Bulk.Variants.Collection();
             xPaczka.items = new List<ixraLio.Eksport.Shops.Definitions.SyliusREST.Bulk.Variants.Item>();

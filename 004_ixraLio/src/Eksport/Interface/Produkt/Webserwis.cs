@@ -3,8 +3,6 @@ using ixraLio.Eksport.RequestBuilder;
 using ixraLio.Eksport.Shops;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty;
-using ixraLio.objektyPomocnicze;
-using ixraLio.wysylkaemail;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using Newtonsoft.Json;

@@ -1,12 +1,7 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
-using ixraLio.lormeVan;
 using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products;
-using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.ProductVariations;
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.Eksport.Interface.Stock;
-using ixraLio.Eksport.Interface.Stock.Response.WooCommerce._100;
-using ixraLio.Eksport.Interface.WooCommerce.Atrributes.Request;
 using ixraLio.Eksport.Interface.WooCommerce.Atrributes.Response;
 using ixraLio.Eksport.Interface.WooCommerce.Attributes.Response.AddTerm;
 using ixraLio.Eksport.Interface.WooCommerce.Attributes.Response.GetTerm;
@@ -20,12 +15,10 @@ using ixraLio.ExtensionMethods;
 using ixraLio.objekty.Allegro;
 using Newtonsoft.Json;
 using OAuth;
-using Sellasist;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using ResponseProduct = ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products.Product;
 
 
 namespace ixraLio.Eksport.Interface.Produkt
@@ -687,7 +680,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// product through variations/batch as each product is processed. It returns true only when
         /// at least one batch entry was recorded and no later failure reset the flag.
         /// </summary>
-        public bool Szybka(ixraLio.ERP.paczka xProdukt, List<ixraLio.Eksport.Shops.GroupPrice> prices)
+        public bool Szybka(ixraLio.ERP.paczka xProdukt, List<GroupPrice> prices)
         {
             bool blRet = false;
             try

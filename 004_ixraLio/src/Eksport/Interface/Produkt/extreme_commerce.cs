@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ixraLio.DataOperations;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio.ERP;

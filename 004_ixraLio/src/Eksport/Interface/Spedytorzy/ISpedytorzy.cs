@@ -3,7 +3,6 @@ using ixraLio.Data;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.ERP;
 using System.Collections.Generic;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Spedytorzy
 {

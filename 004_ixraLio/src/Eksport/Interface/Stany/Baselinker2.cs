@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ixraLio.ERP.InterfaceApi.ASPShops;
 using ixraLio.ERP.wyslij.stany;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Input;

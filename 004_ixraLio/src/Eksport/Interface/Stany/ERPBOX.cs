@@ -1,4 +1,3 @@
-using ixraLio.ERP.InterfaceApi.ASPShops;
 using ixraLio.ERP.wyslij.stany;
 
 namespace ixraLio.Eksport.Interface.Stany

@@ -1,9 +1,7 @@
-using syroLio.WSDL_api;
 using ixraLio.ERP;
 using System.Windows.Forms;
 using ixraLio.ERP.wyslij;
 using bralaVik.Helpers.New;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Stany
 {
@@ -44,7 +42,7 @@ namespace ixraLio.Eksport.Interface.Stany
         /// <summary>
         /// The report is passed by reference so per-product results are written back into it.
         /// </summary>
-        bool Export(ref stany.produkty _raport);
+        bool Export(ref ERP.wyslij.stany.produkty _raport);
 
     }
 }

@@ -6,8 +6,8 @@ namespace ixraLio.Eksport.Interface.Stany
     /// </summary>
     class Magento2 : IStany
     {
-        public ixraLio.Interfaces.Stany.Stanywej.input Wejscie { get; set; }
-        public ixraLio.Interfaces.Stany.Stanywyj.output Wyjscie { get; set; }
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
 
         public bool Czysc()

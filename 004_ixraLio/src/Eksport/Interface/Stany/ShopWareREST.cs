@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.StockManager;
-using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Attributes;
 using ixraLio.ERP.wyslij.stany;
 using ixraLio.objekty;
 using System.Collections.Generic;
@@ -12,8 +11,8 @@ namespace ixraLio.Eksport.Interface.Stany
     /// </summary>
     class ShopWareREST : IStany
     {
-        public ixraLio.Interfaces.Stany.Stanywej.input Wejscie { get; set; }
-        public ixraLio.Interfaces.Stany.Stanywyj.output Wyjscie { get; set; }
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
 
         public bool Czysc()

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using calbetro.Connection.SQL;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
 using ixraLio.ERP.wyslij.stany;

@@ -1,9 +1,9 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.AtomApiService;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Xml.XPath;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -1,24 +1,13 @@
 using bralaVik;
 using bralaVik.ERP.Dokumenty;
 using ixraLio.objekty.ShopEngines.BaseLinker;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Set;
-using Pojedyncza.Objects.WsSOTIN;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using AddProductResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddProduct;
-using GetCategoriesResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetCategories;
-using GetOrdersResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetOrders;
-using GetOrderStatusListResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetOrderStatusList;
-using GetJournalListResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetJournalList;
-using SetOrderProductFieldReponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.StatusReceipt;
-using StatusAddOrderProduct = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.StatusAddOrderProduct;
 using SetOrderStatusResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Set.SetOrderStatus;
-using Product = ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder.Product;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -2,7 +2,6 @@ using bralaVik.Helpers.New;
 using bralaVik.ERP.Dokumenty;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetStautuses;
-using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.Parcel;
-using SendHelperREST;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using ixraLio.Eksport.Shops.Definitions.ELRALINOnline;
-using SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Status
 {

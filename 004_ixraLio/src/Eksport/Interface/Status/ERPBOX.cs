@@ -1,5 +1,10 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Services.Description;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Delivery;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.GetOrderNotes;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Login;
@@ -11,11 +16,6 @@ using ixraLio.Eksport.Shops.Definitions.ERPBOX.Payments;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Platforms;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Statuses;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Tag;
-using Newtonsoft.Json;
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Web.Services.Description;
 
 namespace ixraLio.Eksport.Interface.Status
 {

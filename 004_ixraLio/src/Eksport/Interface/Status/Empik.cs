@@ -1,9 +1,8 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Response.Empik.GetCarriers;
-using SendHelperREST;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ixraLio.Eksport.Shops.Response.Empik.GetCarriers;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using System.Diagnostics;
-using ixraLio.pl.goshop.emo.www;
 using bralaVik.Helpers.New;
+using ixraLio.pl.goshop.emo.www;
 
 namespace ixraLio.Eksport.Interface.Status
 {

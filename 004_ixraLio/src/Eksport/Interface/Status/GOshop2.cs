@@ -3,9 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using calbetro.WSDL.GOshopAPI;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Enums;
+using calbetro.WSDL.GOshopAPI;
 
 namespace ixraLio.Eksport.Interface.Status
 {

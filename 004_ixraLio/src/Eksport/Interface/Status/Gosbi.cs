@@ -2,10 +2,6 @@ using ixraLio.Eksport.Shops.Definitions;
 using System.Collections.Generic;
 using System.Web.Services.Protocols;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Enums;
-using ixraLio.Eksport.Shops.Helpers.Gosbi.AddStatuses;
-using ixraLio.Eksport.Shops.Helpers.Gosbi.Orders;
-using ixraLio.Eksport.Shops.Helpers.Gosbi.PaymentForms;
 using Telerik.WinControls.UI;
 
 namespace ixraLio.Eksport.Interface.Status

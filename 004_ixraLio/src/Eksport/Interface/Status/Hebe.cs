@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Definitions.PrestaShop.Status;
 using System.Collections.Generic;
 
 namespace ixraLio.Eksport.Interface.Status

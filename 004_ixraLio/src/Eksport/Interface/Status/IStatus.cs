@@ -1,10 +1,8 @@
 using bralaVik.Helpers.New;
-using syroLio.WSDL_api;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Stany;
 using ixraLio.ERP;
 using System.Collections.Generic;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Status
 {

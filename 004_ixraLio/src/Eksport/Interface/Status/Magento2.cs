@@ -2,9 +2,7 @@ namespace ixraLio.Eksport.Interface.Status
 {
     using bralaVik.Helpers.New; // Dla EventLogHelper
     using ixraLio.Eksport; // W celu dostępu do input/output/ShopStatus
-    using ixraLio.Eksport.Products;
     using ixraLio.Eksport.Shops;
-    using ixraLio.Eksport.Shops.Definitions.MagentoREST;
     using ixraLio.ExtensionMethods;
     using Newtonsoft.Json; // Użycie JSON.NET (standard w aplikacji)
     using System;

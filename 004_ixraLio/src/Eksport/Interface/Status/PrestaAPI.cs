@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ixraLio.Eksport.Lp.Service;
 
 namespace ixraLio.Eksport.Interface.Status
 {

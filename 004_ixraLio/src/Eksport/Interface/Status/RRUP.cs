@@ -5,7 +5,6 @@ using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Input;
 using ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.objekty.ShopEngines.BaseLinker.Constant;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
 using Newtonsoft.Json.Linq;
 using System;

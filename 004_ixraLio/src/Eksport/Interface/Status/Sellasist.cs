@@ -5,8 +5,6 @@ using System.Linq;
 using bralaVik.ERP;
 using bralaVik.ERP.Dokumenty;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order;
-using ixraLio.Eksport.Interface.Sellasist.Payment.Response;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
 using Newtonsoft.Json;
 using static System.Data.Entity.Infrastructure.Design.Executor;
@@ -14,11 +12,9 @@ using DocumentFormat.OpenXml.Bibliography;
 using ixraLio.Eksport.Interface.Produkt.Request.Sellasist;
 using ixraLio.Eksport.Interface.Sellasist.Status.Request;
 using System.CodeDom;
-using ixraLio.Eksport.Interface.Sellasist.Delivery.Response;
-using ixraLio.Eksport.Interface.Sellasist.Status.Response.Statuses;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Sources;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Sources;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -1,7 +1,5 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
-using ixraLio.Settings;
-using SendHelperREST;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,8 @@
 using bralaVik.Helpers.New;
-using lormeVan.Linq;
 using ixraLio.Eksport.Shops.Definitions.Shopware6;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderNumber;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderStatuses;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST;
-using ixraLio.Eksport.Shops.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
 using calbetro.WSDL.SoteProduct;
-using calbetro.WSDL.SoteOrder;
 
 namespace ixraLio.Eksport.Interface.Status
 {

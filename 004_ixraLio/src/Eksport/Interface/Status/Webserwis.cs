@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Order;
 using ixraLio.Eksport.Shops;
 using System; 
 using System.Collections.Generic; 

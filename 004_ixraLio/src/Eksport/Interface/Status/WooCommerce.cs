@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Order;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.WooCommerce.Output.Payments;
 using ixraLio.Eksport.Shops.WooCommerce.Output.Shippings;

@@ -7,9 +7,9 @@ using System.Xml.Serialization;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using calbetro.WSDL.AtomApiService;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
+using calbetro.WSDL.AtomApiService;
 using AtomApiServicePortTypeClient = calbetro.WSDL.AtomApiService.AtomApiServicePortTypeClient;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
@@ -25,7 +25,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// <summary>
         /// Filled by the caller and read by Check to tell which orders already exist.
         /// </summary>
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();
         }
 
@@ -1118,7 +1118,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                     var paymentMethodsString = client.GetPaymentMethods(new auth { login = Wejscie.Login, password = Wejscie.Pwd });
 
-                    Wyjscie.ListaZam = new zamowienia();
+                    Wyjscie.ListaZam = new bralaVik.web.zamowienia();
                     Wyjscie.ListaZam.Webserwis = "ATOMSTORE";
 
                     // The list-of-numbers path arrives here with zam filled in the loop above,
@@ -1143,7 +1143,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // assignment is moved.
                     if (Wyjscie.ListaZam == null)
                     {
-                        Wyjscie.ListaZam = new zamowienia();
+                        Wyjscie.ListaZam = new bralaVik.web.zamowienia();
                     }
 
                     foreach (var order in orders)

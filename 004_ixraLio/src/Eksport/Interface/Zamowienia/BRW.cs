@@ -5,7 +5,6 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Response.BRW.Orders;
-using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using System;
 using System.Collections.Generic;
@@ -13,8 +12,8 @@ using System.Globalization;
 using System.Linq;
 using System.Web;
 using EventType = bralaVik.Helpers.New.EventType;
-using ixraLio.Eksport.Interface.Zamowienia.CheckOrderImplementation;
 using Order = ixraLio.Eksport.Interface.Documents.Order;
+using ixraLio.Eksport.Shops.Response.Empik.SetState;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -3,7 +3,6 @@ using bralaVik.Helpers.New;
 using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.objekty.ShopEngines.BaseLinker;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Set;
@@ -11,8 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using static ixraLio.objekty.ShopEngines.BaseLinker.BaseLinkerHelper;
-using GetOrders = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetOrders;
 using Series = ixraLio.Eksport.Interface.Documents.Series;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

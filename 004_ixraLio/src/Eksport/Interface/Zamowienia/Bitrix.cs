@@ -6,12 +6,11 @@ using ixraLio.Eksport.Shops.Request.Bitrix.Order.List;
 using ixraLio.Eksport.Shops.Response.Bitrix.Company;
 using ixraLio.Eksport.Shops.Response.Bitrix.OrderId;
 using ixraLio.Eksport.Shops.Response.Bitrix.UserField;
-using ixraLio.Eksport.Shops.ResponseBase;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SendHelperREST;
+using static ixraLio.Eksport.SendHelperREST;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -616,7 +615,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return podmiot;
         }
 
-        private void DodajPlatnosc(dok erpDok, Shops.Response.Bitrix.Order.List.Result x)
+        private void DodajPlatnosc(dok erpDok, Shops.Response.Bitrix.OrderId.Result x)
         {
             erpDok.PlatnoscTekst = "BOL";
         }

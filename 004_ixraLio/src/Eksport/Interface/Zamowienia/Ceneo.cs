@@ -29,7 +29,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ixraLio.Eksport.Interface.Documents.ERPOrders> ErpOrders { get; set; }
 
         public Ceneo()
@@ -37,7 +37,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ixraLio.Eksport.Interface.Documents.ERPOrders>();
         }
 

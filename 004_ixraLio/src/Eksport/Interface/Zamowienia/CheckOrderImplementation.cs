@@ -18,7 +18,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         /// <param name="Number">Sprawdzony numer</param>
         /// <param name="checkERP">Czy sprawdzać w ERP</param>
-        public static ItIsOrder Check(string Number, bool checkERP, string prefiks, List<zamowienia> CurrentOrders, List<ERPOrders> ErpOrders)
+        public static ItIsOrder Check(string Number, bool checkERP, string prefiks, List<Data.zamowienia> CurrentOrders, List<ERPOrders> ErpOrders)
         {
             ItIsOrder ret = new ItIsOrder() { IsOrder = false, Id = 0 };
             string num = Number;
@@ -56,7 +56,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// Same check, but the local lookup matches the shop id instead of the shop number; Number
         /// is used only for the ERP lookup.
         /// </summary>
-        public static ItIsOrder Check(string Number, bool checkERP, string prefiks, long id, List<zamowienia> CurrentOrders, List<ERPOrders> ErpOrders)
+        public static ItIsOrder Check(string Number, bool checkERP, string prefiks, long id, List<Data.zamowienia> CurrentOrders, List<ERPOrders> ErpOrders)
         {
             ItIsOrder ret = new ItIsOrder() { IsOrder = false, Id = 0 };
 

@@ -5,8 +5,6 @@ using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.CMS;
-using ixraLio.objekty.waluty;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.ELRALINOnline;
@@ -330,7 +328,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return lInvoice;
         }
 
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             List<Order> lOrder = new List<Order>();
             return lOrder;
@@ -623,7 +621,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             {
                 lCompanyOrders = DownloadOrders("GetOrders",Wejscie.Zam.ZamowieniaZPrzed,OrderId);
             }
-            Wyjscie.ListaZam = new zamowienia();
+            Wyjscie.ListaZam = new bralaVik.web.zamowienia();
             foreach (CompanyOrderViewModel companyorder in lCompanyOrders)
             {
                 ItIsOrder tmpZamBaza = Check(companyorder.Id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);

@@ -21,7 +21,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public List<EventLogHelper> evLog { get; set; }
         private Dictionary<int, string> ProductCodes { get; set; }
 
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ixraLio.Eksport.Interface.Documents.ERPOrders> ErpOrders { get; set; }
 
         public static List<ixraLio.Eksport.Shops.Definitions.ERPBOX.DocumentMap.Map> xDocumentMaps { get; set; }
@@ -255,7 +255,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wyjscie = new output();
             ProductCodes = new Dictionary<int, string>();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<Documents.ERPOrders>();
         }
 

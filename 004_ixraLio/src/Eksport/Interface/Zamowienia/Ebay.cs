@@ -1,8 +1,3 @@
-using lormeVan.Dictionary.shopZam;
-using ixraLio.Model.ERP;
-using ixraLio.Model.Log;
-using ixraLio.Model.MDL;
-using ixraLio.Model.MSSQL;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,15 +7,14 @@ using bralaVik;
 using calbetro.Connection;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Shops.Response.Ebay.Orders;
-using ixraLio.Model.MSSQL.Orders;
 using System.Globalization;
 using System.Threading;
 using System.Security.Cryptography;
-using ixraLio.Eksport.Shops.Response.Ebay;
 using bralaVik.web;
 using ixraLio.Data;
+using ixraLio.Eksport.Shops.Response.Ebay.Orders;
 using Order = ixraLio.Eksport.Shops.Response.Ebay.Orders.Order;
+using ixraLio.Eksport.Shops.Response.Ebay;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -7,10 +7,10 @@ using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Response.Empik.Orders;
-using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using Stat = ixraLio.Eksport.Interface.Status;
+using ixraLio.Eksport.Shops.Response.Empik.Orders;
+using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using Order = ixraLio.Eksport.Shops.Response.Empik.Orders.Order;
 using Order_Lines = ixraLio.Eksport.Shops.Response.Empik.Orders.Order_Lines;
 
@@ -18,8 +18,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 {
     internal class Empik : IZamowienia
     {
-        public InputData.input Wejscie { get; set; }
-        public Response.output Wyjscie { get; set; }
+        public input Wejscie { get; set; }
+        public output Wyjscie { get; set; }
 
         public List<EventLogHelper> evLog { get; set; }
 
@@ -31,8 +31,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public Empik()
         {
-            Wejscie = new InputData.input();
-            Wyjscie = new Response.output();
+            Wejscie = new input();
+            Wyjscie = new output();
             evLog = new List<EventLogHelper>();
             CurrentOrders = new List<ixraLio.Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();

@@ -287,10 +287,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return true;
         }
 
-        private int DodajLinieZamowienia(dok erpDok, IEnumerable<Item> orderProducts)
+        private int DodajLinieZamowienia(dok erpDok, IEnumerable<Shops.Response.Erli.Item> orderProducts)
         {
             int liczba = 0;
-            foreach (Item product in orderProducts)
+            foreach (Shops.Response.Erli.Item product in orderProducts)
             {
                 string symbol = product.sku;
                 string jm = "szt.";

@@ -5,7 +5,6 @@ using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
-using ixraLio.emo;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -2,12 +2,11 @@ using bralaVik.Helpers.New;
 using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.licencje;
 using ixraLio.objekty;
-using ixraLio.pl.goshop.emo.www;
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using ixraLio.pl.goshop.emo.www;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -23,7 +22,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
         public string ErrMsg { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
         public bool IsReceipts() { return false; }
 
@@ -74,7 +73,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();
         }
 

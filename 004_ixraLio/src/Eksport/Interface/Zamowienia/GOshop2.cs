@@ -1,6 +1,5 @@
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using calbetro.WSDL.GOshopAPI;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
@@ -8,6 +7,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using calbetro.WSDL.GOshopAPI;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -36,7 +36,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             set;
         }
 
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
 
         public GOshop2()
@@ -44,7 +44,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             this.Wejscie = new input();
             this.Wyjscie = new output();
             this.evLog = new List<EventLogHelper>();
-            this.CurrentOrders = new List<zamowienia>();
+            this.CurrentOrders = new List<Data.zamowienia>();
             this.ErpOrders = new List<ERPOrders>();
         }
 

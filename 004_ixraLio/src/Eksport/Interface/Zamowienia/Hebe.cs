@@ -1,6 +1,5 @@
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Enum.Hebe.Orders;
 using ixraLio.Eksport.Shops.Response.Hebe.Orders;
 using bralaVik.Helpers.New;
 using bralaVik.web;
@@ -92,7 +91,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return new List<Invoice>();
         }
 
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

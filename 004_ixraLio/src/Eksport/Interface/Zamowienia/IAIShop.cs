@@ -4,13 +4,9 @@ using System.Linq;
 using calbetro.Connection;
 using ixraLio.objekty;
 using ixraLio.objekty.Action;
-using ixraLio.objekty.Zamowienia.Standard.IAIShop;
 
 using bralaVik.Helpers.New;
-using calbetro.WSDL.IAI_OrderGetPayments;
-using ixraLio.objekty.Mails;
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.WinControls.Zamowienia.Ustawienia;
 
 using bralaVik.web;
 

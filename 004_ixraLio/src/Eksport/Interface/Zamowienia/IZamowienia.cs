@@ -1,12 +1,9 @@
 using bralaVik.Helpers.New;
-using syroLio.WSDL_api;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.WSK_api;
 using ixraLio.ERP;
 using System.Collections.Generic;
 using static bralaVik.web.dok;
-using static ixraLio.welvoNo;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -33,7 +30,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// <summary>
         /// Orders fetched in the current run.
         /// </summary>
-        List<zamowienia> CurrentOrders { get; set; }
+        List<Data.zamowienia> CurrentOrders { get; set; }
 
         /// <summary>
         /// Matching ERP orders, used to skip orders that were already imported.

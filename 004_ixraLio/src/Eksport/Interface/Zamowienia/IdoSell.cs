@@ -5,15 +5,12 @@ using System.Web.UI;
 using System.Web.Script.Serialization;
 using ixraLio.Eksport.Shops;
 using bralaVik.web;
-using ixraLio.Eksport.Interface.Client;
 using bralaVik;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.Helpers;
 using ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Interface.Zamowienia.Request.IdoSell;
 using ixraLio.Data;
-using ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell.Pay;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -22,7 +19,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public input Wejscie { set; get; }
         public output Wyjscie { set; get; }
         public List<EventLogHelper> evLog { set; get; }
-        public List<zamowienia> CurrentOrders { set; get; }
+        public List<Data.zamowienia> CurrentOrders { set; get; }
         public List<ERPOrders> ErpOrders { set; get; }
 
         public IdoSell()
@@ -30,7 +27,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();
         }
         public List<Invoice> GetReturns() {
@@ -218,7 +215,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public bool Pobierz()
         {
             bool ret = false;
-            Wyjscie.ListaZam = new zamowienia();
+            Wyjscie.ListaZam = new bralaVik.web.zamowienia();
             var conn = new ixraLio.Eksport.Shops.IdoSell(Wejscie.ConnStrEmo, Wejscie.CzasPostoju);
             conn.SetAuthorizationParams(Wejscie.Login);
             conn.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
@@ -751,13 +748,13 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 if (input.ContentFile != null)
                 {
                     string base64_fv = Convert.ToBase64String(input.ContentFile);
-                    var requestData_fv = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertRequest()
+                    var requestData_fv = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertRequest()
                     {
-                        Params = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertParams()
+                        Params = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertParams()
                         {
-                            Documents = new List<ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertDocument>()
+                            Documents = new List<ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertDocument>()
                             {
-                                new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertDocument
+                                new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertDocument
                                 {
                                     // The order id is narrowed to int for the shop API, and
                                     // corrections are sent as "corrective_vat_invoice".
@@ -766,12 +763,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     PdfBase64 = base64_fv,
                                     Type = input.IsCorrectionDocument ? "corrective_vat_invoice" : "vat_invoice",
                                     ReturnedInOrderDetails = "y",
-                                    AdditionalData = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsAdditionalData() { DocumentId = input.invoice_number, DocumentIssuedDate = input.invoice_date.ToString("yyyy-MM-dd") }
+                                    AdditionalData = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsAdditionalData() { DocumentId = input.invoice_number, DocumentIssuedDate = input.invoice_date.ToString("yyyy-MM-dd") }
                                 }
                             },
                         }
                     };
-                    var responseData_fv = conn.DoRequest<ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertResponse>("/orders/documents", SendHelperREST.TypeREST.POST, requestData_fv);
+                    var responseData_fv = conn.DoRequest<ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertResponse>("/orders/documents", SendHelperREST.TypeREST.POST, requestData_fv);
                     // Each result without a positive document id is logged and makes the result
                     // false, but a later successful document sets it back to true, so the last
                     // document decides.
@@ -812,25 +809,25 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 if (input.ContentFile != null)
                 {
                     string base64_fv = Convert.ToBase64String(input.ContentFile);
-                    var requestData_fv = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertRequest()
+                    var requestData_fv = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertRequest()
                     {
-                        Params = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertParams()
+                        Params = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertParams()
                         {
-                            Documents = new List<ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertDocument>()
+                            Documents = new List<ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertDocument>()
                             {
-                                new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertDocument
+                                new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertDocument
                                 {
                                     OrderSerialNumber = (int)input.order_id,
                                     Name = input.invoice_number,
                                     PdfBase64 = base64_fv,
                                     Type = input.IsCorrectionDocument ? "corrective_vat_invoice" : "vat_invoice",
                                     ReturnedInOrderDetails = "y",
-                                    AdditionalData = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsAdditionalData() { DocumentId = input.invoice_number, DocumentIssuedDate = input.invoice_date.ToString("yyyy-MM-dd") }
+                                    AdditionalData = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsAdditionalData() { DocumentId = input.invoice_number, DocumentIssuedDate = input.invoice_date.ToString("yyyy-MM-dd") }
                                 }
                             },
                         }
                     };
-                    var responseData_fv = conn.DoRequest<ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertResponse>("/orders/documents", SendHelperREST.TypeREST.POST, requestData_fv);
+                    var responseData_fv = conn.DoRequest<ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertResponse>("/orders/documents", SendHelperREST.TypeREST.POST, requestData_fv);
                     if (responseData_fv.DocumentsResults != null)
                     {
                         foreach (var document in responseData_fv.DocumentsResults)
@@ -917,26 +914,26 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 if (input.ContentFile != null)
                 {
                     string base64 = Convert.ToBase64String(input.ContentFile);
-                    var requestData = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertRequest()
+                    var requestData = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertRequest()
                     {
-                        Params = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertParams()
+                        Params = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertParams()
                         {
-                            Documents = new List<ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertDocument>()
+                            Documents = new List<ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertDocument>()
                             {
-                                new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertDocument
+                                new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertDocument
                                 {
                                     OrderSerialNumber = (int)input.order_id,
                                     Name = input.receipt_nr,
                                     PdfBase64 = base64,
                                     Type = "other",
                                     ReturnedInOrderDetails = "y",
-                                    AdditionalData = new ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsAdditionalData() { DocumentId = input.receipt_nr, DocumentIssuedDate = input.date.ToString("yyyy-MM-dd") }
+                                    AdditionalData = new ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsAdditionalData() { DocumentId = input.receipt_nr, DocumentIssuedDate = input.date.ToString("yyyy-MM-dd") }
                                 }
                             },
 
                         }
                     };
-                    var responseData = conn.DoRequest<ixraLio.Eksport.Interface.Invoice.IdoSell.OrdersDocumentsInsertResponse>("/orders/documents", SendHelperREST.TypeREST.POST, requestData);
+                    var responseData = conn.DoRequest<ixraLio.Eksport.Interface.Documents.IdoSell.OrdersDocumentsInsertResponse>("/orders/documents", SendHelperREST.TypeREST.POST, requestData);
                     if (responseData.DocumentsResults != null)
                     {
                         foreach (var document in responseData.DocumentsResults)

@@ -6,13 +6,13 @@ using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Response.Empik.SetState;
 using ixraLio.ExtensionMethods;
 using ixraLio.Data;
 using System.Globalization;
 using System.Web;
 using bralaVik.Helpers.New;
 using Orders = ixraLio.Eksport.Shops.Response.LeroyMerlin.Orders;
+using ixraLio.Eksport.Shops.Response.Empik.SetState;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -84,7 +84,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return new List<Invoice>();
         }
 
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

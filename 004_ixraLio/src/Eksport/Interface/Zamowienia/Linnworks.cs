@@ -1,9 +1,7 @@
 using bralaVik;
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using ixraLio.Compare;
 using ixraLio.Data;
-using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Linnworks.Filtering.Orders;
@@ -23,7 +21,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
 
         public Linnworks()
@@ -31,7 +29,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();
         }
 

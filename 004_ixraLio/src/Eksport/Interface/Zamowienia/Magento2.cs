@@ -5,7 +5,6 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON;
-using ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;
@@ -19,13 +18,13 @@ namespace ixraLio.Eksport.Interface.Zamowienia {
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
         public Magento2() {
             this.Wejscie = new input();
             this.Wyjscie = new output();
             this.evLog = new List<EventLogHelper>();
-            this.CurrentOrders = new List<zamowienia>();
+            this.CurrentOrders = new List<Data.zamowienia>();
             this.ErpOrders = new List<ERPOrders>();
         }
         public bool IsSendOrderFile() {
@@ -72,7 +71,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia {
         public List<Invoice> GetInvoice() {
             return new List<Invoice>();
         }
-        public List<Order> GetReceipts() {
+        public List<Documents.Order> GetReceipts() {
             return new List<Order>();
         }
         /// <summary>

@@ -9,8 +9,6 @@ using ixraLio.Eksport.Shops.Definitions.MindGroupREST;
 using ixraLio.Eksport.Shops.Definitions.MindGroupREST.Orders;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.web;
-using bbl_order;
-using static ixraLio.Eksport.Shops.SendHelperREST;
 
 
 namespace ixraLio.Eksport.Interface.Zamowienia

@@ -20,11 +20,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// <summary>
         /// Dane wejściowe.
         /// </summary>
-        public EksportShop.input Wejscie { get; set; }
+        public input Wejscie { get; set; }
         /// <summary>
         /// Dane wyjściowe.
         /// </summary>
-        public EksportShop.output Wyjscie { get; set; }
+        public output Wyjscie { get; set; }
         /// <summary>
         /// Log.
         /// </summary>
@@ -45,8 +45,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         public OroCommerce()
         {
-            Wejscie = new EksportShop.input();
-            Wyjscie = new EksportShop.output();
+            Wejscie = new input();
+            Wyjscie = new output();
             evLog = new List<bralaVik.Helpers.New.EventLogHelper>();
             CurrentOrders = new List<ixraLio.Data.zamowienia>();
             ErpOrders = new List<Documents.ERPOrders>();

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using cw = ixraLio.dowolne.krotka2<int?, int?>;
 
 using op = ixraLio.Eksport.Interface.Documents.Order;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Customers;

@@ -20,9 +20,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         #region IZamowienia Implementation
 
-        public Zamowienia.output Wyjscie { get; set; }
+        public output Wyjscie { get; set; }
 
-        public Zamowienia.input Wejscie { get; set; }
+        public input Wejscie { get; set; }
 
         public List<EventLogHelper> evLog { get; set; }
 
@@ -54,8 +54,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public RRUP()
         {
-            this.Wejscie = new Zamowienia.input();
-            this.Wyjscie = new Zamowienia.output();
+            this.Wejscie = new input();
+            this.Wyjscie = new output();
             this.evLog = new List<EventLogHelper>();
             this.CurrentOrders = new List<Data.zamowienia>();
             this.ErpOrders = new List<ERPOrders>();

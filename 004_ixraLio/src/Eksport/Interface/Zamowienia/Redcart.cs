@@ -11,13 +11,8 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Redcart.Import.Producers;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.RedCart.InventoryOptions;
-using ixraLio.Eksport.Shops.Interface;
-using ixraLio.ERAP;
 using ixraLio.ERP.web;
-using ixraLio.ERP.web.core;
-using ixraLio.Eksport.Shops.Interface.Redcart;
 using ixraLio.Eksport.Interface.Redcart;
-using ixraLio.Base;
 using ixraLio.Eksport.Interface.Zamowienia.RedcartShop;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
@@ -496,7 +491,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             offset = 0;
             czyJest100Pozycji = true;
             long lastId = 0;
-            Wyjscie.ListaZam = new zamowienia();
+            Wyjscie.ListaZam = new bralaVik.web.zamowienia();
             try
             {
 

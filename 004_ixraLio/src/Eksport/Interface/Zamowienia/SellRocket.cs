@@ -488,7 +488,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         }
 
         //Pobiera paragony z bazylera za podany dzieñ
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             if(Wejscie.Zam.OneOrderIDs.Count > 0)
             {
@@ -1320,7 +1320,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         }
 
         // Pobiera paragony.
-        private List<Order> DownloadRecepts(int? orderID = null)
+        private List<Documents.Order> DownloadRecepts(int? orderID = null)
         {
             var api = new ixraLio.Eksport.Shops.SellRocket();
             var response = new List<Order>();

@@ -2,13 +2,13 @@ using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.NewOrder;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sellasist_GetStatus = ixraLio.Eksport.Interface.Status.Sellasist;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

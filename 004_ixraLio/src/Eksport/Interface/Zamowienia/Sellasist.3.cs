@@ -2,15 +2,10 @@ using CsvHelper;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using lormeVan.Forms.BaseLiniker;
-using lormeVan.Forms.Renew.Users;
 using ixraLio.DataNew;
 using ixraLio.Eksport;
-using ixraLio.Eksport.Helpers;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PhoneNumbers;
@@ -27,6 +22,8 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Web;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -1,9 +1,5 @@
-using ixraLio.Eksport.Interface.Baselinker;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Invoices;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.HelpersShops;
-using ixraLio.Eksport.XComponent.EMO;
 using Newtonsoft.Json;
 using ixraLio.DataNew;
 using System;
@@ -11,6 +7,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Net;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Invoices;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -6,19 +6,15 @@ using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.web;
-using lormeVan.Macierze;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Form;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts;
 using ixraLio.Eksport.Shops;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
-using static ixraLio.Eksport.Interface.Zamowienia.Response.BaseLinker.getOrderPackageID;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
-using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts.GetReceiptsId;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Receipts;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

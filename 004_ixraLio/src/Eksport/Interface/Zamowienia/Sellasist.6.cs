@@ -1,12 +1,12 @@
 using bralaVik.Helpers.New;
 using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -15,7 +15,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public bool Pobierz()
         {
             var result = true;
-            Wyjscie.ListaZam = new zamowienia() { Webserwis = "Sellasist" };
+            Wyjscie.ListaZam = new bralaVik.web.zamowienia() { Webserwis = "Sellasist" };
             var klient = new Shops.Sellasist(Wejscie.ConnStrEmo, Wejscie.CzasPostoju);
             klient.SetAuthorizationParams(Wejscie.Login);
             klient.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);

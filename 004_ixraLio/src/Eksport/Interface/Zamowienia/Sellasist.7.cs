@@ -3,17 +3,14 @@ using bralaVik.Helpers.New;
 using bralaVik.web;
 using ixraLio.Eksport.Interface.Zamowienia.Request;
 using ixraLio.objekty;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static ixraLio.Eksport.Shops.SendHelperREST;
-using ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetProductsDataWarehouse;
 using ixraLio.Eksport.Interface.Sellasist.Status.Request;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
-using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -1,14 +1,11 @@
 using ixraLio;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.File;
 using ixraLio.Eksport.Interface.Sellasist.Status;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist;
-using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order;
 using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
 using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;
@@ -17,6 +14,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Telerik.WinControls.UI;
+using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

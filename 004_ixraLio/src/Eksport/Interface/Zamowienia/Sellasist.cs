@@ -1,29 +1,8 @@
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using ixraLio.Core;
 using ixraLio.Data;
-using ixraLio.DataSetsTableAdapters;
-using ixraLio.Eksport.Forms;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Zamowienia.Response.Shoper;
-using ixraLio.Eksport.Shops.B2B;
-using ixraLio.Eksport.Shops.Helpers;
-using ixraLio.Eksport.Shops.Models;
 using ixraLio.Helpers;
-using ixraLio.Logowanie;
-using ixraLio.Model.Dokumenty;
-using ixraLio.Model.System;
-using ixraLio.Repozytories;
-using ixraLio.Response.ApiArchive;
-using ixraLio.Response.Order;
-using ixraLio.Response.Order.Shoper;
-using ixraLio.Response.Other.Shoper;
-using ixraLio.Services;
-using ixraLio.Settings;
-using ixraLio.Settings.Order;
-using ixraLio.Sources.Helpers;
-using ixraLio.Triggers;
-using ixraLio.Weryfikacje;
 using Newtonsoft.Json;
 using PhoneNumbers;
 using System;
@@ -37,8 +16,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using static ixraLio.Eksport.Shops.B2B.Objects;
-using static ixraLio.Settings.GlobalSettings;
 using Color = System.Drawing.Color;
 using File = System.IO.File;
 
@@ -49,7 +26,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ixraLio.Eksport.Interface.Documents.ERPOrders> ErpOrders { get; set; }
 
         public Sellasist()
@@ -57,7 +34,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             this.Wejscie = new input();
             this.Wyjscie = new output();
             this.evLog = new List<EventLogHelper>();
-            this.CurrentOrders = new List<zamowienia>();
+            this.CurrentOrders = new List<Data.zamowienia>();
             this.ErpOrders = new List<Documents.ERPOrders>();
         }
 

@@ -34,7 +34,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ixraLio.Eksport.Interface.Documents.ERPOrders> ErpOrders { get; set; }
 
         #region - Descritpotion -
@@ -55,7 +55,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders>();
         }
         #endregion
@@ -337,7 +337,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             }
         }
 
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             evLog.Add(new EventLogHelper
             {

@@ -5,18 +5,18 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Shopware6;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.AddInvoice;
-using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.GetOrdersPOST;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.AddInvoice;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderStatuses;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnLine;
-using SendHelperREST;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mime;
 using Order = ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST.Order;
+using static ixraLio.Eksport.SendHelperREST;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.AddInvoice;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.GetOrdersPOST;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

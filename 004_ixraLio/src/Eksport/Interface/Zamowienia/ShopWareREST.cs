@@ -8,7 +8,6 @@ using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Order;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Orders;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.OrdersFull;
 using ixraLio.ExtensionMethods;
-using ixraLio.PaymentsMethods;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -135,7 +134,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return new List<Invoice>();
         }
 
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

@@ -1,10 +1,8 @@
 using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Documents.Context;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops.Definitions.Shopify.Orders;
-using ixraLio.Eksport.Shops.Definitions.Shopify.Products;
 using ixraLio.Eksport.Shops.Request.Shopify.GraphQL.TaxId;
 using ixraLio.Eksport.Shops.Response.Shopify;
 using ixraLio.Eksport.Shops.Response.Shopify.GraphQL;
@@ -27,7 +25,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public output Wyjscie { get; set; }
         public input Wejscie { get; set; }
         public List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
 
         public Shopify()
@@ -35,7 +33,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             this.Wejscie = new input();
             this.Wyjscie = new output();
             this.evLog = new List<bralaVik.Helpers.New.EventLogHelper>();
-            this.CurrentOrders = new List<zamowienia>();
+            this.CurrentOrders = new List<Data.zamowienia>();
             this.ErpOrders = new List<ERPOrders>();
         }
         /// <summary>

@@ -364,7 +364,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             bool Blad = true;
             try
             {
-                Wyjscie.ListaZam = new zamowienia
+                Wyjscie.ListaZam = new bralaVik.web.zamowienia
                 {
                     Webserwis = "Shoplo-Admin"
                 };

@@ -8,6 +8,7 @@ using ixraLio.Eksport.Shops.Definitions.SyliusREST.Orders;
 using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
 using lormeVan;
 using System.Windows.Forms;
+using bralaVik.Helpers.New;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -166,7 +167,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// Metoda wycofana w tym interfejsie
         /// </summary>
         /// <returns></returns>
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

@@ -26,7 +26,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public List<EventLogHelper> evLog { get; set; }
 
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
 
         public List<ERPOrders> ErpOrders { get; set; }
 
@@ -41,7 +41,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             this.Wejscie = new input();
             this.Wyjscie = new output();
             this.evLog = new List<EventLogHelper>();
-            this.CurrentOrders = new List<zamowienia>();
+            this.CurrentOrders = new List<Data.zamowienia>();
             this.ErpOrders = new List<ERPOrders>();
             this.ErrMsg = string.Empty;
         }

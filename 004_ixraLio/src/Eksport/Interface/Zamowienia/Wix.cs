@@ -8,7 +8,6 @@ using bralaVik.web;
 using ixraLio.Data;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops;
-using ixraLio.emo;
 using Newtonsoft.Json;
 
 namespace ixraLio.Eksport.Interface.Zamowienia

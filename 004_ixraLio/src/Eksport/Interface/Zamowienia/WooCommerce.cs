@@ -23,7 +23,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public List<EventLogHelper> evLog { get; set; }
-        public List<zamowienia> CurrentOrders { get; set; }
+        public List<Data.zamowienia> CurrentOrders { get; set; }
         public List<ERPOrders> ErpOrders { get; set; }
         #endregion
 
@@ -33,7 +33,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
-            CurrentOrders = new List<zamowienia>();
+            CurrentOrders = new List<Data.zamowienia>();
             ErpOrders = new List<ERPOrders> { };
             #endregion
         }
@@ -961,7 +961,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         {
             return new List<Invoice>();
         }
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

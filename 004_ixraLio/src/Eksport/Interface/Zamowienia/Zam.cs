@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using ixraLio.Eksport.Interface.Kontrahent;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -4,7 +4,6 @@ using lormeVan;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Kategorie;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Order;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
 using Newtonsoft.Json;
 using System;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-namespace ixraLio.Eksport.Interface.Invoice.IdoSell
+namespace ixraLio.Eksport.Interface.Documents.IdoSell
 {
     public class OrdersDocumentsInsertRequest
     {

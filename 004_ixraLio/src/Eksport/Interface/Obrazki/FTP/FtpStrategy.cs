@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using bralaVik.Rejestry.Helpers;
 using System.IO;
-using ixraLio.objekty.ftpNew;
 using ixraLio.ERP;
 
 namespace ixraLio.Eksport.Interface.Obrazki.FTP

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
-using calbetro.WSDL.AtomApiService;
 using bralaVik.Helpers.New;
 using System.Data;
 using System.Data.SqlClient;
 using System.ServiceModel;
+using calbetro.WSDL.AtomApiService;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -4,8 +4,6 @@ using bralaVik.Helpers.New;
 using bralaVik.Text;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.ExtensionMethods;
-using ixraLio.objekty.ModuleReturn;
-using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;

@@ -4,16 +4,9 @@ using System.Net.Http;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Vml;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Definitions.Magento;
-using ixraLio.Eksport.Shops.Definitions.Shopware;
-using ixraLio.Eksport.Shops.Definitions.APROSHOPWEB;
-using ixraLio.Eksport.Shops.Definitions.vtigerlegacy;
-using ixraLio.Eksport.Shops.Definitions.CSCart;
 using ixraLio.DataNew;
-using ixraLio.Modul.eksport.HTTP;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
-using ixraLio.Core;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -1,8 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.Ceneo.Input;
-using SocketToMe.Services;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,7 +6,7 @@ using bralaVik.Helpers.New;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Net.Http;
-using static ixraLio.Eksport.Interface.Produkt;
+using ixraLio.Eksport.Interface.Produkt;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

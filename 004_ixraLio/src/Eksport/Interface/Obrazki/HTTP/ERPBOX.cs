@@ -1,11 +1,11 @@
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ERPBOX.MediaResponse;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ixraLio.Eksport.Shops.Definitions.ERPBOX.MediaResponse;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -1,5 +1,4 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.GOshopAPI;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Produkt;
 using System;
@@ -7,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.ServiceModel.Channels;
+using calbetro.WSDL.GOshopAPI;
 
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

@@ -2,7 +2,6 @@ using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Produkt;
 using System.Collections.Generic;
 using System.Data;
-using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -1,12 +1,12 @@
 using bralaVik.Helpers.New;
-using calbetro.WSDL.IAI_GetProducts;
-using calbetro.WSDL.IAI_SetProductsPictures;
 using ixraLio.objekty.Action;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
+using calbetro.WSDL.IAI_GetProducts;
+using calbetro.WSDL.IAI_SetProductsPictures;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

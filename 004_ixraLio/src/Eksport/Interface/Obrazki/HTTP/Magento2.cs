@@ -18,7 +18,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
     /// Magento 2 image channel: uploads one image per Send call through the shop REST API and reads
     /// gallery URLs back in Pobierz.
     /// </summary>
-    class Magento2 : IWeb.iHTTP
+    class Magento2 : iHTTP
     {
         public bool Sandbox { get; set; }
         public long MagazynId { get; set; }

@@ -15,7 +15,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
     /// MindGroup channel: Send only queues images. SendCollectedImages then sends them all in one
     /// PATCH of the product.
     /// </summary>
-    class MindGroup : IWeb.iHTTP
+    class MindGroup : iHTTP
     {
         public bool Sandbox { get; set; }
         public long MagazynId { get; set; }

@@ -14,7 +14,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
     /// <summary>
     /// PrestaShop channel: uploads one image per Send and lists image URLs per product in Pobierz.
     /// </summary>
-    class PrestaAPI : IWeb.iHTTP
+    class PrestaAPI : iHTTP
     {
         public bool Sandbox { get; set; }
         public long MagazynId { get; set; }

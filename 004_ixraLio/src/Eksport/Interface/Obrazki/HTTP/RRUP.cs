@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

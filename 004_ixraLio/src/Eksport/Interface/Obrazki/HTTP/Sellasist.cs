@@ -3,7 +3,6 @@ using ixraLio.Eksport.Interface.Produkt;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
-using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -7,12 +7,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static ixraLio.Eksport.Interface.Produkt.Obrazki;
+using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Media;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {
     using ixraLio.Eksport.Shops;
-    using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Media;
     using SearchProduct = ixraLio.Eksport.Shops.Definitions.Shopware6.Input.SearchProduct;
     using ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Category;
     using ShopwareError = ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Error;

@@ -2,9 +2,7 @@ using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
-using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull;
-using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Media;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles;
 using System;
 using System.Collections.Concurrent;
@@ -14,13 +12,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages;
 using Image = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Image;
-using Data = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Data;
 using ArticleResponse = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Response;
 using Response = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response;
-using ArticleCollection = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles.Collection;
-using ArticleDatum = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles.Datum;
-using MediaCollection = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Media.Collection;
-using MediaDatum = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Media.Datum;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

@@ -8,12 +8,10 @@ using ixraLio.DataNew;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage;
-using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.ProductImages;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
 using ixraLio.ExtensionMethods;
 using ProductImage = ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages.ProductImage;
-using ManageProductImage = ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.ProductImages.ProductImage;
 using ProductImageFilters = ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.ProductImages.Filters;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

@@ -4,13 +4,10 @@ using System.Data;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Response.Shopify.Images;
-using ixraLio.Eksport.Shops.Response.Shopify.Metafields;
-using ixraLio.Eksport.Shops.Response.Shopify.Products;
 using ixraLio.Eksport.Shops.Request.Shopify.Image;
 using System.Linq;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Produkt;
-using Image = ixraLio.Eksport.Shops.Response.Shopify.Images.Image;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {

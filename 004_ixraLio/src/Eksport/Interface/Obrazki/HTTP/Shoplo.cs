@@ -9,7 +9,6 @@ using ixraLio.objekty.ShopEngines.Shoplo;
 using ixraLio.objekty.ShopEngines.Shoplo.Sendables;
 using System.ServiceModel.Channels;
 using bralaVik.Helpers.New;
-using ixraLio.ERP.raporty.summary;
 using ixraLio.objekty.ShopEngines.Shoplo.Responses;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Interface.Obrazki.HTTP.SkyShopNS.ImagesDefinition;
-using ixraLio.Getters;
 using ixraLio.Helpers;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ixraLio.Eksport.Interface.Obrazki.HTTP;
-using ixraLio.Eksport.Interface.Obrazki.HTTP.TmpSendClass.Definition;
 using ixraLio.Helpers;
 using System;
 using System.Collections.Generic;

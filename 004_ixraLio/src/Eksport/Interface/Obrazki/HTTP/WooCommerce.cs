@@ -1,7 +1,5 @@
 using ixraLio.Eksport.Interface.Obrazki.HTTP;
-using ixraLio.Eksport.Interface.Obrazki.HTTP.TmpSendClass.Definition;
 using ixraLio.Helpers;
-using ixraLio.Securities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -10,16 +8,11 @@ using System.IO.Compression;
 using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
-using ixraLio.Getters.WEBSERVICE;
 using ixraLio.Eksport.Interface.Produkt;
 using System.Web;
-using ixraLio.Eksport.Interface.Produkt.Request.Shoper.V6._4;
 using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products;
-using ixraLio.Tmp.Product.Domain;
 using ixraLio.Eksport.Interface.WooCommerce.V3;
-using ixraLio.Eksport.Shops.Definitions.WooCommerce;
 using ixraLio.Eksport.Shops;
-using Product = ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products.Product;
 using Microsoft.Win32;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.Shops.Definitions.Magento;
-using ixraLio.Eksport.Shops.Definitions.Shopware;
-using ixraLio.Eksport.Shops.Definitions.extreme_commerce;
 using ixraLio.DataNew;
-using ixraLio.Modul.eksport.HTTP;
 using Newtonsoft.Json;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

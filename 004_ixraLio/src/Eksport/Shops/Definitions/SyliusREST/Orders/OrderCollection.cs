@@ -1,5 +1,3 @@
-using ixraLio.Eksport.Shops.Definitions.SyliusREST._1_PaymentMethod.Item;
-using ixraLio.Eksport.Shops.Definitions.SyliusREST._2_ShippingMethods.Item;
 using ixraLio.ExtensionMethods.Newtonsoft.Converters;
 using Newtonsoft.Json;
 using System;

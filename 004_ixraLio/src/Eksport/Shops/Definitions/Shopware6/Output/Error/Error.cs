@@ -8,6 +8,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Error
         public string code { get; set; }
         public string status { get; set; }
         public string detail { get; set; }
+        public string title { get; set; }
         public string template { get; set; }
         public Meta meta { get; set; }
         /// <summary>

@@ -9,6 +9,6 @@ namespace ixraLio.Eksport.Shops.Response.Bitrix.Order.List
         public OrderId.Result[] result { get; set; }
         public int next { get; set; }
         public int total { get; set; }
-        public Time time { get; set; }
+        public OrderId.Time time { get; set; }
     }
 }

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.Documents.IdoSell
+{
+    public class OrdersDocumentsInsertDocument
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.Produkt.Response.IdoSell.Brands
+{
+    public class Producer
+    {
+    }
+}

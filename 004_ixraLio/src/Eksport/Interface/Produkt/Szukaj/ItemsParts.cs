@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.Produkt.Szukaj
+{
+    public class Item
+    {
+    }
+}

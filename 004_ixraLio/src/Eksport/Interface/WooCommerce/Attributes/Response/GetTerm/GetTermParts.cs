@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.WooCommerce.Attributes.Response.GetTerm
+{
+    public class Class1
+    {
+    }
+}

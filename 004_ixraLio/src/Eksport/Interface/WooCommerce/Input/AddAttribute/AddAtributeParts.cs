@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.WooCommerce.Input.AddAttribute
+{
+    public class Product_Attribute
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.WooCommerce.Output.AttributeValues
+{
+    public class AttributeValue
+    {
+    }
+}

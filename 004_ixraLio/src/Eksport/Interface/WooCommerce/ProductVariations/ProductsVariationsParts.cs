@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.WooCommerce.ProductVariations
+{
+    public class ProductVariations
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell
+{
+    public class Error
+    {
+    }
+
+    public class Prepaid
+    {
+    }
+
+    public class Productsresult
+    {
+    }
+}

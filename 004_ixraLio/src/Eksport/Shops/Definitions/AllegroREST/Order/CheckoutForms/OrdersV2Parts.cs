@@ -1,0 +1,14 @@
+namespace ixraLio.Eksport.Shops.Definitions.AllegroREST.Order.CheckoutForms
+{
+    public class Address1
+    {
+    }
+
+    public class Address3
+    {
+    }
+
+    public class Checkoutform
+    {
+    }
+}

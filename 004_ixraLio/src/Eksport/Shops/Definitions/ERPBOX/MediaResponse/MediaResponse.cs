@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.MediaResponse
+{
+    public class MediaResponse
+    {
+    }
+}

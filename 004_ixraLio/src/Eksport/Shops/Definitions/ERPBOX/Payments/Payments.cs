@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Payments
+{
+    public class Payment
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Platforms
+{
+    public class Platform
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.PriceLists
+{
+    public class PriceList
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductListPayload
+{
+    public class Rootobject
+    {
+    }
+}

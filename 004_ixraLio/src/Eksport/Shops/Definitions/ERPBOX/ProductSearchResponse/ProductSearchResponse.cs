@@ -1,0 +1,10 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductSearchResponse
+{
+    public class Product
+    {
+    }
+
+    public class Rootobject
+    {
+    }
+}

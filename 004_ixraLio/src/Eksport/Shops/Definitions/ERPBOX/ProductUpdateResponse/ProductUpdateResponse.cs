@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductUpdateResponse
+{
+    public class Rootobject
+    {
+    }
+}

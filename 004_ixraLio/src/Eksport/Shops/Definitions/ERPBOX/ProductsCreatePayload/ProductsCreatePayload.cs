@@ -1,0 +1,10 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload
+{
+    public class Root
+    {
+    }
+
+    public class Warehouse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.SaleChannels
+{
+    public class Platform
+    {
+    }
+
+    public class Rootobject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Statuses
+{
+    public class Statusy
+    {
+    }
+}

@@ -1,0 +1,3 @@
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Warehouse
+{
+}

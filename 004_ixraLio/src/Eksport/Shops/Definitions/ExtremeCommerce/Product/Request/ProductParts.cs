@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Product.Request
+{
+    public class Property1
+    {
+    }
+}

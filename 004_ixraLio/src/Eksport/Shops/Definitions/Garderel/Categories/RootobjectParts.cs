@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.Garderel.Categories
+{
+    public class Datum
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ixraLio.Eksport.Shops.Definitions.Linnworks.Response.Status
+{
+    public class Address
+    {
+    }
+
+    public class Billingaddress
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
+{
+    public class Data
+    {
+    }
+}

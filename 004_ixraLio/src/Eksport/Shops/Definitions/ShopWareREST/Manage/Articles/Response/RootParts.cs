@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Response
+{
+    public class Data
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.OrdersFull
+{
+    public class Billing
+    {
+    }
+
+    public class Orderstatus
+    {
+    }
+
+    public class Paymentstatus
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Definitions.Shopify.Orders
+{
+    public class Order
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Products.Shopify
+{
+    public class Product
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Request.BOL.GetOrderTracking.Shipments.Invoice
+{
+    public class Link
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Request.BOL.SetOrderTracking
+{
+    public class OrderItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.BOL.SetOrderTracking
+{
+    public class Link
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
+{
+    public class OrderSearchPagedCollection
+    {
+    }
+
+    public class Order
+    {
+    }
+
+    public class Address
+    {
+    }
+
+    public class Amount
+    {
+    }
+}

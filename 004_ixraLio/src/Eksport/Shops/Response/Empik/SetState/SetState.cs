@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace ixraLio.Eksport.Shops.Response.Empik.SetState
+{
+    /// <summary>
+    /// Same shape as the Castorama state reply, kept in its own namespace so the two stay
+    /// independent.
+    /// </summary>
+    public class Order
+    {
+        public List<Order_Lines> order_lines { get; set; }
+    }
+
+    public class Order_Lines
+    {
+        public string id { get; set; }
+        public Shipping_From shipping_from { get; set; }
+    }
+
+    /// <summary>
+    /// Each nested object can be null when the key is missing.
+    /// </summary>
+    public class Shipping_From
+    {
+        public Warehouse warehouse { get; set; }
+    }
+
+    public class Warehouse
+    {
+        public string code { get; set; }
+    }
+
+
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Erli.Seach
+{
+    public class Frozen
+    {
+    }
+}

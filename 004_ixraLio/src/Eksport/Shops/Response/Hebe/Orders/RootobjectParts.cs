@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Hebe.Orders
+{
+    public class Meta
+    {
+    }
+}

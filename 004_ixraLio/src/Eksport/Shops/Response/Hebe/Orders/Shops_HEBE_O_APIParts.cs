@@ -1,0 +1,14 @@
+namespace ixraLio.Eksport.Shops.Response.Hebe.Orders
+{
+    public class Billing_Address
+    {
+    }
+
+    public class Shipping_Address
+    {
+    }
+
+    public class User
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct
+{
+    public class Collect
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.CreateVariant
+{
+    public class Variant
+    {
+    }
+}

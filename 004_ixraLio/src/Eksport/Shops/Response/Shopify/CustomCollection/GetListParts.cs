@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.CustomCollection
+{
+    public class Image
+    {
+    }
+}

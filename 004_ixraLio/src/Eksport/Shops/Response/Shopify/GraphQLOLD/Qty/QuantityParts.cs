@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.GraphQLOLD.Qty
+{
+    public class Cost
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.Images
+{
+    public class Image
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.Inventory
+{
+    public class Inventory_Level
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.Locations
+{
+    public class Location
+    {
+    }
+}

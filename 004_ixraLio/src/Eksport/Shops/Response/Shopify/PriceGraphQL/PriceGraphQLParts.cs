@@ -1,0 +1,10 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.PriceGraphQL
+{
+    public class Cost
+    {
+    }
+
+    public class Node
+    {
+    }
+}

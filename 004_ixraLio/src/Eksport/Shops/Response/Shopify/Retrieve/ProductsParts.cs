@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.Shopify.Retrieve
+{
+    public class Product
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.Response.WooCommerce.Batch
+{
+    public class Update
+    {
+    }
+}

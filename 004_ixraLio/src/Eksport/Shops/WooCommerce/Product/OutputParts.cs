@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Shops.WooCommerce.Product
+{
+    public class Product
+    {
+    }
+}

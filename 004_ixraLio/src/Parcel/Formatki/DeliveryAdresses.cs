@@ -6,19 +6,15 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using UniversalControl;
+using static ixraLio.Parcel.Formatki.UniversalControl;
 using calbetro.Connection.Connection.Configuration;
-using calbetro.Connection.Models;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using lormeVan.Set.API.Methods.RequestResponse;
 using lormeVan.Set.Connection;
 using static lormeVan.Set.Fabryka;
-using lormeVan.Set.General;
 using lormeVan.Set.Kontrahent;
 using ixraLio.Parcel.model;
 using Newtonsoft.Json;
-using uniKonfigurator2.Model;
 
 
 

@@ -1,4 +1,3 @@
-using wapro2sklep.ClassFile;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using lormeVan;
@@ -6,19 +5,13 @@ using wapro2sklep.model;
 using wapro2sklep.Formatki;
 using System.ComponentModel;
 using System.Transactions;
-using lormeVan.Set.Printing;
 using allegro_api;
-using wapro2sklep.Tables;
 using ixraLio;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using wapro2sklep.Etykiety;
 using System.Data.SqlClient;
-using wapro2sklep.Po_nowemu.Dane;
-using wapro2sklep.Po_nowemu.Exports.WinControls;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
-using lormeVan.Fiskal.Fiskalizacja;
 using erp_api;
 
 namespace wapro2sklep.Formatki.Wapro

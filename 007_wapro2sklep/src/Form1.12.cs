@@ -1,5 +1,3 @@
-using allegro_api.Formatki;
-using allegro_api.Formatki.Allegro;
 using bralaVik.Helpers;
 using bralaVik.Rejestry.Helpers;
 using System;
@@ -9,7 +7,6 @@ using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using wapro2sklep.Formatki.Harmonogram;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.Formatki.Wapro;
 using wapro2sklep.model;

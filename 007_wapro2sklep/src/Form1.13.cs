@@ -1,5 +1,4 @@
 using allegro_api;
-using allegro_api.Formatki;
 using calbetro.Connection.New;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
@@ -8,8 +7,6 @@ using lormeVan.Get.Query;
 using ixraLio.Parcel;
 using ixraLio.Parcel.Formatki;
 using ixraLio.TKit;
-using erp_api.Model;
-using erp_api.Services.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -17,10 +14,8 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using wapro2sklep.emowsl;
 using wapro2sklep.Formatki;
 using wapro2sklep.Properties;
-using wapro2sklep.save;
 
 namespace wapro2sklep
 {

@@ -4,29 +4,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using wapro2sklep.Strony;
-using wapro2sklep.Strony.Wapro;
-using wapro2sklep.Strony.Sklep;
-using wapro2sklep.Strony.Wapro.Powiazania;
 
-using allegro_api.Model.Orders;
-using allegro_api.Model.Invoices;
-using allegro_api.Live;
 using Z.EntityFramework.Extensions;
-using allegro_api.Model.Category;
-using wapro2sklep.Moduly.Aukcje.Allegro.Store.Connection;
 using allegro_api;
-using AllegroDescriptionEditor.AllegroIntegration;
-using wapro2sklep.Api.Shipping.Models;
-using wapro2sklep.Forms;
 using Telerik.WinControls.UI;
-using wapro2sklep.Db.Local;
 using calbetro.Connection.Table;
-using wapro2sklep.ApplicationHelper;
-using SkepIntegration.Dto.ViewModel.Products;
-using wapro2sklep.Forms.Settings.Basic;
-using wapro2sklep.Moduly.Aukcje.Allegro;
-using wapro2sklep.Moduly.Global;
 
 namespace wapro2sklep
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
 using Telerik.WinControls;
 using allegro_api;
-using allegro_api.Helpers;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;

@@ -1,9 +1,4 @@
-using AllegroDescriptionEditor.Common;
 using allegro_api;
-using allegro_api.db;
-using allegro_api.funkcje;
-using allegro_api.obiekty;
-using allegro_api.obiekty.Allegro.szablon;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;

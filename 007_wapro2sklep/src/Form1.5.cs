@@ -11,19 +11,7 @@ using System.Transactions;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Telerik.WinControls.UI;
-using w2sE.Suites.allegro_api;
-using w2sE.Suites.allegro_api.Order;
-using w2sE.Suites.allegro_api.Product;
-using w2sE.Suites.erp_api2;
-using w2s___Funkcje;
-using Wapro2Subiekt;
-using Wapro2Subiekt_Model_AddNotepad;
-using wapro2sklep.funkcja;
-using wapro2sklep.Helper;
 using wapro2sklep.model;
-using wapro2sklep.subiekt;
-using wapro2sklep.wapro;
-using wapro2sklep.woocommerce;
 
 namespace wapro2sklep{
     public partial class Form1:Form{

@@ -15,7 +15,6 @@ using wapro2sklep.Formatki;
 using wapro2sklep.model;
 using RT = Telerik.WinControls.RadThemeManager;
 using System.ServiceProcess;
-using static wapro2sklep.Helpers.helper;
 using calbetro.Connection.Connection.Configuration;
 using wapro2sklep.Properties;
 using calbetro.Connection.Formatka;

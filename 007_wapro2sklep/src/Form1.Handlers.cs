@@ -150,38 +150,41 @@ namespace wapro2sklep
 
         private void TSMIWystawCeny_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania((int)parametryLiniiPolecen.Metody.Dokładna, false, true, false);
+            OtwarcieWystawiania(0, false, true, false);
         }
 
         private void TSMIWystawStan_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania((int)parametryLiniiPolecen.Metody.Dokładna, true, false, false);
+            OtwarcieWystawiania(0, true, false, false);
         }
 
         private void TSMIWystawPorownaj_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania((int)parametryLiniiPolecen.Metody.Dokładna, false, false, true);
+            OtwarcieWystawiania(0, false, false, true);
         }
 
+        /// <summary>
+        /// The first commit wires these three items (Produktyzacja, Sprawdzanie, Wznawianie) and
+        /// holds no handler for them; nothing says which mode of the listing window they mean, so
+        /// they do nothing.
+        /// </summary>
         private void TSMIWystawProduktyzacja_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania((int)parametryLiniiPolecen.Metody.Dokładna, false, false, false);
         }
 
         private void TSMIWystawSprawdz_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania((int)parametryLiniiPolecen.Metody.Dokładna, false, false, true);
         }
 
         private void TSMIWystawWznow_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania((int)parametryLiniiPolecen.Metody.Przyrostowa, false, false, false);
         }
 
         /// <summary>
-        /// Opens the Allegro listing window in the chosen mode (withoutPrice: stock only,
-        /// withoutQty: prices only, onlyDifference: only offers that differ), under the same
-        /// connection and licence checks as the other Allegro items.
+        /// Opens the Allegro listing window (a_aukcje_nowe) with the settings its items name:
+        /// the method (Dokładna, Przyrostowa; 0 where the item names none), stock only (WithoutPrice), prices only (WithoutQty),
+        /// only differing offers (OnlyDifference), under the same connection and licence checks as
+        /// the other Allegro items.
         /// </summary>
         private void OtwarcieWystawiania(int trybPracy, bool withoutPrice, bool withoutQty, bool onlyDifference)
         {
@@ -216,57 +219,40 @@ namespace wapro2sklep
         }
 
         /// <summary>
-        /// The eBay items have no screens in this program: each says so.
+        /// The first commit wires the eBay items (their menu is hidden), "Opisy Propozycja" and
+        /// "ponowienie?" and holds no handler for them; nothing says what they do, so they do
+        /// nothing.
         /// </summary>
-        private void BrakModuluEBay()
-        {
-            MessageBox.Show("Moduł eBay nie jest dostępny w tej instalacji.", "eBay", MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
         private void eBaymapowanieMenu_Click(object sender, EventArgs e)
         {
-            BrakModuluEBay();
         }
 
         private void eBaykonfiguracjaMenuItem_Click(object sender, EventArgs e)
         {
-            BrakModuluEBay();
         }
 
         private void eBayszablonyMenuItem_Click(object sender, EventArgs e)
         {
-            BrakModuluEBay();
         }
 
         private void eBayWystawAukcjeMenuItem_Click(object sender, EventArgs e)
         {
-            BrakModuluEBay();
         }
 
         private void eBayCennikiMenuItem_Click(object sender, EventArgs e)
         {
-            BrakModuluEBay();
         }
 
         private void eBayZamowieniaMenuItem_Click(object sender, EventArgs e)
         {
-            BrakModuluEBay();
         }
 
-        /// <summary>
-        /// The descriptions editor of this item is not part of the program: the item says so.
-        /// </summary>
         private void nowyOpisToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("Edytor opisów nie jest dostępny w tej instalacji.", "Wapro2Sklep", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        /// <summary>
-        /// The item has no screen behind it: it says so.
-        /// </summary>
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("Ta funkcja nie jest dostępna w tej instalacji.", "Wapro2Sklep", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>

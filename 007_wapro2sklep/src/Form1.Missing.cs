@@ -21,6 +21,12 @@ namespace wapro2sklep
         private readonly string erpNazwaPlatnosci = string.Empty;
 
         /// <summary>
+        /// The web address the version window's "WWW" link opens: the service address the
+        /// messages of Form1.10 name.
+        /// </summary>
+        public static string domena = "https://bezpieczna-nazwa-sklepu.pl";
+
+        /// <summary>
         /// Checks the licence of a module (the licence entry named by module, program number
         /// software) the way CheckLicense checks the main one: the stored date must reach the date
         /// the licence service gives. Any failure, an unreachable service included, means no

@@ -22,6 +22,12 @@ namespace wapro2sklep
     static class Program
     {
         /// <summary>
+        /// The connection timeout (seconds) the version window (o_wersja) passes to
+        /// Form1.GetConnStr: the same 10 as GetConnStr's default.
+        /// </summary>
+        public static int connType = 10;
+
+        /// <summary>
         /// Punkt wejścia głównego dla aplikacji.
         /// </summary>
         [STAThread]

@@ -113,9 +113,11 @@ namespace Startup
     }
 }
 
-namespace wapro2sklep.Strings
+namespace wapro2sklep
 {
-    // The maker's string table as Form1 (007) reaches it: Strs.GetString(Strs.StringsList.X). Its
+    // The maker's string table as Form1 (007) reaches it: Strs.GetString(Strs.StringsList.X). It
+    // stands in namespace wapro2sklep: a namespace wapro2sklep.Strings would hide Globalne.Strings,
+    // the task scheduler's table, from the windows under wapro2sklep. Its
     // texts are not in the first commit; like the other hidden-string helpers it decodes nothing and
     // a text reads as <name>.
     public static class Strs
@@ -244,5 +246,14 @@ namespace Globalne
         public static string TipŚciężki => "<TipŚciężki>";
         public static string Ukryj => "<Ukryj>";
         public static string ZadanieBędziepowtarzanekażdyzktnadłuższyniżNiem => "<ZadanieBędziepowtarzanekażdyzktnadłuższyniżNiem>";
+    }
+}
+
+namespace CloneCurrentClass.Enkrypt
+{
+    // The same helper as PrintPDF (007) reaches it, with a 64-bit key: StringEnkrypt.DeCode(key).
+    public static class StringEnkrypt
+    {
+        public static string DeCode(long key) => "<" + key + ">";
     }
 }

@@ -29,14 +29,14 @@ namespace wapro2sklep.Helpers
 
         public WebAPI FindById(int id)
         {
-            return _dc.WebAPIs.FirstOrDefault(e => e.web_Id == id);
+            return _dc.WebAPI.FirstOrDefault(e => e.web_Id == id);
         }
 
         public WebAPI FindByApp(int app)
         {
             // If several records share an app, the first one the database returns is used; null
             // when none match.
-            return _dc.WebAPIs.FirstOrDefault(e => e.web_App == app);
+            return _dc.WebAPI.FirstOrDefault(e => e.web_App == app);
         }
     }
 }

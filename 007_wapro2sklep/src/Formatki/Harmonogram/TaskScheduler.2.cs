@@ -2,15 +2,10 @@ using System;
 using System.Data.Entity;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using wapro2sklep.emo;
 using Microsoft.Win32.TaskScheduler;
-using wapro2sklep.Loggers;
 using Task = System.Threading.Tasks.Task;
 using wapro2sklep.Formatki;
 using Telerik.WinControls.UI;
-using wapro2sklep.api;
-using wapro2sklep.Asystent;
-using wapro2sklep.Settings;
 
 namespace wapro2sklep.Formatki.Harmonogram
 {

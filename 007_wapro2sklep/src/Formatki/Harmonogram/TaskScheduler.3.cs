@@ -224,9 +224,9 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 // -updatemethod is written only when the option box is checked and a method has
                 // been chosen; an empty choice silently drops the switch.
-                if (cBOpcjeAktualizacji.Checked && !String.IsNullOrWhiteSpace(opcjeAktualizacji))
+                if (cBOpcjeAktualizacji.Checked && !String.IsNullOrWhiteSpace(OpcjeAktualizacji))
 		        {
-                    parametry += String.Format(" -updatemethod:{0}", opcjeAktualizacji);
+                    parametry += String.Format(" -updatemethod:{0}", OpcjeAktualizacji);
 		        } 
             }
             else if (rBOrders.IsChecked)
@@ -399,7 +399,7 @@ namespace wapro2sklep.Formatki.Harmonogram
             }
             else if (rBDownloadProducts.IsChecked && cBDownloadProductsConfig.Checked)
             {
-                parametry += String.Format(" -downprod:{0}", opcjeAktualizacji);
+                parametry += String.Format(" -downprod:{0}", OpcjeAktualizacji);
             }
 
             // Trim removes the leading space every switch carries, so the result starts with

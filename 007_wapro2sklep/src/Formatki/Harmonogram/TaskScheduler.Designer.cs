@@ -16,7 +16,7 @@ namespace wapro2sklep.Formatki.Harmonogram
                 //włączam ich gdy jest zaznaczone
                 gBOrdersConfig.Enabled = true;
                 System.Collections.Generic.List<Telerik.WinControls.UI.RadGroupBox> xTemp = new System.Collections.Generic.List<Telerik.WinControls.UI.RadGroupBox>();
-                xTemp.AddRange(xGroupBoxList.Where(etb => etb != gBOrders).ToList());
+                xTemp.AddRange(xGroupBoxList.Where(etb => etb != gBOrdersConfig).ToList());
                 SetGroupBoxProperties(xTemp, false);
                 System.Collections.Generic.List<System.Windows.Forms.Control> xCBs = new System.Collections.Generic.List<System.Windows.Forms.Control>();
                 xCBs.AddRange(xControlList.Where(etc => etc != rBOrders).ToList());
@@ -47,7 +47,7 @@ namespace wapro2sklep.Formatki.Harmonogram
                 //włączam ich gdy jest zaznaczone
                 gBProductsConfiguration.Enabled = true;
                 System.Collections.Generic.List<Telerik.WinControls.UI.RadGroupBox> xTemp = new System.Collections.Generic.List<Telerik.WinControls.UI.RadGroupBox>();
-                xTemp.AddRange(xGroupBoxList.Where(etd => etd != gBProducts).ToList());
+                xTemp.AddRange(xGroupBoxList.Where(etd => etd != gBProductsConfiguration).ToList());
                 SetGroupBoxProperties(xTemp, false);
                 System.Collections.Generic.List<System.Windows.Forms.Control> xCBs = new System.Collections.Generic.List<System.Windows.Forms.Control>();
                 xCBs.AddRange(xControlList.Where(ete => ete != rBProducts).ToList());

@@ -42,9 +42,9 @@ namespace wapro2sklep.Formatki.OFirmie
             // LinkData, which the click handler passes to Process.Start.
             linkLabel1.Links.Add(0, 40, Form1.domena);
             string connStr = Form1.GetConnStr(Program.connType);
-            txtRozmiarBazyEMO.Text = "emo".GetDatabaseSize(Form1.GetConnStr(Program.connType));
-            txtRozmiarBazyWapro.Text = erpDatabase.GetDatabaseSize(Form1.GetConnStr(Program.connType));
-            txtWersjaProgramuERP.Text = erpDatabase.GetERPVersion(connStr, IdProgramu);
+            txtRozmiarBazyEMO.Text = ixraLio.ExtensionMethods.DatabaseQueryExtensions.GetDatabaseSize("emo", Form1.GetConnStr(Program.connType));
+            txtRozmiarBazyWapro.Text = ixraLio.ExtensionMethods.DatabaseQueryExtensions.GetDatabaseSize(erpDatabase, Form1.GetConnStr(Program.connType));
+            txtWersjaProgramuERP.Text = ixraLio.ExtensionMethods.DatabaseQueryExtensions.GetERPVersion(erpDatabase, connStr, IdProgramu);
             GetSQLProductEdition();
             // At this point the field result holds the rows from the last GetSQLVersion call (the
             // ERP database, line 42), so the compatibility level passed here is the ERP
@@ -385,7 +385,7 @@ namespace wapro2sklep.Formatki.OFirmie
             {
                 using (var context = new emow2s(Form1.GetConnStr(databaseName, Program.connType)))
                 {
-                    context.Database.ExecuteNonQuery(query);
+                    context.Database.ExecuteSqlCommand(System.Data.Entity.TransactionalBehavior.DoNotEnsureTransaction, query);
                     result = true;
                 }
             }

@@ -16,9 +16,6 @@ using System.Windows.Forms;
 using wapro2sklep.model;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using Category = ixraLio.Eksport.kategorie.Category;
-using subiekt_api.kat;
-using erp_api.wapro.kategorie;
 using TextBox = System.Windows.Forms.TextBox;
 using ToolTip = System.Windows.Forms.ToolTip;
 

@@ -15,4 +15,20 @@ namespace wapro2sklep.Formatki.Sklep
             this.erp = erp;
         }
     }
+
+    /// <summary>
+    /// An ERP warehouse (erp) with its row of the program's database (db), or null where it has
+    /// none, as s_mag lists the warehouses not yet stored.
+    /// </summary>
+    internal sealed class ad<TErp, TDb>
+    {
+        public readonly TErp erp;
+        public readonly TDb db;
+
+        public ad(TErp erp, TDb db)
+        {
+            this.erp = erp;
+            this.db = db;
+        }
+    }
 }

@@ -634,7 +634,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                         using (SqlTransaction smTran = smConn.BeginTransaction())
                                                         {
                                                             var produkty = new erp_api.wapro.produkt.produkty(smConn, smTran);
-                                                            var ceny = new erp_api.wapro.produkt.ceny(smConn, smTran);
+                                                            var ceny = new erp_api.wapro.produkt.PriceRecords(smConn, smTran);
                                                             var kontrahenci = new erp_api.wapro.kontrahenci.kontrahent(smConn, smTran);
                                                             if (sender.CancellationPending)
                                                             {
@@ -958,7 +958,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                     {
                                                         {
                                                             var produkty = new erp_api.wapro.produkt.produkty(smConn, smTran);
-                                                            var ceny = new erp_api.wapro.produkt.ceny(smConn, smTran);
+                                                            var ceny = new erp_api.wapro.produkt.PriceRecords(smConn, smTran);
                                                             var kontrahenci = new erp_api.wapro.kontrahenci.kontrahent(smConn, smTran);
                                                             DodajProdukt(smTran, raport, smConn, produkty, ceny, kontrahenci, c);
                                                             if (exportAtrybutu && ds.Warranty != null && ds.Warranty.Count() > 0)

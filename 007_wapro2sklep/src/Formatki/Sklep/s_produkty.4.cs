@@ -12,7 +12,7 @@ namespace wapro2sklep.Formatki.Sklep
 {
     public partial class s_produkty : RadForm
     {
-        private void DodajProdukt(System.Data.SqlClient.SqlTransaction trans, ixraLio.raport.subiekt.Raport rap, System.Data.SqlClient.SqlConnection Conn, erp_api.wapro.produkt.produkty prod, erp_api.wapro.produkt.ceny cena, erp_api.wapro.kontrahenci.kontrahent newProducent, Produkty dr, Wariant dr2)
+        private void DodajProdukt(System.Data.SqlClient.SqlTransaction trans, ixraLio.raport.subiekt.Raport rap, System.Data.SqlClient.SqlConnection Conn, erp_api.wapro.produkt.produkty prod, erp_api.wapro.produkt.PriceRecords cena, erp_api.wapro.kontrahenci.kontrahent newProducent, Produkty dr, Wariant dr2)
         {
             ixraLio.raport.subiekt.Produkt produkt = new ixraLio.raport.subiekt.Produkt();
 
@@ -373,13 +373,13 @@ namespace wapro2sklep.Formatki.Sklep
             cena.Tc_walutaid = "PLN";
 
             cena.Tc_idtowar = idTowar;
-            cena.Tc_ZamKat = idGrupy;
+            cena.CategoryId = idGrupy;
             cena.IdCeny = poziomCeny;
 
             // When no group is set, the category tree id assigned to the product is used instead.
-            if (cena.Tc_ZamKat == 0)
+            if (cena.CategoryId == 0)
             {
-                cena.Tc_ZamKat = (int)prod.Tw_IdKategoriiTree;
+                cena.CategoryId = (int)prod.Tw_IdKategoriiTree;
             }
             // Sprawdz decides between updating an existing price row and inserting a new one with
             // a freshly drawn id.

@@ -9,9 +9,6 @@ using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.objekty.ERP.wyslij;
 using ixraLio.tlumaczenie;
-using erp_api.Router.Model;
-using erp_api.Subiekt.Error.Messages;
-using subiekt_api.Error.Messages;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,12 +21,9 @@ using System.Text;
 using System.Windows.Forms;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using wapro2sklep.App_Code;
-using wapro2sklep.Formatki.Common;
 using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
-using Helper = wapro2sklep.App_Code.Helpers;
 
 namespace wapro2sklep.Formatki.Sklep;
 

@@ -10,7 +10,7 @@ namespace wapro2sklep.Formatki.Sklep
         /// appends a per-product report entry. Failures never stop the method; each one is added to
         /// that entry's errors and later steps still run.
         /// </summary>
-        private void DodajProdukt(System.Data.SqlClient.SqlTransaction trans, ixraLio.raport.subiekt.Raport rap, System.Data.SqlClient.SqlConnection Conn, erp_api.wapro.produkt.produkty prod, erp_api.wapro.produkt.ceny cena, erp_api.wapro.kontrahenci.kontrahent newProducent, bralaVik.web.ProduktyPomoc.Produkty dr)
+        private void DodajProdukt(System.Data.SqlClient.SqlTransaction trans, ixraLio.raport.subiekt.Raport rap, System.Data.SqlClient.SqlConnection Conn, erp_api.wapro.produkt.produkty prod, erp_api.wapro.produkt.PriceRecords cena, erp_api.wapro.kontrahenci.kontrahent newProducent, bralaVik.web.ProduktyPomoc.Produkty dr)
         {
             ixraLio.raport.subiekt.Produkt dp = new ixraLio.raport.subiekt.Produkt();
             int VatWapro = (int)erp_api.wapro.sys.znajdzVAT(dr.StawkaVAT, Conn, trans);
@@ -187,12 +187,12 @@ namespace wapro2sklep.Formatki.Sklep
             cena.Tc_walutaid = "PLN";
 
             cena.Tc_idtowar = ProduktID;
-            cena.Tc_ZamKat = idGrupy;
+            cena.CategoryId = idGrupy;
             cena.IdCeny = poziomCeny;
 
             // With no group configured (0), the tree category id is used instead.
-            if (cena.Tc_ZamKat == 0)
-                cena.Tc_ZamKat = System.Convert.ToInt32(prod.Tw_IdKategoriiTree);
+            if (cena.CategoryId == 0)
+                cena.CategoryId = System.Convert.ToInt32(prod.Tw_IdKategoriiTree);
 
             // Sprawdz decides whether the price row already exists: it is updated only when price
             // updates are enabled, and reported otherwise; a missing row is inserted with a new
@@ -245,11 +245,11 @@ namespace wapro2sklep.Formatki.Sklep
                 cena.Tc_cenabrutto2 = (cena.Tc_cenanetto2 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
                 cena.Tc_walutaid = "PLN";
                 cena.Tc_idtowar = ProduktID;
-                cena.Tc_ZamKat = idGrupy;
+                cena.CategoryId = idGrupy;
                 cena.IdCeny = cenaHurtowa;
 
-                if (cena.Tc_ZamKat == 0)
-                    cena.Tc_ZamKat = System.Convert.ToInt32(prod.Tw_IdKategoriiTree);
+                if (cena.CategoryId == 0)
+                    cena.CategoryId = System.Convert.ToInt32(prod.Tw_IdKategoriiTree);
 
                 if (cena.Sprawdz())
                 {

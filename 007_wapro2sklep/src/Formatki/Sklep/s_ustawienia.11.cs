@@ -13,14 +13,11 @@ using Telerik.WinControls.Data;
 using Z.EntityFramework.Extensions;
 using System.Data.SqlClient;
 using System.Data.Entity;
-using wapro2sklep.API.Sklep;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.Enumerations;
 using lormeVan.Bll.Services;
 using lormeVan.Data.DataModels;
-using lormeVan_SFERA_Connect.Common.Helpers;
 using allegro_api;
-using allegro_api.Json.Sell.SaleOffer;
 using wapro2sklep.model;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -21,9 +21,7 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using wapro2sklep.api.Interface_Shop;
 using wapro2sklep.model;
-using wapro2sklep.Printing;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -20,13 +20,9 @@ using ixraLio.Eksport.Tools.Metody;
 using ixraLio.Eksport.Tools.Metody.AttributesSample;
 using bralaVik;
 using ixraLio.Eksport.Tools.Metody.InsertFromExports;
-using subiekt_api.Tools;
-using subiekt_api.Model.Models;
 using System.Security.AccessControl;
-using wapro2sklep.Base;
 using static lormeVan.Set.Zamowienia.ITwierdzenie;
 using lormeVan.Set.Zamowienia;
-using static wapro2sklep.model.restore_bases;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Helpers;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using wapro2sklep.controls;
 using lormeVan.Get;
 using wapro2sklep.model;
 using Telerik.WinControls.Export;

@@ -1,4 +1,3 @@
-using AllegroApiPrice;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Logika;
 using ixraLio.Logika.MapBaselinker;

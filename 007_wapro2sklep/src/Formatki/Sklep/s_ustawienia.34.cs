@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using wapro2sklep.Models;
-using wapro2sklep.Models.Database;
-using wapro2sklep.Models.Sklep;
 using Telerik.WinControls.UI;
 using System.Linq;
 using ixraLio.Helpers;

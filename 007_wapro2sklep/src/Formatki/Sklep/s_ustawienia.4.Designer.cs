@@ -34,8 +34,6 @@ namespace wapro2sklep.Formatki.Sklep
     using System.ServiceProcess;
     using System.Web;
     using System.Windows.Forms;
-    using Functions;
-    using dst.LanguageController;
     using Telerik.WinControls.Export;
     using Telerik.WinControls.Data;
     using wapro2sklep;

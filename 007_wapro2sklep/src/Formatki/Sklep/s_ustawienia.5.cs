@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
-using wapro2sklep.Formatki.Eksport;
 using Microsoft.Win32.TaskScheduler;
 #if !NEWSFR
-using wapro2sklep.Model;
 #endif
 using System.Transactions;
-using wapro2sklep.Formatki.Sklep.Konwencja;
 
 namespace wapro2sklep.Formatki.Sklep
 {

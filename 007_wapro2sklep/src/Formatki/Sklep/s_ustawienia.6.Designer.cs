@@ -1,4 +1,3 @@
-using Allegro;
 using calbetro.Connection;
 using bralaVik.Helpers;
 using System;
@@ -7,10 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using wapro2sklep.Helpery;
-using wapro2sklep.MojeKlasy;
 using wapro2sklep.model;
-using wapro2sklep.Okna;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Newtonsoft.Json;

@@ -15,11 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using wapro2sklep.Code;
-using wapro2sklep.Code.Helpers;
-using wapro2sklep.Code.Helpers.Control;
-using wapro2sklep.emo.Sklep.Code.Rejestry;
-using wapro2sklep.emowap2sklep.Code.Rejestry;
 
 
 namespace wapro2sklep.Formatki.Sklep

@@ -3,11 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using wapro2sklep.Eksport;
 using bralaVik.Helpers;
 using System.Data.SqlClient;
 using bralaVik.Rejestry.Helpers;
-using wapro2sklep.Rejestry.SklepRejestr;
 
 using wapro2sklep.model;
 using lormeVan.Set.Zamowienia;

@@ -4,28 +4,16 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using System.Runtime.CompilerServices;
 using Telerik.WinControls.Themes;
-using wapro2sklep.Text;
-using wapro2sklep.Document;
-using wapro2sklep.Order;
 using ixraLio.Eksport;
-using wapro2sklep.OrderAction;
-using wapro2sklep.Order.Download;
-using wapro2sklep.baseERP2Shop;
-using wapro2sklep.Status;
-using wapro2sklep.Order.Download.Schema;
 using wapro2sklep.model;
 using lormeVan.Sqlite;
 using lormeVan.WFMAG;
 using bralaVik.web;
 using System.Data.OleDb;
-using wapro2sklep.Product;
-using wapro2sklep.Product.Download.Schema;
 using bralaVik;
 using bralaVik.ERP.Dokumenty;
 using bralaVik.ERP;
 using ixraLio.objekty;
-using wapro2sklep.Status.Export.Engine.Schema;
-using allegro_api.Model.Order;
 using allegro_api;
 using Newtonsoft.Json;
 using lormeVan.Set.WFMAG;
@@ -37,7 +25,6 @@ using lormeVan.Set.Document;
 using lormeVan.Set.ERP;
 using lormeVan.Set.Potwierdzenie.Qoutes;
 using lormeVan.Set.PZ;
-using wapro2sklep.Formatki.Helper;
 
 namespace wapro2sklep.Formatki.Sklep
 {

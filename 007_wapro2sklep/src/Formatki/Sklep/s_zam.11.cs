@@ -8,13 +8,6 @@ using System.ServiceProcess;
 
 using bralaVik.web;
 using wapro2sklep.model;
-using wapro2sklep.model.erpDataSetTableAdapters;
-using wapro2sklep.model.erpZapasyDataSetTableAdapters;
-using wapro2sklep.Formatki.Wapro.p_dokumenty;
-using wapro2sklep.Formatki.Wapro.p_obniz_stan;
-using wapro2sklep.Formatki.Wapro.p_produkty;
-using wapro2sklep.Formatki.Wapro.w_faktury;
-using wapro2sklep.Formatki.Wapro.zamowienia;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -23,20 +23,16 @@ using System.Transactions;
 using API.Response;
 using bralaVik.Rejestry.Helpers;
 
-using webserwis_proba;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using bralaVik.zam.Eksport;
 using System.Security.Policy;
 
 using API.Request;
-using lormevan.Rejestry;
-using wapro2sklep.Formatki.Sklep.About;
 using bralaVik.ERP.Dokumenty;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Status;
-using two_platform_webserwis_emow2s;
 using Telerik.WinControls.UI.Localization;
 using lormeVan.Fabryczne;
 using Microsoft.Win32.TaskScheduler;

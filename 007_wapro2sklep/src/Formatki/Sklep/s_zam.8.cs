@@ -6,7 +6,6 @@ namespace wapro2sklep.Formatki.Sklep
     using bralaVik.web;
     using lormeVan.Set.FormatkiTelerik.src.AppProcessHelper;
     using lormeVan.Set.Zamowienia;
-    using GB;
     using Microsoft.Win32.TaskScheduler;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
@@ -31,26 +30,10 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Data;
     using Telerik.Windows.Documents;
     using Telerik.Windows.Documents.Spreadsheet.Model;
-    using wapro2sklep.api.allegro;
-    using wapro2sklep.api.allegro.wyszukiwanie;
-    using wapro2sklep.api.erp.Shared;
-    using wapro2sklep.api.erp.Shared.Documents;
-    using wapro2sklep.api.erp.Shared.DocumentStatuses;
-    using wapro2sklep.api.erp.Shared.Payments;
-    using wapro2sklep.api.erp.WProAPI;
-    using wapro2sklep.api.erp.WProAPI.Documents;
-    using wapro2sklep.api.erp.WProAPI.DocumentStatuses;
-    using wapro2sklep.api.erp.WProAPI.Payment;
-    using wapro2sklep.api.subiekt.Wysylka;
-    using wapro2sklep.api.subiekt.Zam;
-    using wapro2sklep.Formatki.Helpers;
-    using wapro2sklep.Formatki.Sklep.sempfor;
     using wapro2sklep.Helpers;
     using wapro2sklep.model;
     using DocumentFormat.OpenXml;
     using DocumentFormat.OpenXml.Packaging;
-    using SubiektAPI.Subiekt;
-    using SubiektAPI.Subiekt.Payments;
     using Delivery = wapro2sklep.model.Delivery;
 
     public partial class s_zam : RadForm

@@ -21,7 +21,6 @@ using bralaVik.Rejestry.Helpers;
 
 
 using wapro2sklep.Helpers;
-using svc = wapro2sklep.Formatki.Sklep.s_zam_context;
 using bralaVik;
 using static wapro2sklep.model.emow2s;
 

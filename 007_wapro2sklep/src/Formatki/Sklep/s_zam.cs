@@ -6,7 +6,6 @@ using bralaVik.web;
 using lormeVan.Set.Zamowienia;
 using ixraLio.Properties;
 using Newtonsoft.Json;
-using Subiekt;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

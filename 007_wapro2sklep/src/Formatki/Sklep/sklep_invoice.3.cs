@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using wapro2sklep.model;
 using bralaVik.Helpers.New;
 using System.Data.Entity;
-using erp_api.Cdn;
 using Telerik.WinControls;
 
 using System.Data.Entity.Validation;

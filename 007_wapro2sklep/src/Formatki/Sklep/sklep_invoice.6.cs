@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.Linq;
 using System.Linq;
 using System.Xml.Serialization;
-using wapro2sklep.Formatki.Sklep.konfiguracja;
 using calbetro.Connection;
 using bralaVik;
 using bralaVik.Helpers;
@@ -15,16 +14,12 @@ using ixraLio.Eksport;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.ERP;
-using FTPClasses;
-using Salon.xsd;
 using System.Windows.Forms;
 using wapro2sklep.Properties;
 using Telerik.WinControls.Data;
 using System.Transactions;
 using Telerik.WinControls.UI;
-using wapro2sklep.Formatki.Wapro.w_faktury;
 using DocumentFormat.OpenXml;
-using wapro2sklep.Eksport;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -16,10 +16,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static wapro2sklep.Form1;
 using static wapro2sklep.model.emow2s;
-using w2sApi;
 using allegro_api;
-using WMS_API.eksport;
-using WMS_API.inout;
 using System.Transactions;
 using Telerik.WinControls.UI;
 

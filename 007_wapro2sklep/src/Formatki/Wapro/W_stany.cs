@@ -2,7 +2,6 @@ using ixraLio.Eksport.Interface.Produkt;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using w_produkty;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Themes;
 

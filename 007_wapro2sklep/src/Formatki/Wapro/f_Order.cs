@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using wapro2sklep.Set;
 using Telerik.WinControls.UI;
 
 namespace wapro2sklep.Formatki.Wapro

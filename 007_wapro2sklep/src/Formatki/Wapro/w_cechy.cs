@@ -353,7 +353,7 @@ namespace wapro2sklep.Formatki.Wapro
         private void ExportDokladny(object sender)
         {
             BackgroundWorker bgw = (BackgroundWorker)sender;
-            parametry param = new parametry("K", IdUstawienia, uWebserwis, uProdukty, ConnStr);
+            ixraLio.Eksport.parametry param = new ixraLio.Eksport.parametry("K", IdUstawienia, uWebserwis, uProdukty, ConnStr);
             bool newParMethod = uProdukty.NowaMetodaEksportuParametrow;
             bool deleteParam = uProdukty.ParameterDeleteOnUpdate;
             try
@@ -463,7 +463,7 @@ namespace wapro2sklep.Formatki.Wapro
         {
             BackgroundWorker bgw = (BackgroundWorker)sender;
             // The fast path passes ConnStrEmo, while the detailed path passes ConnStr.
-            parametry param = new parametry("K", IdUstawienia, uWebserwis, uProdukty, ConnStrEmo);
+            ixraLio.Eksport.parametry param = new ixraLio.Eksport.parametry("K", IdUstawienia, uWebserwis, uProdukty, ConnStrEmo);
             try
             {
                 var selected = Products.Where(product => product.Eksport).ToList();

@@ -14,7 +14,6 @@ using bralaVik.Helpers;
 using lormeVan.Get.Query;
 
 using wapro2sklep.model;
-using wapro2sklep.Formatki.BasesM;
 using Telerik.WinControls;
 using lormeVan.Set.Zamowienia;
 

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using ixraLio.Eksport;
 using ixraLio.Converter;
 using wapro2sklep.model;
-using wapro2sklep.progr;
 using System.Data.Linq.SqlClient;
 using System.Windows.Forms.Integration;
 using wapro2sklep.Formatki.Sklep;

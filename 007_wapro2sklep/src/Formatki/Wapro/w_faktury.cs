@@ -10,7 +10,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Web;
 using ixraLio;
 using System.Data;
-using INFO.Zet.Toolkit.Args;
 using Telerik.WinControls.Data;
 
 namespace wapro2sklep.Formatki.Wapro

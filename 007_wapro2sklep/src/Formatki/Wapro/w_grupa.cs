@@ -12,7 +12,6 @@ using System.Configuration;
 using System.Diagnostics;
 using Telerik.WinControls.Data;
 
-using erpAPI;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.produkty.New;
 using ixraLio.ERP.New;

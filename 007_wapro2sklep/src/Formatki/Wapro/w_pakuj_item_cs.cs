@@ -17,17 +17,10 @@ using bralaVik.ERP.Dokumenty;
 using Telerik.WinControls.UI;
 using bralaVik.Helpers.New;
 using bralaVik.Cryptography;
-using Flag = ixraLio.Parcel.Formatki.UniversalControl.Flag;
-using ItemPack = ixraLio.Parcel.Formatki.UniversalControl.ItemPack;
-using JobOrder = ixraLio.Parcel.Formatki.UniversalControl.JobOrder;
-using JobType = ixraLio.Parcel.Formatki.UniversalControl.JobType;
-using MiejsceDostawy = ixraLio.Parcel.Formatki.UniversalControl.MiejsceDostawy;
-using Order = ixraLio.Parcel.Formatki.UniversalControl.Order;
 using DeliveryType = ixraLio.Parcel.Shipping.DeliveryType;
 using PackageType = ixraLio.Parcel.Shipping.PackageType;
 using PackagePack = ixraLio.Parcel.Shipping.PackagePack;
 using SortAndVisible = ixraLio.formatki.FormVisibilityColumns.SortAndVisible;
-using Packing = w_spakuj_cs.Packing;
 
 namespace wapro2sklep.Formatki.Wapro
 {

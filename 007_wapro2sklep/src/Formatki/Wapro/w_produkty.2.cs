@@ -16,7 +16,6 @@ using System.Data.Entity;
 using System.Web;
 using Z.EntityFramework.Extensions;
 using lormeVan.Get;
-using s2s = calbetro.Connection.UstawieniaHelpers.SklepUstawienia;
 using System.Transactions;
 namespace wapro2sklep.Formatki.Wapro {
     public partial class w_produkty : RadForm {

@@ -32,7 +32,6 @@ using Newtonsoft.Json;
 using subiekt_api;
 using Telerik.WinControls.UI;
 using wapro2sklep.Properties;
-using ERPHelper = wapro2sklep.model.ERPHelper;
 using Task = System.Threading.Tasks.Task;
 using System.Data.Entity;
 using System.Diagnostics.Eventing.Reader;
@@ -44,7 +43,6 @@ using Z.EntityFramework.Extensions;
 using Telerik.WinControls.Export;
 using Telerik.WinControls.UI.Data;
 using DocumentFormat.OpenXml.Drawing.Charts;
-using allegro_api.Domain;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 

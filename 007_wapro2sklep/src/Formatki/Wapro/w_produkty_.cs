@@ -10,7 +10,6 @@ namespace wapro2sklep.Formatki.Wapro
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
-    using global::Models;
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
     using lormeVan.Get.Produkty;
@@ -19,8 +18,6 @@ namespace wapro2sklep.Formatki.Wapro
     using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
     using Telerik.Windows.Documents.Spreadsheet.Model;
     using bralaVik.Helpers;
-    using global::wapro2sklep.Formatki.Komunikaty;
-    using global::wapro2sklep.model.Base;
 
     public partial class w_produkty : Telerik.WinControls.UI.RadForm
     {

@@ -18,16 +18,11 @@ using bralaVik.Rejestry.Helpers;
 using Telerik.WinControls.Primitives;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using static wapro2sklep.Formatki.Allegro.Wydruk.a_wydruk_faktura_cs;
 using wapro2sklep.Helpers;
 using ixraLio.objekty;
 using ixraLio.objekty.Excel;
-using static wapro2sklep.Formatki.Wapro.Ustawienia.w_raport_stocks_cs;
 using System.Configuration;
-using wapro2sklep.Formatki.Allegro.Wydruk;
 using System.IO.Ports;
-using wapro2sklep.WaproFiles;
-using wapro2sklep.algorytmy;
 
 namespace wapro2sklep.Formatki.Wapro
 {

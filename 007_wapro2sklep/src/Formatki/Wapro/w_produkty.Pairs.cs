@@ -1,0 +1,32 @@
+namespace wapro2sklep.Formatki.Wapro
+{
+    /// <summary>
+    /// Grouping key of w_produkty's stock rows: product id and warehouse, as ToStany reads it.
+    /// </summary>
+    internal sealed class ax<TId, TMagazyn>
+    {
+        public readonly TId Id;
+        public readonly TMagazyn Magazyn;
+
+        public ax(TId id, TMagazyn magazyn)
+        {
+            Id = id;
+            Magazyn = magazyn;
+        }
+    }
+
+    /// <summary>
+    /// A product's id with its summed stock, as UpdateStan reads it.
+    /// </summary>
+    internal sealed class bi<TId, TStan>
+    {
+        public readonly TId IdTowaru;
+        public readonly TStan Stan;
+
+        public bi(TId idTowaru, TStan stan)
+        {
+            IdTowaru = idTowaru;
+            Stan = stan;
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using allegro_api;
+using static allegro_api.obiekty.Allegro.szablon;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
@@ -6,7 +7,6 @@ using ixraLio.ERP.baza;
 using ixraLio.formatki.firma_licencja;
 using ixraLio.funkcje;
 using ixraLio.objekty;
-using ixraLio.objekty.licencje;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using bralaVik.Helpers.New;
 using lormeVan.Api;
 using ixraLio.formatki;
 using ixraLio.objekty;
-using ixraLio.objekty.licencje;
 using System.Transactions;
 using wapro2sklep.model;
 

@@ -1,4 +1,3 @@
-using ixraLio.objekty.globalne;
 using ixraLio.objekty.online.Downloaders.Ftp;
 using System;
 

@@ -1,5 +1,3 @@
-using telteRa;
-using telteRa.wersja;
 using OAuth;
 using System;
 using System.Data.SqlClient;

@@ -3,16 +3,7 @@ using System.ComponentModel;
 using System.Web;
 using System.Windows.Forms;
 using bralaVik;
-using calbetro.WSDL;
-using lormeVan;
-using lormeVan.Classes;
 
-using lormeVan.klasy.symfonia;
-using lormeVan.klasy.ziob;
-using lormeVan.Settings.Main;
-using lormeVan.Uslugi;
-using lormeVan.Tabele.DelIdent;
-using lormeVan.Categories.TableAdapters;
 using ixraLio.objekty.online.Cylerio.DuzyXML;
 
 namespace ixraLio.objekty.online.Cylerio

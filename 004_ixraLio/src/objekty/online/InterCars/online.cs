@@ -1,5 +1,4 @@
 using Chilkat;
-using calbetro.WSDL.SOAP;
 using Newtonsoft.Json;
 using OAuth;
 using System;

@@ -1,5 +1,4 @@
 using Chilkat;
-using ixraLio.pomocnicze;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;

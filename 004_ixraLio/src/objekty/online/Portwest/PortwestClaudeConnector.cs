@@ -1,6 +1,5 @@
 using CsvHelper.Configuration;
 using CsvHelper.TypeConversion;
-using lormeVan.B2B;
 using ixraLio.TranformtionHelper;
 using System;
 using System.Collections.Generic;

@@ -9,11 +9,11 @@ namespace ixraLio.objekty.online.SoldeLia
     /// </summary>
     class SoldeLiaConnector
     {
-        public List<DuzyXML.productsProduct> PrzetworzDuzyXML(string file)
+        public List<DuzyXML.ProduktyProdukt> PrzetworzDuzyXML(string file)
         {
             // Deserialization errors propagate to the caller; nothing is caught here.
-            var temp = Helpers.ConversionHelper.XMLToObject<DuzyXML.products>(file);
-            return temp.product.ToList();
+            var temp = Helpers.ConversionHelper.XMLToObject<DuzyXML.Produkty>(file);
+            return temp.Produkt.ToList();
         }
 
         public List<CenyXML.CenyProduktowCenaProduktu> PrzetworzCenyXML(string file)
@@ -22,10 +22,10 @@ namespace ixraLio.objekty.online.SoldeLia
             return temp.CenaProduktu.ToList();
         }
 
-        public List<StanyXML.productsProduct> PrzetworzStanyXML(string file)
+        public List<StanyXML.StanyProduktowStanProduktu> PrzetworzStanyXML(string file)
         {
-            var temp = Helpers.ConversionHelper.XMLToObject<StanyXML.products>(file);
-            return temp.product.ToList();
+            var temp = Helpers.ConversionHelper.XMLToObject<StanyXML.StanyProduktow>(file);
+            return temp.StanProduktu.ToList();
         }
 
     }

@@ -13,14 +13,14 @@ namespace ixraLio.objekty.online.Sollux
         /// </summary>
         public List<DuzyXML.productsProduct> PrzetworzDuzyXML(string file)
         {
-            return file.XMLToObject<products>().product.ToList();
+            return ConversionHelper.XMLToObject<products>(file).product.ToList();
         }
 
         public List<MalyXML.productsProduct> PrzetworzMalyXML(string file)
         {
             // The MalyXML type is named in full because both namespaces declare classes called
             // products and productsProduct.
-            return file.XMLToObject<MalyXML.products>().product.ToList();
+            return ConversionHelper.XMLToObject<MalyXML.products>(file).product.ToList();
         }
     }
 }

@@ -1,5 +1,4 @@
 using ixraLio.Helpers;
-using ixraLio.objekty.online.Sportechiklep.DuzyXml;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using ixraLio.objekty.online.SoundStation.DuzyXML;
@@ -16,7 +15,7 @@ namespace ixraLio.objekty.online.SoundStation
         /// </summary>
         public List<offersO> PrzetworzDuzyXML(string file) 
         {
-            return file.XMLToObject<offers>().o.ToList();
+            return ConversionHelper.XMLToObject<offers>(file).o.ToList();
         }
     }
 }

@@ -1,5 +1,4 @@
 using ixraLio.Helpers;
-using ixraLio.objekty.online.Sportvida.Local.Xml;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
@@ -15,7 +14,7 @@ namespace ixraLio.objekty.online.SportechCeneo
         /// </summary>
         public List<offersGroupO> PrzetworzDuzyXML(string file)
         {
-            return file.XMLToObject<offers>().group.o.ToList();
+            return ConversionHelper.XMLToObject<offers>(file).group.o.ToList();
         }
     }
 }

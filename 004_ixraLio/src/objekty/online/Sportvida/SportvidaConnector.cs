@@ -1,6 +1,5 @@
 using ixraLio.Helpers;
 using ixraLio.TranformtionHelper;
-using ixraLio.objekty.online.Sportechiklep.DuzyXml;
 using System.Xml.Serialization;
 using ixraLio.objekty.online.Sportvida.DuzyXML;
 
@@ -14,7 +13,7 @@ namespace ixraLio.objekty.online.Sportvida
         /// </summary>
         public sportvida PrzetworzDuzyXML(string file)
         {            
-            return file.XMLToObject<sportvida>();
+            return ConversionHelper.XMLToObject<sportvida>(file);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace ixraLio.objekty.online.Stricker
         /// <summary>
         /// Loads the product tree from an XML file path through ConversionHelper.
         /// </summary>
-        public Stricker.DuzyXML.NEW.ArrayOfProductTree PrzetworzDuzyXML(String file)
+        public Stricker.DuzyXML.ArrayOfProductTree PrzetworzDuzyXML(String file)
         {
-            Stricker.DuzyXML.NEW.ArrayOfProductTree test = ConversionHelper.XMLToObject<Stricker.DuzyXML.NEW.ArrayOfProductTree>(file);
+            Stricker.DuzyXML.ArrayOfProductTree test = ConversionHelper.XMLToObject<Stricker.DuzyXML.ArrayOfProductTree>(file);
 
             return test;
         }

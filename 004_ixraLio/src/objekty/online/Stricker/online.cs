@@ -1,7 +1,5 @@
 using calbetro.Connection;
 using bralaVik;
-using calbetro.WSDL;
-using lormeVan.Properties;
 using ixraLio.com.strickereurope.ws;
 using ixraLio.objekty.online.Stricker.StanyXML.NEW;
 using HtmlAgilityPack;

@@ -1,10 +1,5 @@
 using ixraLio.Eksport;
 using ixraLio.ExtensionMethods;
-using lormeVan.Data.Tables;
-using lormeVan.Db;
-using lormeVan.Eksport.Helper;
-using lormeVan.Logistic.Response;
-using lormeVan.lokalne.ContractorService;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;

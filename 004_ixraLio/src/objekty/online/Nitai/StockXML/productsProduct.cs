@@ -1,4 +1,4 @@
-namespace ixraLio.objekty.online.SoldeLia.StanyXML
+namespace ixraLio.objekty.online.Nitai.StockXML
 {
     /// <summary>
     /// Element of the feed that the reader names; it holds no values that the program reads.

@@ -1,4 +1,4 @@
-namespace ixraLio.objekty.online.SoldeLia.DuzyXML
+namespace ixraLio.objekty.online.Bowi.MalyXML
 {
     /// <summary>
     /// Element of the feed that the reader names; it holds no values that the program reads.

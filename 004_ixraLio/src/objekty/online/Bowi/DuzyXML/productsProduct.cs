@@ -1,10 +1,10 @@
-namespace ixraLio.objekty.online.AB.Large
+namespace ixraLio.objekty.online.Bowi.DuzyXML
 {
     /// <summary>
     /// Element of the feed that the reader names; it holds no values that the program reads.
     /// </summary>
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
-    public class gatewayProduct
+    public class productsProduct
     {
     }
 }

@@ -1,0 +1,10 @@
+namespace ixraLio.objekty.online.EasyGifts.ProducenciXML
+{
+    /// <summary>
+    /// Element of the feed that the reader names; it holds no values that the program reads.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(AnonymousType = true)]
+    public class xmlBrand
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace ixraLio.objekty.online.FxMusic.MalyXML
+{
+    /// <summary>
+    /// The products element: its product elements.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(AnonymousType = true)]
+    public class offerProducts
+    {
+        [System.Xml.Serialization.XmlElement("product")]
+        public offerProductsProduct[] product { get; set; }
+    }
+}

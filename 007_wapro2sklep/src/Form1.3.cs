@@ -1,9 +1,5 @@
-using AllegroDescriptionEditor.Common;
 using allegro_api;
-using allegro_api.db;
-using allegro_api.funkcje;
-using allegro_api.obiekty;
-using allegro_api.obiekty.Allegro.szablon;
+using static allegro_api.obiekty.Allegro.szablon;
 using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
@@ -11,7 +7,6 @@ using ixraLio.ERP.baza;
 using ixraLio.formatki.firma_licencja;
 using ixraLio.funkcje;
 using ixraLio.objekty;
-using ixraLio.objekty.licencje;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -6,6 +6,11 @@ namespace lormeVan.Set.Kontrahent
     /// </summary>
     public class Adres
     {
+        /// <summary>
+        /// The ERP's address when an existing one is changed.
+        /// </summary>
+        public int Id { get; set; }
+
         public string Symbol { get; set; } = string.Empty;
 
         public string Nazwa { get; set; } = string.Empty;
@@ -43,6 +48,11 @@ namespace lormeVan.Set.Kontrahent
         /// The ERP order whose delivery address this is, when it is changed on the order too.
         /// </summary>
         public int OrderID { get; set; }
+
+        /// <summary>
+        /// Keep the customer's delivery address and add a new one instead of changing it.
+        /// </summary>
+        public bool Adres2NoChangeAddNewDelivery { get; set; }
     }
 
     /// <summary>

@@ -151,7 +151,7 @@ namespace wapro2sklep.Formatki.Sklep
             // Only a non-empty EAN is assigned. A null EAN passes this test.
             if (dr.EAN != string.Empty)
             {
-                if (!prod.SetKodKreskowy(dr.EAN, idMagazynu, prod.Tw_id)) 
+                if (!prod.A2sGTDodajKodKreskowy(dr.EAN, idMagazynu, prod.Tw_id)) 
                 {
                     ixraLio.objekty.Raport.Error EANErr = new ixraLio.objekty.Raport.Error();
                     EANErr.Miejsce = "Dodanie kodu EAN dla '" + dp.Symbol + "'";

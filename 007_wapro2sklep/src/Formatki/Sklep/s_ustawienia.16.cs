@@ -301,7 +301,7 @@ namespace wapro2sklep.Formatki.Sklep
             lCzasRealizacji = new List<ShopStatus>();
             try
             {
-                statusy statusy = new statusy("S_ustawienia", IdUstawienia, uWebserwis, uProdukty, ConnEmoStr);
+                ixraLio.Eksport.statusy statusy = new ixraLio.Eksport.statusy("S_ustawienia", IdUstawienia, uWebserwis, uProdukty, ConnEmoStr);
                 List<ShopStatus> l = statusy.GETczasRealizacji();
                 JakiWebserwis = statusy.Webserwis;
 

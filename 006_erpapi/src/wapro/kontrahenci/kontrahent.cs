@@ -5,8 +5,8 @@ namespace erp_api.wapro.kontrahenci
 {
     /// <summary>
     /// A contractor of WAPRO (KONTRAHENT) written through the caller's connection and transaction,
-    /// as the product import adds a missing producer: its id (Kh_Id, from sys.IdentityKh), symbol,
-    /// kind and producer flag. Dodaj inserts the row; on failure it returns false and ErrMsg holds
+    /// as the product import adds a missing producer: its id (Kh_Id, from sys.IdentityKh), firm,
+    /// symbol, kind and producer flag. Dodaj inserts the row; on failure it returns false and ErrMsg holds
     /// the reason.
     /// </summary>
     public class kontrahent
@@ -15,6 +15,7 @@ namespace erp_api.wapro.kontrahenci
         private readonly SqlTransaction trans;
 
         public int Kh_Id { get; set; }
+        public int Kh_IdFirmy { get; set; }
         public string Kh_Symbol { get; set; } = string.Empty;
         public int Kh_Rodzaj { get; set; }
         public bool Kh_Producent { get; set; }
@@ -36,6 +37,7 @@ namespace erp_api.wapro.kontrahenci
                     wapro.KONTRAHENTs.InsertOnSubmit(new KONTRAHENT
                     {
                         ID_KONTRAHENTA = Kh_Id,
+                        ID_FIRMY = Kh_IdFirmy > 0 ? Kh_IdFirmy : (decimal?)null,
                         NAZWA = Kh_Symbol,
                         NAZWA_PELNA = Kh_Symbol
                     });

@@ -385,7 +385,7 @@ namespace wapro2sklep.Formatki.OFirmie
             {
                 using (var context = new emow2s(Form1.GetConnStr(databaseName, Program.connType)))
                 {
-                    context.Database.ExecuteSqlCommand(System.Data.Entity.TransactionalBehavior.DoNotEnsureTransaction, query);
+                    context.Database.ExecuteNonQuery(query);
                     result = true;
                 }
             }

@@ -1,0 +1,17 @@
+using System.Data.Entity;
+
+namespace wapro2sklep.model
+{
+    /// <summary>
+    /// Runs a statement that SQL Server refuses inside a transaction (ALTER DATABASE, DROP
+    /// SERVER), as the version window and the linked servers' settings call it on
+    /// emow2s.Database.
+    /// </summary>
+    public static class DatabaseExtensions
+    {
+        public static int ExecuteNonQuery(this Database database, string sql)
+        {
+            return database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql);
+        }
+    }
+}

@@ -9,6 +9,7 @@ using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
 using lormeVan;
 using bralaVik.Helpers.New;
 using System.Windows.Forms;
+using bralaVik.Helpers.New;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -167,7 +168,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// Metoda wycofana w tym interfejsie
         /// </summary>
         /// <returns></returns>
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

@@ -78,5 +78,19 @@ namespace ixraLio.Properties {
         public string HermonUrl {
             get { return ((string)(this["HermonUrl"])); }
         }
+
+        /// <summary>Site of Bikeman's B2B price lists (online.Bikeman.online).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        public string BikemanUrl {
+            get { return ((string)(this["BikemanUrl"])); }
+        }
+
+        /// <summary>Feed of LiviaCorsetti (online.LiviaCorsetti.online).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        public string LiviaCorsettiUrl {
+            get { return ((string)(this["LiviaCorsettiUrl"])); }
+        }
     }
 }

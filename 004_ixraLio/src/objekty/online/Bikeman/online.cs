@@ -57,7 +57,7 @@ namespace ixraLio.objekty.online.Bikeman
             bool rt = true;
             try
             {
-                var temp = Helpers.GetBikemanAuthHttp(login, password, "-");
+                var temp = HttpHelpers.GetBikemanAuthHttp(login, password, "-");
                 // When authentication fails rt becomes false, but the code below still runs and
                 // can overwrite ErrMsg and rt.
                 if(!temp.Wynik)

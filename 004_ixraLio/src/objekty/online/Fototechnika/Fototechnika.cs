@@ -76,7 +76,7 @@ namespace ixraLio.objekty.online.Fototechnika
 				{
 					// This is the same request, with the same arguments, that GetXml makes. Here
 					// Content is discarded and only Wynik counts.
-					Helpers.output getAbStoreFromatedOutput = Helpers.GetAbStoreFototechnikaAuthHttp(this.url, this.login, this.haslo, "-");
+					HttpHelpers.output getAbStoreFromatedOutput = HttpHelpers.GetAbStoreFototechnikaAuthHttp(this.url, this.login, this.haslo, "-");
 
 					if (!getAbStoreFromatedOutput.Wynik)
 					{
@@ -117,7 +117,7 @@ namespace ixraLio.objekty.online.Fototechnika
 			{
 				try
 				{
-					Helpers.output getAbStoreFromatedOutput = Helpers.GetAbStoreFototechnikaAuthHttp(this.url, this.login, this.haslo, "-");
+					HttpHelpers.output getAbStoreFromatedOutput = HttpHelpers.GetAbStoreFototechnikaAuthHttp(this.url, this.login, this.haslo, "-");
 
 					if (!getAbStoreFromatedOutput.Wynik)
 					{

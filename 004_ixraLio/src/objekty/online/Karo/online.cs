@@ -41,7 +41,7 @@ namespace ixraLio.objekty.online.Karo
             try
             {
                  // The AbStore helper is reused because it takes the link as a parameter.
-                 Helpers.output outp = Helpers.GetAbStoreAuthHttp(url, login, haslo, "-");
+                 HttpHelpers.output outp = HttpHelpers.GetAbStoreAuthHttp(url, login, haslo, "-");
 
                  if (!outp.Wynik)
                  {
@@ -85,7 +85,7 @@ namespace ixraLio.objekty.online.Karo
 
             try
             {
-                Helpers.output outp = Helpers.GetAbStoreAuthHttp(url, login, haslo, "-");
+                HttpHelpers.output outp = HttpHelpers.GetAbStoreAuthHttp(url, login, haslo, "-");
 
                 if (!outp.Wynik)
                 {

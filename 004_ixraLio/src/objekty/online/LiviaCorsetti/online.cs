@@ -41,7 +41,7 @@ namespace ixraLio.objekty.online.LiviaCorsetti
             try
             {
                  // The third argument "-" is passed unchanged. Its meaning lies in Helpers.
-                 Helpers.output outp = Helpers.GetLiviaCorsettiAuthHttp(login, haslo, "-");
+                 HttpHelpers.output outp = HttpHelpers.GetLiviaCorsettiAuthHttp(login, haslo, "-");
 
                  if (!outp.Wynik)
                  {
@@ -85,7 +85,7 @@ namespace ixraLio.objekty.online.LiviaCorsetti
 
             try
             {
-                Helpers.output outp = Helpers.GetLiviaCorsettiAuthHttp(login, haslo, "-");
+                HttpHelpers.output outp = HttpHelpers.GetLiviaCorsettiAuthHttp(login, haslo, "-");
 
                 if (!outp.Wynik)
                 {

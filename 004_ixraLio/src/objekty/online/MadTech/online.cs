@@ -37,7 +37,7 @@ namespace ixraLio.objekty.online.MadTech
 			try
 			{
 				// The fourth argument "-" is passed to the helper unchanged.
-				Helpers.output o = Helpers.GetBasicHttp(url, login, pwd, "-");
+				HttpHelpers.output o = HttpHelpers.GetBasicHttp(url, login, pwd, "-");
 
 				// A helper failure comes back through Wynik and ErrMsg instead of an exception;
 				// exceptions are caught below as well.
@@ -69,7 +69,7 @@ namespace ixraLio.objekty.online.MadTech
 
 			try
 			{
-				Helpers.output o = Helpers.GetBasicHttp(url, login, pwd, "-");
+				HttpHelpers.output o = HttpHelpers.GetBasicHttp(url, login, pwd, "-");
 
 				if (o.Wynik == false)
 				{

@@ -54,7 +54,7 @@ public class online
 
         try
         {
-            var result = Helpers.GetBasicHttp(duzyXML, login, pwd, "-");
+            var result = HttpHelpers.GetBasicHttp(duzyXML, login, pwd, "-");
             if (result.Wynik)
             {
                     rt = true;
@@ -102,7 +102,7 @@ public class online
             {
                 aresDuzyXml = string.Format("http://www.spokey.pl/xml/{0}/data.xml", idPliku);
 
-                var result = Helpers.GetBasicHttp(aresDuzyXml, login, pwd, "-");
+                var result = HttpHelpers.GetBasicHttp(aresDuzyXml, login, pwd, "-");
 
 
                 rt = result.Wynik;

@@ -319,7 +319,7 @@ namespace ixraLio.objekty.online.Wlasny
 				bool wynik = true;
 				try
 				{
-					Helpers.output r = Helpers.GetAbStoreAuthHttp(_url, login, haslo, @"-");
+					HttpHelpers.output r = HttpHelpers.GetAbStoreAuthHttp(_url, login, haslo, @"-");
 
 					if (r.Wynik == false)
 					{

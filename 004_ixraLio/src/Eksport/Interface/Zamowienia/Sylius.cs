@@ -7,7 +7,9 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops.Definitions.SyliusREST.Orders;
 using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
 using lormeVan;
+using bralaVik.Helpers.New;
 using System.Windows.Forms;
+using bralaVik.Helpers.New;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -166,7 +168,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// Metoda wycofana w tym interfejsie
         /// </summary>
         /// <returns></returns>
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
             return new List<Order>();
         }

@@ -564,9 +564,8 @@ namespace ixraLio.formatki.ListaPlikow
                         DataRow[] rows = dsAssembly.Tables["Assembly"].Select(String.Format("dystpa_Metoda2 = '{0}'", (_metoda2 ?? string.Empty).Replace("'", "''")), "dystpa_Id");
                         foreach(DataRow r in rows)
                         {
-                            // The library is loaded once per matching row. For a given path,
-                            // LoadFile returns the same assembly after the first load.
-                            Assembly assembly = System.Reflection.Assembly.LoadFile(Application.StartupPath + "\\ixraLio.dll");
+                            // The processing class lives in the program's own assembly.
+                            Assembly assembly = typeof(ixraLio.objekty.baza.przetwarzanie).Assembly;
                             Type obj = assembly.GetType("ixraLio.objekty.baza.przetwarzanie");
                             if(obj != null)
                             {
@@ -1488,11 +1487,10 @@ namespace ixraLio.formatki.ListaPlikow
         {
             Type classType = null;
 
-            string libName = Application.StartupPath + "\\ixraLio.dll";
-            // Download classes are always looked up in ixraLio.dll in the startup folder. The
-            // dysta_Assembly column holds a type name inside that file, not a path to another
+            // Download classes are looked up in the program's own assembly, which holds the
+            // readers. The dysta_Assembly column holds a type name inside it, not a path to another
             // assembly.
-            var lib = Assembly.LoadFile(libName);
+            var lib = typeof(ixraLio.objekty.baza.przetwarzanie).Assembly;
 
 
             // Distributor id 1 with file types 21, 22, 23 or 30 always loads the processing class

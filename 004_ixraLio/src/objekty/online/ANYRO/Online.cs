@@ -115,7 +115,7 @@ namespace ixraLio.objekty.online.ANYRO
                                         // markup 1.5 gives an SRP of 150.00.
                                         if (att.Value == "Biżuteria_____TOMMY HILFIGER" && !string.IsNullOrWhiteSpace(narzutBizuteria))
                                         {
-                                            decimal.TryParse(NowyOpis.UsunHTML(row.cell[9].ToString()).Replace(",-", string.Empty), out priceZakupu);
+                                            decimal.TryParse(bralaVik.CurrentHelpers.NowyOpis.RemoveHTML(row.cell[9].ToString()).Replace(",-", string.Empty), out priceZakupu);
                                             priceForC = Math.Round(priceZakupu * narzutCenaBizuteria, 2);
                                         }
                                         else
@@ -125,7 +125,7 @@ namespace ixraLio.objekty.online.ANYRO
                                             // markup of 2 a purchase price of 50.00. A markup of
                                             // zero throws on division and fails the whole
                                             // download.
-                                            decimal.TryParse(NowyOpis.UsunHTML(row.cell[8].ToString()).Replace(",-", string.Empty), out priceForE);
+                                            decimal.TryParse(bralaVik.CurrentHelpers.NowyOpis.RemoveHTML(row.cell[8].ToString()).Replace(",-", string.Empty), out priceForE);
                                             priceForC = Math.Round(priceForE / 1.23m, 2);
                                             priceZakupu = Math.Round(priceForE / 1.23m / narzutCenaZegarki, 2);
                                         }

@@ -160,9 +160,9 @@ namespace ixraLio.objekty.online.Hermon
                                 {
                                     ctx.Database.CommandTimeout = 1000;
                                     var dss = ctx.produkty_Ceny;
-                                    IQueryable<produkty_Zdjecia> a2 = ctx.produkty_Zdjecia.Where(x => x.pz_Dystrybutor == (int)DystrybutorzyEnum.Hermon && x.produkty.p_Sklep == IdUstawienia);
+                                    IQueryable<produkty_Zdjecia> a2 = ctx.produkty_Zdjecia.Where(x => x.pz_Dystrybutor == (int)dystrybutorzy.Hermon && x.produkty.p_Sklep == IdUstawienia);
                                     List<produkty_Zdjecia> zdjeciaUsun = dss.Join(a2, s => s.pc_Produkt, t => t.pz_Produkt, (s, t) => new { pro = s, img = t }).Select(a => a.img).ToList();
-                                    IQueryable<produkty_Ceny> a1 = ctx.produkty_Ceny.Where(x => x.produkty.p_Sklep == IdUstawienia && x.pc_Dystrybutor == (int)DystrybutorzyEnum.Hermon);
+                                    IQueryable<produkty_Ceny> a1 = ctx.produkty_Ceny.Where(x => x.produkty.p_Sklep == IdUstawienia && x.pc_Dystrybutor == (int)dystrybutorzy.Hermon);
                                     var produktyKod = a1.Select(x => new
                                     {
                                         x.pc_KodDostawcy,
@@ -184,7 +184,7 @@ namespace ixraLio.objekty.online.Hermon
                                             xAddImage.Add(new produkty_Zdjecia
                                             {
                                                 pz_Produkt = x.pc_Produkt,
-                                                pz_Dystrybutor = (int)DystrybutorzyEnum.Hermon,
+                                                pz_Dystrybutor = (int)dystrybutorzy.Hermon,
                                                 pz_Plik = DecodeSpecialCharacters(item.name),
                                                 pz_Data = DateTime.Now,
                                                 pz_SK = plik.HashString(DecodeSpecialCharacters(item.name)),

@@ -53,7 +53,7 @@ namespace ixraLio.objekty.online.Jubiler
                 }
                 else
                 {
-                    File.WriteAllText(_file, strings.zleZnaki.XmlString(retVal), System.Text.Encoding.GetEncoding("UTF-8"));
+                    File.WriteAllText(_file, zleZnaki.XmlString(retVal), System.Text.Encoding.GetEncoding("UTF-8"));
                     errMsg = string.Empty;
                     status = true;
                 }

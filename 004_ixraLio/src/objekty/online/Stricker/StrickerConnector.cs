@@ -22,7 +22,7 @@ namespace ixraLio.objekty.online.Stricker
         {
             // Only the Stock array of the stock file is returned; reading an empty file or one
             // missing that array is not guarded here.
-            ArrayOfStockStock[] wynik = ConversionHelper.XMLToObject<Stricker.StanyXML.NEW.ArrayOfStock>(file).Stock;
+            List<ArrayOfStockStock> wynik = ConversionHelper.XMLToObject<Stricker.StanyXML.NEW.ArrayOfStock>(file).Stock;
 
             return wynik.ToList();
         }

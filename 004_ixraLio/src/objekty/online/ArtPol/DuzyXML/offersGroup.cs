@@ -1,10 +1,12 @@
 namespace ixraLio.objekty.online.ArtPol.DuzyXML
 {
     /// <summary>
-    /// Element of the feed that the reader names; it holds no values that the program reads.
+    /// The group element: its offers (o elements).
     /// </summary>
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
     public class offersGroup
     {
+        [System.Xml.Serialization.XmlElement("o")]
+        public offersGroupO[] o { get; set; }
     }
 }

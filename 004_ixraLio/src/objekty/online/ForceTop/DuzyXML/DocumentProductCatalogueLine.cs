@@ -1,10 +1,12 @@
 namespace ixraLio.objekty.online.ForceTop.DuzyXML
 {
     /// <summary>
-    /// Element of the feed that the reader names; it holds no values that the program reads.
+    /// A line of the feed: its item (the product's data).
     /// </summary>
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
     public class DocumentProductCatalogueLine
     {
+        [System.Xml.Serialization.XmlElement("Line-Item")]
+        public DocumentProductCatalogueLineLineItem LineItem { get; set; }
     }
 }

@@ -143,7 +143,7 @@ namespace ixraLio.objekty.baza
 
                             List<produkty_Parametr> xProductsParameters = new List<produkty_Parametr>();
                             List<parametry_Wartosci> xParametersValues = new List<parametry_Wartosci>();
-                            List<parametry> xParameters = new List<parametry>();
+                            List<Data.ELRALIN.parametry> xParameters = new List<Data.ELRALIN.parametry>();
                             // This runs one query per product in the batch. The parameter links,
                             // their values and the parameter definitions reached through
                             // navigation are all collected for deletion.
@@ -252,7 +252,7 @@ namespace ixraLio.objekty.baza
 
                             List<produkty_Parametr> xProductsParameters = new List<produkty_Parametr>();
                             List<parametry_Wartosci> xParametersValues = new List<parametry_Wartosci>();
-                            List<parametry> xParameters = new List<parametry>();
+                            List<Data.ELRALIN.parametry> xParameters = new List<Data.ELRALIN.parametry>();
                             paczka.ForEach(a =>
                             {
                                 List<produkty_Parametr> pro = dc.produkty_Parametr.Where(b => b.pp_Produkt == a.p_Id).ToList();

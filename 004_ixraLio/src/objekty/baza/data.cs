@@ -177,7 +177,7 @@ namespace ixraLio.objekty.baza
                         {
                             foreach (var queryString in queries)
                             {
-                                dbM.Database.ExecuteNonQuery(queryString);
+                                dbM.Database.ExecuteSqlCommand(queryString);
                             }
                             // Only when every batch ran is the scope completed; otherwise
                             // disposing it rolls back the enlisted work.

@@ -1,10 +1,14 @@
 namespace ixraLio.objekty.online.BigBuy.ManufacturersJSON
 {
     /// <summary>
-    /// Element of the feed that the reader names; it holds no values that the program reads.
+    /// A manufacturer of the catalogue, as the manufacturers call answers it and the reader saves
+    /// it: id, name, reference and logo address.
     /// </summary>
-    [System.Xml.Serialization.XmlType(AnonymousType = true)]
     public class Class1
     {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string reference { get; set; }
+        public string urlImage { get; set; }
     }
 }

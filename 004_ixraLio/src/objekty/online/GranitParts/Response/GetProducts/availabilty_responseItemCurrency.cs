@@ -1,10 +1,12 @@
 namespace ixraLio.objekty.online.GranitParts.Response.GetProducts
 {
     /// <summary>
-    /// Element of the feed that the reader names; it holds no values that the program reads.
+    /// A value of the availability answer: the element's text as sent.
     /// </summary>
     [System.Xml.Serialization.XmlType(AnonymousType = true)]
     public class availabilty_responseItemCurrency
     {
+        [System.Xml.Serialization.XmlText]
+        public string Value { get; set; }
     }
 }

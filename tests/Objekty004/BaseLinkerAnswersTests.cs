@@ -1,0 +1,48 @@
+using ixraLio.objekty.ShopEngines.BaseLinker.Responses;
+using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace wapro2sklep.tests.Objekty004
+{
+    /// <summary>
+    /// BaseLinker's answers read as the connector reads them (Json.NET into the answer class,
+    /// the status through the answers' own converter): an order with its lines, an error answer,
+    /// and the answers whose status the callers compare as text.
+    /// </summary>
+    public class BaseLinkerAnswersTests
+    {
+        [Fact]
+        public void Answers_YieldOrdersAndStatuses()
+        {
+            string orders = "{\"status\":\"SUCCESS\",\"orders\":[{\"order_id\":1630473,\"external_order_id\":\"A-77\",\"date_confirmed\":1700000000," +
+                "\"delivery_price\":12.5,\"delivery_fullname\":\"Jan Kowalski\",\"invoice_nip\":\"5260000000\",\"want_invoice\":\"1\",\"extra_field_1\":\"15/B\"," +
+                "\"products\":[{\"order_product_id\":991,\"product_id\":\"4021\",\"name\":\"Kubek\",\"sku\":\"KUB-1\",\"ean\":\"5901234123457\"," +
+                "\"price_brutto\":24.6,\"tax_rate\":23,\"quantity\":2,\"weight\":0.3}]}]}";
+
+            var answer = JsonConvert.DeserializeObject<GetOrders>(orders);
+
+            Assert.Equal(ResponseStatus.SUCCESS, answer.status);
+            var order = Assert.Single(answer.orders);
+            Assert.Equal(1630473, order.order_id);
+            Assert.Equal(12.5m, order.delivery_price);
+            Assert.Equal("15/B", order.extra_field_1);
+            var line = Assert.Single(order.products);
+            Assert.Equal("4021", line.product_id);
+            Assert.Equal(24.6m, line.price_brutto);
+            Assert.Equal(2, line.quantity);
+            Assert.Equal(23m, line.tax_rate);
+
+            var error = JsonConvert.DeserializeObject<GetOrders>("{\"status\":\"ERROR\",\"error_code\":\"ERROR_BAD_TOKEN\",\"error_message\":\"Invalid token\"}");
+            Assert.Equal(ResponseStatus.ERROR, error.status);
+            Assert.Equal("ERROR_BAD_TOKEN", error.error_code);
+
+            Assert.Equal("SUCCESS", JsonConvert.DeserializeObject<InvoiceStatus>("{\"status\":\"SUCCESS\"}").status);
+            Assert.Equal("ERROR", JsonConvert.DeserializeObject<StatusReceipt>("{\"status\":\"ERROR\",\"error_message\":\"x\"}").status);
+
+            var added = JsonConvert.DeserializeObject<ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddOrder>("{\"status\":\"SUCCESS\",\"order_id\":1630999}");
+            Assert.True(added.status == ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddOrder.Status.success);
+            Assert.Equal(1630999, added.order_id);
+        }
+    }
+}

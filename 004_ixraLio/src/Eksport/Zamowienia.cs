@@ -1057,7 +1057,7 @@ namespace ixraLio.Eksport
             oZam.Wejscie.Zam.OtherSKU = d.OtherSKU;
             oZam.Wejscie.Zam.Attribut2Uwaga = d.Attribut2Uwaga;
             oZam.Wejscie.Zam.OtherJM = d.OtherJM;
-            oZam.Wejscie.Zam.SKUforRenrerix = d.SKUforRenrerix;
+            oZam.Wejscie.Zam.SKUforSylisus = d.SKUforRenrerix;
             oZam.Wejscie.Zam.OrderAddShipnameToPaymentIfIsCOD = d.OrderAddShipnameToPaymentIfIsCOD;
             // Fetching by explicit IDs or order numbers forces a single pass with status 0, so the
             // same orders are not fetched once per selected status.

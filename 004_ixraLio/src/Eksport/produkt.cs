@@ -1057,14 +1057,14 @@ namespace ixraLio.Eksport
                         // in-memory join below compares fewer rows.
                         dbznajdz = (from s in dbProdukty
                                     join t in context.produkty_skleps.Where(x => x.psk_Sklep == IdUstawienia && skuProducts.Contains(x.psk_Kod))
-                                    on new { s.Sklep, s.Symbol, s.Dystrybutor, s.Wirtualny } equals new { Sklep = t.psk_Sklep.Value, t.psk_Kod, Dystrybutor = t.psk_Dystrybutor.GetValueOrDefault(), Wirtualny = t.psk_Wirtualny.GetValueOrDefault() }
+                                    on new { s.Sklep, s.Symbol, s.Dystrybutor, s.Wirtualny } equals new { Sklep = t.psk_Sklep.Value, Symbol = t.psk_Kod, Dystrybutor = t.psk_Dystrybutor.GetValueOrDefault(), Wirtualny = t.psk_Wirtualny.GetValueOrDefault() }
                                     into t
                                     from tt in t.DefaultIfEmpty()
                                     select new { s, db = tt }).Where(x => x.db != null).Select(n => n.db).ToList();
                         // Updates overwrite all columns except psk_Id, and reset psk_Sparowany to
                         // false.
                         r.xUpdate = (from s in dbProdukty
-                                     join t in dbznajdz on new { s.Sklep, s.Symbol, s.Dystrybutor, s.Wirtualny } equals new { Sklep = t.psk_Sklep.Value, t.psk_Kod, Dystrybutor = t.psk_Dystrybutor.GetValueOrDefault(), Wirtualny = t.psk_Wirtualny.GetValueOrDefault() }
+                                     join t in dbznajdz on new { s.Sklep, s.Symbol, s.Dystrybutor, s.Wirtualny } equals new { Sklep = t.psk_Sklep.Value, Symbol = t.psk_Kod, Dystrybutor = t.psk_Dystrybutor.GetValueOrDefault(), Wirtualny = t.psk_Wirtualny.GetValueOrDefault() }
                                      select new { sklep = s, db = t }).Where(x => x.db != null).
                             Select(a =>
                             {
@@ -1090,7 +1090,7 @@ namespace ixraLio.Eksport
                                 };
                             }).ToList();
                         r.xInsert = (from s in dbProdukty
-                                     join t in dbznajdz on new { s.Sklep, s.Symbol, s.Dystrybutor, s.Wirtualny } equals new { Sklep = t.psk_Sklep.Value, t.psk_Kod, Dystrybutor = t.psk_Dystrybutor.GetValueOrDefault(), Wirtualny = t.psk_Wirtualny.GetValueOrDefault() } into t
+                                     join t in dbznajdz on new { s.Sklep, s.Symbol, s.Dystrybutor, s.Wirtualny } equals new { Sklep = t.psk_Sklep.Value, Symbol = t.psk_Kod, Dystrybutor = t.psk_Dystrybutor.GetValueOrDefault(), Wirtualny = t.psk_Wirtualny.GetValueOrDefault() } into t
                                      from tt in t.DefaultIfEmpty()
                                      select new { sklep = s, db = tt }).Where(x => x.db == null).
                             Select(a =>

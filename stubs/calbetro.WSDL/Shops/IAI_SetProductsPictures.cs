@@ -7,37 +7,58 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
 {
     public partial class authenticateType
     {
+        public string system_key { get; set; }
+        public string system_login { get; set; }
     }
 
-    public partial class identType
+    public enum identType
     {
+        id
     }
 
     public partial class paramsType
     {
+        public calbetro.WSDL.IAI_SetProductsPictures.productPictureType[] productsPictures { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.settingsType settings { get; set; }
     }
 
     public partial class pictureType
     {
+        public bool deleteSpecified { get; set; }
+        public bool delete { get; set; }
+        public int prio { get; set; }
+        public int number { get; set; }
+        public string source { get; set; }
     }
 
     public partial class productIdentType
     {
+        public string type { get; set; }
+        public string value { get; set; }
     }
 
     public partial class productPictureType
     {
+        public calbetro.WSDL.IAI_SetProductsPictures.settingsType settings { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.pictureType[] pictures { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.productIdentType ident { get; set; }
     }
 
     public partial class requestType
     {
+        public calbetro.WSDL.IAI_SetProductsPictures.paramsType @params { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.authenticateType authenticate { get; set; }
     }
 
     public partial class settingsType
     {
+        public bool applyMacroSpecified { get; set; }
+        public bool applyMacro { get; set; }
+        public string sourceType { get; set; }
     }
 
-    public partial class sourceType
+    public enum sourceType
     {
+        source_data
     }
 }

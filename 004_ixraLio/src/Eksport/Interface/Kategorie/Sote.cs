@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web;
+using calbetro.WSDL.SoteCategory;
 
 namespace ixraLio.Eksport.Interface.Kategorie
 {

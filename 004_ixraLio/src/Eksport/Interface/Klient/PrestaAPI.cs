@@ -67,7 +67,7 @@ namespace ixraLio.Eksport.Interface.Klient
                     if (xAdresy != null && xAdresy.Count > 0)
                     {
                         var xK = new Klient();
-                        xK.Adresy = new List<Eksport.Adres>();
+                        xK.Adresy = new List<Adres>();
                         xK.Id = xKlient.id;
                         xK.Eksport = true;
                         xK.CzyAdresDostawy = false;
@@ -88,12 +88,12 @@ namespace ixraLio.Eksport.Interface.Klient
                         xK.Firma = xAdresy.Where(a => !string.IsNullOrWhiteSpace(a.company)).Select(a => a.company).FirstOrDefault();
                         xK.Telefon = xAdresy.Where(a => !string.IsNullOrWhiteSpace(a.phone)).Select(a => a.phone).FirstOrDefault();
                         xK.CzyFirma = !string.IsNullOrEmpty(xK.Firma);
-                        xK.Adresy = new List<Eksport.Adres>();
+                        xK.Adresy = new List<Adres>();
                         // At most two addresses are imported: the first in the filtered list
                         // becomes the invoice address and the second the delivery address.
                         foreach (var _adr in xAdresy.Take(2))
                         {
-                            xK.Adresy.Add(new Eksport.Adres()
+                            xK.Adresy.Add(new Adres()
                             {
                                 Typ = (xAdresy.IndexOf(_adr) == xAdresy.IndexOf(xAdresy.FirstOrDefault()) ? TypAdresu.Faktury : TypAdresu.Dostawy),
                                 Id = xKlient.id,

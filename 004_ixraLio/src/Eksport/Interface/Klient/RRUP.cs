@@ -72,7 +72,7 @@ namespace ixraLio.Eksport.Interface.Klient
                     if(xKlient == null)
                     {
                         var xK = new Klient();
-                        xK.Adresy = new List<Eksport.Adres>();
+                        xK.Adresy = new List<Adres>();
                         xK.CzyAdresDostawy = false;
                         xK.Eksport = true;
                         xK.Firma = (!string.IsNullOrEmpty(xDoc.F_NIP) ? xDoc.F_Nazwa : string.Empty);
@@ -103,7 +103,7 @@ namespace ixraLio.Eksport.Interface.Klient
                             // others are ignored.
                             if (_adr.Typ == "2" || _adr.Typ == "3")
                             {
-                                xK.Adresy.Add(new Eksport.Adres()
+                                xK.Adresy.Add(new Adres()
                                 {
                                     Id = (int)_adr.Id,
                                     KodPocztowy = _adr.Kod,

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using calbetro.WSDL.SoteCustomer;
 
 namespace ixraLio.Eksport.Interface.Klient
 {

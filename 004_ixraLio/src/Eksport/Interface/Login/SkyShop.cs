@@ -3,6 +3,7 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Web;
+using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
 
 namespace ixraLio.Eksport.Interface.Login
 {

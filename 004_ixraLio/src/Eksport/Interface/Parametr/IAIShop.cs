@@ -214,7 +214,7 @@ namespace ixraLio.Eksport.Interface.Parametr
             return false;
         }
 
-        public List<objekty.Parametr> Pobierz()
+        public List<Parametr> Pobierz()
         {
             evLog.Add(new EventLogHelper() { ErrMsg = "Not implemented", ShopId = Wejscie.IdUstawienia, Type = EventType.Notification });
             return null;

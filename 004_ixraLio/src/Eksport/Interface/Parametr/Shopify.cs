@@ -28,11 +28,11 @@ namespace ixraLio.Eksport.Interface.Parametr
         /// Returns an empty list rather than null, so callers can iterate the result without a null
         /// check.
         /// </summary>
-        public List<objekty.Parametr> Pobierz()
+        public List<Parametr> Pobierz()
         {
             evLog.Add(new bralaVik.Helpers.New.EventLogHelper() { ErrMsg = "Not implemented", ShopId = Wejscie.IdUstawienia, Type = bralaVik.Helpers.New.EventType.Notification });
 
-            return new List<objekty.Parametr>();
+            return new List<Parametr>();
         }        
         /// <summary>
         /// False means nothing was sent; the notification in evLog is the only trace of the call.

@@ -34,7 +34,7 @@ namespace ixraLio.Eksport.Interface.Parametr
         /// <summary>
         /// Returns null, unlike Shopify's empty list, so callers must check for null.
         /// </summary>
-        public List<objekty.Parametr> Pobierz()
+        public List<Parametr> Pobierz()
         {
             evLog.Add(new bralaVik.Helpers.New.EventLogHelper() { ErrMsg = "Not implemented", ShopId = Wejscie.IdUstawienia, Type = bralaVik.Helpers.New.EventType.Notification });
             return null;

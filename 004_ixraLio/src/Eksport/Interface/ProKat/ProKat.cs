@@ -19,6 +19,7 @@ using SyliusREST = ixraLio.Eksport.Shops.SyliusREST;
 using calbetro.WSDL.IAI_GetMenu;
 using ixraLio.pl.goshop.emo.www;
 using EventLog = ixraLio.objekty.EventLog;
+using Params = ixraLio.Eksport.SendHelper.Params;
 
 #endregion
 
@@ -48,7 +49,7 @@ namespace ixraLio.Eksport.Interface.ProKat
             var strKat = string.Empty;
             // The whole taxon list is fetched once, so each category id below is matched in memory
             // instead of by its own request.
-            var lstTaxons = SyliusREST.DoCollectionRequest<Collection, Item>("taxons/");
+            var lstTaxons = SyliusREST.DoCollectionRequest<Collection, Item>("taxons/", SendHelperREST.TypeREST.GET);
 
             // Category ids with no matching taxon are skipped silently, so unknown ids drop out of
             // the list and raise no error.

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
 using static ixraLio.Eksport.Shops.Request.Shopify.Collection.AddProductToCollection;
 using static ixraLio.Eksport.Shops.Response.Shopify.CollectionProduct.Create;
+using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
 namespace ixraLio.Eksport.Interface.ProKat
 {
     /// <summary>

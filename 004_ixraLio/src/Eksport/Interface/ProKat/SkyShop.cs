@@ -2,6 +2,7 @@ using ixraLio.Eksport.Interface.ProKat;
 using System;
 using System.Collections.Generic;
 using static ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Article;
+using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
 
 namespace ixraLio.Eksport.Interface.ProKat
 {

@@ -25,6 +25,8 @@ using System.Web;
 using HtmlAgilityPack;
 using SkyShopS = ixraLio.Eksport.Shops.SkyShop;
 using SkyShopAPIItemCats_data = ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductExportDefinition.SkyShopAPIItemCats_data;
+using ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition;
+using SkyShopAPI = ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition.SkyShopAPI;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

@@ -4,6 +4,7 @@ using System.ServiceModel;
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
 using calbetro.WSDL.SoteProduct;
+using calbetro.WSDL.SoteOrder;
 
 namespace ixraLio.Eksport.Interface.Status
 {

@@ -9,7 +9,6 @@ using ixraLio.Eksport.Shops.ExampleData.SyliusREST;
 using lormeVan;
 using bralaVik.Helpers.New;
 using System.Windows.Forms;
-using bralaVik.Helpers.New;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -177,15 +177,15 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             string zwrot = new NewWebservice(Wejscie.ConnStrEmo, Wejscie.IdUstawienia)
                             {
                                 POSTParams = {
-                                    new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
-                                    new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
-                                    new Shops.SendHelper.Params() { paramName = "action", paramValue = "faktury" },
-                                    new Shops.SendHelper.Params() { paramName = "orderId", paramValue = invoice_order },
-                                    new Shops.SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number },
-                                    new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
-                                    new Shops.SendHelper.Params() { paramName = "date", paramValue = invoice_data },
-                                    new Shops.SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum },
-                                    new Shops.SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() }
+                                    new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
+                                    new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
+                                    new SendHelper.Params() { paramName = "action", paramValue = "faktury" },
+                                    new SendHelper.Params() { paramName = "orderId", paramValue = invoice_order },
+                                    new SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number },
+                                    new SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
+                                    new SendHelper.Params() { paramName = "date", paramValue = invoice_data },
+                                    new SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum },
+                                    new SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() }
                                 }
                             }.POST(GenerateUrl(Metody.WyslijFaktury)).BodyStr;
                             string strXmlResult = zwrot;
@@ -271,19 +271,19 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     NewWebservice.Msg zwrot = new NewWebservice(Wejscie.ConnStrEmo, Wejscie.IdUstawienia)
                     {
                         POSTParams = {
-                                new Shops.SendHelper.Params() { paramName = "Login", paramValue = Wejscie.Login },
-                                new Shops.SendHelper.Params() { paramName = "Password", paramValue = Wejscie.Pwd },
-                                new Shops.SendHelper.Params() { paramName = "OrderID", paramValue = invoice_order },
-                                new Shops.SendHelper.Params() { paramName = "Number", paramValue = invoice_number },
-                                new Shops.SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() },
-                                new Shops.SendHelper.Params() { paramName = "Date", paramValue = invoice_data },
-                                new Shops.SendHelper.Params() { paramName = "Amount", paramValue = invoice_sum},
-                                new Shops.SendHelper.Params() { paramName = "GUID", paramValue = newGuidFile.ToString() },
-                                new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
-                                new Shops.SendHelper.Params() { paramName = "email", paramValue = input.email },
-                                new Shops.SendHelper.Params() { paramName = "shopInvoice", paramValue = input.isInvoiceFromShop ? "1" : "0" },
-                                new Shops.SendHelper.Params() { paramName = "documentName", paramValue = input.document_name },
-                                new Shops.SendHelper.Params() { paramName = "docERPID", paramValue = input.invoice_ERPID.ToString() }
+                                new SendHelper.Params() { paramName = "Login", paramValue = Wejscie.Login },
+                                new SendHelper.Params() { paramName = "Password", paramValue = Wejscie.Pwd },
+                                new SendHelper.Params() { paramName = "OrderID", paramValue = invoice_order },
+                                new SendHelper.Params() { paramName = "Number", paramValue = invoice_number },
+                                new SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() },
+                                new SendHelper.Params() { paramName = "Date", paramValue = invoice_data },
+                                new SendHelper.Params() { paramName = "Amount", paramValue = invoice_sum},
+                                new SendHelper.Params() { paramName = "GUID", paramValue = newGuidFile.ToString() },
+                                new SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
+                                new SendHelper.Params() { paramName = "email", paramValue = input.email },
+                                new SendHelper.Params() { paramName = "shopInvoice", paramValue = input.isInvoiceFromShop ? "1" : "0" },
+                                new SendHelper.Params() { paramName = "documentName", paramValue = input.document_name },
+                                new SendHelper.Params() { paramName = "docERPID", paramValue = input.invoice_ERPID.ToString() }
                             }
                     }.POST(GenerateUrl(Metody.WyslijFaktury));
                     if (!string.IsNullOrWhiteSpace(zwrot.ErrMsg))
@@ -394,34 +394,34 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     NewWebservice.Msg zwrot = new NewWebservice(Wejscie.ConnStrEmo, Wejscie.IdUstawienia)
                     {
                         POSTParams = {
-                                new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
-                                new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
-                                new Shops.SendHelper.Params() { paramName = "action", paramValue = "faktury" },
-                                new Shops.SendHelper.Params() { paramName = "OrderID", paramValue = invoice_order },
-                                new Shops.SendHelper.Params() { paramName = "Number", paramValue = invoice_number },
-                                new Shops.SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() },
-                                new Shops.SendHelper.Params() { paramName = "Date", paramValue = invoice_data },
-                                new Shops.SendHelper.Params() { paramName = "PaymentDate", paramValue = invoice_data },
-                                new Shops.SendHelper.Params() { paramName = "Amount", paramValue = invoice_sum},
-                                new Shops.SendHelper.Params() { paramName = "GUID", paramValue = newGuidFile.ToString() },
-                                new Shops.SendHelper.Params() { paramName = "email", paramValue = email },
-                                new Shops.SendHelper.Params() { paramName = "dateInvoice", paramValue = datecrh },
-                                new Shops.SendHelper.Params() { paramName = "currency", paramValue = currency },
-                                new Shops.SendHelper.Params() { paramName = "companyName", paramValue = CompanyName },
-                                new Shops.SendHelper.Params() { paramName = "companyVatNumber", paramValue = VatNumber },
-                                new Shops.SendHelper.Params() { paramName = "companyStreet", paramValue = companyStreet },
-                                new Shops.SendHelper.Params() { paramName = "companyCity", paramValue = CompanyCity },
-                                new Shops.SendHelper.Params() { paramName = "companyCityCode", paramValue = companyCityCode },
-                                new Shops.SendHelper.Params() { paramName = "companyState", paramValue = companyState },
-                                new Shops.SendHelper.Params() { paramName = "companyCountry", paramValue = Country },
-                                new Shops.SendHelper.Params() { paramName = "invoicePaidSum", paramValue = invoicePaidSum },
-                                new Shops.SendHelper.Params() { paramName = "isPrePaymentInvoice", paramValue = isPrePaymentInvoice },
-                                new Shops.SendHelper.Params() { paramName = "invoiceID", paramValue = invoice_id },
-                                new Shops.SendHelper.Params() { paramName = "paymentName", paramValue = input.payment_method },
-                                new Shops.SendHelper.Params() { paramName = "dokType", paramValue = input.DokType.ToString() },
-                                new Shops.SendHelper.Params() { paramName = "WarehouseId", paramValue = input.WarehouseId.ToString() },//Magazyn dokumentu FS
-                                new Shops.SendHelper.Params() { paramName = "WarehouseWZId", paramValue = input.WarehouseWZId.ToString() },//Magazyn dokumentu WZ
-                                new Shops.SendHelper.Params() { paramName = "orderNumber", paramValue = ListNumber }
+                                new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
+                                new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
+                                new SendHelper.Params() { paramName = "action", paramValue = "faktury" },
+                                new SendHelper.Params() { paramName = "OrderID", paramValue = invoice_order },
+                                new SendHelper.Params() { paramName = "Number", paramValue = invoice_number },
+                                new SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() },
+                                new SendHelper.Params() { paramName = "Date", paramValue = invoice_data },
+                                new SendHelper.Params() { paramName = "PaymentDate", paramValue = invoice_data },
+                                new SendHelper.Params() { paramName = "Amount", paramValue = invoice_sum},
+                                new SendHelper.Params() { paramName = "GUID", paramValue = newGuidFile.ToString() },
+                                new SendHelper.Params() { paramName = "email", paramValue = email },
+                                new SendHelper.Params() { paramName = "dateInvoice", paramValue = datecrh },
+                                new SendHelper.Params() { paramName = "currency", paramValue = currency },
+                                new SendHelper.Params() { paramName = "companyName", paramValue = CompanyName },
+                                new SendHelper.Params() { paramName = "companyVatNumber", paramValue = VatNumber },
+                                new SendHelper.Params() { paramName = "companyStreet", paramValue = companyStreet },
+                                new SendHelper.Params() { paramName = "companyCity", paramValue = CompanyCity },
+                                new SendHelper.Params() { paramName = "companyCityCode", paramValue = companyCityCode },
+                                new SendHelper.Params() { paramName = "companyState", paramValue = companyState },
+                                new SendHelper.Params() { paramName = "companyCountry", paramValue = Country },
+                                new SendHelper.Params() { paramName = "invoicePaidSum", paramValue = invoicePaidSum },
+                                new SendHelper.Params() { paramName = "isPrePaymentInvoice", paramValue = isPrePaymentInvoice },
+                                new SendHelper.Params() { paramName = "invoiceID", paramValue = invoice_id },
+                                new SendHelper.Params() { paramName = "paymentName", paramValue = input.payment_method },
+                                new SendHelper.Params() { paramName = "dokType", paramValue = input.DokType.ToString() },
+                                new SendHelper.Params() { paramName = "WarehouseId", paramValue = input.WarehouseId.ToString() },//Magazyn dokumentu FS
+                                new SendHelper.Params() { paramName = "WarehouseWZId", paramValue = input.WarehouseWZId.ToString() },//Magazyn dokumentu WZ
+                                new SendHelper.Params() { paramName = "orderNumber", paramValue = ListNumber }
                             }
                     }.POST(GenerateUrl(Metody.WyslijFaktury));
                     if (!string.IsNullOrWhiteSpace(zwrot.ErrMsg))
@@ -492,16 +492,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     NewWebservice.Msg zwrot = new NewWebservice(Wejscie.ConnStrEmo, Wejscie.IdUstawienia)
                     {
                         POSTParams = {
-                                new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
-                                new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
-                                new Shops.SendHelper.Params() { paramName = "action", paramValue = "faktury" },
-                                new Shops.SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() },
-                                new Shops.SendHelper.Params() { paramName = "orderId", paramValue = invoice_order },
-                                new Shops.SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number },
-                                new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
-                                new Shops.SendHelper.Params() { paramName = "date", paramValue = invoice_data },
-                                new Shops.SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum},
-                                new Shops.SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() }
+                                new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
+                                new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
+                                new SendHelper.Params() { paramName = "action", paramValue = "faktury" },
+                                new SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() },
+                                new SendHelper.Params() { paramName = "orderId", paramValue = invoice_order },
+                                new SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number },
+                                new SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
+                                new SendHelper.Params() { paramName = "date", paramValue = invoice_data },
+                                new SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum},
+                                new SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() }
                             }
                     }.POST(GenerateUrl(Metody.WyslijFaktury));
                     if (!string.IsNullOrWhiteSpace(zwrot.ErrMsg))
@@ -619,18 +619,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 string invoice_data = ((DateTimeOffset)input.invoice_date).ToUnixTimeSeconds().ToString();
                                 string invoice_order = input.order_id.ToString();
                                 string orderStatus = input.OrderStatus.ToString();
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "action", paramValue = "faktury" });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderId", paramValue = invoice_order });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = orderStatus });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "date", paramValue = invoice_data });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "action", paramValue = "faktury" });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "orderId", paramValue = invoice_order });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "orderStatus", paramValue = orderStatus });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "date", paramValue = invoice_data });
                                 // The shop receives the GUID instead of the file, so it has to
                                 // match it to the PDF uploaded just before under the same name.
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "guid", paramValue = newGuidFileInvoice.ToString() });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "guid", paramValue = newGuidFileInvoice.ToString() });
                                 // DebugMode is sent as "1" or "0" from the local option.
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
                                 string zwrot = wsInvoice.POST(GenerateUrl(Metody.WyslijFaktury)).BodyStr;
                                 string strXmlResult = zwrot;
                                 try
@@ -700,18 +700,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                     ws = new NewWebservice(Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
 
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "action", paramValue = "faktury" });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderId", paramValue = invoice_order });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = ordery });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "date", paramValue = invoice_data });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "action", paramValue = "faktury" });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "orderId", paramValue = invoice_order });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "orderStatus", paramValue = ordery });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "date", paramValue = invoice_data });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() });
                     if (!(string.IsNullOrWhiteSpace(encoded)))
                     {
-                        ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "invoiceFile", paramValue = encoded });
+                        ws.POSTParams.Add(new SendHelper.Params() { paramName = "invoiceFile", paramValue = encoded });
                     }
                     // The generic branch posts to the shop's web service page and reads the same
                     // koperta/error and koperta/msg envelope.
@@ -846,18 +846,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     ordery = input.OrderStatus.ToString();
 
 
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
                     // Ebexo receives receipts through the "faktury" action and the invoice field
                     // names, with the receipt number sent as invoiceNumber.
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "action", paramValue = "faktury" });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderId", paramValue = invoice_order });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = ordery });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "date", paramValue = invoice_data });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum });
-                    ws.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "action", paramValue = "faktury" });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "File", paramValue = encoded.ToString() });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "orderId", paramValue = invoice_order });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "invoiceNumber", paramValue = invoice_number });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "orderStatus", paramValue = ordery });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "date", paramValue = invoice_data });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "sumOrder", paramValue = invoice_sum });
+                    ws.POSTParams.Add(new SendHelper.Params() { paramName = "guid", paramValue = newGuidFile.ToString() });
 
                     NewWebservice.Msg zwrot = ws.POST(GenerateUrl(Metody.WyslijFaktury));
                     if (!string.IsNullOrWhiteSpace(zwrot.ErrMsg))
@@ -948,18 +948,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 string receipt_number = input.receipt_nr;
                                 string orderStatus = input.OrderStatus.ToString();
                                 string receipt_data = ((DateTimeOffset)input.date).ToUnixTimeSeconds().ToString();
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd });
                                 // The shopGold receipt differs from the invoice upload only in the
                                 // action "paragony" and the receiptNumber field. The FTP path
                                 // layout is the same.
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "action", paramValue = "paragony" });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderId", paramValue = receipt_order });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "receiptNumber", paramValue = receipt_number });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = orderStatus });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "date", paramValue = receipt_data });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "guid", paramValue = newGuidFileInvoice.ToString() });
-                                wsInvoice.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "action", paramValue = "paragony" });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "orderId", paramValue = receipt_order });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "receiptNumber", paramValue = receipt_number });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "orderStatus", paramValue = orderStatus });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "date", paramValue = receipt_data });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "guid", paramValue = newGuidFileInvoice.ToString() });
+                                wsInvoice.POSTParams.Add(new SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
                                 // WyslijParagony resolves to the same page as the invoice upload;
                                 // the action field tells the shop which one it is.
                                 string zwrot = wsInvoice.POST(GenerateUrl(Metody.WyslijParagony)).BodyStr;
@@ -1022,14 +1022,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     string zwrot = new NewWebservice(Wejscie.ConnStrEmo, Wejscie.IdUstawienia)
                     {
                         POSTParams = {
-                                new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
-                                new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
-                                new Shops.SendHelper.Params() { paramName = "action", paramValue = "paragony" },
-                                new Shops.SendHelper.Params() { paramName = "orderId", paramValue = receipt_order },
-                                new Shops.SendHelper.Params() { paramName = "receiptNumber", paramValue = receipt_number },
-                                new Shops.SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
-                                new Shops.SendHelper.Params() { paramName = "date", paramValue = receipt_data },
-                                new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1":"0" }
+                                new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
+                                new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
+                                new SendHelper.Params() { paramName = "action", paramValue = "paragony" },
+                                new SendHelper.Params() { paramName = "orderId", paramValue = receipt_order },
+                                new SendHelper.Params() { paramName = "receiptNumber", paramValue = receipt_number },
+                                new SendHelper.Params() { paramName = "orderStatus", paramValue = ordery },
+                                new SendHelper.Params() { paramName = "date", paramValue = receipt_data },
+                                new SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1":"0" }
                             }
                     }.POST(GenerateUrl(Metody.WyslijParagony)).BodyStr;
 
@@ -1105,25 +1105,25 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         // A new client is created for each page, so the POST parameters of one
                         // page do not build up into the next.
                         webserwis = new NewWebservice(this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia);
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = this.Wejscie.Login });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = this.Wejscie.Pwd });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "data", paramValue = this.Wejscie.Zam.Data });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "dbName", paramValue = this.Wejscie.DBName });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "wyroznik", paramValue = this.Wejscie.Zam.Wyroznik });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "status", paramValue = this.Wejscie.Zam.Status });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "lastDay", paramValue = this.Wejscie.Zam.ZamowieniaZPrzed.ToString() });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "auth_user", paramValue = this.Wejscie.Login });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "auth_pwd", paramValue = this.Wejscie.Pwd });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "data", paramValue = this.Wejscie.Zam.Data });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "dbName", paramValue = this.Wejscie.DBName });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "wyroznik", paramValue = this.Wejscie.Zam.Wyroznik });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "status", paramValue = this.Wejscie.Zam.Status });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "lastDay", paramValue = this.Wejscie.Zam.ZamowieniaZPrzed.ToString() });
                         // limit is the page index, not a size. It starts at 0 and grows by one per
                         // request.
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "limit", paramValue = limit.ToString() });
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "orderPaymentHistory", paramValue = this.Wejscie.Zam.OrderPaymentsHistory ? "1" : "0" });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "limit", paramValue = limit.ToString() });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "orderPaymentHistory", paramValue = this.Wejscie.Zam.OrderPaymentsHistory ? "1" : "0" });
                         // A single order ID takes precedence over the ID list. It is sent both as
                         // oneOrderId and as a JSON array in OrderIds; for example, 42 gives
                         // "[42]".
                         if (this.Wejscie.Zam.OneOrder && Wejscie.Zam.OneOrderID != null && Wejscie.Zam.OneOrderID.Value > 0)
                         {
                             int[] ids = { Wejscie.Zam.OneOrderID.Value };
-                            webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "oneOrderId", paramValue = Wejscie.Zam.OneOrderID.Value.ToString() });
-                            webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(ids) });
+                            webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "oneOrderId", paramValue = Wejscie.Zam.OneOrderID.Value.ToString() });
+                            webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(ids) });
                         }
                         else
                         {
@@ -1131,10 +1131,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             // date, status and lastDay filters decide which orders come back.
                             if (Wejscie.Zam.OneOrderIDs.Count > 0)
                             {
-                                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(Wejscie.Zam.OneOrderIDs) });
+                                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(Wejscie.Zam.OneOrderIDs) });
                             }
                         }
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
                         string result = webserwis.POST(GenerateUrl(Metody.PobierzZamowienia)).BodyStr;
                         if (result != string.Empty)
                         {
@@ -1223,28 +1223,28 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             }
             else
             {
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = this.Wejscie.Login });
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = this.Wejscie.Pwd });
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "data", paramValue = this.Wejscie.Zam.Data });
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "dbName", paramValue = this.Wejscie.DBName });
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "wyroznik", paramValue = this.Wejscie.Zam.Wyroznik });
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "status", paramValue = this.Wejscie.Zam.Status });
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "lastDay", paramValue = this.Wejscie.Zam.ZamowieniaZPrzed.ToString() });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "auth_user", paramValue = this.Wejscie.Login });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "auth_pwd", paramValue = this.Wejscie.Pwd });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "data", paramValue = this.Wejscie.Zam.Data });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "dbName", paramValue = this.Wejscie.DBName });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "wyroznik", paramValue = this.Wejscie.Zam.Wyroznik });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "status", paramValue = this.Wejscie.Zam.Status });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "lastDay", paramValue = this.Wejscie.Zam.ZamowieniaZPrzed.ToString() });
 
                 if (this.Wejscie.Zam.OneOrder && Wejscie.Zam.OneOrderID != null && Wejscie.Zam.OneOrderID.Value > 0)
                 {
                     int[] ids = { Wejscie.Zam.OneOrderID.Value };
-                    webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "oneOrderId", paramValue = Wejscie.Zam.OneOrderID.Value.ToString() });
-                    webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(ids) });
+                    webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "oneOrderId", paramValue = Wejscie.Zam.OneOrderID.Value.ToString() });
+                    webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(ids) });
                 }
                 else
                 {
                     if (Wejscie.Zam.OneOrderIDs.Count > 0)
                     {
-                        webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(Wejscie.Zam.OneOrderIDs) });
+                        webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "OrderIds", paramValue = Newtonsoft.Json.JsonConvert.SerializeObject(Wejscie.Zam.OneOrderIDs) });
                     }
                 }
-                webserwis.POSTParams.Add(new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
+                webserwis.POSTParams.Add(new SendHelper.Params() { paramName = "DebugMode", paramValue = Wejscie.Opcje.CzyDebugMode ? "1" : "0" });
 
                 NewWebservice.Msg synchro = webserwis.POST(GenerateUrl(Metody.PobierzZamowienia));
                 string result = synchro.BodyStr;
@@ -1596,16 +1596,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 NewWebservice.Msg synchro = new Shops.NewWebservice(this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia)
                 {
                     POSTParams = {
-                        new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
-                        new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
-                        new Shops.SendHelper.Params() { paramName = "data", paramValue =  checkDate.ToShortDateString() },
-                        new Shops.SendHelper.Params() { paramName = "dbName", paramValue = Wejscie.DBName },
-                        new Shops.SendHelper.Params() { paramName = "wyroznik", paramValue = Wejscie.Zam.Wyroznik },
-                        new Shops.SendHelper.Params() { paramName = "status", paramValue = Wejscie.Zam.Status },
-                        new Shops.SendHelper.Params() { paramName = "lastDay", paramValue = Wejscie.Zam.ZamowieniaZPrzed.ToString() },
-                        new Shops.SendHelper.Params() { paramName = "limit", paramValue = limit.ToString() },
-                        new Shops.SendHelper.Params() { paramName = "module", paramValue = "receipt" },
-                        new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = this.Wejscie.Opcje.CzyDebugMode ? "1" : "0" }
+                        new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
+                        new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
+                        new SendHelper.Params() { paramName = "data", paramValue =  checkDate.ToShortDateString() },
+                        new SendHelper.Params() { paramName = "dbName", paramValue = Wejscie.DBName },
+                        new SendHelper.Params() { paramName = "wyroznik", paramValue = Wejscie.Zam.Wyroznik },
+                        new SendHelper.Params() { paramName = "status", paramValue = Wejscie.Zam.Status },
+                        new SendHelper.Params() { paramName = "lastDay", paramValue = Wejscie.Zam.ZamowieniaZPrzed.ToString() },
+                        new SendHelper.Params() { paramName = "limit", paramValue = limit.ToString() },
+                        new SendHelper.Params() { paramName = "module", paramValue = "receipt" },
+                        new SendHelper.Params() { paramName = "DebugMode", paramValue = this.Wejscie.Opcje.CzyDebugMode ? "1" : "0" }
                     }
                 }.POST(GenerateUrl(Metody.PobierzParagony));
 
@@ -1776,16 +1776,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 NewWebservice.Msg synchro = new Shops.NewWebservice(this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia)
                 {
                     POSTParams = {
-                        new Shops.SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
-                        new Shops.SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
-                        new Shops.SendHelper.Params() { paramName = "data", paramValue =  checkDate.ToShortDateString() },
-                        new Shops.SendHelper.Params() { paramName = "dbName", paramValue = Wejscie.DBName },
-                        new Shops.SendHelper.Params() { paramName = "wyroznik", paramValue = Wejscie.Zam.Wyroznik },
-                        new Shops.SendHelper.Params() { paramName = "status", paramValue = Wejscie.Zam.Status },
-                        new Shops.SendHelper.Params() { paramName = "lastDay", paramValue = Wejscie.Zam.ZamowieniaZPrzed.ToString() },
-                        new Shops.SendHelper.Params() { paramName = "limit", paramValue = limit.ToString() },
-                        new Shops.SendHelper.Params() { paramName = "module", paramValue = "invoice" },
-                        new Shops.SendHelper.Params() { paramName = "DebugMode", paramValue = this.Wejscie.Opcje.CzyDebugMode ? "1" : "0" }
+                        new SendHelper.Params() { paramName = "auth_user", paramValue = Wejscie.Login },
+                        new SendHelper.Params() { paramName = "auth_pwd", paramValue = Wejscie.Pwd },
+                        new SendHelper.Params() { paramName = "data", paramValue =  checkDate.ToShortDateString() },
+                        new SendHelper.Params() { paramName = "dbName", paramValue = Wejscie.DBName },
+                        new SendHelper.Params() { paramName = "wyroznik", paramValue = Wejscie.Zam.Wyroznik },
+                        new SendHelper.Params() { paramName = "status", paramValue = Wejscie.Zam.Status },
+                        new SendHelper.Params() { paramName = "lastDay", paramValue = Wejscie.Zam.ZamowieniaZPrzed.ToString() },
+                        new SendHelper.Params() { paramName = "limit", paramValue = limit.ToString() },
+                        new SendHelper.Params() { paramName = "module", paramValue = "invoice" },
+                        new SendHelper.Params() { paramName = "DebugMode", paramValue = this.Wejscie.Opcje.CzyDebugMode ? "1" : "0" }
                     }
                 }.POST(GenerateUrl(Metody.PobierzFaktury));
 

@@ -1,6 +1,28 @@
+using System.Collections.Generic;
+
 namespace ixraLio.Eksport.Shops.Products.Shopify
 {
     public class Product
     {
+        public List<Images> images { get; set; }
+        public List<Options> options { get; set; }
+        public ixraLio.Eksport.Shops.Products.Shopify.Variant[]? variants { get; set; }
+        public string id { get; set; }
+        public string status { get; set; }
+        public string updated_at { get; set; }
+        public string? body_html { get; set; }
+        public string? product_type { get; set; }
+        public string? title { get; set; }
+        public string? vendor { get; set; }
+    }
+
+    public class Images
+    {
+        public string src { get; set; }
+    }
+
+    public class Options
+    {
+        public string name { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.OrderStatusResponse
 {
     public class OrderStatusResponse
     {
+        public int updates { get; set; }
     }
 }

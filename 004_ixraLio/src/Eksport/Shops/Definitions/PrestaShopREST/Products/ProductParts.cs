@@ -66,6 +66,8 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Products
         [XmlArrayItem("language")]
         public List<prestashopProductLanguage> description_short { get; set; } = new List<prestashopProductLanguage>();
         public prestashopProductAssociations associations { get; set; } = new prestashopProductAssociations();
+        public string wholesale_price { get; set; }
+        public string? supplier_reference { get; set; }
     }
 
     /// <summary>
@@ -77,6 +79,7 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Products
         public int id { get; set; }
         [XmlText]
         public string Value { get; set; }
+        public string href { get; set; }
     }
 
     public class prestashopProductId_manufacturer

@@ -15,5 +15,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Attributes
         public int? type { get; set; }
         public bool? active { get; set; }
         public List<Option> options { get; set; }
+        public string @default { get; set; }
     }
 }

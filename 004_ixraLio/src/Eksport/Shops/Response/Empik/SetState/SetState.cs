@@ -15,6 +15,7 @@ namespace ixraLio.Eksport.Shops.Response.Empik.SetState
     {
         public string id { get; set; }
         public Shipping_From shipping_from { get; set; }
+        public bool accepted { get; set; }
     }
 
     /// <summary>

@@ -6,9 +6,19 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST
 
     public class Billingaddress
     {
+        public string additionalAddressLine1 { get; set; }
+        public string city { get; set; }
+        public string company { get; set; }
+        public string firstName { get; set; }
+        public string lastName { get; set; }
+        public string phoneNumber { get; set; }
+        public string street { get; set; }
+        public string vatId { get; set; }
+        public string zipcode { get; set; }
     }
 
     public class Statemachinestate
     {
+        public string name { get; set; }
     }
 }

@@ -1,0 +1,6 @@
+namespace ixraLio.Eksport.Interface.Gosbi.Response
+{
+    public class Error
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ixraLio.Eksport.Interface.Zamowienia.Response.AtomStoreREST.AddInvoice
+{
+    public class AddInvoice
+    {
+        public string status { get; set; }
+    }
+}

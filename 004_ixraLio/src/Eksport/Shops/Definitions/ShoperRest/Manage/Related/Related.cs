@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Related
+{
+    public class Product
+    {
+        public Collections.Generic.List<int> related { get; set; }
+        public int product_id { get; set; }
+    }
+}

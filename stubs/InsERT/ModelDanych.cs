@@ -28,6 +28,7 @@ namespace InsERT.Moria.ModelDanych
     {
         public int Id { get; set; }
         public string Nazwa { get; set; }
+        public Panstwo Panstwo { get; set; }
     }
 
     public class TypAdresu
@@ -172,6 +173,7 @@ namespace InsERT.Moria.ModelDanych
     public class JednostkaMiary
     {
         public int Id { get; set; }
+        public string Symbol { get; set; }
     }
 
     public class JednostkaMiaryAsortymentu
@@ -203,6 +205,7 @@ namespace InsERT.Moria.ModelDanych
     public class StawkaVat
     {
         public int Id { get; set; }
+        public decimal Stawka { get; set; }
     }
 
     public class Cena
@@ -288,6 +291,7 @@ namespace InsERT.Moria.ModelDanych
 
     public class PlatnoscDokumentu
     {
+        public int Id { get; set; }
         public DateTime? Data { get; set; }
         public Dokument Dokument { get; set; }
         public FormaPlatnosci FormaPlatnosci { get; set; }
@@ -319,6 +323,15 @@ namespace InsERT.Moria.ModelDanych
     public class Konfiguracja
     {
         public int Id { get; set; }
+        public string Nazwa { get; set; }
+    }
+
+    public class OperacjaKasowa
+    {
+        public int Id { get; set; }
+        public string Numer { get; set; }
+        public string Opis { get; set; }
+        public PlatnoscDokumentu PlatnoscDokumentu { get; set; }
     }
 
     public class PoziomCen

@@ -40,6 +40,7 @@ namespace InsERT.Mox.ObiektyBiznesowe
     public interface IDane<T> where T : class
     {
         IQueryable<T> Wszystkie(params string[] dolaczanieSciezki);
+        IQueryable<T> Wszystkie(Expression<Func<T, bool>> warunek);
         IQueryable<T> WszystkieFirmy();
         T Pierwszy(Expression<Func<T, bool>> warunek);
     }

@@ -15,6 +15,7 @@ using InsERT.Moria.Waluty;
 using Newtonsoft.Json.Linq;
 using InsERT.Moria.Flagi;
 using bralaVik;
+using emo.API.Results;
 using Newtonsoft.Json.Converters;
 using HtmlAgilityPack;
 

@@ -10,6 +10,7 @@ using erp_api.wapro;
 using lormeVan.Set;
 using bralaVik;
 using bralaVik.ERP;
+using bralaVik.main;
 using bralaVik.web;
 using bralaVik.ERP.Dokumenty;
 

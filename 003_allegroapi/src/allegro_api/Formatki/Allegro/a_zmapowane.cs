@@ -14,6 +14,9 @@ using Telerik.WinControls.UI;
 using lormeVan.Set;
 using lormeVan.Set.Produkty;
 using lormeVan.Set.Connection;
+using Produkt = calbetro.SharedCode.webAPI.Product.Produkt;
+using Cena = calbetro.SharedCode.webAPI.Product.Cena;
+using Atrybut = calbetro.SharedCode.webAPI.Product.Atrybut;
 
 namespace allegro_api.Formatki.Allegro
 {

@@ -9,8 +9,8 @@ namespace allegro_api.Formatki.Allegro
     using Telerik.WinControls.UI;
 
     /// <summary>
-    /// The items the configured query QueryItem selects from the ERP (the stock the packages are
-    /// made from), shown under the title AppName. Opened from Form1's Allegro menu.
+    /// The rows the configured query QueryItem selects from the ERP database, shown under the
+    /// title AppName. Opened from Form1's Allegro menu.
     /// </summary>
     public class a_przesylki : RadForm
     {

@@ -108,7 +108,7 @@ namespace AllegroOrderSync
         {
             // Forces the production API for every run, whatever the flag held before.
             allegro_api.obiekty.Allegro.RESTApi.Sandbox = false;
-            var allegro = new ixraLio.Eksport.Shops.AllegroREST(GetAllegroSettings(), IdUstawienia, allegro_api.obiekty.Allegro.RESTApi.ApiKey, allegro_api.obiekty.Allegro.RESTApi.ClientID, allegro_api.obiekty.Allegro.RESTApi.ClientSecret, allegro_api.obiekty.Allegro.RESTApi.RedirectUri);
+            var allegro = new ixraLio.Eksport.Shops.AllegroREST(GetConnectionString(), GetAllegroSettings(), IdUstawienia, allegro_api.obiekty.Allegro.RESTApi.ApiKey, allegro_api.obiekty.Allegro.RESTApi.ClientID, allegro_api.obiekty.Allegro.RESTApi.ClientSecret, allegro_api.obiekty.Allegro.RESTApi.RedirectUri);
 
             Dictionary<string, string> pars = new Dictionary<string, string>();
             pars.Add("sort", "+id");

@@ -135,7 +135,7 @@ namespace AllegroSync {
         /// </summary>
         public List<allegro_kategorie> SyncCategories() {
             Sandbox = false;
-            var api = new AllegroREST(GetMarketplace(), IdUstawienia, ApiKey, ClientID, ClientSecret, RedirectUri);
+            var api = new AllegroREST(Conn.ConnectionString, GetMarketplace(), IdUstawienia, ApiKey, ClientID, ClientSecret, RedirectUri);
             var result = new List<allegro_kategorie>();
             try {
                 // Stored categories are read before the next id is taken, so known categories keep
@@ -171,7 +171,7 @@ namespace AllegroSync {
             if (!string.IsNullOrWhiteSpace(parentAllegroId)) resource += $"?parent.id={parentAllegroId}";
             // A null response or a null list counts as no categories, so the recursion stops here
             // without error.
-            var categories = api.DoRequest<Categories>(IdUstawienia, resource)?.categories ?? new List<RemoteCategory>();
+            var categories = api.DoRequest<Categories>(IdUstawienia, resource, ixraLio.Eksport.SendHelperREST.TypeREST.GET)?.categories ?? new List<RemoteCategory>();
 
             foreach (var category in categories)
                 try {
@@ -333,13 +333,13 @@ namespace AllegroSync {
                 var current = 1;
                 var storedFields = GetStoredFields(Conn);
                 Sandbox = false;
-                var api = new AllegroREST(GetMarketplace(), IdUstawienia, ApiKey, ClientID, ClientSecret, RedirectUri);
+                var api = new AllegroREST(Conn.ConnectionString, GetMarketplace(), IdUstawienia, ApiKey, ClientID, ClientSecret, RedirectUri);
                 using (new AllegroContext(Conn.ConnectionString)) {
                     foreach (var id in categoryIds) {
                         // The remote id of the category is used in the request path, so a category
                         // without one gives a request that does not name a category.
                         var ident = GetCategoryForeignIdent(id, Conn);
-                        var response = api.DoRequest<Rootobject>(IdUstawienia, $"sale/categories/{ident}/parameters");
+                        var response = api.DoRequest<Rootobject>(IdUstawienia, $"sale/categories/{ident}/parameters", ixraLio.Eksport.SendHelperREST.TypeREST.GET);
 
                         // A category with no parameters still counts toward progress below.
                         if (response.parameters != null) {

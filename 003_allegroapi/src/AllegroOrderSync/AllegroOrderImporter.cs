@@ -125,7 +125,7 @@ namespace AllegroOrderSync
             // hour ahead of UTC is therefore sent one hour earlier.
             pars.Add("updatedAt.gte", GetLastSyncDate().ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
             // Sorted by ascending id, so forms come back in a stable order across pages.
-            var cfs = allegro.DoListRequest<CheckoutForms, Checkoutform>(IdUstawienia, "/order/checkout-forms", "<list-key>", ixraLio.Eksport.SendHelperREST.TypeREST.GET, pars, false);
+            var cfs = allegro.DoListRequest<CheckoutForms, Checkoutform>(IdUstawienia, "/order/checkout-forms", "checkoutForms", ixraLio.Eksport.SendHelperREST.TypeREST.GET, pars, false);
 
             zamowienia zamowienia = new zamowienia();
 

@@ -31,6 +31,8 @@ namespace lormeVan.Set.Faktury
                     if (input.DokId > 0 && idUrzadzenia > 0)
                     {
                         fisk.ZakonczonoFiskalizacje += Fiskalizacja_ZakonczonoFiskalizacje;
+                        fisk.RozpoczetoFiskalizacje += Fiskalizacja_RozpoczetoFiskalizacje;
+                        fisk.ZablokowanoFiskalizacje += Fiskalizacja_FiskalizacjaZablokowana;
 
                         // The entry has to exist before Fiskalizuj starts, because the event
                         // handlers look it up by device id and document id.

@@ -30,7 +30,7 @@ namespace lormeVan.Set.Faktury
         object _conn;
         object _trans;
         Connection.Wejcie _dane;
-        List<EndFiscal> isFiscal;
+        List<EndFiscal> isFiscal = new List<EndFiscal>();
 
         public object UrlAPI { get => _urlAPI; set => _urlAPI = value; }
         public Zamowienia.ConnectionInfo ConnectionInfo { get => _connInfo; set => _connInfo = value; }

@@ -55,7 +55,9 @@ namespace lormeVan.Set.Faktury
 
     /// <summary>
     /// Which receipt to fiscalise (DokId) on which fiscal device of the ERP (Printer), waiting
-    /// Time milliseconds between polls, and where to print its copy.
+    /// Time milliseconds between polls, and where to print its copy. The SQL ERPs' screens also hand
+    /// on the receipt's lines, its payment on the device, the buyer's tax id, the device's make
+    /// and the receipt's number.
     /// </summary>
     public class ReceiptPrintInput
     {
@@ -70,6 +72,20 @@ namespace lormeVan.Set.Faktury
         public int ReceiptType { get; set; }
 
         public List<WzorzecWydruku> WybranyWzorzec { get; set; }
+
+        public bool IsDetailInvoice { get; set; }
+
+        public List<FiscalLines> Lines { get; set; }
+
+        public string PaymentFiscalId { get; set; }
+
+        public string PaymentFiscalName { get; set; }
+
+        public string NIP { get; set; }
+
+        public int BrandDevice { get; set; }
+
+        public string NumberReceipt { get; set; }
     }
 
     /// <summary>

@@ -69,7 +69,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
         }
         public void Authorize()
         {
-            bh<string, string> param = new bh<string, string>(login.Login, login.Pwd);
+            objekty.online.Hermon.Body param = new objekty.online.Hermon.Body(login.Login, login.Pwd);
 
             var response = SendHelperREST.POST(GetUrl(endpoint: "authenticate"), type: SendHelperREST.Type.JSON, content: JsonConvert.SerializeObject(param));
 

@@ -132,8 +132,8 @@ namespace ixraLio.DropShipping.Dystrybutorzy
             var response = SendHelperREST.POST(GetUrl(endpoint: endpoint), SendHelperREST.Type.JSON, jsonStringOut, "utf-8", true, false);
 
 
-            var _error = JsonConvert.DeserializeObject<Response.RolMar.Error[]>(json: response);
-            var _ok = JsonConvert.DeserializeObject<Response.RolMar.OK[]>(json: response);
+            var _error = JsonConvert.DeserializeObject<Response.RolMar.Error[]>(response);
+            var _ok = JsonConvert.DeserializeObject<Response.RolMar.OK[]>(response);
 
             if (SendHelperREST.LastStatusCode == 200)
             {

@@ -6,6 +6,7 @@ namespace ixraLio.ERP.baza
 	using System.IO;
 	using System.Linq;
 	using ixraLio.DataNew;
+	using EventLog = ixraLio.objekty.EventLog;
 
 	/// <summary>
 	/// Klasa data

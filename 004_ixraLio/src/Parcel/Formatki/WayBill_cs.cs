@@ -1991,7 +1991,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
                                 // is logged as 0.
                                 case Action.Remove:
                                     ctx.SingleDelete(xWaybill);
-                                    
+                                    {
                                         var log = new model.wyslane
                                         {
                                             log_Data = DateTime.Now,
@@ -2002,7 +2002,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
                                             log_Status = xWaybill.TrackingNumber
                                         };
                                         ctx.SingleInsert(log);
-                               
+                               }
                                     break;
                                 case Action.Save:
                                     // The saved label is written when it exists. Only otherwise is

@@ -1,0 +1,44 @@
+using System.Data.SqlClient;
+using System.Diagnostics;
+using bralaVik.Helpers.New;
+
+namespace ixraLio.objekty
+{
+    /// <summary>
+    /// The program's own event log, written where the first commit wrote to the system's log: an
+    /// entry goes to the EventLog table of the program's database named by the connection, else
+    /// (no connection given, or the database can't be reached) to the program's log file named
+    /// after Source. Handed on to EventLogHelper, which writes both.
+    /// </summary>
+    public class EventLog
+    {
+        private readonly string connStr;
+
+        public EventLog()
+        {
+        }
+
+        public EventLog(string connStr)
+        {
+            this.connStr = connStr;
+        }
+
+        public EventLog(SqlConnection conn)
+            : this(conn?.ConnectionString)
+        {
+        }
+
+        public string Source { get; set; }
+
+        public void WriteEntry(string message)
+        {
+            WriteEntry(message, EventLogEntryType.Information);
+        }
+
+        public void WriteEntry(string message, EventLogEntryType type)
+        {
+            bool toDb = !string.IsNullOrEmpty(connStr);
+            new EventLogHelper(connStr, 0, Source, !toDb, toDb).WriteEntry(message, type);
+        }
+    }
+}

@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using bralaVik.Helpers.New;
@@ -10,7 +11,7 @@ namespace ixraLio.objekty
     /// (no connection given, or the database can't be reached) to the program's log file named
     /// after Source. Handed on to EventLogHelper, which writes both.
     /// </summary>
-    public class EventLog
+    public class EventLog : IDisposable
     {
         private readonly string connStr;
 
@@ -39,6 +40,13 @@ namespace ixraLio.objekty
         {
             bool toDb = !string.IsNullOrEmpty(connStr);
             new EventLogHelper(connStr, 0, Source, !toDb, toDb).WriteEntry(message, type);
+        }
+
+        /// <summary>
+        /// Holds nothing open: each entry opens and closes its own connection or file.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

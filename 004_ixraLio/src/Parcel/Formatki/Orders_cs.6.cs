@@ -71,7 +71,7 @@ namespace ixraLio.Parcel.Formatki
                     deliveryAdressesPackage.IdProgramu = this.IdProgramu;
                     deliveryAdressesPackage.IdUstawienia = this.IdUstawienia;
                     deliveryAdressesPackage.IdKontrahenta = rekord.CustomerId;
-                    deliveryAdressesPackage.EmoUserID = this.EmoUserID;
+                    deliveryAdressesPackage.CalbetroUserID = this.EmoUserID;
                     deliveryAdressesPackage.OrderID = rekord.Id;
                     deliveryAdressesPackage.Phone = rekord.Phone;
                     deliveryAdressesPackage.DeliveryPoint = rekord.DeliveryPoint;

@@ -54,7 +54,7 @@ namespace calbetro.WSDL.IAI_GetMenu
 
     public partial class getMenuResponseType
     {
-        public List<Result> result { get; set; }
+        public List<getMenuItemType> result { get; set; }
     }
 
     public partial class Result

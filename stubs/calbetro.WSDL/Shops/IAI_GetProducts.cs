@@ -60,7 +60,7 @@ namespace calbetro.WSDL.IAI_GetProducts
         public string delivererName { get; set; }
         public string categoryId { get; set; }
         public string producerName { get; set; }
-        public int productVat { get; set; }
+        public float productVat { get; set; }
         public List<ProductShopsAttributes> productShopsAttributes { get; set; }
         public List<ProductDescriptionsLangData> productDescriptionsLangData { get; set; }
         public string productDisplayedCode { get; set; }
@@ -106,8 +106,8 @@ namespace calbetro.WSDL.IAI_GetProducts
 
     public partial class ProductShopsAttributes
     {
-        public int productWholesalePrice { get; set; }
-        public int productRetailPrice { get; set; }
+        public float productWholesalePrice { get; set; }
+        public float productRetailPrice { get; set; }
         public int shopId { get; set; }
     }
 
@@ -128,7 +128,7 @@ namespace calbetro.WSDL.IAI_GetProducts
 
     public partial class responseType
     {
-        public List<Results> results { get; set; }
+        public calbetro.WSDL.IAI_GetProducts.resultType[] results { get; set; }
         public Errors errors { get; set; }
     }
 

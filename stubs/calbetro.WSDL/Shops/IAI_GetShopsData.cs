@@ -46,12 +46,12 @@ namespace calbetro.WSDL.IAI_GetShopsData
     public partial class stockType
     {
         public string stock_name { get; set; }
-        public long stock_id { get; set; }
+        public int stock_id { get; set; }
     }
 
     public partial class Errors
     {
-        public string faultCode { get; set; }
+        public int faultCode { get; set; }
         public string faultString { get; set; }
     }
 

@@ -76,7 +76,7 @@ namespace calbetro.WSDL.IAI_SetProducts
     public partial class productShopsAttributeType
     {
         public bool shopIdSpecified { get; set; }
-        public string shopId { get; set; }
+        public int shopId { get; set; }
         public bool productWholesalePriceSpecified { get; set; }
         public float productWholesalePrice { get; set; }
         public bool productRetailPriceSpecified { get; set; }
@@ -84,7 +84,7 @@ namespace calbetro.WSDL.IAI_SetProducts
         public bool productMinimalPriceSpecified { get; set; }
         public float productMinimalPrice { get; set; }
         public bool shopInVisibleSpecified { get; set; }
-        public string shopInVisible { get; set; }
+        public calbetro.WSDL.IAI_SetProducts.shopInVisibleType shopInVisible { get; set; }
     }
 
     public enum productShopsPricesConfigType
@@ -130,16 +130,16 @@ namespace calbetro.WSDL.IAI_SetProducts
         public calbetro.WSDL.IAI_SetProducts.productSizeType[] productSizes { get; set; }
         public string currencyId { get; set; }
         public bool productAvailabilityManagementTypeSpecified { get; set; }
-        public string productAvailabilityManagementType { get; set; }
+        public calbetro.WSDL.IAI_SetProducts.productAvailabilityManagementTypeType productAvailabilityManagementType { get; set; }
         public int productPriority { get; set; }
         public bool productInWrapperSpecified { get; set; }
         public int productInWrapper { get; set; }
         public string productEnableInPos { get; set; }
         public bool productType1Specified { get; set; }
-        public string productType1 { get; set; }
+        public calbetro.WSDL.IAI_SetProducts.productTypeType productType1 { get; set; }
         public calbetro.WSDL.IAI_SetProducts.productNamesType productNames { get; set; }
         public calbetro.WSDL.IAI_SetProducts.productLongDescriptionsType productLongDescriptions { get; set; }
-        public string productShopsPricesConfig { get; set; }
+        public calbetro.WSDL.IAI_SetProducts.productShopsPricesConfigType productShopsPricesConfig { get; set; }
         public bool shopsMaskSpecified { get; set; }
         public int shopsMask { get; set; }
         public string productTaxCode { get; set; }
@@ -191,7 +191,7 @@ namespace calbetro.WSDL.IAI_SetProducts
 
     public partial class settingsType
     {
-        public string settingCalculateBasePriceSizes { get; set; }
+        public calbetro.WSDL.IAI_SetProducts.settingCalculateBasePriceSizesType settingCalculateBasePriceSizes { get; set; }
         public calbetro.WSDL.IAI_SetProducts.settingAddingProducerAllowedType settingAddingProducerAllowed { get; set; }
         public calbetro.WSDL.IAI_SetProducts.settingModificationTypeType settingModificationType { get; set; }
     }
@@ -225,22 +225,26 @@ namespace calbetro.WSDL.IAI_SetProducts
 
     public partial class Errors
     {
+        public int faultCode { get; set; }
         public string faultString { get; set; }
     }
 
     public partial class productResultType
     {
-        public List<ProductResultDetails> productResultDetails { get; set; }
-        public long productId { get; set; }
+        public ProductResultDetails[] productResultDetails { get; set; }
+        public int productId { get; set; }
         public string productIndex { get; set; }
-        public List<faultType> faults { get; set; }
+        public faultType[] faults { get; set; }
     }
 
     public partial class ProductResultDetails
     {
+        public faultType fault { get; set; }
     }
 
     public partial class faultType
     {
+        public int faultCode { get; set; }
+        public string faultString { get; set; }
     }
 }

@@ -33,7 +33,7 @@ namespace calbetro.WSDL.IAI_SetProductsStocks
 
     public partial class getParamsType
     {
-        public List<Products> products { get; set; }
+        public calbetro.WSDL.IAI_SetProductsStocks.sizeIdentType[] products { get; set; }
     }
 
     public partial class getProductResponseType
@@ -56,7 +56,7 @@ namespace calbetro.WSDL.IAI_SetProductsStocks
     public partial class sizeIdentType
     {
         public string identValue { get; set; }
-        public string identType { get; set; }
+        public calbetro.WSDL.IAI_SetProductsStocks.identsType identType { get; set; }
     }
 
     public partial class Ident
@@ -80,13 +80,13 @@ namespace calbetro.WSDL.IAI_SetProductsStocks
 
     public partial class responseType
     {
-        public List<Results> results { get; set; }
+        public calbetro.WSDL.IAI_SetProductsStocks.getProductResponseType[] results { get; set; }
         public Errors errors { get; set; }
     }
 
     public partial class Sizes
     {
-        public string quantity { get; set; }
+        public float quantity { get; set; }
         public string size_name { get; set; }
     }
 

@@ -22,6 +22,7 @@ using ixraLio.ExtensionMethods;
 using InsERT;
 using Newtonsoft.Json;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.Login;
+using EventLog = ixraLio.DataNew.EventLog;
 
 namespace ixraLio.Eksport.Shops;
 

@@ -1,3 +1,4 @@
+using bralaVik.CurrentHelpers;
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products;
@@ -442,7 +443,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             weight = activeProd.Wlasciwosci.p_Waga,
                                             ean = activeProd.Wlasciwosci.p_kodkreskowy,
                                             attributes = activeVariant.Count > 0 ? activeVariant.ToArray() : null,
-                                            dimensions = new ixraLio.Eksport.Interface.WooCommerce.Variants.Request.Dimensions() {   width = activeProd.Wlasciwosci.p_Szerokosc.ToString("F2"), height = activeProd.Wlasciwosci.p_Wysokosc.ToString("F2"), length = activeProd.Wlasciwosci.p_Glebokosc.ToString("F2"), }
+                                            dimensions = new ixraLio.Eksport.Interface.WooCommerce.Variants.Request.Create.Dimensions() {   width = activeProd.Wlasciwosci.p_Szerokosc.ToString("F2"), height = activeProd.Wlasciwosci.p_Wysokosc.ToString("F2"), length = activeProd.Wlasciwosci.p_Glebokosc.ToString("F2"), }
                                         });
 
                                         // Matched entries are removed, so whatever remains in
@@ -1717,6 +1718,15 @@ namespace ixraLio.Eksport.Interface.Produkt
             public DateTime? sale_price_dates_to { get; set; }
         }
 
+
+        /// <summary>
+        /// One attribute of a variant: its name and value as the ERP holds them.
+        /// </summary>
+        public class Wariant
+        {
+            public string name { get; set; }
+            public string values { get; set; }
+        }
 
         public class error
         {

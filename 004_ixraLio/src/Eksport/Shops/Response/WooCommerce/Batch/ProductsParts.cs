@@ -7,8 +7,4 @@ namespace ixraLio.Eksport.Shops.Response.WooCommerce.Batch
         public long id { get; set; }
         public string sku { get; set; }
     }
-
-    public class Error
-    {
-    }
 }

@@ -2,7 +2,7 @@ namespace ixraLio.Eksport.Interface.WooCommerce.Attributes.Response.GetTerm
 {
     public class Class1
     {
-        public string id { get; set; }
+        public int id { get; set; }
         public string name { get; set; }
     }
 }

@@ -10,9 +10,10 @@ namespace ixraLio.objekty
     {
         /// <summary>
         /// Downloads the image at the address to the file; false when it cannot be had. The
-        /// connection string names the program's database of the shop the image is for.
+        /// connection string names the program's database of the shop the image is for; a given
+        /// log gets the reason of a failed download.
         /// </summary>
-        public static bool GetFileHTTP(string file, string url, string connStr)
+        public static bool GetFileHTTP(string file, string url, string connStr, bralaVik.Helpers.New.EventLogHelper evLog = null)
         {
             try
             {
@@ -23,8 +24,9 @@ namespace ixraLio.objekty
                 }
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                evLog?.WriteEntry(url + ": " + ex.Message, System.Diagnostics.EventLogEntryType.Warning);
                 return false;
             }
         }

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ixraLio.objekty;
+using EventLog = wapro2sklep.model.EventLog;
 using wapro2sklep.model;
 using calbetro.Connection.Service;
 using bralaVik.Helpers.New;

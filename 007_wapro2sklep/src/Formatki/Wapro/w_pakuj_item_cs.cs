@@ -21,6 +21,14 @@ using DeliveryType = ixraLio.Parcel.Shipping.DeliveryType;
 using PackageType = ixraLio.Parcel.Shipping.PackageType;
 using PackagePack = ixraLio.Parcel.Shipping.PackagePack;
 using SortAndVisible = ixraLio.formatki.FormVisibilityColumns.SortAndVisible;
+using static ixraLio.Parcel.Formatki.UniversalControl;
+using Flag = wapro2sklep.Formatki.Wapro.w_spakuj_cs.Flag;
+using Packing = wapro2sklep.Formatki.Wapro.w_spakuj_cs.Packing;
+using zamowienia = wapro2sklep.model.zamowienia;
+using waybill = wapro2sklep.model.waybill;
+using wyslane = wapro2sklep.model.wyslane;
+using AppUser = wapro2sklep.model.AppUser;
+using DeliveryUser = wapro2sklep.model.DeliveryUser;
 
 namespace wapro2sklep.Formatki.Wapro
 {

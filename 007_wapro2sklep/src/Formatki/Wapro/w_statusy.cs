@@ -20,6 +20,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using wapro2sklep.model;
+using zamowienia = ixraLio.ERP.baza.zamowienia;
+using wyslane = wapro2sklep.model.wyslane;
 
 namespace wapro2sklep.Formatki.Wapro
 {

@@ -1,8 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio;
-using ixraLio.Controllers;
 using ixraLio.Helpers;
-using ixraLio.Types.tDocuments;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

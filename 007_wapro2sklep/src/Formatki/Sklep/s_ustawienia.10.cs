@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using wapro2sklep.Properties;
 using wapro2sklep.model;
+using sklepy = ixraLio.ERP.baza.sklepy;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -15,8 +15,6 @@ using System.Data.SqlClient;
 using System.Data.Entity;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.Enumerations;
-using lormeVan.Bll.Services;
-using lormeVan.Data.DataModels;
 using allegro_api;
 using wapro2sklep.model;
 

@@ -10,7 +10,6 @@ using lormeVan.Get.Ustawienia;
 using Telerik.WinControls;
 using bralaVik.Helpers.New;
 using ixraLio;
-using ixraLio.Eksport.Interface.Fields;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Status;
 using wapro2sklep.model;

@@ -8,15 +8,12 @@ using calbetro.Connection.Formatka;
 using bralaVik.Rejestry;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Get.Ustawienia;
-using lormeVan.Helpers;
 using ixraLio;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Status;
 using subiekt_api;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
-using ixraLio.Eksport.Shops.Allegro;
-using ixraLio.Architecture;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -4,9 +4,6 @@ namespace wapro2sklep.Formatki.Sklep
     using bralaVik.Rejestry.Helpers;
     using ixraLio.Eksport;
     using ixraLio.Eksport.Interface.GetDane;
-    using ixraLio.Import;
-    using ixraLio.ListyPrzewozowe;
-    using ixraLio.Zweryfikuj_Tlumaz;
     using SpiceLogic.WinHTMLEditor.WinForm;
     using System;
     using System.Collections;

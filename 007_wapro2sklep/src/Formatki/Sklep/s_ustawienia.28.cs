@@ -25,6 +25,7 @@ using static lormeVan.Set.Zamowienia.ITwierdzenie;
 using lormeVan.Set.Zamowienia;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Helpers;
+using wapro2sklep.model;
 
 
 

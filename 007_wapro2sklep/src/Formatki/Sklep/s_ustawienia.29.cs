@@ -11,7 +11,6 @@ using System.Diagnostics;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using System.Linq;
-using lormeVan.Get.ModelData;
 using ixraLio;
 using bralaVik.Helpers;
 

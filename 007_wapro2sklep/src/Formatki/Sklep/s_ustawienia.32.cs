@@ -1,11 +1,5 @@
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.Logika;
-using ixraLio.Logika.MapBaselinker;
-using ixraLio.Logika.MapERP;
-using ixraLio.Logika.MapShops;
 using ixraLio.Model;
-using ixraLio.Synchro;
-using ixraLio.Synchro.Helper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

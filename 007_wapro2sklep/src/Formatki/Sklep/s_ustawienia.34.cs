@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using System.Linq;
 using ixraLio.Helpers;
-using ixraLio.Extensions;
 using System.ServiceProcess;
 using System.Net;
 using System.Net.Sockets;

@@ -334,6 +334,7 @@ namespace wapro2sklep.Formatki.Sklep
             public string product { get; set; }
             public string provider { get; set; }
             public bool is_linked { get; set; }
+            public string Host { get; set; }
         }
 
         public partial class Seller

@@ -8,10 +8,6 @@ namespace wapro2sklep.Formatki.Sklep
     using lormeVan.Get;
     using lormeVan.Get.Ustawienia;
     using ixraLio;
-    using ixraLio.Drukowanie;
-    using ixraLio.Eksport.Sklep;
-    using ixraLio.Eksport.Allegro;
-    using ixraLio.Logger;
     using Formatki;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;

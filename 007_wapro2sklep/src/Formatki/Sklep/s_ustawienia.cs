@@ -9,13 +9,10 @@ using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Get;
 using lormeVan.Get.Ustawienia;
-using ixraLio.Additions;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.MessageTypes;
 using ixraLio.Eksport.Interface.Product;
-using ixraLio.Eksport.Interface.MessageTypes.StatusType;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Helpers;
 using Newtonsoft.Json.Linq;
@@ -35,6 +32,7 @@ using TableLayoutSettings = System.Windows.Forms.TableLayoutSettings;
 using WebAPI = ixraLio.Model.WebAPI;
 using Delivery = wapro2sklep.model.Delivery;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
+using Payment = wapro2sklep.model.Payment;
 
 namespace wapro2sklep.Formatki.Sklep
 {

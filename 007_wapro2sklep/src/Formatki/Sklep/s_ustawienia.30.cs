@@ -308,10 +308,10 @@ namespace wapro2sklep.Formatki.Sklep {
             // This throws if an "Id wapro" cell is null. The exception is caught by the outer
             // handler only while the menu is being built, not when the item is clicked.
             if(UE.Contains(dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString())) {
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["Id wapro"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["Podatek VAT"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["Nazwa podatku"].Value=dGVStawki.Rows[i].Cells["Nazwa"].Value.ToString();
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["UE"].Value=1;
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["Id wapro"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["Podatek VAT"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["Nazwa podatku"].Value=dGVStawki.Rows[i].Cells["Nazwa"].Value.ToString();
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["UE"].Value=1;
               break;
             }
           }
@@ -320,10 +320,10 @@ namespace wapro2sklep.Formatki.Sklep {
           // This matches the EU default, but it draws on the PozaUE list and sets UE to 0.
           for(int i=1;i<dGVStawki.RowCount;i++) {
             if(PozaUE.Contains(dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString())) {
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["Id wapro"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["Podatek VAT"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["Nazwa podatku"].Value=dGVStawki.Rows[i].Cells["Nazwa"].Value.ToString();
-              dGVMapaVAT.Rows[rowInfo.Index].Cells["UE"].Value=0;
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["Id wapro"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["Podatek VAT"].Value=dGVStawki.Rows[i].Cells["Id wapro"].Value.ToString();
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["Nazwa podatku"].Value=dGVStawki.Rows[i].Cells["Nazwa"].Value.ToString();
+              rGVMapaVAT.Rows[rowInfo.Index].Cells["UE"].Value=0;
               break;
             }
           }
@@ -356,12 +356,12 @@ namespace wapro2sklep.Formatki.Sklep {
 
         int Count=selectedRows.Count();
         // With one or more selected rows the label shows the count. The click always saves the
-        // whole dGVMapaVAT grid and then reloads it.
+        // whole rGVMapaVAT grid and then reloads it.
         RadMenuItem itemZapisz=new RadMenuItem(Count >= 1 ? $"Ustaw dla zaznaczonych ({Count})" : "Zapisz");
         itemZapisz.Click+=(s,ev) => {
-          uProdukty.ZapiszMapeVAT(dGVMapaVAT);
+          uProdukty.ZapiszMapeVAT(rGVMapaVAT);
           MessageBox.Show("Ustawienia zostały zapisane!","Administracja",MessageBoxButtons.OK,MessageBoxIcon.Information);
-          wczytajMapeVAT();
+          ZaladujGridaMapaVAT();
         };
 
         contextMenu.Items.Add(itemZapisz);

@@ -534,6 +534,7 @@ namespace wapro2sklep.Formatki.Sklep
         private Telerik.WinControls.UI.RadGridView rGVSource;
         private System.Windows.Forms.TabPage tabMapVAT;
         private Telerik.WinControls.UI.RadGridView rGVMapaVAT;
+        private Telerik.WinControls.UI.RadGridView dGVStawki;
         private Telerik.WinControls.UI.RadCheckBox chkDebugPrintInvoice;
         private Telerik.WinControls.UI.RadCheckBox chkAllOrdersIsInvoice;
         private Telerik.WinControls.UI.RadCheckBox chkZamienWariantyJakoProste;

@@ -64,6 +64,7 @@ namespace wapro2sklep.Formatki.Sklep
         private List<Record> lItemFields;
         private List<Record> lOrderFields;
         private List<sklepy> lShops;
+        private List<sklepy> listShops;
         private List<AppUser> lAppUsers;
         private List<statusy> lStatuses;
         private List<status_mapa> lStatusMap;

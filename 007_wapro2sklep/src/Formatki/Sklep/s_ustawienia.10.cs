@@ -98,7 +98,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                 foreach (string item in wapro2sklepModels)
                 {
-                    string serverSource = Settings.Default.sqlServer;
+                    string serverSource = wapro2sklep.Properties.Settings.Default.sqlServer;
 
                     lvItem = new ListViewItem();
                     lvItem.SubItems.Add(item);

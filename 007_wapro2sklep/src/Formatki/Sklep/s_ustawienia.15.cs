@@ -33,8 +33,8 @@ namespace wapro2sklep.Formatki.Sklep
                     // A failed parse leaves gId at 0 and check at false, and those values are
                     // still sent to the procedure. A null cell value throws on ToString and ends
                     // up in the error box.
-                    int.TryParse(dGVfiltrGrupa.Rows[e.RowIndex].Cells[nameof(filtrGrupa.fGr_ID)].Value.ToString(), out gId);
-                    bool.TryParse(dGVfiltrGrupa.Rows[e.RowIndex].Cells[nameof(filtrGrupa.fGr_Select)].Value.ToString(), out check);
+                    int.TryParse(dGVfiltrGrupa.Rows[e.RowIndex].Cells[nameof(Filtr.Id)].Value.ToString(), out gId);
+                    bool.TryParse(dGVfiltrGrupa.Rows[e.RowIndex].Cells[nameof(Filtr.Enable)].Value.ToString(), out check);
 
                     // The command uses the shared ConnEmo connection as it is and never opens it,
                     // so that connection must already be open.

@@ -17,6 +17,7 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Data;
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
+    using kategorie = ixraLio.Eksport.kategorie;
 
     public partial class s_ustawienia : RadForm
     {

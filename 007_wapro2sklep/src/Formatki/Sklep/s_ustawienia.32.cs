@@ -300,7 +300,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                 using (emow2s db = new emow2s(this.ConnEmoStr))
                 {
-                    this.lAPIs = (from x in db.WebAPIs
+                    this.lAPIs = (from x in db.WebAPI
                                  orderby x.web_Id
                                  select x).ToList<WebAPI>();
                 }

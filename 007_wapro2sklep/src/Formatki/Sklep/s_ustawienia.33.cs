@@ -30,7 +30,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 WebAPI eCmd = null;
                 int port = (int)nUDPortAPI.Value;
-                ServiceAppName ServiceApp = new ServiceAppName();
+                ixraLio.Helpers.ServiceAppName ServiceApp = new ixraLio.Helpers.ServiceAppName();
                 string ServiceAppName = string.Empty;
                 string FolderAppName = string.Empty;
                 Func<string, string> tryDecrypt = CryptoHelper.Decrypt;
@@ -42,7 +42,7 @@ namespace wapro2sklep.Formatki.Sklep
                     switch (action)
                     {
                         case ServiceAction.ReInstall:
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
                             if (eCmd == null) { serviceCheck.IsError = true; serviceCheck.ErrMsg = "Nie znaleziono API w bazie"; break; }
 
                             ServiceApp = WebAPIInstaller.GetAppNameForErp(eCmd.web_App, eCmd.web_DBName, tryDecrypt, tryDecryptInt);
@@ -122,7 +122,7 @@ namespace wapro2sklep.Formatki.Sklep
                             var start = WindowsServiceInstaller.Start(ServiceApp.MultiInstance ? string.Format("{0} - {1}", serviceCheck.App, webID) : serviceCheck.App, TimeSpan.FromSeconds(30));
                             // The record is re-read after install to get its URL; if it is missing
                             // the version query gets an empty URL instead of throwing.
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
 
                             if (start.Success)
                             {
@@ -147,7 +147,7 @@ namespace wapro2sklep.Formatki.Sklep
                             // Remove, Start, Stop and Restart assume the record exists; a missing
                             // webID throws here and ends up in the outer catch as an operation
                             // error.
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
                             ServiceApp = WebAPIInstaller.GetAppNameForErp(eCmd.web_App, eCmd.web_DBName, tryDecrypt, tryDecryptInt);
 
                             // Service name and folder follow the same "Name - id" rule as install,
@@ -197,7 +197,7 @@ namespace wapro2sklep.Formatki.Sklep
                             break;
 
                         case ServiceAction.Start:
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
                             ServiceApp = WebAPIInstaller.GetAppNameForErp(eCmd.web_App, eCmd.web_DBName, tryDecrypt, tryDecryptInt);
 
                             var startSvc = WindowsServiceInstaller.Start(ServiceApp.MultiInstance ? string.Format("{0} - {1}", ServiceApp.Name, webID) : ServiceApp.Name, TimeSpan.FromSeconds(30));
@@ -215,7 +215,7 @@ namespace wapro2sklep.Formatki.Sklep
                             break;
 
                         case ServiceAction.Stop:
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
                             ServiceApp = WebAPIInstaller.GetAppNameForErp(eCmd.web_App, eCmd.web_DBName, tryDecrypt, tryDecryptInt);
 
                             // --- KROK 5 REFACTOR: jeden wspólny guard ---
@@ -240,7 +240,7 @@ namespace wapro2sklep.Formatki.Sklep
                             break;
 
                         case ServiceAction.Restart:
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
                             ServiceApp = WebAPIInstaller.GetAppNameForErp(eCmd.web_App, eCmd.web_DBName, tryDecrypt, tryDecryptInt);
 
                             // --- KROK 6 REFACTOR: restart z guard (stop->start) ---
@@ -265,7 +265,7 @@ namespace wapro2sklep.Formatki.Sklep
                             break;
 
                         case ServiceAction.Check:
-                            eCmd = w2s.WebAPIs.FirstOrDefault(x => x.web_Id == webID);
+                            eCmd = w2s.WebAPI.FirstOrDefault(x => x.web_Id == webID);
                             if (eCmd != null)
                             {
                                 ServiceApp = WebAPIInstaller.GetAppNameForErp(eCmd.web_App, eCmd.web_DBName, tryDecrypt, tryDecryptInt);
@@ -317,7 +317,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                     // The list is reloaded after every action, including failed ones that did not
                     // throw, so the grid reflects what the database holds now.
-                    lAPIs = w2s.WebAPIs.OrderBy(x => x.web_Id).ToList();
+                    lAPIs = w2s.WebAPI.OrderBy(x => x.web_Id).ToList();
                 }
             }
             catch (Exception ex)
@@ -331,6 +331,89 @@ namespace wapro2sklep.Formatki.Sklep
         }
         private void bwAPI_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Installs a web API service of the app chosen in cbAppAPI for the database and port on
+        /// the tab; the install runs in bwAPI.
+        /// </summary>
+        private void butAddWebAPI_Click(object sender, EventArgs e)
+        {
+            if (bwAPI.IsBusy)
+                return;
+            RabbitUser = txtRabbitUser.Text;
+            RabbitPass = txtRabbitPass.Text;
+            ServiceUser = txtServiceUser.Text;
+            ServicePass = txtServicePass.Text;
+            action = ServiceAction.Install;
+            bwAPI.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Lists the databases of the ERP's server; the one clicked becomes the web API's database.
+        /// </summary>
+        private void butAddDBAPI_Click_API(object sender, EventArgs e)
+        {
+            try
+            {
+                ContextMenuStrip menu = new ContextMenuStrip();
+                using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT name FROM sys.databases WHERE database_id > 4 ORDER BY name", Conn))
+                using (var rd = cmd.ExecuteReader())
+                {
+                    while (rd.Read())
+                    {
+                        string name = rd.GetString(0);
+                        menu.Items.Add(name, null, (s, ev) => txtDbNameAPI.Text = name);
+                    }
+                }
+                menu.Show(butAddDBAPI, new System.Drawing.Point(0, butAddDBAPI.Height));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "Web API", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void cbAppAPI_SelectedValueChanged(object sender, EventArgs e)
+        {
+            if (cbAppAPI.SelectedValue is int app)
+                AppAPI = app;
+        }
+
+        /// <summary>
+        /// The actions of ServiceAction on the web API of the current row; each runs in bwAPI.
+        /// </summary>
+        private void rGVWebAPI_ContextMenuOpening(object sender, ContextMenuOpeningEventArgs e)
+        {
+            if (rGVWebAPI.CurrentRow == null || !(rGVWebAPI.CurrentRow.DataBoundItem is WebAPI api))
+                return;
+
+            e.ContextMenu.Items.Clear();
+            var actions = new[]
+            {
+                Tuple.Create("Sprawdź", ServiceAction.Check),
+                Tuple.Create("Uruchom", ServiceAction.Start),
+                Tuple.Create("Zatrzymaj", ServiceAction.Stop),
+                Tuple.Create("Restartuj", ServiceAction.Restart),
+                Tuple.Create("Reinstaluj", ServiceAction.ReInstall),
+                Tuple.Create("Odinstaluj", ServiceAction.Remove)
+            };
+            foreach (var a in actions)
+            {
+                var item = new RadMenuItem(a.Item1);
+                ServiceAction act = a.Item2;
+                item.Click += (s, ev) =>
+                {
+                    if (bwAPI.IsBusy)
+                        return;
+                    if (act == ServiceAction.Remove && MessageBox.Show(this, "Czy odinstalować usługę?", "Web API", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                        return;
+                    webID = api.web_Id;
+                    action = act;
+                    bwAPI.RunWorkerAsync();
+                };
+                e.ContextMenu.Items.Add(item);
+            }
         }
 
     }

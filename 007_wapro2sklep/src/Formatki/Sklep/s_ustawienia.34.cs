@@ -281,6 +281,25 @@ namespace wapro2sklep.Formatki.Sklep
 
         // Asynchroniczny odczyt pamięci usługi - osobne zadanie dla każdej instancji, wynik trafia do cache tabeli.
         // Licznik sekwencji odrzuca wyniki z wcześniejszych, nieaktualnych uruchomień.
+        /// <summary>
+        /// The memory (MiB) that the web API at targetUrl reports in its newest session-log entry
+        /// that carries it; decimal.MinValue when it reports none or can't be reached. mySeq only
+        /// tags the probe run, which the caller checks.
+        /// </summary>
+        private decimal _memoryCacheResultBackgroundAPI(string targetUrl, long mySeq)
+        {
+            try
+            {
+                List<VersionClient.LogInMessage> msgs = VersionClient.LogInMessagesApi.GetLogInMessagesAsync(targetUrl).GetAwaiter().GetResult();
+                VersionClient.LogInMessage last = msgs.Where(m => m.MemoryUsageMiB.HasValue).OrderByDescending(m => m.AddDate).FirstOrDefault();
+                return last != null ? last.MemoryUsageMiB.Value : decimal.MinValue;
+            }
+            catch (Exception)
+            {
+                return decimal.MinValue;
+            }
+        }
+
         private void StartMemoryProbeBackgroundAPI(List<Tuple<int, string>> targets)
         {
             // Each call takes a new sequence number; results are tagged with it so stale

@@ -45,6 +45,19 @@ namespace wapro2sklep.model
         [System.ComponentModel.DataAnnotations.StringLength(255)]
         public string doc_HostName { get; set; }
 
+        // The ERP event and the source document a drop-shipping or B2B document was made from
+        // (s_zam.export).
+        public int? doc_EventID { get; set; }
+
+        public int? doc_SourceCompanyId { get; set; }
+
+        [System.ComponentModel.DataAnnotations.StringLength(255)]
+        public string doc_SourceDatabase { get; set; }
+
+        public int? doc_SourceDocumentId { get; set; }
+
+        public int? doc_TemplatePrint { get; set; }
+
         public virtual sklepy sklepy { get; set; }
 
         public Document()

@@ -401,6 +401,10 @@ namespace wapro2sklep.model
             }
         }
         /// <summary>
+        /// Orders in this shop status get their order PDF sent (s_zam.export).
+        /// </summary>
+        public bool st_SendOrderPDF { get; set; }
+        /// <summary>
         /// Virtual navigation for lazy loading of the owning shop.
         /// </summary>
         public virtual sklepy sklepy

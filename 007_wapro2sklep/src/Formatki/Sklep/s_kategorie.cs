@@ -18,6 +18,7 @@ using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using TextBox = System.Windows.Forms.TextBox;
 using ToolTip = System.Windows.Forms.ToolTip;
+using Category = ixraLio.Eksport.kategorie.Category;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -239,7 +240,7 @@ namespace wapro2sklep.Formatki.Sklep
                         connWapro.Open();
                     }
 
-                    string tytul = uProdukty.NowaKategoria;
+                    bool tytul = uProdukty.NowaKategoria;
                     string opis = uProdukty.OstatniaKategoria;
 
                     // kategoria is given the connection and transaction both in its constructor

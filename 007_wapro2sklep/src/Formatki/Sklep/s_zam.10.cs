@@ -38,14 +38,14 @@ namespace wapro2sklep.Formatki.Sklep
             /// </summary>
             public bool Result
             {
-                get => eky;
-                set => eky = value;
+                get => returnValue;
+                set => returnValue = value;
             }
 
             public string errMsg
             {
-                get => ekz;
-                set => ekz = value;
+                get => outChoice;
+                set => outChoice = value;
             }
         }
 

@@ -37,6 +37,7 @@ using Telerik.WinControls.UI.Localization;
 using lormeVan.Fabryczne;
 using Microsoft.Win32.TaskScheduler;
 using Delivery = wapro2sklep.model.Delivery;
+using InputDebug = ixraLio.ExtensionMethods.DebugLogs.DebugLog.InputDebug;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep
@@ -207,7 +208,7 @@ namespace wapro2sklep.Formatki.Sklep
                 wzorce = db_zam.GetWzorce();
                 foreach (var order in param.lOrders)
                 {
-                    if (sendOrderPDF.Select(x => x.st_IdSklepu).Contains(order.Status))
+                    if (sendOrderPDF.Select(x => x.st_SklepId).Contains(order.Status))
                     {
                         order.IsSendOrderFile = true;
                     }
@@ -410,7 +411,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // lz_Number2sklep and coming from one of the foreign shops
                                         // are looked up. The shop status of each is mapped through
                                         // ShopStateMaps and sent.
-                                        using (emow2s db = new emow2s(Form1.GetConnStr10()))
+                                        using (emow2s db = new emow2s(Form1.GetConnStr(10)))
                                         {
                                             List<wapro2sklep.model.zamowienia> checkOrders = db.zamowienia.Where(w => w.lz_Sklep.HasValue && param.uProdukty.ForeignKey_ID.Contains(w.lz_Sklep.Value) && w.lz_Number2sklep == zDok.Id.ToString()).ToList();
                                             // ToList never returns null, so when no orders match,
@@ -426,7 +427,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                     if (replaceMapStatus != null)
                                                     {
                                                         // wystawienie żądania
-                                                        var connStrEmo = Form1.GetConnStr5();
+                                                        var connStrEmo = Form1.GetConnStr(5);
                                                         Webserwis ustawieniaWebserwisu = new Webserwis(connStrEmo, Form1.typWebserwisu, checkOrder.lz_Sklep.Value);
                                                         Produkty ustawieniaProdukty = new Produkty(connStrEmo, Form1.uProduktyRejestr, checkOrder.lz_Sklep.Value);
                                                         ixraLio.Eksport.statusy service = new ixraLio.Eksport.statusy(Form1.uWWW, checkOrder.lz_Sklep.Value, ustawieniaWebserwisu, ustawieniaProdukty, param.ConnStr, null);
@@ -562,11 +563,11 @@ namespace wapro2sklep.Formatki.Sklep
                                     // has one, and otherwise by the recipient shop name.
                                     if (!string.IsNullOrWhiteSpace(zDok.ZrodloDokumentuId))
                                     {
-                                        zrDoc = source_deliveries.Where(w => zDok.ZrodloDokumentuId == w.source_delivery).FirstOrDefault();
+                                        zrDoc = source_deliveries.Where(w => zDok.ZrodloDokumentuId == w.source_ShopId).FirstOrDefault();
                                     }
                                     else
                                     {
-                                        zrDoc = source_deliveries.Where(w => zDok.NazwaOdbiorcySklep == w.source_sourceName).FirstOrDefault();
+                                        zrDoc = source_deliveries.Where(w => zDok.NazwaOdbiorcySklep == w.source_Name).FirstOrDefault();
                                     }
 
                                     if (zrDoc != null)
@@ -628,7 +629,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     // shipping line is matched by that SKU, optionally followed by
                                     // "-" and the variant. The line's symbol is then reset to the
                                     // bare SKU.
-                                    Delivery ds_test = deliveries.Where(w => w.delivery_nazwa == zDok.Dok_DostawaTekst).FirstOrDefault();
+                                    Delivery ds_test = deliveries.Where(w => w.delivery_Name == zDok.Dok_DostawaTekst).FirstOrDefault();
                                     if (ds_test != null
                                         && !string.IsNullOrEmpty(ds_test.delivery_SKU))
                                     {
@@ -904,7 +905,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         }
                                     }
 
-                                    wapro2sklep.model.statusy xMapaStatus = block_wzorce.Where(m => m.st_IdSklepu == zDok.Status).FirstOrDefault();
+                                    wapro2sklep.model.statusy xMapaStatus = block_wzorce.Where(m => m.st_SklepId == zDok.Status).FirstOrDefault();
                                     // A status mapping with st_TerminDni above 0 replaces
                                     // GrupaKontrahenta for this order.
                                     if (xMapaStatus != null
@@ -965,7 +966,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                         Sklep_OnlyOrder = param.uProdukty.Sklep_OnlyOrder;
 
-                                        string connStrEmo5 = Form1.GetConnStr5();
+                                        string connStrEmo5 = Form1.GetConnStr(5);
                                         Webserwis ustawieniaWebserwisu = new Webserwis(connStrEmo5, Form1.typWebserwisu, module2sklep);
                                         Produkty ustawieniaProdukty = new Produkty(connStrEmo5, Form1.uProduktyRejestr, module2sklep);
                                         ixraLio.Eksport.zamowienia zamow1 = new ixraLio.Eksport.zamowienia(Form1.uWWW, module2sklep, ustawieniaWebserwisu, ustawieniaProdukty, connStrEmo5, null);
@@ -1007,19 +1008,19 @@ namespace wapro2sklep.Formatki.Sklep
                                             }
                                         });
 
-                                        Delivery deliveryTDK = deliveries.Where(w => w.delivery_nazwa == zDok.Dok_DostawaTekst).FirstOrDefault();
+                                        Delivery deliveryTDK = deliveries.Where(w => w.delivery_Name == zDok.Dok_DostawaTekst).FirstOrDefault();
                                         if (deliveryTDK != null)
                                         {
-                                            shopStateMaps.Where(w => w.ssm_Setting == zDok.Dok_Dostawa).ToList().ForEach(a => {
-                                                if (zDok.Dok_Dostawa == a.ssm_StateOut)
+                                            shopStateMaps.Where(w => w.ssm_Setting == zDok.Dok_DostawaId).ToList().ForEach(a => {
+                                                if (zDok.Dok_DostawaId == a.ssm_StateOut)
                                                 {
-                                                    zDok.Dok_Dostawa = a.ssm_StateIn;
+                                                    zDok.Dok_DostawaId = a.ssm_StateIn;
                                                 }
                                             });
                                         }
 
 
-                                        Payment paymentTDK = allPayments.Where(w => w.payment_nazwa == zDok.PlatnoscTekst).FirstOrDefault();
+                                        Payment paymentTDK = allPayments.Where(w => w.payment_Name == zDok.PlatnoscTekst).FirstOrDefault();
                                         if (paymentTDK != null)
                                         {
                                             shopStateMaps.Where(w => w.ssm_Setting == zDok.Platnosc).ToList().ForEach(a => {
@@ -1033,7 +1034,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // If the order was already forwarded, its foreign number
                                         // is reused. It is exported again only when
                                         // Sklep_UpdateOrder allows it.
-                                        using (emow2s db = new emow2s(Form1.GetConnStr10()))
+                                        using (emow2s db = new emow2s(Form1.GetConnStr(10)))
                                         {
                                             var repZam = db.zamowienia.Where(w => w.lz_IdSklepu == zDok.Id && w.lz_Sklep == param.IdUstawienia).FirstOrDefault();
                                             if (repZam != null)
@@ -1147,7 +1148,7 @@ namespace wapro2sklep.Formatki.Sklep
                                             {
                                                 #region Dodaj zamówienie do bazy
 
-                                                using (emow2s db = new emow2s(Form1.GetConnStr10()))
+                                                using (emow2s db = new emow2s(Form1.GetConnStr(10)))
                                                 {
                                                     DateTime data;
                                                     // If the shop date fails to parse, lz_Data is
@@ -1378,7 +1379,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                             IdUstawienia = param.IdUstawienia
                                                     });
 
-                                                    using (emow2s db = new emow2s(Form1.GetConnStr10()))
+                                                    using (emow2s db = new emow2s(Form1.GetConnStr(10)))
                                                     {
                                                         // Log
                                                         db.SingleInsert(new wapro2sklep.model.wyslane()
@@ -1552,7 +1553,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         status_msg checkEvent = statusy_do_wysylki.Where(w => w.msgs_Id == outputValues.EventID).FirstOrDefault();
                                         if (checkEvent != null && checkEvent.msgs_Status > 0)
                                         {
-                                            wapro2sklep.model.statusy checkStatus = block_wzorce.Where(w => w.st_IdSklepu == checkEvent.msgs_Status).FirstOrDefault();
+                                            wapro2sklep.model.statusy checkStatus = block_wzorce.Where(w => w.st_SklepId == checkEvent.msgs_Status).FirstOrDefault();
                                             lormeVan.Set.Zamowienia.Event zdarzenie = ImportDokumentu.Events.Where(w => w.Id == outputValues.EventID).FirstOrDefault();
                                             var cat = new ixraLio.objekty.ERP.MakeOrderMsg
                                             {
@@ -1933,7 +1934,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 // The processing marks (proc_TypeId 0) are removed for every order passed in,
                 // including those skipped, cancelled or failed.
-                using (emow2s db = new emow2s(Form1.GetConnStr10()))
+                using (emow2s db = new emow2s(Form1.GetConnStr(10)))
                 {
                     foreach (var zDok in param.lOrders)
                     {

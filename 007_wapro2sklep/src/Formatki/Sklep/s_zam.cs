@@ -20,6 +20,7 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
 using Delivery = wapro2sklep.model.Delivery;
+using InputDebug = ixraLio.ExtensionMethods.DebugLogs.DebugLog.InputDebug;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -275,7 +276,7 @@ namespace wapro2sklep.Formatki.Sklep
 
             // dtStart is a static field that is never assigned in this class, so this entry
             // measures from whatever value it holds when loading finishes.
-            AddDebug(new lormeVan.Set.Zamowienia.InputDebug
+            AddDebug(new InputDebug
             {
                 Description = "wapro2sklep",
                 Start = dtStart
@@ -294,7 +295,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 // Matches on product only; if a product appears on several stored lines, only the
                 // first one is compared.
-                zamowienia_lines zl = docLines.Where(d => d.lzl_ProductId == l.ProductId).FirstOrDefault();
+                zamowienia_lines zl = docLines.Where(d => d.lzl_Product == l.ProductId).FirstOrDefault();
                 if (zl == null)
                 {
                     return true;

@@ -266,7 +266,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     // growing.
                                     if (bq.Count() <= 10)
                                     {
-                                        Form1.SetQueue("", OrderId, IdUstawienia);
+                                        Form1.SetQueue("", OrderId, IdUstawienia, string.Empty);
 
                                         var q = new model.queue
                                                                 {

@@ -665,11 +665,11 @@ namespace wapro2sklep.Formatki.Sklep
 
                                             if (z_dok.OrderEmo.ZrodloDokumentuId != string.Empty)
                                             {
-                                                xSDOm = xSource.Where(a => a.source_Number == z_dok.OrderEmo.ZrodloDokumentuId).FirstOrDefault();
+                                                xSDOm = xSource.Where(a => a.source_ShopId == z_dok.OrderEmo.ZrodloDokumentuId).FirstOrDefault();
                                             }
                                             else
                                             {
-                                                xSDOm = xSource.Where(a => a.source_ShopID == z_dok.OrderEmo.PlatformaZrodlaId).FirstOrDefault();
+                                                xSDOm = xSource.Where(a => a.source_ShopId == z_dok.OrderEmo.PlatformaZrodlaId).FirstOrDefault();
                                             }
 
                                             if (xSDOm != null)

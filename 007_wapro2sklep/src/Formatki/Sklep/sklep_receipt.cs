@@ -407,7 +407,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // retry loop for a receipt that never gets an order.
                                         if (q.Count <= 10)
                                         {
-                                            Form1.SetQueue("upd", OrderId, IdUstawienia);
+                                            Form1.SetQueue("upd", OrderId, IdUstawienia, string.Empty);
                                             db.SingleInsert(new queue { Block = false, Date = DateTime.Now, DocType = 2, OrderID = inv.receipt_id, OrderSKU = OrderId, Setting = this.IdUstawienia });
                                         }
                                         else
@@ -1215,7 +1215,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         else
                                         {
                                             if (Form1.CheckFileBWS(IdUstawienia))
-                                            { Form1.SetQueue("ordersexport", OrderId, IdUstawienia); }
+                                            { Form1.SetQueue("ordersexport", OrderId, IdUstawienia, string.Empty); }
                                         }
                                     }
                                     else

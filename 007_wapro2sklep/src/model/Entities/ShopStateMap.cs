@@ -13,9 +13,7 @@ namespace wapro2sklep.model
         public int ssm_Id { get; set; }
         public int? ssm_Setting { get; set; }
         public int? ssm_Type { get; set; }
-        [StringLength(255)]
-        public string ssm_StateIn { get; set; }
-        [StringLength(255)]
-        public string ssm_StateOut { get; set; }
+        public int ssm_StateIn { get; set; }
+        public int ssm_StateOut { get; set; }
     }
 }

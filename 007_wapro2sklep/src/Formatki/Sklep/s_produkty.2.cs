@@ -14,6 +14,8 @@ using Telerik.WinControls.UI;
 using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
 using Z.EntityFramework.Extensions;
+using Raport = ixraLio.raport.subiekt.Raport;
+using sklepy = wapro2sklep.model.sklepy;
 
 namespace wapro2sklep.Formatki.Sklep
 {

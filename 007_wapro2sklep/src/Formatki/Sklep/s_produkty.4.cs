@@ -206,7 +206,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // is "ABC-121".
                         while (kontynuacja)
                         {
-                            if (prod.znajdzTowar(symbol + nr.ToString()) > 0)
+                            if (prod.znajdzTowar(symbol + nr.ToString(), idMagazynu) > 0)
                             {
                                 nr++;
                             }

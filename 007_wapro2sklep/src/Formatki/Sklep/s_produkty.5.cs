@@ -24,6 +24,7 @@ using Telerik.WinControls.Export;
 using Telerik.WinControls.UI;
 using wapro2sklep.Formatki.Wapro;
 using Produkty = bralaVik.web.ProduktyPomoc.Produkty;
+using sklep_zdjecia = ixraLio.formatki.sklep_zdjecia;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -286,7 +287,7 @@ namespace wapro2sklep.Formatki.Sklep
                 int idtowar = sys.znajdzTowar(symbolProduktu, dr.Symbol, idMagazynu, Conn, trans, false);
                 foreach (KeyValuePair<int, decimal> c in cena)
                 {
-                    var c1 = new ceny(Conn, trans);//cena
+                    var c1 = new PriceRecords(Conn, trans);//cena
                     c1.Transaction = trans;
                     c1.Tc_idtowar = idtowar;
                     c1.IdCeny = c.Key;
@@ -300,7 +301,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // The gross price is net × (1 + VAT/100), rounded to 2 places. Example: 10.00
                     // net at 23 gives 12.30.
                     c1.Tc_cenabrutto1 = decimal.Round(c1.Tc_cenanetto1 * (decimal.One + (vat / 100)), 2);
-                    c1.Zmien2(idMagazynu);
+                    c1.UpdateForWarehouse(idMagazynu);
                 }
             }
             catch (Exception)

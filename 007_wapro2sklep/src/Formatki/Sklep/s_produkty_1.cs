@@ -139,7 +139,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 if (!prod.SetProducent(prod.Tw_idproducenta, idMagazynu, prod.Tw_ProducentNazwa, OWC))
                 {
-                    ixraLio.objekty.Raport.Error proErr = new ixraLio.objekty.Raport.Error();
+                    ixraLio.raport.subiekt.Error proErr = new ixraLio.raport.subiekt.Error();
                     proErr.Miejsce = "Przypisanie producenta do produktu '" + dp.Symbol + "'";
                     proErr.Opis = prod.ErrMsg;
                     dp.Bledy.Add(proErr);
@@ -153,7 +153,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 if (!prod.A2sGTDodajKodKreskowy(dr.EAN, idMagazynu, prod.Tw_id)) 
                 {
-                    ixraLio.objekty.Raport.Error EANErr = new ixraLio.objekty.Raport.Error();
+                    ixraLio.raport.subiekt.Error EANErr = new ixraLio.raport.subiekt.Error();
                     EANErr.Miejsce = "Dodanie kodu EAN dla '" + dp.Symbol + "'";
                     EANErr.Opis = prod.ErrMsg;
                     dp.Bledy.Add(EANErr);

@@ -6,8 +6,6 @@ using System.Runtime.CompilerServices;
 using Telerik.WinControls.Themes;
 using ixraLio.Eksport;
 using wapro2sklep.model;
-using lormeVan.Sqlite;
-using lormeVan.WFMAG;
 using bralaVik.web;
 using System.Data.OleDb;
 using bralaVik;
@@ -16,14 +14,9 @@ using bralaVik.ERP;
 using ixraLio.objekty;
 using allegro_api;
 using Newtonsoft.Json;
-using lormeVan.Set.WFMAG;
 using System.Data.Linq;
-using lormeVan.Set.WFMAG.Live;
 using Z.EntityFramework.Extensions;
 using lormeVan.Set.Zamowienia;
-using lormeVan.Set.Document;
-using lormeVan.Set.ERP;
-using lormeVan.Set.Potwierdzenie.Qoutes;
 using lormeVan.Set.PZ;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -9,8 +9,6 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 
 using wapro2sklep.model;
-using lormeVan.Context;
-using lormeVan.Main;
 using lormeVan.Set;
 using lormeVan.Set.Zamowienia;
 

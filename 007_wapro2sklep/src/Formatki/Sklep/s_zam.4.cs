@@ -186,7 +186,7 @@ namespace wapro2sklep.Formatki.Sklep
             #endregion
             List<status_msg> statusy_do_wysylki = db_zam.GetEvents();
             List<wapro2sklep.model.statusy> block_wzorce = db_zam.GetMapaStatus();
-            List<SourceWarehouseMap> warehouseMaps = db_zam.GetSourceWarehouseMap();
+            List<Source> warehouseMaps = db_zam.GetSourceWarehouseMap();
             List<Source> source_deliveries = db_zam.GetSources();
             List<Payment> payments = db_zam.GetPaymentDict();
             List<Delivery> deliveries = db_zam.GetDeliveries(param.IdUstawienia);
@@ -636,7 +636,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         dok_line l = zDok.Linie.Cast<dok_line>().ToList().Where(
                                             dl => dl.Symbol == ds_test.delivery_SKU 
                                             || dl.Symbol == ds_test.delivery_SKU + (CzyNIP && dl.Warianty.Length > 0 ? "-" + dl.Warianty : string.Empty) 
-                                            || dl.Symbol == ds_test.delivery_SKU + (!CzyNIP && !string.IsNullOrEmpty(zDok.F_NIP) && NIPHelper.IsValidNIPFormat(zDok.F_NIP.Replace("PL", string.Empty)) && dl.Warianty.Length > 0 ? "-" + dl.Warianty : string.Empty)
+                                            || dl.Symbol == ds_test.delivery_SKU + (!CzyNIP && !string.IsNullOrEmpty(zDok.F_NIP) && ixraLio.objekty.TAXEU.IsValidNIP(zDok.F_NIP.Replace("PL", string.Empty)) && dl.Warianty.Length > 0 ? "-" + dl.Warianty : string.Empty)
                                         ).FirstOrDefault();
                                         if (l != null)
                                         {

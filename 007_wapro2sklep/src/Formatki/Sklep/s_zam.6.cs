@@ -63,7 +63,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // false.
                     bezstatusu = (param.msg.CurrentStatus == param.msg.SelectedState) ? true : false;
                 }
-                stgo.Input = new ixraLio.Eksport.Interface.Status.Status() { TagID = param.msg.TagID, TagCustomer = param.msg.TagCustomer, OrderId = param.msg.id, OrderNumer = param.msg.numer, Komunikat = string.Empty, BezStatusu = bezstatusu, Aktualizacja = string.Empty, czyZrealizowano = false, DokumentSubiekt = param.msg.extId, DokumnetSubiektNumer = param.msg.extNr, czyWyslanoEmail = false, Id = param.msg.SelectedState, NumerPaczki = string.Empty, ReplaceLines = param.uProdukty.ReplaceLines, Lines = param.lines, Kompletacja = param.msg.Kompletacja, EnableURLEncode = param.uProdukty.EnableUrlEncode, OrderPDF = param.OrderPDF };
+                stgo.Input = new ixraLio.Eksport.Interface.Status.Status() { TagID = int.TryParse(param.msg.TagID, out int tagId) ? tagId : 0, TagCustomer = int.TryParse(param.msg.TagCustomer, out int tagCustomer) ? tagCustomer : 0, OrderId = param.msg.id, OrderNumer = param.msg.numer, Komunikat = string.Empty, BezStatusu = bezstatusu, Aktualizacja = string.Empty, czyZrealizowano = false, DokumentSubiekt = param.msg.extId, DokumnetSubiektNumer = param.msg.extNr, czyWyslanoEmail = false, Id = param.msg.SelectedState, NumerPaczki = string.Empty, ReplaceLines = param.uProdukty.ReplaceLines, Lines = param.lines, Kompletacja = param.msg.Kompletacja, EnableURLEncode = param.uProdukty.EnableUrlEncode, OrderPDF = param.OrderPDF };
 
                 //wysyłka komunikatów
                 if (!param.OnlyStatus)

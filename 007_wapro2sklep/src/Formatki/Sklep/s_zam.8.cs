@@ -4,7 +4,6 @@ namespace wapro2sklep.Formatki.Sklep
     using bralaVik.Helpers.New;
     using bralaVik.Rejestry.Helpers;
     using bralaVik.web;
-    using lormeVan.Set.FormatkiTelerik.src.AppProcessHelper;
     using lormeVan.Set.Zamowienia;
     using Microsoft.Win32.TaskScheduler;
     using Newtonsoft.Json;

@@ -10,8 +10,6 @@ using System.Transactions;
 
 using wapro2sklep.model;
 using calbetro.Connection;
-using calbetro.Connection.Data.Contract.Base;
-using calbetro.Connection.ErpInsert;
 using lormeVan;
 
 using bralaVik.Helpers;

@@ -158,7 +158,7 @@ namespace wapro2sklep.Formatki.Sklep
                     CzyNIPUE = false,
                     IdProgramu = IdProgramu,
                     IdUstawienia = IdUstawienia,
-                    EmoBaza = Session.EmoBaza,
+                    EmoBaza = Form1.GetEmoDatabase(),
                     PolePlatnosc = false,
                     ZamBezPlatnosci = uProdukty.ZamBezPlatnosci,
                     UslugaJednorazowaJezeliNieMa = uProdukty.UslugaJednorazowaJezeliNieMa,
@@ -329,8 +329,8 @@ namespace wapro2sklep.Formatki.Sklep
                                             {
                                                 Software = 13,
                                                 NIP = z_dok.invoice_nip,
-                                                Key = License_User,
-                                                License = License_Pwd
+                                                Key = _License_User,
+                                                License = _License_Pwd
                                             });
                                             if (!string.IsNullOrEmpty(result?.Nazwa))
                                             {
@@ -1521,7 +1521,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                                     if (genInvoice)
                                                     {
-                                                        Method2Model.ZmienEksport(dOut.Id, false, IdUstawienia, ConnStrEmo);
+                                                        model.Method2Model.ZmienEksport(dOut.Id, false, IdUstawienia, ConnStrEmo);
                                                     }
 
                                                     // On success errMsg holds the ERP number. The report
@@ -1542,7 +1542,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                     // here.
                                                     if (resultPDF.EventID > 0)
                                                     {
-                                                        wapro2sklep.model.status_msg checkEvent = events.Where(a => a.id == resultPDF.EventID).FirstOrDefault();
+                                                        wapro2sklep.model.status_msg checkEvent = events.Where(a => a.msgs_Id == resultPDF.EventID).FirstOrDefault();
 
                                                         Event f1 = ImportDokumentu.Events.Where(a => a.EventId == resultPDF.EventID).FirstOrDefault();
 
@@ -1617,7 +1617,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                                         if (genInvoice)
                                                         {
-                                                            Method2Model.ZmienEksport(dOut.Id, false, IdUstawienia, ConnStrEmo);
+                                                            model.Method2Model.ZmienEksport(dOut.Id, false, IdUstawienia, ConnStrEmo);
                                                         }
                                                     }
 
@@ -1670,7 +1670,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // report.
                                         if (dOut.EventID > 0)
                                         {
-                                            wapro2sklep.model.status_msg p = events.Where(a => a.id == dOut.EventID).FirstOrDefault();
+                                            wapro2sklep.model.status_msg p = events.Where(a => a.msgs_Id == dOut.EventID).FirstOrDefault();
 
                                             if (p != null)
                                             {

@@ -248,7 +248,7 @@ namespace wapro2sklep.Formatki.Sklep
             List<ixraLio.Eksport.Interface.Documents.ERPOrders> erpOrders = new List<ixraLio.Eksport.Interface.Documents.ERPOrders>();
             try
             {
-                using (obvinia db = new obvinia(Form1.GetConnStr("obvinia", 10)))
+                using (emow2s db = new emow2s(Form1.GetConnStr("obvinia", 10)))
                 {
                     // With allSettings true, orders from every shop setting are returned, not just
                     // IdUstawienia. Only orders dated strictly after dateOrder are included. A
@@ -364,7 +364,7 @@ namespace wapro2sklep.Formatki.Sklep
                     var z = new List<ixraLio.Eksport.Interface.Documents.Order>();
                     var queueOnly = uProdukty.ReceiptOnlyOrderExist;
                     iloscZamowien = xInvoice.Count;
-                    using (obvinia db = new obvinia(Form1.GetConnStr("obvinia", 10)))
+                    using (emow2s db = new emow2s(Form1.GetConnStr("obvinia", 10)))
                     {
                         // A timeout of 0 means no command timeout for the per-receipt lookups.
                         db.Database.CommandTimeout = 0;
@@ -619,7 +619,7 @@ namespace wapro2sklep.Formatki.Sklep
             string res = "0";
             try
             {
-                using (obvinia db = new obvinia(ConnStr))
+                using (emow2s db = new emow2s(ConnStr))
                 {
                     // The payment name must match exactly here. The forced-customer lookup in
                     // export compares names case-insensitively.
@@ -784,7 +784,7 @@ namespace wapro2sklep.Formatki.Sklep
                     int sklepUrzadzenieFiskalneMarka = uProdukty.ReceiptFiscalBrand;
 
                     var BWS = Form1.CheckFileBWS(IdUstawienia);                    
-                    using (obvinia db = new obvinia(ConnStrEmo))
+                    using (emow2s db = new emow2s(ConnStrEmo))
                     {
                         // A timeout of 0 means no command timeout, so the bulk insert of Documents
                         // rows has no time limit.

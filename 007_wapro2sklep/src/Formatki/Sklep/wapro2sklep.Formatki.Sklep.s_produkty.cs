@@ -12,12 +12,8 @@ using wapro2sklep.model;
 using bralaVik.web;
 using bralaVik.web.ProduktyPomoc;
 using bralaVik;
-using ixraLio.Projects.TPS_Tłumaczenie;
 using System.Data.SqlClient;
-using ixraLio.Projects.TPS_Tłumaczenie.EANy;
-using ixraLio.Projects.ZalacznikiFirma;
 using wapro2sklep.model.Wapro;
-using ixraLio.Projects.Kategorie;
 using System.Transactions;
 using erp_api;
 

@@ -44,7 +44,7 @@ namespace wapro2sklep.model
         public string lz_Telefon { get; set; }
         [StringLength(255)]
         public string lz_Hash { get; set; }
-        public Nullable<Guid> lz_GUID { get; set; }
+        public string lz_GUID { get; set; }
         public Nullable<bool> lz_CzyFaktura { get; set; }
         public Nullable<bool> lz_Zrealizowano { get; set; }
         public bool lz_Usunieto { get; set; }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AllegroDescriptionEditor;
 using allegro_api;
 using bralaVik.Rejestry.Helpers;
-using lormeVan.Helpers;
 using ixraLio;
 using ixraLio.formatki;
 using ixraLio.ExtensionMethods;

@@ -1,12 +1,10 @@
 using allegro_api;
-using calbetro.Connection.New;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.formatki;
 using lormeVan.Get.Query;
 using ixraLio.Parcel;
 using ixraLio.Parcel.Formatki;
-using ixraLio.TKit;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

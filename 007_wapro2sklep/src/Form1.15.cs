@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Z.EntityFramework.Extensions;
 using allegro_api;
 using Telerik.WinControls.UI;
-using calbetro.Connection.Table;
 
 namespace wapro2sklep
 {

@@ -4,8 +4,7 @@ using bralaVik;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.ERP.baza;
-using ixraLio.formatki.firma_licencja;
-using ixraLio.funkcje;
+using static ixraLio.formatki.firma_licencja;
 using ixraLio.objekty;
 using Newtonsoft.Json;
 using System;
@@ -157,7 +156,7 @@ namespace wapro2sklep
 
                 // GetConnStr(10) is built from the cmd* values set above, so it has to come after
                 // the parsing and decryption.
-                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr(10), ref errMsg);
+                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr(10), out errMsg);
                 if (messageShow != string.Empty || !IsConnection)
                 {
                     IsConnection = false;
@@ -177,13 +176,13 @@ namespace wapro2sklep
                 // With no login switches, the stored connection is checked first. Then the local
                 // server is checked. If only the local check fails, FirstRun is set and the method
                 // returns before any configuration is loaded.
-                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr(10), ref errMsg);
+                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr(10), out errMsg);
                 if (!IsConnection)
                 {
                     return;
                 }
 
-                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr("(local)", 10), ref errMsg);
+                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr("(local)", 10), out errMsg);
                 if (!IsConnection)
                 {
                     FirstRun = true;

@@ -10,7 +10,6 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
-using lormeVan.Api;
 using ixraLio.formatki;
 using ixraLio.objekty;
 using System.Transactions;

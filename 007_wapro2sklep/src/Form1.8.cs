@@ -1,9 +1,5 @@
 using bralaVik.Helpers;
-using ixraLio.adres;
-using ixraLio.files;
 using ixraLio.objekty;
-using ixraLio.slowniki;
-using ixraLio.telemetry;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

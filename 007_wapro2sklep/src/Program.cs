@@ -172,7 +172,7 @@ namespace wapro2sklep
             try
             {
                 // The EventLog is disposed after each entry; nothing is kept open between calls.
-                using (EventLog elog = new EventLog())
+                using (System.Diagnostics.EventLog elog = new System.Diagnostics.EventLog())
                 {
                     elog.Source = tE1kD1vbB(2120057133 ^ 2120061917);
                     // A fixed prefix is put before every message, so all entries from this program

@@ -1,7 +1,7 @@
 // LOCAL SCAFFOLD (not committed): ixraLio.ExtensionMethods string helpers the base004 owner should land.
 namespace ixraLio.ExtensionMethods
 {
-    public static class StringExtensions
+    public static partial class StringExtensions
     {
         public static string AddGetParameter(this string url, string name, string value) => url + (url.Contains("?") ? "&" : "?") + name + "=" + value;
         public static string AddGetParameter2(this string url, string name, string value) => url + (url.Contains("?") ? "&" : "?") + name + "=" + value;

@@ -226,7 +226,7 @@ namespace wapro2sklep
             // An empty database name forces single-database mode in the configuration dialog,
             // whatever uDB.dbMultiple holds.
             if (String.IsNullOrEmpty(uDB.dbName)) upMultiple = false;
-            lormeVan.Formatka.dbConfig frm = new lormeVan.Formatka.dbConfig(dbSettings, appParameters, dbParameters, uProdukty, upMultiple, false);
+            calbetro.Connection.Formatka.dbConfig frm = new calbetro.Connection.Formatka.dbConfig(dbSettings, appParameters, dbParameters, uProdukty, upMultiple, false);
             frm.ShowDialog();
 
             // actLink is taken before the dialog so a changed ERP connection can be detected after

@@ -9,7 +9,7 @@ namespace lormeVan.Set.Zamowienia
     /// Exchange rates of a WAPRO MAG database, on WAPRO's day scale (the OLE Automation day number
     /// plus 36161).
     /// </summary>
-    public static class WFMAG
+    public static partial class WFMAG
     {
         /// <summary>
         /// The day a rate is taken for: the given date's day number.

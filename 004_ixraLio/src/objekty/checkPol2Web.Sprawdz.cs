@@ -44,7 +44,7 @@ namespace ixraLio.objekty
             if (conn.SetKeys || conn.TokenDate != SetTokenDate(uWebserwis.TokenDate))
             {
                 uWebserwis.ClientID = conn.ClientID;
-                uWebserwis.TokenDate = conn.TokenDate.HasValue ? conn.TokenDate.Value.ToString("yyyy-MM-dd HH:mm:ss") : uWebserwis.TokenDate;
+                uWebserwis.TokenDate = conn.TokenDate.HasValue ? conn.TokenDate.Value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) : uWebserwis.TokenDate;
                 uWebserwis.Save();
             }
             return true;

@@ -139,5 +139,7 @@ namespace lormeVan.Set.Faktury
         public bool ErrorLogCmd { get; set; }
 
         public EventLogHelper evLog { get; set; }
+
+        public string SymbolWymuszonegoKontrahenta { get; set; }
     }
 }

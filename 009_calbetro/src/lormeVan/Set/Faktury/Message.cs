@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 namespace lormeVan.Set.Faktury
 {
     /// <summary>
     /// Outcome of one document sent to the ERP: Result and Msg, the ERP's Id of what was made, the
-    /// shop document it came from (Shop*), the printout (ContentFile) and the WZ made with it.
+    /// shop document it came from (Shop*), the printout (ContentFile) and the WZ made with it; for a
+    /// fiscal receipt its lines, number, device and payment; its KSeF number; the report's PDF file.
     /// The documents program writes a list of these as its JSON result.
     /// </summary>
     public class Message
@@ -66,5 +68,19 @@ namespace lormeVan.Set.Faktury
         public string Version { get; set; } = string.Empty;
 
         public string Application { get; set; } = string.Empty;
+
+        public string NumberKsef { get; set; }
+
+        public string OutDebugMsg { get; set; }
+
+        public string OutPDFFile { get; set; }
+
+        public List<lormeVan.Fiscalization.Interface.Line> Lines { get; set; }
+
+        public string FiskalNumerDoc { get; set; }
+
+        public string DeviceSerial { get; set; }
+
+        public string DevicePay { get; set; }
     }
 }

@@ -4,7 +4,8 @@ namespace lormeVan.Set.Faktury
 {
     /// <summary>
     /// A print template chosen in the settings: for invoices the ERP template (Wzorzec) of a kind
-    /// of printed object (KluczObiektuWydruku), for receipts the template type (Type, Typ).
+    /// of printed object (KluczObiektuWydruku), for receipts the template type (Type, Typ); the
+    /// document type, currency and payment form it is meant for.
     /// </summary>
     public class WzorzecWydruku
     {
@@ -15,5 +16,13 @@ namespace lormeVan.Set.Faktury
         public int Typ { get; set; }
 
         public int Type { get; set; }
+
+        public int? TypDokumentu { get; set; }
+
+        public int? TypDokumentuWZ { get; set; }
+
+        public string Waluta { get; set; }
+
+        public int IdFormyPlatnosci { get; set; }
     }
 }

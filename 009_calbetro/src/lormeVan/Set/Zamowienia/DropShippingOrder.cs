@@ -35,5 +35,9 @@ namespace lormeVan.Set.Zamowienia
         public int Cennik { get; set; }
 
         public long ShopId { get; set; }
+
+        public int IdOrder { get; set; }
+
+        public string Unit { get; set; } = string.Empty;
     }
 }

@@ -108,7 +108,7 @@ namespace AllegroOrderSync
         {
             // Forces the production API for every run, whatever the flag held before.
             allegro_api.obiekty.Allegro.RESTApi.Sandbox = false;
-            var allegro = new ixraLio.Eksport.Shops.AllegroREST(GetAllegroSettings(), IdUstawienia, allegro_api.obiekty.Allegro.RESTApi.ApiKey, allegro_api.obiekty.Allegro.RESTApi.ClientID, allegro_api.obiekty.Allegro.RESTApi.ClientSecret, allegro_api.obiekty.Allegro.RESTApi.RedirectUri);
+            var allegro = new ixraLio.Eksport.Shops.AllegroREST(GetConnectionString(), GetAllegroSettings(), IdUstawienia, allegro_api.obiekty.Allegro.RESTApi.ApiKey, allegro_api.obiekty.Allegro.RESTApi.ClientID, allegro_api.obiekty.Allegro.RESTApi.ClientSecret, allegro_api.obiekty.Allegro.RESTApi.RedirectUri);
 
             Dictionary<string, string> pars = new Dictionary<string, string>();
             pars.Add("sort", "+id");
@@ -125,7 +125,7 @@ namespace AllegroOrderSync
             // hour ahead of UTC is therefore sent one hour earlier.
             pars.Add("updatedAt.gte", GetLastSyncDate().ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
             // Sorted by ascending id, so forms come back in a stable order across pages.
-            var cfs = allegro.DoListRequest<CheckoutForms, Checkoutform>(IdUstawienia, "/order/checkout-forms", "<list-key>", ixraLio.Eksport.SendHelperREST.TypeREST.GET, pars, false);
+            var cfs = allegro.DoListRequest<CheckoutForms, Checkoutform>(IdUstawienia, "/order/checkout-forms", "checkoutForms", ixraLio.Eksport.SendHelperREST.TypeREST.GET, pars, false);
 
             zamowienia zamowienia = new zamowienia();
 

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using wapro2sklep.Properties;
 using wapro2sklep.model;
+using sklepy = ixraLio.ERP.baza.sklepy;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -97,7 +98,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                 foreach (string item in wapro2sklepModels)
                 {
-                    string serverSource = Settings.Default.sqlServer;
+                    string serverSource = wapro2sklep.Properties.Settings.Default.sqlServer;
 
                     lvItem = new ListViewItem();
                     lvItem.SubItems.Add(item);

@@ -1,8 +1,9 @@
 namespace lormeVan.Get.Ustawienia
 {
     /// <summary>
-    /// One entry of a settings list (warehouses, price levels, statuses, sales channels ...): its id
-    /// and name, and for a shop channel its SKU.
+    /// One entry of an ERP dictionary (warehouse, price level, group, state ...) as the settings
+    /// screens bind it to their combo boxes: DisplayMember "Name", ValueMember "Id" (or the
+    /// shop's key, "SKU").
     /// </summary>
     public class Record
     {

@@ -318,7 +318,7 @@ namespace ixraLio.Eksport.Shops
         /// property and an ICollection "list" property whose items cast to TTwo. Result order is
         /// not page order.
         /// </summary>
-        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type, object filteringCriteria = null, bool isUrlEncode = false, int maxParallel = 4)
+        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type, object filteringCriteria = null, bool urlEncoding = false, int maxParallel = 4)
         {
             ConcurrentBag<TTwo> allItems = new ConcurrentBag<TTwo>();
             ErrMsg = string.Empty;
@@ -338,7 +338,7 @@ namespace ixraLio.Eksport.Shops
                 {
                     // The same filters string is added to every page URL so that all pages
                     // describe one result set.
-                    filterParam = isUrlEncode ? HttpUtility.UrlEncode(SerializeRequest(filteringCriteria)) : SerializeRequest(filteringCriteria);
+                    filterParam = urlEncoding ? HttpUtility.UrlEncode(SerializeRequest(filteringCriteria)) : SerializeRequest(filteringCriteria);
                 }
 
 

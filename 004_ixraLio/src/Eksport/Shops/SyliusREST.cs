@@ -54,7 +54,7 @@ namespace ixraLio.Eksport.Shops
         /*
          * Common method to login and fetch data or push data from server
          */
-        public static T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, string content_type = "application/json")
+        public static T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, string contentType = "application/json")
         {
             // First attempt to get a token; a refresh-token grant is used when a previous sign-in
             // succeeded.
@@ -70,7 +70,7 @@ namespace ixraLio.Eksport.Shops
             // Headers are set on the shared SendHelperREST, so they carry over to any later
             // request made through it.
             SendHelperREST.SetHeader("Authorization", string.Format("Bearer {0}", AccessToken));
-            SendHelperREST.SetHeader("Content-Type", content_type);
+            SendHelperREST.SetHeader("Content-Type", contentType);
             SendHelperREST.SetHeader("Accept", "application/json");
             #endregion
 

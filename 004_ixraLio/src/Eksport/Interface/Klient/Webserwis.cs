@@ -95,7 +95,7 @@ namespace ixraLio.Eksport.Interface.Klient
                     XmlNodeList kontrahenci = dokument.SelectNodes("/koperta/kontrahenci/kontrahent");                    
                     foreach (XmlNode kontrahent in kontrahenci)
                     {
-                        foreach (var k in _raport.Kontrahent)
+                        foreach (ERP.wyslij.kontrahenci.kontrahent k in _raport.Kontrahent)
                         {                            
                             // The id and error attributes are read without null checks, so a
                             // result element lacking either throws and the whole call returns

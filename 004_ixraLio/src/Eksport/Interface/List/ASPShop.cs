@@ -78,7 +78,7 @@ namespace ixraLio.Eksport.Interface.List
             }
             else
             {
-                foreach (var l in _raport.Listy_przewozowe)
+                foreach (ERP.wyslij.listy.list l in _raport.Listy_przewozowe)
                 {
                     l.Odebrano = false;
                 }

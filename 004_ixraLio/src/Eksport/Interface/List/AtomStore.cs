@@ -91,7 +91,7 @@ namespace ixraLio.Eksport.Interface.List
                 {
                     // A failed batch marks every shipment as not received, and no statuses are
                     // changed.
-                    foreach (var lp0 in _raport.Listy_przewozowe)
+                    foreach (ERP.wyslij.listy.list lp0 in _raport.Listy_przewozowe)
                     {
                         lp0.Odebrano = false;
                     }

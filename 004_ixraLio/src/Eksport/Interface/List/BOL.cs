@@ -38,7 +38,7 @@ namespace ixraLio.Eksport.Interface.List
                 var beu = new Shops.BOL(Wejscie.Login, Wejscie.Pwd, Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
                 using (var context = new ModelERP(Wejscie.ConnStrEmo))
                 {
-                    foreach (var item in Wejscie.List.Listy_przewozowe)
+                    foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                     {
                         if (item.OuterID == "0")
                         {

@@ -31,7 +31,7 @@ namespace ixraLio.Eksport.Interface.List
 
                 // OuterID "0" marks a carrier with no mapping; Separator holds the carrier name
                 // shown in the message.
-                foreach (var item in Wejscie.List.Listy_przewozowe)
+                foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
                     if (item.OuterID == "0")
                     {

@@ -34,7 +34,7 @@ namespace ixraLio.Eksport.Interface.List
             var listyPrzewozowe = _raport.Listy_przewozowe.Cast<ERP.wyslij.listy.list>().ToList();
             try
             {
-                foreach (var item in Wejscie.List.Listy_przewozowe)
+                foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
                     // "A B" registers two parcels, A and B. Repeated spaces produce empty numbers,
                     // and those are sent too.

@@ -73,7 +73,7 @@ namespace ixraLio.Eksport.Interface.List
                     // and fails the whole export.
                     foreach (XmlNode xitem in xd.SelectNodes("/listy/list"))
                     {
-                        foreach (var lpitem in _raport.Listy_przewozowe)
+                        foreach (ERP.wyslij.listy.list lpitem in _raport.Listy_przewozowe)
                         {
                             if (xitem.Attributes["dokument"].Value.ToString() == lpitem.Dokument)
                             {

@@ -30,7 +30,7 @@ namespace ixraLio.Eksport.Interface.List
             {
                 var ceneo = new Shops.Ceneo(Wejscie.Login, Wejscie.ConnStrEmo);
 
-                foreach (var item in Wejscie.List.Listy_przewozowe)
+                foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
 
                     if (item.OuterID == "0")

@@ -30,7 +30,7 @@ namespace ixraLio.Eksport.Interface.List
             {
                 var beu = new Shops.LeroyMerlin(Wejscie.Login, Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
 
-                foreach (var item in Wejscie.List.Listy_przewozowe)
+                foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
                     if (item.OuterID == "0")
                     {

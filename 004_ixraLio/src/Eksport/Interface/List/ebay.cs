@@ -32,7 +32,7 @@ namespace ixraLio.Eksport.Interface.List
                 Eb.SetUserTokens(Wejscie.Client_id, Wejscie.TokenDate ?? DateTime.Now.AddMinutes(-1), Wejscie.Client_secret);
 
 
-                foreach (var item in Wejscie.List.Listy_przewozowe)
+                foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
                     var OSPC = Eb.DoRequest<Shops.Response.Ebay.Orders.OrderSearchPagedCollection>("/sell/fulfillment/v1/order?orderIds=" + item.OrderShopNumber, SendHelperREST.TypeREST.GET, null);
                     // Exactly one match is required; zero or several orders fail the item.

@@ -445,7 +445,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             // SklepId, not only from the items that made it into the payload.
                             // Symbol prefers the parent code for virtual items, then the variant
                             // code, then the main code.
-                            foreach (var pro in xProdukt.Produkty)
+                            foreach (ERP.item pro in xProdukt.Produkty)
                             {
                                 if (pro.SklepId != "0")
                                 {
@@ -505,7 +505,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         response = cli.SetProductQuantities(new auth() { login = Wejscie.Login, password = Wejscie.Pwd }, new message() { xml = quantity });
                         if (response.ToLower() == "ok")
                         {
-                            foreach (var pro in xProdukt.Produkty)
+                            foreach (ERP.item pro in xProdukt.Produkty)
                             {
                                 if (pro.SklepId != "0")
                                 {

@@ -241,7 +241,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 Eksport.Shops.Firmao.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
                 Eksport.Shops.Firmao.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
-                foreach (var a in xProdukt.Produkty)
+                foreach (ERP.item a in xProdukt.Produkty)
                 {
                     var idSK = 0;
                     decimal aOld = 0;

@@ -57,9 +57,9 @@ namespace ixraLio.Eksport.Interface.Produkt
             // stale id just falls through to GetProduct.
             if (Wejscie.Opcje.CacheProduct)
             {
-                DictionaryShop demoInfo = CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Product && a.SKU == Wejscie.Produkt.Wlasciwosci.p_PN).FirstOrDefault();
+                DictionaryShop demoInfo = CacheObject.Where(a => a.Typ == TypDictionary.Product && a.SKU == Wejscie.Produkt.Wlasciwosci.p_PN).FirstOrDefault();
                 if (demoInfo == null && !string.IsNullOrWhiteSpace(Wejscie.Produkt.Wlasciwosci.p_kodkreskowy) && Wejscie.Opcje.CzyWymusicSzukanieProduktowPoEAN)
-                    demoInfo = CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Product && a.AdditionalInformation == Wejscie.Produkt.Wlasciwosci.p_kodkreskowy).FirstOrDefault();
+                    demoInfo = CacheObject.Where(a => a.Typ == TypDictionary.Product && a.AdditionalInformation == Wejscie.Produkt.Wlasciwosci.p_kodkreskowy).FirstOrDefault();
                 if (demoInfo != null)
                     _product = conn.DoRequest<Eksport.Shops.Definitions.ShoperRest.Products.Product>(string.Format("products/{0}", (int)demoInfo.Id), Eksport.SendHelperREST.TypeREST.GET);
             }
@@ -105,9 +105,9 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 if (IntGaw == 0)
                 {
-                    if (CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Gauges).Count() > 0)
+                    if (CacheObject.Where(a => a.Typ == TypDictionary.Gauges).Count() > 0)
                     {
-                        var gabaryt = CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Gauges && a.Name.ToLower().Trim() == Wejscie.Produkt.Wlasciwosci.Gabaryt.ToLower().Trim()).Select(x => x.Id).FirstOrDefault();
+                        var gabaryt = CacheObject.Where(a => a.Typ == TypDictionary.Gauges && a.Name.ToLower().Trim() == Wejscie.Produkt.Wlasciwosci.Gabaryt.ToLower().Trim()).Select(x => x.Id).FirstOrDefault();
                         if (gabaryt.HasValue && gabaryt != null && gabaryt > 0)
                             product.gauge_id = (int)gabaryt.Value;
                     }
@@ -429,7 +429,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 if (_product != null && _product.product_id > 0 && _product.special_offer != null && _product.special_offer.promo_id > 0)
                 {
-                    foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
+                    foreach (var item in CacheObject.Where(a => a.Typ == TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
                         var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
@@ -439,7 +439,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else if (Wejscie.Produkt.Wlasciwosci.czyProduktMaAtrybuty)
                 {
-                    foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
+                    foreach (var item in CacheObject.Where(a => a.Typ == TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
                         var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
@@ -481,7 +481,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             int? promoShopper = conn.DoRequest<int?>("specialoffers", Eksport.SendHelperREST.TypeREST.POST, definition);
                             if (promoShopper != null && promoShopper > 0)
                             {
-                                CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypeConnectShop.TypDictionary.Promo, Id = promoShopper, IsUpdated = true, Updated = DateTime.Now, Name = definition.date_to.ToString(), Remove = false });
+                                CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypDictionary.Promo, Id = promoShopper, IsUpdated = true, Updated = DateTime.Now, Name = definition.date_to.ToString(), Remove = false });
                             }
                         }
                         else
@@ -526,7 +526,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 if (_product != null && _product.product_id > 0 && _product.special_offer != null && _product.special_offer.promo_id > 0)
                 {
-                    foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
+                    foreach (var item in CacheObject.Where(a => a.Typ == TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
                         var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
@@ -536,7 +536,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else if (Wejscie.Produkt.Wlasciwosci.czyProduktMaAtrybuty)
                 {
-                    foreach (var item in CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
+                    foreach (var item in CacheObject.Where(a => a.Typ == TypDictionary.Promo && a.AdditionalInformation == _product_id.ToString()))
                     {
                         var deleted = conn.DoRequest<bool>(string.Format("specialoffers/{0}", item.Id), Eksport.SendHelperREST.TypeREST.DELETE);
 
@@ -566,10 +566,10 @@ namespace ixraLio.Eksport.Interface.Produkt
             if (!string.IsNullOrWhiteSpace(Wejscie.Produkt.AtrybutyProduktu.KodCN) && Wejscie.Opcje.KodCNJakoGabaryt)
             {
                 //Sprawdzenie, czy dodany jest gabaryt. Gabaryty nie zostaną dodane, ponieważ nie można z tego poziomu dodawać gabarytów w Shoperze.
-                if (CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Gauges).Count() > 0)
+                if (CacheObject.Where(a => a.Typ == TypDictionary.Gauges).Count() > 0)
                 {
                     //Wyszukiwanie istniejącego gabarytu o takiej nazwie, jaka zawiera pole kod CN OBO gabatry.
-                    var gabaryt = CacheObject.Where(a => a.Typ == TypeConnectShop.TypDictionary.Gauges
+                    var gabaryt = CacheObject.Where(a => a.Typ == TypDictionary.Gauges
                     && (a.Name.Trim() == Wejscie.Produkt.AtrybutyProduktu.KodCN || a.Name.Trim() == Wejscie.Produkt.Wlasciwosci.Gabaryt)).FirstOrDefault();
 
                     //Weryfikacja, czy gabaryt istnieje.
@@ -674,7 +674,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     int? promoShopper = conn.DoRequest<int?>("specialoffers", Eksport.SendHelperREST.TypeREST.POST, definition);
                                     if (promoShopper != null && promoShopper > 0)
                                     {
-                                        CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypeConnectShop.TypDictionary.Promo, Id = promoShopper, IsUpdated = true, Updated = DateTime.Now, Name = definition.date_to.ToString(), Remove = false });
+                                        CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypDictionary.Promo, Id = promoShopper, IsUpdated = true, Updated = DateTime.Now, Name = definition.date_to.ToString(), Remove = false });
                                     }
                                 }
 
@@ -692,7 +692,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 int? promoShopper2 = conn.DoRequest<int?>("specialoffers", Eksport.SendHelperREST.TypeREST.POST, definition2);
                                 if (promoShopper2 != null && promoShopper2 > 0)
                                 {
-                                    CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypeConnectShop.TypDictionary.Promo, Id = promoShopper2, IsUpdated = true, Updated = DateTime.Now, Name = definition2.date_to.ToString(), Remove = false });
+                                    CacheObject.Add(new DictionaryShop() { AdditionalInformation = _product_id.ToString(), Typ = TypDictionary.Promo, Id = promoShopper2, IsUpdated = true, Updated = DateTime.Now, Name = definition2.date_to.ToString(), Remove = false });
                                 }
 
                                 x.price_type = 1;

@@ -526,7 +526,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 // The batch is copied into a list, because the lookups below write SklepId and
                 // AtrybutId back into its items.
-                foreach (var pos in xProdukt.Produkty)
+                foreach (ERP.item pos in xProdukt.Produkty)
                 {
                     listaProduktow.Add(pos);
                 }

@@ -534,7 +534,7 @@ namespace ixraLio.Eksport.Interface.Produkt {
             ixraLio.Eksport.Shops.Definitions.SyliusREST.Bulk.Variants.Collection xPaczka = new ixraLio.Eksport.Shops.Definitions.SyliusREST.Bulk.Variants.Collection();
             xPaczka.items = new List<ixraLio.Eksport.Shops.Definitions.SyliusREST.Bulk.Variants.Item>();
 
-            foreach (var xitem in xProdukt.Produkty) {
+            foreach (ERP.item xitem in xProdukt.Produkty) {
                 if (xitem.CzyJestAtrybut) {
                     decimal xIlosc = new decimal();
                     // Dots are replaced with commas before parsing with the current culture, so
@@ -620,7 +620,7 @@ namespace ixraLio.Eksport.Interface.Produkt {
                         int xSklepId = 0;
                         int xDystrybutor = 0;
 
-                        foreach (var itemtmp in xProdukt.Produkty) {
+                        foreach (ERP.item itemtmp in xProdukt.Produkty) {
                             if ((itm.code == itemtmp.Symbol3) || (itm.code == itemtmp.Symbol2)) {
                                 xNazwa = itemtmp.Nazwa;
                                 xCena = ((itemtmp.Promocja.ToLower() == "on") || (itemtmp.Promocja.ToLower() == "tak") ? itemtmp.CenaPromo : itemtmp.Netto1);
@@ -657,7 +657,7 @@ namespace ixraLio.Eksport.Interface.Produkt {
             } else {
                 // Status 204 has no body, so an output row is built from every input item instead.
                 if (SyliusREST.LastStatusCode == 204) {
-                    foreach (var itm in xProdukt.Produkty) {
+                    foreach (ERP.item itm in xProdukt.Produkty) {
                         ProduktOutPut xNewProdukt = new ProduktOutPut();
                         xNewProdukt.Paczka = Wejscie.Opcje.PaczkaSK;
                         xNewProdukt.Sklep = Wejscie.IdUstawienia;

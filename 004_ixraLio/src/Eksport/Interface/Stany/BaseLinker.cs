@@ -44,7 +44,7 @@ namespace ixraLio.Eksport.Interface.Stany
         {
             this.ErrMsg = "Nie jestem jeszcze w tym dobry - przepraszam - szkolimy się";
             // Each product carries the same message, so the report shows why nothing was sent.
-            foreach (produkt _pr in _raport.Produkty)
+            foreach (ERP.wyslij.stany.produkt _pr in _raport.Produkty)
             {
                 _pr.Msg = this.ErrMsg;
                 _pr.Odebrano = false;

@@ -50,7 +50,7 @@ namespace ixraLio.Eksport.Interface.Stany
             // Cast to int, so MagazynId must fit in an int or the value is cut off.
             requestbody.inventory_id = (int)Wejscie.MagazynId;
             requestbody.products = new Dictionary<int, Dictionary<string, int>>();
-            foreach (produkt stan in Wejscie.Stany.Produkty)
+            foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
             {
                 int idProduktu = 0;
                 string warehouseType = string.Empty;
@@ -143,12 +143,12 @@ namespace ixraLio.Eksport.Interface.Stany
                 }, "updateInventoryProductsStock", requestbody);
             // Taken after the loop: only products the loop did not mark failed still have Odebrano
             // null.
-            List<produkt> listaPomoc = Wejscie.Stany.Produkty.Cast<produkt>().Where(a => a.Odebrano == null).ToList();
+            List<ERP.wyslij.stany.produkt> listaPomoc = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.Odebrano == null).ToList();
             if (response == null)
             {
                 // Goes over all products, so any already reported by the loop are added to the
                 // report a second time.
-                foreach (produkt stan in Wejscie.Stany.Produkty)
+                foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
                 {
                     stan.Msg = "Błąd zapytania.";
                     stan.Action = string.Empty;
@@ -161,7 +161,7 @@ namespace ixraLio.Eksport.Interface.Stany
 
                 // A non-null response counts every remaining product as updated; no per-product
                 // result is read from it.
-                foreach (produkt stan in listaPomoc)
+                foreach (ERP.wyslij.stany.produkt stan in listaPomoc)
                 {
                     stan.Msg = "OK";
                     stan.Action = "Update";

@@ -21,7 +21,7 @@ namespace ixraLio.Eksport.Interface.Stany
         {
             ErrMsg = "Metoda nie jest zaimplementowana.";
             // Needs Wejscie and its Stany set by the caller; none are created here.
-            foreach (produkt stan in Wejscie.Stany.Produkty)
+            foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
             {
                 stan.Msg = ErrMsg;
                 stan.Odebrano = false;

@@ -50,7 +50,7 @@ namespace ixraLio.Eksport.Interface.Stany
             Shops.Definitions.Baselinker.Input.UpdateProductsQuantityWarehouse requestbody = new Shops.Definitions.Baselinker.Input.UpdateProductsQuantityWarehouse();
             requestbody.inventory_id = (int)Wejscie.MagazynId;
             requestbody.products = new Dictionary<int, Dictionary<string, int>>();
-            foreach (produkt stan in Wejscie.Stany.Produkty)
+            foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
             {
                 int idProduktu = 0;
                 string warehouseType = string.Empty;
@@ -138,11 +138,11 @@ namespace ixraLio.Eksport.Interface.Stany
                     TimeOut = Wejscie.CzasPostoju
                 }, "updateInventoryProductsStock", requestbody);
             // Must come after the loop: products not yet marked there have Odebrano still null.
-            List<produkt> listaPomoc = Wejscie.Stany.Produkty.Cast<produkt>().Where(a => a.Odebrano == null).ToList();
+            List<ERP.wyslij.stany.produkt> listaPomoc = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.Odebrano == null).ToList();
             if (response == null)
             {
                 // Products already reported as failed are added again here.
-                foreach (produkt stan in Wejscie.Stany.Produkty)
+                foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
                 {
                     stan.Msg = "Błąd zapytania.";
                     stan.Action = string.Empty;
@@ -154,7 +154,7 @@ namespace ixraLio.Eksport.Interface.Stany
             {
 
                 // Any non-null response marks every remaining product OK.
-                foreach (produkt stan in listaPomoc)
+                foreach (ERP.wyslij.stany.produkt stan in listaPomoc)
                 {
                     stan.Msg = "OK";
                     stan.Action = "Update";

@@ -50,7 +50,7 @@ namespace ixraLio.Eksport.Interface.Stany
             Shops.Definitions.Baselinker.Input.UpdateProductsQuantityWarehouse requestbody = new Shops.Definitions.Baselinker.Input.UpdateProductsQuantityWarehouse();
             requestbody.inventory_id = (int)Wejscie.MagazynId;
             requestbody.products = new Dictionary<int, Dictionary<string, int>>();
-            foreach (produkt stan in Wejscie.Stany.Produkty)
+            foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
             {
                 int idProduktu = 0;
                 string warehouseType = string.Empty;
@@ -139,12 +139,12 @@ namespace ixraLio.Eksport.Interface.Stany
                     TimeOut = Wejscie.CzasPostoju
                 }, "updateInventoryProductsStock", requestbody);
             // Built after the loop, so products marked failed there are left out.
-            List<produkt> listaPomoc = Wejscie.Stany.Produkty.Cast<produkt>().Where(a => a.Odebrano == null).ToList();
+            List<ERP.wyslij.stany.produkt> listaPomoc = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.Odebrano == null).ToList();
             if (response == null)
             {
                 // All products are set to failed, including those already reported, so they appear
                 // twice.
-                foreach (produkt stan in Wejscie.Stany.Produkty)
+                foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
                 {
                     stan.Msg = "Błąd zapytania.";
                     stan.Action = string.Empty;
@@ -157,7 +157,7 @@ namespace ixraLio.Eksport.Interface.Stany
 
                 // Success is taken from a non-null response alone; per-product errors are not
                 // checked.
-                foreach (produkt stan in listaPomoc)
+                foreach (ERP.wyslij.stany.produkt stan in listaPomoc)
                 {
                     stan.Msg = "OK";
                     stan.Action = "Update";

@@ -28,7 +28,7 @@ namespace ixraLio.Eksport.Interface.Stany
 
             List<Eksport.Shops.Definitions.ShopWareREST.Manage.StockManager.Stock> _stockForUpdate = new List<Eksport.Shops.Definitions.ShopWareREST.Manage.StockManager.Stock>();
 
-            foreach (produkt _productItem in Wejscie.Stany.Produkty)
+            foreach (ERP.wyslij.stany.produkt _productItem in Wejscie.Stany.Produkty)
             {
                 // Only attribute rows and products without attributes are sent, so a parent
                 // product that has attributes is skipped.
@@ -77,7 +77,7 @@ namespace ixraLio.Eksport.Interface.Stany
             // reported with the batch outcome.
             if (_response != null && _response.success)
             {
-                foreach (produkt _productItem in Wejscie.Stany.Produkty)
+                foreach (ERP.wyslij.stany.produkt _productItem in Wejscie.Stany.Produkty)
                 {
                     _productItem.Odebrano = true;
                     _productItem.Msg = "Update";
@@ -87,7 +87,7 @@ namespace ixraLio.Eksport.Interface.Stany
             }
             else
             {
-                foreach (produkt _productItem in Wejscie.Stany.Produkty)
+                foreach (ERP.wyslij.stany.produkt _productItem in Wejscie.Stany.Produkty)
                 {
                     _productItem.Odebrano = false;
                     _productItem.Msg = "Update";

@@ -33,7 +33,7 @@ namespace ixraLio.Eksport.Interface.Stany
         public bool Export(ref produkty _raport)
         {
             ErrMsg = "Error: Export not implemented";
-            foreach( produkt p in _raport.Produkty)
+            foreach( ERP.wyslij.stany.produkt p in _raport.Produkty)
             {
                 p.Msg = ErrMsg;
                 p.Odebrano = false;

@@ -218,7 +218,7 @@ namespace ixraLio.Eksport.Interface.Stany
                     System.Xml.XmlNodeList nodeList = xmld.SelectNodes("/koperta/produkty/produkt");
                     foreach (System.Xml.XmlNode xmlNodeProdukt in nodeList)
                     {
-                        foreach (produkt item in Wejscie.Stany.Produkty)
+                        foreach (ERP.wyslij.stany.produkt item in Wejscie.Stany.Produkty)
                         {
                             // A missing id, magazyn, msg, action or error attribute throws, and
                             // the catch below handles it. Items already added stay in _raport

@@ -25,7 +25,7 @@ namespace ixraLio.Eksport.Interface.Stany
 
             // Each input item is still added to _raport, marked not received with the message, so
             // the report lists everything that was attempted.
-            foreach (produkt stan in Wejscie.Stany.Produkty)
+            foreach (ERP.wyslij.stany.produkt stan in Wejscie.Stany.Produkty)
             {
                 stan.Msg = ErrMsg;
                 stan.Odebrano = false;

@@ -149,7 +149,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 if (SellyOrder != null)
                 {
-                    var invoiceData = conn.DoRequest<Shops.Definitions.SellyAPI.OrderInvoices.OrderInvoice>(string.Format("orders/{0}/invoices", SellyOrder.order_id), Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                    var invoiceData = conn.DoRequest<Shops.Definitions.SellyAPI.OrderInvoices.OrderInvoice>(string.Format("orders/{0}/invoices", SellyOrder.order_id), SendHelperREST.TypeREST.GET, null, "application/json");
                     if (invoiceData != null)
                     {
                         // created_at must match "yyyy-MM-dd HH:mm:ss" exactly, or ParseExact
@@ -245,7 +245,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     foreach (var item in zam)
                     {
-                        var invoiceFromSelly = conn.DoRequest<Shops.Definitions.SellyAPI.OrderInvoices.OrderInvoices>(string.Format("orders/{0}/invoices", item.order_id), Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                        var invoiceFromSelly = conn.DoRequest<Shops.Definitions.SellyAPI.OrderInvoices.OrderInvoices>(string.Format("orders/{0}/invoices", item.order_id), SendHelperREST.TypeREST.GET, null, "application/json");
                         
                         if (invoiceFromSelly != null && invoiceFromSelly.data != null && invoiceFromSelly.data.Count() > 0)
                         {
@@ -398,7 +398,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // so the next call tries again.
                 if (xPayments == null || xPayments.Count() == 0)
                 {   
-                    var wynikPlatnosci = conn.DoRequest<Shops.Definitions.SellyAPI.OrderPayments.PaymentOrder>("order_payments", Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                    var wynikPlatnosci = conn.DoRequest<Shops.Definitions.SellyAPI.OrderPayments.PaymentOrder>("order_payments", SendHelperREST.TypeREST.GET, null, "application/json");
                     if (wynikPlatnosci != null && wynikPlatnosci.data != null && wynikPlatnosci.data.Count() > 0)
                     {
                         xPayments = wynikPlatnosci.data;
@@ -416,7 +416,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 if (xDeliveries == null || xDeliveries.Count() == 0)
                 {
-                    var wynikDostawcy = conn.DoRequest<Shops.Definitions.SellyAPI.OrderDeliveries.DeliveryOrder>("order_deliveries", Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                    var wynikDostawcy = conn.DoRequest<Shops.Definitions.SellyAPI.OrderDeliveries.DeliveryOrder>("order_deliveries", SendHelperREST.TypeREST.GET, null, "application/json");
                     if (wynikDostawcy != null && wynikDostawcy.data != null && wynikDostawcy.data.Count() > 0)
                     {
                         xDeliveries = wynikDostawcy.data;
@@ -434,7 +434,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 if (xVatRates == null || xVatRates.Count() == 0)
                 {
-                    var wynikStawki = conn.DoRequest<Shops.Definitions.SellyAPI.ProductVatRates.VatRates>("vat_rates", Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                    var wynikStawki = conn.DoRequest<Shops.Definitions.SellyAPI.ProductVatRates.VatRates>("vat_rates", SendHelperREST.TypeREST.GET, null, "application/json");
                     if (wynikStawki != null && wynikStawki.data != null && wynikStawki.data.Count() > 0)
                     {
                         xVatRates = wynikStawki.data;
@@ -452,7 +452,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 if (lShops == null || lShops.Count() == 0)
                 {
-                    var wynikLSklepy = conn.DoRequest<Shops.Definitions.SellyAPI.Shops.Shops>("shops", Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                    var wynikLSklepy = conn.DoRequest<Shops.Definitions.SellyAPI.Shops.Shops>("shops", SendHelperREST.TypeREST.GET, null, "application/json");
                     // The shop list is accepted only on HTTP 200. A failure here is logged as an
                     // integration event rather than an error.
                     if(conn.LastStatusCode == 200 && wynikLSklepy != null && wynikLSklepy.data != null && wynikLSklepy.data.Count() > 0)
@@ -705,7 +705,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             if (orderId != null)
             {
                 url = String.Format("orders/{0}", orderId);
-                var result = conn.DoRequest<Shops.Definitions.SellyAPI.OrderOne.OrderOne>(url, Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                var result = conn.DoRequest<Shops.Definitions.SellyAPI.OrderOne.OrderOne>(url, SendHelperREST.TypeREST.GET, null, "application/json");
 
                 // The status is checked first so that a failed request is never copied. A 200 with
                 // no data adds nothing and logs nothing.
@@ -888,7 +888,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // goes into the query string. It uses local time from DateTime.Now.
                     url += string.Format("&date_from={0}", HttpUtility.UrlEncode(DateTime.Now.AddDays(dniTyle).ToString("yyyy-MM-dd HH:mm:ss")));
 
-                    var result = conn.DoRequest<Shops.Definitions.SellyAPI.OrderList.OrderLists>(url, Shops.SellyAPI.TypeREST.GET, null, "application/json");
+                    var result = conn.DoRequest<Shops.Definitions.SellyAPI.OrderList.OrderLists>(url, SendHelperREST.TypeREST.GET, null, "application/json");
 
                     if (conn.LastStatusCode == 200 && result != null && result.data.Count() > 0)
                     {
@@ -1228,7 +1228,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     {
                         // One request per variant that is not in the cache. When the variant
                         // response has no code, both Symbol and EAN are cleared.
-                        var wariantXml = conn.DoRequest<ixraLio.Eksport.Shops.Definitions.SellyAPI.AttributesResponse.GetAttributeId>(string.Format("products/{0}/variants/{1}", xProd.product_id, xProd.variant_id), Shops.SellyAPI.TypeREST.GET, (object)Wejscie.Opcje.EnableUrlEncode, "application/json");
+                        var wariantXml = conn.DoRequest<ixraLio.Eksport.Shops.Definitions.SellyAPI.AttributesResponse.GetAttributeId>(string.Format("products/{0}/variants/{1}", xProd.product_id, xProd.variant_id), SendHelperREST.TypeREST.GET, (object)Wejscie.Opcje.EnableUrlEncode, "application/json");
                         if (wariantXml != null && wariantXml.data != null)
                         {
                             if (!String.IsNullOrEmpty(wariantXml.data.code))
@@ -1283,7 +1283,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             var checkProduceName = Wejscie.Zam.CacheFromERP.Where(x => x.Typ == TypDictionary.Producer && x.Id == xProdukt.producer_id).FirstOrDefault();
                             if (checkProduceName == null)
                             {
-                                List<Shops.Definitions.SellyAPI.Producers.Producer> xProducent = conn.DoListRequest<Shops.Definitions.SellyAPI.Producers.Rootobject, Producer>("producers", Shops.SellyAPI.TypeREST.GET, null, false);
+                                List<Shops.Definitions.SellyAPI.Producers.Producer> xProducent = conn.DoListRequest<Shops.Definitions.SellyAPI.Producers.Rootobject, Producer>("producers", SendHelperREST.TypeREST.GET, null, false);
                                 if (xProducent.Count > 0)
                                 {
                                     foreach (var producer in xProducent)
@@ -1502,7 +1502,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             invoice_number = input.invoice_number,
                             invoice_date = input.invoice_date.ToString("yyyy-MM-dd HH:mm:ss")
                         };
-                        var resInt = conn.DoRequest<ixraLio.Eksport.Shops.Definitions.SellyAPI.AddInvoiceResponse.AddInvoiceResponse>(string.Format("orders/{0}/subiekt", input.order_id), Shops.SellyAPI.TypeREST.POST, _invoice, "application/json");
+                        var resInt = conn.DoRequest<ixraLio.Eksport.Shops.Definitions.SellyAPI.AddInvoiceResponse.AddInvoiceResponse>(string.Format("orders/{0}/subiekt", input.order_id), SendHelperREST.TypeREST.POST, _invoice, "application/json");
 
                         if (resInt != null && resInt.data != null && conn.LastStatusCode == 200)
                         {
@@ -1540,7 +1540,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 status_id = input.OrderStatus
                             };
 
-                            var resInt2 = conn.DoRequest<bool>("orders/" + input.order_id.ToString(), Shops.SellyAPI.TypeREST.PUT, orderStatus, "application/json");
+                            var resInt2 = conn.DoRequest<bool>("orders/" + input.order_id.ToString(), SendHelperREST.TypeREST.PUT, orderStatus, "application/json");
 
                             // Both 200 and 204 count as a successful status change. A failure with
                             // no ErrMsg is not logged, and result stays true from the upload.
@@ -1571,7 +1571,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                     // The status-only path takes the order id from Wejscie.Status.OrderId rather
                     // than input.order_id.
-                    var resInt2 = conn.DoRequest<bool>("orders/" + (Wejscie.Status.OrderId).ToString(), Shops.SellyAPI.TypeREST.PUT, orderStatus, "application/json");
+                    var resInt2 = conn.DoRequest<bool>("orders/" + (Wejscie.Status.OrderId).ToString(), SendHelperREST.TypeREST.PUT, orderStatus, "application/json");
 
                     if (conn.LastStatusCode == 200 || conn.LastStatusCode == 204)
                     {

@@ -12,6 +12,7 @@ namespace ixraLio.Eksport.Interface.Gradacja
 
         public output Wyjscie { get => _wyjscie; set => _wyjscie = value; }
         public string ErrMsg { get => _errMsg; set => _errMsg = value; }
+        public System.Collections.Generic.List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
 
         public BaseLinker()
         {

@@ -9,6 +9,7 @@ namespace ixraLio.Eksport.Interface.Gradacja
         private string errMsg;
         public output Wyjscie { get { return wyjscie; } set { wyjscie = value; } }
         public string ErrMsg { get { return errMsg; } set { errMsg = value; } }
+        public System.Collections.Generic.List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; }
 
         public Shoplo()
             : base()

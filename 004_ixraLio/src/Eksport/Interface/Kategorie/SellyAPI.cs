@@ -1,3 +1,4 @@
+using static ixraLio.Eksport.SendHelperREST;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using bralaVik.CurrentHelpers;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.Firmao.Products;

@@ -1,3 +1,4 @@
+using bralaVik.CurrentHelpers;
 using CsvHelper.Configuration;
 using ixraLio.Eksport.Interface.Produkt.Response.Sellasist;
 using ixraLio.Eksport.Interface.Status;

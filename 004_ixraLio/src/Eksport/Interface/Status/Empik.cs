@@ -1,3 +1,4 @@
+using static ixraLio.Eksport.SendHelperREST;
 using bralaVik.Helpers.New;
 using System;
 using System.Collections.Generic;

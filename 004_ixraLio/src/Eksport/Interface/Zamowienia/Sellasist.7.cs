@@ -1,3 +1,4 @@
+using static ixraLio.Eksport.SendHelperREST;
 using bralaVik;
 using bralaVik.Helpers.New;
 using bralaVik.web;

@@ -25,4 +25,22 @@ namespace ixraLio.Eksport.Shops.Products.Shopify
     {
         public string name { get; set; }
     }
+
+    /// <summary>
+    /// One variant of a product as products.json lists it; weight in grams, price as text.
+    /// </summary>
+    public class Variant
+    {
+        public long id { get; set; }
+        public string title { get; set; }
+        public string sku { get; set; }
+        public string barcode { get; set; }
+        public string price { get; set; }
+        public bool taxable { get; set; }
+        public long grams { get; set; }
+        public long inventory_quantity { get; set; }
+        public string option1 { get; set; }
+        public object option2 { get; set; }
+        public object option3 { get; set; }
+    }
 }

@@ -35,9 +35,6 @@ namespace ixraLio.Eksport.Shops.Response.Erli
         public string trackingNumber { get; set; }
     }
 
-    public class User
-    {
-    }
 
     public class Item
     {

@@ -4,7 +4,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload
 {
     public class Root
     {
-        public Collections.Generic.Dictionary<string, string> images { get; set; }
+        public System.Collections.Generic.Dictionary<string, string> images { get; set; }
         public decimal priceWithTax { get; set; }
         public double weight { get; set; }
         public int id { get; set; }

@@ -15,9 +15,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.OrdersFull
         public string? zipCode { get; set; }
     }
 
-    public class Attribute
-    {
-    }
 
     public class Orderstatus
     {

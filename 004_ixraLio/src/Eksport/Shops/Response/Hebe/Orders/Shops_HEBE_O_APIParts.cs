@@ -27,9 +27,6 @@ namespace ixraLio.Eksport.Shops.Response.Hebe.Orders
         public string zipcode { get; set; }
     }
 
-    public class Country
-    {
-    }
 
     public class User
     {

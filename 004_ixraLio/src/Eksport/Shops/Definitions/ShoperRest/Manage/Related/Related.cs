@@ -4,7 +4,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Related
 {
     public class Product
     {
-        public Collections.Generic.List<int> related { get; set; }
+        public System.Collections.Generic.List<int> related { get; set; }
         public int product_id { get; set; }
     }
 }

@@ -18,7 +18,4 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST
         public string zipcode { get; set; }
     }
 
-    public class CustomFields
-    {
-    }
 }

@@ -92,5 +92,28 @@ namespace ixraLio.Properties {
         public string LiviaCorsettiUrl {
             get { return ((string)(this["LiviaCorsettiUrl"])); }
         }
+            /// <summary>Address of K-Consult's article service (online.Kconsult).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/kconsult/Service.asmx")]
+        public string ixraLio_pl_kconsult_xml_Service {
+            get { return ((string)(this["ixraLio_pl_kconsult_xml_Service"])); }
+        }
+
+        /// <summary>Address of Megabajt's XML service (online.Megabajt).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/megabajt/megabajt_service.asmx")]
+        public string ixraLio_pl_com_megabajt_wsxl_megabajt_service {
+            get { return ((string)(this["ixraLio_pl_com_megabajt_wsxl_megabajt_service"])); }
+        }
+
+        /// <summary>Address of OnnShop's product database service (online.onnshop).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/onnshop/OnnShopDBService.asmx")]
+        public string ixraLio_pl_onnshop_www_OnnShopDBService {
+            get { return ((string)(this["ixraLio_pl_onnshop_www_OnnShopDBService"])); }
+        }
     }
 }

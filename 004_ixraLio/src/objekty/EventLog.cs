@@ -11,7 +11,7 @@ namespace ixraLio.objekty
     /// (no connection given, or the database can't be reached) to the program's log file named
     /// after Source. Handed on to EventLogHelper, which writes both.
     /// </summary>
-    public class EventLog : IDisposable
+    public partial class EventLog : IDisposable
     {
         private readonly string connStr;
 
@@ -30,12 +30,6 @@ namespace ixraLio.objekty
         }
 
         public string Source { get; set; }
-
-        /// <summary>
-        /// The shop whose work is logged: the main window sets it when a shop is chosen, and each
-        /// entry in the database carries it.
-        /// </summary>
-        public static int IdUstawienia { get; set; }
 
         public void WriteEntry(string message)
         {

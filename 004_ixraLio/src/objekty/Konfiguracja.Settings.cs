@@ -115,5 +115,12 @@ namespace ixraLio.Properties {
         public string ixraLio_pl_onnshop_www_OnnShopDBService {
             get { return ((string)(this["ixraLio_pl_onnshop_www_OnnShopDBService"])); }
         }
+            /// <summary>Address of TelForceOne's web API (online.TelForceOne).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/telforceone/WebAPI.asmx")]
+        public string ixraLio_pl_telforceone_webapi_WebAPI {
+            get { return ((string)(this["ixraLio_pl_telforceone_webapi_WebAPI"])); }
+        }
     }
 }

@@ -122,10 +122,10 @@ namespace ixraLio.objekty.online.TelForceOne
                     pl.telforceone.webapi.resultGetCategoryList catRes = new pl.telforceone.webapi.resultGetCategoryList();
                     catRes = api.getCategoryList(res.SessionKey, lang);
 
-                    SchematyXML.calbetro.duzyXML.TelForceOneProdukty file = new SchematyXML.calbetro.duzyXML.TelForceOneProdukty();
+                    SchematyXML.emo.duzyXML.TelForceOneProdukty file = new SchematyXML.emo.duzyXML.TelForceOneProdukty();
                     foreach (pl.telforceone.webapi.rowCategoryList r in catRes.Cat)
                     {
-                        SchematyXML.calbetro.duzyXML.kategoria kat = new SchematyXML.calbetro.duzyXML.kategoria();
+                        SchematyXML.emo.duzyXML.kategoria kat = new SchematyXML.emo.duzyXML.kategoria();
                         kat.Id = r.Id.ToString(); kat.Nazwa = r.Name; kat.Rodzic = r.ParentId.ToString(); kat.Poziom = r.Ordinal.ToString();
                         file.Kategorie.Add((object)kat);
                     }
@@ -134,7 +134,7 @@ namespace ixraLio.objekty.online.TelForceOne
                     string producent = string.Empty;
                     pl.telforceone.webapi.resultGetDeviceBrandList pRes = new pl.telforceone.webapi.resultGetDeviceBrandList();
                     pRes = api.getDeviceBrandList(res.SessionKey, 0, lang);
-                    SchematyXML.calbetro.duzyXML.producent prod = new SchematyXML.calbetro.duzyXML.producent();
+                    SchematyXML.emo.duzyXML.producent prod = new SchematyXML.emo.duzyXML.producent();
                     // The "Brak" placeholder brand is added first so that products with no brand
                     // always point at an existing entry.
                     prod.Id = "Brak"; prod.Nazwa = "Brak";
@@ -143,7 +143,7 @@ namespace ixraLio.objekty.online.TelForceOne
                     foreach (pl.telforceone.webapi.rowDeviceBrandList r in pRes.Brands)
                     {
                         producent = string.Empty;
-                        prod = new SchematyXML.calbetro.duzyXML.producent();
+                        prod = new SchematyXML.emo.duzyXML.producent();
                         prod.Id = r.Id.ToString(); prod.Nazwa = r.Name;
                         file.Producenci.Add((object)prod);
                         // The dictionary guards later additions by name only; brand rows from the
@@ -188,8 +188,8 @@ namespace ixraLio.objekty.online.TelForceOne
                                 foreach (pl.telforceone.webapi.rowProductInfo item in prods)
                                 {
                                     producent = string.Empty;
-                                    SchematyXML.calbetro.duzyXML.TelForceOneProduct p = new SchematyXML.calbetro.duzyXML.TelForceOneProduct();
-                                    SchematyXML.calbetro.duzyXML.produktKategoria kategoria = new SchematyXML.calbetro.duzyXML.produktKategoria();
+                                    SchematyXML.emo.duzyXML.TelForceOneProduct p = new SchematyXML.emo.duzyXML.TelForceOneProduct();
+                                    SchematyXML.emo.duzyXML.produktKategoria kategoria = new SchematyXML.emo.duzyXML.produktKategoria();
                                     p.Id = item.Id.ToString();
                                     p.Nazwa = item.Name;
                                     p.Kod = item.Code;
@@ -206,7 +206,7 @@ namespace ixraLio.objekty.online.TelForceOne
                                     // once, with its name used as the id.
                                     if (!producenci.TryGetValue(p.Producent, out producent))
                                     {
-                                        prod = new SchematyXML.calbetro.duzyXML.producent();
+                                        prod = new SchematyXML.emo.duzyXML.producent();
                                         prod.Id = p.Producent; prod.Nazwa = p.Producent;
                                         file.Producenci.Add((object)prod);
                                         producenci.Add(p.Producent, p.Producent);
@@ -230,14 +230,14 @@ namespace ixraLio.objekty.online.TelForceOne
 
                                     foreach (pl.telforceone.webapi.rowProductAttr a in item.Attr)
                                     {
-                                        SchematyXML.calbetro.duzyXML.atrybut attr = new SchematyXML.calbetro.duzyXML.atrybut();
+                                        SchematyXML.emo.duzyXML.atrybut attr = new SchematyXML.emo.duzyXML.atrybut();
                                         attr.Nazwa = a.Name;
                                         attr.Wartosc = a.Value;
                                         p.Atrybuty.Add(attr);
                                     }
                                     if (item.Compatibility.Count() > 0)
                                     {
-                                        var detailResults = item.Compatibility.Select(a => new SchematyXML.calbetro.duzyXML.Compatibility
+                                        var detailResults = item.Compatibility.Select(a => new SchematyXML.emo.duzyXML.Compatibility
                                         {
                                             BrandId = a.BrandId,
                                             BrandName = a.BrandName,
@@ -253,7 +253,7 @@ namespace ixraLio.objekty.online.TelForceOne
                                     // rest are not.
                                     foreach (String img in item.ImgURL)
                                     {
-                                        SchematyXML.calbetro.duzyXML.zdjecie z = new SchematyXML.calbetro.duzyXML.zdjecie();
+                                        SchematyXML.emo.duzyXML.zdjecie z = new SchematyXML.emo.duzyXML.zdjecie();
                                         z.Domyslne = isCover ? "1" : "0";
                                         z.Url = img;
                                         isCover = false;

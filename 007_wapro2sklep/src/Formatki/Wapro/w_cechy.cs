@@ -15,7 +15,6 @@ using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using System.Diagnostics;
 using System.IO;
-using ixraLio.Narzedzia;
 using ixraLio.objekty;
 
 namespace wapro2sklep.Formatki.Wapro

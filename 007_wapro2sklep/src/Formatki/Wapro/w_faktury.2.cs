@@ -274,7 +274,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                         foreach (Documents doc in ownList)
                         {
-                            AdresDostawy ad = lAdresyDostawy.Where(x => x.dok_Id == doc.dok_Id).FirstOrDefault();
+                            AdresDostawy ad = lAdresyDostawy.Where(x => x.ID_ZAMOWIENIA == doc.dok_Id).FirstOrDefault();
                             if (ad != null)
                             {
                                 doc.SposobDostawy = ad.SposobDostawy;

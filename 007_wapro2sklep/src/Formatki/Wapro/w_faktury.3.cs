@@ -13,10 +13,8 @@ using Microsoft.Win32.TaskScheduler;
 using System.Diagnostics;
 using System.Security.Policy;
 using System.Net.Mail;
-using ixraLio.allegro;
 using System.Net.Http;
 using Telerik.Windows.Documents.Spreadsheet.Model;
-using lormeVan.ERP.dane;
 using ixraLio.ERP;
 using static wapro2sklep.Formatki.Wapro.w_faktury;
 

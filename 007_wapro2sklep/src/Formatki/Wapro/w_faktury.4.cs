@@ -11,7 +11,6 @@ using bralaVik.zam;
 using System.Diagnostics;
 using System.Collections.Generic;
 using ixraLio.Eksport;
-using ixraLio.Converter;
 using wapro2sklep.model;
 using System.Data.Linq.SqlClient;
 using System.Windows.Forms.Integration;
@@ -294,7 +293,7 @@ namespace wapro2sklep.Formatki.Wapro {
                                             dok.Adresy.Add(new bralaVik.web.adres() { Typ = "Faktura", Id = dok.Id, Dokument = dok.Numer, Nazwa = _doc.adrh_NazwaPelna, Kraj = "Polska", Ulica = _doc.adrh_Ulica.ToString(), Kod = _doc.adrh_Kod, Miasto = _doc.adrh_Miejscowosc, NIP = _doc.adrh_NIP.ToString(), Numer = string.Empty, Lokal = string.Empty, Company = (_doc.adrh_NIP.ToString() != string.Empty ? true : false) });
                                             dok.Adresy.Add(new bralaVik.web.adres() { Typ = "Wysylka", Id = dok.Id, Dokument = dok.Numer, Nazwa = _doc.adrh_NazwaPelna, Kraj = "Polska", Ulica = _doc.adrh_Ulica.ToString(), Kod = _doc.adrh_Kod, Miasto = _doc.adrh_Miejscowosc, NIP = _doc.adrh_NIP.ToString(), Numer = string.Empty, Lokal = string.Empty, Company = (_doc.adrh_NIP.ToString() != string.Empty ? true : false) });
 
-                                            var adrDostawa = this.lAdresyDostawy.Where(f => f.OrderID == _doc.dok_Id).FirstOrDefault();
+                                            var adrDostawa = this.lAdresyDostawy.Where(f => f.ID_ZAMOWIENIA == _doc.dok_Id).FirstOrDefault();
                                             if (adrDostawa != null) {
                                                 if (!string.IsNullOrEmpty(adrDostawa.KOD_PUNKTU))
                                                     dok.Dok_Paczkomat = adrDostawa.KOD_PUNKTU;

@@ -36,6 +36,8 @@ namespace wapro2sklep.Formatki.Wapro
         /// </summary>
         public class Seller
         {
+            /// <summary>The date from which this seller address applies to issued documents.</summary>
+            public System.DateTime DataOd { get; set; }
             private string kraj;
             private int adrhId;
             private string adrhNazwa;
@@ -1062,6 +1064,42 @@ namespace wapro2sklep.Formatki.Wapro
                     statusSklepNazwa = value;
                 }
             }
+
+            // Columns of the document query (kPodgladDok) and of its export row that the
+            // document list reads.
+            public string Sent { get; set; }
+            public string RP { get; set; }
+            public System.Nullable<System.DateTime> EmailData { get; set; }
+            public int Email { get; set; }
+            public System.Nullable<int> MagId { get; set; }
+            public int PlatterId { get; set; }
+            public string StatusWapro { get; set; }
+            public string Symbol { get; set; }
+            public System.Nullable<System.DateTime> OrderDeliveryDate { get; set; }
+            public string dok_PodmiotPelnaNazwa { get; set; }
+            public System.Nullable<int> dok_DokumentIdPowiazanego { get; set; }
+            public System.Nullable<decimal> dok_NaleznoscOplacona { get; set; }
+            public System.Nullable<decimal> dok_NaleznoscOplaconaWaluta { get; set; }
+            public System.Nullable<System.DateTime> dok_DataWystawienia { get; set; }
+            public System.Nullable<System.DateTime> dok_DataDostawy { get; set; }
+            public string dok_Uwagi { get; set; }
+            public string dok_WalutaRozliczeniowa { get; set; }
+            public System.Nullable<decimal> dok_RazemBruttoPoRabacieWRozliczeniach { get; set; }
+            public System.Nullable<decimal> dok_RazemNettoPoRabacieWRozliczeniach { get; set; }
+            /// <summary>The grid's order: the document id.</summary>
+            public int DocId { get { return dok_Id; } }
+            /// <summary>Marked for export: the count of documents the export goes through.</summary>
+            public bool exportStatusBool { get { return Eksport; } }
+
+            /// <summary>
+            /// The program statuses a document is mapped to a shop status from (status_mapa), with
+            /// the numbers the order status screen (w_statusy) uses: 2 completed, 4 not yet.
+            /// </summary>
+            public enum StatusDokumentu
+            {
+                Kompletowany = 2,
+                Zarejestrowany = 4
+            }
         }
         /// <summary>
         /// Shipping cost item identified by SKU with a display name. Both values are plain strings
@@ -1069,6 +1107,8 @@ namespace wapro2sklep.Formatki.Wapro
         /// </summary>
         public class KosztyDostawy
         {
+            /// <summary>The EAN that marks the cost's line on a document.</summary>
+            public string Ean { get; set; }
             private string sku;
             private string name;
             public string SKU

@@ -16,6 +16,8 @@ using bralaVik.Helpers.New;
 using ixraLio.Eksport.Interface.Obrazki;
 
 using erp_api.wapro;
+using produkt = erp_api.wapro.produkt;
+using Query = ixraLio.Eksport.Interface.Obrazki.Query;
 
 using subiekt_api.pro;
 namespace wapro2sklep.Formatki.Wapro
@@ -266,11 +268,11 @@ namespace wapro2sklep.Formatki.Wapro
                                     // treats Id 0 as a photo still to be inserted.
                                     if (string.IsNullOrWhiteSpace(sciezka))
                                     {
-                                        idZdjecia = item.Sprawdz3();
+                                        idZdjecia = item.FindImageId();
                                     }
                                     else
                                     {
-                                        idZdjecia = item.Sprawdz4(sciezka);
+                                        idZdjecia = item.FindImageIdByFile(sciezka);
                                     }
 
                                   
@@ -348,11 +350,11 @@ namespace wapro2sklep.Formatki.Wapro
 
                                         if (string.IsNullOrWhiteSpace(sciezka))
                                         {
-                                            idZdjecia = item.Sprawdz3();
+                                            idZdjecia = item.FindImageId();
                                         }
                                         else
                                         {
-                                            idZdjecia = item.Sprawdz4(sciezka);
+                                            idZdjecia = item.FindImageIdByFile(sciezka);
                                         }
 
 
@@ -506,7 +508,7 @@ namespace wapro2sklep.Formatki.Wapro
                                 {
                                     // After a successful insert, the new Id is read back without
                                     // the folder path, whatever the configuration.
-                                    idZdjecia = item.Sprawdz3();
+                                    idZdjecia = item.FindImageId();
                                 }
                             }
 

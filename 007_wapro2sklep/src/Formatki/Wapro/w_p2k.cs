@@ -6,7 +6,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using lormeVan.Context;
 using System.Data;
 using wapro2sklep.model;
 using lormeVan.Get.Query;

@@ -22,7 +22,6 @@ using PackageType = ixraLio.Parcel.Shipping.PackageType;
 using PackagePack = ixraLio.Parcel.Shipping.PackagePack;
 using SortAndVisible = ixraLio.formatki.FormVisibilityColumns.SortAndVisible;
 using static ixraLio.Parcel.Formatki.UniversalControl;
-using Flag = wapro2sklep.Formatki.Wapro.w_spakuj_cs.Flag;
 using Packing = wapro2sklep.Formatki.Wapro.w_spakuj_cs.Packing;
 using zamowienia = wapro2sklep.model.zamowienia;
 using waybill = wapro2sklep.model.waybill;

@@ -8,7 +8,6 @@ using ixraLio.ERP;
 using ixraLio.ERP.baza;
 using ixraLio.ERP.raporty.status;
 using ixraLio.Eksport;
-using ixraLio.Eksport.Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,9 +4,6 @@ namespace wapro2sklep.Formatki.Sklep
     using bralaVik.Rejestry.Helpers;
     using ixraLio.Eksport;
     using ixraLio.Eksport.Interface.GetDane;
-    using ixraLio.Import;
-    using ixraLio.ListyPrzewozowe;
-    using ixraLio.Zweryfikuj_Tlumaz;
     using SpiceLogic.WinHTMLEditor.WinForm;
     using System;
     using System.Collections;
@@ -20,6 +17,7 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.Data;
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
+    using kategorie = ixraLio.Eksport.kategorie;
 
     public partial class s_ustawienia : RadForm
     {

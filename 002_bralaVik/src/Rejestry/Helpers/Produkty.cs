@@ -262,7 +262,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "Pracownik", DBName = "Pracownik", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "PracownikName", DBName = "PracownikName", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "PrefixProdukt", DBName = "PrefixProdukt", Koduj = false, TypeValue = "string" },
-            new HelpersRejestry.MapRegistry() { Name = "ProducentGrupa", DBName = "ProducentGrupa", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "ProducentGrupa", DBName = "ProducentGrupa", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ProductCheckSlave", DBName = "ProductCheckSlave", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ProductRemoveSlave", DBName = "ProductRemoveSlave", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "ProductReserve", DBName = "ProductReserve", Koduj = false, TypeValue = "int" },
@@ -767,7 +767,7 @@ namespace bralaVik.Rejestry.Helpers
         public int Pracownik { get; set; }
         public string PracownikName { get; set; }
         public string PrefixProdukt { get; set; }
-        public string ProducentGrupa { get; set; }
+        public bool ProducentGrupa { get; set; }
         public bool ProductCheckSlave { get; set; }
         public bool ProductRemoveSlave { get; set; }
         public int ProductReserve { get; set; }

@@ -14,7 +14,7 @@ namespace lormeVan.Get.Produkty
         public long Id { get; set; }
         public int id { get; set; }
         public int IdP { get; set; }
-        public int IdTowar { get; set; }
+        public string IdTowar { get; set; }
         public int TowarId { get; set; }
         public int ProgramEmoId { get; set; }
         public int ApiId { get; set; }
@@ -82,6 +82,8 @@ namespace lormeVan.Get.Produkty
         public string PoleDodatkowe4 { get; set; }
 
         public decimal? Stan { get; set; }
+        /// <summary>The quantity the shop holds (the shop-stock line of the stock window).</summary>
+        public decimal? Qty { get; set; }
         public decimal? Rezerwacja { get; set; }
         public decimal? MinimalnaIlosc { get; set; }
         public decimal? Waga { get; set; }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Themes;
+using ExportWarehouse = wapro2sklep.Formatki.Wapro.w_produkty.ExportWarehouse;
 
 namespace wapro2sklep.Formatki.Wapro
 {

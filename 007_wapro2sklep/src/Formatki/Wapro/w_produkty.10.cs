@@ -12,7 +12,6 @@ using Z.BulkOperations;
 using bralaVik.Helpers.New;
 using bralaVik.Helpers;
 using bralaVik.Rejestry.Helpers;
-using lormeVan.Model;
 using ixraLio.Data.S2S;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.GetDane;

@@ -36,6 +36,11 @@ namespace wapro2sklep.Formatki.Wapro
             }
         }
 
+        // The grid columns whose edits are written back to the shop's product link.
+        private const string ProduktStalyKod = "kodColumn";
+        private const string ProduktStalyCenaNetto = "cenaColumn";
+        private const string ProduktStalyAtrybut = "atrybutIdColumn";
+
         /// <summary>
         /// Only the code, net price and attribute columns are handled, yet only the code and
         /// attribute cases act; a net price edit reads the row's cells and then does nothing. Any

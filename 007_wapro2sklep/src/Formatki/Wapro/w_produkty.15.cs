@@ -1,18 +1,7 @@
 using System.Windows.Forms;
 using calbetro.Connection;
 using bralaVik;
-using lormeVan.Database;
 using lormeVan.Get.Produkty;
-using lormeVan.Get.Produkty.Cechy;
-using lormeVan.Get.Produkty.Cześci;
-using lormeVan.Get.Produkty.GrupyCech;
-using lormeVan.Get.Zdjecia;
-using lormeVan.Other.Taxes;
-using lormeVan.Show;
-using lormeVan.Show.Produkt;
-using ixraLio.emoDatabaseTools;
-using ixraLio.ixraLio;
-using ixraLio.ixraLio.Thread;
 using Telerik.WinControls.UI;
 
 namespace wapro2sklep.Formatki.Wapro;

@@ -1,14 +1,7 @@
 using calbetro.Connection;
 using bralaVik.Helpers;
 using lormeVan;
-using lormeVan.Core.Helpers;
-using lormeVan.Core.Krokodyl;
-using lormeVan.Core.Krokodyl.Operations;
-using lormeVan.Get.Klient;
 using lormeVan.Get.Produkty;
-using lormeVan.Get.Sklep;
-using lormeVan.Get.Transakcje;
-using ixraLio.Core.Helpers;
 using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;

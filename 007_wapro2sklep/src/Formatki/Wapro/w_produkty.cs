@@ -11,8 +11,6 @@ using bralaVik.Helpers.New;
 using bralaVik.Rejestry;
 using bralaVik.Rejestry.Helpers;
 using lormeVan.Get.Produkty;
-using ixraLio.Obrazki;
-using ixraLio.Xml;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;

@@ -11,7 +11,7 @@ namespace lormeVan.Get.Produkty
     /// </summary>
     public class ProductViewModel
     {
-        public long Id { get; set; }
+        public int Id { get; set; }
         public int id { get; set; }
         public int IdP { get; set; }
         public string IdTowar { get; set; }

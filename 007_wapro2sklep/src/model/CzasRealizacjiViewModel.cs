@@ -1,6 +1,6 @@
 using System;
 
-namespace lormeVan.Get.Produkty
+namespace wapro2sklep.model
 {
     /// <summary>
     /// One delivery time (czas_realizacji) joined to its assignment (sl_czas_realizacji) as the

@@ -152,7 +152,7 @@ namespace wapro2sklep.Formatki.Wapro
                 frm_stany.Text += string.Format(" {0}", sku);
                 // ToList gives the dialog its own list, so the extra line added below does not
                 // change lStany.
-                frm_stany.lStany = lStany.Where(x => x.MagazynSymbol == sku).ToList();
+                frm_stany.lStany = lStany.Where(x => x.Symbol == sku).ToList();
                 // The flag is true only when the cell text is exactly "True".
                 frm_stany.IsKomplet = dGProdukty.Rows[e.RowIndex].Cells["komplet"].Value.ToString() == "True" ? true : false;
                 var item = lProdukty.Where(x => x.Sku == sku).ToList();

@@ -17,6 +17,8 @@ public partial class w_produkty : RadForm
 {
     private sealed partial class gt
     {
+        public ProductViewModel dr;
+
         internal bool IsChild(ProductViewModel a)
         {
             return a.Parent == dr.Symbol;

@@ -28,41 +28,41 @@ namespace wapro2sklep.Formatki.Sklep
 				statusColumn.DataSource = new BindingSource
 				{
 					DataSource = (from o in this.lStatuses
-					orderby o.status_nazwa
+					orderby o.st_Nazwa
 					select o).ToList<statusy>()
 				};
-				statusColumn.DisplayMember = "status_nazwa";
-				statusColumn.ValueMember = "_id";
+				statusColumn.DisplayMember = "st_Nazwa";
+				statusColumn.ValueMember = "st_Id";
 				GridViewComboBoxColumn programStatusColumn = this.dgvStatusyMapa.Columns["cProgramStatus"] as GridViewComboBoxColumn;
 				programStatusColumn.DataSource = new BindingSource
 				{
 					DataSource = (from o in this.lStatusesProgram
-					orderby o.status_nazwa
+					orderby o.statpro_Nazwa
 					select o).ToList<status_program>()
 				};
-				programStatusColumn.DisplayMember = "status_nazwa";
-				programStatusColumn.ValueMember = "_id";
+				programStatusColumn.DisplayMember = "statpro_Nazwa";
+				programStatusColumn.ValueMember = "statpro_Id";
 				this.radGVMapaStatusow.DataSource = (from o in this.lStatuses
-				orderby o.status_nazwa
+				orderby o.st_Nazwa
 				select o).ToList<statusy>();
 				// One projected id/name list feeds several combo columns, and each column gets its
 				// own BindingSource. Shared sources would keep a common current position between
 				// columns.
 				List<lormeVan.Get.Ustawienia.Record> source = (from o in this.lStatuses
-				orderby o.status_nazwa
-				select o).Select(o => Get.create((int)o._id, o.status_nazwa)).ToList<lormeVan.Get.Ustawienia.Record>();
+				orderby o.st_Nazwa
+				select o).Select(o => new lormeVan.Get.Ustawienia.Record { Id = o.st_Id, Name = o.st_Nazwa }).ToList<lormeVan.Get.Ustawienia.Record>();
 				GridViewComboBoxColumn gridViewComboBoxColumn = this.radGVMapaStatusow.Columns["cPZ_dostawa"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn.DataSource = new BindingSource(source, null);
-				gridViewComboBoxColumn.DisplayMember = "name";
-				gridViewComboBoxColumn.ValueMember = "_id";
+				gridViewComboBoxColumn.DisplayMember = "Name";
+				gridViewComboBoxColumn.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn2 = this.radGVMapaStatusow.Columns["cPZ_zwrot"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn2.DataSource = new BindingSource(source, null);
-				gridViewComboBoxColumn2.DisplayMember = "name";
-				gridViewComboBoxColumn2.ValueMember = "_id";
+				gridViewComboBoxColumn2.DisplayMember = "Name";
+				gridViewComboBoxColumn2.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn3 = this.radGVMapaStatusow.Columns["cKlasyfikacjaKh"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn3.DataSource = new BindingSource(this.lKlasyfikacjaKh, null);
-				gridViewComboBoxColumn3.DisplayMember = "name";
-				gridViewComboBoxColumn3.ValueMember = "_id";
+				gridViewComboBoxColumn3.DisplayMember = "Name";
+				gridViewComboBoxColumn3.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn4 = this.radGVMapaStatusow.Columns["cprinter"] as GridViewComboBoxColumn;
 				// The printer query is deferred, so the grid reads the installed printers when it
 				// enumerates the source, not at this line.
@@ -79,38 +79,38 @@ namespace wapro2sklep.Formatki.Sklep
 				gridViewComboBoxColumn5.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn6 = this.radGVMapaStatusow.Columns["cFiscalTape"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn6.DataSource = from f in this.lFiscalBrand
-				orderby f.status_nazwa
+				orderby f.Name
 				select f;
-				gridViewComboBoxColumn6.DisplayMember = "status_nazwa";
-				gridViewComboBoxColumn6.ValueMember = "status_id";
+				gridViewComboBoxColumn6.DisplayMember = "Name";
+				gridViewComboBoxColumn6.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn7 = this.radGVMapaStatusow.Columns["cFiscalInvoice"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn7.DataSource = from f in this.lFiscalBrand
-				orderby f.status_nazwa
+				orderby f.Name
 				select f;
-				gridViewComboBoxColumn7.DisplayMember = "status_nazwa";
-				gridViewComboBoxColumn7.ValueMember = "status_id";
+				gridViewComboBoxColumn7.DisplayMember = "Name";
+				gridViewComboBoxColumn7.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn8 = this.radGVMapaStatusow.Columns["cFiscalInvVat"] as GridViewComboBoxColumn;
 				// Both fiscal VAT columns bind the same list instance directly, with no
 				// BindingSource of their own.
 				gridViewComboBoxColumn8.DataSource = this.lFiskalne;
-				gridViewComboBoxColumn8.DisplayMember = "name";
-				gridViewComboBoxColumn8.ValueMember = "_id";
+				gridViewComboBoxColumn8.DisplayMember = "Name";
+				gridViewComboBoxColumn8.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn9 = this.radGVMapaStatusow.Columns["cFiscalPA"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn9.DataSource = this.lFiskalne;
-				gridViewComboBoxColumn9.DisplayMember = "name";
-				gridViewComboBoxColumn9.ValueMember = "_id";
+				gridViewComboBoxColumn9.DisplayMember = "Name";
+				gridViewComboBoxColumn9.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn10 = this.radGVMapaStatusow.Columns["cFiscalFPA"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn10.DataSource = new BindingSource(source, null);
-				gridViewComboBoxColumn10.DisplayMember = "name";
-				gridViewComboBoxColumn10.ValueMember = "_id";
+				gridViewComboBoxColumn10.DisplayMember = "Name";
+				gridViewComboBoxColumn10.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn11 = this.radGVMapaStatusow.Columns["cFiscalIK"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn11.DataSource = new BindingSource(source, null);
-				gridViewComboBoxColumn11.DisplayMember = "name";
-				gridViewComboBoxColumn11.ValueMember = "_id";
+				gridViewComboBoxColumn11.DisplayMember = "Name";
+				gridViewComboBoxColumn11.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn12 = this.radGVMapaStatusow.Columns["cFiscalAa"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn12.DataSource = new BindingSource(source, null);
-				gridViewComboBoxColumn12.DisplayMember = "name";
-				gridViewComboBoxColumn12.ValueMember = "_id";
+				gridViewComboBoxColumn12.DisplayMember = "Name";
+				gridViewComboBoxColumn12.ValueMember = "Id";
 				GridViewComboBoxColumn gridViewComboBoxColumn14 = this.dgvStatusyMapa.Columns["cTypStatus"] as GridViewComboBoxColumn;
 				gridViewComboBoxColumn14.DataSource = from x in this.lType
 				orderby x.Name
@@ -120,7 +120,7 @@ namespace wapro2sklep.Formatki.Sklep
 				// The combo columns above are bound first, so mapped values can resolve to display
 				// names once the rows arrive.
 				this.dgvStatusyMapa.DataSource = (from o in this.lStatusMap
-				orderby o.typ_platnosci
+				orderby o.statm_Typ
 				select o).ToList<status_mapa>();
 			}
 			catch (Exception ex)

@@ -194,9 +194,9 @@ namespace wapro2sklep.Formatki.Sklep
       try
       {
         this.dGVustawienia.DataSource = (object) this.lShops;
-        this.cb2SklepSource.DataSource = (object) Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.nazwasklepu)));
-        this.cb2SklepSource.DisplayMember = "nazwasklepu";
-        this.cb2SklepSource.ValueMember = "id";
+        this.cb2SklepSource.DataSource = (object) Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.s_Nazwa)));
+        this.cb2SklepSource.DisplayMember = "s_Nazwa";
+        this.cb2SklepSource.ValueMember = "s_Id";
         this.cb2SklepSource.SelectedValue = (object) this.uProdukty.Sklep_Source;
         this.cbForeignKey.DataSource = (object) Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.kanalsprzedazy)));
         this.cbForeignKey.DisplayMember = "kanalsprzedazy";

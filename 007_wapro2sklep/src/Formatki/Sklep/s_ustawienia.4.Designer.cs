@@ -110,7 +110,7 @@ namespace wapro2sklep.Formatki.Sklep
                     if (lStatuses.Count < 2)
                         DownloadStatus();
 
-                    lShopState = lStatuses.Select(x => new Record { Id = x.Id1, Name = x.st_Nazwa }).ToList();
+                    lShopState = lStatuses.Select(x => new Record { Id = x.st_Id, Name = x.st_Nazwa }).ToList();
                     lShopStateUpdate = lShopState;
                     var lState = ctx.sl_czas_realizacji.Where(x => x.scr_Sklep == IdUstawienia).ToList();
 

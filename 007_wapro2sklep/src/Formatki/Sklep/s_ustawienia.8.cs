@@ -253,9 +253,9 @@ namespace wapro2sklep.Formatki.Sklep
                     lFristColum.ValueMember = "Id";
 
                     GridViewComboBoxColumn lSecondtColum = this.rGVEvents.Columns["msgs_Status"] as GridViewComboBoxColumn;
-                    lSecondtColum.DataSource = lStatuses.OrderBy(r => r.stat_Name).ToList();
-                    lSecondtColum.DisplayMember = "stat_Name";
-                    lSecondtColum.ValueMember = "Id";
+                    lSecondtColum.DataSource = lStatuses.OrderBy(r => r.st_Nazwa).ToList();
+                    lSecondtColum.DisplayMember = "st_Nazwa";
+                    lSecondtColum.ValueMember = "st_Id";
 
                     this.rGVEvents.DataSource = lMsg;
                 }

@@ -7,7 +7,7 @@ namespace wapro2sklep.Helpers
     /// </summary>
     public static class StringList
     {
-        public const string UstawieniaStrona = "wapro2sklep.chm";
+        public const string UstawieniaStrona = "help.chm";
         public const string UstawieniaSklepProduktyWszystkie = "Ustawienia sklepu - produkty";
         public const string UstawieniaTytulEdycja = "Ustawienia - {0}";
 

@@ -89,7 +89,7 @@ namespace wapro2sklep.Formatki.Sklep
         {
             // Export needs at least one ticked row and no export already running, but a busy
             // worker still shows the "choose a row" message.
-            if (xViewer.Where(x => x.Export == true).Count() > 0 && !bWexport.IsBusy)
+            if (xViewer.Where(x => x.Import == true).Count() > 0 && !bWexport.IsBusy)
             {
 
                 this.radWaitingBar1.AssociatedControl = this.panel;

@@ -71,7 +71,7 @@ namespace wapro2sklep.Formatki.Sklep
             bool createmsg = false;
             try
             {
-                createmsg = new zamowienia(emo.Context.API.Front.Program.SklepContext, IdUstawienia, uWebserwis, uProdukty, ConnStrEmo).SetInvoice(input, new inputFTP
+                createmsg = new ixraLio.Eksport.zamowienia(emo.Context.API.Front.Program.SklepContext, IdUstawienia, uWebserwis, uProdukty, ConnStrEmo).SetInvoice(input, new inputFTP
                 {
                     Host = uFTP.Host,
                     Pwd = uFTP.Pwd,
@@ -151,15 +151,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                 s_zam_rap uRaport = new s_zam_rap
                 {
-                    xReportInvoice = xReport.Select(s => new ReportInvoice
-                        {
-                            Faktura = s.Faktura,
-                            Id = s.Id,
-                            Klient = s.Klient,
-                            Komunikat = s.Komunikat,
-                            Sklep = s.Sklep,
-                            Status = s.Status
-                        }).ToList(),
+                    xReportInvoice = xReport.Select(ConvertToReport).ToList(),
                 };
                 uRaport.MdiParent = this.MdiParent;
                 uRaport.Show();

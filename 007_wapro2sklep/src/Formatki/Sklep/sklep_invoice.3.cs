@@ -143,7 +143,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     state = inv.FlagID > 0 ? inv.FlagID : -1;
                                 else
                                     state = inv.OrderEmo?.Status ?? -1;
-                                dt_map = docTypeList.Where(ab => ab.docm_States == (Z2S.EmoStatus.Status)state).FirstOrDefault();
+                                dt_map = docTypeList.Where(ab => ab.docm_State == state.ToString()).FirstOrDefault();
                                 // If mappings exist but none has a type for this state, the
                                 // invoice is confirmed in the queue, dropped from the import list,
                                 // and skipped.
@@ -245,7 +245,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 evLog.WriteEntry($"Oba typy zamówienia odnotowane w bazie nie znaleziono zamówienia o identyfikatorze: {OrderId}", EventType.Warning);
                                 // Queue handling only applies when the order's source is one of
                                 // this shop's sources.
-                                if (inv.OrderEmo != null && sources.Where(a => a.source_Emo == inv.OrderEmo.SourceID).FirstOrDefault() != null)
+                                if (inv.OrderEmo != null && sources.Where(a => a.source_ShopId == inv.OrderEmo.SourceID).FirstOrDefault() != null)
                                 {
                                     var order = db.zamowienia.Where(x => x.lz_IdSklepu == (long?)inv.order_id).FirstOrDefault();
                                     // An order stored under another shop setting is confirmed and

@@ -37,6 +37,18 @@ namespace wapro2sklep.Formatki.Sklep
             /// </summary>
             public Nullable<decimal> tax_rate { get; set; }
             public decimal quantity { get; set; }
+
+            // Columns of the ERP invoice-line query in GetERPInvoices; ID is the ERP document.
+            public int ID { get; set; }
+            public string NAZWA { get; set; }
+            public string KOD { get; set; }
+            public string GTU { get; set; }
+            public decimal ILOSC { get; set; }
+            public decimal NETTO { get; set; }
+            public string ean13 { get; set; }
+            public int VAT { get; set; }
+            public int RABAT { get; set; }
+            public string JM { get; set; }
         }
 
         /// <summary>
@@ -53,6 +65,10 @@ namespace wapro2sklep.Formatki.Sklep
             public string TEL { get; set; }
             public string KOD_PUNKTU { get; set; }
             public string SYM_KRAJU { get; set; }
+            // The address kind (2 for delivery) and the ERP document of the address query in
+            // GetERPInvoices.
+            public int RODZAJ { get; set; }
+            public int DDO_Id { get; set; }
         }
 
         public class Uwagi

@@ -256,7 +256,7 @@ namespace wapro2sklep.Formatki.Sklep
                     erpOrders = db.zamowienia.Where(a => a.lz_Data > dateOrder && (a.lz_Sklep == IdUstawienia || allSettings.Value == true))
                         .Select(a => new ixraLio.Eksport.Interface.Documents.ERPOrders
                         {
-                            Id = a.lz_IdSklepu ?? 0,
+                            Id = (int)(a.lz_IdSklepu ?? 0),
                             Number = a.lz_NumerSklepu,
                             NumerFaktury = a.lz_NumerFaktury
                         }).ToList();

@@ -1,11 +1,5 @@
 using ixraLio.Eksport.Interface.Status;
-using ixraLio.Logika;
-using ixraLio.Logika.MapBaselinker;
-using ixraLio.Logika.MapERP;
-using ixraLio.Logika.MapShops;
 using ixraLio.Model;
-using ixraLio.Synchro;
-using ixraLio.Synchro.Helper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -306,7 +300,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                 using (emow2s db = new emow2s(this.ConnEmoStr))
                 {
-                    this.lAPIs = (from x in db.WebAPIs
+                    this.lAPIs = (from x in db.WebAPI
                                  orderby x.web_Id
                                  select x).ToList<WebAPI>();
                 }

@@ -37,7 +37,6 @@ using Telerik.WinControls.UI.Localization;
 using lormeVan.Fabryczne;
 using Microsoft.Win32.TaskScheduler;
 using Delivery = wapro2sklep.model.Delivery;
-using InputDebug = ixraLio.ExtensionMethods.DebugLogs.DebugLog.InputDebug;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep

@@ -20,7 +20,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
 using Delivery = wapro2sklep.model.Delivery;
-using InputDebug = ixraLio.ExtensionMethods.DebugLogs.DebugLog.InputDebug;
 
 namespace wapro2sklep.Formatki.Sklep
 {
@@ -276,7 +275,7 @@ namespace wapro2sklep.Formatki.Sklep
 
             // dtStart is a static field that is never assigned in this class, so this entry
             // measures from whatever value it holds when loading finishes.
-            AddDebug(new InputDebug
+            AddDebug(new lormeVan.Set.Zamowienia.InputDebug
             {
                 Description = "wapro2sklep",
                 Start = dtStart

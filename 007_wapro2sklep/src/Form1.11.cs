@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AllegroDescriptionEditor;
 using allegro_api;
+using allegro_api.Formatki.Allegro;
 using bralaVik.Rejestry.Helpers;
 using ixraLio;
 using ixraLio.formatki;

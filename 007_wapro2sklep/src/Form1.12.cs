@@ -7,6 +7,7 @@ using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using allegro_api.Formatki.Allegro;
 using wapro2sklep.Formatki.Sklep;
 using wapro2sklep.Formatki.Wapro;
 using wapro2sklep.model;

@@ -1,7 +1,7 @@
 // LOCAL SCAFFOLD (not committed): stands for ixraLio.objekty.EventLog until the objekty owner lands it.
 namespace ixraLio.objekty
 {
-    public partial class EventLog
+    public class EventLog
     {
         public EventLog(string connStr) { }
         public string Source { get; set; }

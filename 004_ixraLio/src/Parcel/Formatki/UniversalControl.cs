@@ -71,7 +71,10 @@ namespace ixraLio.Parcel.Formatki
             ShowUI = 2,
             Background=3,
             Skip =4,
-            Finish=5
+            Finish=5,
+            Hide = 6,
+            Send = 7,
+            ERPOff = 8
         }
         /// <summary>
         /// Carries the parameters of one shipment job. Defaults are set so a fresh instance has no

@@ -72,7 +72,7 @@ namespace ixraLio.Properties {
             get { return ((string)(this["MediaTechHost"])); }
         }
 
-        /// <summary>Client service of Hermon's drop shipping (online.Hermon.online).</summary>
+        /// <summary>Client service of Hermon's drop shipping (online.Hermon.online, DropShipping.Dystrybutorzy.Hermon).</summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:81/client-service/")]
         public string HermonUrl {

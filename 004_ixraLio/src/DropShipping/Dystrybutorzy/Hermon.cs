@@ -14,7 +14,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
     {
         private const string Key = "DES_KEY_PLACEHOLDER";
         private Authorization.Auth login;
-        private string url = " http://203.0.113.10:81/client-service/";
+        private string url = Properties.Settings.Default.HermonUrl;
         public List<sl_delivery> GetAddresses()
         {
             return new List<sl_delivery>()

@@ -31,6 +31,12 @@ namespace ixraLio.objekty
 
         public string Source { get; set; }
 
+        /// <summary>
+        /// The shop whose work is logged: the main window sets it when a shop is chosen, and each
+        /// entry in the database carries it.
+        /// </summary>
+        public static int IdUstawienia { get; set; }
+
         public void WriteEntry(string message)
         {
             WriteEntry(message, EventLogEntryType.Information);

@@ -90,5 +90,13 @@ namespace ixraLio.ExtensionMethods
             using (var md5 = System.Security.Cryptography.MD5.Create())
                 return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(value ?? string.Empty)).Select(b => b.ToString("x2")));
         }
+
+        /// <summary>
+        /// The text's UTF-8 bytes in Base64, as HTTP Basic authorization carries "user:password".
+        /// </summary>
+        public static string Base64Encode(this string value)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(value ?? string.Empty));
+        }
     }
 }

@@ -9,22 +9,11 @@ using allegro_api.obiekty.Allegro;
 using Telerik.WinControls.UI;
 using System.Data.Entity;
 using System.Data.Common;
-using allegro_api.Helper;
 using allegro_api.Models;
-using allegro_api.Models.Helpers;
-using ixraLio.Obiekty.Shops.AllegroV2.Helpers;
 using Telerik.WinControls;
 using lormeVan.Get.Produkty;
-using ixraLio.Obiekty.Shops.Allegro;
-using ixraLio.Obiekty.Shops;
-using ixraLio.Eksport.Shops.Definitions.AllegroREST.Commissions.GetCommission;
 using ixraLio.Eksport.Shops.Definitions.AllegroREST.ImpliedWarranties;
-using ixraLio.Eksport.Shops.Definitions.AllegroREST.Images2.PostImagesByLinks;
-using ixraLio.Eksport.Shops.Definitions.AllegroREST.OfferVariants.PublishOfferVariants.CreateOrEdit;
-using ixraLio.Eksport.Shops.Definitions.AllegroREST.Offers.PublishOffers;
-using ixraLio.Eksport.Shops.Definitions.AllegroREST.Sizes;
 using ixraLio.Eksport.Shops.Definitions.AllegroREST.Warranties;
-using static ixraLio.Eksport.Shops.Definitions.AllegroREST.Sizes.SmartBenefitSizeTables;
 
 namespace allegro_api.Formatki
 {
@@ -56,8 +45,8 @@ namespace allegro_api.Formatki
         public string ApplicationStartupPath { get; set; }
         private List<allegro_supplier> lSupplier = new List<allegro_supplier>();
         private List<allegro_api.Models.AllegroKategorieViewModel> lCategories = new List<allegro_api.Models.AllegroKategorieViewModel>();
-        public List<allegro_api.Models.allegro_cenniki> ListaCenniki = new List<allegro_api.Models.allegro_cenniki>();
-        public List<allegro_api.Models.allegro_szablony> ListaSzablony = new List<allegro_api.Models.allegro_szablony>();
+        public List<ixraLio.Data.ELRALIN.allegro_cenniki> ListaCenniki = new List<ixraLio.Data.ELRALIN.allegro_cenniki>();
+        public List<ixraLio.Data.ELRALIN.allegro_szablony> ListaSzablony = new List<ixraLio.Data.ELRALIN.allegro_szablony>();
         private List<State2> lPriceTier = new List<State2>(); //Lista cennikow ... z allegro aby bylo 1:1
         private List<State2> lPriceTierNow = new List<State2>(); //Lista pozyskana z definicji cennikow.
         public List<ProductPrices> lProductPrices = new List<ProductPrices>(); //Lista cen dla poszczegolnych produktow

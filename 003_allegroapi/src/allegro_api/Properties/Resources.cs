@@ -1,6 +1,6 @@
 //------------------------------------------------------------------------------
-// Resources of part 003 that the Allegro windows read (the listing window's icon). The picture is a
-// blank placeholder.
+// Resources of part 003 that the Allegro windows read (the listing window's icon and its Export and
+// Cancel button images). The pictures are blank placeholders.
 //------------------------------------------------------------------------------
 
 namespace allegro_api.Properties
@@ -24,6 +24,16 @@ namespace allegro_api.Properties
         internal static System.Drawing.Icon Allegro2
         {
             get { return (System.Drawing.Icon)ResourceManager.GetObject("Allegro2", Culture); }
+        }
+
+        internal static System.Drawing.Bitmap Publish
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Publish", Culture); }
+        }
+
+        internal static System.Drawing.Bitmap Cancel
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Cancel", Culture); }
         }
     }
 }

@@ -6,7 +6,7 @@ namespace allegro_api.obiekty.Allegro
     /// The program's Allegro REST application: its key, client id and secret and the address
     /// Allegro sends the authorization back to, read from the program's settings (appSettings
     /// AllegroApiKey, AllegroClientID, AllegroClientSecret, AllegroRedirectUri; empty when not
-    /// set), and whether the sandbox is used.
+    /// set), its REST address, and whether the sandbox is used.
     /// </summary>
     public static class RESTApi
     {
@@ -19,6 +19,18 @@ namespace allegro_api.obiekty.Allegro
         public static string ClientSecret => Setting("AllegroClientSecret");
 
         public static string RedirectUri => Setting("AllegroRedirectUri");
+
+        /// <summary>
+        /// Allegro's REST address: appSettings AllegroApiUrl when set (a local server), else
+        /// Allegro's own or its sandbox.
+        /// </summary>
+        public static string Endpoint(bool sandbox)
+        {
+            string url = Setting("AllegroApiUrl");
+            if (url != string.Empty)
+                return url.EndsWith("/") ? url : url + "/";
+            return sandbox ? "https://api.allegro.pl.allegrosandbox.pl/" : "https://api.allegro.pl/";
+        }
 
         private static string Setting(string key)
         {

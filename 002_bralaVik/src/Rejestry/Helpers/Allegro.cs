@@ -21,7 +21,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "RESTRefreshToken", DBName = "RESTRefreshToken", Koduj = true, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "RESTRefreshTokenExpires", DBName = "RESTRefreshTokenExpires", Koduj = true, TypeValue = "DateTime?" },
             new HelpersRejestry.MapRegistry() { Name = "RESTSandbox", DBName = "RESTSandbox", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "StatusPobrania", DBName = "StatusPobrania", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "StatusPobrania", DBName = "StatusPobrania", Koduj = false, TypeValue = "List<int>" },
             new HelpersRejestry.MapRegistry() { Name = "ZamowieniaZPrzed", DBName = "ZamowieniaZPrzed", Koduj = false, TypeValue = "int" },
         };
 
@@ -60,7 +60,7 @@ namespace bralaVik.Rejestry.Helpers
         public string RESTRefreshToken { get; set; }
         public DateTime? RESTRefreshTokenExpires { get; set; }
         public bool RESTSandbox { get; set; }
-        public string StatusPobrania { get; set; }
+        public List<int> StatusPobrania { get; set; }
         public int ZamowieniaZPrzed { get; set; }
     }
 }

@@ -136,6 +136,11 @@ namespace allegro_api.Formatki.Allegro
         }
 
 
+        /// <summary>
+        /// The connection string the REST client logs its requests to.
+        /// </summary>
+        public string ConnStr { get; set; }
+
         public RadForm1_cs()
         {
             InitializeComponent();
@@ -149,7 +154,7 @@ namespace allegro_api.Formatki.Allegro
 
             // IdUstawienia and uAllegro must be set before Show, because the client is built from
             // them in Load.
-            AllegroREST rest = new AllegroREST(uAllegro, IdUstawienia,
+            AllegroREST rest = new AllegroREST(ConnStr, uAllegro, IdUstawienia,
             allegro_api.obiekty.Allegro.RESTApi.ApiKey, allegro_api.obiekty.Allegro.RESTApi.ClientID, allegro_api.obiekty.Allegro.RESTApi.ClientSecret, allegro_api.obiekty.Allegro.RESTApi.RedirectUri);
             // The result is not used and any request failure is not caught here, so an exception
             // surfaces from the Load handler.

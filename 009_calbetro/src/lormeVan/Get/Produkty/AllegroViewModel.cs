@@ -27,7 +27,7 @@ namespace lormeVan.Get.Produkty
         public DateTime? au_CheckDate { get; set; }
         public string au_State { get; set; }
         public bool au_Szkic { get; set; }
-        public string au_WysylkaWCiagu { get; set; }
+        public int? au_WysylkaWCiagu { get; set; }
 
         /// <summary>
         /// The grid's editable offer column ("Aukcja", checked in CellValidating) is the mapped

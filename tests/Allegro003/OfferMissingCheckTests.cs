@@ -1,6 +1,3 @@
-using System.Collections.Specialized;
-using System.Configuration;
-using System.Reflection;
 using System.Runtime.Serialization;
 using allegro_api.obiekty.Allegro;
 using wapro2sklep.tests.Eksport004;
@@ -15,13 +12,6 @@ namespace wapro2sklep.tests.Allegro003
     /// </summary>
     public class OfferMissingCheckTests
     {
-        private static void PointAllegroAt(string url)
-        {
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings["AllegroApiUrl"] = url;
-        }
-
         [Fact]
         public void OnlyA404MeansTheOfferIsGone()
         {
@@ -30,7 +20,7 @@ namespace wapro2sklep.tests.Allegro003
 
             using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Status = r.Path.EndsWith("/404") ? 404 : r.Path.EndsWith("/401") ? 401 : 200, Body = "{}" }))
             {
-                PointAllegroAt(server.Url);
+                RESTApi.ApiUrl = server.Url;
 
                 var sz = new szablon();
                 Assert.True(sz.PotwierdzBrakOferty(1, 404, allegro));
@@ -43,7 +33,7 @@ namespace wapro2sklep.tests.Allegro003
                 Assert.False(new szablon().PotwierdzBrakOferty(1, 200, allegro));
             }
 
-            PointAllegroAt("http://127.0.0.1:1/");
+            RESTApi.ApiUrl = "http://127.0.0.1:1/";
             Assert.False(new szablon().PotwierdzBrakOferty(1, 404, allegro));
         }
     }

@@ -21,12 +21,17 @@ namespace allegro_api.obiekty.Allegro
         public static string RedirectUri => Setting("AllegroRedirectUri");
 
         /// <summary>
-        /// Allegro's REST address: appSettings AllegroApiUrl when set (a local server), else
-        /// Allegro's own or its sandbox.
+        /// Another address of Allegro's REST API (a local server), appSettings AllegroApiUrl; empty
+        /// for Allegro's own.
+        /// </summary>
+        public static string ApiUrl { get; set; } = Setting("AllegroApiUrl");
+
+        /// <summary>
+        /// Allegro's REST address: ApiUrl when set, else Allegro's own or its sandbox.
         /// </summary>
         public static string Endpoint(bool sandbox)
         {
-            string url = Setting("AllegroApiUrl");
+            string url = ApiUrl ?? string.Empty;
             if (url != string.Empty)
                 return url.EndsWith("/") ? url : url + "/";
             return sandbox ? "https://api.allegro.pl.allegrosandbox.pl/" : "https://api.allegro.pl/";

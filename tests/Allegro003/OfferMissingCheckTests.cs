@@ -10,6 +10,7 @@ namespace wapro2sklep.tests.Allegro003
     /// decides whether an offer's mapping is removed): only Allegro's 404 counts as missing; a
     /// refused or failed look-up keeps the mapping.
     /// </summary>
+    [Collection("SendHelperREST")]
     public class OfferMissingCheckTests
     {
         [Fact]

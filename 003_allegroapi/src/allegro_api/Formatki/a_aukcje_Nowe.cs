@@ -99,6 +99,8 @@ namespace allegro_api.Formatki
             this.WybranaAukcja = 0;
 
             this.InitializeComponent();
+            // The offer number typed into the grid is written to the database when the cell is validated.
+            this.dGProdukty.CellValidating += this.dGProdukty_CellValidating;
             this.ConnStr = connStr;
             this.ConnStrEmo = connStrEmo;
             this.EmoBaza = EmoBaza;

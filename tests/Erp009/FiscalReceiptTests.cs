@@ -19,7 +19,7 @@ namespace wapro2sklep.tests.Erp009
             Speed = 9600,
             TypeConnection = Connection.NETWORK,
             PaymentName = "Gotowka",
-            PaymentId = "0",
+            PaymentId = 0,
             NIP = string.Empty,
             Number = string.Empty
         };

@@ -169,7 +169,7 @@ namespace PosnetFiscal
 		/// the closing request with the total, and a final request. If any step fails, the block at
 		/// the end of this method runs.
 		/// </summary>
-		private Message PrintReceipt(IntPtr pDevice, List<Line> line, string PaymentName, string PaymentID, string NIP)
+		private Message PrintReceipt(IntPtr pDevice, List<Line> line, string PaymentName, int PaymentID, string NIP)
 		{
 			Message message = new Message
 			{

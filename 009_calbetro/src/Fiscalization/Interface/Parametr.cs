@@ -17,7 +17,7 @@ namespace lormeVan.Fiscalization.Interface
 
 		public string PaymentName { get; set; } = string.Empty;
 
-		public string PaymentId { get; set; } = string.Empty;
+		public int PaymentId { get; set; }
 
 		public string NIP { get; set; } = string.Empty;
 

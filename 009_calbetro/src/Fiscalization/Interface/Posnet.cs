@@ -181,7 +181,7 @@ namespace lormeVan.Fiscalization.Interface
 		/// Flow: optional number request, start document, one request per line, payment, closing.
 		/// Any error leads to the final 210 request below.
 		/// </summary>
-		private Message setReceipt(IntPtr hLocalDevice, List<Line> lines, string paymentName, string paymentId, string NIP, string numerPA)
+		private Message setReceipt(IntPtr hLocalDevice, List<Line> lines, string paymentName, int paymentId, string NIP, string numerPA)
 		{
 			StringBuilder stringBuilder = new StringBuilder(250);
 			StringBuilder paramName = new StringBuilder(16);

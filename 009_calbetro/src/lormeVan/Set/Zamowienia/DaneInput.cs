@@ -237,5 +237,21 @@ namespace lormeVan.Set.Zamowienia
         public bool PZPurchasePrice { get; set; }
 
         public int PZWarehouse { get; set; }
+
+        public bool AddressWithOutAPI { get; set; }
+
+        public bool SearchAll { get; set; }
+
+        public bool OnlyCompany { get; set; }
+
+        public string DefaultReport { get; set; } = string.Empty;
+
+        public string DefaultCurrency { get; set; } = "PLN";
+
+        public bool NieZaznaczajJakoDetalJesliNIPPusty { get; set; }
+
+        public int AddCustomerKSEF { get; set; } = -1;
+
+        public bool UstawAdresEmailJakoDomyslnyDlaWysylkiDokumentow { get; set; }
     }
 }

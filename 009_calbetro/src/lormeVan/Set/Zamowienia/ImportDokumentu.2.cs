@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using lormeVan.Set.Faktury;
+
+namespace lormeVan.Set.Zamowienia
+{
+    /// <summary>
+    /// The import of a shop's order into the ERP: the login it works with (ConnectionInfo), the
+    /// text of its last failure (ErrMsg), the events it reports to the shop (Events) and the
+    /// payment form mapped to a shop's payment (GetMapaPlatnosci).
+    /// </summary>
+    public partial class ImportDokumentu : IDisposable
+    {
+        public ConnectionInfo ConnectionInfo { get; set; } = new ConnectionInfo();
+
+        public string ErrMsg { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The ERP's payment forms, handed to a customer that the import adds.
+        /// </summary>
+        private List<ERPPayment> dtPlatnosci = new List<ERPPayment>();
+
+        /// <summary>
+        /// What the import reports back (DaneOut.EventID, Faktury.Message.EventID); the settings
+        /// map each event to a shop status. RemoveQueue: the queue entry of the document is
+        /// confirmed even though the document failed, since a retry can't succeed.
+        /// </summary>
+        public static List<Event> Events { get; } = new List<Event>()
+        {
+            new Event() { Id = 1, Name = "Zamówienie już istnieje", RemoveQueue = true },
+            new Event() { Id = 30, Name = "Kontrahent z takim symbolem już istnieje", RemoveQueue = false },
+            new Event() { Id = 31, Name = "Kod pocztowy dłuższy niż 10 znaków", RemoveQueue = false },
+            new Event() { Id = 34, Name = "Błąd zapisu dokumentu", RemoveQueue = false },
+        };
+
+        /// <summary>
+        /// The Polish tax number check (ten digits, weighted check digit).
+        /// </summary>
+        public static bool IsValidNIP(string nip)
+        {
+            return ixraLio.objekty.TAXEU.IsValidNIP(nip);
+        }
+
+        /// <summary>
+        /// The ERP payment form mapped to the shop's payment (by its name) for the document type
+        /// (typeDok), currency and delivery of the settings IdUstawienia (rodzaj: the kind of
+        /// settings, "sklep" for a shop). A map with no currency, delivery or type fits any; the
+        /// most specific map wins. 0 when none fits.
+        /// </summary>
+        public static int GetMapaPlatnosci(SqlConnection conn, SqlTransaction trans, int IdUstawienia, string rodzaj, string payment, string currency, string delivery, int typeDok)
+        {
+            using (SqlCommand cmd = new SqlCommand(@"SELECT TOP 1 pm.pmap_ERPId FROM PaymentMaps pm
+                    INNER JOIN Payments p ON p.payment_Id = pm.pmap_Payment
+                    LEFT JOIN Deliveries d ON d.delivery_Id = pm.pmap_Delivery
+                    WHERE pm.pmap_Setting = @IdUstawienia AND p.payment_Name = @payment
+                      AND (ISNULL(pm.pmap_Currency, '') = '' OR pm.pmap_Currency = @currency)
+                      AND (pm.pmap_Delivery IS NULL OR d.delivery_Name = @delivery)
+                      AND (pm.pmap_Type IS NULL OR pm.pmap_Type = @typeDok)
+                    ORDER BY CASE WHEN ISNULL(pm.pmap_Currency, '') = '' THEN 0 ELSE 1 END
+                           + CASE WHEN pm.pmap_Delivery IS NULL THEN 0 ELSE 1 END
+                           + CASE WHEN pm.pmap_Type IS NULL THEN 0 ELSE 1 END DESC, pm.pmap_Id", conn, trans))
+            {
+                cmd.Parameters.Add("@IdUstawienia", SqlDbType.Int).Value = IdUstawienia;
+                cmd.Parameters.Add("@payment", SqlDbType.NVarChar, 250).Value = (object)payment ?? DBNull.Value;
+                cmd.Parameters.Add("@currency", SqlDbType.NVarChar, 3).Value = (object)currency ?? string.Empty;
+                cmd.Parameters.Add("@delivery", SqlDbType.NVarChar, 250).Value = (object)delivery ?? DBNull.Value;
+                cmd.Parameters.Add("@typeDok", SqlDbType.Int).Value = typeDok;
+                object o = cmd.ExecuteScalar();
+                return o == null || o == DBNull.Value ? 0 : Convert.ToInt32(o);
+            }
+        }
+
+        public void Dispose()
+        {
+            dtPlatnosci = null;
+        }
+    }
+
+    /// <summary>
+    /// One event of the import (ImportDokumentu.Events): its number (Id, read as EventId too), the
+    /// name the settings show and whether the queue entry is confirmed when it happens.
+    /// </summary>
+    public class Event
+    {
+        public int Id { get; set; }
+
+        public int EventId { get { return Id; } }
+
+        public string Name { get; set; } = string.Empty;
+
+        public bool RemoveQueue { get; set; }
+    }
+}

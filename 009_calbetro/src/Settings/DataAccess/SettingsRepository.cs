@@ -11,7 +11,7 @@ namespace Settings.DataAccess
     /// Klasa odpowiedzialna za komunikację z bazą danych w zakresie ustawień
     /// połączeniowych z odpowiednim sklepem.
     /// </summary>
-    internal class SettingsRepository : IUstawienia
+    internal partial class SettingsRepository : IUstawienia
     {
         #region [Właściwości interfejsu]
 
@@ -89,7 +89,7 @@ namespace Settings.DataAccess
             // table.
             return Ladowanie(_query, _selectQuery);
         }
-        public DataTable LadowanieUrzadzenFiskalnych()
+        public List<Record> LadowanieUrzadzenFiskalnych()
         {
             const string _tableName = "dbo.pt_618435ecitsikser";
             string _query = "SELECT ID"
@@ -108,7 +108,7 @@ namespace Settings.DataAccess
                 + ", deviceModelID"
                 + " FROM " + _tableName;
 
-            return Ladowanie(_tableName, _query);
+            return Rekordy(Ladowanie(_tableName, _query), "ID", "name", "seriaID");
         }
 
         /// <summary>

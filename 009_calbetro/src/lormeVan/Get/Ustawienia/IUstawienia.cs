@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -8,7 +10,7 @@ namespace lormeVan.Get.Ustawienia
     /// ...) for the settings screens, each as a DataTable. Conn must be open; ErrMsg holds the
     /// last failure.
     /// </summary>
-    public interface IUstawienia
+    public interface IUstawienia : IDisposable
     {
         int IdUstawienia { get; set; }
 
@@ -32,7 +34,11 @@ namespace lormeVan.Get.Ustawienia
 
         DataTable LadowanieRaportow(string _query);
 
-        DataTable LadowanieUrzadzenFiskalnych();
+        List<Record> LadowanieUrzadzenFiskalnych();
+
+        List<Record> LadowanieWalut();
+
+        List<Record> LadowaniePoziomowCen(bool automatyczny);
 
         DataTable LadowanieCzasDostepnosc(bool _update);
 

@@ -72,6 +72,26 @@ namespace lormeVan.Set.Zamowienia
             }
         }
 
+        /// <summary>
+        /// Gives the ERP order DokId the status d.Status (by name) inside the caller's transaction:
+        /// in WAPRO MAG (3) its STATUS_ZAM. False with ErrMsg when the ERP refuses or is another.
+        /// </summary>
+        public bool ZmienStatusERP(lormeVan.Set.Connection.iConnection conn, DaneInputStatsERP d)
+        {
+            ErrMsg = string.Empty;
+            if (d.IdProgramu != 3)
+            {
+                ErrMsg = string.Format("Zmiana statusu zamówienia nie jest obsługiwana dla programu {0}", d.IdProgramu);
+                return false;
+            }
+            if (!erp_api.wapro.dokumenty.zamowienia.dokument.ZmienStatus(true, d.Status, d.DokId, conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans))
+            {
+                ErrMsg = string.Format("Nie można zmienić statusu zamówienia {0} na {1}", d.DokId, d.Status);
+                return false;
+            }
+            return true;
+        }
+
         public void Dispose()
         {
             dtPlatnosci = null;

@@ -37,6 +37,7 @@ using Telerik.WinControls.UI.Localization;
 using lormeVan.Fabryczne;
 using Microsoft.Win32.TaskScheduler;
 using Delivery = wapro2sklep.model.Delivery;
+using Source = wapro2sklep.model.Source;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 
 namespace wapro2sklep.Formatki.Sklep

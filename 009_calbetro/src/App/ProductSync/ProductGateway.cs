@@ -73,6 +73,21 @@ internal class ProductGateway : iProdukty
 		return global::erp_api.wapro.sys.znajdzKodVAT(vatRate, (SqlConnection)Conn, (SqlTransaction)Trans).ToString();
 	}
 
+	/// <summary>
+	/// For a buyer in another country (by its name in the ERP) the ERP's EU rate of that
+	/// country for vatRate, as a percentage ("19"); for Poland, an unknown country or a rate of
+	/// 0 the VAT code as GetTax(vatSymbol, vatRate) finds it.
+	/// </summary>
+	public string GetTax(string vatSymbol, decimal vatRate, string country)
+	{
+		string kraj = string.IsNullOrWhiteSpace(country) ? string.Empty : global::erp_api.wapro.sys.SymbolKraju(country, (SqlConnection)Conn, (SqlTransaction)Trans);
+		if (vatRate == decimal.Zero || string.IsNullOrEmpty(kraj) || kraj.Trim().ToUpper() == "PL")
+		{
+			return GetTax(vatSymbol, vatRate);
+		}
+		return global::erp_api.wapro.sys.znajdzVAT(kraj.Trim(), vatRate, (SqlConnection)Conn, (SqlTransaction)Trans).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
+	}
+
 	public bool SetSklepInternet(int articleId, bool active)
 	{
 		using (WaproDataContext waproDataContext = new WaproDataContext((SqlConnection)Conn))

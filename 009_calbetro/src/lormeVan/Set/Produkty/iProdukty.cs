@@ -16,6 +16,8 @@ namespace lormeVan.Set.Produkty
 
         string GetTax(string vatSymbol, decimal vatRate);
 
+        string GetTax(string vatSymbol, decimal vatRate, string country);
+
         bool SetSklepInternet(int articleId, bool active);
 
         SearchSKU SzukajEAN(string ean, int articleId);

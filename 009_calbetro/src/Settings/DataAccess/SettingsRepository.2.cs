@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using lormeVan.Get.Ustawienia;
 
 namespace Settings.DataAccess
@@ -21,6 +22,24 @@ namespace Settings.DataAccess
         public List<Record> LadowaniePoziomowCen(bool automatyczny)
         {
             return Rekordy(LadowaniePoziomowCen("PoziomyCen", automatyczny), "ID", "NAME", "REFERENCE");
+        }
+
+        /// <summary>
+        /// The warehouses of the company firma (WAPRO MAG's MAGAZYN) as records.
+        /// </summary>
+        public List<Record> LadowanieMagazynow(int firma)
+        {
+            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@firma", SqlDbType.Int) { Value = firma } };
+            return Rekordy(Ladowanie("Magazyny", "SELECT ID_MAGAZYNU AS ID, NAZWA AS NAME FROM MAGAZYN WHERE ID_FIRMY = @firma ORDER BY NAZWA", p), "ID", "NAME", "NAME");
+        }
+
+        /// <summary>
+        /// The units of measure of the company IdFirmy (WAPRO MAG's JEDNOSTKA) as records.
+        /// </summary>
+        public List<Record> DefaultUnits()
+        {
+            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@firma", SqlDbType.Int) { Value = IdFirmy } };
+            return Rekordy(Ladowanie("Jednostki", "SELECT ID_JEDNOSTKI AS ID, SKROT FROM JEDNOSTKA WHERE ID_FIRMY = @firma ORDER BY SKROT", p), "ID", "SKROT", "SKROT");
         }
 
         /// <summary>

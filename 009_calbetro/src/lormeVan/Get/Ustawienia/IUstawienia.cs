@@ -40,6 +40,10 @@ namespace lormeVan.Get.Ustawienia
 
         List<Record> LadowaniePoziomowCen(bool automatyczny);
 
+        List<Record> LadowanieMagazynow(int firma);
+
+        List<Record> DefaultUnits();
+
         DataTable LadowanieCzasDostepnosc(bool _update);
 
         DataTable LadowaniePoziomowCen(string server, bool automatyczny = false, bool pokazac_systemowe_wzorce = true);

@@ -92,6 +92,29 @@ namespace lormeVan.Set.Zamowienia
             return true;
         }
 
+        /// <summary>
+        /// The printout of the ERP order the import made (input.IsOrder), by the documents side
+        /// of the ERP (Fabryka.GetInvoice) on the import's connection and transaction.
+        /// </summary>
+        public Message OrderPrint(lormeVan.Set.Connection.iConnection conn, int idProgramu, IvoicePrintInput input)
+        {
+            ErrMsg = string.Empty;
+            IFaktura fak = Fabryka.GetInvoice(idProgramu);
+            if (fak == null)
+            {
+                ErrMsg = string.Format("Wydruk zamówienia nie jest obsługiwany dla programu {0}", idProgramu);
+                return new Message() { Result = false, Msg = ErrMsg };
+            }
+            fak.Conn = conn.Dane.Conn;
+            fak.Trans = conn.Dane.Trans;
+            fak.Dane = conn.Dane;
+            fak.ConnectionInfo = ConnectionInfo;
+            Message m = fak.PrintInvoice(input);
+            if (!m.Result)
+                ErrMsg = m.Msg;
+            return m;
+        }
+
         public void Dispose()
         {
             dtPlatnosci = null;

@@ -73,6 +73,27 @@ namespace lormeVan.Set.Zamowienia
         }
 
         /// <summary>
+        /// Whether the shop's order is already in the ERP: in WAPRO MAG (3) an order whose
+        /// customer's number (NR_ZAM_KLIENTA) is the shop's source number (NumerReplace when set,
+        /// else Numer). False for another ERP, with ErrMsg.
+        /// </summary>
+        public bool IsCompleted(bralaVik.web.dok zam, lormeVan.Set.Connection.iConnection conn, DaneInput d)
+        {
+            ErrMsg = string.Empty;
+            if (d.IdProgramu != 3)
+            {
+                ErrMsg = string.Format("Sprawdzenie zamówienia nie jest obsługiwane dla programu {0}", d.IdProgramu);
+                return false;
+            }
+            string numer = !string.IsNullOrEmpty(zam.NumerReplace) ? zam.NumerReplace : zam.Numer;
+            using (SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM ZAMOWIENIE WHERE NR_ZAM_KLIENTA = @numer", conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans))
+            {
+                cmd.Parameters.Add("@numer", SqlDbType.VarChar, 30).Value = numer ?? string.Empty;
+                return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+            }
+        }
+
+        /// <summary>
         /// Gives the ERP order DokId the status d.Status (by name) inside the caller's transaction:
         /// in WAPRO MAG (3) its STATUS_ZAM. False with ErrMsg when the ERP refuses or is another.
         /// </summary>

@@ -94,6 +94,36 @@ namespace lormeVan.Set.Zamowienia
         }
 
         /// <summary>
+        /// Writes the parcel number of the ERP order p.DokId and its carrier, when the ERP knows
+        /// one of that name: in WAPRO MAG (3) the order's NUMER_PRZESYLKI and
+        /// ID_OPERATORA_PRZESYLKI. False with ErrMsg when there is no such order or another ERP.
+        /// </summary>
+        public bool ZmienNumerPrzesylki(lormeVan.Set.Connection.iConnection conn, bralaVik.ERP.Dokumenty.SetPaczka p, ref DaneOut wynik)
+        {
+            ErrMsg = string.Empty;
+            if (p.IdProgramu != 3)
+            {
+                ErrMsg = string.Format("Zmiana numeru przesyłki nie jest obsługiwana dla programu {0}", p.IdProgramu);
+                return false;
+            }
+            using (SqlCommand cmd = new SqlCommand(@"UPDATE ZAMOWIENIE SET NUMER_PRZESYLKI = @numer,
+                    ID_OPERATORA_PRZESYLKI = ISNULL((SELECT TOP 1 o.ID_OPERATORA_PRZESYLKI FROM MAG_OPERATOR_PRZESYLKI o WHERE o.NAZWA = @dostawca), ID_OPERATORA_PRZESYLKI)
+                    WHERE ID_ZAMOWIENIA = @id", conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans))
+            {
+                cmd.Parameters.Add("@numer", SqlDbType.VarChar, 50).Value = p.NumerPaczki ?? string.Empty;
+                cmd.Parameters.Add("@dostawca", SqlDbType.VarChar, 255).Value = p.Dostawca ?? string.Empty;
+                cmd.Parameters.Add("@id", SqlDbType.Decimal).Value = p.DokId;
+                if (cmd.ExecuteNonQuery() == 0)
+                {
+                    ErrMsg = string.Format("Nie znaleziono zamówienia {0}", p.DokId);
+                    return false;
+                }
+            }
+            wynik.Id = p.DokId;
+            return true;
+        }
+
+        /// <summary>
         /// Gives the ERP order DokId the status d.Status (by name) inside the caller's transaction:
         /// in WAPRO MAG (3) its STATUS_ZAM. False with ErrMsg when the ERP refuses or is another.
         /// </summary>

@@ -43,6 +43,23 @@ namespace Settings.DataAccess
         }
 
         /// <summary>
+        /// The open companies of the WAPRO MAG database (FIRMY) as records.
+        /// </summary>
+        public List<Record> Companies()
+        {
+            return Rekordy(Ladowanie("Firmy", "SELECT ID_FIRMY AS ID, NAZWA AS NAME FROM FIRMY WHERE DATA_ZAMKNIECIA IS NULL ORDER BY NAZWA"), "ID", "NAME", "NAME");
+        }
+
+        /// <summary>
+        /// The customer groups of the company IdFirmy (WAPRO MAG's STA_GRUPA_KONTRAHENT) as records.
+        /// </summary>
+        public List<Record> LadowanieGrupyKh()
+        {
+            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@firma", SqlDbType.Int) { Value = IdFirmy } };
+            return Rekordy(Ladowanie("GrupyKontrahentow", "SELECT ID_GRUPY AS ID, NAZWA AS NAME FROM STA_GRUPA_KONTRAHENT WHERE ID_FIRMY = @firma ORDER BY NAZWA", p), "ID", "NAME", "NAME");
+        }
+
+        /// <summary>
         /// The connection stays the caller's: it is only let go.
         /// </summary>
         public void Dispose()

@@ -44,6 +44,10 @@ namespace lormeVan.Get.Ustawienia
 
         List<Record> DefaultUnits();
 
+        List<Record> Companies();
+
+        List<Record> LadowanieGrupyKh();
+
         DataTable LadowanieCzasDostepnosc(bool _update);
 
         DataTable LadowaniePoziomowCen(string server, bool automatyczny = false, bool pokazac_systemowe_wzorce = true);

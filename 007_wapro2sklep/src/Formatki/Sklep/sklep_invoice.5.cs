@@ -603,7 +603,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                         #region Faktura VAT
 
-                                        DaneOut dOut = new DaneOut();
+                                        Set.Faktury.Message dOut = new Set.Faktury.Message();
 
                                         Set.Faktury.IFaktura fak = lormeVan.Set.Fabryka.GetInvoice(IdProgramu);
 

@@ -74,5 +74,20 @@ namespace ixraLio.Helpers
                 }
             }
         }
+
+        /// <summary>
+        /// A number stored encrypted; 0 when the text is empty, doesn't decrypt or isn't a number.
+        /// </summary>
+        public static int DecryptInt(string cipherText)
+        {
+            try
+            {
+                return int.TryParse(Decrypt(cipherText), out int value) ? value : 0;
+            }
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException || ex is ArgumentException)
+            {
+                return 0;
+            }
+        }
     }
 }

@@ -65,6 +65,9 @@ namespace wapro2sklep.model
 
         public int delivery_TypePrinter { get; set; }
 
+        /// <summary>The delivery's price, by which sklep_invoice tells a delivery line of an invoice.</summary>
+        public decimal? delivery_Price { get; set; }
+
         public virtual sklepy Sklepy { get; set; }
 
         public virtual model.Shipping Shipping { get; set; }

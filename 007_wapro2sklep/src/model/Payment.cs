@@ -97,6 +97,9 @@ namespace wapro2sklep.model
             }
         }
 
+        /// <summary>The shop's order the payment belongs to (sklep_invoice matches it to Invoice.order_id).</summary>
+        public int order_id { get; set; }
+
         public Nullable<int> payment_OrderType
         {
             get

@@ -26,6 +26,9 @@ namespace wapro2sklep.model
 
         public int? docm_Status { get; set; }
 
+        /// <summary>The shop's invoice that the document was made from (sklep_invoice matches it to Invoice.invoice_id).</summary>
+        public int invoice_id { get; set; }
+
         public virtual sklepy sklepy { get; set; }
     }
 }

@@ -7,6 +7,9 @@ namespace wapro2sklep.model
     [Table("uwagi")]
     public partial class uwagi
     {
+        /// <summary>Name (sl_uwagi.us_Nazwa) of the note whose view flag is the OrderPaymentsHistory setting.</summary>
+        public const string OrderPaymentsHistoryKey = "OrderPaymentsHistory";
+
         /// <summary>
         /// Note rows have no foreign key attributes, so sklepy and sl_uwagi are matched to columns
         /// by Entity Framework conventions.

@@ -335,5 +335,11 @@ namespace wapro2sklep.Formatki.Sklep
                     evLog.WriteEntry(string.Format("ZaladujDane {0}", ex.Message), EventLogEntryType.Error);
             }
         }
+
+        /// <summary>A text read from the database, null as empty and without surrounding spaces.</summary>
+        private static string CheckDbString(string value)
+        {
+            return (value ?? string.Empty).Trim();
+        }
     }
 }

@@ -342,7 +342,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                 // Assigning a new DataSource rebuilds the grid rows, and the rows passed into this
                 // method are not used after this point.
-                radGVMapaStatusow.DataSource = lStatuses.OrderBy(c => c.WAPROTyp).ToList();
+                radGVMapaStatusow.DataSource = lStatuses.OrderBy(c => c.st_Nazwa).ToList();
                 MessageBox.Show(this, string.Format("Zmieniono wartości dla {0} zaznaczonych pozycji.", updatedRows), "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -370,5 +370,32 @@ namespace wapro2sklep.Formatki.Sklep {
         MessageBox.Show(this,"Błąd: "+er.Message,"Administracja",MessageBoxButtons.OK,MessageBoxIcon.Error);
       }
     }
+
+    /// <summary>
+    /// The VAT map of the shop (setting) in listShops for the row's country is copied into the
+    /// row; saving stays with the menu's "Zapisz".
+    /// </summary>
+    private void LoadTaxFromShop(GridViewRowInfo rowInfo) {
+      try {
+        if(!(rowInfo.DataBoundItem is model.tax_map row) || listShops.Count==0)
+          return;
+        int shopId=listShops[0].s_Id;
+        using(model.emow2s dc=new model.emow2s(ConnEmoStr)) {
+          model.tax_map shopTax=dc.tax_maps.FirstOrDefault(x => x.tax_Sklep==shopId && x.tax_Kraj==row.tax_Kraj);
+          if(shopTax==null) {
+            MessageBox.Show(this,"Sklep "+listShops[0].s_Nazwa+" nie ma stawki dla kraju "+row.tax_Kraj,"Mapa VAT",MessageBoxButtons.OK,MessageBoxIcon.Information);
+            return;
+          }
+          row.tax_VatId=shopTax.tax_VatId;
+          row.tax_NewVatId=shopTax.tax_NewVatId;
+          row.tax_IsCompany=shopTax.tax_IsCompany;
+          row.tax_TypeTransaction=shopTax.tax_TypeTransaction;
+          row.tax_IsNet=shopTax.tax_IsNet;
+        }
+        rowInfo.InvalidateRow();
+      } catch(Exception er) {
+        MessageBox.Show(this,"Błąd: "+er.Message,"Mapa VAT",MessageBoxButtons.OK,MessageBoxIcon.Error);
+      }
+    }
   }
 }

@@ -15,10 +15,8 @@ namespace wapro2sklep.model
         public int? czasr_Kolejnosc { get; set; }
         [StringLength(255)]
         public string czasr_Dostepnosc { get; set; }
-        [StringLength(255)]
-        public string czasr_Jest { get; set; }
-        [StringLength(255)]
-        public string czasr_Niema { get; set; }
+        public int? czasr_Jest { get; set; }
+        public int? czasr_Niema { get; set; }
         [StringLength(255)]
         public string czasr_WartoscJest { get; set; }
         [StringLength(255)]

@@ -19,6 +19,14 @@ namespace wapro2sklep.model
         public Nullable<int> s_IdFirmy { get; set; }
         [StringLength(50)]
         public string s_NazwaFirmy { get; set; }
+        // Shop (setting) switched on (1), its kind (e.g. "EU_VAT"), login, and its sales channel: the settings screen's VAT map and source list read them.
+        public Nullable<int> s_Wlaczony { get; set; }
+        [StringLength(50)]
+        public string s_Typ { get; set; }
+        [StringLength(255)]
+        public string s_Login { get; set; }
+        [StringLength(255)]
+        public string kanalsprzedazy { get; set; }
         public virtual ICollection<allegro_aukcje> allegro_aukcje { get; set; } = new HashSet<allegro_aukcje>();
         public virtual ICollection<allegro_pola_dodatkowe> allegro_pola_dodatkowe { get; set; } = new HashSet<allegro_pola_dodatkowe>();
         public virtual ICollection<allegro_produkty> allegro_produkty { get; set; } = new HashSet<allegro_produkty>();

@@ -15,6 +15,8 @@ namespace wapro2sklep.model
         public Nullable<int> scr_SklepId { get; set; }
         [StringLength(255)]
         public string scr_Nazwa { get; set; }
+        [StringLength(100)]
+        public string scr_SKU { get; set; }
         public virtual sklepy sklepy { get; set; }
     }
 }

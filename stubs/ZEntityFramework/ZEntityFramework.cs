@@ -54,6 +54,11 @@ public static class DbContextExtensions
     public static void SingleUpdate<T>(this DbContext context, T entity) where T : class => LicenseManager.Refuse("SingleUpdate");
     public static void SingleDelete<T>(this DbContext context, T entity) where T : class => LicenseManager.Refuse("SingleDelete");
     public static void SingleMerge<T>(this DbContext context, T entity) where T : class => LicenseManager.Refuse("SingleMerge");
+
+    // The same operations called on one of the context's sets.
+    public static void BulkDelete<T>(this DbSet<T> set, IEnumerable<T> entities) where T : class => LicenseManager.Refuse("BulkDelete");
+    public static void SingleInsert<T>(this DbSet<T> set, T entity) where T : class => LicenseManager.Refuse("SingleInsert");
+    public static void SingleDelete<T>(this DbSet<T> set, T entity) where T : class => LicenseManager.Refuse("SingleDelete");
 }
 
 public static class BatchQueryExtensions
@@ -69,4 +74,7 @@ public static class BatchQueryExtensions
         LicenseManager.Refuse("DeleteFromQuery");
         return 0;
     }
+
+    /// <summary>Deletes the rows the query selects.</summary>
+    public static void BulkDelete<T>(this IQueryable<T> query) where T : class => LicenseManager.Refuse("BulkDelete");
 }

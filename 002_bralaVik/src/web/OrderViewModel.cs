@@ -35,5 +35,8 @@ namespace bralaVik.web
         public bool IsCompleted { get; set; }
         public int? MarketPlace { get; set; }
         public string Magazyn { get; set; }
+
+        /// <summary>The order's tick for import, as the export reads it.</summary>
+        public GetUpdateStatus UpdateStatus => Import ? GetUpdateStatus.Polecenie : GetUpdateStatus.Brak;
     }
 }

@@ -83,6 +83,15 @@ namespace WebPWrapper
             }
         }
 
+        /// <summary>
+        /// Encodes a bitmap as lossy WebP at the given quality and writes it to the file,
+        /// overwriting one that is there.
+        /// </summary>
+        public void Save(Bitmap bmp, string pathFileName, int quality = 75)
+        {
+            File.WriteAllBytes(pathFileName, EncodeLossy(bmp, quality));
+        }
+
         public void Dispose()
         {
         }

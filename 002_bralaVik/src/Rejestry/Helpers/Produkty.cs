@@ -162,7 +162,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "InvoiceDefaultPayment", DBName = "InvoiceDefaultPayment", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceDepartament", DBName = "InvoiceDepartament", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceDownload", DBName = "InvoiceDownload", Koduj = false, TypeValue = "int" },
-            new HelpersRejestry.MapRegistry() { Name = "InvoiceErpStatus", DBName = "InvoiceErpStatus", Koduj = false, TypeValue = "int" },
+            new HelpersRejestry.MapRegistry() { Name = "InvoiceErpStatus", DBName = "InvoiceErpStatus", Koduj = false, TypeValue = "List<string>" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceFiltrSeries", DBName = "InvoiceFiltrSeries", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceFiskalBrand", DBName = "InvoiceFiskalBrand", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "InvoiceInERPOrder", DBName = "InvoiceInERPOrder", Koduj = false, TypeValue = "bool" },
@@ -386,7 +386,7 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "StanBezRezerwacjiZUwzglednieniemOdbiorcow", DBName = "StanBezRezerwacjiZUwzglednieniemOdbiorcow", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "StanWieleBaz", DBName = "StanWieleBaz", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "StanyProdukty", DBName = "StanyProdukty", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "StatusAktualizacjiProgram", DBName = "StatusAktualizacjiProgram", Koduj = false, TypeValue = "bool" },
+            new HelpersRejestry.MapRegistry() { Name = "StatusAktualizacjiProgram", DBName = "StatusAktualizacjiProgram", Koduj = false, TypeValue = "List<string>" },
             new HelpersRejestry.MapRegistry() { Name = "StatusPrzyjecia", DBName = "StatusPrzyjecia", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "StatusRemove", DBName = "StatusRemove", Koduj = false, TypeValue = "List<int>" },
             new HelpersRejestry.MapRegistry() { Name = "StatusZakonczenia", DBName = "StatusZakonczenia", Koduj = false, TypeValue = "int" },
@@ -406,10 +406,10 @@ namespace bralaVik.Rejestry.Helpers
             new HelpersRejestry.MapRegistry() { Name = "SymbolWymuszonegoKontrahenta", DBName = "SymbolWymuszonegoKontrahenta", Koduj = false, TypeValue = "string" },
             new HelpersRejestry.MapRegistry() { Name = "szukajPoKodzieEAN", DBName = "szukajPoKodzieEAN", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "SzukajPoKodzieKreskowymProdukty", DBName = "SzukajPoKodzieKreskowymProdukty", Koduj = false, TypeValue = "bool" },
-            new HelpersRejestry.MapRegistry() { Name = "TagCompany", DBName = "TagCompany", Koduj = false, TypeValue = "string" },
-            new HelpersRejestry.MapRegistry() { Name = "TagCustomer", DBName = "TagCustomer", Koduj = false, TypeValue = "string" },
-            new HelpersRejestry.MapRegistry() { Name = "TagInStock", DBName = "TagInStock", Koduj = false, TypeValue = "string" },
-            new HelpersRejestry.MapRegistry() { Name = "TagOutOfStock", DBName = "TagOutOfStock", Koduj = false, TypeValue = "string" },
+            new HelpersRejestry.MapRegistry() { Name = "TagCompany", DBName = "TagCompany", Koduj = false, TypeValue = "int" },
+            new HelpersRejestry.MapRegistry() { Name = "TagCustomer", DBName = "TagCustomer", Koduj = false, TypeValue = "int" },
+            new HelpersRejestry.MapRegistry() { Name = "TagInStock", DBName = "TagInStock", Koduj = false, TypeValue = "int" },
+            new HelpersRejestry.MapRegistry() { Name = "TagOutOfStock", DBName = "TagOutOfStock", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "TaxVIES", DBName = "TaxVIES", Koduj = false, TypeValue = "bool" },
             new HelpersRejestry.MapRegistry() { Name = "TimeReceipt", DBName = "TimeReceipt", Koduj = false, TypeValue = "int" },
             new HelpersRejestry.MapRegistry() { Name = "TranslacjaJednostekMiar", DBName = "TranslacjaJednostekMiar", Koduj = false, TypeValue = "bool" },
@@ -516,6 +516,25 @@ namespace bralaVik.Rejestry.Helpers
         public void Save()
         {
             HelperBase.Save(new HelperBase.Input() { ConnStr = this.ConnStr, IdUstawienia = this.IdUstawienia, Maps = this.Maps, Rejestry = this.Rejestry }, this);
+        }
+
+        /// <summary>
+        /// Writes the VAT map rows of the settings screen's grid (tax_map) for this shop to the
+        /// program's database: rows without an id are added, the others updated.
+        /// </summary>
+        public void ZapiszMapeVAT(Telerik.WinControls.UI.RadGridView grid)
+        {
+            using (var dc = new wapro2sklep.model.emow2s(this.ConnStr))
+            {
+                foreach (Telerik.WinControls.UI.GridViewRowInfo row in grid.Rows)
+                {
+                    if (!(row.DataBoundItem is wapro2sklep.model.tax_map tax))
+                        continue;
+                    tax.tax_Sklep = this.IdUstawienia;
+                    dc.Entry(tax).State = tax.tax_Id == 0 ? System.Data.Entity.EntityState.Added : System.Data.Entity.EntityState.Modified;
+                }
+                dc.SaveChanges();
+            }
         }
 
         public bool AddFieldToWZ { get; set; }
@@ -667,7 +686,7 @@ namespace bralaVik.Rejestry.Helpers
         public int InvoiceDefaultPayment { get; set; }
         public int InvoiceDepartament { get; set; }
         public int InvoiceDownload { get; set; }
-        public int InvoiceErpStatus { get; set; }
+        public List<string> InvoiceErpStatus { get; set; }
         public int InvoiceFiltrSeries { get; set; }
         public int InvoiceFiskalBrand { get; set; }
         public bool InvoiceInERPOrder { get; set; }
@@ -891,7 +910,7 @@ namespace bralaVik.Rejestry.Helpers
         public bool StanBezRezerwacjiZUwzglednieniemOdbiorcow { get; set; }
         public string StanWieleBaz { get; set; }
         public bool StanyProdukty { get; set; }
-        public bool StatusAktualizacjiProgram { get; set; }
+        public List<string> StatusAktualizacjiProgram { get; set; }
         public int StatusPrzyjecia { get; set; }
         public List<int> StatusRemove { get; set; }
         public int StatusZakonczenia { get; set; }
@@ -911,10 +930,10 @@ namespace bralaVik.Rejestry.Helpers
         public string SymbolWymuszonegoKontrahenta { get; set; }
         public bool szukajPoKodzieEAN { get; set; }
         public bool SzukajPoKodzieKreskowymProdukty { get; set; }
-        public string TagCompany { get; set; }
-        public string TagCustomer { get; set; }
-        public string TagInStock { get; set; }
-        public string TagOutOfStock { get; set; }
+        public int TagCompany { get; set; }
+        public int TagCustomer { get; set; }
+        public int TagInStock { get; set; }
+        public int TagOutOfStock { get; set; }
         public bool TaxVIES { get; set; }
         public int TimeReceipt { get; set; }
         public bool TranslacjaJednostekMiar { get; set; }

@@ -1409,9 +1409,9 @@ namespace wapro2sklep.Formatki.Sklep
                                             extNr = outputValues.Numer,
                                             numer = zDok.Numer.ToString(),
                                             Dostawa = zDok.Dok_DostawaTekst,
-                                            TagID = outputValues.Kompletacja
+                                            TagID = (outputValues.Kompletacja
                                                 ? param.uProdukty.TagInStock
-                                                : param.uProdukty.TagOutOfStock,
+                                                : param.uProdukty.TagOutOfStock).ToString(),
                                             Platnosc = zDok.PlatnoscTekst,
                                             Paczkomat = zDok.Dok_Paczkomat,
                                             Zaplacono = zDok.Dok_Zaplacono,
@@ -1434,9 +1434,9 @@ namespace wapro2sklep.Formatki.Sklep
                                         // step above.
                                         if (outputValues.CustomerIsAdded)
                                         {
-                                            cat.TagCustomer = !string.IsNullOrEmpty(zDok.F_NIP)
+                                            cat.TagCustomer = (!string.IsNullOrEmpty(zDok.F_NIP)
                                                 ? param.uProdukty.TagCompany
-                                                : param.uProdukty.TagCustomer;
+                                                : param.uProdukty.TagCustomer).ToString();
                                         }
                                         param_int = new InputMessageParam
                                         {

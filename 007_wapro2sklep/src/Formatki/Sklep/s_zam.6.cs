@@ -389,7 +389,7 @@ namespace wapro2sklep.Formatki.Sklep
         {
             // Export starts only when at least one order is marked Polecenie. IsBusy prevents
             // starting a second run while one is still going.
-            int y = showOrder.Where(k => k.UpdateStatus == GetUpdateStatus.Polecenie).Count();
+            int y = showOrder.Where(k => k.UpdateStatus == bralaVik.web.GetUpdateStatus.Polecenie).Count();
             if ((y > 0) && (!bWexport.IsBusy))
             {
                 butExport.Enabled = false;

@@ -61,6 +61,27 @@ namespace erp_api.wapro
         }
 
         /// <summary>
+        /// Looks up a partner in one company by its symbol (KOD_KONTRAHENTA). Returns its id, 0
+        /// when nothing matches, or -1 if anything throws.
+        /// </summary>
+        public static int ZnajdzKontrahentaSymbol(string _symbol, int _firmaId, System.Data.SqlClient.SqlConnection _conn, System.Data.SqlClient.SqlTransaction _trans)
+        {
+            try
+            {
+                using (var wapro = new WaproDataContext(_conn))
+                {
+                    wapro.Transaction = _trans;
+                    decimal id = wapro.ExecuteQuery<decimal>("Select ID_KONTRAHENTA from KONTRAHENT Where (ID_FIRMY = {0}) and KOD_KONTRAHENTA = {1}", _firmaId, _symbol).FirstOrDefault();
+                    return (int)id;
+                }
+            }
+            catch
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
         /// The name must match exactly in SQL. The tax number is then compared in memory,
         /// ordinally, after dashes and spaces are removed.
         /// </summary>

@@ -39,6 +39,13 @@ namespace erp_api.wapro.produkt
         private SqlConnection conn;
         private SqlTransaction trans;
 
+        /// <summary>The caller's transaction the price rows are written under.</summary>
+        public SqlTransaction Transaction
+        {
+            get { return trans; }
+            set { trans = value; }
+        }
+
         public PriceRecords(SqlConnection conn, SqlTransaction trans)
         {
             // Price definition 1 is the default until a caller sets IdCeny, so Zmien and

@@ -170,7 +170,7 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 // Statuses are read from the catalogue table in the database whose name is
                 // resolved from the connection; they fill the payment-status lookup.
-                this.lShopStatus = ixraLio.Eksport.Helpers.Status.Pobierz($"{DBControl.GetCDNKontEmo(this.ConnEmo.ConnectionString)}.CDN.NrKatalogu", 3).ToList();
+                this.lShopStatus = ixraLio.Eksport.Helpers.Status.Pobierz($"{ixraLio.Eksport.Helpers.DBControl.GetCDNKontEmo(this.ConnEmo.ConnectionString)}.CDN.NrKatalogu", 3).ToList();
 
                 using (model.emow2s dc = new model.emow2s(this.ConnEmo.ConnectionString))
                 {

@@ -392,7 +392,7 @@ namespace wapro2sklep.Formatki.Sklep {
           row.tax_TypeTransaction=shopTax.tax_TypeTransaction;
           row.tax_IsNet=shopTax.tax_IsNet;
         }
-        rowInfo.InvalidateRow();
+        rGVMapaVAT.MasterTemplate.Refresh();
       } catch(Exception er) {
         MessageBox.Show(this,"Błąd: "+er.Message,"Mapa VAT",MessageBoxButtons.OK,MessageBoxIcon.Error);
       }

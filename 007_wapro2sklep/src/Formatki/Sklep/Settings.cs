@@ -1,9 +1,9 @@
 using System.Configuration;
 
-namespace ixraLio.Helpers
+namespace wapro2sklep.Formatki.Sklep
 {
     /// <summary>
-    /// Per-ERP settings of the web API apps, read from the program's appSettings under
+    /// Per-ERP settings of the settings screen's web API apps, read from the program's appSettings under
     /// "ERPUserXName.&lt;ERP&gt;" and "ERPModelID.&lt;ERP&gt;": the ERP's name that a web API service
     /// carries after the app's, and the software id of the ERP's module.
     /// </summary>

@@ -152,6 +152,12 @@ namespace wapro2sklep.Formatki.Sklep
         private List<int> _previousUpdateOrderOnlyWithStatus;
         
         /// <summary>
+        /// Prefix in front of a price list id in the stored price settings ("C-3"), as the orders
+        /// screen strips it from CennikLEO.
+        /// </summary>
+        public const string PricePrefix = "C-";
+
+        /// <summary>
         /// Composite format string: {0} takes the value matched against linked_Setting, so any
         /// literal brace added to this text must be doubled. Only servers whose product is 'SQL
         /// Server' and that have a matching linked_SQL row in emow2s.dbo.linked_server are

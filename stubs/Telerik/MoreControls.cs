@@ -116,6 +116,16 @@ namespace Telerik.WinControls.UI
 
         public void ShowBalloonTip(string title, string text, Image image) => ShowBalloonTip(title, text, (Icon)null);
 
+        /// <summary>Shows the balloon with its own icon for the given seconds (hidden again when autoHide is set).</summary>
+        public void ShowBalloonTip(string title, string text, Icon balloonIcon, bool autoHide, int seconds)
+        {
+            BalloonIcon = balloonIcon;
+            icon.BalloonTipTitle = title ?? string.Empty;
+            icon.BalloonTipText = text ?? string.Empty;
+            icon.BalloonTipIcon = ToolTipIcon.Info;
+            icon.ShowBalloonTip(autoHide ? seconds * 1000 : int.MaxValue);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing) icon.Dispose();

@@ -1201,7 +1201,7 @@ namespace wapro2sklep.Formatki.Wapro
                             log_Status = string.Empty,
                             log_IsScheduled = uDeliveryMain.LaterAddToERP,
                             log_JSON = uDeliveryMain.LaterAddToERP
-                                ? JsonConvert.SerializeObject(new JsonScheduled { FlagID = FlagaID, ActionId = ixraLio.typlogow.StateHelper.GetActionId(ixraLio.typlogow.OrderState.Packed) })
+                                ? JsonConvert.SerializeObject(new JsonScheduled { FlagID = FlagaID, ActionId = ixraLio.typlogow.StateHelper.GetActionId(ixraLio.typlogow.OrderState.OrderPacked) })
                                 : string.Empty
                         };
                         _wapro.SingleInsert(change);

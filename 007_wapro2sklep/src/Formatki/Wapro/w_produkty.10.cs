@@ -74,10 +74,10 @@ namespace wapro2sklep.Formatki.Wapro
                     // an update date. A row with no match still appears in the result, but then p
                     // is empty and FirstOrDefault() returns null, so reading NazwaProduktu throws
                     // and the report is dropped by the empty catch below.
-                    var z = produktySklepLista.GroupJoin(xProdukty.Where(w => w.DataAktualizacji != null), o => o.psk_TowarSymbol, p => p.Symbol, (o, p) => new
+                    var z = produktySklepLista.GroupJoin(xProdukty.Where(w => w.DataAktualizacji != null), o => o.psk_Kod, p => p.Symbol, (o, p) => new
                     {
                         NazwaProduktu = p.FirstOrDefault().NazwaProduktu,
-                        Symbol = o.psk_TowarSymbol,
+                        Symbol = o.psk_Kod,
                         DataAktualizacji = p.FirstOrDefault().DataAktualizacji
                     }).ToList();
 

@@ -21,7 +21,7 @@ namespace wapro2sklep.Formatki.Wapro
         /// </summary>
         private List<GroupPrice> SetPriceforProduct(int id, string sku)
         {
-            var xProduct = lProdukty.Where(x => x.id == id).FirstOrDefault();
+            var xProduct = lProdukty.Where(x => x.Id == id).FirstOrDefault();
 
             var lPrice = new List<GroupPrice>();
 
@@ -29,12 +29,12 @@ namespace wapro2sklep.Formatki.Wapro
             {
                 if (lGroup != null && lPriceItem != null && lPriceGroup != null)
                 {
-                    // Hidden groups are skipped. Ukryta being null counts as visible.
-                    foreach (var item in lGroup.Where(x => x.Ukryta != true))
+                    // Only the groups chosen for export (LoadGroup sets Export) get a price.
+                    foreach (var item in lGroup.Where(x => x.Export))
                     {
-                        var iPrice = lPriceItem.Where(x => x.IdGrupyKontrahentow == item.Id && x.IdTowaru == xProduct.id).FirstOrDefault();
+                        var iPrice = lPriceItem.Where(x => x.ID_GRUPY == item.ID_GRUPY && x.ID_ARTYKULU == xProduct.IdP).FirstOrDefault();
 
-                        var gPrice = lPriceGroup.Where(x => x.IdCennika == item.id_cennika && x.TowarID == xProduct.id).FirstOrDefault();
+                        var gPrice = lPriceGroup.Where(x => x.ID_GRUPY == item.ID_GRUPY && xProduct.Grupa.HasValue && x.ID_KATEGORII == xProduct.Grupa.Value).FirstOrDefault();
 
                         var newprice = new GroupPrice();
 

@@ -151,7 +151,7 @@ namespace wapro2sklep.Formatki.Wapro
                     // to keep the identifier intact.
                     var getERP = (Form1.GetERPDatabase() ?? string.Empty).Replace("]", "]]");
 
-                    using (var db = new emow2s(Form1.GetConnStr(timeout: 10)))
+                    using (var db = new emow2s(Form1.GetConnStr(TimeOut: 10)))
                     {
 
                         string strSQL = $@"

@@ -508,6 +508,38 @@ namespace wapro2sklep.Formatki.Wapro
             }
         }
 
+        /// <summary>
+        /// The report shown after the export (chkPokazRaport): the shop rows written under this
+        /// export's package, as WyslijRaport reads them, each one sent.
+        /// </summary>
+        private void BudujRaportEksportu()
+        {
+            _exportStartTime = dataEksportu;
+            _raportItems = new List<w_produkty_raport.RaportItem>();
+            try
+            {
+                using (model.emow2s cDB = new model.emow2s(ConnStr))
+                {
+                    foreach (var p in cDB.produkty_sklep.Where(w => w.psk_Sklep == IdUstawienia && w.psk_Paczka == PaczkaAktualizowanych).ToList())
+                    {
+                        _raportItems.Add(new w_produkty_raport.RaportItem
+                        {
+                            Symbol = p.psk_Kod,
+                            Nazwa = p.psk_Nazwa,
+                            StatusKod = 1,
+                            Informacja = string.Empty,
+                            IdSklepu = p.psk_IdSklepu?.ToString() ?? string.Empty,
+                            Czas = p.psk_Modyfikacja?.ToString("yyyy-MM-dd HH:mm:ss") ?? string.Empty
+                        });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                evLog?.WriteEntry("BudujRaportEksportu: " + ex.Message, EventLogEntryType.Error);
+            }
+        }
+
         private DataTable CreateFillCategries(string query, SqlConnection conn)
         {
             System.Data.DataTable tmpTable = new System.Data.DataTable();

@@ -345,7 +345,7 @@ namespace wapro2sklep.Formatki.Wapro
                         test2.CzasPostoju = uProdukty.CzasPostoju;
                         test2.uObrazki = uObrazki;
                         test2.uFTP = uFTP;
-                        test2.IloscDoAktualizacji = lProdukty.Where(x => break_operation ?? false).Count();
+                        test2.IloscDoAktualizacji = lProdukty.Where(x => x.Eksport).Count();
                         var ileWyslanych = 1;
                         
                         wKlient.maxQty = uProdukty.MaxQty;
@@ -511,9 +511,11 @@ namespace wapro2sklep.Formatki.Wapro
                                         var NowaMetoda = uProdukty.NowaMetodaEksportuParametrow ? true : false;
                                         var dic = Products.Where(x => x.Symbol == dr.Symbol).Select(x => new ParametrHelper()
                                         {
-                                            productId = x.Id,
-                                            productCode = x.Symbol,
-                                            lParametr = x.LParametry
+                                            ProduktId = dr.Id,
+                                            Symbol = x.Symbol,
+                                            Parametr = x.Name,
+                                            Wartosc = x.Value,
+                                            IsText = x.TypeParametr
                                         }).ToList();
 
                                         param.Wyslij(dic, NowaMetoda);

@@ -10,7 +10,10 @@ namespace wapro2sklep.model
     public partial class cechy
     {
         [Key]
-        public int cech_Id { get; set; }
+        public int c_Id { get; set; }
+        public string c_Nazwa { get; set; }
+        public string c_Grupa { get; set; }
+        public int? c_Sklep { get; set; }
         public virtual ICollection<cechy_produkty> cechy_produkty { get; set; } = new HashSet<cechy_produkty>();
         public virtual ICollection<cechy_wartosci> cechy_wartosci { get; set; } = new HashSet<cechy_wartosci>();
     }

@@ -50,6 +50,7 @@ namespace ixraLio.Data.S2S
         public decimal Waga { get; set; }
         public long AtrybutId { get; set; }
         public int IdP { get; set; }
+        public int TowarId { get; set; }
         public long SklepId { get; set; }
         public int Wirtualny { get; set; }
         public decimal Wysokosc { get; set; }

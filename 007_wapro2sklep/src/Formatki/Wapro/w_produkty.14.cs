@@ -192,6 +192,7 @@ public partial class w_produkty : RadForm
                 productModelView.Waga = waga;
                 productModelView.AtrybutId = atrybutId;
                 productModelView.IdP = idP;
+                productModelView.TowarId = scope.dr.TowarId;
                 productModelView.SklepId = sklepId;
                 productModelView.Wirtualny = wirtualny;
                 productModelView.Wysokosc = wysokosc;

@@ -230,7 +230,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     {
 
 
-                                        if (cechy.Where(c => c.ecore_Attribute_type == splitAttribute[0]) != null)
+                                        if (cechy.Where(c => c.c_Nazwa == splitAttribute[0]) != null)
                                         {
                                             
                                             // Only the first four valid pairs are stored, in slots

@@ -151,7 +151,7 @@ namespace wapro2sklep.Formatki.Wapro
                     // to keep the identifier intact.
                     var getERP = (Form1.GetERPDatabase() ?? string.Empty).Replace("]", "]]");
 
-                    using (var db = new emow2s(Form1.GetConnStr(timeout: 10)))
+                    using (var db = new emow2s(Form1.GetConnStr(TimeOut: 10)))
                     {
 
                         string strSQL = $@"
@@ -230,7 +230,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     {
 
 
-                                        if (cechy.Where(c => c.ecore_Attribute_type == splitAttribute[0]) != null)
+                                        if (cechy.Where(c => c.c_Nazwa == splitAttribute[0]) != null)
                                         {
                                             
                                             // Only the first four valid pairs are stored, in slots

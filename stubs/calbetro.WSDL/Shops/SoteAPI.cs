@@ -35,6 +35,21 @@ namespace calbetro.WSDL.SoteAPI
         public stWebApiBackendPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteAPI", "http://127.0.0.1/SoteAPI"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteAPI", "http://127.0.0.1/SoteAPI"))
         {
         }
+
+
+        /// <summary>
+
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+
+        /// </summary>
+
+        public stWebApiBackendPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteAPI" : "https://127.0.0.1/SoteAPI"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteAPI"))
+
+        {
+
+        }
     }
 
     public partial class clearCache

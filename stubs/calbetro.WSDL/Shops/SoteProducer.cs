@@ -35,6 +35,21 @@ namespace calbetro.WSDL.SoteProducer
         public stProducerPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteProducer", "http://127.0.0.1/SoteProducer"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteProducer", "http://127.0.0.1/SoteProducer"))
         {
         }
+
+
+        /// <summary>
+
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+
+        /// </summary>
+
+        public stProducerPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteProducer" : "https://127.0.0.1/SoteProducer"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteProducer"))
+
+        {
+
+        }
     }
 
     public partial class AddProducer

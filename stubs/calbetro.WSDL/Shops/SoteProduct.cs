@@ -201,6 +201,21 @@ namespace calbetro.WSDL.SoteProduct
         public stProductPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteProduct", "http://127.0.0.1/SoteProduct"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteProduct", "http://127.0.0.1/SoteProduct"))
         {
         }
+
+
+        /// <summary>
+
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+
+        /// </summary>
+
+        public stProductPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteProduct" : "https://127.0.0.1/SoteProduct"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteProduct"))
+
+        {
+
+        }
     }
 
     public partial class AddProductResponse

@@ -16,6 +16,14 @@ namespace ixraLio.Eksport.Interface.Klient
 
         public string ErrMsg { get; set; }
 
+        /// <summary>
+        /// The shop hands out no customers: an empty list.
+        /// </summary>
+        public List<Klient> Pobierz()
+        {
+            return new List<Klient>();
+        }
+
         public bool Wyslij(ref ixraLio.ERP.wyslij.kontrahenci.Raport _raport)
         {
             Eksport.Shops.ASPShop api = new Eksport.Shops.ASPShop(Wejscie.ConnStrEmo, Wejscie.IdUstawienia);

@@ -65,7 +65,7 @@ namespace ixraLio.Eksport.Interface.List
                             // The parcel lookup filters by OrderId, not by the id resolved above.
                             parcel.order_id = (int)c.OrderId;
 
-                            List<Parcel> l = api.DoListRequest<Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.OrderParcel, Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.Parcel>
+                            List<Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.Parcel> l = api.DoListRequest<Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.OrderParcel, Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.Parcel>
                                 ("parcels", Eksport.SendHelperREST.TypeREST.GET, parcel, false, 4);
                             // A parcel is created only when the order has none yet; a null list
                             // falls through to the else branch.

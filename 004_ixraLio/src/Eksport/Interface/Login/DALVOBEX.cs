@@ -36,7 +36,7 @@ namespace ixraLio.Eksport.Interface.Login
                 Shops.DALVOBEX.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
                 Shops.DALVOBEX.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
 
-                var response = Shops.DALVOBEX.DoRequest<Response>("currencies", SendHelperREST.TypeREST.GET, null);
+                var response = Shops.DALVOBEX.DoRequest<ixraLio.Eksport.Interface.Produkt.DALVOBEXCurrency.Response>("currencies", SendHelperREST.TypeREST.GET, null);
 
                 if (response == null || response.data == null)
                 {

@@ -37,7 +37,7 @@ namespace ixraLio.Eksport.Interface.Login
                 sella.SetAuthorizationParams(Wejscie.Login);
                 sella.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
 
-                var test = sella.DoRequest<Status[]>("statuses", SendHelperREST.TypeREST.GET, null);
+                var test = sella.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Statuses.Status[]>("statuses", SendHelperREST.TypeREST.GET, null);
 
                 if (sella.LastStatusCode == 200)
                 {

@@ -7,6 +7,7 @@ using ixraLio.Eksport.Shops.Response.Shopify.Locations;
 using ixraLio.Eksport.Shops.Products.Shopify;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
+using ShopifyLocation = ixraLio.Eksport.Shops.Response.Shopify.Locations.Location;
 using ShopifyLocationsResponse = ixraLio.Eksport.Shops.Response.Shopify.Locations.Warehouse;
 
 namespace ixraLio.Eksport.Interface.Login

@@ -53,7 +53,7 @@ namespace ixraLio.Eksport.Interface.Login
 
                         if(response != null && response.errors != null)
                         {
-                            foreach (Error e in response.errors)
+                            foreach (ixraLio.Eksport.Interface.WooCommerce.V3.Error e in response.errors)
                             {
                                 // Error messages are joined with no separator, e.g. "a" and "b"
                                 // become "ab".

@@ -77,7 +77,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                     if (is_added)
                     {
 
-                        var result = c.Send<AddProductWarehouse>(new Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "addInventoryProduct", addProductWarehouse);
+                        var result = c.Send<Shops.Definitions.Baselinker.Output.AddProductWarehouse>(new Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "addInventoryProduct", addProductWarehouse);
 
                         // Only a status of "success", in any letter case, counts as accepted.
                         if (result != null && result.status.ToLower() == "success")

@@ -78,7 +78,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                     if (is_added)
                     {
 
-                        var result = c.Send<AddProductWarehouse>(new Shops.SellRocket.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "addInventoryProduct", addProductWarehouse);
+                        var result = c.Send<Shops.Definitions.Baselinker.Output.AddProductWarehouse>(new Shops.SellRocket.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "addInventoryProduct", addProductWarehouse);
 
                         // The status is compared case-insensitively, so "SUCCESS" and "Success"
                         // both count.

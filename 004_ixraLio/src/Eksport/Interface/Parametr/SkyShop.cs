@@ -82,7 +82,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                     {
                         // GetSKU never returns null; on any failure it returns an empty
                         // SkyShopAPI, so an empty prod_options list is the normal failure case.
-                        Parametr.SkyShopProduktParametry.SkyShopAPI skyShopAPI = GetSKU(erpId);
+                        Eksport.Interface.Parametr.SkyShopProduktParametry.SkyShopAPI skyShopAPI = GetSKU(erpId);
                         if (skyShopAPI != null)
                         {
                          

@@ -14,5 +14,15 @@ namespace ixraLio.Eksport.Interface.ProKat
             this.Wyjscie = new output();
             this.ErrMsg = string.Empty;
         }
+
+        /// <summary>
+        /// The marketplace takes no product-to-category assignment: always false with ErrMsg set.
+        /// </summary>
+        public bool Export(System.Collections.Generic.List<ProKat> ProduktyWkategorii)
+        {
+            this.ErrMsg = "Metoda nie jest zaimplementowana";
+
+            return false;
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace ixraLio.Eksport.Interface.ProKat
                     foreach (var pk in ProduktyWkategorii)
                     {
                         AddProductToCollection prDoKat = new AddProductToCollection();
-                        prDoKat.collect = new Collect();
+                        prDoKat.collect = new ixraLio.Eksport.Shops.Request.Shopify.Collection.Collect();
                         prDoKat.collect.product_id = pk.Produkt;
                         prDoKat.collect.collection_id = pk.Kategoria;
                         // The format argument is not used by the path, so every pair is posted to

@@ -175,7 +175,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             }
 
             parameters.Add(parametersWhere);
-            var productsFinded = Redcart.DoSelectAllRequest<Response, Product>("products", "products", null, parameters);
+            var productsFinded = Redcart.DoSelectAllRequest<ixraLio.Eksport.Shops.Definitions.RedCart.Products.Response, Product>("products", "products", null, parameters);
 
             if (productsFinded != null && productsFinded.Count > 0)
             {

@@ -55,7 +55,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 filters.code = sku;
             }
 
-            return conn.DoListRequest<List, ProductStock>("product-stocks", SendHelperREST.TypeREST.GET, filters);
+            return conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.List, ProductStock>("product-stocks", SendHelperREST.TypeREST.GET, filters);
         }
 
     

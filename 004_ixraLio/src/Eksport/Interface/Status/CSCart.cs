@@ -18,7 +18,7 @@ namespace ixraLio.Eksport.Interface.Status
                         Wejscie.Url, "get_orders_statuses");
                 case Metody.PobierzZamowienia:
                 // Status changes use the same get_orders action as order download.
-                case Metody.ZmienStatusZamowienia:
+                case Metody.ZamowienieZmienStatus:
                     return string.Format("{0}index.php?dispatch=emo_connector.{1}",
                         Wejscie.Url, "get_orders");
             }

@@ -273,7 +273,7 @@ namespace ixraLio.Eksport.Interface.Status
                 shoper.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
                 shoper.ForceAuthorizationIfNecessary(Wejscie.Url);
 
-                var needMenager = shoper.DoListRequest<List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities.Availability>("availabilities", SendHelperREST.TypeREST.GET, null, false, 4);
+                var needMenager = shoper.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Availabilities.Availability>("availabilities", SendHelperREST.TypeREST.GET, null, false, 4);
                 foreach (var item in needMenager)
                 {
                     ShopStatus shopStatus = new ShopStatus();

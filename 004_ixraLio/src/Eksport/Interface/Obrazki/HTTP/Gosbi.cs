@@ -40,6 +40,15 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             evLog = new List<EventLogHelper>();
         }
 
+        /// <summary>
+        /// The shop's image list is not read: an empty list.
+        /// </summary>
+        public System.Collections.Generic.List<string> PobierzTylkoZdjecia()
+        {
+            return new System.Collections.Generic.List<string>();
+        }
+
+
         public bool CheckImage()
         {
             return false;

@@ -41,6 +41,15 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
         }
 
         /// <summary>
+        /// The shop's image list is not read: an empty list.
+        /// </summary>
+        public System.Collections.Generic.List<string> PobierzTylkoZdjecia()
+        {
+            return new System.Collections.Generic.List<string>();
+        }
+
+
+        /// <summary>
         /// True when the shop already holds an image with the same MD5 for this product.
         /// </summary>
         public bool CheckImage()

@@ -128,7 +128,12 @@ namespace ixraLio.Eksport
         /// <summary>
         /// Pobierz kanał z którego pochodzi zamówienie
         /// </summary>
-        PobierzZrodlaZamowien
+        PobierzZrodlaZamowien,
+
+        /// <summary>
+        /// Pobierz zamówienia, których nie ma jeszcze w ERP
+        /// </summary>
+        PobierzZamowienieNoERP
 
     }
 }

@@ -57,7 +57,7 @@ namespace calbetro.WSDL.IAI_GetCategories
 
     public partial class responseType
     {
-        public List<Categories> categories { get; set; }
+        public calbetro.WSDL.IAI_GetCategories.categoryType[] categories { get; set; }
         public Errors errors { get; set; }
     }
 

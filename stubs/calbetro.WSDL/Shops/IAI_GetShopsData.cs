@@ -40,7 +40,7 @@ namespace calbetro.WSDL.IAI_GetShopsData
     {
         public List<calbetro.WSDL.IAI_GetShopsData.stockType> stocks { get; set; }
         public Errors errors { get; set; }
-        public List<Shops> shops { get; set; }
+        public List<shopType> shops { get; set; }
     }
 
     public partial class stockType
@@ -55,7 +55,7 @@ namespace calbetro.WSDL.IAI_GetShopsData
         public string faultString { get; set; }
     }
 
-    public partial class Shops
+    public partial class shopType
     {
         public int shop_id { get; set; }
         public string shop_name { get; set; }

@@ -154,9 +154,14 @@ namespace calbetro.WSDL.IAI_SetProducts
         public int availableProfile { get; set; }
         public bool producerCodesStandardSpecified { get; set; }
         public calbetro.WSDL.IAI_SetProducts.productParameterDistinctionType[] productParametersDistinction { get; set; }
-        public string productParametersDistinctionChangeMode { get; set; }
+        public calbetro.WSDL.IAI_SetProducts.productParametersDistinctionChangeModeType productParametersDistinctionChangeMode { get; set; }
         public bool productIdSpecified { get; set; }
         public int productId { get; set; }
+    }
+
+    public enum productParametersDistinctionChangeModeType
+    {
+        NEW
     }
 
     public enum productTypeType

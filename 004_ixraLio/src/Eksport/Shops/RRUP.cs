@@ -144,7 +144,7 @@ namespace ixraLio.Eksport.Shops
         /// The wait before each request is at least 600 ms, and the Input's TimeOut is raised in
         /// place. Failures return default(T) and record the details in Message for SetError.
         /// </summary>
-        public T Send<T>(Input dane, string method, object parameters = null)
+        public T Send<T>(Input dane, string ApiMethodName, object parameters = null)
         {
             if (dane.TimeOut < 600)
             {
@@ -177,7 +177,7 @@ namespace ixraLio.Eksport.Shops
             httpRequest.ContentType = "application/x-www-form-urlencoded";
             httpRequest.Path = "/webapi";
             httpRequest.AddHeader("X-RRUPToken", dane.ApiKey);
-            httpRequest.AddParam("method", method);
+            httpRequest.AddParam("method", ApiMethodName);
             if (parameters != null)
             {
                 httpRequest.AddParam("parameters", JsonConvert.SerializeObject(parameters, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));

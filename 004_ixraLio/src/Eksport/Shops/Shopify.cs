@@ -247,7 +247,7 @@ namespace ixraLio.Eksport.Shops
         /// Makes at most three attempts. Only a GraphQL THROTTLED response leads to another
         /// attempt. An empty body returns default(T) at once without retrying.
         /// </summary>
-        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, string versionAPI = "2025-07")
+        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, string apiVersion = "2025-07")
         {
             int MaxRetries = 3;   // liczba retry
             for (int attempt = 1; attempt <= MaxRetries; attempt++)
@@ -263,7 +263,7 @@ namespace ixraLio.Eksport.Shops
 
                 SendHelperREST2.SendResult ResponseBodyAndHeader = new SendHelperREST2.SendResult();
 
-                string url = GetUrl(Url, versionAPI, endpoint);
+                string url = GetUrl(Url, apiVersion, endpoint);
 
                 switch (type)
                 {

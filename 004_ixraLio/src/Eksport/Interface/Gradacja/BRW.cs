@@ -19,5 +19,18 @@ namespace ixraLio.Eksport.Interface.Gradacja
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
         }
+    
+
+        public bool Dokladnie()
+        {
+            ErrMsg = "Ta funkcja nie została jeszcze zaimplementowana.";
+            return false;
+        }
+
+        public bool Szybko(string xml)
+        {
+            ErrMsg = "Ta funkcja nie została jeszcze zaimplementowana.";
+            return false;
+        }
     }
 }

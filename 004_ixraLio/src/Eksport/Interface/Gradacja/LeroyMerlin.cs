@@ -20,5 +20,18 @@ namespace ixraLio.Eksport.Interface.Gradacja
             ErrMsg = string.Empty;
             evLog = new List<EventLogHelper>();
         }
+    
+
+        public bool Dokladnie()
+        {
+            ErrMsg = "Ta funkcja nie została jeszcze zaimplementowana.";
+            return false;
+        }
+
+        public bool Szybko(string xml)
+        {
+            ErrMsg = "Ta funkcja nie została jeszcze zaimplementowana.";
+            return false;
+        }
     }
 }

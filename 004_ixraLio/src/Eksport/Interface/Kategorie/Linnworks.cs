@@ -151,7 +151,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
         private List<Category> PobierzKategorie()
         {
             Shops.Linnworks.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
-            List<Category> xCategoryList = Shops.Linnworks.DoRequest<List<Category>>("Inventory/GetCategories");
+            List<Category> xCategoryList = Shops.Linnworks.DoRequest<List<Category>>("Inventory/GetCategories", SendHelperREST.TypeREST.GET);
             if (xCategoryList == null)
                 xCategoryList = new List<Category>();
             return xCategoryList;

@@ -37,7 +37,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             conn.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
             conn.ForceAuthorizationIfNecessary(Wejscie.Url);
 
-            List<Category> xCategories = conn.DoListRequest<List, Category>("categories", SendHelperREST.TypeREST.GET, null, false, 4);
+            List<Category> xCategories = conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories.List, Category>("categories", SendHelperREST.TypeREST.GET, null, false, 4);
             List<Child> xCategoriesTree = conn.DoRequest<List<Child>>("categories-tree", SendHelperREST.TypeREST.GET, null, false);
 
             // Both the list and the tree must be non-empty, otherwise no envelope is built and the
@@ -334,7 +334,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
             webserwis Webserwis = new webserwis();
 
-            List<Category> xCategories = conn.DoListRequest<List, Category>("categories", SendHelperREST.TypeREST.GET, null, false, 4);
+            List<Category> xCategories = conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Categories.List, Category>("categories", SendHelperREST.TypeREST.GET, null, false, 4);
             List<Child> xCategoriesTree = conn.DoRequest<List<Child>>("categories-tree", SendHelperREST.TypeREST.GET, null, false);
 
             try

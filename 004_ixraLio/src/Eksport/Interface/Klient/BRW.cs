@@ -23,5 +23,18 @@ namespace ixraLio.Eksport.Interface.Klient
             Wyjscie = new output();
         }
         #endregion
+    
+
+        public System.Collections.Generic.List<Klient> Pobierz()
+        {
+            // Returns an empty list and leaves ErrMsg unchanged.
+            return new System.Collections.Generic.List<Klient>();
+        }
+
+        public bool Wyslij(ref Raport _raport)
+        {
+            ErrMsg = "Brak implementacja dla BRW";
+            return false;
+        }
     }
 }

@@ -125,7 +125,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                         PelnaNazwa = xAdres.NIP,
                                         Symbol = $"{xAdres.Id.ToString().PadLeft(12, '0')}",
                                         Telefon = xAdres.Telefon,
-                                        Typ = xAdres.Typ == "0" ? TypAdresu.Faktura : TypAdresu.Wysylka,
+                                        Typ = xAdres.Typ == "0" ? TypAdresu.glowny : TypAdresu.dostawy,
                                         Ulica = xAdres.Ulica,
                                     });
                             }

@@ -95,7 +95,7 @@ namespace ixraLio.Eksport.Interface.Klient
                         {
                             xK.Adresy.Add(new Adres()
                             {
-                                Typ = (xAdresy.IndexOf(_adr) == xAdresy.IndexOf(xAdresy.FirstOrDefault()) ? TypAdresu.Faktury : TypAdresu.Dostawy),
+                                Typ = (xAdresy.IndexOf(_adr) == xAdresy.IndexOf(xAdresy.FirstOrDefault()) ? TypAdresu.glowny : TypAdresu.dostawy),
                                 Id = xKlient.id,
                                 KodPocztowy = _adr.postcode,
                                 Kraj = (_adr.id_country?.Value > 0 ? xCountries.Where(a => a.id == _adr.id_country.Value).FirstOrDefault()?.iso_code ?? string.Empty : string.Empty),

@@ -116,7 +116,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                     PelnaNazwa = _adr.Nazwa,
                                     Symbol = string.Format("s2sExp{0}", _adr.Id.ToString().PadLeft(12, '0')),
                                     Telefon = _adr.Telefon,
-                                    Typ = (_adr.Typ == "2" ? TypAdresu.Faktury : TypAdresu.Dostawy),
+                                    Typ = (_adr.Typ == "2" ? TypAdresu.glowny : TypAdresu.dostawy),
                                     Ulica = _adr.Ulica
                                 });
                             }

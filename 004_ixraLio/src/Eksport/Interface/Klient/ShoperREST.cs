@@ -237,7 +237,7 @@ namespace ixraLio.Eksport.Interface.Klient
                             PelnaNazwa = !string.IsNullOrWhiteSpace(xUserAddress.company_name) ? xUserAddress.company_name : string.Format("{0} {1}", xUserAddress.firstname, xUserAddress.lastname),
                             Symbol = string.Format("s2sExp{0}", xUserAddress.address_book_id.ToString().PadLeft(6, '0')),
                             Telefon = xUserAddress.phone,
-                            Typ = xUserAddressTemp.IndexOf(xUserAddress) == xUserAddressTemp.IndexOf(xUserAddressTemp.FirstOrDefault()) ? TypAdresu.Glowny : TypAdresu.Dostawa,
+                            Typ = xUserAddressTemp.IndexOf(xUserAddress) == xUserAddressTemp.IndexOf(xUserAddressTemp.FirstOrDefault()) ? TypAdresu.glowny : TypAdresu.dostawy,
                             Ulica = string.Format("{0} {1}", xUserAddress.street_1, xUserAddress.street_2).Trim()
                         });
                     }

@@ -62,5 +62,9 @@ namespace ixraLio.Eksport.Interface.Login
         {
             return new List<Warehouse>();
         }
+    
+
+        public System.Collections.Generic.List<Warehouse> Warehouses { get; set; } = new System.Collections.Generic.List<Warehouse>();
+        public System.Collections.Generic.List<bralaVik.Helpers.New.EventLogHelper> evLog { get; set; } = new System.Collections.Generic.List<bralaVik.Helpers.New.EventLogHelper>();
     }
 }

@@ -101,7 +101,8 @@ namespace ixraLio.Eksport.Interface.Produkt
         nazwa,
         producent,
         ean,
-        updatedDays
+        updatedDays,
+        idSklepu
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using bralaVik.CurrentHelpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

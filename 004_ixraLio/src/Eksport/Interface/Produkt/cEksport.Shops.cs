@@ -59,7 +59,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     // inserted into the query string as given.
                     param = "products?searchCriteria[filterGroups][0][filters][0][field]=name&searchCriteria[filterGroups][0][filters][0][value]=" + szukajNazwa + "%&searchCriteria[filterGroups][0][filters][0][conditionType]=like";
                 }
-                else if (!string.IsNullOrEmpty(szukajNazwa) && szukajCo == czegoSzukac.sku)
+                else if (!string.IsNullOrEmpty(szukajNazwa) && szukajCo == czegoSzukac.symbol)
                 {
                     param = "products?searchCriteria[filterGroups][0][filters][0][field]=sku&searchCriteria[filterGroups][0][filters][0][value]=" + szukajNazwa + "%&searchCriteria[filterGroups][0][filters][0][conditionType]=like";
                 }

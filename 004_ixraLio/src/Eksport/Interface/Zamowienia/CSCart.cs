@@ -1419,7 +1419,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // all use the same get_orders dispatch.
                 case Metody.PobierzZamowienia:
                 case Metody.PobierzZamowienieNoERP:
-                case Metody.ZmianaStatusuZamowienie:
+                case Metody.ZamowienieZmienStatus:
                     // Wejscie.Url is concatenated with no separator, so it must end with "/".
                     // Without the slash the result reads "...shopindex.php" instead of
                     // "...shop/index.php".

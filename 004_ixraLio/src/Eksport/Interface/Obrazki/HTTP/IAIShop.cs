@@ -98,7 +98,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             // shop; null is not equal to empty, so it takes this branch.
             if (searchName != string.Empty)
             {
-                if (searchWhat == Produkt.czegoSzukac.Symbol)
+                if (searchWhat == Produkt.czegoSzukac.symbol)
                 {
                     // A symbol is matched against both the product code and the external size
                     // code.

@@ -302,7 +302,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 {
                     uri = "products?searchCriteria[filterGroups][0][filters][0][field]=name&searchCriteria[filterGroups][0][filters][0][value]=" + szukajNazwa + "%&searchCriteria[filterGroups][0][filters][0][conditionType]=like&searchCriteria[filterGroups][1][filters][0][field]=status&searchCriteria[filterGroups][1][filters][0][value]=1&searchCriteria[filterGroups][1][filters][0][conditionType]=eq";
                 }
-                else if (!string.IsNullOrEmpty(szukajNazwa) && czego == czegoSzukac.sku)
+                else if (!string.IsNullOrEmpty(szukajNazwa) && czego == czegoSzukac.symbol)
                 {
                     uri = "products?searchCriteria[filterGroups][0][filters][0][field]=sku&searchCriteria[filterGroups][0][filters][0][value]=" + szukajNazwa + "&searchCriteria[filterGroups][0][filters][0][conditionType]=eq&searchCriteria[filterGroups][1][filters][0][field]=status&searchCriteria[filterGroups][1][filters][0][value]=1&searchCriteria[filterGroups][1][filters][0][conditionType]=eq";
                 }

@@ -90,7 +90,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             if (response != null && response.images != null)
             {
                 newPosition = response.images.Length > 2 ? response.images.Length : 0;
-                foreach (Image image in response.images)
+                foreach (ixraLio.Eksport.Shops.Response.Shopify.Images.Image image in response.images)
                 {
                     // Pictures are identified by the "-{po_KluczObcy}.jpg" suffix of the file name
                     // set at upload, so duplicates are detected without a local table.

@@ -232,7 +232,7 @@ namespace ixraLio.Eksport.Shops
         /// <param name="type">Type of request</param>
         /// <param name="body">Body of request (POST/PUT)</param>
         /// <returns>Model from API response</returns>
-        public T DoRequest<T>(int idUstawienia, string endpoint, SendHelperREST.TypeREST type, object body = null, bool addSellerId = true, byte[] ContentFile = null, object contentType = null, bool isBinary = false, string allegroApiVariant = null, bool retryAfterAuth = true)
+        public T DoRequest<T>(int idUstawienia, string endpoint, SendHelperREST.TypeREST type, object body = null, bool addSellerId = true, byte[] ContentFile = null, string contentType = null, bool isBinary = false, string allegroApiVariant = null, bool retryAfterAuth = true)
         {
             var tmpAuth = Authorization.Where(a => a.IdUstawienia == idUstawienia).FirstOrDefault();
             ErrMsg = string.Empty;

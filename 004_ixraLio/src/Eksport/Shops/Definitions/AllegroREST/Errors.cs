@@ -8,7 +8,7 @@ namespace ixraLio.Eksport.Shops.Definitions.AllegroREST
     /// </summary>
     public class Errors
     {
-        public Error[] errors { get; set; }
+        public List<Error> errors { get; set; }
     }
 
     public class Error

@@ -29,8 +29,9 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
 
     public class AddressCustomer
     {
-        public List<CompanyTaxNumber> companyTaxNumber { get; set; }
-        public List<_class> _class { get; set; }
+        public string companyTaxNumber { get; set; }
+        [Newtonsoft.Json.JsonProperty("class")]
+        public string _class { get; set; }
         public string city { get; set; }
         public string companyName { get; set; }
         public string country { get; set; }
@@ -44,7 +45,8 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
 
     public class AddressDelivery
     {
-        public List<CompanyTaxNumber> companyTaxNumber { get; set; }
+        public string companyTaxNumber { get; set; }
+        [Newtonsoft.Json.JsonProperty("class")]
         public string _class { get; set; }
         public string city { get; set; }
         public string companyName { get; set; }
@@ -60,8 +62,9 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
 
     public class AddressInvoice
     {
-        public List<CompanyTaxNumber> companyTaxNumber { get; set; }
-        public List<_class> _class { get; set; }
+        public string companyTaxNumber { get; set; }
+        [Newtonsoft.Json.JsonProperty("class")]
+        public string _class { get; set; }
         public string city { get; set; }
         public string country { get; set; }
         public string email { get; set; }
@@ -70,14 +73,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
         public string streetName { get; set; }
         public string streetNumber { get; set; }
         public string zipCode { get; set; }
-    }
-
-    public class CompanyTaxNumber
-    {
-    }
-
-    public class _class
-    {
     }
 
     public class OrderPayments
@@ -94,7 +89,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
     public class Orderitem
     {
         public string type { get; set; }
-        public List<Sku> sku { get; set; }
+        public string sku { get; set; }
         public long id { get; set; }
         public string ean { get; set; }
         public string originalName { get; set; }
@@ -102,10 +97,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
         public string quantity { get; set; }
         public string tax { get; set; }
         public string unit { get; set; }
-    }
-
-    public class Sku
-    {
     }
 
     public class Ordernote

@@ -13,4 +13,14 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.ImagesProducts
         [XmlText]
         public string Value { get; set; }
     }
+
+    /// <summary>
+    /// Root of the XML answer to an image upload: the image the shop stored.
+    /// </summary>
+    [XmlType(AnonymousType = true)]
+    [XmlRoot(Namespace = "", IsNullable = false)]
+    public class prestashop
+    {
+        public prestashopImage image { get; set; }
+    }
 }

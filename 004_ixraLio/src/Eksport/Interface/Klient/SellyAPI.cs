@@ -104,7 +104,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                 singleClient.PESEL = string.Empty;
                                 singleClient.Telefon = !string.IsNullOrWhiteSpace(customer.phone) ? customer.phone.Trim() : string.Empty;
 
-                                singleClient.Pracownik = new Interface.Pracownik
+                                singleClient.Pracownik = new Interface.Klient.Pracownik
                                 {
                                     Imie = customer.first_name.Trim(),
                                     Mail = customer.email.Trim(),

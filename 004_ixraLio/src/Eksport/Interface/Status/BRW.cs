@@ -65,7 +65,7 @@ namespace ixraLio.Eksport.Interface.Status
                 var shop = new Shops.BRW( this.Wejscie.Login, this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia);
                 // The carrier code goes into SKU and the label into Name; the API key comes from
                 // Wejscie.Login.
-                var response = shop.DoRequest<Response.BRW.GetCarriers.GetCarriers>("shipping/carriers", SendHelperREST.TypeREST.GET);
+                var response = shop.DoRequest<Shops.Response.BRW.GetCarriers.GetCarriers>("shipping/carriers", SendHelperREST.TypeREST.GET);
                 // All three checks are needed: a 200 with no body or no carriers array adds
                 // nothing rather than throwing.
                 if (shop.LastStatusCode == 200 && response != null && response.carriers != null)

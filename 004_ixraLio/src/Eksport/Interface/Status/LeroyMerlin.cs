@@ -62,7 +62,7 @@ namespace ixraLio.Eksport.Interface.Status
                 var shop = new Shops.LeroyMerlin(this.Wejscie.Login, this.Wejscie.Sandbox, this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia);
                 // Reuses the Empik carrier response type, so the carriers JSON shape must match
                 // that type.
-                var response = shop.DoRequest<Response.Empik.GetCarriers.GetCarriers>("shipping/carriers", SendHelperREST.TypeREST.GET);
+                var response = shop.DoRequest<Shops.Response.Empik.GetCarriers.GetCarriers>("shipping/carriers", SendHelperREST.TypeREST.GET);
                 // A 200 with no body or no carriers array adds nothing; only 401 sets a message.
                 if (shop.LastStatusCode == 200 && response != null && response.carriers != null)
                 {

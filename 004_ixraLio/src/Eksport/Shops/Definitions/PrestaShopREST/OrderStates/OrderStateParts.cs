@@ -24,4 +24,15 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.OrderStates
         [XmlText]
         public string Value { get; set; }
     }
+
+    /// <summary>
+    /// Root of the XML answer to order_states: the shop's order states.
+    /// </summary>
+    [XmlType(AnonymousType = true)]
+    [XmlRoot(Namespace = "", IsNullable = false)]
+    public class prestashop
+    {
+        [XmlArrayItem("order_state", IsNullable = false)]
+        public System.Collections.Generic.List<prestashopOrder_state> order_states { get; set; }
+    }
 }

@@ -1,3 +1,7 @@
+using GetCategoriesResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetCategories;
+using GetCategoriesRequest = ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get.GetCategories;
+using AddCategoryRequest = ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddCategory;
+using AddCategoryResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddCategory;
 using System;
 using System.Collections.Generic;
 using System.Linq;

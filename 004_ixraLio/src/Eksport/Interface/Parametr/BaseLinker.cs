@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ixraLio.ERP.web;
+using BaseLinkerHelper = ixraLio.objekty.ShopEngines.BaseLinker.BaseLinkerHelper;
 using ixraLio.objekty.ShopEngines.BaseLinker.Common;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;

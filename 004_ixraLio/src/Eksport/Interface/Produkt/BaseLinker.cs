@@ -1,3 +1,6 @@
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Update;
+using static ixraLio.objekty.ShopEngines.BaseLinker.BaseLinkerHelper;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using ixraLio.Data;

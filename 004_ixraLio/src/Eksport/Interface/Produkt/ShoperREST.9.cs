@@ -1,3 +1,5 @@
+using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk;
+using ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products;
 using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface;

@@ -1,3 +1,11 @@
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Set;
+using GetCategoriesResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetCategories;
+using GetOrdersResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetOrders;
+using GetOrderStatusListResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetOrderStatusList;
+using GetJournalListResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetJournalList;
+using SetOrderProductFieldReponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.StatusReceipt;
+using StatusAddOrderProduct = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.StatusAddOrderProduct;
 using bralaVik;
 using bralaVik.ERP.Dokumenty;
 using ixraLio.objekty.ShopEngines.BaseLinker;

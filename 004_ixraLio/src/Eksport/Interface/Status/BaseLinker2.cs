@@ -1,3 +1,4 @@
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using bralaVik.Helpers.New;
 using bralaVik.ERP.Dokumenty;
 using ixraLio.Eksport.Interface.Produkt;

@@ -1,3 +1,6 @@
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
+using static ixraLio.objekty.ShopEngines.BaseLinker.BaseLinkerHelper;
+using GetOrders = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetOrders;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.web;

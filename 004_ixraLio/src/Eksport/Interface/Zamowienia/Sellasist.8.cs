@@ -1,3 +1,4 @@
+using ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order;
 using ixraLio;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;

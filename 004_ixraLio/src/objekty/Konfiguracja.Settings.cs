@@ -72,7 +72,7 @@ namespace ixraLio.Properties {
             get { return ((string)(this["MediaTechHost"])); }
         }
 
-        /// <summary>Client service of Hermon's drop shipping (online.Hermon.online).</summary>
+        /// <summary>Client service of Hermon's drop shipping (online.Hermon.online, DropShipping.Dystrybutorzy.Hermon).</summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:81/client-service/")]
         public string HermonUrl {
@@ -114,6 +114,13 @@ namespace ixraLio.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/onnshop/OnnShopDBService.asmx")]
         public string ixraLio_pl_onnshop_www_OnnShopDBService {
             get { return ((string)(this["ixraLio_pl_onnshop_www_OnnShopDBService"])); }
+        }
+            /// <summary>Address of TelForceOne's web API (online.TelForceOne).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/telforceone/WebAPI.asmx")]
+        public string ixraLio_pl_telforceone_webapi_WebAPI {
+            get { return ((string)(this["ixraLio_pl_telforceone_webapi_WebAPI"])); }
         }
     }
 }

@@ -25,6 +25,8 @@ namespace Products.Export
 		public SqlConnection Conn { get { return conn; } set { conn = value; } }
 		public SqlTransaction Trans { get { return trans; } set { trans = value; } }
 		public EventLogHelper evLog { get { return eventLog; } set { eventLog = value; } }
+		// The products screen hands over the ERP's connection string; the queries run on the connection opened from it.
+		public string ConnStr { get { return conn?.ConnectionString; } set { conn = new SqlConnection(value); conn.Open(); } }
 
 		private static string EscapeSql(string value)
 		{

@@ -9,9 +9,9 @@ using System.Text;
 using System.Threading;
 
 using Product = ixraLio.objekty.online.Gaska.Response.ProductDetails.Product;
-using Products = ixraLio.objekty.online.Gaska.Response.Products.Product;
 namespace ixraLio.objekty.online.Gaska
 {
+    using Products = ixraLio.objekty.online.Gaska.Response.Products.Product;
     /// <summary>
     /// Client for the supplier's product API; every request carries Basic auth plus an X-Signature
     /// header computed by GetSignature.

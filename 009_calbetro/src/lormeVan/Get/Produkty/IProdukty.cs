@@ -15,5 +15,6 @@ namespace lormeVan.Get.Produkty
         Properties Wlasciwosci { get; set; }
         EventLogHelper evLog { get; set; }
         List<ProductViewModel> Produkty(string sql);
+        string getZnacznik(string znacznik);
     }
 }

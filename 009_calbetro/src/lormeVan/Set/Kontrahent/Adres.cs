@@ -53,6 +53,11 @@ namespace lormeVan.Set.Kontrahent
         /// Keep the customer's delivery address and add a new one instead of changing it.
         /// </summary>
         public bool Adres2NoChangeAddNewDelivery { get; set; }
+
+        /// <summary>
+        /// The order's delivery address is the customer's own (the parcel screen's setting).
+        /// </summary>
+        public bool AdresDostawyzKontrahenta { get; set; }
     }
 
     /// <summary>
@@ -110,7 +115,9 @@ namespace lormeVan.Set.Kontrahent
         dostawy,
         jednorazowy,
         // The name the invoice screen uses for the main address.
-        Glowny = glowny
+        Glowny = glowny,
+        // The name the parcel screen's delivery-address window uses: the order's delivery address.
+        Zamowienia = dostawy
     }
 
     /// <summary>

@@ -5,21 +5,22 @@ namespace lormeVan.Get
     public static partial class Fabryka
     {
         /// <summary>
-        /// Which ERP keeps the database at connStr, told by its tables as the database lists do
-        /// (calbetro.Connection.Queries): dbo.tw__Towar Subiekt GT (1), ModelDanychContainer.Asortymenty
-        /// nexo (2), dbo.ARTYKUL WAPRO MAG (3); 0 when none of them.
+        /// The ERP whose database the connection string opens, by the table each one holds:
+        /// 1 Subiekt GT (dbo.tw__Towar), 2 nexo (ModelDanychContainer.Asortymenty), 3 WAPRO MAG
+        /// (dbo.ARTYKUL); 0 when the database holds none of them.
         /// </summary>
         public static int GetProgram(string connStr)
         {
             using (SqlConnection conn = new SqlConnection(connStr))
-            using (SqlCommand cmd = new SqlCommand(@"SELECT CASE
-                    WHEN OBJECT_ID('dbo.tw__Towar', 'U') IS NOT NULL THEN 1
-                    WHEN OBJECT_ID('ModelDanychContainer.Asortymenty', 'U') IS NOT NULL THEN 2
-                    WHEN OBJECT_ID('dbo.ARTYKUL', 'U') IS NOT NULL THEN 3
-                    ELSE 0 END", conn))
             {
                 conn.Open();
-                return (int)cmd.ExecuteScalar();
+                using (SqlCommand cmd = new SqlCommand(
+                    "SELECT CASE WHEN OBJECT_ID('dbo.ARTYKUL', 'U') IS NOT NULL THEN 3 " +
+                    "WHEN OBJECT_ID('dbo.tw__Towar', 'U') IS NOT NULL THEN 1 " +
+                    "WHEN OBJECT_ID('ModelDanychContainer.Asortymenty', 'U') IS NOT NULL THEN 2 ELSE 0 END", conn))
+                {
+                    return (int)cmd.ExecuteScalar();
+                }
             }
         }
     }

@@ -21,6 +21,7 @@ using Variant = ixraLio.objekty.ShopEngines.Shoplo.Sendables.Variant;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {
+    using Products = ixraLio.objekty.ShopEngines.Shoplo.Responses.Products;
     internal class Shoplo : ShoploConnectableWithInput, ixraLio.Eksport.Interface.Produkt.IProdukt
     {
         System.Collections.Generic.List<EventLogHelper> _evLog;

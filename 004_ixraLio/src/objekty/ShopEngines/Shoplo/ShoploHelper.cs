@@ -11,6 +11,7 @@ using System.Web;
 
 namespace ixraLio.objekty.ShopEngines.Shoplo
 {
+    using Products = ixraLio.objekty.ShopEngines.Shoplo.Responses.Products;
     public class ShoploHelper
     {
         public static int MaxOrders => 200;

@@ -160,7 +160,7 @@ namespace ixraLio.Eksport.Shops
         /// endpoint already sets its own pageSize. Paging continues while a page returns exactly
         /// 100 items.
         /// </summary>
-        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type, object filteringCriteria = null, List<Replace> replaceReponse = null)
+        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object filteringCriteria = null, List<Replace> replaceReponse = null)
         {
             List<TTwo> returned = new List<TTwo>();
             ErrMsg = string.Empty;

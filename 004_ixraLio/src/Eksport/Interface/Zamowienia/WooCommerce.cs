@@ -963,7 +963,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         }
         public List<Documents.Order> GetReceipts()
         {
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
         public bool SetReceipt(InputReceipt input)
         {

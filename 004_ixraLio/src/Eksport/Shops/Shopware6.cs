@@ -98,7 +98,7 @@ namespace ixraLio.Eksport.Shops
                             // they describe the most recent call made through that helper.
                             if (!string.IsNullOrEmpty(SendHelperREST.LastResponseBody))
                             {
-                                ixraLio.Eksport.Shops.Definitions.Shopware6.Error error = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.Shopware6.Error>(SendHelperREST.LastResponseBody);
+                                ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Error.Error error = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Error.Error>(SendHelperREST.LastResponseBody);
                                 if (error != null && !string.IsNullOrEmpty(error.detail))
                                     ErrMsg = error.detail;
                             }
@@ -111,7 +111,7 @@ namespace ixraLio.Eksport.Shops
                             // is caught below as an ordinary page error.
                             if ((objectPage.GetType().GetProperty("data").GetValue(objectPage, null) == null) && (!string.IsNullOrEmpty(SendHelperREST.LastResponseBody)))
                             {
-                                ixraLio.Eksport.Shops.Definitions.Shopware6.Error error = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.Shopware6.Error>(SendHelperREST.LastResponseBody);
+                                ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Error.Error error = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Error.Error>(SendHelperREST.LastResponseBody);
                                 if (error != null && !string.IsNullOrEmpty(error.detail))
                                     ErrMsg = error.detail;
                             }

@@ -88,7 +88,7 @@ namespace ixraLio.Eksport.Shops
             else return default(T);
         }
 
-        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null)
+        public T DoRequest<T>(string url, SendHelperREST.TypeREST type, object XMLDocument = null)
         {
             T result;
 
@@ -108,17 +108,17 @@ namespace ixraLio.Eksport.Shops
 
                 string response = string.Empty;
 
-                var url = GetUrl(endpoint);
+                var fullUrl = GetUrl(url);
 
                 DateTime time = DateTime.Now;
 
                 Stopwatch watch = new Stopwatch();
                 watch.Start();
 
-                if (type == SendHelperREST.TypeREST.GET) response = SendHelperREST.GET(url);
-                else if (type == SendHelperREST.TypeREST.DELETE) response = SendHelperREST.DELETE(url);
-                else if (type == SendHelperREST.TypeREST.POST) response = SendHelperREST.POST(url, SendHelperREST.Type.JSON, SerializeRequest(body));
-                else if (type == SendHelperREST.TypeREST.PUT) response = SendHelperREST.PUT(url, SendHelperREST.Type.JSON, SerializeRequest(body));
+                if (type == SendHelperREST.TypeREST.GET) response = SendHelperREST.GET(fullUrl);
+                else if (type == SendHelperREST.TypeREST.DELETE) response = SendHelperREST.DELETE(fullUrl);
+                else if (type == SendHelperREST.TypeREST.POST) response = SendHelperREST.POST(fullUrl, SendHelperREST.Type.JSON, SerializeRequest(XMLDocument));
+                else if (type == SendHelperREST.TypeREST.PUT) response = SendHelperREST.PUT(fullUrl, SendHelperREST.Type.JSON, SerializeRequest(XMLDocument));
 
                 // Status and body are copied right after the call, before logging, so they stay
                 // tied to this request.
@@ -132,7 +132,7 @@ namespace ixraLio.Eksport.Shops
                 ERPBOX.SaveRequest(new ERPBOX.InputRequest()
                 {
                     API = ApiKey,
-                    Request = body == null ? string.Empty : SerializeRequest(body),
+                    Request = XMLDocument == null ? string.Empty : SerializeRequest(XMLDocument),
                     Response = SendHelperREST.LastResponseBody,
                     Url = SendHelperREST.LastUrl,
                     ConnStr = ConnStr,
@@ -153,7 +153,7 @@ namespace ixraLio.Eksport.Shops
                     if (SendHelperREST.LastStatusCode == 502)
                     {
                         Thread.Sleep(1500);
-                        return DoRequest<T>(endpoint, type, body);
+                        return DoRequest<T>(url, type, XMLDocument);
                     }
                     result = DeserializeResponse<T>(response, false);
 
@@ -170,6 +170,15 @@ namespace ixraLio.Eksport.Shops
         }
 
         #region API atomstore
+
+        /// <summary>
+        /// DoListRequest in the form the order handler calls it: maxLimit items per page from
+        /// startPage on.
+        /// </summary>
+        public List<TTwo> DoListRequest<TOne, TTwo>(string url, SendHelperREST.TypeREST type, int maxLimit, int startPage)
+        {
+            return DoListRequest<TOne, TTwo>(url, type, limit: maxLimit, page: startPage);
+        }
 
         /// <summary>
         /// Wykonuje komunikację z serwerem celem pobrania informacji.
@@ -354,10 +363,10 @@ namespace ixraLio.Eksport.Shops
             return status;
         }
 
-        public void SetAuthorizationParams(string login, string haslo)
+        public void SetAuthorizationParams(string login, string password)
         {
             user = login;
-            password = haslo;
+            this.password = password;
         }
 
         /// <summary>

@@ -274,7 +274,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                     #region Sprawdzanie czy jest raz User w sieci
                     bool getExistedUser = false;
-                    int getExistedUserId = 0;
+                    long getExistedUserId = 0;
                     // A positive ERP customer id is taken as the shop user id as it is. Only
                     // without it is the cached client list searched, by NIP first and by e-mail
                     // only when there is no NIP; id 0 lets the shop treat the buyer as new.

@@ -148,6 +148,8 @@ namespace Telerik.WinControls
     {
         public string ToolTipText { get; set; }
         public object Item { get; }
+        /// <summary>The tip window whose delay and icon the handler sets; the grid shows ToolTipText.</summary>
+        public ToolTip ToolTip { get; } = new ToolTip();
         public ToolTipTextNeededEventArgs(object item, string text) { Item = item; ToolTipText = text; }
     }
     public delegate void ToolTipTextNeededEventHandler(object sender, ToolTipTextNeededEventArgs e);

@@ -175,7 +175,7 @@ public class pobierz
                     CommandType = CommandType.StoredProcedure
                 };
                 cmdProd.Parameters.Add("@sklep", SqlDbType.Int).Value = sklep;
-                cmdProd.Parameters.Add("@dystrybutor", SqlDbType.Int).Value = (int)dystrybutor.Veracomp;
+                cmdProd.Parameters.Add("@dystrybutor", SqlDbType.Int).Value = (int)dystrybutorzy.Veracomp;
                 SqlDataAdapter adapterProd = new SqlDataAdapter(cmdProd);
                 adapterProd.Fill(ds, "produkty");
 
@@ -202,10 +202,10 @@ public class pobierz
                         {
                             produkt.p_Sklep = sklep;
                             produkt.P_pn = row["Indeks"].ToString();
-                            produkt.Dystrybutor = (int)dystrybutor.Veracomp;
+                            produkt.Dystrybutor = (int)dystrybutorzy.Veracomp;
                             produkt.MakePN();
 
-                            param.Parw_dystrybutor = (int)dystrybutor.Veracomp;
+                            param.Parw_dystrybutor = (int)dystrybutorzy.Veracomp;
                             param.Par_sklep = sklep;
                             param.Par_nazwa = "Opis";
                             param.Par_SK = objekty.AB.plik.HashString(param.Par_nazwa);

@@ -34,6 +34,7 @@ namespace bralaVik.zam.Eksport
         [XmlAttribute("AdresMiasto")] public string Adres_miasto { get; set; }
         [XmlAttribute("AdresNazwa")] public string Adres_nazwa { get; set; }
         [XmlAttribute("AdresNIP")] public string Adres_nip { get; set; }
+        [XmlAttribute("AdresKraj")] public string Adres_Kraj { get; set; }
         [XmlAttribute("Odbiorca_Id")] public int Odbiorca_Id { get; set; }
         [XmlAttribute("Magazyn_Id")] public string Mag_id { get; set; }
         [XmlAttribute("SellerName")] public string SellerName { get; set; }

@@ -14,11 +14,11 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
         public Buyer Buyer { get; set; }
         public DateTimeOffset? CreationDate { get; set; }
         public List<FulfillmentStartInstructions> FulfillmentStartInstructions { get; set; }
-        public List<LineItems> LineItems { get; set; }
+        public List<LineItem> LineItems { get; set; }
         public PaymentSummary PaymentSummary { get; set; }
         public PricingSummary PricingSummary { get; set; }
         public string BuyerCheckoutNotes { get; set; }
-        public string ModifiedDate { get; set; }
+        public DateTimeOffset? ModifiedDate { get; set; }
         public string OrderFulfillmentStatus { get; set; }
         public string OrderId { get; set; }
         public string OrderPaymentStatus { get; set; }
@@ -33,8 +33,8 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
 
     public class BuyerRegistrationAddress
     {
-        public int? PrimaryPhone { get; set; }
-        public int? SecondaryPhone { get; set; }
+        public Phone PrimaryPhone { get; set; }
+        public Phone SecondaryPhone { get; set; }
         public string CompanyName { get; set; }
         public string Email { get; set; }
         public string FullName { get; set; }
@@ -49,12 +49,12 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
 
     public class ShippingStep
     {
-        public string ShipTo { get; set; }
+        public ShipTo ShipTo { get; set; }
         public string ShippingCarrierCode { get; set; }
         public string ShippingServiceCode { get; set; }
     }
 
-    public class LineItems
+    public class LineItem
     {
         public DeliveryCost DeliveryCost { get; set; }
         public string LineItemId { get; set; }
@@ -63,7 +63,7 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
 
     public class DeliveryCost
     {
-        public string ShippingCost { get; set; }
+        public Amount ShippingCost { get; set; }
     }
 
     public class PaymentSummary
@@ -74,7 +74,7 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
     public class Payments
     {
         public Amount Amount { get; set; }
-        public int? PaymentDate { get; set; }
+        public DateTime? PaymentDate { get; set; }
         public string PaymentMethod { get; set; }
         public string PaymentReferenceId { get; set; }
         public string PaymentStatus { get; set; }
@@ -82,14 +82,19 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
 
     public class PricingSummary
     {
-        public string PriceDiscount { get; set; }
-        public string Total { get; set; }
+        public Amount PriceDiscount { get; set; }
+        public Amount Total { get; set; }
+        public DeliveryCost DeliveryCost { get; set; }
     }
 
     public class Address
     {
         public string AddressLine1 { get; set; }
         public string AddressLine2 { get; set; }
+        public string City { get; set; }
+        public string PostalCode { get; set; }
+        public string CountryCode { get; set; }
+        public string StateOrProvince { get; set; }
     }
 
     public class Amount
@@ -97,5 +102,26 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
         public string Value { get; set; }
         public int? GrossAmount { get; set; }
         public string Currency { get; set; }
+    }
+
+    /// <summary>
+    /// Recipient of a shipping step: name, address, phone and e-mail.
+    /// </summary>
+    public class ShipTo
+    {
+        public string FullName { get; set; }
+        public string CompanyName { get; set; }
+        public string Email { get; set; }
+        public Address ContactAddress { get; set; }
+        public Phone PrimaryPhone { get; set; }
+    }
+
+    /// <summary>
+    /// A phone number as eBay sends it (phoneNumber).
+    /// </summary>
+    public class Phone
+    {
+        [Newtonsoft.Json.JsonProperty("phoneNumber")]
+        public string Value { get; set; }
     }
 }

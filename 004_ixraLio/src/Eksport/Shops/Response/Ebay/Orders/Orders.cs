@@ -58,7 +58,13 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
     {
         public DeliveryCost DeliveryCost { get; set; }
         public string LineItemId { get; set; }
-        public string Quantity { get; set; }
+        public int? Quantity { get; set; }
+        public Amount LineItemCost { get; set; }
+        public string PurchaseMarketplaceId { get; set; }
+        public string Title { get; set; }
+        public string Sku { get; set; }
+        public List<VariationAspect> VariationAspect { get; set; }
+        public LineItemFulfillmentInstructions LineItemFulfillmentInstructions { get; set; }
     }
 
     public class DeliveryCost
@@ -123,5 +129,22 @@ namespace ixraLio.Eksport.Shops.Response.Ebay.Orders
     {
         [Newtonsoft.Json.JsonProperty("phoneNumber")]
         public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// One variation attribute of a line item (name and value).
+    /// </summary>
+    public class VariationAspect
+    {
+        public string Name { get; set; }
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// Shipping instructions of a line item; ShipByDate is the date it must be sent by.
+    /// </summary>
+    public class LineItemFulfillmentInstructions
+    {
+        public DateTime? ShipByDate { get; set; }
     }
 }

@@ -75,6 +75,15 @@ namespace ixraLio.Eksport
             return POST(url, type, content, "utf-8");
         }
 
+        /// <summary>
+        /// Form POST (application/x-www-form-urlencoded) of the fields as name=value pairs.
+        /// </summary>
+        public static string POST(string url, List<SendHelper.Params> fields, bool keepPublicHeaders = false)
+        {
+            string data = string.Join("&", (fields ?? new List<SendHelper.Params>()).Select(f => Uri.EscapeDataString(f.paramName ?? string.Empty) + "=" + Uri.EscapeDataString(f.paramValue ?? string.Empty)));
+            return Send("POST", url, Encoding.UTF8.GetBytes(data), "application/x-www-form-urlencoded", keepPublicHeaders, false, string.Empty, 0);
+        }
+
         public static string PUT(string url, Type type = Type.JSON, string data = "", string encoding = "utf-8", bool keepPublicHeaders = false, bool ignoreCache = false, string accept = "", int timeOut = 0, bool writeRequestResponse = false)
         {
             string response = Send("PUT", url, GetBytes(data, encoding), ContentType(type, encoding), keepPublicHeaders, ignoreCache, accept, timeOut);

@@ -279,7 +279,7 @@ namespace ixraLio.Eksport.Shops
         {
             var requestResponse = string.Empty;
             var headers = new List<SendHelper.Params>();
-            Skeleton.Request request = new Skeleton.Request();
+            Definitions.RedCart.Skeleton.Request request = new Definitions.RedCart.Skeleton.Request();
             request.key = Key;
             request.viewType = "json";
             request.module = module;

@@ -127,6 +127,30 @@ namespace ixraLio.objekty
             return apiRusult;
          }
 
+         // wersja na otwartym połączeniu wołającego
+         public static string GetRejestry(int sklep, string soft, string klucz, bool koduj, SqlConnection connection)
+         {
+            string apiRusult = String.Empty;
+
+            using (var db = new Data.dcERPDataContext(connection))
+            {
+               try
+               {
+                  var conf = db.sklepy_ustawienias.Where(a => a.su_Sklep == sklep && a.su_Path == soft && a.su_Name == klucz);
+                  if (conf.Count() > 0)
+                  {
+                     var val = conf.First().su_Value;
+                     apiRusult = koduj ? Dekoduj(val) : val;
+                  }
+               }
+               catch (Exception err)
+               {
+                  errorMsg = err.Message;
+               }
+            }
+            return apiRusult;
+         }
+
       #endregion
 
       #region ustawianie parametru/ustawienia

@@ -6,7 +6,7 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Xml;
 
-using ixraLio.pl.goshop.calbetro.www;
+using ixraLio.pl.goshop.emo.www;
 
 namespace ixraLio.objekty.Action
 {

@@ -394,7 +394,7 @@ namespace ixraLio.objekty.online.ABCData
                             produkty pro = new produkty();
                             pro.Conn = Conn;
                             pro.Transaction = Transakcja;
-                            parametry par = new parametry();
+                            baza.action.parametry par = new baza.action.parametry();
 
                             pro.Reset();
                             errMsg = String.Empty;
@@ -539,7 +539,7 @@ namespace ixraLio.objekty.online.ABCData
                 pro.Transaction = Transakcja;
 
 
-                parametry par = new parametry();
+                baza.action.parametry par = new baza.action.parametry();
 
                 pro.Reset();
                 errMsg = String.Empty;

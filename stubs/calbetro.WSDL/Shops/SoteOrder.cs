@@ -14,7 +14,7 @@ namespace calbetro.WSDL.SoteOrder
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteOrder#GetOrderStatusList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetOrderStatusListResponse GetOrderStatusList(GetOrderStatusList getOrderStatusList);
+        GetOrderStatusListResponse[] GetOrderStatusList(GetOrderStatusList getOrderStatusList);
 
     }
 
@@ -22,9 +22,17 @@ namespace calbetro.WSDL.SoteOrder
     {
         public UpdateOrderStatusResponse UpdateOrderStatus(UpdateOrderStatus updateOrderStatus) => Channel.UpdateOrderStatus(updateOrderStatus);
 
-        public GetOrderStatusListResponse GetOrderStatusList(GetOrderStatusList getOrderStatusList) => Channel.GetOrderStatusList(getOrderStatusList);
+        public GetOrderStatusListResponse[] GetOrderStatusList(GetOrderStatusList getOrderStatusList) => Channel.GetOrderStatusList(getOrderStatusList);
 
         public stOrderPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteOrder", "http://127.0.0.1/SoteOrder"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteOrder", "http://127.0.0.1/SoteOrder"))
+        {
+        }
+
+        /// <summary>
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+        /// </summary>
+        public stOrderPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteOrder" : "https://127.0.0.1/SoteOrder"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteOrder"))
         {
         }
     }
@@ -39,6 +47,8 @@ namespace calbetro.WSDL.SoteOrder
 
     public partial class GetOrderStatusListResponse
     {
+        public string id { get; set; }
+        public string opt_name { get; set; }
     }
 
     public partial class UpdateOrderStatus

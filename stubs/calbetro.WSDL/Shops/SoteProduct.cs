@@ -122,7 +122,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetProductList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetProductListResponse GetProductList(GetProductList getProductList);
+        GetProductListResponse[] GetProductList(GetProductList getProductList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#CountProductImage", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -154,7 +154,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetTaxList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetTaxListResponse GetTaxList(GetTaxList getTaxList);
+        GetTaxListResponse[] GetTaxList(GetTaxList getTaxList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#CountTax", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -162,7 +162,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetAvailabilityList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetAvailabilityListResponse GetAvailabilityList(GetAvailabilityList getAvailabilityList);
+        GetAvailabilityListResponse[] GetAvailabilityList(GetAvailabilityList getAvailabilityList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#CountAvailability", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -174,7 +174,7 @@ namespace calbetro.WSDL.SoteProduct
     {
         public AssignProductToCategoryResponse AssignProductToCategory(AssignProductToCategory assignProductToCategory) => Channel.AssignProductToCategory(assignProductToCategory);
 
-        public GetProductListResponse GetProductList(GetProductList getProductList) => Channel.GetProductList(getProductList);
+        public GetProductListResponse[] GetProductList(GetProductList getProductList) => Channel.GetProductList(getProductList);
 
         public CountProductImageResponse CountProductImage(CountProductImage countProductImage) => Channel.CountProductImage(countProductImage);
 
@@ -190,11 +190,11 @@ namespace calbetro.WSDL.SoteProduct
 
         public AddTaxResponse AddTax(AddTax addTax) => Channel.AddTax(addTax);
 
-        public GetTaxListResponse GetTaxList(GetTaxList getTaxList) => Channel.GetTaxList(getTaxList);
+        public GetTaxListResponse[] GetTaxList(GetTaxList getTaxList) => Channel.GetTaxList(getTaxList);
 
         public CountTaxResponse CountTax(CountTax countTax) => Channel.CountTax(countTax);
 
-        public GetAvailabilityListResponse GetAvailabilityList(GetAvailabilityList getAvailabilityList) => Channel.GetAvailabilityList(getAvailabilityList);
+        public GetAvailabilityListResponse[] GetAvailabilityList(GetAvailabilityList getAvailabilityList) => Channel.GetAvailabilityList(getAvailabilityList);
 
         public CountAvailabilityResponse CountAvailability(CountAvailability countAvailability) => Channel.CountAvailability(countAvailability);
 
@@ -299,6 +299,8 @@ namespace calbetro.WSDL.SoteProduct
 
     public partial class GetAvailabilityListResponse
     {
+        public string id { get; set; }
+        public string availability_name { get; set; }
     }
 
     public partial class GetProductByCode
@@ -373,9 +375,10 @@ namespace calbetro.WSDL.SoteProduct
         public string short_description { get; set; }
         public string description { get; set; }
         public string weight { get; set; }
-        public string vat { get; set; }
-        public string stock { get; set; }
-        public string price { get; set; }
+        public double vat { get; set; }
+        public double stock { get; set; }
+        public double price { get; set; }
+        public System.DateTime? updated_at { get; set; }
         public string producer_id { get; set; }
         public string name { get; set; }
         public string code { get; set; }
@@ -393,6 +396,11 @@ namespace calbetro.WSDL.SoteProduct
 
     public partial class GetTaxListResponse
     {
+        public string id { get; set; }
+        public double vat { get; set; }
+        public string vat_name { get; set; }
+        public string is_default { get; set; }
+        public System.DateTime? updated_at { get; set; }
     }
 
     public partial class UpdateProductResponse

@@ -136,7 +136,7 @@ namespace ixraLio.Eksport.Shops
         /// body waits 1.5 s and retries recursively with no limit, so an endpoint that keeps
         /// failing never returns and can overflow the stack.
         /// </summary>
-        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null)
+        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object body = null)
         {
             if (CzasPostoju > 0)
                 Thread.Sleep(CzasPostoju);

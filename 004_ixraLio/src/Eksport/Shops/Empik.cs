@@ -120,7 +120,7 @@ namespace ixraLio.Eksport.Shops
             }
             return default(T);
         }
-        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null)
+        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object body = null)
         {
             // CzasPostoju is a pause in milliseconds before every call, which spaces out requests,
             // for example across the pages read by DoListRequest.

@@ -88,7 +88,7 @@ namespace ixraLio.Eksport.Shops
         /// Signs in first if needed. The method returns default when sign-in fails or the reply
         /// body is empty or blank.
         /// </summary>
-        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, bool withOutEndPoint = false, List<Replace> replaceReponse = null)
+        public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, bool withOutEndPoint = false, List<Replace> replaceReponse = null, bool useCredentialsAtRequestUri = false)
         {
             if (!IsAuthorized)
                 Authorize();
@@ -97,7 +97,8 @@ namespace ixraLio.Eksport.Shops
                 DateTime startExecution = DateTime.Now;
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
-                var url = GetUrl(endpoint, withOutEndPoint);
+                // a path from the site root (rest/all/V1/…) is sent as given, with the same token
+                var url = GetUrl(endpoint, withOutEndPoint || useCredentialsAtRequestUri);
                 var requestResponse = string.Empty;
                 // Headers are set on the shared helper before every call, because sign-in and
                 // other instances change them too.
@@ -160,7 +161,7 @@ namespace ixraLio.Eksport.Shops
         /// endpoint already sets its own pageSize. Paging continues while a page returns exactly
         /// 100 items.
         /// </summary>
-        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object filteringCriteria = null, List<Replace> replaceReponse = null)
+        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object filteringCriteria = null, List<Replace> replaces = null)
         {
             List<TTwo> returned = new List<TTwo>();
             ErrMsg = string.Empty;
@@ -179,7 +180,7 @@ namespace ixraLio.Eksport.Shops
                         {
                             endpointThis = endpointThis.AddGetParameter("filters", SerializeRequest(filteringCriteria));
                         }
-                        var response = DoRequest<TOne>(endpointThis, type, replaceReponse: replaceReponse);
+                        var response = DoRequest<TOne>(endpointThis, type, replaceReponse: replaces);
                         if (response != null)
                         {
                             // The item count taken from total_count is overwritten just below, so

@@ -16,7 +16,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
         public class Order
         {
             public int order_id { get; set; }
-            public int shop_order_id { get; set; }
+            public string shop_order_id { get; set; }
             public string external_order_id { get; set; }
             public string order_source { get; set; }
             public int order_source_id { get; set; }
@@ -75,7 +75,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
             public class OrderProduct
             {
                 public string storage { get; set; }
-                public int storage_id { get; set; }
+                public string storage_id { get; set; }
                 public int order_product_id { get; set; }
                 public string product_id { get; set; }
                 public string variant_id { get; set; }

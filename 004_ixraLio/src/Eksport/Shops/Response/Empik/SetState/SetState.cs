@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace ixraLio.Eksport.Shops.Response.Empik.SetState
 {
     /// <summary>
-    /// Same shape as the Castorama state reply, kept in its own namespace so the two stay
-    /// independent.
+    /// Acceptance of an order's lines, sent with PUT to orders/{id}/accept (Empik, BRW, Leroy
+    /// Merlin).
     /// </summary>
-    public class Order
+    public class OrderAccepted
     {
         public List<Order_Lines> order_lines { get; set; }
     }

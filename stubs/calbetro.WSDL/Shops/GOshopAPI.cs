@@ -45,11 +45,11 @@ namespace calbetro.WSDL.GOshopAPI
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#OptionsStockAndPriceUpdate", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        OptionsStockAndPriceUpdateResult OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest);
+        OptionUpdateResponse[] OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest);
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#ProductUpdate", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        bool ProductUpdate(ProductUpdateStruct[] productUpdateStruct);
+        ProductUpdateResponse[] ProductUpdate(ProductUpdateStruct[] productUpdateStruct);
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#OptionsList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -61,7 +61,7 @@ namespace calbetro.WSDL.GOshopAPI
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#CategoryAdd", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        int CategoryAdd(string p0, int p1);
+        int? CategoryAdd(string p0, int p1);
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#CategoryTreeList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -103,15 +103,15 @@ namespace calbetro.WSDL.GOshopAPI
 
         public ProductOption AddVariantOption(OptionAddRequest optionAddRequest) => Channel.AddVariantOption(optionAddRequest);
 
-        public OptionsStockAndPriceUpdateResult OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest) => Channel.OptionsStockAndPriceUpdate(optionUpdateRequest);
+        public OptionUpdateResponse[] OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest) => Channel.OptionsStockAndPriceUpdate(optionUpdateRequest);
 
-        public bool ProductUpdate(ProductUpdateStruct[] productUpdateStruct) => Channel.ProductUpdate(productUpdateStruct);
+        public ProductUpdateResponse[] ProductUpdate(ProductUpdateStruct[] productUpdateStruct) => Channel.ProductUpdate(productUpdateStruct);
 
         public ProductOption[] OptionsList(OptionQuery optionQuery) => Channel.OptionsList(optionQuery);
 
         public Product[] ProductsList(ProductQuery productQuery) => Channel.ProductsList(productQuery);
 
-        public int CategoryAdd(string p0, int p1) => Channel.CategoryAdd(p0, p1);
+        public int? CategoryAdd(string p0, int p1) => Channel.CategoryAdd(p0, p1);
 
         public ProductCategory[] CategoryTreeList() => Channel.CategoryTreeList();
 
@@ -130,9 +130,9 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class ProductCategory
     {
-        public string ParentId { get; set; }
+        public int ParentId { get; set; }
         public string ProductCategoryName { get; set; }
-        public string ProductCategoryId { get; set; }
+        public int ProductCategoryId { get; set; }
     }
 
     public partial class ProductTrait
@@ -197,8 +197,29 @@ namespace calbetro.WSDL.GOshopAPI
         public string SKU { get; set; }
     }
 
-    public partial class OptionsStockAndPriceUpdateResult
+    /// <summary>
+    /// Result of one option's stock and price update: whether the shop found the option (by SKU or
+    /// EAN) and which product it belongs to.
+    /// </summary>
+    public partial class OptionUpdateResponse
     {
+        public string SKU { get; set; }
+        public string EAN { get; set; }
+        public long? OptionId { get; set; }
+        public int? ProductId { get; set; }
+        public bool ItemWasFound { get; set; }
+        public string Message { get; set; }
+    }
+
+    /// <summary>
+    /// Result of one product's update; Message is set when the update failed.
+    /// </summary>
+    public partial class ProductUpdateResponse
+    {
+        public string BaseSKU { get; set; }
+        public int? ProductId { get; set; }
+        public bool ItemWasFound { get; set; }
+        public string Message { get; set; }
     }
 
     public partial class OrderQuery
@@ -240,9 +261,9 @@ namespace calbetro.WSDL.GOshopAPI
     {
         public string EAN { get; set; }
         public string SKU { get; set; }
-        public string Stock { get; set; }
-        public List<Dictionaries> Dictionaries { get; set; }
-        public string PriceGross { get; set; }
+        public int Stock { get; set; }
+        public Dictionaries[] Dictionaries { get; set; }
+        public decimal PriceGross { get; set; }
         public long OptionId { get; set; }
         public int ProductId { get; set; }
     }
@@ -266,8 +287,69 @@ namespace calbetro.WSDL.GOshopAPI
         public int Stock { get; set; }
     }
 
+    /// <summary>
+    /// An order with its buyer (Billing…) and delivery (Delivery…) data, the chosen delivery and
+    /// payment, the pickup point as JSON and the lines in Items.
+    /// </summary>
     public partial class Order
     {
+        public int OrderId { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public int StateId { get; set; }
+        public string Email { get; set; }
+        public string CustomerNotes { get; set; }
+        public string CompanyOpenHours { get; set; }
+        public DateTime? ShippingDateDelayed { get; set; }
+        public string ShippingNumber { get; set; }
+        public string PickupPointJSON { get; set; }
+        public NamedItem Delivery { get; set; }
+        public NamedItem Payment { get; set; }
+        public decimal ShipmentPriceGross { get; set; }
+        public decimal ShipmentTaxRate { get; set; }
+        public string BillingDocumentType { get; set; }
+        public string BillingTaxIdentifier { get; set; }
+        public string BillingCompany { get; set; }
+        public string BillingFirstName { get; set; }
+        public string BillingSecondName { get; set; }
+        public string BillingAddres { get; set; }
+        public string BillingAddres2 { get; set; }
+        public string BillingAddres3 { get; set; }
+        public string BillingPostal { get; set; }
+        public string BillingCity { get; set; }
+        public string BillingCountry { get; set; }
+        public string BillingPhone { get; set; }
+        public string DeliveryCompanyName { get; set; }
+        public string DeliveryFirstName { get; set; }
+        public string DeliveryLastName { get; set; }
+        public string DeliveryAddress { get; set; }
+        public string DeliveryAddress2 { get; set; }
+        public string DeliveryAddress3 { get; set; }
+        public string DeliveryPostalCode { get; set; }
+        public string DeliveryCity { get; set; }
+        public string DeliveryCountry { get; set; }
+        public string DeliveryPhone { get; set; }
+        public OrderItem[] Items { get; set; }
+    }
+
+    public partial class NamedItem
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// An order line: gross unit and line prices, the VAT rate in percent.
+    /// </summary>
+    public partial class OrderItem
+    {
+        public int ProductId { get; set; }
+        public string SKU { get; set; }
+        public string EAN { get; set; }
+        public string Name { get; set; }
+        public decimal Quantity { get; set; }
+        public decimal UnitPriceGross { get; set; }
+        public decimal TotalPriceGross { get; set; }
+        public decimal TaxRate { get; set; }
     }
 
     public partial class OrderState
@@ -278,8 +360,8 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class Product
     {
-        public List<ImagesList> ImagesList { get; set; }
-        public List<calbetro.WSDL.GOshopAPI.ProductOption> OptionsList { get; set; }
+        public ImagesList[] ImagesList { get; set; }
+        public calbetro.WSDL.GOshopAPI.ProductOption[] OptionsList { get; set; }
         public string Weight { get; set; }
         public string BaseEAN { get; set; }
         public decimal TaxRate { get; set; }
@@ -291,12 +373,13 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class ProductDescription
     {
-        public string ProductId { get; set; }
+        public int ProductId { get; set; }
+        public string FullHtmlDescription { get; set; }
     }
 
     public partial class ProductToCategory
     {
-        public string ProductId { get; set; }
+        public int ProductId { get; set; }
     }
 
     public partial class ProductUpdateStruct

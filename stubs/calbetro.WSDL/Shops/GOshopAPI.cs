@@ -380,6 +380,7 @@ namespace calbetro.WSDL.GOshopAPI
     public partial class ProductToCategory
     {
         public int ProductId { get; set; }
+        public int CategoryId { get; set; }
     }
 
     public partial class ProductUpdateStruct

@@ -134,7 +134,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetProductImageList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetProductImageListResponse GetProductImageList(GetProductImageList getProductImageList);
+        GetProductImageListResponse[] GetProductImageList(GetProductImageList getProductImageList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#UpdateProduct", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -180,7 +180,7 @@ namespace calbetro.WSDL.SoteProduct
 
         public void DeleteProductImage(DeleteProductImage deleteProductImage) => Channel.DeleteProductImage(deleteProductImage);
 
-        public GetProductImageListResponse GetProductImageList(GetProductImageList getProductImageList) => Channel.GetProductImageList(getProductImageList);
+        public GetProductImageListResponse[] GetProductImageList(GetProductImageList getProductImageList) => Channel.GetProductImageList(getProductImageList);
 
         public UpdateProductResponse UpdateProduct(UpdateProduct updateProduct) => Channel.UpdateProduct(updateProduct);
 

@@ -5,6 +5,45 @@
 
 namespace calbetro.WSDL.IAI_SetProductsPictures
 {
+    [System.ServiceModel.ServiceContract(Namespace = "urn:IAI_SetProductsPictures", ConfigurationName = "calbetro.WSDL.IAI_SetProductsPictures.ApiProductsPicturesPortType")]
+    public interface ApiProductsPicturesPortType
+    {
+        [System.ServiceModel.OperationContract(Action = "urn:IAI_SetProductsPictures#set", ReplyAction = "*")]
+        [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
+        responseType set(requestType requestType);
+
+    }
+
+    public partial class ApiProductsPicturesPortTypeClient : System.ServiceModel.ClientBase<ApiProductsPicturesPortType>, ApiProductsPicturesPortType
+    {
+        public responseType set(requestType requestType) => Channel.set(requestType);
+
+        public ApiProductsPicturesPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.IAI_SetProductsPictures", "http://127.0.0.1/IAI_SetProductsPictures"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.IAI_SetProductsPictures", "http://127.0.0.1/IAI_SetProductsPictures"))
+        {
+        }
+    }
+
+    /// <summary>
+    /// Answer of set: a fault of the whole call (errors with isErrors) and one result per product.
+    /// </summary>
+    public partial class responseType
+    {
+        public errorsType errors { get; set; }
+        public bool isErrors { get; set; }
+        public resultType[] results { get; set; }
+    }
+
+    public partial class resultType
+    {
+        public errorsType errors { get; set; }
+    }
+
+    public partial class errorsType
+    {
+        public int faultCode { get; set; }
+        public string faultString { get; set; }
+    }
+
     public partial class authenticateType
     {
         public string system_key { get; set; }
@@ -33,7 +72,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
 
     public partial class productIdentType
     {
-        public string type { get; set; }
+        public identType type { get; set; }
         public string value { get; set; }
     }
 
@@ -54,7 +93,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
     {
         public bool applyMacroSpecified { get; set; }
         public bool applyMacro { get; set; }
-        public string sourceType { get; set; }
+        public sourceType sourceType { get; set; }
     }
 
     public enum sourceType

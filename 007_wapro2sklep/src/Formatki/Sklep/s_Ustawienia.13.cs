@@ -297,7 +297,7 @@ namespace wapro2sklep.Formatki.Sklep
                         {
                             item.ReadOnly = false;
                         }
-                        else if (item.Name == "Cecha_Id" || item.Name == "Cecha_ERP")
+                        else if (item.Name == "Cecha_ID" || item.Name == "Cecha_ERP")
                         {
                             item.ReadOnly = true;
                             item.IsVisible = false;

@@ -12,7 +12,6 @@ using lormeVan.Get.Ustawienia;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Product;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Helpers;
 using Newtonsoft.Json.Linq;

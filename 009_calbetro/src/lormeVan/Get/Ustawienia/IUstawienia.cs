@@ -51,5 +51,49 @@ namespace lormeVan.Get.Ustawienia
         DataTable LadowanieCzasDostepnosc(bool _update);
 
         DataTable LadowaniePoziomowCen(string server, bool automatyczny = false, bool pokazac_systemowe_wzorce = true);
+
+        DataTable LadowanieMapyWzorcowWydrukow();
+
+        DataTable LadowanieWzorcowWydrukow();
+
+        DataTable LadowanieStawkaVAT2();
+
+        DataTable LadowanieDostepnoscProduktu();
+
+        DataTable LadowanieFormyPlatnosci(LadowanieFormyPlatnoscTyp typ);
+
+        DataTable LadowanieFormyPlatnosci(string _query);
+
+        DataTable LadowanieNazwyProduktu();
+
+        DataTable LadowanieSymboluProduktu(bool wszystkie);
+
+        DataTable LadowanieOpisu();
+
+        DataTable LadowanieSkroconegoOpisu();
+
+        List<Record> LadowaniePolWlasnych();
+
+        List<Record> LadowaniePolWlasnych(TypeField typ);
+
+        DataTable LadowanieHandlowcow();
+
+        DataTable LadowanieHandlowcowS2S();
+
+        DataTable LadowaniePracownikow(LadowaniePracownikowTypOperator typ);
+
+        DataTable LadowanieWag();
+
+        List<Record> LadowanieGrupyTw(string typ, string magazyn);
+
+        DataTable LadowaniePlatnosciSubiekt();
+
+        List<ProductParametr> LadowanieParametrow(string warunek);
+
+        List<Record> Users();
+
+        List<Record> GroupPrices();
+
+        List<Record> Rezerwacja();
     }
 }

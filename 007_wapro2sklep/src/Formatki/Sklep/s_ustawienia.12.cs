@@ -13,6 +13,7 @@ using ixraLio;
 using ixraLio.Eksport.Interface.GetDane;
 using ixraLio.Eksport.Interface.Status;
 using wapro2sklep.model;
+using Eksport = ixraLio.Eksport;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -18,6 +18,7 @@ namespace wapro2sklep.Formatki.Sklep
     using Telerik.WinControls.UI;
     using wapro2sklep.model;
     using kategorie = ixraLio.Eksport.kategorie;
+    using statusy = wapro2sklep.model.statusy;
 
     public partial class s_ustawienia : RadForm
     {

@@ -21,6 +21,7 @@ using lormeVan.Set.Zamowienia;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Helpers;
 using wapro2sklep.model;
+using Fabryka = lormeVan.Set.Fabryka;
 
 
 

@@ -32,6 +32,7 @@ using WebAPI = ixraLio.Model.WebAPI;
 using Delivery = wapro2sklep.model.Delivery;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 using Payment = wapro2sklep.model.Payment;
+using statusy = wapro2sklep.model.statusy;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -155,47 +155,47 @@ namespace wapro2sklep.Formatki.Sklep
                     // others.
                     cBcenaDetal.DataSource = new BindingSource(lPrices, null);
                     cBcenaDetal.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaDetal.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaDetal.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaHurt.DataSource = new BindingSource(lPrices, null);
                     cBcenaHurt.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaHurt.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaHurt.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto3.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto3.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto3.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto3.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto4.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto4.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto4.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto4.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto5.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto5.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto5.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto5.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto6.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto6.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto6.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto6.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto7.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto7.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto7.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto7.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto8.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto8.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto8.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto8.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaNetto9.DataSource = new BindingSource(lPrices, null);
                     cBcenaNetto9.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaNetto9.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaNetto9.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaPromo.DataSource = new BindingSource(lPrices, null);
                     cBcenaPromo.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaPromo.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaPromo.DisplayMember = "Name"; // Wyświetlana wartość
 
                     cBcenaSRP.DataSource = new BindingSource(lPrices, null);
                     cBcenaSRP.ValueMember = "ID"; // Unikalna wartość
-                    cBcenaSRP.DisplayMember = "NAZWA"; // Wyświetlana wartość
+                    cBcenaSRP.DisplayMember = "Name"; // Wyświetlana wartość
 
 
                 }

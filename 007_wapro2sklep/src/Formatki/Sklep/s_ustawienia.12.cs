@@ -57,7 +57,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // was renamed in the shop is deleted here by its old name and then
                         // inserted again.
                         foreach (var item in dok.additional_field.Where(x => x.addf_Sklep == IdUstawienia).ToList())
-                            if (lFields.Where(x => x.ShopName == CheckDbString(item.addf_Name)).FirstOrDefault() == null)
+                            if (lFields.Where(x => x.Name == CheckDbString(item.addf_Name)).FirstOrDefault() == null)
                                 dok.SingleDelete(item);
 
                         foreach (var field in lFields)

@@ -189,15 +189,13 @@ namespace wapro2sklep.Formatki.Sklep
                     // names.
                     GridViewComboBoxColumn cboGVCol1 =
                         dgvWzorceWydukow.Columns["wwm_TypDokumentu"] as GridViewComboBoxColumn;
-                    // The DSA tables are addressed by position (6, 10, 11), so changing the table
-                    // order in DSA breaks these columns.
-                    cboGVCol1.DataSource = new BindingSource(DSA.Tables[6].DefaultView, null);
+                    cboGVCol1.DataSource = new BindingSource(DSA.Tables["wzorce_wydruku_typ_dokumentu"].DefaultView, null);
                     cboGVCol1.DisplayMember = "wzp_RAPORT_NAZWA"; //tabela wzorce_wydruku_typ_dokumentu
                     cboGVCol1.ValueMember = "wzp_id";
                     GridViewComboBoxColumn cboGVCol2 = dgvWzorceWydukow.Columns["wwm_Waluta"] as GridViewComboBoxColumn;
                     cboGVCol2.DataSource = new BindingSource(lCurrencies, null);
-                    cboGVCol2.DisplayMember = "Text"; //tabela waluty
-                    cboGVCol2.ValueMember = "Value";
+                    cboGVCol2.DisplayMember = "Display"; //tabela waluty
+                    cboGVCol2.ValueMember = "SKU";
                     GridViewComboBoxColumn cboGVCol3 =
                         dgvWzorceWydukow.Columns["wwm_Pay"] as GridViewComboBoxColumn;
                     // Payment methods are sorted by name for display. The stored value is the id.
@@ -207,11 +205,11 @@ namespace wapro2sklep.Formatki.Sklep
                     cboGVCol3.ValueMember = "id";
                     GridViewComboBoxColumn cboGVCol4 =
                         dgvWzorceWydukow.Columns["wwm_WzorzecWydruku"] as GridViewComboBoxColumn;
-                    cboGVCol4.DataSource = new BindingSource(DSA.Tables[10].DefaultView, null);
+                    cboGVCol4.DataSource = new BindingSource(DSA.Tables["wzorydruku"].DefaultView, null);
                     cboGVCol4.DisplayMember = "wz_RAPORT_NAZWA";
                     cboGVCol4.ValueMember = "wz_id";
                     GridViewComboBoxColumn cboGVCol5 = dgvWzorceWydukow.Columns["wwm_Country"] as GridViewComboBoxColumn;
-                    cboGVCol5.DataSource = new BindingSource(DSA.Tables[11].DefaultView, null);
+                    cboGVCol5.DataSource = new BindingSource(DSA.Tables["dbo.Addrcountr"].DefaultView, null);
                     cboGVCol5.DisplayMember = "Name";
                     cboGVCol5.ValueMember = "Value";
 

@@ -37,7 +37,7 @@ namespace wapro2sklep.Formatki.Sklep {
           if(!withOutCompany) {
             lFirmaB2B=dUstawienia.Companies();
             cbFirmaB2B.DataSource=lFirmaB2B;
-            cbFirmaB2B.DisplayMember="Kod_1";
+            cbFirmaB2B.DisplayMember="Name";
             cbFirmaB2B.ValueMember="ID";
             cbFirmaB2B.SelectedValue=uProdukty.B2BFirmaId;
           }

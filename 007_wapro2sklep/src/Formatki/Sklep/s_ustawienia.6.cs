@@ -227,15 +227,13 @@ namespace wapro2sklep.Formatki.Sklep
                 {
                     GridViewComboBoxColumn comboBox = this.rGVSource.Columns["so_source_cst_id"] as GridViewComboBoxColumn;
                     comboBox.DataSource = new BindingSource(this.lKlasyfikacjaKh, null);
-                    // These member names are column names from the classification query and must
-                    // match them character for character, including the slash and the space.
-                    comboBox.DisplayMember = "Nazwa/Zwyczajowa";
-                    comboBox.ValueMember = "Klasyfikacje _kgplN_Rbazowa";
+                    comboBox.DisplayMember = "Name";
+                    comboBox.ValueMember = "Id";
 
                     GridViewComboBoxColumn comboBox2 = this.rGVSource.Columns["so_source_out_id"] as GridViewComboBoxColumn;
                     comboBox2.DataSource = new BindingSource(this.lWarehouses, null);
                     comboBox2.DisplayMember = "Name";
-                    comboBox2.ValueMember = "RBazowa";
+                    comboBox2.ValueMember = "Id";
 
                     GridViewComboBoxColumn comboBox3 = this.rGVSource.Columns["so_moduleVAT"] as GridViewComboBoxColumn;
                     // The VAT-module column and table are both checked here, unlike in the VAT map

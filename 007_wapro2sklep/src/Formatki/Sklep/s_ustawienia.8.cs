@@ -126,22 +126,22 @@ namespace wapro2sklep.Formatki.Sklep
                     lPaymentsERPCollection.Add(new ERPPayment() { Name = lName, Id = lVal });
                 }
                 
-                // Series are split by value range: below 100 for invoice series, 100 and up for
+                // Series are split by id range: below 100 for invoice series, 100 and up for
                 // the invoice filter, and only 100 to 199 for the receipt filter. A series of 150
                 // therefore appears in both filter lists.
-                this.cbInvoiceSeries.DataSource = lSeries.Where(r => r.Value < 100 && r.Value >= 0).ToList();
+                this.cbInvoiceSeries.DataSource = lSeries.Where(r => r.Id < 100 && r.Id >= 0).ToList();
                 this.cbInvoiceSeries.DisplayMember = "Name";
-                this.cbInvoiceSeries.ValueMember = "Value";
+                this.cbInvoiceSeries.ValueMember = "Id";
                 this.cbInvoiceSeries.SelectedValue = uProdukty.InvoiceSeries;
 
-                this.cbInvoiceFiltrSeria.DataSource = lSeries.Where(r => r.Value >= 100).ToList();
+                this.cbInvoiceFiltrSeria.DataSource = lSeries.Where(r => r.Id >= 100).ToList();
                 this.cbInvoiceFiltrSeria.DisplayMember = "Name";
-                this.cbInvoiceFiltrSeria.ValueMember = "Value";
+                this.cbInvoiceFiltrSeria.ValueMember = "Id";
                 this.cbInvoiceFiltrSeria.SelectedValue = uProdukty.InvoiceFiltrSeries;
                                 
-                this.cbReceiptFiltrSeria.DataSource = lSeries.Where(r => r.Value >=100 && r.Value < 200).ToList();
+                this.cbReceiptFiltrSeria.DataSource = lSeries.Where(r => r.Id >=100 && r.Id < 200).ToList();
                 this.cbReceiptFiltrSeria.DisplayMember = "Name";
-                this.cbReceiptFiltrSeria.ValueMember = "Value";
+                this.cbReceiptFiltrSeria.ValueMember = "Id";
                 this.cbReceiptFiltrSeria.SelectedValue = uProdukty.ReceiptFiltrSeries;
 
                 GridViewComboBoxColumn lpayment_method27 = this.dgvPlatnosciSubiekta.Columns["payment_method"] as GridViewComboBoxColumn;

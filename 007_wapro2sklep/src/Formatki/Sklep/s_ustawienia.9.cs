@@ -146,8 +146,8 @@ namespace wapro2sklep.Formatki.Sklep
                         Kontrolka = cbInvoiceWarehouse,
                         DataTable = string.Empty,
                         lRecord = lWarehouses,
-                        DisplayMember = "MagazynTyp",
-                        ValueMember = "MagazynId",
+                        DisplayMember = "Display",
+                        ValueMember = "Value",
                         SelectedValue = uProdukty.InvoiceWarehouse
                     },
                     new ListaDanych()
@@ -155,8 +155,8 @@ namespace wapro2sklep.Formatki.Sklep
                         Kontrolka = cbReceiptWarehouse,
                         DataTable = string.Empty,
                         lRecord = lWarehouses,
-                        DisplayMember = "MagazynTyp",
-                        ValueMember = "MagazynId",
+                        DisplayMember = "Display",
+                        ValueMember = "Value",
                         SelectedValue = uProdukty.ReceiptWarehouse
                     },
                     new ListaDanych()
@@ -301,8 +301,8 @@ namespace wapro2sklep.Formatki.Sklep
                     Kontrolka = cbMagazyn,
                     DataTable = string.Empty,
                     lRecord = lWarehouses,
-                    DisplayMember = "MagazynTyp",
-                    ValueMember = "MagazynId",
+                    DisplayMember = "Display",
+                    ValueMember = "Value",
                     SelectedValue = uProdukty.SubMagazyn
                 });
                 dt.Add(new ListaDanych()
@@ -310,8 +310,8 @@ namespace wapro2sklep.Formatki.Sklep
                     Kontrolka = cbMagazynProd,
                     DataTable = string.Empty,
                     lRecord = lWarehouses,
-                    DisplayMember = "MagazynTyp",
-                    ValueMember = "MagazynId",
+                    DisplayMember = "Display",
+                    ValueMember = "Value",
                     SelectedValue = uProdukty.MagProd
                 });
                 dt.Add(new ListaDanych()
@@ -319,8 +319,8 @@ namespace wapro2sklep.Formatki.Sklep
                     Kontrolka = cbMagazynDoSklepu,
                     DataTable = string.Empty,
                     lRecord = lWarehouses,
-                    DisplayMember = "MagazynTyp",
-                    ValueMember = "MagazynId",
+                    DisplayMember = "Display",
+                    ValueMember = "Value",
                     SelectedValue = uProdukty.MagDoSklepu
                 });
                 dt.Add(new ListaDanych()
@@ -346,7 +346,7 @@ namespace wapro2sklep.Formatki.Sklep
                     Kontrolka = cbKlasyfikacjaKontrahenta,
                     DataTable = string.Empty,
                     lRecord = lKlasyfikacjaKh,
-                    DisplayMember = "kategoria",
+                    DisplayMember = "Display",
                     ValueMember = "id",
                     SelectedValue = uProdukty.KlasyfikacjaKontrahenta
                 });
@@ -534,8 +534,8 @@ namespace wapro2sklep.Formatki.Sklep
                     Kontrolka = cbUzytkownik,
                     DataTable = string.Empty,
                     lRecord = lUsers,
-                    DisplayMember = "UprNazwa",
-                    ValueMember = "UprzId",
+                    DisplayMember = "Display",
+                    ValueMember = "Value",
                     SelectedValue = uProdukty.UzytkownikId
                 });
                 dt.Add(new ListaDanych()

@@ -12,11 +12,11 @@ namespace lormeVan.Get
     public static class Gateway
     {
         /// <summary>
-        /// The warehouses (MAGAZYN): Id, Name and RBazowa, the id the stock sources store.
+        /// The warehouses (MAGAZYN): Id and Name.
         /// </summary>
         public static bool GetWarehouses(string connStr, ref DataTable dt)
         {
-            return Wczytaj(connStr, "SELECT ID_MAGAZYNU AS Id, NAZWA AS Name, ID_MAGAZYNU AS RBazowa FROM MAGAZYN ORDER BY NAZWA", ref dt);
+            return Wczytaj(connStr, "SELECT ID_MAGAZYNU AS Id, NAZWA AS Name FROM MAGAZYN ORDER BY NAZWA", ref dt);
         }
 
         /// <summary>

@@ -181,8 +181,8 @@ namespace wapro2sklep.Formatki.Sklep
 				gridViewComboBoxColumn2.DisplayMember = "status_nazwa";
 				gridViewComboBoxColumn2.ValueMember = "status_id";
 			}
-			// This throws if the "swiadectwo_proby" table was not loaded into DSA by the worker.
-			this.dgvCzasDostepnosc.DataSource = this.DSA.Tables["swiadectwo_proby"].DefaultView;
+			// This throws if the "czas_dostepnosc_dostawy" table was not loaded into DSA by the worker.
+			this.dgvCzasDostepnosc.DataSource = this.DSA.Tables["czas_dostepnosc_dostawy"].DefaultView;
 			// The quantity fields are shown only for this exact service name and are never hidden
 			// again here.
 			if (this.JakiWebserwis == "Subiekt Nexo Rest API")

@@ -306,7 +306,7 @@ namespace wapro2sklep.Formatki.Sklep
         {
             // Id is a string column, so the 0 below is stored as "0", and ids are copied as the
             // attribute text.
-            DataTable dt = new DataTable("Kategorie");
+            DataTable dt = new DataTable("P_kategoria");
             dt.Columns.Add("Id", typeof(string));
             dt.Columns.Add("Name", typeof(string));
 

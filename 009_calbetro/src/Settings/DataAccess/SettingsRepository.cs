@@ -187,7 +187,7 @@ namespace Settings.DataAccess
             // COALESCE drops both NULL and empty sped times. Only available products of section
             // IdUstawienia whose sped time has no dictionary match are listed, one row per
             // distinct combination.
-            return Ladowanie("dbo.en_products_attrib", @"SELECT DISTINCT 
+            return Ladowanie("czas_dostepnosc_dostawy", @"SELECT DISTINCT 
             attr.code AS REFERENCE,
             attr.emoProduct_spedTime AS NAME,
             emoProduct_spedTime_id AS ID

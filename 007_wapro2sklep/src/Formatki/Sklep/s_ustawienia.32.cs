@@ -35,11 +35,11 @@ namespace wapro2sklep.Formatki.Sklep
             dtVat.Columns.Add("Val");
             dtVat.Columns.Add("Name");
             // "Z" is added ahead of the DSA rows so the exempt option is always offered, even when
-            // DSA.Tables[0] is empty.
+            // the VAT table is empty.
             dtVat.Rows.Add("Z", "Zwolniony (stawka w opcji zwolnienia)");
-            foreach (DataRow row in DSA.Tables[0].Rows)
+            foreach (DataRow row in DSA.Tables["VAT"].Rows)
             {
-                dtVat.Rows.Add(row["Val"].ToString(), row["Name"].ToString());
+                dtVat.Rows.Add(row["Id"].ToString(), row["Nazwa"].ToString());
             }
 
             // Tabela opcji rodzaju transakcji.
@@ -47,9 +47,9 @@ namespace wapro2sklep.Formatki.Sklep
             dtTrans.Columns.Add("Val");
             dtTrans.Columns.Add("Name");
             dtTrans.Rows.Add("D", "Dostawa");
-            foreach (DataRow row in DSA.Tables[1].Rows)
+            foreach (DataRow row in DSA.Tables["dbo.TransactionType"].Rows)
             {
-                dtTrans.Rows.Add(row["Val"].ToString(), row["Name"].ToString());
+                dtTrans.Rows.Add(row["CODE"].ToString(), row["NAME"].ToString());
             }
 
             Form dlg = new Form

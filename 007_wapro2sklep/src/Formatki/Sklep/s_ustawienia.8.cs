@@ -115,14 +115,14 @@ namespace wapro2sklep.Formatki.Sklep
                 DataTable lTmp = u.LadowanieStawkaVAT();
 
                 List<ERPPayment> lPaymentsERPCollection = new List<ERPPayment>();
-                // Reads only the first table of DSA; it must be filled before this runs.
-                foreach(DataRow lPayment in DSA.Tables[0].Rows)
+                // Reads the ERP's payment forms from DSA; they must be loaded before this runs.
+                foreach(DataRow lPayment in DSA.Tables["PlatnosciModerowane"].Rows)
                 {
                     Int32 lVal = 0;
-                    // A platnosc_ID that does not parse leaves lVal at 0, so such payments share
+                    // An Id that does not parse leaves lVal at 0, so such payments share
                     // Id 0 in the column.
-                    Int32.TryParse(lPayment["platnosc_ID"].ToString(), out lVal);
-                    string lName = lPayment["platnosc_Nazwa"].ToString();
+                    Int32.TryParse(lPayment["Id"].ToString(), out lVal);
+                    string lName = lPayment["Nazwa"].ToString();
                     lPaymentsERPCollection.Add(new ERPPayment() { Name = lName, Id = lVal });
                 }
                 

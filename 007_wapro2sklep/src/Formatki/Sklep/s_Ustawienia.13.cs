@@ -141,7 +141,7 @@ namespace wapro2sklep.Formatki.Sklep
             try
             {
                 //grid docow
-                if (ExistsTable("P_uProdDok") && ExistsTable("sERPStatusy"))
+                if (ExistsTable("wzorce_wydruku_typ_dokumentu") && ExistsTable("wzorydruku"))
                 {
                     ZaladujGridaWzorcowWydrukow();
                 }

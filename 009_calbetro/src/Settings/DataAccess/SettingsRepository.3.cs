@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Configuration;
 using System.Data.SqlClient;
 using lormeVan.Get.Ustawienia;
 using ErpQueries;
@@ -31,12 +32,14 @@ namespace Settings.DataAccess
         }
 
         /// <summary>
-        /// The VAT rates again, under the name the VAT map's menu reads ("VAT").
+        /// The active VAT rates (STAWKA_VAT, by their code) and the EU countries' rates
+        /// (STAWKA_VAT_UE, Magazyn 1), as the VAT map reads them: Id, Nazwa, Magazyn.
         /// </summary>
         public DataTable LadowanieStawkaVAT2()
         {
-            QueryCatalog _Slowniki = new QueryCatalog();
-            return Ladowanie("VAT", _Slowniki.StawkaVAT());
+            return Ladowanie("VAT", @"SELECT KOD_VAT AS Id, KOD_VAT AS Nazwa, 0 AS Magazyn FROM dbo.STAWKA_VAT WHERE AKTYWNY = 1
+                UNION ALL
+                SELECT CONVERT(varchar(20), ID_VATUE) AS Id, SYM_KRAJU + ' ' + CONVERT(varchar(20), STAWKA) AS Nazwa, 1 AS Magazyn FROM dbo.STAWKA_VAT_UE WHERE AKTYWNY = 1");
         }
 
         /// <summary>
@@ -48,7 +51,7 @@ namespace Settings.DataAccess
         }
 
         /// <summary>
-        /// Payment forms of the company IdFirmy (FORMA_PLATNOSCI) as the moderated-payment combos
+        /// The ERP's payment forms (FORMA_PLATNOSCI) as the moderated-payment combos
         /// bind them (IDPlatnosciModerowane, FormaPlatnosci).
         /// </summary>
         public DataTable LadowanieFormyPlatnosci(LadowanieFormyPlatnoscTyp typ)
@@ -98,24 +101,26 @@ namespace Settings.DataAccess
         }
 
         /// <summary>
-        /// The product's own text fields (POLE1 ... of ARTYKUL).
+        /// The products' own fields, read with the query the program's configuration holds
+        /// (appSettings polaWlasneWFMAG: columns id and nazwa), as the shop forms read them.
         /// </summary>
         public List<Record> LadowaniePolWlasnych()
         {
-            return LadowaniePolWlasnych(TypeField.TowaryTekstowe);
+            return Rekordy(Ladowanie("polaWlasne", ConfigurationManager.AppSettings["polaWlasneWFMAG"]), "id", "nazwa", "id");
         }
 
         /// <summary>
-        /// The own text fields (POLE1 ...) of the products (ARTYKUL) or of the orders (ZAMOWIENIE):
-        /// Id is the field's number, Name and SKU its column.
+        /// The own text fields of the products (as LadowaniePolWlasnych()) or of the orders
+        /// (POLE1 ... of ZAMOWIENIE: Id the field's number, Name and SKU its column).
         /// </summary>
         public List<Record> LadowaniePolWlasnych(TypeField typ)
         {
-            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@tabela", SqlDbType.NVarChar, 128) { Value = typ == TypeField.ZamowieniaTekstowe ? "ZAMOWIENIE" : "ARTYKUL" } };
-            return Rekordy(Ladowanie("PolaWlasne", @"SELECT CONVERT(int, SUBSTRING(COLUMN_NAME, 5, 3)) AS ID, COLUMN_NAME AS NAME
+            if (typ == TypeField.TowaryTekstowe)
+                return LadowaniePolWlasnych();
+            return Rekordy(Ladowanie("PolaWlasneZamowienia", @"SELECT CONVERT(int, SUBSTRING(COLUMN_NAME, 5, 3)) AS ID, COLUMN_NAME AS NAME
                 FROM INFORMATION_SCHEMA.COLUMNS
-                WHERE TABLE_NAME = @tabela AND COLUMN_NAME LIKE 'POLE[0-9]%' AND DATA_TYPE IN ('varchar', 'nvarchar', 'char', 'nchar')
-                ORDER BY ORDINAL_POSITION", p), "ID", "NAME", "NAME");
+                WHERE TABLE_NAME = 'ZAMOWIENIE' AND COLUMN_NAME LIKE 'POLE[0-9]%' AND DATA_TYPE IN ('varchar', 'nvarchar', 'char', 'nchar')
+                ORDER BY ORDINAL_POSITION"), "ID", "NAME", "NAME");
         }
 
         /// <summary>
@@ -167,8 +172,7 @@ namespace Settings.DataAccess
         /// </summary>
         public DataTable LadowaniePlatnosciSubiekt()
         {
-            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@firma", SqlDbType.Int) { Value = IdFirmy } };
-            return Ladowanie("Kanaly", "SELECT ID_FORMY_PLATNOSCI AS ExpTowKanaly, NAZWA AS KanalOpis FROM FORMA_PLATNOSCI WHERE ID_FIRMY = @firma ORDER BY NAZWA", p);
+            return Ladowanie("Kanaly", "SELECT Id AS ExpTowKanaly, Nazwa AS KanalOpis FROM dbo.FORMA_PLATNOSCI ORDER BY Nazwa");
         }
 
         /// <summary>
@@ -202,11 +206,12 @@ namespace Settings.DataAccess
         }
 
         /// <summary>
-        /// The price groups a customer can default to: the price levels of IdFirmy.
+        /// The price lists a customer can default to (CENA of IdFirmy).
         /// </summary>
         public List<Record> GroupPrices()
         {
-            return LadowaniePoziomowCen(false);
+            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@firma", SqlDbType.Int) { Value = IdFirmy } };
+            return Rekordy(Ladowanie("Ceny", "SELECT ID_CENY AS ID, NAZWA AS NAME FROM dbo.CENA WHERE ID_FIRMY = @firma ORDER BY KOLEJNOSC", p), "ID", "NAME", "NAME");
         }
 
         /// <summary>
@@ -219,10 +224,7 @@ namespace Settings.DataAccess
 
         private DataTable FormyPlatnosci(string tabela)
         {
-            List<SqlParameter> p = new List<SqlParameter>() { new SqlParameter("@firma", SqlDbType.Int) { Value = IdFirmy } };
-            return Ladowanie(tabela, @"SELECT ID_FORMY_PLATNOSCI AS Id, NAZWA AS Nazwa,
-                ID_FORMY_PLATNOSCI AS IDPlatnosciModerowane, NAZWA AS FormaPlatnosci
-                FROM FORMA_PLATNOSCI WHERE ID_FIRMY = @firma ORDER BY NAZWA", p);
+            return Ladowanie(tabela, "SELECT Id, Nazwa, Id AS IDPlatnosciModerowane, Nazwa AS FormaPlatnosci FROM dbo.FORMA_PLATNOSCI ORDER BY Nazwa");
         }
 
         private DataTable Pracownicy(string tabela, string sql)

@@ -186,8 +186,8 @@ namespace wapro2sklep.Formatki.Sklep
                     //Status dokumenty
                     GridViewComboBoxColumn comboBox2 = this.rGVDocsExport.Columns["doce_StatusOpl"] as GridViewComboBoxColumn;
                     comboBox2.DataSource = new BindingSource(lShopStatus, null);
-                    comboBox2.DisplayMember = "opwo_tresc";
-                    comboBox2.ValueMember = "opwo_status_id";
+                    comboBox2.DisplayMember = "Name";
+                    comboBox2.ValueMember = "Id";
 
                     // Only export rules for this settings record are listed, matched on
                     // doce_Sklep.

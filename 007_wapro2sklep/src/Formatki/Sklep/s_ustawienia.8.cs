@@ -115,33 +115,33 @@ namespace wapro2sklep.Formatki.Sklep
                 DataTable lTmp = u.LadowanieStawkaVAT();
 
                 List<ERPPayment> lPaymentsERPCollection = new List<ERPPayment>();
-                // Reads only the first table of DSA; it must be filled before this runs.
-                foreach(DataRow lPayment in DSA.Tables[0].Rows)
+                // Reads the ERP's payment forms from DSA; they must be loaded before this runs.
+                foreach(DataRow lPayment in DSA.Tables["PlatnosciModerowane"].Rows)
                 {
                     Int32 lVal = 0;
-                    // A platnosc_ID that does not parse leaves lVal at 0, so such payments share
+                    // An Id that does not parse leaves lVal at 0, so such payments share
                     // Id 0 in the column.
-                    Int32.TryParse(lPayment["platnosc_ID"].ToString(), out lVal);
-                    string lName = lPayment["platnosc_Nazwa"].ToString();
+                    Int32.TryParse(lPayment["Id"].ToString(), out lVal);
+                    string lName = lPayment["Nazwa"].ToString();
                     lPaymentsERPCollection.Add(new ERPPayment() { Name = lName, Id = lVal });
                 }
                 
-                // Series are split by value range: below 100 for invoice series, 100 and up for
+                // Series are split by id range: below 100 for invoice series, 100 and up for
                 // the invoice filter, and only 100 to 199 for the receipt filter. A series of 150
                 // therefore appears in both filter lists.
-                this.cbInvoiceSeries.DataSource = lSeries.Where(r => r.Value < 100 && r.Value >= 0).ToList();
+                this.cbInvoiceSeries.DataSource = lSeries.Where(r => r.Id < 100 && r.Id >= 0).ToList();
                 this.cbInvoiceSeries.DisplayMember = "Name";
-                this.cbInvoiceSeries.ValueMember = "Value";
+                this.cbInvoiceSeries.ValueMember = "Id";
                 this.cbInvoiceSeries.SelectedValue = uProdukty.InvoiceSeries;
 
-                this.cbInvoiceFiltrSeria.DataSource = lSeries.Where(r => r.Value >= 100).ToList();
+                this.cbInvoiceFiltrSeria.DataSource = lSeries.Where(r => r.Id >= 100).ToList();
                 this.cbInvoiceFiltrSeria.DisplayMember = "Name";
-                this.cbInvoiceFiltrSeria.ValueMember = "Value";
+                this.cbInvoiceFiltrSeria.ValueMember = "Id";
                 this.cbInvoiceFiltrSeria.SelectedValue = uProdukty.InvoiceFiltrSeries;
                                 
-                this.cbReceiptFiltrSeria.DataSource = lSeries.Where(r => r.Value >=100 && r.Value < 200).ToList();
+                this.cbReceiptFiltrSeria.DataSource = lSeries.Where(r => r.Id >=100 && r.Id < 200).ToList();
                 this.cbReceiptFiltrSeria.DisplayMember = "Name";
-                this.cbReceiptFiltrSeria.ValueMember = "Value";
+                this.cbReceiptFiltrSeria.ValueMember = "Id";
                 this.cbReceiptFiltrSeria.SelectedValue = uProdukty.ReceiptFiltrSeries;
 
                 GridViewComboBoxColumn lpayment_method27 = this.dgvPlatnosciSubiekta.Columns["payment_method"] as GridViewComboBoxColumn;

@@ -56,6 +56,9 @@ namespace bralaVik.web.ProduktyPomoc
         // the same name, and the products table has no such column.
         public TypProduktu Typ;
 
+        // The product a free variant's G_ParentId names (s_produkty joins them); a field like Typ.
+        public long G_ProductId;
+
         /// <summary>
         /// What a product row stands for when free variants are turned into products.
         /// </summary>

@@ -40,5 +40,9 @@ namespace bralaVik.web.ProduktyPomoc
         public string PoleDodatkowe1 { get; set; }
         public string DimensionUnit { get; set; }
         public decimal Waga { get; set; }
+
+        // The parent product's G_ProductId of a free variant; a field, since the "cechy" table
+        // has no such column (DataTableToList fills every property from a column).
+        public long G_ParentId;
     }
 }

@@ -3,8 +3,6 @@ using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
 using bralaVik.web.ProduktyPomoc;
-using ixraLio.Eksport.conv;
-using ixraLio.Eksport.zdjecia;
 using ixraLio.raport.subiekt;
 using erp_api.wapro;
 using erp_api.wapro.produkt;
@@ -380,8 +378,8 @@ namespace wapro2sklep.Formatki.Sklep
             // Barcodes follow the same rule as symbols: blank values are ignored and letter case
             // is not significant.
             foreach (var g in ds.Products
-                .Where(p => !string.IsNullOrWhiteSpace(p.NrEAN))
-                .GroupBy(p => p.NrEAN, StringComparer.OrdinalIgnoreCase)
+                .Where(p => !string.IsNullOrWhiteSpace(p.EAN))
+                .GroupBy(p => p.EAN, StringComparer.OrdinalIgnoreCase)
                 .Where(g => g.Count() > 1))
                 _dupEANy.Add(g.Key);
             // The filter buttons exist only after InitLegend has run, so this null check lets the

@@ -4,11 +4,9 @@ using bralaVik.Helpers;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.web;
-using ixraLio.Control;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.objekty.ERP.wyslij;
-using ixraLio.tlumaczenie;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,6 +22,7 @@ using Telerik.WinControls.UI;
 using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
+using Contener = ixraLio.Eksport.produkt.Contener;
 
 namespace wapro2sklep.Formatki.Sklep;
 
@@ -315,7 +314,7 @@ public partial class s_produkty : RadForm
         }, uWebserwis, uProdukty, ConnStr, null, null);
         // A positive day count changes the query to products not updated within that many days;
         // otherwise all products are fetched.
-        if (uProdukty.PobierzProduktyNieaktualizowaneSprzedDni > 0) pobierzCo = czegoSzukac.ProduktyNieaktualizowane;
+        if (uProdukty.PobierzProduktyNieaktualizowaneSprzedDni > 0) pobierzCo = czegoSzukac.updatedDays;
 
         ds = produkt.Pobierz(pobierzCo, pobierzNazwa,
             uProdukty.SymbolToId, uProdukty.NowyAlgorytmProdukty, 

@@ -97,9 +97,9 @@ namespace wapro2sklep.Formatki.Sklep
                 else
                 {
                     List<ixraLio.Eksport.Interface.Documents.ERPOrders> zs = new List<ixraLio.Eksport.Interface.Documents.ERPOrders>();
-                    // ERP orders are only collected for Amazon12. Every other service gets an
+                    // ERP orders are only collected for Amazon EU. Every other service gets an
                     // empty list.
-                    if (uWebserwis != null && uWebserwis.typWebserwisu == (int)TypWebserwisuEnum.Amazon12)
+                    if (uWebserwis != null && uWebserwis.typWebserwisu == "Amazon EU")
                     {
                         zs = sklep_receipt.GetErpOrders(daat, IdUstawienia, evLog, true);
                     }

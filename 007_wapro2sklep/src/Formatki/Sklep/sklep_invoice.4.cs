@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using wapro2sklep.Formatki.Wapro;
 using System.Data.Entity.Infrastructure;
 using System.IO;
-using lormeVan.WebApi.Models.Dokument;
 using Newtonsoft.Json;
 using bralaVik.Helpers.New;
 using bralaVik.web;

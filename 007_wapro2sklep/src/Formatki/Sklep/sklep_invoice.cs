@@ -7,8 +7,6 @@ using bralaVik.web;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Products;
-using ixraLio.Eksport.Interface.Users;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -149,6 +147,21 @@ namespace wapro2sklep.Formatki.Sklep
 			System.DateTime dateTime = new System.DateTime(1970, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Utc);
 			dateTime = dateTime.AddSeconds((double)unixTimeStamp).ToLocalTime();
 			return dateTime;
+		}
+
+		/// <summary>
+		/// The plain form of an item's name (Item.prostaName): Polish letters without their marks.
+		/// </summary>
+		static string Prosta(string nazwa)
+		{
+			const string polskie = "ąćęłńóśźżĄĆĘŁŃÓŚŹŻ", proste = "acelnoszzACELNOSZZ";
+			var sb = new System.Text.StringBuilder(nazwa.Length);
+			foreach (char c in nazwa)
+			{
+				int i = polskie.IndexOf(c);
+				sb.Append(i < 0 ? c : proste[i]);
+			}
+			return sb.ToString();
 		}
 
 

@@ -47,6 +47,8 @@ namespace lormeVan.Set.Faktury
 
         public bool IsExist { get; set; }
 
+        public bool IsFUE { get; set; }
+
         public bool IsCorrectionDocument { get; set; }
 
         public int Kraj { get; set; }

@@ -5,7 +5,7 @@ namespace lormeVan.Set.Faktury
     /// <summary>
     /// A print template chosen in the settings: for invoices the ERP template (Wzorzec) of a kind
     /// of printed object (KluczObiektuWydruku), for receipts the template type (Type, Typ); the
-    /// document type, currency and payment form it is meant for.
+    /// document type, currency and payment form it is meant for; the kind of printout (RodzajWzorca).
     /// </summary>
     public class WzorzecWydruku
     {
@@ -24,5 +24,7 @@ namespace lormeVan.Set.Faktury
         public string Waluta { get; set; }
 
         public int IdFormyPlatnosci { get; set; }
+
+        public lormeVan.Fabryczne.eFaHelper.TypDokumentu RodzajWzorca { get; set; }
     }
 }

@@ -32,7 +32,7 @@ namespace lormeVan.Set.Zamowienia
 
         public bool CzyNIPName { get; set; }
 
-        public bool StatusAktualizacjiProgram { get; set; }
+        public List<string> StatusAktualizacjiProgram { get; set; }
 
         public bool CzyKodKreskowy { get; set; }
 

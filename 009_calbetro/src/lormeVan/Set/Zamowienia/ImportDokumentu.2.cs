@@ -144,6 +144,39 @@ namespace lormeVan.Set.Zamowienia
         }
 
         /// <summary>
+        /// The status update of an order already in the ERP (d.DokId) inside the caller's
+        /// transaction: the order screen hands the ERP status mapped from the shop's status in
+        /// d.Dostawa; in WAPRO MAG (3) it becomes the order's STATUS_ZAM (none mapped: nothing to
+        /// write). False with ErrMsg when the ERP refuses or is another.
+        /// </summary>
+        public bool ZmienFlage(lormeVan.Set.Connection.iConnection conn, DaneInputFlag d, ref DaneOut wynik)
+        {
+            ErrMsg = string.Empty;
+            if (d.IdProgramu != 3)
+            {
+                ErrMsg = string.Format("Zmiana statusu zamówienia nie jest obsługiwana dla programu {0}", d.IdProgramu);
+                return false;
+            }
+            if (!string.IsNullOrEmpty(d.Dostawa) && !erp_api.wapro.dokumenty.zamowienia.dokument.ZmienStatus(true, d.Dostawa, d.DokId, conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans))
+            {
+                ErrMsg = string.Format("Nie można zmienić statusu zamówienia {0} na {1}", d.DokId, d.Dostawa);
+                return false;
+            }
+            wynik.Id = d.DokId;
+            return true;
+        }
+
+        /// <summary>
+        /// The payment update of an order already in the ERP (d.DokId). No ERP of this program
+        /// keeps a paid amount on an order, so it is refused with ErrMsg.
+        /// </summary>
+        public bool ZmienPlatnosc(lormeVan.Set.Connection.iConnection conn, DaneInputPlatnosc d, ref DaneOut wynik)
+        {
+            ErrMsg = string.Format("Zmiana płatności zamówienia nie jest obsługiwana dla programu {0}", d.IdProgramu);
+            return false;
+        }
+
+        /// <summary>
         /// The printout of the ERP order the import made (input.IsOrder), by the documents side
         /// of the ERP (Fabryka.GetInvoice) on the import's connection and transaction.
         /// </summary>

@@ -70,15 +70,15 @@ namespace wapro2sklep.Formatki.Wapro
 
                 try
                 {
-                    // Each shop row from this package is matched by symbol to products that carry
-                    // an update date. A row with no match still appears in the result, but then p
-                    // is empty and FirstOrDefault() returns null, so reading NazwaProduktu throws
-                    // and the report is dropped by the empty catch below.
-                    var z = produktySklepLista.GroupJoin(xProdukty.Where(w => w.DataAktualizacji != null), o => o.psk_Kod, p => p.Symbol, (o, p) => new
+                    // Each shop row from this package is matched by symbol to the products built
+                    // for the export; the update date is the shop row's. A row with no match still
+                    // appears in the result, but then p is empty and FirstOrDefault() returns null,
+                    // so reading Nazwa throws and the report is dropped by the empty catch below.
+                    var z = produktySklepLista.GroupJoin(xProdukty, o => o.psk_Kod, p => p.Symbol, (o, p) => new
                     {
-                        NazwaProduktu = p.FirstOrDefault().NazwaProduktu,
+                        NazwaProduktu = p.FirstOrDefault().Nazwa,
                         Symbol = o.psk_Kod,
-                        DataAktualizacji = p.FirstOrDefault().DataAktualizacji
+                        DataAktualizacji = o.psk_Modyfikacja
                     }).ToList();
 
                     if (z != null && z.Count() > 0 && wyslijRaport == true)

@@ -4,6 +4,7 @@ using lormeVan.Get.Produkty;
 using ixraLio.Eksport.Interface.Produkt;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
+using Z.EntityFramework.Extensions;
 
 namespace wapro2sklep.Formatki.Wapro {
 	public partial class w_produkty : RadForm {
@@ -153,6 +154,42 @@ namespace wapro2sklep.Formatki.Wapro {
 				Updated = a.IsUpdated ? a.Updated : new System.DateTime?(),
 				Json = a.Json
 			};
+		}
+
+		/// <summary>
+		/// Name of this shop's category with the given shop category id; empty when none is found.
+		/// </summary>
+		private string GetCategoryShopName(string kategoria) {
+			long id;
+			long.TryParse(kategoria, out id);
+			using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+			{
+				return ctx.kategorie.Where(k => k.kat_Sklep == this.IdUstawienia && k.kat_SklepId == id).Select(k => k.kat_Nazwa).FirstOrDefault() ?? string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// Replaces this shop's cache rows with the entries read from the shop, JSON included.
+		/// Exceptions go to the event log only.
+		/// </summary>
+		private void UpdateCache(System.Collections.Generic.List<DictionaryShop> lDictionaryShop) {
+			try
+			{
+				using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+				{
+					ctx.Database.CommandTimeout = 0;
+					var lp = ctx.CacheShops.Where(w => w.Settings == this.IdUstawienia);
+					if (lp.Count() > 0)
+					{
+						ctx.BulkDelete(lp);
+					}
+					ctx.BulkInsert(lDictionaryShop.Select(ToCacheShopWithJson).ToList());
+				}
+			}
+			catch (System.Exception ex)
+			{
+				evLog?.WriteEntry($"UpdateCache Exception:{ex.Message}", System.Diagnostics.EventLogEntryType.Error);
+			}
 		}
 
 		/// <summary>

@@ -27,7 +27,7 @@ namespace wapro2sklep.Formatki.Wapro
         Eksport.Interface.Produkt.ProduktInput EksportProduktPrzetworz(ixraLio.Data.S2S.ProductModelView dr, SqlConnection lConn, string wyborZnacznika, string typDost, string typNieDost, string czasDost, string czasNieDost, bool czyKatAsortyment2, string imgSuffix, string imgWyklucz, int imgRozmiarLoga, bool uploadGroupPrice, out Eksport.produkt.TypAktualizacji typAktualizacji)
         {
             Eksport.Interface.Produkt.ProduktInput produktInput = new Eksport.Interface.Produkt.ProduktInput();
-            typAktualizacji = Eksport.produkt.TypAktualizacji.Update;
+            typAktualizacji = Eksport.produkt.TypAktualizacji.Szybka;
             try
             {
                 #region "Init"
@@ -166,11 +166,11 @@ namespace wapro2sklep.Formatki.Wapro
                 #region "Typ produktu"
                 if (dr.Typ == "VP")
                 {
-                    produktInput.Typ = Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha;
+                    produktInput.Typ = Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut;
                 }
                 else if (dr.Typ == "UP")
                 {
-                    produktInput.Typ = Eksport.Interface.Produkt.ProduktInput.TypProduktu.ProduktWirtualny;
+                    produktInput.Typ = Eksport.Interface.Produkt.ProduktInput.TypProduktu.Wirtualny;
                 }
                 else
                 {
@@ -181,11 +181,11 @@ namespace wapro2sklep.Formatki.Wapro
                 #region "Typ aktualizacji"
                 if (this.metodaAktualizacji == 2 || (this.metodaAktualizacji == 3 && wSklepie))
                 {
-                    typAktualizacji = Eksport.produkt.TypAktualizacji.Update;
+                    typAktualizacji = Eksport.produkt.TypAktualizacji.Szybka;
                 }
                 else
                 {
-                    typAktualizacji = Eksport.produkt.TypAktualizacji.Insert;
+                    typAktualizacji = Eksport.produkt.TypAktualizacji.Dokladna;
                 }
 
                 if (uploadGroupPrice == true)
@@ -231,8 +231,8 @@ namespace wapro2sklep.Formatki.Wapro
                     p_NumerDostawcy = dr.NumerDostawcy,
                     p_PKWIU = string.Empty,
                     p_OtherSKU = dr.OtherSKU,
-                    p_PN = produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha ? dr.SymbolRodzica.ToString() : dr.Symbol,
-                    p_PNcecha = produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha ? dr.Symbol : string.Empty,
+                    p_PN = produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut ? dr.SymbolRodzica.ToString() : dr.Symbol,
+                    p_PNcecha = produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut ? dr.Symbol : string.Empty,
                     p_Waga = Waga,
                     p_Wirtualny = p_Wirtualny,
                     pro_KluczObcy = dr.ProducentId.ToString(),
@@ -273,7 +273,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                 #region "Atrybuty Cechy"
 
-                if (produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha)
+                if (produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut)
                 {
 
                     produktInput.Atrybut = new Eksport.Interface.Produkt.Atrybut()
@@ -557,7 +557,7 @@ namespace wapro2sklep.Formatki.Wapro
                 #region "Infomracje Uszupełniające"
 
                 #region "Pola Dodatkowe Opisu"
-                if (typAktualizacji == Eksport.produkt.TypAktualizacji.Insert && produktInput.Typ != Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha)
+                if (typAktualizacji == Eksport.produkt.TypAktualizacji.Dokladna && produktInput.Typ != Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut)
                 {
                     if (lFields.Count > 0)
                     {
@@ -596,7 +596,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                 #region "Powiązania z kategoriami"
 
-                if (typAktualizacji == Eksport.produkt.TypAktualizacji.Insert && produktInput.Typ != Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha)
+                if (typAktualizacji == Eksport.produkt.TypAktualizacji.Dokladna && produktInput.Typ != Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut)
                 {
                     try
                     {
@@ -653,7 +653,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                         #region "newProKat"
 
-                        using (emow2s db = new emow2s(Form1.GetConnStr(Form1.ConnectionType.Sklep, 10)))
+                        using (emow2s db = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
                         {
                             foreach (wapro2sklep.model.kategorie_mapa_produkty item in db.kategorie_mapa_produkty.Where(p => p.kmp_ProduktId == _Id && p.kategorie.kat_Sklep == this.IdUstawienia).ToList())
                             {
@@ -691,7 +691,7 @@ namespace wapro2sklep.Formatki.Wapro
                 #endregion
 
                 #region "Pobierz Zdjecia"
-                if (bezZdjec == false && typAktualizacji == Eksport.produkt.TypAktualizacji.Insert)
+                if (bezZdjec == false && typAktualizacji == Eksport.produkt.TypAktualizacji.Dokladna)
                 {
                     try
                     {
@@ -701,7 +701,7 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             fullSymbol = produktInput.Wlasciwosci.symbolRodzica;
                         }
-                        else if (produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.produktCecha)
+                        else if (produktInput.Typ == Eksport.Interface.Produkt.ProduktInput.TypProduktu.Atrybut)
                         {
                             fullSymbol = produktInput.Wlasciwosci.symbolRodzica;
                         }
@@ -754,7 +754,7 @@ namespace wapro2sklep.Formatki.Wapro
                                         dri["zdj_Tytul"] = dri["zdj_Tytul"].ToString().Replace(".jpg", string.Empty).Replace(".gif", string.Empty).Replace(".jpeg", string.Empty).Replace(".png", string.Empty);
                                         bool zmieniony = false;
 
-                                        System.Drawing.Image obrazek2 = null;
+                                        System.Drawing.Bitmap obrazek2 = null;
                                         string _pathObrazek = string.Empty;
 
                                         if (dri["zaw_Zawartosc"] is DBNull || ((byte[])dri["zaw_Zawartosc"]).Length == 0)

@@ -9,8 +9,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using bralaVik.Helpers;
-using lormeVan.DTO.Produkty;
-using lormeVan.Flags;
 using lormeVan.Get;
 using lormeVan.Get.Query;
 using lormeVan.Get.Produkty;
@@ -20,13 +18,14 @@ using ixraLio.Eksport;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.ERP.web;
 using ixraLio.objekty.AB;
-using ixraLio.Objekty.Emo;
 using ixraLio.objekty.ERP.wyslij;
 using Newtonsoft.Json;
 using Telerik.WinControls.UI;
 using wapro2sklep.Helpers;
 using wapro2sklep.model;
 using erp = wapro2sklep.Formatki.Wapro;
+using produkt = ixraLio.Eksport.produkt;
+using parametry = ixraLio.Eksport.parametry;
 using s2s = wapro2sklep.Formatki.Sklep;
 using DictionaryShop =
     ixraLio.Eksport.Interface.Produkt.DictionaryShop;
@@ -52,8 +51,8 @@ namespace wapro2sklep.Formatki.Wapro
                     connWapro.Open();
                     if (connWapro.State == ConnectionState.Open)
                     {
-                        var wKlient = new ProductController();
-                        wKlient.czy = this;
+                        var wKlient = new ExportScope();
+                        wKlient.form = this;
                         var IleSlepy = uProdukty.IleSzybka;
                         // A batch size of 0 from the settings falls back to 200, which also keeps
                         // the modulo in the send loop from dividing by zero.
@@ -331,15 +330,15 @@ namespace wapro2sklep.Formatki.Wapro
                         }
 
                         var test2 = new produkt(
-                            CS: "emoEntity",
-                            IdSklep: IdUstawienia,
-                            lDictionaryShop: DSI,
-                            lAtrybuty: lAtrybuty_,
-                            OptionsKT: _OptionsKT,
-                            webserwis: uWebserwis,
-                            uProd: uProdukty,
-                            connEmo: ConnEmo.ConnectionString,
-                            evLog: evLog);
+                            aplikacja: "emoEntity",
+                            idUstawienia: IdUstawienia,
+                            CacheFromERP: DSI,
+                            GrupaAtrybutow: lAtrybuty_,
+                            opcje: _OptionsKT,
+                            uWebserwis: uWebserwis,
+                            uProdukty: uProdukty,
+                            connStrEmo: ConnEmo.ConnectionString,
+                            evlog: evLog);
 
                         test2.Worker = worker;
                         test2.CzasPostoju = uProdukty.CzasPostoju;
@@ -381,9 +380,7 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             try
                             {
-                                wKlient.buildXProdukt(dr, znacznikID, porownaj,
-                                    caDos, caNie, caDosI, caNieI,
-                                    mapkaKatAsort, suffix, textWy, iZamienionaCenaFi);
+                                wKlient.AddProduct(dr);
                             }
                             catch (Exception ex) { }
                         });
@@ -412,11 +409,11 @@ namespace wapro2sklep.Formatki.Wapro
                         var groupPrices = uProdukty.GroupPrices;
 
                         // Only main products go into the send loop; variant rows stay in
-                        // wKlient.xProdukty and are attached to their parent by SymbolBaza below.
+                        // wKlient.xProdukty and are attached to their parent by SymbolRodzica below.
                         // Sorting by Symbol keeps the send order stable across runs despite the
                         // parallel build.
                         List<ProductModelView> xProdukty = wKlient.xProdukty
-                                                    .Where(x=>x.DodatkowyAtrybut == ProductModelView.typAtrybut.NieDotyczy)
+                                                    .Where(x=>string.IsNullOrEmpty(x.SymbolRodzica))
                                                     .OrderBy(x => x.Symbol)
                                                     .ToList();
 
@@ -451,10 +448,10 @@ namespace wapro2sklep.Formatki.Wapro
                             {
                                 var produktInput = EksportProduktPrzetworz(dr, connWapro, znacznikID, caDos, caNie, caDosI, caNieI, mapkaKatAsort, suffix, textWy, iZamienionaCenaFi, groupPrices, out produkt.TypAktualizacji typAktualizacji);
                                 var listaAtrybutow = new BlockingCollection<ProduktInput>();
-                                // Variants are matched to the parent by SymbolBaza equal to the
+                                // Variants are matched to the parent by SymbolRodzica equal to the
                                 // parent's Symbol; a variant whose parent was not built is never
                                 // sent.
-                                foreach (var aProd in wKlient.xProdukty.Where(x => x.DodatkowyAtrybut != ProductModelView.typAtrybut.NieDotyczy && x.SymbolBaza == dr.Symbol))
+                                foreach (var aProd in wKlient.xProdukty.Where(x => !string.IsNullOrEmpty(x.SymbolRodzica) && x.SymbolRodzica == dr.Symbol))
                                 {
                                     // A variant with both Atrybut and Wartosc empty is logged and
                                     // skipped rather than sent.
@@ -473,7 +470,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     }
                                 }
 
-                                produktInput.PowiazaneAtrybutyProduktowe = listaAtrybutow.OrderBy(x => x.Symbol).ToList();
+                                produktInput.PowiazaneAtrybutyProduktowe = listaAtrybutow.OrderBy(x => x.Wlasciwosci.p_PNcecha).ToList();
 
                                 // The parent is queued before its variants, so the parent exists
                                 // when the variants are processed in the same batch.
@@ -486,7 +483,7 @@ namespace wapro2sklep.Formatki.Wapro
                                 // every IleSlepy items. With IleSlepy = 200, items 200, 400, 600
                                 // trigger Aktualizacja; ileWyslanych starts at 1 so the first
                                 // flush lands on the 200th item, not the first.
-                                if(typAktualizacji == produkt.TypAktualizacji.produkt || ileWyslanych % IleSlepy == 0)
+                                if(typAktualizacji == produkt.TypAktualizacji.Dokladna || ileWyslanych % IleSlepy == 0)
                                 {
                                     test2.Aktualizacja();
 
@@ -498,14 +495,14 @@ namespace wapro2sklep.Formatki.Wapro
                                     // and only after a full product update has been flushed, so
                                     // the product already exists in the shop. Products is filled
                                     // by the AddOnlyNewProduct block above the loop.
-                                    if (uProdukty.AddOnlyNewProduct && ProduktInput.TypProduktu.wariant != produktInput.Typ && typAktualizacji == produkt.TypAktualizacji.produkt)
+                                    if (uProdukty.AddOnlyNewProduct && ProduktInput.TypProduktu.Atrybut != produktInput.Typ && typAktualizacji == produkt.TypAktualizacji.Dokladna)
                                     {
                                         var param = new parametry(
-                                            connStr: "emoEntity3",
-                                            IdSklep: IdUstawienia,
-                                            webserwis: uWebserwis,
-                                            uProd: uProdukty,
-                                            connEmo: ConnEmo.ConnectionString
+                                            Aplikacja: "emoEntity3",
+                                            IdUstawienia: IdUstawienia,
+                                            uWebserwis: uWebserwis,
+                                            uProdukty: uProdukty,
+                                            connStrCalbetro: ConnEmo.ConnectionString
                                         );
 
                                         var NowaMetoda = uProdukty.NowaMetodaEksportuParametrow ? true : false;
@@ -533,7 +530,7 @@ namespace wapro2sklep.Formatki.Wapro
                         }
 
                         #region Null
-                        IEnumerable<ProductModelView> nullProd = wKlient.xProdukty.Where(x => x.DodatkowyAtrybut == ProductModelView.typAtrybut.NieDotyczy && string.IsNullOrEmpty(x.Nazwa_));
+                        IEnumerable<ProductModelView> nullProd = wKlient.xProdukty.Where(x => string.IsNullOrEmpty(x.SymbolRodzica) && string.IsNullOrEmpty(x.Nazwa));
 
                         foreach (var dr in nullProd)
                         {

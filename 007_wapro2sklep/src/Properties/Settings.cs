@@ -230,5 +230,20 @@ namespace wapro2sklep.Properties
                 return ((string)(this["AutoName"]));
             }
         }
+
+        /// <summary>
+        /// Database of the program's own tables on the ERP's server; the description windows switch
+        /// their ERP connection to it so both writes share one transaction.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ELRALIN")]
+        public string WAPRO_BazaKonf
+        {
+            get
+            {
+                return ((string)(this["WAPRO_BazaKonf"]));
+            }
+        }
     }
 }

@@ -84,19 +84,17 @@ namespace wapro2sklep.Formatki.Wapro
                     }
                     if (lDocExport.Count > 0)
                     {
-                        // Only documents with a documents_export row for this shop are kept, and
-                        // the export row supplies PlatterId and dok_Typ in place of the values
-                        // from the query.
+                        // Only documents with a documents_export row for this shop are kept.
                         lDocuments = tmp
-                            .Join(lDocExport.Where(x => x.doce_Sklep == IdUstawienia), documents => documents.dok_Id, dokeExport => dokeExport.doce_Dok, (documents, dokeExport) => new
+                            .Join(lDocExport.Where(x => x.doce_Sklep == IdUstawienia), documents => documents.dok_Id, dokeExport => dokeExport.doce_Document, (documents, dokeExport) => new
                             {
                                 Documents = documents,
                                 doce_export = dokeExport
                             }).Select(x => new Documents()
                             {
                                 dok_Id = x.Documents.dok_Id,
-                                PlatterId = x.doce_export.doce_PlatterId,
-                                dok_Typ = x.doce_export.doce_Typ,
+                                PlatterId = x.Documents.PlatterId,
+                                dok_Typ = x.Documents.dok_Typ,
                                 dok_NrPelny = x.Documents.dok_NrPelny,
                                 dok_PodmiotPelnaNazwa = x.Documents.dok_PodmiotPelnaNazwa,
                                 dok_DokumentIdPowiazanego = x.Documents.dok_DokumentIdPowiazanego,
@@ -235,7 +233,7 @@ namespace wapro2sklep.Formatki.Wapro
                         }
                         // A type 16 document is dropped when Documents_Processing already holds a
                         // row for it under this shop.
-                        if (key.dok_Typ == 16 && documentProcessings.Where(x => x.proc_RecipetId == key.dok_Id).Count() > 0)
+                        if (key.dok_Typ == 16 && documentProcessings.Where(x => x.proc_NumberId == key.dok_Id).Count() > 0)
                         {
                             lTmp.Add(key);
                         }

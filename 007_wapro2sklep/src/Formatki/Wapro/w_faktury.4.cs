@@ -56,7 +56,7 @@ namespace wapro2sklep.Formatki.Wapro {
                         rep = new ixraLio.ERP.raporty.faktury.Raport();
 
                         SqlConnection connemo = Form1.GetConnemoDB(0);
-                        ixraLio.Eksport.zamowienia eFact = new ixraLio.Eksport.zamowienia(IdProgramu, IdUstawienia, uWebserwis, uProdukty, ConnStr, null);
+                        ixraLio.Eksport.zamowienia eFact = new ixraLio.Eksport.zamowienia(IdProgramu.ToString(), IdUstawienia, uWebserwis, uProdukty, ConnStr, null);
                         var faktura = lormeVan.Set.Fabryka.GetInvoice(IdProgramu);
                         faktura.Conn = iConn.Dane.Conn;
                         faktura.Trans = iConn.Dane.Trans;
@@ -684,7 +684,7 @@ namespace wapro2sklep.Formatki.Wapro {
                                                             // to tell that the document was already sent.
                                                             DbContextExtensions.SingleInsert(model, new wyslane {
                                                                 log_Data = DateTime.Now,
-                                                                log_Dokument = resolvedOrderERP,
+                                                                log_Dokument = (int)resolvedOrderERP,
                                                                 log_ShopStatus = ss,
                                                                 log_Typ = 48,
                                                                 log_Msg = txt + "<br>" + Environment.MachineName + "<br>",
@@ -763,7 +763,7 @@ namespace wapro2sklep.Formatki.Wapro {
                                                         }
                                                         DbContextExtensions.SingleInsert(model, new wyslane {
                                                             log_Data = DateTime.Now,
-                                                            log_Dokument = resolvedOrderERP,
+                                                            log_Dokument = (int)resolvedOrderERP,
                                                             log_ShopStatus = ss,
                                                             log_Typ = 48,
                                                             log_Msg = txt + "<br>" + Environment.MachineName + "<br>",

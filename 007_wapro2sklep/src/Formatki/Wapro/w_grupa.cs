@@ -13,8 +13,6 @@ using System.Diagnostics;
 using Telerik.WinControls.Data;
 
 using bralaVik.Helpers.New;
-using ixraLio.Eksport.produkty.New;
-using ixraLio.ERP.New;
 using Z.EntityFramework.Extensions;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using System.Windows.Forms.Integration;

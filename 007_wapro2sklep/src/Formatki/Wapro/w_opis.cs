@@ -78,7 +78,7 @@ namespace wapro2sklep.Formatki.Wapro
                     // Switching database keeps the same connection, so the library update runs
                     // inside the same transaction as the ERP change and both commit or roll back
                     // together.
-                    Conn.ChangeDatabase(erp_api.bin.Settings.Biblioteka);
+                    Conn.ChangeDatabase(Properties.Settings.Default.WAPRO_BazaKonf);
                     // OpisWbazie runs even when ZmienOpis failed, but the transaction is then
                     // rolled back anyway, so neither database keeps a partial change.
                     if (!this.OpisWbazie(Conn, trans) || error)

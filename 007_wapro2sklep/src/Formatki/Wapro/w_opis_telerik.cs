@@ -115,7 +115,7 @@ namespace wapro2sklep.Formatki.Wapro
                     var x = lConn.Database;
                     // Same connection and transaction, so the ERP record update and the shop
                     // description update commit or roll back together.
-                    lConn.ChangeDatabase(Settings.Default.WAPRO_BazaKonf);
+                    lConn.ChangeDatabase(Properties.Settings.Default.WAPRO_BazaKonf);
 
 
                     // Roll back if either write failed; the shop update still runs when the ERP

@@ -11,7 +11,7 @@ namespace lormeVan.Set.Faktury
     {
         public Guid KluczObiektuWydruku { get; set; }
 
-        public int Wzorzec { get; set; }
+        public int? Wzorzec { get; set; }
 
         public int Typ { get; set; }
 

@@ -67,6 +67,10 @@ namespace wapro2sklep.Formatki.Wapro {
 			public int Kolejnosc { get; set; }
 			public string WartoscJest { get; set; } = string.Empty;
 			public string WartoscNiema { get; set; } = string.Empty;
+			/// <summary>Stock of the row that can be sent.</summary>
+			public decimal? doWyslania { get; set; }
+			/// <summary>1 when the times come from a delivery-time rule, 0 when none applied.</summary>
+			public int odCzasora { get; set; }
 		}
 
 		public class ListaAtrybutow

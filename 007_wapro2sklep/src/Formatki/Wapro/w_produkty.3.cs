@@ -20,13 +20,9 @@ using allegro_api;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Wordprocessing;
 using calbetro.Connection;
-using calbetro.Connection.Classes;
 using bralaVik;
 using bralaVik.Helpers;
-using lormeVan.Query;
-using ixraLio.Eksport.Entity;
 using ixraLio.Eksport.Interface;
-using ixraLio.Eksport.Interface.Wfmag;
 using erp_api;
 using Newtonsoft.Json;
 using subiekt_api;
@@ -107,8 +103,8 @@ namespace wapro2sklep.Formatki.Wapro
                         // example, database number 2 gives idBaza = 200000.
                         var idBaza = s_mag.GetNumber(dbName) * zakresIDMagazynu;
 
-                        var lFilterStany = lMagazyny.Where(m => m.mkt_Typ == 0 && m.mkt_WFMag == 1).ToList();
-                        var lFilterCzasRealizacji = lMagazyny.Where(m => m.mkt_TypTowaruVp == 1).ToList();
+                        var lFilterStany = lMagazyny.Where(m => m.mag_Eskport).ToList();
+                        var lFilterCzasRealizacji = lMagazyny.Where(m => m.mag_Reservation).ToList();
 
                         foreach (var vm in jakieMagazyny.Split(','))
                         {
@@ -116,7 +112,7 @@ namespace wapro2sklep.Formatki.Wapro
                             // An entry that does not parse leaves magId at 0.
                             int.TryParse(vm.Trim(), out magId);
 
-                            var magDef = lFilterStany.FirstOrDefault(p => p.mkt_MagIdWapro == magId);
+                            var magDef = lFilterStany.FirstOrDefault(p => p.mag_MagazynId == magId);
                             if (currentDB != dbName)
                             {
                                 if (magDef != null)
@@ -130,10 +126,10 @@ namespace wapro2sklep.Formatki.Wapro
                             }
                             else
                             {
-                                // For the current database, warehouses marked with mkt_TypTowaruVp
-                                // == 1 are left out of the list. Every other entry is passed
+                                // For the current database, reservation warehouses
+                                // (mag_Reservation) are left out of the list. Every other entry is passed
                                 // through unchanged, including ones not defined in lMagazyny.
-                                magDef = lFilterCzasRealizacji.FirstOrDefault(w => w.mkt_MagIdWapro == magId);
+                                magDef = lFilterCzasRealizacji.FirstOrDefault(w => w.mag_MagazynId == magId);
                                 if (magDef == null)
                                 {
                                     wstawienie += $"{magId},";
@@ -173,20 +169,18 @@ namespace wapro2sklep.Formatki.Wapro
                                         vV.DBName = dbName;
                                     }
 
-                                    lCzasDostepnosc = ctx.Database.SqlQuery<czas_realizacji>("select czasr_ID, czasr_TypWapro, czasr_Nazwa, case when czasr_Sklep = {0} then 1 else 0 end czasr_Sklep, case when czasr_PrzypiszTab = 1 then 1 else 0 end czasr_PrzypiszTab, case when czasr_TypPrzedzialu = 1 then 1 else 0 end czasr_TypPrzedzialu, czasr_Typ, czasr_WartoscOd, czasr_WartoscDo, czasr_ModDate, czasr_ModTime, czasr_Check, '' czasr_ZewId, case when czasr_Electronic = 1 then 1 else 0 end czasr_Electronic, case when czasr_Physical = 1 then 1 else 0 end czasr_Physical from czas_realizacji", IdUstawienia).ToList();
+                                    // This shop's delivery-time rules and the shop's delivery times they
+                                    // point at (czasr_Jest / czasr_Niema against scr_SklepId).
+                                    lCzasDostepnosc = ctx.czas_realizacji.Where(w => w.czasr_Sklep == IdUstawienia).ToList();
 
-                                    lCzasRealizacji =
-                                        ctx.Database.SqlQuery<sl_czas_realizacji>(
-                                            "SELECT slcz_CzasRealizacjiId, slcz_CzasPrzypisanieId, CASE WHEN slcz_Sklep = {0} THEN 1 ELSE 0 END slcz_Sklep FROM sl_czas_realizacji",
-                                            IdUstawienia).ToList();
+                                    lCzasRealizacji = ctx.sl_czas_realizacji.Where(w => w.scr_Sklep == IdUstawienia).ToList();
 
-                                    // Maps each assignment id to a delivery-time id, using only
-                                    // rows that belong to this shop. When an assignment has
+                                    // Maps each shop delivery-time id to its SKU. When an id has
                                     // several rows, the first one returned wins.
                                     _czasSkuById = lCzasRealizacji
-                                        .Where(s => s.slcz_Sklep == 1)
-                                        .GroupBy(s => s.slcz_CzasPrzypisanieId)
-                                        .ToDictionary(g => g.Key, g => g.First().slcz_CzasRealizacjiId);
+                                        .Where(w => w.scr_SklepId.HasValue)
+                                        .GroupBy(w => w.scr_SklepId.Value)
+                                        .ToDictionary(g => g.Key, g => g.First().scr_SKU);
 
                                     query =
                                         $"select stas_ID, stas_Rodzaj, stas_Nazwa, case when stas_Sklep = {IdUstawienia} then 1 else 0 end stas_Sklep, stas_IdWapro, stas_Magazyn, stas_From, stas_To, stas_Untill, case when stas_Notify = 1 then 1 else 0 end stas_Notify, case when stas_Electronic = 1 then 1 else 0 end stas_Electronic, s.stas_Physical from Statusy";
@@ -238,17 +232,10 @@ namespace wapro2sklep.Formatki.Wapro
                                             st_Stan = 0
                                         });
 
-                                    // Quantities for the same product and attribute key are summed
-                                    // across warehouses and databases. For example, 3 in one
-                                    // database plus 2 in another gives st_Stan = 5.
-                                    var t1 = lStany.GroupBy(p => new { TowId = p.TowID, AttributeKey = p.AttributeKey }).Select(p => new stany()
-                                    {
-                                        st_Sklep = this.IdUstawienia,
-                                        st_Stan = p.Sum(s => s.Stan),
-                                        st_TowId = p.Key.TowId,
-                                        st_SkId = null,
-                                        st_SwId = p.Key.AttributeKey,
-                                    }).ToList();
+                                    // Quantities for the same product and warehouse are summed across
+                                    // databases. For example, 3 in one database plus 2 in another
+                                    // gives st_Stan = 5.
+                                    var t1 = lStany.GroupBy(p => new ax<int, string>(p.Id, p.Magazyn.ToString())).Select(ToStany).ToList();
                                     if (t1.Count > 0)
                                     {
                                         ctx.BulkMerge(t1, p => p.BatchSize = 5000);
@@ -258,63 +245,54 @@ namespace wapro2sklep.Formatki.Wapro
 
                                 }
 
-                                // Joins delivery times to assignment rows and then joins the
-                                // result to the assignment rows a second time, so a delivery time
-                                // with n assignment rows gives n × n view rows. The second join
-                                // takes slcz_Sklep from the inner row.
-                                lViewCzas = lCzasDostepnosc.Join(lCzasRealizacji, o => o.czasr_ID, i => i.slcz_CzasRealizacjiId, (o, i) => new CzasRealizacjiViewModel()
+                                // Joins each delivery-time rule to the shop delivery time it gives
+                                // when the product is in stock (czasr_Jest); a rule whose time is
+                                // not among this shop's delivery times is left out.
+                                lViewCzas = lCzasDostepnosc.Join(lCzasRealizacji, o => o.czasr_Jest, i => i.scr_SklepId, (o, i) => new CzasRealizacjiViewModel()
                                 {
-                                    slcz_CzasPrzypisanieId = i.slcz_CzasPrzypisanieId,
-                                    slcz_Sklep = o.czasr_Sklep == 1 ? 1 : 0,
-                                    slcz_Id = o.czasr_ID,
-                                    slcz_Nazwa = o.czasr_Nazwa,
+                                    slcz_CzasPrzypisanieId = i.scr_Id,
+                                    slcz_Sklep = i.scr_Sklep == IdUstawienia ? 1 : 0,
+                                    slcz_Id = o.czasr_Id,
+                                    slcz_Nazwa = i.scr_Nazwa,
                                     slcz_TypPrzedzialu = o.czasr_TypPrzedzialu == 1 ? 1 : 0,
-                                    slcz_TypWapro = o.czasr_TypWapro,
-                                    slcz_Check = o.czasr_Check.Length > 0
-                                        ? DateTime.ParseExact(o.czasr_ModDate + " " + o.czasr_ModTime,
-                                            "yyyy-MM-dd HH:mm:ss",
-                                            System.Globalization.CultureInfo.InvariantCulture)
-                                        : DateTime.Now,
                                     slcz_Typ = o.czasr_Typ,
-                                    slcz_WartoscOd = o.czasr_WartoscOd,
-                                    slcz_WartoscDo = o.czasr_WartoscDo
-                                })
-                                .Join(lCzasRealizacji, o => o.slcz_Id, i => i.slcz_CzasRealizacjiId, (o, i) => new CzasRealizacjiViewModel()
-                                {
-                                    slcz_CzasPrzypisanieId = o.slcz_CzasPrzypisanieId,
-                                    slcz_Sklep = i.slcz_Sklep == 1 ? 1 : 0,
-                                    slcz_Id = o.slcz_Id,
-                                    slcz_Nazwa = o.slcz_Nazwa,
-                                    slcz_TypPrzedzialu = o.slcz_TypPrzedzialu,
-                                    slcz_TypWapro = o.slcz_TypWapro,
-                                    slcz_Check = o.slcz_Check,
-                                    slcz_Typ = o.slcz_Typ,
-                                    slcz_WartoscOd = o.slcz_WartoscOd,
-                                    slcz_WartoscDo = o.slcz_WartoscDo
+                                    czasr_Symbol = o.czasr_Dostepnosc
                                 }).ToList();
 
                                 if (lViewCzas.Count > 0)
                                 {
-                                    // Matches each stock row to the first view row with the same
-                                    // assignment id. Stock rows with no match are kept, with the
-                                    // delivery-time id, assignment id, type and range all set to
-                                    // 0. A stock row whose StatusViewModel is null throws.
-                                    lStanyCzas = lStany.GroupJoin(lViewCzas, sc => sc.StatusViewModel.slcz_CzasPrzypisanieId, st => st.slcz_CzasPrzypisanieId, (s1, t1) => new { s1, d0 = t1.FirstOrDefault() }).Select(@t => new ExportCzasRealizacji()
+                                    // Gives each stock row the delivery times of the first warehouse
+                                    // rule (czasr_Oparty_Na == 2, lowest czasr_Lp) naming its
+                                    // warehouse. Stock rows with no rule are kept with empty times and
+                                    // odCzasora 0.
+                                    lStanyCzas = lStany.Select(s1 => new
                                     {
-                                        slcz_Id = @t.d0 == null ? 0 : @t.s1.StatusViewModel.slcz_Id,
-                                        slcz_CzasPrzypisanieId = @t.d0 == null ? 0 : @t.s1.StatusViewModel.slcz_CzasPrzypisanieId,
+                                        s1,
+                                        d0 = lCzasDostepnosc.Where(c => c.czasr_Oparty_Na == 2 && (c.czasr_Dostepnosc ?? string.Empty).Trim().ToLower() == (s1.MagazynNazwa ?? string.Empty).Trim().ToLower()).OrderBy(c => c.czasr_Lp).FirstOrDefault()
+                                    }).Select(@t => new
+                                    {
+                                        @t.s1,
+                                        @t.d0,
+                                        jest = @t.d0 == null ? null : lCzasRealizacji.FirstOrDefault(w => w.scr_SklepId == @t.d0.czasr_Jest),
+                                        niema = @t.d0 == null ? null : lCzasRealizacji.FirstOrDefault(w => w.scr_SklepId == @t.d0.czasr_Niema)
+                                    }).Select(@t => new ExportCzasRealizacji()
+                                    {
+                                        Id = @t.s1.Id,
+                                        Magazyn = @t.s1.Magazyn,
+                                        MagazynNazwa = @t.s1.MagazynNazwa,
+                                        Symbol = @t.s1.Symbol,
+                                        SklepId = @t.s1.SklepId,
                                         DBName = @t.s1.DBName,
-                                        ProductID = @t.s1.TowID,
-                                        Sku = @t.s1.TowKod,
-                                        StockID = @t.s1.StockID,
-                                        AttributeKey = @t.s1.AttributeKey,
-                                        KoncowyProdId = @t.s1.KoncowyProdId,
                                         Stan = @t.s1.Stan,
-                                        Ean = @t.s1.Ean,
-                                        KasujTowKod = @t.s1.KasujTowKod,
-                                        TypWyjatku = @t.d0 == null ? 0 : @t.d0.slcz_Typ,
-                                        WartoscOd = @t.d0 == null ? 0 : @t.d0.slcz_WartoscOd,
-                                        WartoscDo = @t.d0 == null ? 0 : @t.d0.slcz_WartoscDo
+                                        doWyslania = @t.s1.Stan,
+                                        odCzasora = @t.d0 == null ? 0 : 1,
+                                        Kolejnosc = @t.d0 == null ? 0 : @t.d0.czasr_Lp.GetValueOrDefault(),
+                                        CzasDostepny = @t.jest == null ? string.Empty : @t.jest.scr_Nazwa,
+                                        IdCzasJest = @t.jest == null ? 0 : @t.jest.scr_SklepId.GetValueOrDefault(),
+                                        CzasNiedostepny = @t.niema == null ? string.Empty : @t.niema.scr_Nazwa,
+                                        IdCzasNieMa = @t.niema == null ? 0 : @t.niema.scr_SklepId.GetValueOrDefault(),
+                                        WartoscJest = @t.d0 == null ? string.Empty : @t.d0.czasr_WartoscJest,
+                                        WartoscNiema = @t.d0 == null ? string.Empty : @t.d0.czasr_WartoscNieMa
                                     }).ToList();
                                 }
                             }

@@ -13,6 +13,18 @@ namespace wapro2sklep.Formatki.Wapro
             Id = id;
             Magazyn = magazyn;
         }
+
+        // Compared by value, as a grouping key must be.
+        public override bool Equals(object obj)
+        {
+            var other = obj as ax<TId, TMagazyn>;
+            return other != null && Equals(Id, other.Id) && Equals(Magazyn, other.Magazyn);
+        }
+
+        public override int GetHashCode()
+        {
+            return (Id == null ? 0 : Id.GetHashCode()) * 31 + (Magazyn == null ? 0 : Magazyn.GetHashCode());
+        }
     }
 
     /// <summary>

@@ -207,14 +207,14 @@ namespace wapro2sklep.Formatki.Wapro
                                        Webserwis Webserwis,
                                        Produkty Produkty)
         {
-            stany ws = null;
+            ixraLio.Eksport.stany ws = null;
             ixraLio.ERP.wyslij.stany.produkty produkty = null;
 
             try
             {
                 // The connection used here comes from Form1.GetConnStr(10), not from the ConnStr
                 // parameter. ConnStr is used only for the error log.
-                ws = new stany("console", _sklepId, Webserwis, Produkty, Form1.GetConnStr(10), null);
+                ws = new ixraLio.Eksport.stany("console", _sklepId, Webserwis, Produkty, Form1.GetConnStr(10), null);
 
                 if (ws.IsManyWarehouse())
                 {

@@ -510,7 +510,7 @@ namespace wapro2sklep.Formatki.Wapro
                         message.Make();
                         // The shop send result decides the branch. Only a successful send leads to
                         // messaging and logging.
-                        if (item.SklepId.ToString() == string.Empty || statusy.Wyslij2())
+                        if (item.SklepId.ToString() == string.Empty || statusy.Wyslij())
                         {
                             string waproMail = ixraLio.ERP.SMS.GetWaproMail(idDokumentSubiekt, ConnStrEmo);
                             if (flag2 && uSMS.On && waproMail != string.Empty)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using wapro2sklep.model;
 
@@ -25,6 +27,69 @@ namespace wapro2sklep
         /// messages of Form1.10 name.
         /// </summary>
         public static string domena = "https://bezpieczna-nazwa-sklepu.pl";
+
+        /// <summary>
+        /// The registry entry the shop's web-service settings stand under, as Form1 loads its own
+        /// (new Webserwis(connStr, "Webserwis", SklepId)).
+        /// </summary>
+        public static string typWebserwisu = "Webserwis";
+
+        /// <summary>
+        /// The registry entry the shop's product settings stand under (new Produkty(connStr,
+        /// "Produkty", SklepId)).
+        /// </summary>
+        public static string uProduktyRejestr = "Produkty";
+
+        /// <summary>
+        /// The application the shop export reads its logins for (ixraLio.Eksport.Interface.Fabryka.PobierzDane).
+        /// </summary>
+        public static string uWWW = emo.Context.API.Front.Program.SklepContext;
+
+        /// <summary>
+        /// The BSW queue that orders go to (SetQueue), as the command line queues them.
+        /// </summary>
+        public static string TypeDoc_Orders = "BSWOrder";
+
+        /// <summary>
+        /// The shops whose orders are being fetched, shown on the orders window's waiting bar.
+        /// </summary>
+        public static List<string> lSklep = new List<string>();
+
+        /// <summary>
+        /// The name of the program's own database, read from an open connection the way
+        /// GetERPDatabase reads the ERP's.
+        /// </summary>
+        public static string GetEmoDatabase()
+        {
+            var result = string.Empty;
+            using (SqlConnection conn = new SqlConnection(GetConnStr("prisabex")))
+            {
+                conn.Open();
+                if (conn.State == System.Data.ConnectionState.Open)
+                {
+                    result = conn.Database;
+                    conn.Close();
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The database of the shop's tables (the emow2s model), as GetConnStr(database, timeout)
+        /// takes it.
+        /// </summary>
+        public static class ConnectionType
+        {
+            public const string Sklep = DbSet.emow2s;
+        }
+
+        /// <summary>
+        /// The database on the program's server that holds the shop cache (the emow2s model).
+        /// </summary>
+        public static class ClsConnection
+        {
+            public const string Server = DbSet.emow2s;
+        }
 
         /// <summary>
         /// Checks the licence of a module (the licence entry named by module, program number

@@ -28,6 +28,8 @@ internal class ProductGateway : iProdukty
 		}
 	}
 
+	public string UrlAPI { get; set; } = string.Empty;
+
 	public Ustawienia Konfiguracja
 	{
 		get
@@ -139,6 +141,16 @@ internal class ProductGateway : iProdukty
 			searchSKU.Symbol = string.Empty;
 		}
 		return searchSKU;
+	}
+
+	/// <summary>
+	/// WAPRO MAG's products are not written from the program's product model: the ERP keeps them,
+	/// so the call is refused with its reason in ErrMsg.
+	/// </summary>
+	public bool Dodaj(calbetro.SharedCode.webAPI.Product.Produkt produkt)
+	{
+		ErrMsg = "WAPRO MAG: produkty nie są zapisywane przez program.";
+		return false;
 	}
 
 	public bool CzyUsluga(string symbol, string name, int id)

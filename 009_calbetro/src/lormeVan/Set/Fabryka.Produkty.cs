@@ -5,7 +5,8 @@ namespace lormeVan.Set
     public static partial class Fabryka
     {
         /// <summary>
-        /// The products of the ERP: WAPRO MAG (3). The other ERPs have none in this program.
+        /// The products of the ERP: WAPRO MAG (3), the ERP web service (7). The other ERPs have
+        /// none in this program.
         /// </summary>
         public static iProdukty GetProdukt(int idProgramu)
         {
@@ -13,6 +14,8 @@ namespace lormeVan.Set
             {
                 case 3:
                     return new global::App.ProductSync.ProductGateway();
+                case 7:
+                    return new WebAPI();
                 default:
                     return null;
             }

@@ -2,7 +2,9 @@ namespace lormeVan.Set.Produkty
 {
     /// <summary>
     /// The products of an ERP, as Fabryka.GetProdukt hands them out: the VAT code of a rate, the
-    /// "for the shop" flag, the product of an EAN, whether a symbol is a service.
+    /// "for the shop" flag, the product of an EAN, whether a symbol is a service, adding or
+    /// updating a product as Konfiguracja.Typ says (through the service at UrlAPI for the ERP web
+    /// service).
     /// </summary>
     public interface iProdukty
     {
@@ -11,6 +13,8 @@ namespace lormeVan.Set.Produkty
         object Conn { get; set; }
 
         object Trans { get; set; }
+
+        string UrlAPI { get; set; }
 
         Ustawienia Konfiguracja { get; set; }
 
@@ -23,6 +27,8 @@ namespace lormeVan.Set.Produkty
         SearchSKU SzukajEAN(string ean, int articleId);
 
         bool CzyUsluga(string symbol, string name, int id);
+
+        bool Dodaj(calbetro.SharedCode.webAPI.Product.Produkt produkt);
     }
 
     /// <summary>

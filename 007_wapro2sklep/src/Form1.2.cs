@@ -290,9 +290,9 @@ namespace wapro2sklep
             return BuildConnectionString(TimeOut);
         }
 
-        public static string GetConnStr(string database, int TimeOut = 10)
+        public static string GetConnStr(string database, int DbModel_ver = 10)
         {
-            return BuildConnectionString(TimeOut, database);
+            return BuildConnectionString(DbModel_ver, database);
         }
     }
 }

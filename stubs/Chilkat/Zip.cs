@@ -7,7 +7,7 @@ using System.IO.Compression;
 
 namespace Chilkat
 {
-    public class Zip
+    public class Zip : IDisposable
     {
         private readonly CkLog log = new CkLog();
         private readonly List<ZipEntry> entries = new List<ZipEntry>();
@@ -15,6 +15,8 @@ namespace Chilkat
         public bool OpenBd(BinData binData) => Open("OpenBd", binData?.Data);
 
         public bool OpenFromMemory(byte[] inData) => Open("OpenFromMemory", inData);
+
+        public void Dispose() => entries.Clear();
 
         private bool Open(string method, byte[] data)
         {

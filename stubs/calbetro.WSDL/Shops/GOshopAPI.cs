@@ -61,7 +61,7 @@ namespace calbetro.WSDL.GOshopAPI
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#CategoryAdd", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        int CategoryAdd(string p0, int p1);
+        int? CategoryAdd(string p0, int p1);
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#CategoryTreeList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -111,7 +111,7 @@ namespace calbetro.WSDL.GOshopAPI
 
         public Product[] ProductsList(ProductQuery productQuery) => Channel.ProductsList(productQuery);
 
-        public int CategoryAdd(string p0, int p1) => Channel.CategoryAdd(p0, p1);
+        public int? CategoryAdd(string p0, int p1) => Channel.CategoryAdd(p0, p1);
 
         public ProductCategory[] CategoryTreeList() => Channel.CategoryTreeList();
 
@@ -130,9 +130,9 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class ProductCategory
     {
-        public string ParentId { get; set; }
+        public int ParentId { get; set; }
         public string ProductCategoryName { get; set; }
-        public string ProductCategoryId { get; set; }
+        public int ProductCategoryId { get; set; }
     }
 
     public partial class ProductTrait

@@ -5,6 +5,42 @@
 
 namespace calbetro.WSDL.IAI_SetProductsPictures
 {
+    [System.ServiceModel.ServiceContract(Namespace = "urn:IAI_SetProductsPictures", ConfigurationName = "calbetro.WSDL.IAI_SetProductsPictures.ApiProductsPicturesPortType")]
+    public interface ApiProductsPicturesPortType
+    {
+        [System.ServiceModel.OperationContract(Action = "urn:IAI_SetProductsPictures#set", ReplyAction = "*")]
+        [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
+        responseType set(requestType requestType);
+    }
+
+    public partial class ApiProductsPicturesPortTypeClient : System.ServiceModel.ClientBase<ApiProductsPicturesPortType>, ApiProductsPicturesPortType
+    {
+        public responseType set(requestType requestType) => Channel.set(requestType);
+
+        public ApiProductsPicturesPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.IAI_SetProductsPictures", "http://127.0.0.1/IAI_SetProductsPictures"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.IAI_SetProductsPictures", "http://127.0.0.1/IAI_SetProductsPictures"))
+        {
+        }
+    }
+
+    public partial class errorsType
+    {
+        public int faultCode { get; set; }
+        public string faultString { get; set; }
+    }
+
+    public partial class productPictureResultType
+    {
+        public calbetro.WSDL.IAI_SetProductsPictures.productIdentType ident { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.errorsType errors { get; set; }
+    }
+
+    public partial class responseType
+    {
+        public bool isErrors { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.errorsType errors { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.productPictureResultType[] results { get; set; }
+    }
+
     public partial class authenticateType
     {
         public string system_key { get; set; }
@@ -33,7 +69,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
 
     public partial class productIdentType
     {
-        public string type { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.identType type { get; set; }
         public string value { get; set; }
     }
 
@@ -54,7 +90,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
     {
         public bool applyMacroSpecified { get; set; }
         public bool applyMacro { get; set; }
-        public string sourceType { get; set; }
+        public calbetro.WSDL.IAI_SetProductsPictures.sourceType sourceType { get; set; }
     }
 
     public enum sourceType

@@ -33,6 +33,14 @@ namespace calbetro.WSDL.SoteCategory
         public stCategoryPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteCategory", "http://127.0.0.1/SoteCategory"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteCategory", "http://127.0.0.1/SoteCategory"))
         {
         }
+
+        /// <summary>
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+        /// </summary>
+        public stCategoryPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteCategory" : "https://127.0.0.1/SoteCategory"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteCategory"))
+        {
+        }
     }
 
     public partial class GetCategoryList

@@ -51,6 +51,14 @@ namespace calbetro.WSDL.SoteCustomer
         public stUserPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteCustomer", "http://127.0.0.1/SoteCustomer"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteCustomer", "http://127.0.0.1/SoteCustomer"))
         {
         }
+
+        /// <summary>
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+        /// </summary>
+        public stUserPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteCustomer" : "https://127.0.0.1/SoteCustomer"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteCustomer"))
+        {
+        }
     }
 
     public partial class GetUserListResponse

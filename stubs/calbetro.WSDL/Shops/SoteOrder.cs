@@ -27,6 +27,14 @@ namespace calbetro.WSDL.SoteOrder
         public stOrderPortTypeClient() : base(global::calbetro.WSDL.Endpoints.Binding("calbetro.WSDL.SoteOrder", "http://127.0.0.1/SoteOrder"), global::calbetro.WSDL.Endpoints.Address("calbetro.WSDL.SoteOrder", "http://127.0.0.1/SoteOrder"))
         {
         }
+
+        /// <summary>
+        /// The client of a named endpoint: a name ending in "2" is the shop's plain-HTTP endpoint, any
+        /// other its HTTPS one; the appSettings key of that name can point it elsewhere.
+        /// </summary>
+        public stOrderPortTypeClient(string endpointConfigurationName) : base(global::calbetro.WSDL.Endpoints.Binding(endpointConfigurationName, endpointConfigurationName.EndsWith("2") ? "http://127.0.0.1/SoteOrder" : "https://127.0.0.1/SoteOrder"), global::calbetro.WSDL.Endpoints.Address(endpointConfigurationName, "http://127.0.0.1/SoteOrder"))
+        {
+        }
     }
 
     public partial class GetOrderStatusList
@@ -37,8 +45,14 @@ namespace calbetro.WSDL.SoteOrder
         public string _culture { get; set; }
     }
 
-    public partial class GetOrderStatusListResponse
+    public partial class GetOrderStatusListResponse : System.Collections.Generic.List<GetOrderStatusListItem>
     {
+    }
+
+    public partial class GetOrderStatusListItem
+    {
+        public string id { get; set; }
+        public string opt_name { get; set; }
     }
 
     public partial class UpdateOrderStatus

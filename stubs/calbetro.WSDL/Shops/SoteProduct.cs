@@ -297,8 +297,14 @@ namespace calbetro.WSDL.SoteProduct
         public string _limit { get; set; }
     }
 
-    public partial class GetAvailabilityListResponse
+    public partial class GetAvailabilityListResponse : System.Collections.Generic.List<GetAvailabilityListItem>
     {
+    }
+
+    public partial class GetAvailabilityListItem
+    {
+        public string id { get; set; }
+        public string availability_name { get; set; }
     }
 
     public partial class GetProductByCode

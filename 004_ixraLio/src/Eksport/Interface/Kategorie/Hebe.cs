@@ -21,5 +21,29 @@ namespace ixraLio.Eksport.Interface.Kategorie
             ErrMsg = string.Empty;
         }
         #endregion
+
+        public bool Pobierz()
+        {
+            ErrMsg = "Metoda pobierania kategorii nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Wyslij(string _nazwaKategorii, string _kluczObcy)
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Wyslij()
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
     }
 }

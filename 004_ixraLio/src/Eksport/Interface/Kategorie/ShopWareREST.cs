@@ -171,7 +171,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
                 // The new category is not added to the cached table, so a second call with the
                 // same name in this instance posts it again.
-                var response = Shops.ShopWareREST.DoRequest<Response>("categories", SendHelperREST.TypeREST.POST, categoryData);
+                var response = Shops.ShopWareREST.DoRequest<ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response>("categories", SendHelperREST.TypeREST.POST, categoryData);
 
                 if (response != null && response.data != null && response.success )
                 {

@@ -170,5 +170,17 @@ namespace ixraLio.Eksport.Interface.Kategorie
             return status;
 
         }
+
+        public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Wyslij()
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
     }
 }

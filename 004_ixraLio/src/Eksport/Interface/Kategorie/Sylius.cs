@@ -80,5 +80,23 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 }
             }
         }
+
+        public bool Wyslij(string _nazwaKategorii, string _kluczObcy)
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
+
+        public bool Wyslij()
+        {
+            ErrMsg = "Metoda dodawania kategorii nie jest zaimplementowana.";
+            return false;
+        }
     }
 }

@@ -1,4 +1,6 @@
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Category;
+using Request = ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Request;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -120,7 +120,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                 }
 
 
-                                foreach(var adres in k.Adres)
+                                foreach(ERP.wyslij.kontrahenci.adres adres in k.Adres)
                                 {
                                     // The id values are inlined into the XPath, so an address id
                                     // containing an apostrophe would break the expression and
@@ -145,7 +145,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                 }
 
 
-                                foreach (var pracownik in k.Pracownik)
+                                foreach (ERP.wyslij.kontrahenci.pracownik pracownik in k.Pracownik)
                                 {
                                     XmlNode pracownikNode = dokument.SelectSingleNode($"/koperta/kontrahenci/kontrahent[@id='{k.Id.ToString()}']/pracownicy/pracownik[@id='{pracownik.Id}']");
                                     if (pracownikNode != null)

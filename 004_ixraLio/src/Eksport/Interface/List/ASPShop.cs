@@ -59,7 +59,7 @@ namespace ixraLio.Eksport.Interface.List
             ResponseVIN rv = asp.DoRequest<ResponseVIN>("vins", SendHelperREST.TypeREST.POST, vins);
             if (rv != null)
             {
-                foreach(var l in _raport.Listy_przewozowe)
+                foreach(ERP.wyslij.listy.list l in _raport.Listy_przewozowe)
                 {
                     // Match is by shipment number; if a number appears twice only its first result
                     // is used.

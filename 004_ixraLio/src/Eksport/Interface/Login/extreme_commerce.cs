@@ -1,4 +1,5 @@
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Category;
 using System;
 using System.Collections.Generic;
 

@@ -65,7 +65,7 @@ namespace ixraLio.Eksport.Interface.Obrazki
                     iH = new IdoSell();
                     break;
                 case "Gosbi":
-                    iH = new Gosbi();
+                    iH = new HTTP.Gosbi();
                     break;
                 case "ShopWare 6.5":
                     iH = new ShopWare6();
@@ -79,7 +79,7 @@ namespace ixraLio.Eksport.Interface.Obrazki
                     iH = new Shopify();
                     break;
                 case "Sellasist":
-                    iH = new Sellasist();
+                    iH = new HTTP.Sellasist();
                     break;
                 case "Selly API":
                     iH = new SellyAPI();
@@ -120,7 +120,7 @@ namespace ixraLio.Eksport.Interface.Obrazki
                     iH = new Sote();
                     break;
                 case "RedCart.pl":
-                    iH = new Redcart();
+                    iH = new HTTP.Redcart();
                     break;
                 case "ATOMSTORE":
                     iH = new AtomStore();

@@ -8,6 +8,7 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Attribute = ixraLio.Eksport.Interface.WooCommerce.Input.ProductAddAttributes.Attribute;
 
 namespace ixraLio.Eksport.Interface.Parametr
 {

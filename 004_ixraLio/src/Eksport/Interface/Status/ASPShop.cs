@@ -121,7 +121,7 @@ namespace ixraLio.Eksport.Interface.Status
 
                 sklep.ForceAuthorizationIfNecessary(Wejscie.Url);
 
-                Interface.Status.ASPShops.SetStatus.Auth auth = new Status.ASPShops.SetStatus.Auth();
+                Interface.Status.ASPShops.SetStatus.Auth auth = new Interface.Status.ASPShops.SetStatus.Auth();
                 string[] split = Wejscie.Login.Split('|');
                 auth.auth_user = split[0];
                 if (split.Count() > 1)
@@ -174,7 +174,7 @@ namespace ixraLio.Eksport.Interface.Status
 
             sklep.ForceAuthorizationIfNecessary(Wejscie.Url);
 
-            Interface.Status.ASPShops.SetStatus.Auth auth = new Status.ASPShops.SetStatus.Auth();
+            Interface.Status.ASPShops.SetStatus.Auth auth = new Interface.Status.ASPShops.SetStatus.Auth();
             string[] split = Wejscie.Login.Split('|');
             auth.auth_user = split[0];
             if (split.Count() > 1)
@@ -218,7 +218,7 @@ namespace ixraLio.Eksport.Interface.Status
 
             sklep.ForceAuthorizationIfNecessary(Wejscie.Url);
 
-            Interface.Status.ASPShops.SetStatus.Auth auth = new Status.ASPShops.SetStatus.Auth();
+            Interface.Status.ASPShops.SetStatus.Auth auth = new Interface.Status.ASPShops.SetStatus.Auth();
             string[] split = Wejscie.Login.Split('|');
             auth.auth_user = split[0];
             if (split.Count() > 1)

@@ -16,10 +16,11 @@ using System.Data;
 using System.Linq;
 using AddProductResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddProduct;
 using SetOrderStatusResponse = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Set.SetOrderStatus;
+using Product = ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder.Product;
 
 namespace ixraLio.Eksport.Interface.Status
 {
-    class BaseLinker : BaseLinkerConnectableWithInput, IStatus
+    class BaseLinker : BaseLinkerConnectableWithInput
     {
         private output _wyjscies;
         private string _ErrMsg;

@@ -1,5 +1,7 @@
 using static ixraLio.Eksport.SendHelperREST;
 using bralaVik.Helpers.New;
+using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.GetStautuses;
+using ixraLio.Eksport.Shops.Definitions.Ceneo.OutPut.Parcel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -167,7 +167,7 @@ namespace ixraLio.Eksport.Interface.Status
         };
         // The order id goes into the URL path, and the document id and number go in as parameters:
         // for example, order 42 posts to "orders/synchronize/42".
-        flag1 = ixraLio.Eksport.Shops.DALVOBEX.POST<Response>(string.Format("orders/synchronize/{0}", (object)Wejscie.Status.OrderId), Params).success == 1;
+        flag1 = ixraLio.Eksport.Shops.DALVOBEX.POST<Produkt.DALVOBEXFast.Response>(string.Format("orders/synchronize/{0}", (object)Wejscie.Status.OrderId), Params).success == 1;
       }
       catch
       {
@@ -179,5 +179,17 @@ namespace ixraLio.Eksport.Interface.Status
     public List<ShopStatus> GETFields() => new List<ShopStatus>();
 
     public List<ShopStatus> GETSets() => new List<ShopStatus>();
+
+    public bool WyslijFlaga()
+    {
+      ErrMsg = "Nie zaimplementowano";
+      return false;
+    }
+
+    public bool WyslijKoniec()
+    {
+      ErrMsg = "Nie zaimplementowano";
+      return false;
+    }
   }
 }

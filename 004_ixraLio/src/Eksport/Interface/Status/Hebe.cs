@@ -80,5 +80,23 @@ namespace ixraLio.Eksport.Interface.Status
         {
             return new List<ShopStatus>();
         }
+
+        public bool Wyslij()
+        {
+            ErrMsg = "Nie zaimplementowano";
+            return false;
+        }
+
+        public bool WyslijFlaga()
+        {
+            ErrMsg = "Nie zaimplementowano";
+            return false;
+        }
+
+        public bool WyslijKoniec()
+        {
+            ErrMsg = "Nie zaimplementowano";
+            return false;
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using calbetro.WSDL.IAI_SetOrders;
 using System.Web.Services.Protocols;
 using System.ServiceModel;
 using bralaVik.Helpers.New;

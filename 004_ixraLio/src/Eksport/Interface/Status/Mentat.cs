@@ -3,6 +3,7 @@ namespace ixraLio.Eksport.Interface.Status
     using bralaVik.Helpers.New;
     using ixraLio.Eksport;
     using ixraLio.Eksport.Shops;
+    using ixraLio.Eksport.Shops.Definitions.MentatSOAP.GetStatusList;
     using ixraLio.ExtensionMethods;
     using System;
     using System.Collections.Generic;

@@ -15,6 +15,7 @@ using System.CodeDom;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Sources;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.Payments;
+using AdditionalField = ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order.AdditionalField;
 
 namespace ixraLio.Eksport.Interface.Status
 {

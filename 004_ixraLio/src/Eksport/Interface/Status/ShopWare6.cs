@@ -260,7 +260,7 @@ namespace ixraLio.Eksport.Interface.Status
                         {
                             subiekt_order_number = Wejscie.Status.DokumnetSubiektNumer
                         };
-                        ws.DoRequest<Response>(string.Format("api/order/{0}", Wejscie.Status.GUID), SendHelperREST.TypeREST.PATCH, ord, "application/json");
+                        ws.DoRequest<ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response>(string.Format("api/order/{0}", Wejscie.Status.GUID), SendHelperREST.TypeREST.PATCH, ord, "application/json");
                         // Both 204 and 200 are accepted for the PATCH. result is already true from
                         // the state change, so a failed PATCH does not change the outcome.
                         if (ws.LastStatusCode == 204 || ws.LastStatusCode == 200)
@@ -308,7 +308,7 @@ namespace ixraLio.Eksport.Interface.Status
                     {
                         subiekt_order_number = Wejscie.Status.DokumnetSubiektNumer
                     };
-                    ws.DoRequest<Response>(string.Format("api/order/{0}", Wejscie.Status.GUID), SendHelperREST.TypeREST.PATCH, ord, "application/json");
+                    ws.DoRequest<ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response>(string.Format("api/order/{0}", Wejscie.Status.GUID), SendHelperREST.TypeREST.PATCH, ord, "application/json");
                     if (ws.LastStatusCode == 204 || ws.LastStatusCode == 200)
                     {
                         result = true;

@@ -75,7 +75,7 @@ namespace ixraLio.Eksport.Interface.Status
 
 			// Credentials must be set before ForceAuthorizationIfNecessary, which uses them.
 			Shops.SyliusREST.SetAuthorizationParams(Wejscie.Client_id, Wejscie.Client_secret, Wejscie.Login, Wejscie.Pwd);
-			var sessionId = Shops.SyliusREST.ForceAuthorizationIfNecessary(Wejscie.Url);
+			Shops.SyliusREST.ForceAuthorizationIfNecessary(Wejscie.Url);
 
 		    // Order statuses come from the fixed local list, not from the shop.
 		    var stats = new ixraLio.Eksport.Shops.ExampleData.SyliusREST.OrderStatuses();
@@ -139,7 +139,7 @@ namespace ixraLio.Eksport.Interface.Status
 	    public bool WyslijKoniec()
 	    {
 			Shops.SyliusREST.SetAuthorizationParams(Wejscie.Client_id, Wejscie.Client_secret, Wejscie.Login, Wejscie.Pwd);
-			var sessionId = Shops.SyliusREST.ForceAuthorizationIfNecessary(Wejscie.Url);
+			Shops.SyliusREST.ForceAuthorizationIfNecessary(Wejscie.Url);
 
             // Status.Id is used as the shipment id in the ship URL. The response is not checked,
             // so the method always returns true unless an exception is thrown.

@@ -1,5 +1,7 @@
 using bralaVik.Helpers.New;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Order;
+using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.View;
 using System;
 using System.Collections.Generic;
 using System.Linq;

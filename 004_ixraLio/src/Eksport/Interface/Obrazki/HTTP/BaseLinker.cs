@@ -4,6 +4,7 @@ using bralaVik.Helpers.New;
 using bralaVik.Text;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.ExtensionMethods;
+using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add;
 using ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get;

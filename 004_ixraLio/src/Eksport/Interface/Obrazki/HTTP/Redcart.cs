@@ -54,7 +54,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             // The file name is a hash of the picture data plus the product id. The same picture
             // for the same product always gets the same name, so the select below can find a copy
             // sent earlier.
-            parametry.Add("image", string.Format("{0}.jpg", AB.plik.HashString(atrybuty.base64 + atrybuty.po_Produkt)));
+            parametry.Add("image", string.Format("{0}.jpg", objekty.AB.plik.HashString(atrybuty.base64 + atrybuty.po_Produkt)));
             string parametr = string.Empty;
             foreach (DictionaryEntry item in parametry)
             {

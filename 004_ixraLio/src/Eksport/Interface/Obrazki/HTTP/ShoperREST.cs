@@ -13,6 +13,7 @@ using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks;
 using ixraLio.ExtensionMethods;
 using ProductImage = ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages.ProductImage;
 using ProductImageFilters = ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.ProductImages.Filters;
+using ManageProductImage = ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.ProductImages.ProductImage;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {
@@ -67,7 +68,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 
             // All product images are fetched once and matched per product in memory, so the
             // request count stays at one whatever the number of rows in dtProdukty.
-            List<ProductImage> collectedProductImages = vRest.DoListRequest<List, ProductImage>("product-images", SendHelperREST.TypeREST.GET);
+            List<ProductImage> collectedProductImages = vRest.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages.List, ProductImage>("product-images", SendHelperREST.TypeREST.GET);
             if (dtZdjecia != null)
             {
                 foreach (DataRow drPro in dtProdukty.Rows)
@@ -150,7 +151,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 // The local record is checked against the shop by its picture id. If the shop no
                 // longer has it, the stale record is deleted and the picture falls through to a
                 // fresh upload.
-                productImages = vRest.DoListRequest<List, ProductImage>("product-images", SendHelperREST.TypeREST.GET, filters);
+                productImages = vRest.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages.List, ProductImage>("product-images", SendHelperREST.TypeREST.GET, filters);
                 if (productImages == null || productImages.Count == 0)
                 {
                     ctx.zdjecia_w_sklepie.Remove(z);

@@ -10,6 +10,6 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order
     {
         public int invoice { get; set; }
         public int status { get; set; }
-        public ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID.AdditionalField[] additional_fields { get; set; }
+        public AdditionalField[] additional_fields { get; set; }
     }
 }

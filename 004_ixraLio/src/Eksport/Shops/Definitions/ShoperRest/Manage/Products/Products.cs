@@ -8,7 +8,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products
         public Collections.Generic.List<int> categories { get; set; }
         public Collections.Generic.List<int> related { get; set; }
         public Collections.Generic.List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> options { get; set; }
-        public List<Attributes> attributes { get; set; }
+        public Dictionary<string, string> attributes { get; set; }
         public bool is_product_of_day { get; set; }
         public bool unit_price_calculation { get; set; }
         public decimal? dimension_h { get; set; }

@@ -14,6 +14,7 @@ using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.ERP;
 using ixraLio.Helpers;
 using ixraLio.objekty;
+using ixraLio.SQL;
 using System.Drawing;
 using System.Drawing.Imaging;
 using bralaVik.web.ProduktyPomoc;

@@ -21,5 +21,13 @@ namespace ixraLio.objekty
         {
             return Convert.FromBase64String(data);
         }
+
+        /// <summary>
+        /// The file's content as Base64 (an image sent to a shop as text).
+        /// </summary>
+        public static string Serialize(string file)
+        {
+            return Convert.ToBase64String(System.IO.File.ReadAllBytes(file));
+        }
     }
 }

@@ -30,5 +30,31 @@ namespace ixraLio.objekty
                 return false;
             }
         }
+
+        /// <summary>
+        /// Local copy of a distributor product's image: the file prefix + id (with the extension of
+        /// the image's address, ".jpg" when it has none) in the folder app\distributor under the
+        /// temporary folder, downloaded from the address when the copy is missing. Returns the
+        /// path; the file is absent when the download failed.
+        /// </summary>
+        public static string GetProduktFile(string id, string imgUrl, int dystrybutorId, string symbol, int idUstawienia, string prefix, ixraLio.SQL.bazy baza, string connStr, string app, string regProdukty, string regUstawienia, string regLogowanie)
+        {
+            string ext = string.Empty;
+            try
+            {
+                ext = System.IO.Path.GetExtension(new Uri(imgUrl).AbsolutePath);
+            }
+            catch (Exception)
+            {
+            }
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), app, dystrybutorId.ToString());
+            System.IO.Directory.CreateDirectory(dir);
+            string file = System.IO.Path.Combine(dir, prefix + id + (string.IsNullOrEmpty(ext) ? ".jpg" : ext));
+            if (!System.IO.File.Exists(file) && !string.IsNullOrWhiteSpace(imgUrl))
+            {
+                GetFileHTTP(file, imgUrl, connStr);
+            }
+            return file;
+        }
     }
 }

@@ -66,9 +66,9 @@ namespace wapro2sklep.tests.Eksport004
                     lock (Requests) Requests.Add(req);
                     Answer a = this.answer(req);
                     ctx.Response.StatusCode = a.Status;
+                    ctx.Response.ContentType = "application/json; charset=utf-8";
                     foreach (var h in a.Headers) ctx.Response.Headers[h.Key] = h.Value;
                     byte[] b = Encoding.UTF8.GetBytes(a.Body ?? "");
-                    ctx.Response.ContentType = "application/json; charset=utf-8";
                     ctx.Response.ContentLength64 = b.Length;
                     ctx.Response.OutputStream.Write(b, 0, b.Length);
                     ctx.Response.OutputStream.Close();

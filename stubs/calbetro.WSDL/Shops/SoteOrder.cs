@@ -45,7 +45,13 @@ namespace calbetro.WSDL.SoteOrder
         public string _culture { get; set; }
     }
 
-    public partial class GetOrderStatusListResponse
+    public partial class GetOrderStatusListResponse : System.Collections.Generic.List<GetOrderStatusListItem>
+    {
+        public string id { get; set; }
+        public string opt_name { get; set; }
+    }
+
+    public partial class GetOrderStatusListItem
     {
         public string id { get; set; }
         public string opt_name { get; set; }

@@ -104,7 +104,7 @@ namespace ixraLio.pl.goshop.emo.www
         }
 
         [System.Web.Services.Protocols.SoapRpcMethod("urn:ixraLio.pl.goshop.emo.www#deleteProductOption", RequestNamespace = "urn:ixraLio.pl.goshop.emo.www", ResponseNamespace = "urn:ixraLio.pl.goshop.emo.www")]
-        public void deleteProductOption(object p0, string p1)
+        public void deleteProductOption(object p0, int p1)
         {
             Invoke("deleteProductOption", new object[] { p0, p1 });
         }
@@ -301,7 +301,7 @@ namespace ixraLio.pl.goshop.emo.www
 
     public partial class ApiProductOptionStruct
     {
-        public string optionID { get; set; }
+        public int optionID { get; set; }
         public string optionName { get; set; }
         public List<ixraLio.pl.goshop.emo.www.OptionFeatureList> featuresToOption { get; set; }
     }
@@ -352,7 +352,7 @@ namespace ixraLio.pl.goshop.emo.www
         public string weight { get; set; }
         public string price { get; set; }
         public string taxRate { get; set; }
-        public string producerID { get; set; }
+        public int producerID { get; set; }
         public string productName { get; set; }
         public string catalogNumber { get; set; }
         public int productID { get; set; }

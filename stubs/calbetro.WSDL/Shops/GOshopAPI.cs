@@ -45,11 +45,11 @@ namespace calbetro.WSDL.GOshopAPI
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#OptionsStockAndPriceUpdate", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        OptionsStockAndPriceUpdateResult OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest);
+        OptionUpdateResponse[] OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest);
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#ProductUpdate", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        bool ProductUpdate(ProductUpdateStruct[] productUpdateStruct);
+        ProductUpdateResponse[] ProductUpdate(ProductUpdateStruct[] productUpdateStruct);
 
         [System.ServiceModel.OperationContract(Action = "urn:GOshopAPI#OptionsList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -103,9 +103,9 @@ namespace calbetro.WSDL.GOshopAPI
 
         public ProductOption AddVariantOption(OptionAddRequest optionAddRequest) => Channel.AddVariantOption(optionAddRequest);
 
-        public OptionsStockAndPriceUpdateResult OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest) => Channel.OptionsStockAndPriceUpdate(optionUpdateRequest);
+        public OptionUpdateResponse[] OptionsStockAndPriceUpdate(OptionUpdateRequest[] optionUpdateRequest) => Channel.OptionsStockAndPriceUpdate(optionUpdateRequest);
 
-        public bool ProductUpdate(ProductUpdateStruct[] productUpdateStruct) => Channel.ProductUpdate(productUpdateStruct);
+        public ProductUpdateResponse[] ProductUpdate(ProductUpdateStruct[] productUpdateStruct) => Channel.ProductUpdate(productUpdateStruct);
 
         public ProductOption[] OptionsList(OptionQuery optionQuery) => Channel.OptionsList(optionQuery);
 
@@ -201,6 +201,23 @@ namespace calbetro.WSDL.GOshopAPI
     {
     }
 
+    public partial class OptionUpdateResponse
+    {
+        public string SKU { get; set; }
+        public string EAN { get; set; }
+        public bool ItemWasFound { get; set; }
+        public int? ProductId { get; set; }
+        public long? OptionId { get; set; }
+    }
+
+    public partial class ProductUpdateResponse
+    {
+        public string BaseSKU { get; set; }
+        public string Message { get; set; }
+        public bool ItemWasFound { get; set; }
+        public int? ProductId { get; set; }
+    }
+
     public partial class OrderQuery
     {
         public int[] InStateId { get; set; }
@@ -241,8 +258,8 @@ namespace calbetro.WSDL.GOshopAPI
         public string EAN { get; set; }
         public string SKU { get; set; }
         public string Stock { get; set; }
-        public List<Dictionaries> Dictionaries { get; set; }
-        public string PriceGross { get; set; }
+        public Dictionaries[] Dictionaries { get; set; }
+        public decimal PriceGross { get; set; }
         public long OptionId { get; set; }
         public int ProductId { get; set; }
     }
@@ -278,8 +295,8 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class Product
     {
-        public List<ImagesList> ImagesList { get; set; }
-        public List<calbetro.WSDL.GOshopAPI.ProductOption> OptionsList { get; set; }
+        public ImagesList[] ImagesList { get; set; }
+        public ProductOption[] OptionsList { get; set; }
         public string Weight { get; set; }
         public string BaseEAN { get; set; }
         public decimal TaxRate { get; set; }
@@ -291,12 +308,14 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class ProductDescription
     {
-        public string ProductId { get; set; }
+        public int ProductId { get; set; }
+        public string FullHtmlDescription { get; set; }
     }
 
     public partial class ProductToCategory
     {
-        public string ProductId { get; set; }
+        public int ProductId { get; set; }
+        public int CategoryId { get; set; }
     }
 
     public partial class ProductUpdateStruct

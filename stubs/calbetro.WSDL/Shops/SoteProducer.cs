@@ -16,7 +16,7 @@ namespace calbetro.WSDL.SoteProducer
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProducer#GetProducerList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetProducerListResponse GetProducerList(GetProducerList getProducerList);
+        GetProducerListResponse[] GetProducerList(GetProducerList getProducerList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProducer#CountProducer", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -28,7 +28,7 @@ namespace calbetro.WSDL.SoteProducer
     {
         public AddProducerResponse AddProducer(AddProducer addProducer) => Channel.AddProducer(addProducer);
 
-        public GetProducerListResponse GetProducerList(GetProducerList getProducerList) => Channel.GetProducerList(getProducerList);
+        public GetProducerListResponse[] GetProducerList(GetProducerList getProducerList) => Channel.GetProducerList(getProducerList);
 
         public CountProducerResponse CountProducer(CountProducer countProducer) => Channel.CountProducer(countProducer);
 
@@ -86,5 +86,8 @@ namespace calbetro.WSDL.SoteProducer
 
     public partial class GetProducerListResponse
     {
+        public string id { get; set; }
+        public string name { get; set; }
+        public DateTime updated_at { get; set; }
     }
 }

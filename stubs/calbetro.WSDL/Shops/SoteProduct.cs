@@ -122,7 +122,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetProductList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetProductListResponse GetProductList(GetProductList getProductList);
+        GetProductListResponse[] GetProductList(GetProductList getProductList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#CountProductImage", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -134,7 +134,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetProductImageList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetProductImageListResponse GetProductImageList(GetProductImageList getProductImageList);
+        GetProductImageListResponse[] GetProductImageList(GetProductImageList getProductImageList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#UpdateProduct", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -154,7 +154,7 @@ namespace calbetro.WSDL.SoteProduct
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#GetTaxList", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
-        GetTaxListResponse GetTaxList(GetTaxList getTaxList);
+        GetTaxListResponse[] GetTaxList(GetTaxList getTaxList);
 
         [System.ServiceModel.OperationContract(Action = "urn:SoteProduct#CountTax", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
@@ -174,13 +174,13 @@ namespace calbetro.WSDL.SoteProduct
     {
         public AssignProductToCategoryResponse AssignProductToCategory(AssignProductToCategory assignProductToCategory) => Channel.AssignProductToCategory(assignProductToCategory);
 
-        public GetProductListResponse GetProductList(GetProductList getProductList) => Channel.GetProductList(getProductList);
+        public GetProductListResponse[] GetProductList(GetProductList getProductList) => Channel.GetProductList(getProductList);
 
         public CountProductImageResponse CountProductImage(CountProductImage countProductImage) => Channel.CountProductImage(countProductImage);
 
         public void DeleteProductImage(DeleteProductImage deleteProductImage) => Channel.DeleteProductImage(deleteProductImage);
 
-        public GetProductImageListResponse GetProductImageList(GetProductImageList getProductImageList) => Channel.GetProductImageList(getProductImageList);
+        public GetProductImageListResponse[] GetProductImageList(GetProductImageList getProductImageList) => Channel.GetProductImageList(getProductImageList);
 
         public UpdateProductResponse UpdateProduct(UpdateProduct updateProduct) => Channel.UpdateProduct(updateProduct);
 
@@ -190,7 +190,7 @@ namespace calbetro.WSDL.SoteProduct
 
         public AddTaxResponse AddTax(AddTax addTax) => Channel.AddTax(addTax);
 
-        public GetTaxListResponse GetTaxList(GetTaxList getTaxList) => Channel.GetTaxList(getTaxList);
+        public GetTaxListResponse[] GetTaxList(GetTaxList getTaxList) => Channel.GetTaxList(getTaxList);
 
         public CountTaxResponse CountTax(CountTax countTax) => Channel.CountTax(countTax);
 
@@ -357,15 +357,15 @@ namespace calbetro.WSDL.SoteProduct
 
     public partial class GetProductListResponse
     {
-        public string width { get; set; }
+        public double width { get; set; }
         public bool widthSpecified { get; set; }
-        public string depth { get; set; }
+        public double depth { get; set; }
         public bool depthSpecified { get; set; }
-        public string height { get; set; }
+        public double height { get; set; }
         public bool heightSpecified { get; set; }
         public string man_code { get; set; }
-        public string wholesale_a_netto { get; set; }
-        public string wholesale_a_brutto { get; set; }
+        public double wholesale_a_netto { get; set; }
+        public double wholesale_a_brutto { get; set; }
         public bool wholesale_a_nettoSpecified { get; set; }
         public bool wholesale_a_bruttoSpecified { get; set; }
         public string url { get; set; }
@@ -373,14 +373,15 @@ namespace calbetro.WSDL.SoteProduct
         public string short_description { get; set; }
         public string description { get; set; }
         public string weight { get; set; }
-        public string vat { get; set; }
-        public string stock { get; set; }
-        public string price { get; set; }
+        public double vat { get; set; }
+        public double stock { get; set; }
+        public double price { get; set; }
         public string producer_id { get; set; }
         public string name { get; set; }
         public string code { get; set; }
         public string id { get; set; }
         public string uom { get; set; }
+        public DateTime updated_at { get; set; }
     }
 
     public partial class GetTaxList
@@ -393,6 +394,9 @@ namespace calbetro.WSDL.SoteProduct
 
     public partial class GetTaxListResponse
     {
+        public string id { get; set; }
+        public string vat_name { get; set; }
+        public double vat { get; set; }
     }
 
     public partial class UpdateProductResponse

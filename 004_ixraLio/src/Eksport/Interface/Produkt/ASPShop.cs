@@ -312,8 +312,8 @@ namespace ixraLio.Eksport.Interface.Produkt
 				_auth.auth_pwd = Wejscie.Pwd;
 				_authP.auth_pwd = Wejscie.Pwd;
 
-				var _stocks = new List<Stock>();
-				var _listPrice = new List<Price>();
+				var _stocks = new List<ASPShops.Fast.Stock>();
+				var _listPrice = new List<ASPShops.Fast.Price>();
 
 				foreach (var _produkt in _pd)
 				{
@@ -324,7 +324,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 					// the quantity sent is 0.
 					decimal.TryParse(_produkt.Ilosc, out _stan);
 
-					var _Stock = new Stock();
+					var _Stock = new ASPShops.Fast.Stock();
 					_Stock.product_code = _produkt.Symbol2;
 					_Stock.stock_quantity = _stan;
 
@@ -363,7 +363,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 					// existing value.
 					if (_produkt.CenaZakupu > 0)
 					{
-						var _price = new Price() { price = _produkt.CenaZakupu, product_code = _produkt.Symbol2 };
+						var _price = new ASPShops.Fast.Price() { price = _produkt.CenaZakupu, product_code = _produkt.Symbol2 };
 						if (!string.IsNullOrEmpty(_produkt.KodKreskowy))
 						{
 							_price.ean = _produkt.KodKreskowy;
@@ -375,7 +375,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
 				_auth.stock = _stocks.ToArray();
 
-				var _resProducts = _shopConnection.DoRequest<Response>("stocks", SendHelperREST.TypeREST.POST, _auth);
+				var _resProducts = _shopConnection.DoRequest<ASPShops.Fast.Response>("stocks", SendHelperREST.TypeREST.POST, _auth);
 				if (_resProducts != null)
 				{
 					foreach (var _produkt in _resProducts.data)

@@ -3,6 +3,7 @@ using ixraLio.DataNew;
 using ixraLio.ERP;
 using ixraLio.Eksport.Interface.Kategorie;
 using ixraLio.ExtensionMethods;
+using ixraLio.Data.Processing;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,6 +7,7 @@ using ixraLio.Eksport.Shops.Definitions.Baselinker.Input;
 using ixraLio.ExtensionMethods;
 using ixraLio.objekty;
 using ixraLio.objekty.Allegro;
+using static ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetProductsData;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -1571,7 +1572,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     {
                         // A cached variant gives both ids. Its own id becomes AtrybutId, and its
                         // parent becomes SklepId.
-                        item.AtrybutId = cachedObject.Id.Value;
+                        item.AtrybutId = (int)cachedObject.Id.Value;
                         item.SklepId = cachedObject.ParentId.Value.ToString();
                     }
                 }
@@ -1607,7 +1608,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         }
                         if (variantObject != null)
                         {
-                            item.AtrybutId = variantObject.Id.Value;
+                            item.AtrybutId = (int)variantObject.Id.Value;
                             item.SklepId = variantObject.ParentId.Value.ToString();
                         }
                     }
@@ -2274,7 +2275,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// </summary>
         public System.Data.DataSet PobierzProdukty()
         {
-            DataSet dsShops = ixraLio.objekty.Allegro.ProduktyPomoc.GetDS();
+            DataSet dsShops = ProduktyPomoc.GetDS();
             var products = DownloadBaseLinkerProducts();
 
             foreach (Product item in products)

@@ -55,5 +55,30 @@ namespace ixraLio.Eksport.Interface.Produkt
         {
             return new List<DictionaryShop>();
         }
+
+        public System.Data.DataSet PobierzProdukty()
+        {
+            return ProduktyPomoc.GetDS();
+        }
+
+        public bool SetAtrybut()
+        {
+            return false;
+        }
+
+        public bool Szybka(paczka xProdukt, List<GroupPrice> prices)
+        {
+            return false;
+        }
+
+        public bool Ukryj(System.DateTime _data)
+        {
+            return false;
+        }
+
+        public bool WyslijWersje(string _lang, string _symbol, string _name)
+        {
+            return false;
+        }
     }
 }

@@ -14,6 +14,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using Category = ixraLio.Eksport.Shops.Response.Erli.Category;
+using Item = ixraLio.Eksport.Shops.Request.Erli.Item;
 
 
 namespace ixraLio.Eksport.Interface.Produkt
@@ -90,7 +91,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     pushProduct.deliveryPriceList = deliveryPriceList.FirstOrDefault();
                 }
                 pushProduct.name = Wejscie.Produkt.Opis.p_Nazwa;
-                pushProduct.description = new Description()
+                pushProduct.description = new Shops.Request.Erli.Description()
                 {
                     sections = new[]
                 {

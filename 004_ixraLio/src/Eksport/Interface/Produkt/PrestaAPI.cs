@@ -2130,6 +2130,11 @@ namespace ixraLio.Eksport.Interface.Produkt
             }
         }
 
+        public bool WyslijWersje(string _lang, string _symbol, string _name)
+        {
+            return true;
+        }
+
         /// <summary>
         ///     Metoda pobiera informację o produkcie
         /// </summary>

@@ -14,6 +14,7 @@ using ixraLio.ExtensionMethods;
 using BaselinkerInput = ixraLio.Eksport.Shops.Definitions.Baselinker.Input;
 using BaselinkerOutput = ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
 using ProductListRow = ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetProductsList.DataRow;
+using static ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get.GetProductsData;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {

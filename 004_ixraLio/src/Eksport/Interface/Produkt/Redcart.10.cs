@@ -39,6 +39,17 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// </summary>
         public List<DictionaryShop> UpdateCache() { return this.CacheObject; }
 
+        public bool SetAtrybut()
+        {
+            return true;
+        }
+
+        public bool Ukryj(DateTime _data)
+        {
+            evLog.Add(new EventLogHelper() { ErrMsg = "Not implemented", ShopId = Wejscie.IdUstawienia, Type = EventType.Error });
+            return false;
+        }
+
         public bool WyslijWersje(string _lang, string _symbol, string _name)
         {
             // Always logs an error against the current shop and reports failure, so callers see

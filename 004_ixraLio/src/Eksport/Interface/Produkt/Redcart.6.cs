@@ -480,7 +480,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
 
 
-            web.licznikOperacji.Dodaj();
+            ERP.web.licznikOperacji.Dodaj();
             JavaScriptSerializer js = new JavaScriptSerializer();
             js.RegisterConverters(new[] { new DynamicJsonConverter() });
             // When neither inventory call was made, getPost is empty. Reading obj.count below then

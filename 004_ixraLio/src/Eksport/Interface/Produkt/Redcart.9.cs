@@ -282,7 +282,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         Hashtable h = new Hashtable();
                         // Only one search field is sent, as parameter index 0. It is the model
                         // code when searching by symbol and the name otherwise.
-                        if (szukajCo == szukanie.Symbol)
+                        if (szukajCo == czegoSzukac.symbol)
                         {
                             h.Add("products_model", szukajNazwa);
                         }

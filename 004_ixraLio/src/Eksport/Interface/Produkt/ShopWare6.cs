@@ -5,6 +5,7 @@ using ixraLio.ERP.web;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Update;
+using static ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Product.AddVarianToParent;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;

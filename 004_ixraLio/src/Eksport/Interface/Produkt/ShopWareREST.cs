@@ -11,6 +11,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ShopWareApi = ixraLio.Eksport.Shops.ShopWareREST;
 using ManageArticles = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles;
+using ArticlesFull = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull;
+using Articles = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles;
 
 namespace ixraLio.Eksport.Interface.Produkt
 {
@@ -201,16 +203,16 @@ namespace ixraLio.Eksport.Interface.Produkt
 					productdetail.keywords = Wejscie.Produkt.Opis.MetaKeywords;
 				}
 
-				var attrNew = new Response();
+				var attrNew = new Shops.Definitions.ShopWareREST.Response();
 				if (wProduct > 0)
 				{
-					attrNew = ShopWareApi.DoRequest<Response>(String.Format("articles/{0}", wProduct), SendHelperREST.TypeREST.PUT, productdetail);
+					attrNew = ShopWareApi.DoRequest<Shops.Definitions.ShopWareREST.Response>(String.Format("articles/{0}", wProduct), SendHelperREST.TypeREST.PUT, productdetail);
 					if (attrNew != null)
 						rtn = attrNew.success;
 				}
 				else
 				{
-					attrNew = ShopWareApi.DoRequest<Response>("articles", SendHelperREST.TypeREST.POST, productdetail);
+					attrNew = ShopWareApi.DoRequest<Shops.Definitions.ShopWareREST.Response>("articles", SendHelperREST.TypeREST.POST, productdetail);
 					if ((attrNew != null) && (attrNew.data != null))
 						wProduct = attrNew.data.id;
 					// A POST counts as successful only if the response also returned a new id.
@@ -626,7 +628,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 			//Nadawanie wartości rodzicowi
 			if (wProduct > 0)
 			{
-				var attrNew = ShopWareApi.DoRequest<Response>("articles/" + wProduct.ToString(), SendHelperREST.TypeREST.PUT, xProduct);
+				var attrNew = ShopWareApi.DoRequest<Shops.Definitions.ShopWareREST.Response>("articles/" + wProduct.ToString(), SendHelperREST.TypeREST.PUT, xProduct);
 
 				if (attrNew != null && attrNew.success)
 				{

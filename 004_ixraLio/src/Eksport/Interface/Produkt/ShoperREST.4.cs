@@ -133,7 +133,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 				// Promotions are fully reloaded only when there are no Category entries, and
 				// refreshed by date only when Product entries exist. Neither branch checks Promo
 				// entries.
-				if (CacheObject.Where((DictionaryShop o) => o.Typ == TypDictionary.Category).Count() == 0)
+				if (CacheObject.Where((DictionaryShop o) => o.Typ == TypDictionary.Categories).Count() == 0)
 				{
 					List<SpecialOffer> promos = shoperREST.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductPromo.SpecialOffers, SpecialOffer>("specialoffers", SendHelperREST.TypeREST.GET, null, urlEncoding: Wejscie.Opcje.EnableUrlEncode);
 					if (promos != null && promos.Count > 0)
@@ -237,7 +237,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 			// stock.
 			if (Wejscie.Aplikacja == "Action2osCommerce" && Wejscie.Opcje.ShoperHide)
 			{
-				List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product> productsToHide = GetProducts(shoperREST, DateTime.Now.AddDays(Wejscie.Opcje.ShoperHideDays * -1), ShopId: true);
+				List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product> productsToHide = GetProducts(shoperREST, DateTime.Now.AddDays(Wejscie.Opcje.ShoperHideDays * -1), checkStock: true);
 				List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk.Product> productsToChange = new List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Bulk.Product>();
 				foreach (ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product item5 in productsToHide)
 				{
@@ -260,7 +260,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 							// With SendAtrybuty set, every active variant stock (active null
 							// counts as active) is also sent with stock 0, so the variants do not
 							// stay orderable.
-							List<ProductStock> variants = GetStocks(shoperREST, item5.product_id, Wejscie.Opcje.EnableUrlEncode, null).Where((ProductStock o) => !o.active.HasValue || o.active.Value).ToList();
+							List<ProductStock> variants = GetStocks(shoperREST, item5.product_id, Wejscie.Opcje.EnableUrlEncode, null).Where((ProductStock o) => !o.active.HasValue || o.active.Value != 0).ToList();
 							if (variants.Count > 0)
 							{
 								variants.ForEach(delegate (ProductStock o)

@@ -26,7 +26,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 };
                 // The count covers all products listed for the group, so zero means the group
                 // exists in the filter but has no products.
-                count = (conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, filters, false, EventType.Error4)).Count;
+                count = (conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, filters, false, 4)).Count;
             }
             catch (Exception e)
             {
@@ -67,7 +67,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 							}
                         };
 
-                        var ss = conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, f, false, EventType.Error4);
+                        var ss = conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product>("products", SendHelperREST.TypeREST.GET, f, false, 4);
 
 						// Each shop product is paired with the first stored row for the same shop
 						// id whose psk_Atrybut is above zero; products with no such row are
@@ -79,7 +79,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             select a).ToList<cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>>();
                         foreach (cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep> p in list3)
                         {
-                            List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> list4 = (from a in this.GetStocks(conn, p.shop.product_id, this.Wejscie.Opcje.EnableUrlEncode, null)
+                            List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> list4 = (from a in GetStocks(conn, p.shop.product_id, this.Wejscie.Opcje.EnableUrlEncode, null)
                                                                                                                       select a).ToList<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock>();
                             // A product recorded with variants but holding zero or one stock entry
                             // in the shop is treated as lacking its variants and is hidden.
@@ -191,7 +191,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 stockesList = conn.DoListRequest<
                     ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.List,
                     ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock>(
-                    "product-stocks", SendHelperREST.TypeREST.GET, null, Wejscie.Opcje.EnableUrlEncode, EventType.Error4);
+                    "product-stocks", SendHelperREST.TypeREST.GET, null, Wejscie.Opcje.EnableUrlEncode, 4);
             }
             catch
             {

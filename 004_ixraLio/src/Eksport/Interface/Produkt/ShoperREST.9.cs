@@ -22,7 +22,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         {
             // Posts the whole list as one bulk request. Results are matched back to output entries
             // by item id, which the callers fill with the product code.
-            var _req = conn.DoRequest<Response>("bulk", SendHelperREST.TypeREST.POST, bulkProducts, false);
+            var _req = conn.DoRequest<Shops.Definitions.ShoperRest.Manage.Bulk.Response>("bulk", SendHelperREST.TypeREST.POST, bulkProducts, false);
             if(_req != null)
             {
                 if (_req.errors && _req.items != null && _req.items.Length > 0)
@@ -138,7 +138,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             #region action entitled thing
 
                             ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products.Product send = new Shops.Definitions.ShoperRest.Manage.Products.Product();
-                            send.stock = new Stock();
+                            send.stock = new Shops.Definitions.ShoperRest.Manage.Products.Stock();
                             send.translations = new Translations();
                             send.translations.pl_PL = new Pl_PL();
                             send.translations.pl_PL.active = false;
@@ -218,7 +218,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 #region action entitled thing
 
                                 ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products.Product send = new Shops.Definitions.ShoperRest.Manage.Products.Product();
-                                send.stock = new Stock();
+                                send.stock = new Shops.Definitions.ShoperRest.Manage.Products.Stock();
                                 send.translations = new Translations();
                                 send.translations.pl_PL = new Pl_PL();
                                 send.translations.pl_PL.active = false;
@@ -282,7 +282,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         try
                         {
                             ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products.Product send = new Shops.Definitions.ShoperRest.Manage.Products.Product();
-                            send.stock = new Stock();
+                            send.stock = new Shops.Definitions.ShoperRest.Manage.Products.Stock();
                             send.translations = new Translations();
                             send.translations.pl_PL = new Pl_PL();
                             send.translations.pl_PL.active = false;
@@ -514,7 +514,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         {
                             var _p = req.FirstOrDefault();
                             _p.stock = _stock.FirstOrDefault();
-                            _p.stock.emo_attribute = true;
+                            _p.stock.calbetro_attribute = true;
                             result = _p;
                         }
                         else

@@ -6,6 +6,7 @@ using bralaVik.Helpers.New;
 using ixraLio.ERP;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.ExtensionMethods;
+using ixraLio.Data.Processing;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Product.Request;
 

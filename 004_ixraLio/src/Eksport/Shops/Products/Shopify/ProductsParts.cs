@@ -5,7 +5,7 @@ namespace ixraLio.Eksport.Shops.Products.Shopify
     public class Product
     {
         public List<Images> images { get; set; }
-        public List<Options> options { get; set; }
+        public Options[] options { get; set; }
         public ixraLio.Eksport.Shops.Products.Shopify.Variant[]? variants { get; set; }
         public string id { get; set; }
         public string status { get; set; }

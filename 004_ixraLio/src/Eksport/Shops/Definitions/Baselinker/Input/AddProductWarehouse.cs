@@ -15,9 +15,9 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Input
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public string inventory_id { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public string product_id { get; set; }
+        public int? product_id { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public string parent_id { get; set; }
+        public int? parent_id { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public bool? is_bundle { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]

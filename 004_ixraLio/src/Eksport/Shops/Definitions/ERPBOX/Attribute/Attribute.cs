@@ -2,16 +2,24 @@ using System.Collections.Generic;
 
 namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Attribute
 {
+    /// <summary>
+    /// The answer of "warehouse/attribute": the attributes of one page.
+    /// </summary>
+    public class AttributeResponse
+    {
+        public List<Attribute> attributes { get; set; }
+    }
+
     public class Attribute
     {
         public List<AttributeFeatures> AttributeFeatures { get; set; }
-        public string Id { get; set; }
+        public long? Id { get; set; }
         public string Name { get; set; }
     }
 
     public class AttributeFeatures
     {
-        public string Id { get; set; }
+        public long? Id { get; set; }
         public string Value { get; set; }
     }
 }

@@ -13,6 +13,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductSearchResponse
 
     public class Rootobject
     {
-        public List<Product> products { get; set; }
+        public Product[] products { get; set; }
     }
 }

@@ -37,8 +37,8 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Products
         public prestashopProductId_manufacturer id_manufacturer { get; set; }
         public prestashopProductId_category_default id_category_default { get; set; }
         public prestashopProductId_tax_rules_group id_tax_rules_group { get; set; }
-        public string manufacturer_name { get; set; }
-        public string quantity { get; set; }
+        public prestashopProductManufacturer_name manufacturer_name { get; set; }
+        public prestashopProductQuantity quantity { get; set; }
         public string reference { get; set; }
         public string ean13 { get; set; }
         public string state { get; set; }
@@ -88,6 +88,18 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Products
         public string href { get; set; }
         [XmlText]
         public int Value { get; set; }
+    }
+
+    public class prestashopProductManufacturer_name
+    {
+        [XmlText]
+        public string Value { get; set; }
+    }
+
+    public class prestashopProductQuantity
+    {
+        [XmlText]
+        public string Value { get; set; }
     }
 
     public class prestashopProductId_tax_rules_group

@@ -11,7 +11,7 @@ namespace ixraLio.Eksport.Shops.Definitions.PrestaShopREST.TaxRules
         [XmlAttribute(Form = XmlSchemaForm.Qualified, Namespace = "http://www.w3.org/1999/xlink")]
         public string href { get; set; }
         [XmlText]
-        public string Value { get; set; }
+        public int Value { get; set; }
     }
 
     /// <summary>

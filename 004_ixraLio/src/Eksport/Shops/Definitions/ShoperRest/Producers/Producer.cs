@@ -30,6 +30,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Producers
         /// </summary>
         public int producer_id { get; set; }
         public string name { get; set; }
+        public string code { get; set; }
         public string web { get; set; }
         public string gfx { get; set; }
         public string isdefault { get; set; }

@@ -40,9 +40,9 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products
 
     public class Pl_PL
     {
-        public bool active { get; set; }
-        public bool main_page { get; set; }
-        public int main_page_order { get; set; }
+        public bool? active { get; set; }
+        public bool? main_page { get; set; }
+        public int? main_page_order { get; set; }
         public int order { get; set; }
         public string description { get; set; }
         public string name { get; set; }

@@ -2,6 +2,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Respons
 {
     public class Data
     {
-        public string id { get; set; }
+        public long id { get; set; }
     }
 }

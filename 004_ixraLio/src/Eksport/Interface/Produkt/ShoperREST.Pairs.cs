@@ -1,0 +1,34 @@
+namespace ixraLio.Eksport.Interface.Produkt
+{
+    /// <summary>
+    /// A cached variant option with the variant group it belongs to, as ShoperREST pairs them
+    /// when it looks up the shop's option ids.
+    /// </summary>
+    internal sealed class cq<TOption, TGroup>
+    {
+        public readonly TOption optionAttr;
+        public readonly TGroup groupAtrr;
+
+        public cq(TOption optionAttr, TGroup groupAtrr)
+        {
+            this.optionAttr = optionAttr;
+            this.groupAtrr = groupAtrr;
+        }
+    }
+
+    /// <summary>
+    /// A shop product with the stored row of the same shop id, as ShoperREST pairs them when it
+    /// checks products stored as having variants.
+    /// </summary>
+    internal sealed class cr<TShop, TDb>
+    {
+        public readonly TShop shop;
+        public readonly TDb db;
+
+        public cr(TShop shop, TDb db)
+        {
+            this.shop = shop;
+            this.db = db;
+        }
+    }
+}

@@ -24,7 +24,7 @@ internal partial class Magento2 : IProdukt
       conn.SetAuthorizationParams(this.Wejscie.Login, this.Wejscie.Pwd);
       conn.ForceAuthorizationIfNecessary(this.Wejscie.Url);
       int webSiteId = Magento2.GetWebSiteId(this.Wejscie.Url, conn);
-      long webStoreId = Magento2.GetWebStoreId(this.Wejscie.Url, conn);
+      List<int> webStoreId = Magento2.GetWebStoreId(this.Wejscie.Url, conn);
       // Tier prices are sent in chunks of 200, so 450 entries take three PUT calls of 200, 200 and
       // 50.
       foreach (List<GroupPrice> chunk in prices.ChunkBy<GroupPrice>(200))
@@ -90,7 +90,7 @@ internal partial class Magento2 : IProdukt
           int.TryParse(produkt.SklepId, out num1);
         // An unparsable quantity becomes 0, so the stock is sent as zero rather than skipped.
         decimal.TryParse(produkt.Ilosc, out result1);
-        Product product1 = (Product) null;
+        Zamowienia.Serialize.Magento.JSON.Products.Product product1 = (Zamowienia.Serialize.Magento.JSON.Products.Product) null;
         decimal num2 = produkt.Netto1;
         string sku1 = produkt.Symbol2;
         if (!string.IsNullOrEmpty(produkt.Symbol3))
@@ -444,7 +444,7 @@ internal partial class Magento2 : IProdukt
   /// </summary>
   public static bool SetSimpleVariant(
     Shops.Magento2 conn,
-    Product p,
+    Zamowienia.Serialize.Magento.JSON.Products.Product p,
     string SKU,
     List<Magento2.Custom_attributesCode> custom)
   {

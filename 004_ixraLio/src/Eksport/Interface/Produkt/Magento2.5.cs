@@ -83,7 +83,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 // With no Manufacturer attribute at all, the whole select attribute is created
                 // together with the first option; otherwise only the missing option is added.
-                attrItem = ((attrItem == null) ? SetAttributes(conn, "Manufacturer", producer, filterable: false, "select") : SetAttributesValue(conn, "Manufacturer", producer, attrItem.attribute_id));
+                attrItem = ((attrItem == null) ? SetAttributes(conn, "Manufacturer", producer, VisibleonCatalogPages: false, "select") : SetAttributesValue(conn, "Manufacturer", producer, attrItem.attribute_id));
                 if (attrItem != null)
                 {
                     AttrOption attrOption2 = attrItem.options.Where((AttrOption a) => a.label.ToLower().Trim() == producer.ToLower().Trim()).FirstOrDefault();
@@ -117,7 +117,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 if (attrItem == null)
                 {
-                    attrItem = SetAttributes(conn, "EAN", eanCode, filterable: false, "text");
+                    attrItem = SetAttributes(conn, "EAN", eanCode, VisibleonCatalogPages: false, "text");
                 }
                 // Throws if SetAttributes also returned null; the method has no guard for that.
                 result = attrItem.attribute_id;
@@ -145,7 +145,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 if (attrItem == null)
                 {
-                    attrItem = SetAttributes(conn, "jm", unitCode, filterable: false, "text");
+                    attrItem = SetAttributes(conn, "jm", unitCode, VisibleonCatalogPages: false, "text");
                 }
                 result = attrItem.attribute_id;
             }
@@ -192,7 +192,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else
                 {
-                    attrItem = SetAttributes(conn, name, value, filterable: false, "select");
+                    attrItem = SetAttributes(conn, name, value, VisibleonCatalogPages: false, "select");
                     lAttribute.Add(attrItem);
                 }
             }
@@ -221,7 +221,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 AttrItem attr2 = null;
                 int? parentId = null;
                 int? productId = null;
-                Product product = GetProdukt(magento, Wejscie.Produkt.Wlasciwosci.p_PNcecha.ReplaceSKU());
+                Zamowienia.Serialize.Magento.JSON.Products.Product product = GetProdukt(magento, Wejscie.Produkt.Wlasciwosci.p_PNcecha.ReplaceSKU());
                 if (product != null && product.id > 0)
                 {
                     productId = product.id;
@@ -229,7 +229,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 // The per-shop lProduct cache takes precedence over the store lookup for the
                 // parent id.
                 SearchProduct searchProduct = lProduct.Where((SearchProduct a) => a.sklep == Wejscie.IdUstawienia && a.sku == Wejscie.Produkt.Wlasciwosci.p_PN).FirstOrDefault();
-                Product product2 = GetProdukt(magento, Wejscie.Produkt.Wlasciwosci.p_PN.ReplaceSKU());
+                Zamowienia.Serialize.Magento.JSON.Products.Product product2 = GetProdukt(magento, Wejscie.Produkt.Wlasciwosci.p_PN.ReplaceSKU());
                 if (searchProduct == null)
                 {
                     if (product2 != null && product2.id > 0)
@@ -324,7 +324,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         }
                         else
                         {
-                            bNew = Nowy(magento, taxClassId, searchProduct.manufacturer, Wejscie.Produkt.Wlasciwosci.p_PNcecha.ReplaceSKU(), bsimple: false, parentId, valAtrybut, category);
+                            bNew = Nowy(magento, taxClassId, searchProduct.manufacturer, Wejscie.Produkt.Wlasciwosci.p_PNcecha.ReplaceSKU(), isConfigurable: false, parentId, valAtrybut, category);
                         }
 
                         if (bNew)
@@ -345,16 +345,16 @@ namespace ixraLio.Eksport.Interface.Produkt
                             {
                                 if (options.Where((AttrItemOption a) => a.attribute_id == attr.attribute_id).Count() == 0)
                                 {
-                                    SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa.Trim().ToLower(), optionValue, attr.attribute_id.ToString(), newAttributeSet: false);
+                                    SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa.Trim().ToLower(), optionValue, attr.attribute_id.ToString(), isActive: false);
                                 }
                                 if (options.Where((AttrItemOption a) => a.attribute_id == attr2.attribute_id).Count() == 0)
                                 {
-                                    SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa2.Trim().ToLower(), optionValue2, attr2.attribute_id.ToString(), newAttributeSet: false);
+                                    SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa2.Trim().ToLower(), optionValue2, attr2.attribute_id.ToString(), isActive: false);
                                 }
                             }
                             else if (options.Where((AttrItemOption a) => a.attribute_id == attr.attribute_id).Count() == 0)
                             {
-                                SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa.Trim().ToLower(), optionValue, attr.attribute_id.ToString(), newAttributeSet: false);
+                                SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa.Trim().ToLower(), optionValue, attr.attribute_id.ToString(), isActive: false);
                             }
 
                             // The child is linked only when the parent differs from the one
@@ -507,7 +507,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 sku = sku,
                 sklep = sklep
             };
-            Product product = ixraLio.Eksport.Interface.Zamowienia.Magento2.GetProdukt(conn, sku);
+            Zamowienia.Serialize.Magento.JSON.Products.Product product = ixraLio.Eksport.Interface.Zamowienia.Magento2.GetProdukt(conn, sku);
             if (product != null)
             {
                 searchProduct.id = product.id;
@@ -516,7 +516,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             return searchProduct;
         }
 
-        private Product GetProdukt(ixraLio.Eksport.Shops.Magento2 conn, string sku)
+        private Zamowienia.Serialize.Magento.JSON.Products.Product GetProdukt(ixraLio.Eksport.Shops.Magento2 conn, string sku)
         {
             return ixraLio.Eksport.Interface.Zamowienia.Magento2.GetProdukt(conn, sku);
         }

@@ -6,7 +6,11 @@ namespace ixraLio.Eksport.Interface.Produkt.Szukaj
         public string label { get; set; }
     }
 
+    /// <summary>
+    /// The stock of a product in a search answer; a missing qty reads as null.
+    /// </summary>
     public class Stock_Item
     {
+        public decimal? qty { get; set; }
     }
 }

@@ -268,6 +268,64 @@ namespace calbetro.WSDL.GOshopAPI
 
     public partial class Order
     {
+        public int OrderId { get; set; }
+        public int StateId { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public DateTime? ShippingDateDelayed { get; set; }
+        public string CompanyOpenHours { get; set; }
+        public string CustomerNotes { get; set; }
+        public string Email { get; set; }
+        public string ShippingNumber { get; set; }
+        public string PickupPointJSON { get; set; }
+        public string BillingDocumentType { get; set; }
+        public string BillingCompany { get; set; }
+        public string BillingFirstName { get; set; }
+        public string BillingSecondName { get; set; }
+        public string BillingTaxIdentifier { get; set; }
+        public string BillingPhone { get; set; }
+        public string BillingAddres { get; set; }
+        public string BillingAddres2 { get; set; }
+        public string BillingAddres3 { get; set; }
+        public string BillingPostal { get; set; }
+        public string BillingCity { get; set; }
+        public string BillingCountry { get; set; }
+        public string DeliveryCompanyName { get; set; }
+        public string DeliveryFirstName { get; set; }
+        public string DeliveryLastName { get; set; }
+        public string DeliveryPhone { get; set; }
+        public string DeliveryAddress { get; set; }
+        public string DeliveryAddress2 { get; set; }
+        public string DeliveryAddress3 { get; set; }
+        public string DeliveryPostalCode { get; set; }
+        public string DeliveryCity { get; set; }
+        public string DeliveryCountry { get; set; }
+        public OrderDelivery Delivery { get; set; }
+        public OrderPayment Payment { get; set; }
+        public decimal ShipmentPriceGross { get; set; }
+        public decimal ShipmentTaxRate { get; set; }
+        public OrderItem[] Items { get; set; }
+    }
+
+    public partial class OrderDelivery
+    {
+        public string Name { get; set; }
+    }
+
+    public partial class OrderPayment
+    {
+        public string Name { get; set; }
+    }
+
+    public partial class OrderItem
+    {
+        public int ProductId { get; set; }
+        public string EAN { get; set; }
+        public string SKU { get; set; }
+        public string Name { get; set; }
+        public int Quantity { get; set; }
+        public decimal TaxRate { get; set; }
+        public decimal UnitPriceGross { get; set; }
+        public decimal TotalPriceGross { get; set; }
     }
 
     public partial class OrderState

@@ -169,7 +169,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         orderAdress += $"&order_state_codes={Wejscie.Zam.StatusSKU.SKU}";
                     }
 
-                    var responseOrder = shop.DoRequest<Shops.Response.BRW.Orders.Orders>(orderAdress);
+                    var responseOrder = shop.DoRequest<Shops.Response.BRW.Orders.Orders>(orderAdress, SendHelperREST.TypeREST.GET);
                     if (responseOrder != null)
                     {
                         length = responseOrder.orders.Length;

@@ -1500,5 +1500,20 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 return CheckOrderImplementation.Check(Number, checkERP, prefiks, this.CurrentOrders, this.ErpOrders);
             }
         }
+
+        public List<Documents.Invoice> GetReturns()
+        {
+            return new List<Documents.Invoice>();
+        }
+
+        public bool IsSendOrderFile()
+        {
+            return false;
+        }
+
+        public bool SetPZ(InputPZ input)
+        {
+            return false;
+        }
     }
 }

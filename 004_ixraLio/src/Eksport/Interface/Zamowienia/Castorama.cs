@@ -690,7 +690,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             // Shipping of 0.10 or less adds no line and leaves KosztyDostawy unset.
             if ((decimal)x.shipping_price > 0.1m)
             {
-                decimal vat = Wejscie.Zam.VATDostawa;
+                bool vat = Wejscie.Zam.VATDostawa;
 
                 erpDok.KosztyDostawy = (decimal)x.shipping_price;
 

@@ -84,9 +84,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public ItIsOrder Check(string Number, bool checkERP, string prefiks, long? id = null)
         {
             if (id != null)
-                return Eksport.CheckOrderImplementation.Check(Number, checkERP, prefiks, (long)id, CurrentOrders, ErpOrders);
+                return CheckOrderImplementation.Check(Number, checkERP, prefiks, (long)id, CurrentOrders, ErpOrders);
             else
-                return Eksport.CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
+                return CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
         }
 
         public bool Export(bralaVik.web.dok dok = null)

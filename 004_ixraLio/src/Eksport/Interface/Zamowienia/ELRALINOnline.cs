@@ -330,7 +330,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public List<Documents.Order> GetReceipts()
         {
-            List<Order> lOrder = new List<Order>();
+            List<Documents.Order> lOrder = new List<Documents.Order>();
             return lOrder;
         }
 

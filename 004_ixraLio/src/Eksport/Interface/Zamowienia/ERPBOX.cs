@@ -2720,5 +2720,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
             return new ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductSearchResponse.Product();
         }
+
+        public bool Remove(string doUsuniecia)
+        {
+            return false;
+        }
     }
 }

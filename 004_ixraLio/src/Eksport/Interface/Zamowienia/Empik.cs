@@ -136,7 +136,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     if (!string.IsNullOrWhiteSpace(Wejscie.Zam.StatusSKU.SKU))
                         requestUri += $@"&order_state_codes={Wejscie.Zam.StatusSKU.SKU}";
 
-                    var conversationResult = empik.DoRequest<Orders>(requestUri);
+                    var conversationResult = empik.DoRequest<Orders>(requestUri, SendHelperREST.TypeREST.GET);
                     if (conversationResult != null)
                     {
                         // orderSuccess turns true after any non-null page, even an empty one. It

@@ -125,9 +125,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return new List<Invoice>();
         }
 
-        public List<Order> GetReceipts()
+        public List<Documents.Order> GetReceipts()
         {
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
 
         public Boolean IsInvoice()
@@ -216,7 +216,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         query.InStateId = st.ToArray();
                     }
 
-                    Order[] order;
+                    calbetro.WSDL.GOshopAPI.Order[] order;
 
                     // Paging stops at the first page with fewer than 100 orders. That limit must
                     // match PageSize. When the total is an exact multiple of 100, one more request
@@ -225,7 +225,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     {
                         order = client.OrdersList(query);
 
-                        foreach (Order o in order)
+                        foreach (calbetro.WSDL.GOshopAPI.Order o in order)
                         {
                             string nrZamowienia = o.OrderId.ToString();
                             var dokument = Check(nrZamowienia, Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);

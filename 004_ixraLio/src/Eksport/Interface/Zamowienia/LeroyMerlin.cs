@@ -86,7 +86,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public List<Documents.Order> GetReceipts()
         {
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
 
         public List<Series> GetSeries()

@@ -8,6 +8,7 @@ using ixraLio.Data;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions.MindGroupREST;
 using ixraLio.Eksport.Shops.Definitions.MindGroupREST.Orders;
+using Item = ixraLio.Eksport.Shops.Definitions.MindGroupREST.Orders.Item;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.web;
 

@@ -1,5 +1,6 @@
 using bralaVik.Helpers.New;
 using ixraLio.ExtensionMethods;
+using ixraLio.Data.Processing;
 
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.belneVio;
@@ -8,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using cw = ixraLio.dowolne.krotka2<int?, int?>;
 
 using op = ixraLio.Eksport.Interface.Documents.Order;
 using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Customers;
@@ -841,7 +843,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                                         string name_nazwa2 = _product_Option_Value.name.FirstOrDefault().Value;
                                                         if (!string.IsNullOrWhiteSpace(name_nazwa2))
                                                         {
-                                                            prestashopProduct_option _prestashopProduct_Option = xProductOptions.Where(a => a.id == _product_Option_Value.id_attribute_group).FirstOrDefault();
+                                                            prestashopProduct_option _prestashopProduct_Option = xProductOptions.Where(a => a.id == _product_Option_Value.id_attribute_group.Value).FirstOrDefault();
                                                             if (_prestashopProduct_Option != null)
                                                             {
                                                                 string name_nazwa = _prestashopProduct_Option.name.FirstOrDefault().Value;
@@ -972,6 +974,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 return CheckOrderImplementation.Check(Number, checkERP, prefiks, (long)id, CurrentOrders, ErpOrders);
             }
             return CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
+        }
+
+        public bool Export(bralaVik.web.dok dok = null)
+        {
+            return false;
+        }
+
+        public bool Remove(string doUsuniecia)
+        {
+            return false;
         }
     }
 }

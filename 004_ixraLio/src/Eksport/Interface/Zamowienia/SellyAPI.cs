@@ -346,7 +346,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 Type = EventType.Warning
             });
 
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     if(conn.LastStatusCode == 200 && wynikLSklepy != null && wynikLSklepy.data != null && wynikLSklepy.data.Count() > 0)
                     {
                         if (lShops == null)
-                            lShops = new List<Shop>();
+                            lShops = new List<Shops.Definitions.SellyAPI.Shops.Shop>();
 
                         lShops.AddRange(wynikLSklepy.data.ToList());
                     }
@@ -953,8 +953,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             _doc.Numer = xOrder.order_number;
             _doc.Referencja = "0";
             // Convert.ToDateTime parses with the current culture.
-            _doc.Data = Convert.ToDateTime(xOrder.date);
-            _doc.DataRz = Convert.ToDateTime(xOrder.date);
+            _doc.Data = Convert.ToDateTime(xOrder.date).ToString();
+            _doc.DataRz = Convert.ToDateTime(xOrder.date).ToString();
             _doc.Klient = Convert.ToInt64(xOrder.user_id);
             _doc.User = Convert.ToInt64(xOrder.user_id);
             _doc.Platnosc = 0;

@@ -136,7 +136,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         public List<Documents.Order> GetReceipts()
         {
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
 
         public bool Export(dok dok = null)

@@ -6,6 +6,7 @@ using System.Linq;
 using bralaVik.Helpers.New;
 using bralaVik.web;
 using ixraLio.ExtensionMethods;
+using ixraLio.Data.Processing;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Currencies;
@@ -1258,6 +1259,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 return CheckOrderImplementation.Check(Number, checkERP, prefiks, id.GetValueOrDefault(), CurrentOrders, ErpOrders);
             }
             return CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
+        }
+
+        public bool Export(bralaVik.web.dok dok = null)
+        {
+            return false;
+        }
+
+        public bool Remove(string doUsuniecia)
+        {
+            return false;
         }
     }
 }

@@ -232,7 +232,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 id = $"gid://shopify/Order/{orderId}",
                 first = 50
             };
-            var body = new Query
+            var body = new Shops.Request.Shopify.GraphQL.TaxId.Query
             {
                 query = @"query GetOrderTaxId($id: ID!, $first: Int) {
   order(id: $id) {

@@ -204,7 +204,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         invoice_postcode = zamowienie.shipping_address.zip_code,
                         invoice_country = zamowienie.shipping_address.country,
                         invoice_fullname = zamowienie.shipping_address.name,
-                        products = new Product[erpZam.Linie.Count],
+                        products = new Documents.Product[erpZam.Linie.Count],
                         OrderEmo = erpZam,
                         order_id = zamowienie.id,
                         payment_method = zamowienie.payment_name,
@@ -215,7 +215,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     int i = 0;
                     foreach (dok_line item in erpZam.Linie)
                     {
-                        paragon.products[i] = new Product
+                        paragon.products[i] = new Documents.Product
                         {
                             ean = item.EAN,
                             name = item.Nazwa,
@@ -267,7 +267,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 do
                 {
                     var newAdres = adres + "&limit=" + limit.ToString() + "&page=" + page.ToString();
-                    res = ShoploConnector.ShoploGetRequest<Orders>(newAdres);
+                    res = ShoploConnector.ShoploGetRequest<Orders>(newAdres, false);
                     if (res == null)
                         evLog.Add(new EventLogHelper
                         {
@@ -314,7 +314,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             do
             {
                 var newAdres = teleUrl + "&limit=" + limit.ToString() + "&page=" + page.ToString();
-                res = ShoploConnector.ShoploGetRequest<Orders>(newAdres);
+                res = ShoploConnector.ShoploGetRequest<Orders>(newAdres, false);
                 if (res == null)
                     evLog.Add(new EventLogHelper
                     {
@@ -785,6 +785,21 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             return id != null
                 ? CheckOrderImplementation.Check(Number, checkERP, prefiks, id ?? 1, CurrentOrders, ErpOrders)
                 : CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
+        }
+
+        public List<Documents.Invoice> GetReturns()
+        {
+            return new List<Documents.Invoice>();
+        }
+
+        public bool IsSendOrderFile()
+        {
+            return false;
+        }
+
+        public bool SetPZ(InputPZ input)
+        {
+            return false;
         }
     }
 }

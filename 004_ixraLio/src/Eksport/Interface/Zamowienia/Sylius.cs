@@ -169,7 +169,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// <returns></returns>
         public List<Documents.Order> GetReceipts()
         {
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
         /// <summary>
         /// Metoda wycofana w tym interfejsie
@@ -190,7 +190,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             // because both calls use them.
             Shops.SyliusREST.SetAuthorizationParams(Wejscie.Client_id, Wejscie.Client_secret, Wejscie.Login, Wejscie.Pwd);
             Shops.SyliusREST.ForceAuthorizationIfNecessary(Wejscie.Url);
-            var orders = Shops.SyliusREST.DoCollectionRequest<Collection, Item>("orders", SendHelperREST.TypeREST.GET);
+            var orders = Shops.SyliusREST.DoCollectionRequest<Collection, Shops.Definitions.SyliusREST.Orders.Item>("orders", SendHelperREST.TypeREST.GET);
             // The output list is replaced on every run, so documents from an earlier call are
             // dropped.
             Wyjscie.ListaZam = new bralaVik.web.zamowienia();
@@ -699,9 +699,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         {
             // The overload with an explicit shop id is used only when an id is given.
             if (id.HasValue)
-                return Documents.CheckOrderImplementation.Check(Number, checkERP, prefiks, id.Value, CurrentOrders, ErpOrders);
+                return CheckOrderImplementation.Check(Number, checkERP, prefiks, id.Value, CurrentOrders, ErpOrders);
             else
-                return Documents.CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
+                return CheckOrderImplementation.Check(Number, checkERP, prefiks, CurrentOrders, ErpOrders);
+        }
+
+        public bool Remove(string doUsuniecia)
+        {
+            return false;
         }
     }
 }

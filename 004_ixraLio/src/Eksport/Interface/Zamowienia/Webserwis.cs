@@ -1619,7 +1619,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     int ilosc = Wyjscie.xmlDoc.SelectNodes("//koperta/dokumenty/dokument").Count;
                     if (ilosc > 0)
                     {
-                        bralaVik.web.zamowienia zamowienie = Helpers.ConversionHelper.XMLStringToObject<bralaVik.web.zamowienia>(synchro.BodyStr);
+                        bralaVik.web.zamowienia zamowienie = ixraLio.Helpers.ConversionHelper.XMLStringToObject<bralaVik.web.zamowienia>(synchro.BodyStr);
                         List<bralaVik.web.dok> list = zamowienie.Dokumenty.Cast<bralaVik.web.dok>().ToList();
                         if (list != null && list.Count > 0)
                         {
@@ -1797,7 +1797,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     int ilosc = Wyjscie.xmlDoc.SelectNodes("//koperta/dokumenty/dokument").Count;
                     if (ilosc > 0)
                     {
-                        bralaVik.web.zamowienia zamowienie = Helpers.ConversionHelper.XMLStringToObject<bralaVik.web.zamowienia>(synchro.BodyStr);
+                        bralaVik.web.zamowienia zamowienie = ixraLio.Helpers.ConversionHelper.XMLStringToObject<bralaVik.web.zamowienia>(synchro.BodyStr);
                         List<bralaVik.web.dok> list = zamowienie.Dokumenty.Cast<bralaVik.web.dok>().ToList();
                         if (list != null && list.Count > 0)
                         {

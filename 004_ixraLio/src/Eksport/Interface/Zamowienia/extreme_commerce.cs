@@ -758,5 +758,15 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         }
 
 
+
+        public bool Export(bralaVik.web.dok dok = null)
+        {
+            return false;
+        }
+
+        public bool Remove(string doUsuniecia)
+        {
+            return false;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace ixraLio.Eksport.Shops.Response.Erli
@@ -9,7 +10,7 @@ namespace ixraLio.Eksport.Shops.Response.Erli
         public List<Item> items { get; set; }
         public User user { get; set; }
         public string comment { get; set; }
-        public string created { get; set; }
+        public DateTime created { get; set; }
         public string id { get; set; }
         public string payment { get; set; }
         public string status { get; set; }

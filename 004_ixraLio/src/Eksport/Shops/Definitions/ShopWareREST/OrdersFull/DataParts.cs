@@ -13,12 +13,13 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.OrdersFull
         public string vatId { get; set; }
         public string? city { get; set; }
         public string? zipCode { get; set; }
+        public Country country { get; set; }
     }
 
 
     public class Orderstatus
     {
-        public string id { get; set; }
+        public int id { get; set; }
         public string name { get; set; }
     }
 

@@ -61,4 +61,14 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Orders
         /// </summary>
         public string external_payment { get; set; }
     }
+
+    /// <summary>
+    /// The order's shipping_additional_fields JSON: the parcel machine and the pickup point.
+    /// </summary>
+	 [System.Reflection.Obfuscation]
+    public class Shipping_Additional_Fields
+    {
+        public string machine { get; set; }
+        public string pni { get; set; }
+    }
 }

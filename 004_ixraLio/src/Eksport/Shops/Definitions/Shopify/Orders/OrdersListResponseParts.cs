@@ -14,6 +14,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopify.Orders
         public List<ShippingLines> ShippingLines { get; set; }
         public ShippingAddress ShippingAddress { get; set; }
         public TotalPriceSet TotalPriceSet { get; set; }
+        public CurrentTotalDiscountsSet CurrentTotalDiscountsSet { get; set; }
         public int? CurrentTotalDiscounts { get; set; }
         public long Id { get; set; }
         public string Currency { get; set; }
@@ -42,7 +43,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopify.Orders
     public class Customer
     {
         public string Email { get; set; }
-        public string Id { get; set; }
+        public long? Id { get; set; }
     }
 
     public class LineItems
@@ -50,7 +51,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopify.Orders
         public List<TaxLines> TaxLines { get; set; }
         public PriceSet PriceSet { get; set; }
         public decimal Quantity { get; set; }
-        public string Id { get; set; }
+        public long Id { get; set; }
         public string Price { get; set; }
         public string Sku { get; set; }
         public string Title { get; set; }
@@ -98,6 +99,11 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopify.Orders
     }
 
     public class TotalPriceSet
+    {
+        public PresentmentMoney PresentmentMoney { get; set; }
+    }
+
+    public class CurrentTotalDiscountsSet
     {
         public PresentmentMoney PresentmentMoney { get; set; }
     }

@@ -122,7 +122,7 @@ namespace ixraLio.Eksport.Shops.Response.Castorama.Orders
         public string order_line_state { get; set; }
         public decimal price { get; set; }
         public string price_additional_info { get; set; }
-        public decimal price_unit { get; set; }
+        public string price_unit { get; set; }
         public string product_sku { get; set; }
         public string product_title { get; set; }
         public int quantity { get; set; }

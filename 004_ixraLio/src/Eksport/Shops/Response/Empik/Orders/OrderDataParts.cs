@@ -116,7 +116,7 @@ namespace ixraLio.Eksport.Shops.Response.Empik.Orders
         public string order_line_state { get; set; }
         public decimal price { get; set; }
         public string price_additional_info { get; set; }
-        public decimal price_unit { get; set; }
+        public string price_unit { get; set; }
         public string product_sku { get; set; }
         public string product_title { get; set; }
         public int quantity { get; set; }

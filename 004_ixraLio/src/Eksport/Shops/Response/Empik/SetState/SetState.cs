@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace ixraLio.Eksport.Shops.Response.Empik.SetState
 {
     /// <summary>
-    /// Same shape as the Castorama state reply, kept in its own namespace so the two stay
-    /// independent.
+    /// Body of the order acceptance call (PUT orders/{id}/accept) of the Mirakl marketplaces
+    /// (Empik, Leroy Merlin, BRW): each order line with its acceptance.
     /// </summary>
-    public class Order
+    public class OrderAccepted
     {
         public List<Order_Lines> order_lines { get; set; }
     }

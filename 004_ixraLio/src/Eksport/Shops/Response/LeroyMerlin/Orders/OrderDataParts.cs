@@ -37,7 +37,7 @@ namespace ixraLio.Eksport.Shops.Response.LeroyMerlin.Orders
         public string shipping_carrier_code { get; set; }
         public string shipping_company { get; set; }
         public DateTime? shipping_deadline { get; set; }
-        public decimal shipping_price { get; set; }
+        public double shipping_price { get; set; }
         public string shipping_pudo_id { get; set; }
         public string shipping_tracking { get; set; }
         public string shipping_tracking_url { get; set; }
@@ -116,7 +116,7 @@ namespace ixraLio.Eksport.Shops.Response.LeroyMerlin.Orders
         public string order_line_state { get; set; }
         public decimal price { get; set; }
         public string price_additional_info { get; set; }
-        public decimal price_unit { get; set; }
+        public string price_unit { get; set; }
         public string product_sku { get; set; }
         public string product_title { get; set; }
         public int quantity { get; set; }

@@ -13,7 +13,7 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get
         public class Order
         {
             public int order_id { get; set; }
-            public int shop_order_id { get; set; }
+            public string shop_order_id { get; set; }
             public string external_order_id { get; set; }
             public string order_source { get; set; }
             public int order_source_id { get; set; }
@@ -52,7 +52,7 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get
             public string invoice_postcode { get; set; }
             public string invoice_country { get; set; }
             public string invoice_country_code { get; set; }
-            public string want_invoice { get; set; }
+            public int want_invoice { get; set; }
             public string extra_field_1 { get; set; }
             public string extra_field_2 { get; set; }
             public List<OrderProduct> products { get; set; }

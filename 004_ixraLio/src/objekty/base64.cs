@@ -21,5 +21,13 @@ namespace ixraLio.objekty
         {
             return Convert.FromBase64String(data);
         }
+
+        /// <summary>
+        /// Text whose UTF-8 bytes came Base64-encoded (the reverse of Base64Encode).
+        /// </summary>
+        public static string Base64DecodeString(string data)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(data));
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace calbetro.WSDL.IAI_GetOrders
     public partial class ResultType
     {
         public string orderId { get; set; }
-        public long orderSerialNumber { get; set; }
+        public int orderSerialNumber { get; set; }
         public ClientResult clientResult { get; set; }
         public OrderDetails orderDetails { get; set; }
     }
@@ -47,7 +47,7 @@ namespace calbetro.WSDL.IAI_GetOrders
     public partial class ordersDateRangeType
     {
         public bool ordersDateTypeSpecified { get; set; }
-        public string ordersDateType { get; set; }
+        public ordersDateTypeType ordersDateType { get; set; }
         public calbetro.WSDL.IAI_GetOrders.ordersDatesTypeType[] ordersDatesTypes { get; set; }
         public string ordersDateEnd { get; set; }
         public string ordersDateBegin { get; set; }
@@ -94,7 +94,7 @@ namespace calbetro.WSDL.IAI_GetOrders
     public partial class OrderDetails
     {
         public List<ProductsResults> productsResults { get; set; }
-        public List<Prepaids> prepaids { get; set; }
+        public Prepaids[] prepaids { get; set; }
         public Dispatch dispatch { get; set; }
         public OrderSourceResults orderSourceResults { get; set; }
         public string orderNote { get; set; }
@@ -183,20 +183,20 @@ namespace calbetro.WSDL.IAI_GetOrders
     public partial class ProductsResults
     {
         public string remarksToProduct { get; set; }
-        public string productOrderPrice { get; set; }
-        public string productOrderPriceNet { get; set; }
-        public string productWeight { get; set; }
+        public float productOrderPrice { get; set; }
+        public float productOrderPriceNet { get; set; }
+        public float productWeight { get; set; }
         public string productSizeCodeExternal { get; set; }
         public string productName { get; set; }
-        public string productQuantity { get; set; }
+        public float productQuantity { get; set; }
         public long productId { get; set; }
-        public string productVat { get; set; }
+        public float productVat { get; set; }
     }
 
     public partial class OrderCurrency
     {
         public float orderDeliveryCost { get; set; }
-        public string orderCurrencyValue { get; set; }
+        public float orderCurrencyValue { get; set; }
         public string currencyId { get; set; }
     }
 
@@ -214,12 +214,8 @@ namespace calbetro.WSDL.IAI_GetOrders
 
     public partial class responseType
     {
-        public List<Results> Results { get; set; }
+        public ResultType[] Results { get; set; }
         public Errors errors { get; set; }
-    }
-
-    public partial class Results
-    {
     }
 
     public partial class Errors

@@ -37,17 +37,14 @@ namespace calbetro.WSDL.IAI_OrderCreateDocuments
         public string system_login { get; set; }
     }
 
-    public partial class createDocumentParamType
-    {
-    }
 
     public partial class createDocumentsRequestType
     {
-        public List<@params> @params { get; set; }
+        public createDocumentParamType[] @params { get; set; }
         public calbetro.WSDL.IAI_OrderCreateDocuments.authenticateType authenticate { get; set; }
     }
 
-    public partial class @params
+    public partial class createDocumentParamType
     {
         public bool printerIdSpecified { get; set; }
         public int printerId { get; set; }

@@ -37,9 +37,6 @@ namespace calbetro.WSDL.IAI_OrderInsertDocuments
         public string userLogin { get; set; }
     }
 
-    public partial class documentType
-    {
-    }
 
     public partial class insertDocumentsRequestType
     {
@@ -49,7 +46,7 @@ namespace calbetro.WSDL.IAI_OrderInsertDocuments
 
     public partial class paramsType
     {
-        public List<Documents> documents { get; set; }
+        public documentType[] documents { get; set; }
     }
 
     public enum returnedInOrderDetailsType
@@ -62,7 +59,7 @@ namespace calbetro.WSDL.IAI_OrderInsertDocuments
         InvoiceCopy
     }
 
-    public partial class Documents
+    public partial class documentType
     {
         public calbetro.WSDL.IAI_OrderInsertDocuments.additionalDataType additionalData { get; set; }
         public calbetro.WSDL.IAI_OrderInsertDocuments.returnedInOrderDetailsType returnedInOrderDetails { get; set; }

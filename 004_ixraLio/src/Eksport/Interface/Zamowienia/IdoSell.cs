@@ -9,6 +9,8 @@ using bralaVik;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.Helpers;
 using ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell;
+using ixraLio.Eksport.Interface.Zamowienia.Request.IdoSell;
+using Payments = ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell.Pay.Payments;
 using bralaVik.Helpers.New;
 using ixraLio.Data;
 

@@ -12,6 +12,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Zestaw = bralaVik.web.Zestaw;
+using Item = ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Item;
+using Product = ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products.Product;
+using ProductsOptions = ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.ProductsOptions;
 
 namespace ixraLio.Eksport.Interface.Zamowienia {
     internal class Magento2 : IZamowienia {
@@ -72,7 +75,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia {
             return new List<Invoice>();
         }
         public List<Documents.Order> GetReceipts() {
-            return new List<Order>();
+            return new List<Documents.Order>();
         }
         /// <summary>
         /// Returns 0 unless the call answers 200 with a non-blank integer body. Newlines are

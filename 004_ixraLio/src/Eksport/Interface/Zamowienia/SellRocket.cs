@@ -18,6 +18,7 @@ using ixraLio.Eksport.Shops.Definitions.Baselinker.Output;
 using ixraLio.Eksport.Interface.Produkt;
 using SellRocketApi = ixraLio.Eksport.Shops.SellRocket;
 using SellRocketSearch = ixraLio.Eksport.Interface.Produkt.SellRocket;
+using Order = ixraLio.Eksport.Interface.Documents.Order;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {

@@ -570,7 +570,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // an existing order id is logged and returns false.
                     if (dok.Action == bralaVik.web.dok.TypAction.Add)
                     {
-                        Interface.Sellasist.Status.Response.Order? toReturn = sellasist.DoRequest<Interface.Sellasist.Status.Response.Order>(url: "orders", type: SendHelperREST.TypeREST.POST, parms: order);
+                        Interface.Sellasist.Status.Response.Order? toReturn = sellasist.DoRequest<Interface.Sellasist.Status.Response.Order>("orders", SendHelperREST.TypeREST.POST, order);
                         if (toReturn != null && toReturn.id > 0)
                         {
                             // The new order id is stored in KluczObcy, so the next export of this

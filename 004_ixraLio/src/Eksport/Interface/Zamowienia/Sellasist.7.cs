@@ -12,6 +12,8 @@ using System.Text;
 using ixraLio.Eksport.Interface.Sellasist.Status.Request;
 using ixraLio.Eksport.Interface.Sellasist.Status.Response;
 using static ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist.OrderID;
+using AdditionalField = ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order.AdditionalField;
+using UpdatePDF = ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.Order.UpdatePDF;
 
 namespace ixraLio.Eksport.Interface.Zamowienia
 {
@@ -428,6 +430,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 Type = EventType.NMN
             });
             return false;
+        }
+
+        /// <summary>
+        /// Creates a custom order field of the given name and type (no file type).
+        /// </summary>
+        public static int AddField(string name, string type, ixraLio.Eksport.Shops.Sellasist sellasist)
+        {
+            return AddField(name, type, null, sellasist);
         }
 
         /// <summary>

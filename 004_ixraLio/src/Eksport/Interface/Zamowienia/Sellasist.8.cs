@@ -59,7 +59,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             OrderField orderField = Sellasist.xSellasistFields.Where<OrderField>(x => x.name == "Faktura w pdf" && x.type == "saledocument").FirstOrDefault<OrderField>();
             if (orderField == null)
             {
-                num = this.AddField("Faktura w pdf", "saledocument", (string)null, sellasist1);
+                num = AddField("Faktura w pdf", "saledocument", (string)null, sellasist1);
             }
             else
             {
@@ -116,7 +116,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 string msg = string.Empty;
                 // The value 2 is the state passed for an issued document; the message it returns
                 // is not used.
-                this.UpdateMapDocIssue(this.Wejscie.ConnStrEmo, this.Wejscie.Url, input.receipt_id, 2, ref msg);
+                UpdateMapDocIssue(this.Wejscie.ConnStrEmo, this.Wejscie.Url, input.receipt_id, 2, ref msg);
             }
             return result;
         }

@@ -4,6 +4,7 @@ using lormeVan;
 using ixraLio.Eksport.Interface.Documents;
 using ixraLio.Eksport.Interface.Kategorie;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Order;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.Products;
 using Newtonsoft.Json;
 using System;
@@ -11,6 +12,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using Product = ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product;
 using zamowieniaEntities = ixraLio.Data.zamowienia;
 
 

@@ -6,26 +6,22 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6
     public class OrderReturn
     {
         public DateTimeOffset? CreatedAt { get; set; }
-        public List<Items> Items { get; set; }
+        public List<OrderReturnLineItem> Items { get; set; }
         public Order Order { get; set; }
         public string Id { get; set; }
         public string? ReturnNumber { get; set; }
     }
 
-    public class Items
-    {
-        public int? TotalPrice { get; set; }
-        public string Comment { get; set; }
-        public string Reason { get; set; }
-    }
-
     public class Order
     {
-        public string CreatedAt { get; set; }
+        public DateTimeOffset? CreatedAt { get; set; }
     }
 
     public class OrderReturnLineItem
     {
+        public int? TotalPrice { get; set; }
+        public string Comment { get; set; }
+        public string Reason { get; set; }
         public Product Product { get; set; }
         public int? Quantity { get; set; }
         public int? UnitPrice { get; set; }

@@ -12,26 +12,26 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Response.IdoSell
     {
         public string payformName { get; set; }
         public string paymentStatus { get; set; }
-        public string paymentValue { get; set; }
+        public float? paymentValue { get; set; }
     }
 
     public class Productsresult
     {
-        public List<PriceFormulaParameters> priceFormulaParameters { get; set; }
+        public PriceFormulaParameters[] priceFormulaParameters { get; set; }
         public decimal productOrderPrice { get; set; }
         public decimal productOrderPriceNet { get; set; }
         public decimal productWeight { get; set; }
-        public double productVat { get; set; }
+        public decimal productVat { get; set; }
         public int? productId { get; set; }
         public string productName { get; set; }
-        public string productQuantity { get; set; }
+        public decimal productQuantity { get; set; }
         public string productSizeCodeExternal { get; set; }
         public string remarksToProduct { get; set; }
     }
 
     public class PriceFormulaParameters
     {
-        public List<ParameterValues> parameterValues { get; set; }
+        public ParameterValues[] parameterValues { get; set; }
         public string parameterName { get; set; }
     }
 

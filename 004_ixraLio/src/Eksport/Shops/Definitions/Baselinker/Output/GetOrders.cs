@@ -16,7 +16,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
         public class Order
         {
             public int order_id { get; set; }
-            public int shop_order_id { get; set; }
+            public string shop_order_id { get; set; }
             public string external_order_id { get; set; }
             public string order_source { get; set; }
             public int order_source_id { get; set; }
@@ -62,7 +62,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
             public string invoice_postcode { get; set; }
             public string invoice_country { get; set; }
             public string invoice_country_code { get; set; }
-            public string want_invoice { get; set; }
+            public int want_invoice { get; set; }
             public string extra_field_1 { get; set; }
             public string extra_field_2 { get; set; }
             public Dictionary<string, string> custom_extra_fields { get; set; }
@@ -75,7 +75,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
             public class OrderProduct
             {
                 public string storage { get; set; }
-                public int storage_id { get; set; }
+                public string storage_id { get; set; }
                 public int order_product_id { get; set; }
                 public string product_id { get; set; }
                 public string variant_id { get; set; }

@@ -4,7 +4,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
 {
     public class GetReceipt
     {
-        public List<ixraLio.Eksport.Interface.Documents.Product> items { get; set; }
+        public ixraLio.Eksport.Interface.Documents.Product[] items { get; set; }
         public int date_add { get; set; }
         public int order_id { get; set; }
         public int receipt_id { get; set; }
@@ -19,12 +19,12 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
         public List<Series> series { get; set; }
         public string error_code { get; set; }
         public string error_message { get; set; }
-    }
 
-    public class Series
-    {
-        public int id { get; set; }
-        public string name { get; set; }
-        public string type { get; set; }
+        public class Series
+        {
+            public int id { get; set; }
+            public string name { get; set; }
+            public string type { get; set; }
+        }
     }
 }

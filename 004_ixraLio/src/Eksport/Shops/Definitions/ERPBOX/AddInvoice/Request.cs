@@ -24,3 +24,14 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.AddInvoice
         public string media { get; set; }
     }
 }
+
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.AddInvoice
+{
+    /// <summary>
+    /// Answer to the added document: its id in the shop.
+    /// </summary>
+    public class Response
+    {
+        public long id { get; set; }
+    }
+}

@@ -9,8 +9,8 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Orders
         public AddressDelivery addressDelivery { get; set; }
         public AddressInvoice addressInvoice { get; set; }
         public DateTime? sendDateMax { get; set; }
-        public List<OrderPayments> orderPayments { get; set; }
-        public List<Orderitem> orderItems { get; set; }
+        public OrderPayments[] orderPayments { get; set; }
+        public Orderitem[] orderItems { get; set; }
         public bool isInvoice { get; set; }
         public int paymentType { get; set; }
         public int? originalAmountTotalPaid { get; set; }

@@ -9,6 +9,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.SimpleOrders
 
     public class Orders
     {
-        public List<Orders> orders { get; set; }
+        public List<Order> orders { get; set; }
     }
 }

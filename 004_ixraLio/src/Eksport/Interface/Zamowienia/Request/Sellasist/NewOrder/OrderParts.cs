@@ -46,7 +46,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.NewOrder
 
     public class Shipment_Address
     {
-        public Country country { get; set; }
+        public Country1 country { get; set; }
         public string city { get; set; }
         public string company_name { get; set; }
         public string company_nip { get; set; }
@@ -60,6 +60,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Request.Sellasist.NewOrder
     }
 
     public class Country
+    {
+        public string code { get; set; }
+    }
+
+    public class Country1
     {
         public string code { get; set; }
     }

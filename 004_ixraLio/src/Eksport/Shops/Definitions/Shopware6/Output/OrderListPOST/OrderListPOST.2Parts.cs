@@ -7,7 +7,8 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST
 
     public class Shippingorderaddress
     {
-        public CustomFields customFields { get; set; }
+        public CustomFieldsAddress customFields { get; set; }
+        public Country country { get; set; }
         public string city { get; set; }
         public string company { get; set; }
         public string firstName { get; set; }

@@ -6,6 +6,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Output.OrderListPOST
 
     public class Billingaddress
     {
+        public Country country { get; set; }
         public string additionalAddressLine1 { get; set; }
         public string city { get; set; }
         public string company { get; set; }

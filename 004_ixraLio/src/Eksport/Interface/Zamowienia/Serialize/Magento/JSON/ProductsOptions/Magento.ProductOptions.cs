@@ -18,3 +18,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.ProductsOp
     }
 
 }
+
+namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.ProductsOptions
+{
+    /// <summary>
+    /// One custom option of a product (products/{sku}/options) with its selectable values.
+    /// </summary>
+    public class ProductsOption
+    {
+        public int? option_id { get; set; }
+        public string title { get; set; }
+        public Value[] values { get; set; }
+    }
+}

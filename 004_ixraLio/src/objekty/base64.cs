@@ -29,5 +29,13 @@ namespace ixraLio.objekty
         {
             return Convert.ToBase64String(System.IO.File.ReadAllBytes(file));
         }
+
+        /// <summary>
+        /// Text whose UTF-8 bytes came Base64-encoded (the reverse of Base64Encode).
+        /// </summary>
+        public static string Base64DecodeString(string data)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(data));
+        }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Order
 {
     /// <summary>
-    /// One page of view/{view}/orders; DoCollectionRequest reads "elements".
+    /// One page of a view's orders (view/{symbol}/orders); the client pages through elements.
     /// </summary>
     public class Orders
     {
@@ -11,38 +11,43 @@ namespace ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Order
     }
 
     /// <summary>
-    /// An order: the buyer's and delivery data come as properties (_firstName, _delivery_city …),
-    /// the lines in the carts.
+    /// One order of a view. The buyer's data (name, address, e-mail, NIP …) come as properties
+    /// named by symbol.
     /// </summary>
     public class Element
     {
         public string symbol { get; set; }
-        public string createdTime { get; set; }
         public string status { get; set; }
-        public string paymentStatus { get; set; }
+        public string createdTime { get; set; }
         public string currency { get; set; }
         public string delivery { get; set; }
         public string payment { get; set; }
-        public Price taxedValue { get; set; }
+        public string paymentStatus { get; set; }
+        public Amount taxedValue { get; set; }
         public Price deliveryPrice { get; set; }
         public Price paymentPrice { get; set; }
         public Property2[] properties { get; set; }
         public Cart[] carts { get; set; }
     }
 
-    public class Property2
+    public class Amount
     {
-        public string lang { get; set; }
-        public string propType { get; set; }
-        public string symbol { get; set; }
-        public string value { get; set; }
+        public decimal amount { get; set; }
     }
 
+    /// <summary>
+    /// A gross amount with its tax rate as text, e.g. "23%".
+    /// </summary>
     public class Price
     {
         public decimal amount { get; set; }
         public string taxRate { get; set; }
-        public string currency { get; set; }
+    }
+
+    public class Property2
+    {
+        public string symbol { get; set; }
+        public string value { get; set; }
     }
 
     public class Cart
@@ -51,13 +56,13 @@ namespace ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Order
     }
 
     /// <summary>
-    /// An order line; a set carries its parts in subItems.
+    /// A cart item; a set carries its parts as subItems.
     /// </summary>
     public class Item
     {
         public string symbol { get; set; }
-        public decimal quantity { get; set; }
         public Price price { get; set; }
+        public decimal quantity { get; set; }
         public Item[] subItems { get; set; }
     }
 }

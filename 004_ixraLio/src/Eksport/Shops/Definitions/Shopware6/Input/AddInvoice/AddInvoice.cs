@@ -1,18 +1,17 @@
-using Newtonsoft.Json;
 using System;
 
 namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Input.AddInvoice
 {
     /// <summary>
-    /// One invoice document to create on an order (api/_action/order/document/invoice/create
-    /// takes a list of them); the PDF is uploaded afterwards to the documentId answered.
+    /// One entry of the body of api/_action/order/document/invoice/create: the invoice document to
+    /// create on the order, before its PDF is uploaded.
     /// </summary>
     public class AddInvoiceFile
     {
         public string orderId { get; set; }
         public string type { get; set; }
         public string fileType { get; set; }
-        [JsonProperty("static")]
+        [Newtonsoft.Json.JsonProperty("static")]
         public bool _static { get; set; }
         public string referencedDocumentId { get; set; }
         public Config config { get; set; }

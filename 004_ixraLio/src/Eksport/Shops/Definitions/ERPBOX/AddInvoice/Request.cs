@@ -27,11 +27,4 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.AddInvoice
 
 namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.AddInvoice
 {
-    /// <summary>
-    /// Answer to the added document: its id in the shop.
-    /// </summary>
-    public class Response
-    {
-        public long id { get; set; }
-    }
 }

@@ -2,14 +2,6 @@ using System.Collections.Generic;
 
 namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Attribute
 {
-    /// <summary>
-    /// The answer of "warehouse/attribute": the attributes of one page.
-    /// </summary>
-    public class AttributeResponse
-    {
-        public List<Attribute> attributes { get; set; }
-    }
-
     public class Attribute
     {
         public List<AttributeFeatures> AttributeFeatures { get; set; }

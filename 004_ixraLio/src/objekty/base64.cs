@@ -21,5 +21,21 @@ namespace ixraLio.objekty
         {
             return Convert.FromBase64String(data);
         }
+
+        /// <summary>
+        /// The file's content as Base64 (an image sent to a shop as text).
+        /// </summary>
+        public static string Serialize(string file)
+        {
+            return Convert.ToBase64String(System.IO.File.ReadAllBytes(file));
+        }
+
+        /// <summary>
+        /// Text whose UTF-8 bytes came Base64-encoded (the reverse of Base64Encode).
+        /// </summary>
+        public static string Base64DecodeString(string data)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(data));
+        }
     }
 }

@@ -183,20 +183,20 @@ namespace calbetro.WSDL.IAI_GetOrders
     public partial class ProductsResults
     {
         public string remarksToProduct { get; set; }
-        public double productOrderPrice { get; set; }
-        public double productOrderPriceNet { get; set; }
-        public double productWeight { get; set; }
+        public float productOrderPrice { get; set; }
+        public float productOrderPriceNet { get; set; }
+        public float productWeight { get; set; }
         public string productSizeCodeExternal { get; set; }
         public string productName { get; set; }
-        public double productQuantity { get; set; }
+        public float productQuantity { get; set; }
         public long productId { get; set; }
-        public double productVat { get; set; }
+        public float productVat { get; set; }
     }
 
     public partial class OrderCurrency
     {
         public float orderDeliveryCost { get; set; }
-        public double orderCurrencyValue { get; set; }
+        public float orderCurrencyValue { get; set; }
         public string currencyId { get; set; }
     }
 

@@ -37,6 +37,7 @@ namespace calbetro.WSDL.IAI_OrderCreateDocuments
         public string system_login { get; set; }
     }
 
+
     public partial class createDocumentsRequestType
     {
         public createDocumentParamType[] @params { get; set; }

@@ -37,6 +37,7 @@ namespace calbetro.WSDL.IAI_OrderInsertDocuments
         public string userLogin { get; set; }
     }
 
+
     public partial class insertDocumentsRequestType
     {
         public calbetro.WSDL.IAI_OrderInsertDocuments.paramsType @params { get; set; }

@@ -297,7 +297,13 @@ namespace calbetro.WSDL.SoteProduct
         public string _limit { get; set; }
     }
 
-    public partial class GetAvailabilityListResponse
+    public partial class GetAvailabilityListResponse : System.Collections.Generic.List<GetAvailabilityListItem>
+    {
+        public string id { get; set; }
+        public string availability_name { get; set; }
+    }
+
+    public partial class GetAvailabilityListItem
     {
         public string id { get; set; }
         public string availability_name { get; set; }

@@ -1,27 +1,11 @@
-using System.Xml;
-using System.Xml.Serialization;
-
 namespace ixraLio.Eksport.Shops.Definitions.MentatSOAP.GetOrders
 {
     /// <summary>
-    /// SOAP answer of getOrders; the orders are kept as the elements the answer holds.
+    /// SOAP answer of Mentat's getOrders call; the order import sends the call and reads nothing
+    /// of the answer.
     /// </summary>
-    [XmlRoot("Envelope", Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
+    [System.Xml.Serialization.XmlRoot("Envelope", Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
     public class Envelope
     {
-        [XmlElement("Body")]
-        public Body Body { get; set; }
-    }
-
-    public class Body
-    {
-        [XmlElement("getOrdersResponse", Namespace = "http://stodola.mentat.com.pl/mentat_ws.php")]
-        public getOrdersResponse getOrdersResponse { get; set; }
-    }
-
-    public class getOrdersResponse
-    {
-        [XmlAnyElement]
-        public XmlElement[] @return { get; set; }
     }
 }

@@ -62,7 +62,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
             public string invoice_postcode { get; set; }
             public string invoice_country { get; set; }
             public string invoice_country_code { get; set; }
-            public string want_invoice { get; set; }
+            public int want_invoice { get; set; }
             public string extra_field_1 { get; set; }
             public string extra_field_2 { get; set; }
             public Dictionary<string, string> custom_extra_fields { get; set; }

@@ -24,3 +24,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.AddInvoice
         public string media { get; set; }
     }
 }
+
+namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.AddInvoice
+{
+}

@@ -13,8 +13,8 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.CheckInvoice
     public class Document
     {
         public long id { get; set; }
-        public string idExternal { get; set; }
         public string number { get; set; }
+        public string idExternal { get; set; }
         public int type { get; set; }
     }
 }

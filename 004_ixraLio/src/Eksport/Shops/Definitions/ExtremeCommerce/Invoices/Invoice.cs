@@ -1,7 +1,8 @@
 namespace ixraLio.Eksport.Shops.Definitions.ExtremeCommerce.Invoices
 {
     /// <summary>
-    /// Order update that carries the invoice file (property _invoiceContent, Base64).
+    /// Body of the order update (PUT view/{view}/orders/{symbol}) that attaches the invoice file
+    /// as a property.
     /// </summary>
     public class Invoice
     {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace ixraLio.Eksport.Shops.Response.Empik.SetState
 {
     /// <summary>
-    /// Acceptance of an order's lines, sent with PUT to orders/{id}/accept (Empik, BRW, Leroy
-    /// Merlin).
+    /// Body of the order acceptance call (PUT orders/{id}/accept) of the Mirakl marketplaces
+    /// (Empik, Leroy Merlin, BRW): each order line with its acceptance.
     /// </summary>
     public class OrderAccepted
     {

@@ -122,5 +122,12 @@ namespace ixraLio.Properties {
         public string ixraLio_pl_telforceone_webapi_WebAPI {
             get { return ((string)(this["ixraLio_pl_telforceone_webapi_WebAPI"])); }
         }
+
+        /// <summary>Address of the NBP exchange-rate table A (waluty.kurs).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/api/exchangerates/tables/A/")]
+        public string NbpKursyUrl {
+            get { return ((string)(this["NbpKursyUrl"])); }
+        }
     }
 }

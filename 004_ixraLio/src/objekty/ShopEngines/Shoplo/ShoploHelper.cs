@@ -17,6 +17,11 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
         public static int MaxOrders => 200;
 
         /// <summary>
+        /// Resource of the shop's own data (name, currency), read as a single object.
+        /// </summary>
+        public static string Lista_SklepDlaPLN => "shop";
+
+        /// <summary>
         /// Throws ArgumentException on a blank resource name, and a general Exception carrying the
         /// connector's ErrorMsg when the count request returns null. It never returns -1.
         /// </summary>

@@ -14,6 +14,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
         public List<Category> categories { get; set; }
         public List<Image> images { get; set; }
         public Maindetail mainDetail { get; set; }
+        public Tax tax { get; set; }
         public List<Detail> details { get; set; }
         public ConfiguratorSet configuratorSet { get; set; }
     }
@@ -27,6 +28,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
         public string number { get; set; }
         public string ean { get; set; }
         public int inStock { get; set; }
+        public Price[] prices { get; set; }
         public List<ConfiguratorOption> configuratorOptions { get; set; }
     }
 

@@ -12,6 +12,7 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using ixraLio.Eksport;
 using wapro2sklep.model;
+using statusy = wapro2sklep.model.statusy;
 using System.Data.Linq.SqlClient;
 using System.Windows.Forms.Integration;
 using wapro2sklep.Formatki.Sklep;

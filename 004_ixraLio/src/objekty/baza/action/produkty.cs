@@ -55,7 +55,8 @@ namespace ixraLio.objekty.baza.action
         }
 
         /// <summary>
-        /// Runs the queued statements; an error of the server is thrown to the caller.
+        /// Runs the queued statements; an error of the server is thrown to the caller and the
+        /// queue is kept.
         /// </summary>
         public void Wykonaj()
         {
@@ -69,13 +70,17 @@ namespace ixraLio.objekty.baza.action
                     {
                         object value;
                         if (!cmd.Parameters.Contains(m.Value) && wartosci.TryGetValue(m.Value, out value))
-                        {
                             cmd.Parameters.AddWithValue(m.Value, value);
-                            wartosci.Remove(m.Value);
-                        }
                     }
                 }
                 cmd.ExecuteNonQuery();
+                // the values are dropped once their statements ran; after an error they stay with
+                // the queue until Reset
+                lock (wartosci)
+                {
+                    foreach (SqlParameter parameter in cmd.Parameters)
+                        wartosci.Remove(parameter.ParameterName);
+                }
             }
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the maker's calbetro.WSDL.IAI_SetOrders client (a generated WCF proxy of the shop's SOAP
 // service that the first commit calls but does not hold): the types and operations the Eksport
-// status sender uses, sent as SOAP over HTTP. The address comes from the appSettings key "calbetro.WSDL.IAI_SetOrders",
+// connectors use, sent as SOAP over HTTP. The address comes from the appSettings key "calbetro.WSDL.IAI_SetOrders",
 // else this machine; callers set Endpoint.Address from the shop's URL.
 
 namespace calbetro.WSDL.IAI_SetOrders
@@ -11,6 +11,7 @@ namespace calbetro.WSDL.IAI_SetOrders
         [System.ServiceModel.OperationContract(Action = "urn:IAI_SetOrders#update", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
         responseType update(requestType requestType);
+
     }
 
     public partial class ApiOrdersPortTypeClient : System.ServiceModel.ClientBase<ApiOrdersPortType>, ApiOrdersPortType
@@ -28,6 +29,20 @@ namespace calbetro.WSDL.IAI_SetOrders
         public string userLogin { get; set; }
     }
 
+    public partial class requestType
+    {
+        public calbetro.WSDL.IAI_SetOrders.paramsType @params { get; set; }
+        public calbetro.WSDL.IAI_SetOrders.authenticateType authenticate { get; set; }
+    }
+
+    public partial class paramsType
+    {
+        public calbetro.WSDL.IAI_SetOrders.orderType[] orders { get; set; }
+    }
+
+    /// <summary>
+    /// An order to update, named by its serial number, with the new status code.
+    /// </summary>
     public partial class orderType
     {
         public int orderSerialNumber { get; set; }
@@ -35,27 +50,13 @@ namespace calbetro.WSDL.IAI_SetOrders
         public string orderStatus { get; set; }
     }
 
-    public partial class paramsType
+    /// <summary>
+    /// Answer of update: a fault of the whole call and one result per order.
+    /// </summary>
+    public partial class responseType
     {
-        public orderType[] orders { get; set; }
-    }
-
-    public partial class requestType
-    {
-        public paramsType @params { get; set; }
-        public authenticateType authenticate { get; set; }
-    }
-
-    public partial class orderResultType
-    {
-        public int orderSerialNumber { get; set; }
-        public int faultCode { get; set; }
-        public string faultString { get; set; }
-    }
-
-    public partial class resultsType
-    {
-        public orderResultType[] ordersResults { get; set; }
+        public calbetro.WSDL.IAI_SetOrders.errorsType errors { get; set; }
+        public calbetro.WSDL.IAI_SetOrders.resultsType results { get; set; }
     }
 
     public partial class errorsType
@@ -64,9 +65,14 @@ namespace calbetro.WSDL.IAI_SetOrders
         public string faultString { get; set; }
     }
 
-    public partial class responseType
+    public partial class resultsType
     {
-        public errorsType errors { get; set; }
-        public resultsType results { get; set; }
+        public calbetro.WSDL.IAI_SetOrders.orderResultType[] ordersResults { get; set; }
+    }
+
+    public partial class orderResultType
+    {
+        public int faultCode { get; set; }
+        public string faultString { get; set; }
     }
 }

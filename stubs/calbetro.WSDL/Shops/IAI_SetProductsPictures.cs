@@ -11,6 +11,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
         [System.ServiceModel.OperationContract(Action = "urn:IAI_SetProductsPictures#set", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormat(SupportFaults = true)]
         responseType set(requestType requestType);
+
     }
 
     public partial class ApiProductsPicturesPortTypeClient : System.ServiceModel.ClientBase<ApiProductsPicturesPortType>, ApiProductsPicturesPortType
@@ -22,23 +23,25 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
         }
     }
 
+    /// <summary>
+    /// Answer of set: a fault of the whole call (errors with isErrors) and one result per product.
+    /// </summary>
+    public partial class responseType
+    {
+        public errorsType errors { get; set; }
+        public bool isErrors { get; set; }
+        public resultType[] results { get; set; }
+    }
+
+    public partial class resultType
+    {
+        public errorsType errors { get; set; }
+    }
+
     public partial class errorsType
     {
         public int faultCode { get; set; }
         public string faultString { get; set; }
-    }
-
-    public partial class productPictureResultType
-    {
-        public calbetro.WSDL.IAI_SetProductsPictures.productIdentType ident { get; set; }
-        public calbetro.WSDL.IAI_SetProductsPictures.errorsType errors { get; set; }
-    }
-
-    public partial class responseType
-    {
-        public bool isErrors { get; set; }
-        public calbetro.WSDL.IAI_SetProductsPictures.errorsType errors { get; set; }
-        public calbetro.WSDL.IAI_SetProductsPictures.productPictureResultType[] results { get; set; }
     }
 
     public partial class authenticateType
@@ -69,7 +72,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
 
     public partial class productIdentType
     {
-        public calbetro.WSDL.IAI_SetProductsPictures.identType type { get; set; }
+        public identType type { get; set; }
         public string value { get; set; }
     }
 
@@ -90,7 +93,7 @@ namespace calbetro.WSDL.IAI_SetProductsPictures
     {
         public bool applyMacroSpecified { get; set; }
         public bool applyMacro { get; set; }
-        public calbetro.WSDL.IAI_SetProductsPictures.sourceType sourceType { get; set; }
+        public sourceType sourceType { get; set; }
     }
 
     public enum sourceType

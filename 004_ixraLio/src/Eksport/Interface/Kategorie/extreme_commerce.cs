@@ -146,15 +146,15 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 {
                     //dodaj
 
-                    Request.Category category = new Request.Category();
+                    Request::Category category = new Request::Category();
                     category.active = true;
                     category.visible = true;
                     category.entityType = "";
                     category.parentSymbol = "root";
                     category.symbol = _kluczObcy;
-                    category.properties = new Request.Property1[]
+                    category.properties = new Request::Property1[]
                     {
-                        new Request.Property1() { lang="pl", symbol="_name", value =_nazwaKategorii }
+                        new Request::Property1() { lang="pl", symbol="_name", value =_nazwaKategorii }
                     };
 
                     Element response = Shops.ExtremeCommerce.DoRequest<Element>("view/default/categories", SendHelperREST.TypeREST.POST, category);

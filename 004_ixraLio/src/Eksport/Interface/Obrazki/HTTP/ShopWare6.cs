@@ -51,6 +51,14 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             evLog = new List<EventLogHelper>();
         }
 
+        /// <summary>
+        /// The shop's image list is not read: an empty list.
+        /// </summary>
+        public List<string> PobierzTylkoZdjecia()
+        {
+            return new List<string>();
+        }
+
         public bool CheckImage()
         {
             return false;

@@ -2,7 +2,9 @@ using bralaVik.Helpers.New;
 using ixraLio.DataNew;
 using ixraLio.Eksport.Interface.Produkt;
 using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull;
+using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Media;
 using ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles;
 using System;
 using System.Collections.Concurrent;
@@ -12,8 +14,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductImages;
 using Image = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Image;
+using Data = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Data;
 using ArticleResponse = ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Response;
 using Response = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response;
+using ArticleCollection = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles.Collection;
+using ArticleDatum = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Articles.Datum;
+using MediaCollection = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Media.Collection;
+using MediaDatum = ixraLio.Eksport.Shops.Definitions.ShopWareREST.Media.Datum;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 {
@@ -63,13 +70,13 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             // against these lists in memory.
             List<ArticleDatum> accu = Shops.ShopWareREST.DoCollectionRequest<ArticleCollection, ArticleDatum>("articles", SendHelperREST.TypeREST.GET);
             List<MediaDatum> media = Shops.ShopWareREST.DoCollectionRequest<MediaCollection, MediaDatum>("media", SendHelperREST.TypeREST.GET);
-            BlockingCollection<Data> xProducts = [];
+            BlockingCollection<ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Data> xProducts = [];
             // Full article details are fetched in parallel, one request per article.
             // BlockingCollection lets the threads add results concurrently; articles that return
             // no data are left out.
             Parallel.ForEach(accu, xProductMin =>
             {
-                Data aProduct = Shops.ShopWareREST.DoRequest<ArticleResponse>($"articles/{xProductMin.id}", SendHelperREST.TypeREST.GET)?.data;
+                ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull.Data aProduct = Shops.ShopWareREST.DoRequest<ArticleResponse>($"articles/{xProductMin.id}", SendHelperREST.TypeREST.GET)?.data;
                 if (aProduct != null)
                 {
                     xProducts.Add(aProduct);
@@ -159,7 +166,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             {
                 Article article = new()
                 {
-                    mainDetail = new Maindetail()
+                    mainDetail = new()
                 };
                 article.mainDetail.images = new List<global::ixraLio.Eksport.Shops.Definitions.ShopWareREST.Manage.Articles.Image>();
                 int id = int.Parse(atrybuty.po_Produkt);
@@ -168,7 +175,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     link = $"data:{atrybuty.po_MIME};base64," + atrybuty.base64,
                     main = atrybuty.glowne
                 });
-                Response? post = Shops.ShopWareREST.DoRequest<Response>($"articles/{id}", SendHelperREST.TypeREST.PUT, article);
+                ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response? post = Shops.ShopWareREST.DoRequest<ixraLio.Eksport.Shops.Definitions.ShopWareREST.Response>($"articles/{id}", SendHelperREST.TypeREST.PUT, article);
                 if (post != null && post.success)
                 {
                     int gfxId = 0;

@@ -13,6 +13,7 @@ using System.Web;
 using ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products;
 using ixraLio.Eksport.Interface.WooCommerce.V3;
 using ixraLio.Eksport.Shops;
+using Product = ixraLio.Eksport.Interface.Produkt.Response.WooCommerce.Products.ResponseProduct;
 using Microsoft.Win32;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

@@ -161,9 +161,9 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 if (szukajNazwa != string.Empty)
                 {
                     System.Collections.Hashtable parametry = new System.Collections.Hashtable();
-                    // CoZawiera searches by products_model. Every other choice searches by
-                    // products_name.
-                    if (szukajCo == Eksport.Interface.Produkt.czegoSzukac.CoZawiera)
+                    // A search by symbol goes by products_model. Every other choice searches
+                    // by products_name.
+                    if (szukajCo == Eksport.Interface.Produkt.czegoSzukac.symbol)
                     {
                         parametry.Add("products_model", szukajNazwa);
                     }

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Media;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP

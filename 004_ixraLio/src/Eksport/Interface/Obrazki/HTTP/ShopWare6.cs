@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using static ixraLio.Eksport.Interface.Produkt.Obrazki;
 using ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Media;
 
 namespace ixraLio.Eksport.Interface.Obrazki.HTTP
@@ -49,6 +50,14 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
         public ShopWare6()
         {
             evLog = new List<EventLogHelper>();
+        }
+
+        /// <summary>
+        /// The shop's image list is not read: an empty list.
+        /// </summary>
+        public List<string> PobierzTylkoZdjecia()
+        {
+            return new List<string>();
         }
 
         public bool CheckImage()

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
 {
     /// <summary>
-    /// One article as "articles/{id}" returns it: its texts, categories, pictures, main detail,
-    /// its variants (details) and the configurator groups the variants' options refer to.
+    /// One article as "articles/{id}" returns it: its texts, tax, categories, pictures, main
+    /// detail, its variants (details) and the configurator groups the variants' options refer to.
     /// </summary>
     public class Data
     {
@@ -16,10 +16,11 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
         public Maindetail mainDetail { get; set; }
         public List<Detail> details { get; set; }
         public ConfiguratorSet configuratorSet { get; set; }
+        public Tax tax { get; set; }
     }
 
     /// <summary>
-    /// A variant of the article: its number, EAN, stock and the options that make it.
+    /// A variant of the article: its number, EAN, stock, prices and the options that make it.
     /// </summary>
     public class Detail
     {
@@ -27,6 +28,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
         public string number { get; set; }
         public string ean { get; set; }
         public int inStock { get; set; }
+        public Price[] prices { get; set; }
         public List<ConfiguratorOption> configuratorOptions { get; set; }
     }
 

@@ -190,6 +190,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             public int? id { get; set; }
             public string sku { get; set; }
             public string name { get; set; }
+            public Custom_attributesCode[] custom_attributes { get; set; }
         }
 
         public class Children

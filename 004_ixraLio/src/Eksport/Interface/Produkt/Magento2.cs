@@ -552,7 +552,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 var opts = conn.DoRequest<List<CustomOptionDto>>(
                     "rest/all/V1/custom-options/" + productSku,
                     SendHelperREST.TypeREST.GET,
-                    withOutEndPoint: true
+                    useCredentialsAtRequestUri: true
                 );
                 // Any non-200 response, including an absent product, silently skips the option
                 // step.
@@ -615,7 +615,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         "rest/all/V1/custom-options",
                         SendHelperREST.TypeREST.POST,
                         upsert,
-                        withOutEndPoint: true
+                        useCredentialsAtRequestUri: true
                     );
 
                     return;
@@ -761,7 +761,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     "rest/all/V1/custom-options",
                     SendHelperREST.TypeREST.POST,
                     upsertRequest,
-                    withOutEndPoint: true
+                    useCredentialsAtRequestUri: true
                 );
             }
             catch (Exception ex)

@@ -51,7 +51,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Input
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public Dictionary<string, string> text_fields { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public Dictionary<string, string> images { get; set; }
+        public List<string> images { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public Dictionary<long, int> bundle_products { get; set; }
     }

@@ -24,6 +24,7 @@ namespace ixraLio.Eksport.Interface.Produkt
     class BaseLinker : ixraLio.objekty.ShopEngines.BaseLinker.BaseLinkerConnectableWithInput, IProdukt
     {
         public List<EventLogHelper> evLog { get; set; }
+        public List<DictionaryShop> CacheObject { get; set; }
         public czegoSzukac szukajCo { get; set; }
         public string szukajNazwa { get; set; }
         public output Wyjscie { get; set; }
@@ -33,6 +34,22 @@ namespace ixraLio.Eksport.Interface.Produkt
             Wejscie = new input();
             Wyjscie = new output();
             evLog = new List<EventLogHelper>();
+            CacheObject = new List<DictionaryShop>();
+        }
+
+        public List<DictionaryShop> GetDane(bool withOutProducts)
+        {
+            return new List<DictionaryShop>();
+        }
+
+        public List<Status.ShopStatus> OtherSKU()
+        {
+            return new List<Status.ShopStatus>();
+        }
+
+        public List<DictionaryShop> UpdateCache()
+        {
+            return CacheObject;
         }
 
         public bool Dokladna()
@@ -43,7 +60,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             // when nothing is found the id stays 0.
             if(Wejscie.Produkt.Wlasciwosci.SklepId > 0)
             {
-                productId = Wejscie.Produkt.Wlasciwosci.SklepId;
+                productId = (int)Wejscie.Produkt.Wlasciwosci.SklepId;
             }
             else
             {
@@ -585,7 +602,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         public bool SetAtrybut()
         {
             var status = true;
-            var productId = Wejscie.Produkt.Wlasciwosci.SklepId;
+            var productId = (int)Wejscie.Produkt.Wlasciwosci.SklepId;
             // Variant id 0 means unknown. It is then looked up, and if it is still 0 the request
             // sends variant_id 0.
             int variantId = (int)Wejscie.Produkt.Wlasciwosci.p_AtrybutId;
@@ -733,11 +750,11 @@ namespace ixraLio.Eksport.Interface.Produkt
             var status = true;
             // Hiding means setting stock to 0. Only rows with a positive shop id are sent. A
             // missing attribute becomes variant id 0, which targets the base product.
-            var productCollection = DanezBazy.GetDane(Wejscie.IdUstawienia, Wejscie.Opcje.PaczkaSK)
+            var productCollection = DanezBazy.GetDane(Wejscie.IdUstawienia, Wejscie.Opcje.PaczkaSK, Wejscie.ConnStrEmo, evLog)
                 .Where(prod => prod.psk_IdSklepu.HasValue ? prod.psk_IdSklepu.Value > 0 : false)
                 .Select(prod => new MassQuantityProductInfo
                 {
-                    BaseLinkerProductId = prod.psk_IdSklepu.Value,
+                    BaseLinkerProductId = (int)prod.psk_IdSklepu.Value,
                     BaseLinkerVariantId = (int)(prod.psk_Atrybut ?? 0),
                     Quantity = 0,
                 });

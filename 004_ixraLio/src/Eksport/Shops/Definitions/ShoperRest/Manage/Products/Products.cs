@@ -40,8 +40,11 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products
 
     public class Pl_PL
     {
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public bool? active { get; set; }
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public bool? main_page { get; set; }
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? main_page_order { get; set; }
         public int order { get; set; }
         public string description { get; set; }

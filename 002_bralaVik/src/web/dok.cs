@@ -98,7 +98,7 @@ namespace bralaVik.web
         public long User { get; set; }
 
         [XmlElement("dok_Uzytkownik")]
-        public usr Uzytkownik { get; set; }
+        public usr Uzytkownik { get; set; } = new usr();
 
         [XmlElement("dok_Host")]
         public string Host { get; set; } = string.Empty;

@@ -23,6 +23,14 @@ namespace ixraLio.objekty
         }
 
         /// <summary>
+        /// The file's content as Base64 (an image sent to a shop as text).
+        /// </summary>
+        public static string Serialize(string file)
+        {
+            return Convert.ToBase64String(System.IO.File.ReadAllBytes(file));
+        }
+
+        /// <summary>
         /// Text whose UTF-8 bytes came Base64-encoded (the reverse of Base64Encode).
         /// </summary>
         public static string Base64DecodeString(string data)

@@ -20,7 +20,7 @@ namespace wapro2sklep.Properties
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string sqlServer
         {
             get
@@ -35,7 +35,7 @@ namespace wapro2sklep.Properties
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Firma_Demo")]
         public string sqlBaza
         {
             get
@@ -228,6 +228,21 @@ namespace wapro2sklep.Properties
             get
             {
                 return ((string)(this["AutoName"]));
+            }
+        }
+
+        /// <summary>
+        /// Database of the program's own tables on the ERP's server; the description windows switch
+        /// their ERP connection to it so both writes share one transaction.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ELRALIN")]
+        public string WAPRO_BazaKonf
+        {
+            get
+            {
+                return ((string)(this["WAPRO_BazaKonf"]));
             }
         }
     }

@@ -14,18 +14,14 @@ using Telerik.WinControls;
 using bralaVik.Cryptography;
 using System.Data.Entity;
 using ixraLio.Eksport.Interface;
-using ixraLio.Eksport.Tools;
-using ixraLio.Eksport.Tools.Extensions;
-using ixraLio.Eksport.Tools.Metody;
-using ixraLio.Eksport.Tools.Metody.AttributesSample;
 using bralaVik;
-using ixraLio.Eksport.Tools.Metody.InsertFromExports;
 using System.Security.AccessControl;
 using static lormeVan.Set.Zamowienia.ITwierdzenie;
 using lormeVan.Set.Zamowienia;
 using bralaVik.Rejestry.Helpers;
 using bralaVik.Helpers;
 using wapro2sklep.model;
+using Fabryka = lormeVan.Set.Fabryka;
 
 
 

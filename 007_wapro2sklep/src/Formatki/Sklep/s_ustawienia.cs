@@ -12,7 +12,6 @@ using lormeVan.Get.Ustawienia;
 using ixraLio.Eksport;
 using ixraLio.Eksport.Interface;
 using ixraLio.Eksport.Interface.Documents;
-using ixraLio.Eksport.Interface.Product;
 using ixraLio.Eksport.Interface.Status;
 using ixraLio.Helpers;
 using Newtonsoft.Json.Linq;
@@ -33,6 +32,7 @@ using WebAPI = ixraLio.Model.WebAPI;
 using Delivery = wapro2sklep.model.Delivery;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 using Payment = wapro2sklep.model.Payment;
+using statusy = wapro2sklep.model.statusy;
 
 namespace wapro2sklep.Formatki.Sklep
 {

@@ -8,4 +8,5 @@ namespace ixraLio.Eksport.Shops.Definitions.ERPBOX.Delivery
         public int id { get; set; }
         public string name { get; set; }
     }
+
 }

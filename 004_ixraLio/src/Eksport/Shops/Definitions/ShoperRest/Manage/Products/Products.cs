@@ -5,10 +5,10 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products
 {
     public class Product
     {
-        public Collections.Generic.List<int> categories { get; set; }
-        public Collections.Generic.List<int> related { get; set; }
-        public Collections.Generic.List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> options { get; set; }
-        public List<Attributes> attributes { get; set; }
+        public System.Collections.Generic.List<int> categories { get; set; }
+        public System.Collections.Generic.List<int> related { get; set; }
+        public System.Collections.Generic.List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> options { get; set; }
+        public Dictionary<string, string> attributes { get; set; }
         public bool is_product_of_day { get; set; }
         public bool unit_price_calculation { get; set; }
         public decimal? dimension_h { get; set; }
@@ -40,9 +40,9 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Manage.Products
 
     public class Pl_PL
     {
-        public bool active { get; set; }
-        public bool main_page { get; set; }
-        public int main_page_order { get; set; }
+        public bool? active { get; set; }
+        public bool? main_page { get; set; }
+        public int? main_page_order { get; set; }
         public int order { get; set; }
         public string description { get; set; }
         public string name { get; set; }

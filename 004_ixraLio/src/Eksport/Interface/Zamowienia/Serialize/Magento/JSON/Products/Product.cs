@@ -13,9 +13,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.Products
         public string name { get; set; }
         public string type_id { get; set; }
         public decimal? price { get; set; }
-        public int? status { get; set; }
-        public int? visibility { get; set; }
-        public decimal? weight { get; set; }
+        public int attribute_set_id { get; set; }
+        public int status { get; set; }
+        public int visibility { get; set; }
+        public decimal weight { get; set; }
         public Extension_attributes extension_attributes { get; set; }
         public List<Custom_attribute> custom_attributes { get; set; }
         public List<Media_gallery_entry> media_gallery_entries { get; set; }

@@ -25,24 +25,35 @@ namespace wapro2sklep.tests.Eksport004
             ""products"":[{""id"":9,""name"":""Kubek"",""code"":""KUB-1"",""tax_rate"":23}]
         }],""_meta"":{""pageCount"":1}}";
 
+        private static dok[] Pobierz(string url, string data = "0", string importedAsErpOrder = null)
+        {
+            Type type = typeof(input).Assembly.GetType("ixraLio.Eksport.Interface.Zamowienia.MindGroup", true);
+            object handler = Activator.CreateInstance(type, true);
+            var wejscie = (input)type.GetProperty("Wejscie").GetValue(handler);
+            wejscie.Url = url;
+            wejscie.Login = "api";
+            wejscie.Pwd = "key";
+            wejscie.Zam.Data = data;
+            if (importedAsErpOrder != null)
+            {
+                var current = (System.Collections.Generic.List<ixraLio.Data.zamowienia>)type.GetProperty("CurrentOrders").GetValue(handler);
+                current.Add(new ixraLio.Data.zamowienia { lz_NumerSklepu = "501", lz_Zamowienie = int.Parse(importedAsErpOrder) });
+            }
+            Assert.True((bool)type.GetMethod("Pobierz").Invoke(handler, null));
+            return ((output)type.GetProperty("Wyjscie").GetValue(handler)).ListaZam.Dokumenty.ToArray();
+        }
+
         [Fact]
         public void AnOrderBecomesAnInvoiceDocument_WithCompanyBuyer_DeliveryAddressAndDeliveryLine()
         {
             using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = Orders }))
             {
-                Type type = typeof(input).Assembly.GetType("ixraLio.Eksport.Interface.Zamowienia.MindGroup", true);
-                object handler = Activator.CreateInstance(type, true);
-                var wejscie = (input)type.GetProperty("Wejscie").GetValue(handler);
-                wejscie.Url = server.Url;
-                wejscie.Login = "api";
-                wejscie.Pwd = "key";
-
-                Assert.True((bool)type.GetMethod("Pobierz").Invoke(handler, null));
+                dok d = Assert.Single(Pobierz(server.Url));
 
                 Assert.Equal("/api/v1/order/", server.Requests[0].Path);
                 Assert.Contains("page=1", server.Requests[0].Query);
-                dok d = Assert.Single(((output)type.GetProperty("Wyjscie").GetValue(handler)).ListaZam.Dokumenty);
                 Assert.Equal(501L, d.Id);
+                Assert.Equal(string.Empty, d.KluczObcy);
                 Assert.Equal("Faktura", d.Dok_Dokument);
                 Assert.Equal("Kowal Sp. z o.o.", d.F_Nazwa);
                 Assert.Equal("5250001009", d.F_NIP);
@@ -54,13 +65,25 @@ namespace wapro2sklep.tests.Eksport004
                 Assert.Equal("Kowal Sp. z o.o.", dostawa.Nazwa);
 
                 Assert.Equal(2, d.Linie.Count);
-                dok_line kubek = d.Linie.Cast<dok_line>().First();
+                dok_line kubek = d.Linie.First();
                 Assert.Equal("KUB-1", kubek.Symbol);
                 Assert.Equal(24.60m, kubek.Wartosc);
                 Assert.Equal(0.23m, kubek.VatW);
-                dok_line dostawaLinia = d.Linie.Cast<dok_line>().Last();
+                dok_line dostawaLinia = d.Linie.Last();
                 Assert.Equal("Koszty Dostawy", dostawaLinia.Symbol);
                 Assert.Equal(10.00m, dostawaLinia.CenaNetto);
+            }
+        }
+
+        [Fact]
+        public void AnOrderImportedBefore_IsSkipped_UnlessAStartDateIsSet_ThenItCarriesTheErpOrderAsForeignKey()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = Orders }))
+            {
+                Assert.Empty(Pobierz(server.Url, importedAsErpOrder: "42"));
+
+                dok again = Assert.Single(Pobierz(server.Url, data: "2026-12-01", importedAsErpOrder: "42"));
+                Assert.Equal("42", again.KluczObcy);
             }
         }
     }

@@ -306,14 +306,14 @@ select ad.rel_DokHanId from cdn.DokRelacje as ad where ad.rel_DokHanPred = 2
 									ean = it.ean13,
 									external_id = 0,
 									gtu = it.GTU,
-									jm = it.JM,
-									kod = it.KOD,
+									unit = it.JM,
+									sku = it.KOD,
 									pkwiu = it.GTU,
 									prostaName = String.IsNullOrEmpty(it.NAZWA) ? string.Empty : Prosta(it.NAZWA),
 									price_netto = it.NETTO,
 									quantity = Decimal.ToInt32(it.ILOSC),
 									rabat = it.RABAT,
-									vat = it.VAT
+									tax_rate = it.VAT
 								})
 								.ToArray(),
 								payment = xdoc.FORMA_PLATNOSCI,

@@ -95,5 +95,11 @@ namespace ixraLio.Eksport.Interface.Documents
         /// </summary>
         public decimal? tax_rate { get; set; }
         public decimal quantity { get; set; }
+        // What the invoices read from the ERP (sklep_invoice.GetERPInvoices) carry besides.
+        public int? external_id { get; set; }
+        public string gtu { get; set; }
+        public string pkwiu { get; set; }
+        public string prostaName { get; set; }
+        public decimal rabat { get; set; }
     }
 }

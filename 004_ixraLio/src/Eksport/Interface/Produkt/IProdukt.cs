@@ -93,7 +93,7 @@ namespace ixraLio.Eksport.Interface.Produkt
     }
 
     /// <summary>
-    /// Order matters, because members have implicit values 0 to 4.
+    /// Order matters, because members have implicit values 0 to 6.
     /// </summary>
     public enum czegoSzukac
     {
@@ -102,7 +102,9 @@ namespace ixraLio.Eksport.Interface.Produkt
         producent,
         ean,
         updatedDays,
-        idSklepu
+        idSklepu,
+        // No filter: every product (s_produkty's default).
+        Wszystkie
     }
 
     /// <summary>

@@ -74,7 +74,7 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Products
         /// The only property here not named in snake_case. Without a JsonProperty attribute it is
         /// serialized under this exact name.
         /// </summary>
-        public bool? calbetro_attribute { get; set; }
+        public bool? emo_attribute { get; set; }
         public int stock_id { get; set; }
         public string extended { get; set; }
         public decimal price { get; set; }

@@ -5,6 +5,7 @@ using bralaVik.web;
 using ixraLio.Eksport.Interface.Documents;
 using bralaVik.Helpers;
 using bralaVik.Helpers.New;
+using ixraLio.objekty.waluty;
 using ixraLio.Eksport.Shops;
 using ixraLio.Eksport.Shops.Definitions;
 using ixraLio.Eksport.Shops.Definitions.ELRALINOnline;

@@ -79,7 +79,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     Old = "\"0000-00-00 00:00:00\""
                 });
 
-                List<Szukaj.Item> products = xMagento.DoListRequest<Szukaj.Items, Szukaj.Item>(param, SendHelperREST.TypeREST.GET, replaces: xReplace);
+                List<Szukaj.Item> products = xMagento.DoListRequest<Szukaj.Items, Szukaj.Item>(param, SendHelperREST.TypeREST.GET, replaceReponse: xReplace);
              
 
                 foreach (var itm in products)

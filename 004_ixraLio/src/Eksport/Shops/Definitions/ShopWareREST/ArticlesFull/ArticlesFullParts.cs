@@ -17,7 +17,6 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
         public Tax tax { get; set; }
         public List<Detail> details { get; set; }
         public ConfiguratorSet configuratorSet { get; set; }
-        public Tax tax { get; set; }
     }
 
     /// <summary>

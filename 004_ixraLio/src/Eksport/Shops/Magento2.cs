@@ -161,7 +161,7 @@ namespace ixraLio.Eksport.Shops
         /// endpoint already sets its own pageSize. Paging continues while a page returns exactly
         /// 100 items.
         /// </summary>
-        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object filteringCriteria = null, List<Replace> replaces = null)
+        public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object filteringCriteria = null, List<Replace> replaceReponse = null)
         {
             List<TTwo> returned = new List<TTwo>();
             ErrMsg = string.Empty;
@@ -180,7 +180,7 @@ namespace ixraLio.Eksport.Shops
                         {
                             endpointThis = endpointThis.AddGetParameter("filters", SerializeRequest(filteringCriteria));
                         }
-                        var response = DoRequest<TOne>(endpointThis, type, replaceReponse: replaces);
+                        var response = DoRequest<TOne>(endpointThis, type, replaceReponse: replaceReponse);
                         if (response != null)
                         {
                             // The item count taken from total_count is overwritten just below, so

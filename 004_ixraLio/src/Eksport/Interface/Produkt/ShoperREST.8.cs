@@ -167,7 +167,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 {
                                     // Remote search by SKU, producer and EAN. A variant stock ID
                                     // is taken only when the returned stock is flagged with
-                                    // calbetro_attribute.
+                                    // emo_attribute.
                                     Shops.Definitions.ShoperRest.Products.Product exist = GetProduct(conn, _prod.Symbol2, producerID, _prod.KodKreskowy, true);
 
                                     if (exist != null)
@@ -175,8 +175,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         if (exist.product_id > 0)
                                         {
                                             _product_id = exist.product_id;
-                                            if (exist.stock.calbetro_attribute.HasValue)
-                                                if (exist.stock.calbetro_attribute.Value)
+                                            if (exist.stock.emo_attribute.HasValue)
+                                                if (exist.stock.emo_attribute.Value)
                                                     stockID = exist.stock.stock_id;
                                         }
                                     }

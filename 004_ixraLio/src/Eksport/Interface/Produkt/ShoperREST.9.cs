@@ -514,7 +514,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         {
                             var _p = req.FirstOrDefault();
                             _p.stock = _stock.FirstOrDefault();
-                            _p.stock.calbetro_attribute = true;
+                            _p.stock.emo_attribute = true;
                             result = _p;
                         }
                         else

@@ -242,6 +242,8 @@ namespace Telerik.WinControls.UI
         public string ThemeName { get; set; } = ThemeResolutionService.ApplicationThemeName;
         public void BeginInit() { }
         public void EndInit() { }
+        // Text that doesn't parse in the picker's format (designer text like "14.09.2023") leaves the value as it is.
+        public override string Text { get => base.Text; set { try { base.Text = value; } catch (FormatException) { } } }
     }
 
     // ---------------- lists ----------------

@@ -23,6 +23,7 @@ using wapro2sklep.model;
 using wapro2sklep.model.Wapro;
 using Webserwis = bralaVik.Rejestry.Helpers.Webserwis;
 using Contener = ixraLio.Eksport.produkt.Contener;
+using Obrazki = bralaVik.Rejestry.Helpers.Obrazki;
 
 namespace wapro2sklep.Formatki.Sklep;
 

@@ -36,13 +36,21 @@ namespace ixraLio.Eksport.Interface.Parametr
         /// </summary>
         public List<Parametr> Pobierz()
         {
-            List<Parametr> result = new List<Parametr>();
             var shop = new Shops.BRW(Wejscie.Login, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
-            JObject response = shop.DoRequest<JObject>("products/attributes", SendHelperREST.TypeREST.GET);
+            return Atrybuty(shop.DoRequest<JObject>("products/attributes", SendHelperREST.TypeREST.GET), shop.LastResponseBody, evLog, Wejscie.IdUstawienia);
+        }
+
+        /// <summary>
+        /// The attributes of a Mirakl operator's products/attributes answer (BRW, Leroy Merlin); without
+        /// them the shop's answer is logged and the list is empty.
+        /// </summary>
+        internal static List<Parametr> Atrybuty(JObject response, string responseBody, List<EventLogHelper> evLog, int idUstawienia)
+        {
+            List<Parametr> result = new List<Parametr>();
             JArray attributes = response?["attributes"] as JArray;
             if (attributes == null)
             {
-                evLog.Add(new EventLogHelper() { ErrMsg = shop.LastResponseBody, ShopId = Wejscie.IdUstawienia, Type = EventType.Error });
+                evLog.Add(new EventLogHelper() { ErrMsg = responseBody, ShopId = idUstawienia, Type = EventType.Error });
                 return result;
             }
 

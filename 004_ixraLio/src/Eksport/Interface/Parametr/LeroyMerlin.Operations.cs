@@ -36,27 +36,8 @@ namespace ixraLio.Eksport.Interface.Parametr
         /// </summary>
         public List<Parametr> Pobierz()
         {
-            List<Parametr> result = new List<Parametr>();
             var shop = new Shops.LeroyMerlin(Wejscie.Login, Wejscie.Sandbox, Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
-            JObject response = shop.DoRequest<JObject>("products/attributes", SendHelperREST.TypeREST.GET);
-            JArray attributes = response?["attributes"] as JArray;
-            if (attributes == null)
-            {
-                evLog.Add(new EventLogHelper() { ErrMsg = shop.LastResponseBody, ShopId = Wejscie.IdUstawienia, Type = EventType.Error });
-                return result;
-            }
-
-            foreach (JToken attribute in attributes)
-            {
-                result.Add(new Parametr()
-                {
-                    Symbol = (string)attribute["code"] ?? string.Empty,
-                    Nazwa = (string)attribute["label"] ?? string.Empty,
-                    TypeParametr = (string)attribute["type"] ?? string.Empty
-                });
-            }
-
-            return result;
+            return BRW.Atrybuty(shop.DoRequest<JObject>("products/attributes", SendHelperREST.TypeREST.GET), shop.LastResponseBody, evLog, Wejscie.IdUstawienia);
         }
     }
 }

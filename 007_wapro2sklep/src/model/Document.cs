@@ -82,7 +82,7 @@ namespace wapro2sklep.model
             new ModelTypDoc() {Id=6,Name="WZ" },
             new ModelTypDoc() {Id=7,Name="WZ obrotu wewnętrznego" },
             new ModelTypDoc() {Id=8,Name="Faktura marży" },
-            new ModelTypDoc() {Id=9,Name="Faktura koryguj?ca" },
+            new ModelTypDoc() {Id=9,Name="Faktura korygująca" },
             new ModelTypDoc() {Id=10,Name="Zamówienie" },
             new ModelTypDoc() {Id=11,Name="Hurtowa specyfikacja dostawy" },
             new ModelTypDoc() {Id=12,Name="Hurtowe WZ" },

@@ -50,10 +50,8 @@ namespace wapro2sklep.Formatki.Sklep
 
             decimal cenaZakupu = dr.CenaZakup;
             prod.Tw_cena_zakupu_netto = cenaZakupu;
-            // Convert.ToDecimal("1,0") parses with the current culture, so it yields 1.0 only
-            // where the comma is the decimal separator. With a 23% rate: 100 net becomes 100 *
-            // 1.23 = 123 gross.
-            prod.Tw_cena_zakupu_brutto = prod.Tw_cena_zakupu_netto * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100);
+            // With a 23% rate: 100 net becomes 100 * 1.23 = 123 gross, in any culture.
+            prod.Tw_cena_zakupu_brutto = prod.Tw_cena_zakupu_netto * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100);
 
             // A manufacturer is matched by name alone (no tax number), so a spelling difference in
             // the shop data registers a second manufacturer.
@@ -174,16 +172,16 @@ namespace wapro2sklep.Formatki.Sklep
             cena.Tc_cenanetto9 = cena.Tc_cenanetto0;
             cena.Tc_cenanetto9 = cena.Tc_cenanetto0;
 
-            cena.Tc_cenabrutto0 = (cena.Tc_cenanetto0 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto1 = (cena.Tc_cenanetto1 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto2 = (cena.Tc_cenanetto2 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto3 = (cena.Tc_cenanetto3 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto4 = (cena.Tc_cenanetto4 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto5 = (cena.Tc_cenanetto5 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto6 = (cena.Tc_cenanetto6 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto7 = (cena.Tc_cenanetto7 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto8 = (cena.Tc_cenanetto8 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-            cena.Tc_cenabrutto9 = (cena.Tc_cenanetto9 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto0 = (cena.Tc_cenanetto0 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto1 = (cena.Tc_cenanetto1 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto2 = (cena.Tc_cenanetto2 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto3 = (cena.Tc_cenanetto3 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto4 = (cena.Tc_cenanetto4 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto5 = (cena.Tc_cenanetto5 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto6 = (cena.Tc_cenanetto6 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto7 = (cena.Tc_cenanetto7 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto8 = (cena.Tc_cenanetto8 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+            cena.Tc_cenabrutto9 = (cena.Tc_cenanetto9 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
             cena.Tc_walutaid = "PLN";
 
             cena.Tc_idtowar = ProduktID;
@@ -240,9 +238,9 @@ namespace wapro2sklep.Formatki.Sklep
                 cena.Tc_cenanetto0 = System.Convert.ToDecimal(dr.CenaHurt);
                 cena.Tc_cenanetto1 = cena.Tc_cenanetto0;
                 cena.Tc_cenanetto2 = cena.Tc_cenanetto0;
-                cena.Tc_cenabrutto0 = (cena.Tc_cenanetto0 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-                cena.Tc_cenabrutto1 = (cena.Tc_cenanetto1 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
-                cena.Tc_cenabrutto2 = (cena.Tc_cenanetto2 * (System.Convert.ToDecimal("1,0") + dr.StawkaVAT / 100));
+                cena.Tc_cenabrutto0 = (cena.Tc_cenanetto0 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+                cena.Tc_cenabrutto1 = (cena.Tc_cenanetto1 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
+                cena.Tc_cenabrutto2 = (cena.Tc_cenanetto2 * (System.Convert.ToDecimal("1") + dr.StawkaVAT / 100));
                 cena.Tc_walutaid = "PLN";
                 cena.Tc_idtowar = ProduktID;
                 cena.CategoryId = idGrupy;

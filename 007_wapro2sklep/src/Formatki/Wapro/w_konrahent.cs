@@ -225,7 +225,7 @@ namespace wapro2sklep.Formatki.Wapro
             string poziomCenowy4 = uProdukty.SklepCenaNetto6.Replace("PoziomCenowy4", string.Empty);
             string poziomCenowy5 = uProdukty.SklepCenaNetto7.Replace("PoziomCenowy5", string.Empty);
             string poziomCenowy6 = uProdukty.SklepCenaNetto8.Replace("PoziomCenowy6", string.Empty);
-            string poziomCenowy7 = uProdukty.SklepCenaNetto9.Replace("PoziomCenowy4", string.Empty);
+            string poziomCenowy7 = uProdukty.SklepCenaNetto9.Replace("PoziomCenowy7", string.Empty);
 
             if (ncen == _poziom) result = "3";
             else if (ncenHurt == _poziom) result = "4";

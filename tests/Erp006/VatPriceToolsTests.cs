@@ -1,0 +1,45 @@
+using System.Data.SqlClient;
+using erp_api.wapro;
+using Xunit;
+
+namespace wapro2sklep.tests.Erp006
+{
+    /// <summary>
+    /// The WAPRO look-ups (VatPriceTools, called as erp_api.wapro.sys) that the product and order
+    /// imports rest on, when WAPRO can't be read (no SQL Server runs here): each keeps the value
+    /// its callers take for "failed".
+    /// </summary>
+    public class VatPriceToolsTests
+    {
+        static readonly SqlConnection Wapro = new SqlConnection("Data Source=127.0.0.1,1;Initial Catalog=WAPRO;User ID=sa;Password=x;Connect Timeout=2");
+
+        [Fact]
+        public void VatLookupsFallBackToTheStandardRate()
+        {
+            Assert.Equal(23m, sys.znajdzVAT(8m, Wapro, null));
+            Assert.Equal(23m, sys.znajdzVAT("DE", 19m, Wapro, null));
+            Assert.Equal(23m, sys.znajdzVATProduktu(5, Wapro, null));
+            Assert.Equal("23", sys.znajdzKodVAT(8m, Wapro, null));
+            Assert.Equal("PTU_S", sys.znajdzKodVAT("A", Wapro, null));
+        }
+
+        [Fact]
+        public void FailedLookupsAndNewIds()
+        {
+            Assert.Equal(-1, sys.znajdzTowar("SYMBOL", "S1", 1, Wapro, null));
+            Assert.Equal(-1, sys.ZnajdzKontrahenta("ACME", "", 1, Wapro, null));
+            Assert.Equal(-1, sys.IdentityNumeracja(2, 1, 2025, Wapro, null));
+            Assert.Equal(1, sys.IdentityTw(Wapro, null));
+        }
+
+        [Fact]
+        public void OrderHeaderKeepsTheErrorForTheImport()
+        {
+            var zamowienie = new erp_api.wapro.dokumenty.zamowienia.dokument(Wapro, null) { Dok_oblWgCen = "True" };
+
+            Assert.False(zamowienie.Dodaj());
+            Assert.False(string.IsNullOrEmpty(zamowienie.ErrMsgWF));
+            Assert.Equal("1", zamowienie.Dok_oblWgCen);
+        }
+    }
+}

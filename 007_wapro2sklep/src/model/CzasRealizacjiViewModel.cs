@@ -9,7 +9,7 @@ namespace wapro2sklep.model
     /// </summary>
     public class CzasRealizacjiViewModel
     {
-        public int slcz_Id { get; set; }
+        public string slcz_Id { get; set; }
         public int slcz_CzasPrzypisanieId { get; set; }
         public int slcz_Sklep { get; set; }
         public string slcz_Nazwa { get; set; }

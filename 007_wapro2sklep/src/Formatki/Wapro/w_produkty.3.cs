@@ -169,18 +169,20 @@ namespace wapro2sklep.Formatki.Wapro
                                         vV.DBName = dbName;
                                     }
 
-                                    // This shop's delivery-time rules and the shop's delivery times they
-                                    // point at (czasr_Jest / czasr_Niema against scr_SklepId).
-                                    lCzasDostepnosc = ctx.czas_realizacji.Where(w => w.czasr_Sklep == IdUstawienia).ToList();
+                                    lCzasDostepnosc = ctx.Database.SqlQuery<czas_realizacji>("select czasr_ID, czasr_TypWapro, czasr_Nazwa, case when czasr_Sklep = {0} then 1 else 0 end czasr_Sklep, case when czasr_PrzypiszTab = 1 then 1 else 0 end czasr_PrzypiszTab, case when czasr_TypPrzedzialu = 1 then 1 else 0 end czasr_TypPrzedzialu, czasr_Typ, czasr_WartoscOd, czasr_WartoscDo, czasr_ModDate, czasr_ModTime, czasr_Check, '' czasr_ZewId, case when czasr_Electronic = 1 then 1 else 0 end czasr_Electronic, case when czasr_Physical = 1 then 1 else 0 end czasr_Physical from czas_realizacji", IdUstawienia).ToList();
 
-                                    lCzasRealizacji = ctx.sl_czas_realizacji.Where(w => w.scr_Sklep == IdUstawienia).ToList();
+                                    lCzasRealizacji =
+                                        ctx.Database.SqlQuery<sl_czas_realizacji>(
+                                            "SELECT slcz_CzasRealizacjiId, slcz_CzasPrzypisanieId, CASE WHEN slcz_Sklep = {0} THEN 1 ELSE 0 END slcz_Sklep FROM sl_czas_realizacji",
+                                            IdUstawienia).ToList();
 
-                                    // Maps each shop delivery-time id to its SKU. When an id has
+                                    // Maps each assignment id to a delivery-time id, using only
+                                    // rows that belong to this shop. When an assignment has
                                     // several rows, the first one returned wins.
                                     _czasSkuById = lCzasRealizacji
-                                        .Where(w => w.scr_SklepId.HasValue)
-                                        .GroupBy(w => w.scr_SklepId.Value)
-                                        .ToDictionary(g => g.Key, g => g.First().scr_SKU);
+                                        .Where(s => s.slcz_Sklep == 1)
+                                        .GroupBy(s => s.slcz_CzasPrzypisanieId)
+                                        .ToDictionary(g => g.Key, g => g.First().slcz_CzasRealizacjiId);
 
                                     query =
                                         $"select stas_ID, stas_Rodzaj, stas_Nazwa, case when stas_Sklep = {IdUstawienia} then 1 else 0 end stas_Sklep, stas_IdWapro, stas_Magazyn, stas_From, stas_To, stas_Untill, case when stas_Notify = 1 then 1 else 0 end stas_Notify, case when stas_Electronic = 1 then 1 else 0 end stas_Electronic, s.stas_Physical from Statusy";
@@ -245,18 +247,39 @@ namespace wapro2sklep.Formatki.Wapro
 
                                 }
 
-                                // Joins each delivery-time rule to the shop delivery time it gives
-                                // when the product is in stock (czasr_Jest); a rule whose time is
-                                // not among this shop's delivery times is left out.
-                                lViewCzas = lCzasDostepnosc.Join(lCzasRealizacji, o => o.czasr_Jest, i => i.scr_SklepId, (o, i) => new CzasRealizacjiViewModel()
+                                // Joins delivery times to assignment rows and then joins the
+                                // result to the assignment rows a second time, so a delivery time
+                                // with n assignment rows gives n × n view rows. The second join
+                                // takes slcz_Sklep from the inner row.
+                                lViewCzas = lCzasDostepnosc.Join(lCzasRealizacji, o => o.czasr_ID, i => i.slcz_CzasRealizacjiId, (o, i) => new CzasRealizacjiViewModel()
                                 {
-                                    slcz_CzasPrzypisanieId = i.scr_Id,
-                                    slcz_Sklep = i.scr_Sklep == IdUstawienia ? 1 : 0,
-                                    slcz_Id = o.czasr_Id,
-                                    slcz_Nazwa = i.scr_Nazwa,
+                                    slcz_CzasPrzypisanieId = i.slcz_CzasPrzypisanieId,
+                                    slcz_Sklep = o.czasr_Sklep == 1 ? 1 : 0,
+                                    slcz_Id = o.czasr_ID,
+                                    slcz_Nazwa = o.czasr_Nazwa,
                                     slcz_TypPrzedzialu = o.czasr_TypPrzedzialu == 1 ? 1 : 0,
+                                    slcz_TypWapro = o.czasr_TypWapro,
+                                    slcz_Check = o.czasr_Check.Length > 0
+                                        ? DateTime.ParseExact(o.czasr_ModDate + " " + o.czasr_ModTime,
+                                            "yyyy-MM-dd HH:mm:ss",
+                                            System.Globalization.CultureInfo.InvariantCulture)
+                                        : DateTime.Now,
                                     slcz_Typ = o.czasr_Typ,
-                                    czasr_Symbol = o.czasr_Dostepnosc
+                                    slcz_WartoscOd = o.czasr_WartoscOd,
+                                    slcz_WartoscDo = o.czasr_WartoscDo
+                                })
+                                .Join(lCzasRealizacji, o => o.slcz_Id, i => i.slcz_CzasRealizacjiId, (o, i) => new CzasRealizacjiViewModel()
+                                {
+                                    slcz_CzasPrzypisanieId = o.slcz_CzasPrzypisanieId,
+                                    slcz_Sklep = i.slcz_Sklep == 1 ? 1 : 0,
+                                    slcz_Id = o.slcz_Id,
+                                    slcz_Nazwa = o.slcz_Nazwa,
+                                    slcz_TypPrzedzialu = o.slcz_TypPrzedzialu,
+                                    slcz_TypWapro = o.slcz_TypWapro,
+                                    slcz_Check = o.slcz_Check,
+                                    slcz_Typ = o.slcz_Typ,
+                                    slcz_WartoscOd = o.slcz_WartoscOd,
+                                    slcz_WartoscDo = o.slcz_WartoscDo
                                 }).ToList();
 
                                 if (lViewCzas.Count > 0)

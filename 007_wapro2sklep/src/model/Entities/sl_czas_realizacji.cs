@@ -17,6 +17,12 @@ namespace wapro2sklep.model
         public string scr_Nazwa { get; set; }
         [StringLength(100)]
         public string scr_SKU { get; set; }
+        // Columns that w_produkty.ZaladujStany selects from the ERP database's sl_czas_realizacji:
+        // the delivery time (czas_realizacji.czasr_ID) an assignment points at, and 1 when the row
+        // is this shop's.
+        public string slcz_CzasRealizacjiId { get; set; }
+        public int slcz_CzasPrzypisanieId { get; set; }
+        public int slcz_Sklep { get; set; }
         public virtual sklepy sklepy { get; set; }
     }
 }

@@ -237,7 +237,7 @@ namespace wapro2sklep.Properties
         /// </summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ELRALIN")]
+        [global::System.Configuration.DefaultSettingValueAttribute("emow2s")]
         public string WAPRO_BazaKonf
         {
             get

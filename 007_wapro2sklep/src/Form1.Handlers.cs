@@ -164,20 +164,22 @@ namespace wapro2sklep
         }
 
         /// <summary>
-        /// The first commit wires these three items (Produktyzacja, Sprawdzanie, Wznawianie) and
-        /// holds no handler for them; nothing says which mode of the listing window they mean, so
-        /// they do nothing.
+        /// Produktyzacja, Sprawdzanie and Wznawianie are actions of the listing window's own menu
+        /// (on the offers chosen there): these items open that window.
         /// </summary>
         private void TSMIWystawProduktyzacja_Click(object sender, EventArgs e)
         {
+            OtwarcieWystawiania(0, false, false, false);
         }
 
         private void TSMIWystawSprawdz_Click(object sender, EventArgs e)
         {
+            OtwarcieWystawiania(0, false, false, false);
         }
 
         private void TSMIWystawWznow_Click(object sender, EventArgs e)
         {
+            OtwarcieWystawiania(0, false, false, false);
         }
 
         /// <summary>

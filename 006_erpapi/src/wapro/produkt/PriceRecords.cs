@@ -77,9 +77,9 @@ namespace erp_api.wapro.produkt
                     // The markup is a fraction of the base net price. For example, net 100 with
                     // markup 0.25 gives 125.
                     c.CENA_NETTO = this.Tc_cenanetto0 + (this.Tc_cenanetto0 * item.DOMYSLNY_NARZUT);
-                    // The markup amount is taken from the net price and added to the gross price.
-                    // For example, gross 123 with net 100 and markup 0.25 gives 148.
-                    c.CENA_BRUTTO = this.Tc_cenabrutto0 + (this.Tc_cenanetto0 * item.DOMYSLNY_NARZUT);
+                    // The gross price takes the same markup, so it keeps the VAT rate of the net
+                    // one. For example, gross 123 with markup 0.25 gives 153.75.
+                    c.CENA_BRUTTO = this.Tc_cenabrutto0 + (this.Tc_cenabrutto0 * item.DOMYSLNY_NARZUT);
                     c.ID_CENA_ARTYKULU = this.Tc_id;
                     c.ID_ARTYKULU = (decimal)this.Tc_idtowar;
                     c.OBL_WG_CEN_ZAK = (byte?)0;

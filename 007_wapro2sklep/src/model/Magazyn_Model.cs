@@ -75,6 +75,14 @@ namespace wapro2sklep.model
         public bool mag_Eskport { get; set; }
         public bool mag_Reservation { get; set; }
         public bool mag_Substract { get; set; }
+        /// <summary>
+        /// Kind of the warehouse as w_produkty.ZaladujStany filters it: stock is read from
+        /// warehouses of type 0 that are WF-Mag warehouses (mkt_WFMag 1); warehouses with
+        /// mkt_TypTowaruVp 1 are left out of the current database's list.
+        /// </summary>
+        public int mkt_Typ { get; set; }
+        public int mkt_WFMag { get; set; }
+        public int mkt_TypTowaruVp { get; set; }
         public virtual sklepy sklepy { get; set; }
     }
     //5

@@ -103,8 +103,8 @@ namespace wapro2sklep.Formatki.Wapro
                         // example, database number 2 gives idBaza = 200000.
                         var idBaza = s_mag.GetNumber(dbName) * zakresIDMagazynu;
 
-                        var lFilterStany = lMagazyny.Where(m => m.mag_Eskport).ToList();
-                        var lFilterCzasRealizacji = lMagazyny.Where(m => m.mag_Reservation).ToList();
+                        var lFilterStany = lMagazyny.Where(m => m.mkt_Typ == 0 && m.mkt_WFMag == 1).ToList();
+                        var lFilterCzasRealizacji = lMagazyny.Where(m => m.mkt_TypTowaruVp == 1).ToList();
 
                         foreach (var vm in jakieMagazyny.Split(','))
                         {
@@ -126,8 +126,8 @@ namespace wapro2sklep.Formatki.Wapro
                             }
                             else
                             {
-                                // For the current database, reservation warehouses
-                                // (mag_Reservation) are left out of the list. Every other entry is passed
+                                // For the current database, warehouses marked with mkt_TypTowaruVp
+                                // == 1 are left out of the list. Every other entry is passed
                                 // through unchanged, including ones not defined in lMagazyny.
                                 magDef = lFilterCzasRealizacji.FirstOrDefault(w => w.mag_MagazynId == magId);
                                 if (magDef == null)

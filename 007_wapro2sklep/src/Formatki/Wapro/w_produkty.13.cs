@@ -4,6 +4,7 @@ using lormeVan.Get.Produkty;
 using ixraLio.Eksport.Interface.Produkt;
 using Telerik.WinControls.UI;
 using wapro2sklep.model;
+using wapro2sklep.model.ViewModels;
 using Z.EntityFramework.Extensions;
 
 namespace wapro2sklep.Formatki.Wapro {
@@ -52,6 +53,15 @@ namespace wapro2sklep.Formatki.Wapro {
 			public string Symbol { get; set; }
 			public int? SklepId { get; set; }
 			public string DBName { get; set; } = string.Empty;
+			// Columns of the ExportWarehouse query that ZaladujStany carries into lStanyCzas: the
+			// shop's stock and attribute keys, the end product, EAN and the product code to delete.
+			public int? StockID { get; set; }
+			public string AttributeKey { get; set; }
+			public int? KoncowyProdId { get; set; }
+			public string Ean { get; set; }
+			public bool? KasujTowKod { get; set; }
+			/// <summary>The delivery-time assignment of the row, which ZaladujStany joins to lViewCzas.</summary>
+			public StatusViewModel StatusViewModel { get; set; }
 		}
 
 		/// <summary>
@@ -71,6 +81,13 @@ namespace wapro2sklep.Formatki.Wapro {
 			public decimal? doWyslania { get; set; }
 			/// <summary>1 when the times come from a delivery-time rule, 0 when none applied.</summary>
 			public int odCzasora { get; set; }
+			/// <summary>The delivery time and assignment the row was joined to (0 when none).</summary>
+			public int slcz_Id { get; set; }
+			public int slcz_CzasPrzypisanieId { get; set; }
+			/// <summary>Type and range of the delivery-time exception joined (0 when none).</summary>
+			public int? TypWyjatku { get; set; }
+			public decimal? WartoscOd { get; set; }
+			public decimal? WartoscDo { get; set; }
 		}
 
 		public class ListaAtrybutow

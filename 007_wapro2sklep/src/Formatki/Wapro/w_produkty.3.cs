@@ -41,6 +41,7 @@ using Telerik.WinControls.UI.Data;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
+using wapro2sklep.model.ViewModels;
 
 namespace wapro2sklep.Formatki.Wapro
 {
@@ -284,38 +285,26 @@ namespace wapro2sklep.Formatki.Wapro
 
                                 if (lViewCzas.Count > 0)
                                 {
-                                    // Gives each stock row the delivery times of the first warehouse
-                                    // rule (czasr_Oparty_Na == 2, lowest czasr_Lp) naming its
-                                    // warehouse. Stock rows with no rule are kept with empty times and
-                                    // odCzasora 0.
-                                    lStanyCzas = lStany.Select(s1 => new
+                                    // Matches each stock row to the first view row with the same
+                                    // assignment id. Stock rows with no match are kept, with the
+                                    // delivery-time id, assignment id, type and range all set to
+                                    // 0. A stock row whose StatusViewModel is null throws.
+                                    lStanyCzas = lStany.GroupJoin(lViewCzas, sc => sc.StatusViewModel.slcz_CzasPrzypisanieId, st => st.slcz_CzasPrzypisanieId, (s1, t1) => new { s1, d0 = t1.FirstOrDefault() }).Select(@t => new ExportCzasRealizacji()
                                     {
-                                        s1,
-                                        d0 = lCzasDostepnosc.Where(c => c.czasr_Oparty_Na == 2 && (c.czasr_Dostepnosc ?? string.Empty).Trim().ToLower() == (s1.MagazynNazwa ?? string.Empty).Trim().ToLower()).OrderBy(c => c.czasr_Lp).FirstOrDefault()
-                                    }).Select(@t => new
-                                    {
-                                        @t.s1,
-                                        @t.d0,
-                                        jest = @t.d0 == null ? null : lCzasRealizacji.FirstOrDefault(w => w.scr_SklepId == @t.d0.czasr_Jest),
-                                        niema = @t.d0 == null ? null : lCzasRealizacji.FirstOrDefault(w => w.scr_SklepId == @t.d0.czasr_Niema)
-                                    }).Select(@t => new ExportCzasRealizacji()
-                                    {
-                                        Id = @t.s1.Id,
-                                        Magazyn = @t.s1.Magazyn,
-                                        MagazynNazwa = @t.s1.MagazynNazwa,
-                                        Symbol = @t.s1.Symbol,
-                                        SklepId = @t.s1.SklepId,
+                                        slcz_Id = @t.d0 == null ? 0 : @t.s1.StatusViewModel.slcz_Id,
+                                        slcz_CzasPrzypisanieId = @t.d0 == null ? 0 : @t.s1.StatusViewModel.slcz_CzasPrzypisanieId,
                                         DBName = @t.s1.DBName,
+                                        Id = @t.s1.Id,
+                                        Symbol = @t.s1.Symbol,
+                                        StockID = @t.s1.StockID,
+                                        AttributeKey = @t.s1.AttributeKey,
+                                        KoncowyProdId = @t.s1.KoncowyProdId,
                                         Stan = @t.s1.Stan,
-                                        doWyslania = @t.s1.Stan,
-                                        odCzasora = @t.d0 == null ? 0 : 1,
-                                        Kolejnosc = @t.d0 == null ? 0 : @t.d0.czasr_Lp.GetValueOrDefault(),
-                                        CzasDostepny = @t.jest == null ? string.Empty : @t.jest.scr_Nazwa,
-                                        IdCzasJest = @t.jest == null ? 0 : @t.jest.scr_SklepId.GetValueOrDefault(),
-                                        CzasNiedostepny = @t.niema == null ? string.Empty : @t.niema.scr_Nazwa,
-                                        IdCzasNieMa = @t.niema == null ? 0 : @t.niema.scr_SklepId.GetValueOrDefault(),
-                                        WartoscJest = @t.d0 == null ? string.Empty : @t.d0.czasr_WartoscJest,
-                                        WartoscNiema = @t.d0 == null ? string.Empty : @t.d0.czasr_WartoscNieMa
+                                        Ean = @t.s1.Ean,
+                                        KasujTowKod = @t.s1.KasujTowKod,
+                                        TypWyjatku = @t.d0 == null ? 0 : @t.d0.slcz_Typ,
+                                        WartoscOd = @t.d0 == null ? 0 : @t.d0.slcz_WartoscOd,
+                                        WartoscDo = @t.d0 == null ? 0 : @t.d0.slcz_WartoscDo
                                     }).ToList();
                                 }
                             }

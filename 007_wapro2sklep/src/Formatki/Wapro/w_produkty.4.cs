@@ -113,8 +113,9 @@ namespace wapro2sklep.Formatki.Wapro
                         // ToDictionary throws if two entries share a scr_SklepId.
                         var lCzasRealizacjiId = lCzasRealizacji.ToDictionary(w => w.scr_SklepId);
 
-                        // Stock rows are keyed by the product Symbol they are looked up with below.
-                        var lStanyDict = lStany.GroupBy(s => s.Symbol).ToDictionary(x => x.Key, x => x.ToList());
+                        // Stock is keyed by IdProdukt but looked up below with the product Symbol,
+                        // so a product is found only when the two values are equal.
+                        var lStanyDict = lStany.GroupBy(s => s.IdProdukt).ToDictionary(x => x.Key, x => x.ToList());
                         var lStanyCzasDict = lStanyCzas.GroupBy(g => g.Symbol).ToDictionary(d => d.Key, d => d.ToList());
 
                         foreach (var p in lProdukty)
@@ -166,12 +167,12 @@ namespace wapro2sklep.Formatki.Wapro
                                 }
 
                                 // Second pass: the same warehouse rules matched against the
-                                // warehouse's number instead of its name.
+                                // CenaWaluta column instead of the warehouse name.
                                 if (p.IdCzasJest == 0 && p.IdCzasNieMa == 0)
                                 {
                                     foreach (var k in mags)
                                     {
-                                        if (stany.FirstOrDefault(f => k.czasr_Dostepnosc.Trim().ToLower() == f.Magazyn.ToString()) != null)
+                                        if (stany.FirstOrDefault(f => k.czasr_Dostepnosc.Trim().ToLower() == f.CenaWaluta.Trim().ToLower()) != null)
                                         {
                                             if (!lCzasRealizacjiId.TryGetValue(k.czasr_Jest, out var kJestId) || !lCzasRealizacjiId.TryGetValue(k.czasr_Niema, out var kNiemaId))
                                                 break;

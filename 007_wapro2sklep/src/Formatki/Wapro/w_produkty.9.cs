@@ -344,7 +344,7 @@ namespace wapro2sklep.Formatki.Wapro
                         test2.CzasPostoju = uProdukty.CzasPostoju;
                         test2.uObrazki = uObrazki;
                         test2.uFTP = uFTP;
-                        test2.IloscDoAktualizacji = lProdukty.Where(x => x.Eksport).Count();
+                        test2.IloscDoAktualizacji = lProdukty.Where(x => przerwij).Count();
                         var ileWyslanych = 1;
                         
                         wKlient.maxQty = uProdukty.MaxQty;

@@ -85,7 +85,7 @@ namespace wapro2sklep.Formatki.Harmonogram
 
         #region Metody pomocnicze
         /// <summary>
-        /// Returns an empty string when no shop row has this id, which yields -c="" in the
+        /// Returns an empty string when no shop row has this id, which yields -WaproConf:"" in the
         /// arguments.
         /// </summary>
         private string GetConfigShopName(int idUstawienia)
@@ -106,9 +106,10 @@ namespace wapro2sklep.Formatki.Harmonogram
         private string GetArguments()
         {
             // Rebuilt from scratch on every call: the shop name from the settings row comes first
-            // as -c, then the optional connection string, then the task switches.
+            // as -WaproConf:, the name OdpalanieParametrow reads, then the optional connection
+            // string, then the task switches under the names OdpalanieParametrow reads.
             parametry = String.Empty;
-            parametry = String.Format(" -c=\"{0}\"", GetConfigShopName(SklepId));
+            parametry = String.Format(" -WaproConf:\"{0}\"", GetConfigShopName(SklepId));
 
             IDbConnectionConfigurationParameters configParameters = new DbConfigParameters();
 
@@ -168,8 +169,8 @@ namespace wapro2sklep.Formatki.Harmonogram
             
 
             // Falls back to 60 when the stored difference is zero or negative, and to MINUTE when
-            // the unit is blank, so -onlymoddate always gets both parts, e.g.
-            // "-onlymoddate:60.MINUTE".
+            // the unit is blank, so --difference and --jednostka always get a value, e.g.
+            // "-difference --difference:60 --jednostka:MINUTE".
             roznicaCzas = uProdukty.ProduktyRoznicaCzas > 0 ? uProdukty.ProduktyRoznicaCzas.ToString() : "60";
             jednostkaSQL = uProdukty.ProduktyRoznicaJednostka.Length > 0 && !String.IsNullOrWhiteSpace(uProdukty.ProduktyRoznicaJednostka) ? uProdukty.ProduktyRoznicaJednostka :"MINUTE";
 
@@ -177,20 +178,20 @@ namespace wapro2sklep.Formatki.Harmonogram
             // checked in this order and the else-if chain stops at the first match.
             if (rBProducts.CheckState == CheckState.Checked)
             {
-                parametry += " -prod"; 
+                parametry += " -UstawieniaUzupelnijWartosc"; 
                 if (rBUpdateFull.CheckState == CheckState.Checked)
                 {
-                    parametry += " -full";
+                    parametry += " --accurate";
                 }
 
                 if (rBUpdateIncremential.IsChecked)
                 {
-                    parametry += " -incr";
+                    parametry += " --incremental";
                 }
 
                 if (rBUpdateFast.IsChecked)
                 {
-                    parametry += " -fast";
+                    parametry += " --replaceImportProdukt";
                 }
 
                 if (cBOnlyModified.Checked)
@@ -199,27 +200,27 @@ namespace wapro2sklep.Formatki.Harmonogram
                 }
                 if (cBOnlyModifiedByDate.Checked)
                 {
-                    parametry += String.Format(" -onlymoddate:{0}.{1}", roznicaCzas, jednostkaSQL);
+                    parametry += String.Format(" -difference --difference:{0} --jednostka:{1}", roznicaCzas, jednostkaSQL);
                 }
 
                 if (cBUpdateFullWithoutImage.Checked)
                 {
-                    parametry += " -nopic";
+                    parametry += " -noImage";
                 }
 
                 if (cBHideNotUpdated.Checked)
                 {
-                    parametry += " -hideav";
+                    parametry += " -hideNotUpdate";
                 }
 
                 if (cBHideQuantityZero.Checked)
                 {
-                    parametry += " -hidezero";
+                    parametry += " -hideNoAccess";
                 }
 
                 if (cBAddOnlyNewProducts.Checked)
                 {
-                    parametry += " -onlynew";
+                    parametry += " --onlyNewProduct";
                 }
 
                 // -updatemethod is written only when the option box is checked and a method has
@@ -233,7 +234,7 @@ namespace wapro2sklep.Formatki.Harmonogram
             {
                 if (cBDownloadOrders.Checked)
                 {
-                    parametry += " -getord";
+                    parametry += " -Zamowienia";
                 }
 
                 if (cBUpdateOrders.Checked)
@@ -243,7 +244,7 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 if (cBDownloadOrdersAllegro.Checked)
                 {
-                    parametry += " -getordal";
+                    parametry += " --allegroZamowienia";
                 }
 
                 if (cBDownloadOrdersAllegrByUpdate.Checked)
@@ -268,60 +269,60 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 if (cBUpdateOrdersOnlyPackage.Checked)
                 {
-                    parametry += " -updordopack";
+                    parametry += " --UpdateOrderOnlyPackageId";
                 }
 
                 if (cBUpdateOrdersOnlyPayment.Checked)
                 {
-                    parametry += " -updordopay";
+                    parametry += " --UpdateOrderOnlyPayment";
                 }
 
                 if (cBDownloadOrdersWithoutPaymentTransaction.Checked)
                 {
-                    parametry += " -getordnotrans";
+                    parametry += " -WithOutPaymentTransaction";
                 }
             }
             else if (rBInvoiceOrReceipt.IsChecked)
             {
                 if (cBDownloadReceipts.Checked)
                 {
-                    parametry += " -getrec";
+                    parametry += " --ParagonyImport";
                 }
 
                 if (cBDownloadInvoices.Checked)
                 {
-                    parametry += " -getinv";
+                    parametry += " --FakturyImport";
                 }
             }
             else if (rBProductParameters.IsChecked)
             {
                 if (cBProductParameters.Checked)
                 {
-                    parametry += " -param";
+                    parametry += " --Cechy";
                 }
             }
             else if (rBSendInvoicesFromSubiekt.IsChecked)
             {
                 if (cbSendInvoicesFromSubiekt.Checked)
                 {
-                    parametry += " -se -invsas";
+                    parametry += " -se -Faktury";
 
                     if (cbSendInvoicesFromSubiektOnlyInvoice.Checked)
                     { 
-                        parametry +=" -onlyinv";
+                        parametry +=" -onlyInvoice";
                     }
 
                     if (cbSendInvoicesFromSubiektOnlyReceipt.Checked)
                     {
-                        parametry += " -onlyrec";
+                        parametry += " -onlyReceipt";
                     }
                     if (cbSendInvoicesFromSubiektOnlyInvoiceEmail.Checked)
                     {
-                        parametry +=" -onlyinvmail";
+                        parametry +=" -onlyInvoiceEmail";
                     }
                     if (cbSendInvoicesFromSubiektOnlyReceiptEmail.Checked)
                     {
-                        parametry +=" -onlyrecmail";
+                        parametry +=" -onlyReceiptEmail";
                     }
                 }
             }
@@ -329,7 +330,7 @@ namespace wapro2sklep.Formatki.Harmonogram
             {
                 if (cBBackupDatabase.Checked)
                 {
-                    parametry +=" -backup";
+                    parametry +=" --KopiaBazyDanych";
                 }
             }
             else if (rBAllegro.IsChecked)
@@ -353,7 +354,7 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 if (cbAllegroTylkoRoznica.Checked)
                 {
-                    parametry +=" -aonlymod";
+                    parametry +=" -onlyDifference";
                 }
 
                 if (cbAllegroPorownywanie.Checked)
@@ -382,7 +383,7 @@ namespace wapro2sklep.Formatki.Harmonogram
             {
                 if (rBProductsImport.IsChecked)
                 {
-                    parametry += " -prod_imp";
+                    parametry += " --UstawieniaUzupelnijWartoscImport";
                 }
             }
             else if (rBCustomers.IsChecked)
@@ -403,7 +404,7 @@ namespace wapro2sklep.Formatki.Harmonogram
             }
 
             // Trim removes the leading space every switch carries, so the result starts with
-            // "-c=".
+            // "-WaproConf:".
             return parametry.Trim();
         }
         #endregion

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace wapro2sklep.tests.Main007
+{
+    /// <summary>
+    /// A test's own SQL Server on 127.0.0.1 (SQL Server can't run here): it answers the TDS login
+    /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
+    /// rows), and keeps the text of each request it was sent.
+    /// </summary>
+    public sealed class TdsLoginServer : IDisposable
+    {
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<string> Requests = new List<string>();
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        /// <summary>A connection string to this server with a SQL login.</summary>
+        public string ConnStr { get { return "Data Source=127.0.0.1," + Port + ";Initial Catalog=w2s;User ID=sa;Password=x;Connect Timeout=5"; } }
+
+        public TdsLoginServer()
+        {
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var client = listener.AcceptTcpClient();
+                        new Thread(() => Serve(client)) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        void Serve(TcpClient client)
+        {
+            using (client)
+            using (var s = client.GetStream())
+            {
+                try
+                {
+                    while (true)
+                    {
+                        int type;
+                        byte[] body = Read(s, out type);
+                        if (body == null) return;
+                        if (type == 0x12) Send(s, PreLogin());
+                        else if (type == 0x10) Send(s, Login());
+                        else
+                        {
+                            lock (Requests) Requests.Add(Encoding.Unicode.GetString(body));
+                            Send(s, Done(type == 0x06 ? 0x20 : 0));
+                        }
+                    }
+                }
+                catch (IOException) { }
+            }
+        }
+
+        // One message: packets until the one marked end of message.
+        static byte[] Read(NetworkStream s, out int type)
+        {
+            var body = new MemoryStream();
+            type = 0;
+            while (true)
+            {
+                var head = new byte[8];
+                if (!Fill(s, head)) return null;
+                type = head[0];
+                var part = new byte[((head[2] << 8) | head[3]) - 8];
+                if (!Fill(s, part)) return null;
+                body.Write(part, 0, part.Length);
+                if ((head[1] & 1) == 1) return body.ToArray();
+            }
+        }
+
+        static bool Fill(NetworkStream s, byte[] b)
+        {
+            for (int n = 0, r; n < b.Length; n += r)
+                if ((r = s.Read(b, n, b.Length - n)) <= 0) return false;
+            return true;
+        }
+
+        static void Send(NetworkStream s, byte[] body)
+        {
+            var p = new byte[body.Length + 8];
+            p[0] = 4; p[1] = 1; p[2] = (byte)(p.Length >> 8); p[3] = (byte)p.Length; p[6] = 1;
+            body.CopyTo(p, 8);
+            s.Write(p, 0, p.Length);
+        }
+
+        // VERSION 10.0.1600, ENCRYPTION not supported, INSTOPT, THREADID, MARS off.
+        static byte[] PreLogin()
+        {
+            return new byte[] { 0, 0, 26, 0, 6, 1, 0, 32, 0, 1, 2, 0, 33, 0, 1, 3, 0, 34, 0, 0, 4, 0, 34, 0, 1, 0xFF,
+                10, 0, 0x06, 0x40, 0, 0, 2, 0, 0 };
+        }
+
+        // Database, collation (Latin1_General_CI_AS) and packet size changes, LOGINACK (TDS 7.3),
+        // DONE.
+        static byte[] Login()
+        {
+            var m = new MemoryStream();
+            EnvChange(m, 1, "master");
+            m.WriteByte(0xE3); m.Write(new byte[] { 8, 0, 7, 5, 0x09, 0x04, 0xD0, 0x00, 0x34, 0 }, 0, 10);
+            EnvChange(m, 4, "4096");
+            var name = Encoding.Unicode.GetBytes("TdsLoginServer");
+            var ack = new MemoryStream();
+            ack.WriteByte(1); ack.Write(new byte[] { 0x73, 0x0B, 0x00, 0x03 }, 0, 4);
+            ack.WriteByte((byte)(name.Length / 2)); ack.Write(name, 0, name.Length);
+            ack.Write(new byte[] { 10, 0, 0x06, 0x40 }, 0, 4);
+            m.WriteByte(0xAD); m.WriteByte((byte)ack.Length); m.WriteByte((byte)(ack.Length >> 8)); ack.WriteTo(m);
+            var done = Done(0);
+            m.Write(done, 0, done.Length);
+            return m.ToArray();
+        }
+
+        static void EnvChange(MemoryStream m, byte kind, string value)
+        {
+            var v = Encoding.Unicode.GetBytes(value);
+            int len = 1 + 1 + v.Length + 1;
+            m.WriteByte(0xE3); m.WriteByte((byte)len); m.WriteByte((byte)(len >> 8));
+            m.WriteByte(kind); m.WriteByte((byte)value.Length); m.Write(v, 0, v.Length); m.WriteByte(0);
+        }
+
+        static byte[] Done(int status)
+        {
+            var d = new byte[13];
+            d[0] = 0xFD; d[1] = (byte)status;
+            return d;
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
+}

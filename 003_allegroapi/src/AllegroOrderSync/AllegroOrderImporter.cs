@@ -113,10 +113,10 @@ namespace AllegroOrderSync
             Dictionary<string, string> pars = new Dictionary<string, string>();
             pars.Add("sort", "+id");
             DateTime dataOd = GetLastSyncDate();
-            // An unset DateTime (DateTime.MinValue) is detected through its short date text. In
+            // An unset DateTime (DateTime.MinValue), whatever the culture's date format. In
             // that case the query window starts seven days before now, and that start is stored
             // back as the last sync date.
-            if (dataOd.ToShortDateString() == "01/01/0001")
+            if (dataOd == DateTime.MinValue)
             {
                 dataOd = DateTime.Now;
                 SetLastSyncDate(dataOd.AddDays(-7));

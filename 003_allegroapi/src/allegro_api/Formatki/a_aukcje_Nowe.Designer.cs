@@ -153,6 +153,7 @@ namespace allegro_api.Formatki
             // 
             // bWload
             // 
+            this.bWload.WorkerSupportsCancellation = true;
             this.bWload.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWload_DoWork);
             this.bWload.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BWload_ProgressChanged);
             this.bWload.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWload_RunWorkerCompleted);

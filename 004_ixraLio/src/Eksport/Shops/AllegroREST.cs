@@ -64,15 +64,13 @@ namespace ixraLio.Eksport.Shops
             }
 
             /// <summary>
-            /// Endpoint part of URL
+            /// Endpoint part of URL (allegro_api's RESTApi: the AllegroApiUrl setting when set)
             /// </summary>
             public string Endpoint
             {
                 get
                 {
-                    if (Sandbox)
-                        return @"https://api.allegro.pl.allegrosandbox.pl/";
-                    return @"https://api.allegro.pl/";
+                    return allegro_api.obiekty.Allegro.RESTApi.Endpoint(Sandbox);
                 }
             }
 

@@ -64,7 +64,8 @@ namespace ixraLio.Eksport.Shops
             }
 
             /// <summary>
-            /// Endpoint part of URL (allegro_api's RESTApi: the AllegroApiUrl setting when set)
+            /// Endpoint part of URL (allegro_api's RESTApi: the AllegroApiUrl setting when set; the
+            /// images upload and the token address are then under it too)
             /// </summary>
             public string Endpoint
             {
@@ -78,6 +79,8 @@ namespace ixraLio.Eksport.Shops
             {
                 get
                 {
+                    if (!string.IsNullOrEmpty(allegro_api.obiekty.Allegro.RESTApi.ApiUrl))
+                        return Endpoint + "sale/images";
                     if (Sandbox)
                         return @"https://upload.allegro.pl.allegrosandbox.pl/sale/images";
                     return @"https://upload.allegro.pl/sale/images";
@@ -88,6 +91,8 @@ namespace ixraLio.Eksport.Shops
             {
                 get
                 {
+                    if (!string.IsNullOrEmpty(allegro_api.obiekty.Allegro.RESTApi.ApiUrl))
+                        return Endpoint + "auth/oauth/";
                     if (Sandbox)
                         return @"https://allegro.pl.allegrosandbox.pl/auth/oauth/";
                     return @"https://allegro.pl/auth/oauth/";

@@ -64,15 +64,14 @@ namespace ixraLio.Eksport.Shops
             }
 
             /// <summary>
-            /// Endpoint part of URL
+            /// Endpoint part of URL (allegro_api's RESTApi: the AllegroApiUrl setting when set; the
+            /// images upload and the token address are then under it too)
             /// </summary>
             public string Endpoint
             {
                 get
                 {
-                    if (Sandbox)
-                        return @"https://api.allegro.pl.allegrosandbox.pl/";
-                    return @"https://api.allegro.pl/";
+                    return allegro_api.obiekty.Allegro.RESTApi.Endpoint(Sandbox);
                 }
             }
 
@@ -80,6 +79,8 @@ namespace ixraLio.Eksport.Shops
             {
                 get
                 {
+                    if (!string.IsNullOrEmpty(allegro_api.obiekty.Allegro.RESTApi.ApiUrl))
+                        return Endpoint + "sale/images";
                     if (Sandbox)
                         return @"https://upload.allegro.pl.allegrosandbox.pl/sale/images";
                     return @"https://upload.allegro.pl/sale/images";
@@ -90,6 +91,8 @@ namespace ixraLio.Eksport.Shops
             {
                 get
                 {
+                    if (!string.IsNullOrEmpty(allegro_api.obiekty.Allegro.RESTApi.ApiUrl))
+                        return Endpoint + "auth/oauth/";
                     if (Sandbox)
                         return @"https://allegro.pl.allegrosandbox.pl/auth/oauth/";
                     return @"https://allegro.pl/auth/oauth/";

@@ -11,12 +11,15 @@ namespace wapro2sklep.tests.Main007
     /// <summary>
     /// A test's own SQL Server on 127.0.0.1 (SQL Server can't run here): it answers the TDS login
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
-    /// rows), and keeps the text of each request it was sent.
+    /// rows), and keeps the text of each request it was sent. A remote call of a procedure named
+    /// in Procedures is answered with the output values its callback gives (a string as nvarchar,
+    /// an int, a decimal as money).
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         public readonly List<string> Requests = new List<string>();
+        public readonly Dictionary<string, Func<IDictionary<string, object>>> Procedures = new Dictionary<string, Func<IDictionary<string, object>>>();
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
 
         /// <summary>A connection string to this server with a SQL login.</summary>
@@ -56,7 +59,9 @@ namespace wapro2sklep.tests.Main007
                         else
                         {
                             lock (Requests) Requests.Add(Encoding.Unicode.GetString(body));
-                            Send(s, Done(type == 0x06 ? 0x20 : 0));
+                            Func<IDictionary<string, object>> outputs;
+                            if (type == 0x03 && Procedures.TryGetValue(ProcName(body), out outputs)) Send(s, ReturnValues(outputs()));
+                            else Send(s, Done(type == 0x06 ? 0x20 : 0));
                         }
                     }
                 }
@@ -128,6 +133,47 @@ namespace wapro2sklep.tests.Main007
             int len = 1 + 1 + v.Length + 1;
             m.WriteByte(0xE3); m.WriteByte((byte)len); m.WriteByte((byte)(len >> 8));
             m.WriteByte(kind); m.WriteByte((byte)value.Length); m.Write(v, 0, v.Length); m.WriteByte(0);
+        }
+
+        // A remote call: ALL_HEADERS (its length first), then the procedure's name.
+        static string ProcName(byte[] body)
+        {
+            int at = BitConverter.ToInt32(body, 0);
+            int len = BitConverter.ToUInt16(body, at);
+            return len == 0xFFFF ? string.Empty : Encoding.Unicode.GetString(body, at + 2, len * 2);
+        }
+
+        // RETURNVALUE per output parameter (status 1, user type 0, flags 0), then DONEPROC.
+        static byte[] ReturnValues(IDictionary<string, object> outputs)
+        {
+            var m = new MemoryStream();
+            var w = new BinaryWriter(m);
+            ushort ordinal = 0;
+            foreach (var o in outputs)
+            {
+                w.Write((byte)0xAC); w.Write(ordinal++);
+                w.Write((byte)o.Key.Length); w.Write(Encoding.Unicode.GetBytes(o.Key));
+                w.Write((byte)1); w.Write(0); w.Write((ushort)0);
+                if (o.Value is string)
+                {
+                    var v = Encoding.Unicode.GetBytes((string)o.Value);
+                    w.Write((byte)0xE7); w.Write((ushort)8000); w.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                    w.Write((ushort)v.Length); w.Write(v);
+                }
+                else if (o.Value is int)
+                {
+                    w.Write((byte)0x26); w.Write((byte)4); w.Write((byte)4); w.Write((int)o.Value);
+                }
+                else
+                {
+                    long money = (long)((decimal)o.Value * 10000);
+                    w.Write((byte)0x6E); w.Write((byte)8); w.Write((byte)8); w.Write((int)(money >> 32)); w.Write((int)money);
+                }
+            }
+            var done = Done(0);
+            done[0] = 0xFE;
+            w.Write(done);
+            return m.ToArray();
         }
 
         static byte[] Done(int status)

@@ -125,25 +125,9 @@ namespace lormeVan.Set.Produkty
 
         private T Post<T>(string resource, object body) where T : class
         {
-            ErrMsg = string.Empty;
-            if (Conn == null)
-            {
-                ErrMsg = "Brak połączenia z usługą ERP.";
-                return null;
-            }
-            try
-            {
-                WebClient webApiClient = new WebClient("", UrlAPI, timeout);
-                T res = webApiClient.DoRequest<T>(resource, RESTHttpClient.TypeREST.POST, body, RESTHttpClient.ContentType.ApplicationJson);
-                if (webApiClient.LastStatusCode != 200)
-                    ErrMsg = string.Format("Url: {2}. Kod połączenia: {0}. Odpowiedź: {1}", webApiClient.LastStatusCode, webApiClient.LastResponseBody, UrlAPI);
-                return res;
-            }
-            catch (Exception ex)
-            {
-                ErrMsg = ex.Message;
-                return null;
-            }
+            T res = lormeVan.Set.Connection.WebAPIRequest.Post<T>(Conn, UrlAPI, timeout, resource, body, out string errMsg);
+            ErrMsg = errMsg;
+            return res;
         }
     }
 }

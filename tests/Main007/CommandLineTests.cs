@@ -7,6 +7,7 @@ using System.Text;
 using bralaVik.Rejestry.Helpers;
 using Telerik.WinControls.UI;
 using Xunit;
+using SqlServerStandIn;
 using P = wapro2sklep.Form1.parametryLiniiPolecen;
 
 namespace wapro2sklep.tests.Main007

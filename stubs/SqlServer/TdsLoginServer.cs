@@ -6,10 +6,13 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace wapro2sklep.tests.Main007
+// Stand-in for Microsoft SQL Server (a host these machines lack): a plain TDS server on 127.0.0.1 that lets the
+// program's start and screens run their own SQL against it. Run it as sqlserver-standin.exe [port] (Program.cs),
+// or create it in a test.
+namespace SqlServerStandIn
 {
     /// <summary>
-    /// A test's own SQL Server on 127.0.0.1 (SQL Server can't run here): it answers the TDS login
+    /// A plain SQL Server on 127.0.0.1 (SQL Server can't run here): it answers the TDS login
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
     /// rows), and keeps the text of each request it was sent. A remote call of a procedure named
     /// in Procedures is answered with the output values its callback gives (a string as nvarchar,
@@ -17,7 +20,7 @@ namespace wapro2sklep.tests.Main007
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
     {
-        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpListener listener;
         public readonly List<string> Requests = new List<string>();
         public readonly Dictionary<string, Func<IDictionary<string, object>>> Procedures = new Dictionary<string, Func<IDictionary<string, object>>>();
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
@@ -25,8 +28,12 @@ namespace wapro2sklep.tests.Main007
         /// <summary>A connection string to this server with a SQL login.</summary>
         public string ConnStr { get { return "Data Source=127.0.0.1," + Port + ";Initial Catalog=w2s;User ID=sa;Password=x;Connect Timeout=5"; } }
 
-        public TdsLoginServer()
+        public TdsLoginServer() : this(0) { }
+
+        /// <summary>Listens on 127.0.0.1 at the port given (0: any free port).</summary>
+        public TdsLoginServer(int port)
         {
+            listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             new Thread(() =>
             {

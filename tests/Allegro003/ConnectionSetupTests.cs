@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Net;
 using System.Net.Sockets;
@@ -13,9 +14,8 @@ using Xunit;
 namespace wapro2sklep.tests.Allegro003
 {
     /// <summary>
-    /// The start's connection setup: the connection string built from the stored settings over
-    /// the program's defaults (wapro2sklep.DbConfigParametersDefault), and checkPolaczenie's check
-    /// against a server that does not answer.
+    /// The start's connection setup: the program's connection string built from the stored settings,
+    /// and checkPolaczenie's check against a server that does not answer.
     /// </summary>
     [Collection("Windows Forms display")]
     public class ConnectionSetupTests
@@ -43,36 +43,45 @@ namespace wapro2sklep.tests.Allegro003
         private static readonly ApplicationParameters App = new ApplicationParameters { AppName = "wapro2sklep", IdUstawienia = 1 };
 
         [Fact]
-        public void StoredSettingsOverTheDefaults_MakeTheConnectionString()
+        public void StoredSettings_MakeTheProgramsConnectionString()
         {
-            var stored = new Stored
+            // The program's stored login (Properties.Settings, user and password coded), read by
+            // DbConfigParameters as every job's Form1.GetConnStr reads it; put back afterwards.
+            var settings = (ApplicationSettingsBase)typeof(wapro2sklep.Form1).Assembly.GetType("wapro2sklep.Properties.Settings", true)
+                .GetProperty("Default").GetValue(null);
+            var names = new[] { "sqlServer", "sqlBaza", "sqlBaza2", "sqlUser", "sqlPwd", "sqlNT" };
+            var saved = Array.ConvertAll(names, n => settings[n]);
+            try
             {
-                DatabaseName = "Firma",
-                Password = CryptoDES.Encrypt("tajne", CryptoKey.getCryptoKey())
-            };
-            var config = new DbConnectionConfiguration(stored, ProgramDefaults(), App);
+                settings["sqlServer"] = @"srv\SQL";
+                settings["sqlBaza"] = "Firma";
+                settings["sqlBaza2"] = string.Empty;
+                settings["sqlUser"] = CryptoDES.Encrypt("sa", "YOUR_DES_KEY");
+                settings["sqlPwd"] = CryptoDES.Encrypt("tajne", "YOUR_DES_KEY");
+                settings["sqlNT"] = false;
 
-            var b = new SqlConnectionStringBuilder(ConnectionStringHelper.BuildConnectionString(config, App, 10));
+                var b = new SqlConnectionStringBuilder(wapro2sklep.Form1.GetConnStr(10));
+                Assert.Equal(@"srv\SQL", b.DataSource);
+                Assert.Equal("Firma", b.InitialCatalog);
+                Assert.Equal("sa", b.UserID);               // stored coded, sent plain
+                Assert.Equal("tajne", b.Password);
+                Assert.False(b.IntegratedSecurity);
+                Assert.Equal("wapro2sklep", b.ApplicationName);
+                Assert.Equal(10, b.ConnectTimeout);
 
-            Assert.Equal("(local)", b.DataSource);      // no stored server: the program's default
-            Assert.Equal("Firma", b.InitialCatalog);
-            Assert.Equal("sa", b.UserID);               // default login, stored as it is
-            Assert.Equal("tajne", b.Password);          // stored coded, sent plain
-            Assert.False(b.IntegratedSecurity);
-            Assert.Equal("wapro2sklep", b.ApplicationName);
-            Assert.Equal(10, b.ConnectTimeout);
+                settings["sqlBaza2"] = "Firma2";
+                Assert.Equal("Firma2", new SqlConnectionStringBuilder(wapro2sklep.Form1.GetConnStr(10)).InitialCatalog);   // the second database wins when set
+                Assert.Equal("Baza", new SqlConnectionStringBuilder(wapro2sklep.Form1.GetConnStr("Baza", 10)).InitialCatalog);
 
-            stored.SecondDatabaseName = "Firma2";
-            stored.Server = @"srv\SQL";
-            b = new SqlConnectionStringBuilder(new ConnectionStringHelper(config, App).BuildConnectionString(0));
-            Assert.Equal("Firma2", b.InitialCatalog);   // the second database wins when set
-            Assert.Equal(@"srv\SQL", b.DataSource);
-            Assert.Equal("Baza", new SqlConnectionStringBuilder(new ConnectionStringHelper(config, App).BuildConnectionString("Baza", 0)).InitialCatalog);
-
-            stored.IsWindowsAuthentication = true;
-            b = new SqlConnectionStringBuilder(ConnectionStringHelper.BuildConnectionString(config, App, 10));
-            Assert.True(b.IntegratedSecurity);
-            Assert.Equal(string.Empty, b.UserID);
+                settings["sqlNT"] = true;
+                b = new SqlConnectionStringBuilder(wapro2sklep.Form1.GetConnStr(10));
+                Assert.True(b.IntegratedSecurity);
+                Assert.Equal(string.Empty, b.UserID);
+            }
+            finally
+            {
+                for (int i = 0; i < names.Length; i++) settings[names[i]] = saved[i];
+            }
         }
 
         [Fact]

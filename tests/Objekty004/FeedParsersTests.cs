@@ -83,16 +83,5 @@ namespace wapro2sklep.tests.Objekty004
             Assert.Equal("15", Get(data.GetValue(0), "quantity"));
             Assert.Equal(1, Get(Get(stany, "pagination"), "totalPages"));
         }
-
-        [Fact]
-        public void FeedWithStrayControlCharacters_LoadsAfterCleaning()
-        {
-            string feed = "<products><product><name>Kub\u0001ek\u000B</name></product></products>";
-            Assert.Throws<System.Xml.XmlException>(() => System.Xml.Linq.XDocument.Parse(feed));
-
-            var doc = System.Xml.Linq.XDocument.Parse(ixraLio.objekty.zleZnaki.XmlString(feed));
-            Assert.Equal("Kubek", doc.Root.Element("product").Element("name").Value);
-            Assert.Equal("a\U0001F600b", ixraLio.objekty.zleZnaki.RemoveInvalidXmlChars("a\uFFFE\U0001F600\u0002b"));
-        }
     }
 }

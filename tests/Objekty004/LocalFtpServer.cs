@@ -14,12 +14,12 @@ namespace wapro2sklep.tests.Objekty004
     /// </summary>
     public sealed class LocalFtpServer : IDisposable
     {
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        // The readers connect to ftpconnect's port 21, so that is where the server listens.
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 21);
         private readonly Dictionary<string, byte[]> files;
         private readonly string user, password;
         public readonly List<string> Commands = new List<string>();
         public readonly Dictionary<string, DateTime> Dates = new Dictionary<string, DateTime>();
-        public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
         public LocalFtpServer(string user, string password, Dictionary<string, byte[]> files)
         {

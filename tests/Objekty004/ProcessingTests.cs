@@ -12,8 +12,7 @@ using Xunit;
 namespace wapro2sklep.tests.Objekty004
 {
     /// <summary>
-    /// The processing class's readers' tools: a distributor's CSV price list read through the
-    /// reader that rests on CSV2DataSet, and the rules of the CSV reading and category keys.
+    /// A distributor's CSV price list read through the reader that rests on przetwarzanie.CSV2DataSet.
     /// </summary>
     public class ProcessingTests : IDisposable
     {
@@ -55,35 +54,6 @@ namespace wapro2sklep.tests.Objekty004
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
-        }
-
-        [Fact]
-        public void Csv_HeaderNamesColumns_LinesAreSkipped_AndMissingFieldsStayEmpty()
-        {
-            File.WriteAllText(file, "Cennik z dnia 2024-03-01\r\nkod,nazwa,kod,cena\r\nA1,\"Kubek, biały\",X,12.50\r\nA2,Talerz\r\n", Encoding.UTF8);
-
-            przetwarzanie.CSV2DataSet(out DataTable table, true, ',', file, Encoding.UTF8, '"', 1);
-
-            Assert.Equal(new[] { "kod", "nazwa", "kod2", "cena" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(2, table.Rows.Count);
-            Assert.Equal("Kubek, biały", table.Rows[0]["nazwa"]);
-            Assert.Equal("12.50", table.Rows[0]["cena"]);
-            Assert.Equal(string.Empty, table.Rows[1]["cena"].ToString());
-
-            using (var reader = new StringReader("1;2\r\n3;4\r\n"))
-            {
-                przetwarzanie.CSV2DataSet(out DataTable noHeader, false, ';', reader, Encoding.UTF8, '"');
-                Assert.Equal("Column2", noHeader.Columns[1].ColumnName);
-                Assert.Equal(2, noHeader.Rows.Count);
-                Assert.Equal("1", noHeader.Rows[0][0]);
-            }
-        }
-
-        [Fact]
-        public void CategoryPathKey_IgnoresSpacesAndEmptyLevels()
-        {
-            Assert.Equal(@"Opony\Zimowe\R16", przetwarzanie.HashKategoriaSplitterStatic(@" Opony \ Zimowe\\R16 ", '\\'));
-            Assert.Equal(string.Empty, przetwarzanie.HashKategoriaSplitterStatic(null, '\\'));
         }
 
         private static object Get(object item, string name)

@@ -31,7 +31,7 @@ namespace ixraLio.objekty.online.Downloaders.Ftp
             return setting == null ? string.Empty : rejestry.GetRejestry(idUstawienia, _registry_Logowanie, setting, true, Conn);
         }
 
-        protected virtual ftpconnect CreateConnection()
+        protected ftpconnect CreateConnection()
         {
             return new ftpconnect { UseBinary = true, Host = host, User = login, Password = password, UsePasive = passive };
         }

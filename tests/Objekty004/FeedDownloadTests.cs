@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Xml.Linq;
+using wapro2sklep.tests.Eksport004;
+using Xunit;
+
+namespace wapro2sklep.tests.Objekty004
+{
+    /// <summary>
+    /// Feed readers made as the file list screen (ac_pliki) makes them, by type name with settings id 0 (no stored
+    /// settings): the test puts in the link or FTP login their settings would hold, then calls the download method
+    /// the screen names. Numoco's feeds are XML, Dusedo's file is copied as served, Helukabel takes the newest file
+    /// of an FTP folder, Sferis cleans stray control characters out of its feed.
+    /// </summary>
+    public class FeedDownloadTests : IDisposable
+    {
+        private readonly string file = Path.GetTempFileName();
+
+        public void Dispose()
+        {
+            File.Delete(file);
+        }
+
+        private static object Reader(string name, params (string Field, object Value)[] settings)
+        {
+            Type type = typeof(ixraLio.objekty.ftpconnect).Assembly.GetType("ixraLio.objekty.online." + name + ".online", true);
+            object reader = Activator.CreateInstance(type, null, null, null, "0");
+            foreach (var s in settings)
+            {
+                for (Type t = type; t != null; t = t.BaseType)
+                {
+                    FieldInfo field = t.GetField(s.Field, BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (field != null) { field.SetValue(reader, s.Value); break; }
+                }
+            }
+            return reader;
+        }
+
+        private static bool Call(object reader, string method, string file) =>
+            (bool)reader.GetType().GetMethod(method).Invoke(reader, new object[] { file });
+
+        private static string ErrMsg(object reader) => (string)reader.GetType().GetProperty("ErrMsg").GetValue(reader);
+
+        [Fact]
+        public void XmlFeed_IsSavedInItsEncoding_AndAReplyThatIsNoXmlOrAnErrorIsNotSaved()
+        {
+            string feed = "<?xml version=\"1.0\" encoding=\"utf-8\"?><products><product><code>A-1</code><name>Łódka żółta</name><stock>7</stock></product></products>";
+            using (var server = new LocalHttpServer(r => r.Path == "/duzy.xml" ? new LocalHttpServer.Answer { Body = feed }
+                : r.Path == "/stany.xml" ? new LocalHttpServer.Answer { Body = "<html><body>Zaloguj się</body>" }
+                : new LocalHttpServer.Answer { Status = 404, Body = "no" }))
+            {
+                object reader = Reader("Numoco", ("linkDuzy", server.Url + "duzy.xml"), ("linkStany", server.Url + "stany.xml"), ("linkZdjecia", server.Url + "brak.xml"));
+                Assert.True(Call(reader, "GetDuzy", file), ErrMsg(reader));
+                Assert.Equal("Łódka żółta", XDocument.Load(file).Root.Element("product").Element("name").Value);
+
+                File.WriteAllText(file, "old");
+                Assert.False(Call(reader, "GetStany", file));
+                Assert.Contains("xml", ErrMsg(reader));
+                Assert.False(Call(reader, "GetZdjecia", file));
+                Assert.Contains("404", ErrMsg(reader));
+                Assert.Equal("old", File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
+        public void FileFeed_IsCopiedAsServed_AndABlankLinkIsRefused()
+        {
+            string csv = "kod;nazwa;stan;cena\r\nA-1;Łódka;7;12,50\r\n";
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = csv }))
+            {
+                object reader = Reader("Dusedo", ("fileUrl", server.Url + "stany.csv"));
+                Assert.True(Call(reader, "GetFile", file), ErrMsg(reader));
+                Assert.Equal(csv, File.ReadAllText(file, Encoding.UTF8));
+                Assert.Equal("/stany.csv", server.Requests[0].Path);
+            }
+            object blank = Reader("Dusedo", ("fileUrl", " "));
+            Assert.False(Call(blank, "GetFile", file));
+            Assert.False(string.IsNullOrEmpty(ErrMsg(blank)));
+        }
+
+        [Fact]
+        public void FtpFeed_NewestFileOfTheFolderIsFetched_AndARefusedLoginIsReported()
+        {
+            var files = new Dictionary<string, byte[]>
+            {
+                { "/dzienne/stany_2024_03_01.csv", Encoding.UTF8.GetBytes("K1;4") },
+                { "/dzienne/stany_2024_03_07.csv", Encoding.UTF8.GetBytes("K1;9") },
+                { "/dzienne/stany_2024_02_28.csv", Encoding.UTF8.GetBytes("K1;1") },
+            };
+            using (var server = new LocalFtpServer("hurt", "tajne", files))
+            {
+                server.Dates["/dzienne/stany_2024_03_01.csv"] = new DateTime(2024, 3, 1);
+                server.Dates["/dzienne/stany_2024_03_07.csv"] = new DateTime(2024, 3, 7);
+                server.Dates["/dzienne/stany_2024_02_28.csv"] = new DateTime(2024, 2, 28);
+
+                object reader = Reader("Helukabel", ("host", "127.0.0.1"), ("login", "hurt"), ("password", "tajne"), ("passive", true), ("filePath", "/dzienne/"));
+                Assert.True(Call(reader, "DownloadXml", file), ErrMsg(reader));
+                Assert.Equal("K1;9", File.ReadAllText(file));
+                Assert.Contains("USER hurt", server.Commands);
+
+                object refused = Reader("Helukabel", ("host", "127.0.0.1"), ("login", "hurt"), ("password", "zle"), ("passive", true), ("filePath", "/dzienne/"));
+                Assert.False(Call(refused, "DownloadXml", file));
+                Assert.False(string.IsNullOrEmpty(ErrMsg(refused)));
+            }
+        }
+
+        [Fact]
+        public void FeedWithStrayControlCharacters_IsSavedAsXmlThatReads()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "<products><product><name>Kub\u0001ek\u000B</name></product></products>" }))
+            {
+                object reader = Reader("Sferis", ("link", server.Url + "feed.xml"));
+                Assert.True(Call(reader, "GetFile", file), ErrMsg(reader));
+            }
+            Assert.Equal("Kubek", XDocument.Load(file).Root.Element("product").Element("name").Value);
+        }
+    }
+}

@@ -3,16 +3,20 @@
 // hold: only the operations the ABC Data feed reader calls, sent as SOAP over HTTP with the caller's
 // credentials. The address is read from the appSettings key named after the class
 // ("ixraLio.pl.abcdata.gateway.PriceList", "ixraLio.pl.abcdata.resource.Resources"); without it the
-// client talks to this machine.
+// client talks to this machine. The SOAP namespace is the service's own, http://gateway.systemb2b.com/, whose
+// schemas the answers name (PriceListDictionaries, ProductsCodes); the picture service's is its sibling
+// http://resource.systemb2b.com/.
 using System.Configuration;
+using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml;
 
 namespace ixraLio.pl.abcdata.gateway
 {
+    [WebServiceBinding(Name = "PriceListSoap", Namespace = Ns)]
     public partial class PriceList : SoapHttpClientProtocol
     {
-        private const string Ns = "http://ixraLio.pl.abcdata.gateway/";
+        private const string Ns = "http://gateway.systemb2b.com/";
 
         public PriceList()
         {
@@ -71,9 +75,10 @@ namespace ixraLio.pl.abcdata.gateway
 
 namespace ixraLio.pl.abcdata.resource
 {
+    [WebServiceBinding(Name = "ResourcesSoap", Namespace = Ns)]
     public partial class Resources : SoapHttpClientProtocol
     {
-        private const string Ns = "http://ixraLio.pl.abcdata.resource/";
+        private const string Ns = "http://resource.systemb2b.com/";
 
         public Resources()
         {

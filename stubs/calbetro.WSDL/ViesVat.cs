@@ -20,6 +20,7 @@ namespace calbetro.WSDL.ViesVat
     public class checkVatApproxRequest
     {
         [MessageBodyMember(Name = "checkVatApprox", Namespace = "urn:ec.europa.eu:taxud:vies:services:checkVat:types", Order = 0)]
+        [XmlElement(Namespace = "urn:ec.europa.eu:taxud:vies:services:checkVat:types")]
         public checkVatApproxRequestBody Body;
     }
 
@@ -43,6 +44,7 @@ namespace calbetro.WSDL.ViesVat
     public class checkVatApproxResponse
     {
         [MessageBodyMember(Name = "checkVatApproxResponse", Namespace = "urn:ec.europa.eu:taxud:vies:services:checkVat:types", Order = 0)]
+        [XmlElement(Namespace = "urn:ec.europa.eu:taxud:vies:services:checkVat:types")]
         public checkVatApproxResponseBody Body;
     }
 

@@ -114,6 +114,11 @@ namespace ixraLio.Parcel.Formatki
             this.tplConf.Controls.Add(this.spinDays);
             this.dGVPrinters.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dGVPrinters.Name = "dGVPrinters";
+            this.dGVPrinters.AutoGenerateColumns = false;
+            this.dGVPrinters.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Id") { HeaderText = "Id", DataType = typeof(int), ReadOnly = true });
+            this.dGVPrinters.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn("PrintId") { HeaderText = "Drukarka" });
+            this.dGVPrinters.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn("TypePrint") { HeaderText = "Typ wydruku" });
+            this.dGVPrinters.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ComputerId") { HeaderText = "Komputer" });
             this.radPVPPrint.Controls.Add(this.dGVPrinters);
             this.chkDoNotPrintLabelWhenPacking.Name = "chkDoNotPrintLabelWhenPacking";
             this.chkDoNotPrintLabelWhenPacking.Text = "DoNotPrintLabelWhenPacking";
@@ -205,6 +210,9 @@ namespace ixraLio.Parcel.Formatki
             this.radPVPPrint.Controls.Add(this.tlpPrinters);
             this.dGVLabels.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dGVLabels.Name = "dGVLabels";
+            this.dGVLabels.AutoGenerateColumns = false;
+            this.dGVLabels.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Id") { HeaderText = "Id", DataType = typeof(int), ReadOnly = true });
+            this.dGVLabels.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn("TypeLabel") { HeaderText = "Typ etykiety" });
             this.radPVPPrint.Controls.Add(this.dGVLabels);
             this.lbPrinterLabel.Name = "lbPrinterLabel";
             this.lbPrinterLabel.Text = "PrinterLabel";

@@ -149,6 +149,11 @@ namespace ixraLio.Parcel.Formatki {
             this.tLPTemplate.Controls.Add(this.cbShipping);
             this.dGVUsers.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dGVUsers.Name = "dGVUsers";
+            this.dGVUsers.AutoGenerateColumns = false;
+            this.dGVUsers.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Id") { HeaderText = "Id", DataType = typeof(int), ReadOnly = true });
+            this.dGVUsers.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn("UserId") { HeaderText = "Użytkownik" });
+            this.dGVUsers.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn("PrintId") { HeaderText = "Drukarka" });
+            this.dGVUsers.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ComputerId") { HeaderText = "Komputer" });
             this.radPVPUsers.Controls.Add(this.dGVUsers);
             this.tLPPrint.ColumnCount = 2;
             this.tLPPrint.AutoSize = true;
@@ -254,6 +259,7 @@ namespace ixraLio.Parcel.Formatki {
             this.cbTemplate.SelectedValueChanged += this.cbTemplate_SelectedValueChanged;
             this.cbPackageSize.SelectedValueChanged += this.cbPackageSize_SelectedValueChanged;
             this.dGVUsers.RowsChanged += this.dGVUsers_RowsChanged;
+            this.Load += this.szablony_cs_Load;
             this.FormClosing += this.szablon_FormClosing;
             this.ClientSize = new System.Drawing.Size(900, 600);
             this.Name = "szablon";

@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using bralaVik.Rejestry.Helpers;
+using ixraLio.Parcel.Formatki;
+using SqlServerStandIn;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace wapro2sklep.tests.Parcel004
+{
+    /// <summary>
+    /// Przesyłki > Ustawienia (config_cs) and a template's editor (szablon), built as Form1 and szablony_cs
+    /// build them, loading from the SQL Server stand-in, which answers with the rows a test gives.
+    /// </summary>
+    [Collection("Windows Forms display")]
+    public class CourierSettingsWindowsTests
+    {
+        internal static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>A table of the given columns (name, type) and rows.</summary>
+        internal static DataTable Table(string columns, params object[][] rows)
+        {
+            var t = new DataTable();
+            foreach (var c in columns.Split(','))
+            {
+                var p = c.Split(':');
+                t.Columns.Add(p[0], p.Length == 1 ? typeof(string) : p[1] == "int" ? typeof(int) : p[1] == "bool" ? typeof(bool) : p[1] == "decimal" ? typeof(decimal) : p[1] == "guid" ? typeof(Guid) : typeof(DateTime));
+            }
+            foreach (var r in rows) t.Rows.Add(r.Select(v => v ?? DBNull.Value).ToArray());
+            return t;
+        }
+
+        /// <summary>Settings rows (sklepy_ustawienia) of one section.</summary>
+        internal static DataTable Settings(string path, params (string name, string value)[] values) =>
+            Table("su_Id:int,su_Sklep:int,su_Name,su_Path,su_Value,su_DisplayName",
+                values.Select((v, i) => new object[] { i + 1, null, v.name, path, v.value, null }).ToArray());
+
+        internal static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void ShippingSettings_LoadTheSavedFlagsAndThePrintersWithTheirLabels()
+        {
+            using (var sql = new TdsLoginServer())
+            {
+                sql.Results = q =>
+                    q.Contains("sklepy_ustawienia") ? Settings(@"Delivery\Delivery", ("ShowImage", "True"), ("Days", "5"), ("DoNotPrintLabelWhenPacking", "True")) :
+                    q.Contains("[TypePrint]") ? Table("Id:int,ComputerId,PrintId,SizePrint,TypePrint:int,Setting:int", new object[] { 4, "PAK1", "Zebra", "A4", 2, 1 }) :
+                    q.Contains("[TypeLabel]") ? Table("Id:int,PrintId:int,TypeLabel:int", new object[] { 9, 4, 3 }) : null;
+
+                using (var form = new config_cs(sql.ConnStr, sql.ConnStr, "ERP", 1, 3) { uDelivery = new Delivery(sql.ConnStr, "Delivery", 1), evLog = new bralaVik.Helpers.New.EventLogHelper() })
+                {
+                    form.Show();
+                    var bar = Field<RadWaitingBar>(form, "radWaitingBar1");
+                    Pump(() => !bar.IsWaiting);
+
+                    Assert.False(bar.IsWaiting);
+                    Assert.True(Field<RadCheckBox>(form, "chkShowImage").Checked);
+                    Assert.True(Field<RadCheckBox>(form, "chkDoNotPrintLabelWhenPacking").Checked);
+                    Assert.Equal(5m, Field<RadSpinEditor>(form, "spinDays").Value);
+
+                    var printers = Field<RadGridView>(form, "dGVPrinters");
+                    var printer = printers.Rows.Single();
+                    Assert.Equal("Zebra", printer.Cells["PrintId"].Value);
+                    Assert.Equal(2, printer.Cells["TypePrint"].Value);
+                    Assert.Equal("PAK1", printer.Cells["ComputerId"].Value);
+
+                    // The user picks the printer: its label types load.
+                    printer.IsSelected = false;
+                    printer.IsSelected = true;
+                    Pump(() => Field<RadGridView>(form, "dGVLabels").Rows.Count > 0);
+                    Assert.Equal(3, Field<RadGridView>(form, "dGVLabels").Rows.Single().Cells["TypeLabel"].Value);
+                    form.Close();
+                }
+            }
+        }
+    }
+}

@@ -80,5 +80,37 @@ namespace wapro2sklep.tests.Parcel004
                 }
             }
         }
+
+        [Fact]
+        public void TemplateEditor_LoadsTheTemplateAndItsUsersPrinters()
+        {
+            var anna = Guid.NewGuid();
+            using (var sql = new TdsLoginServer())
+            {
+                sql.Results = q =>
+                    q.Contains("[delivery_TypePrinter]") ? Table("delivery_Id:int,delivery_Name,delivery_Setting:int,delivery_PaymentOnDelivery:bool,delivery_ShipmentInsurance:bool,delivery_ShipmentWeight:decimal,delivery_ShipmentHeight:decimal,delivery_ShipmentWidth:decimal,delivery_ShipmentDepth:decimal,delivery_Template:int,delivery_PackageSize:int,delivery_Shipping:int,delivery_Label:int,delivery_TypePrinter:int",
+                        new object[] { 7, "Kurier GLS", 1, true, false, 1.5m, 10m, 20m, 30m, 16, 1, 3, 3, 0 }) :
+                    q.Contains("[ShippingERP]") ? Table("Id:int,Name,Active:bool,TypeShipping:int,Flag:int,ShippingERP:int", new object[] { 3, "GLS konto", true, 5, 0, 0 }) :
+                    q.Contains("[DeliveryId]") ? Table("Id:int,ComputerId,PrintId,UserId:guid,DeliveryId:int", new object[] { 11, "PAK1", "Zebra", anna, 7 }) :
+                    q.Contains("[IsAdmin]") ? Table("Id:guid,UserName,Pwd,IsAdmin:bool,FlagID:int,ComputerId,Printer,TypePrinter:int,IsAddressEditable:bool", new object[] { anna, "anna@example.com", "", false, 0, "PAK1", "", 0, false }) : null;
+
+                using (var form = new szablon(sql.ConnStr, sql.ConnStr, false) { EmoProgramName = "Sklep", DeliveryName = "Kurier GLS", IdUstawienia = 1, DeliveryID = 7, evLog = new bralaVik.Helpers.New.EventLogHelper() })
+                {
+                    form.uDeliveryMain = new Delivery(sql.ConnStr, "Delivery", 1);
+                    form.Show();
+                    var bar = Field<RadWaitingBar>(form, "radWaitingBar1");
+                    Pump(() => !bar.IsWaiting);
+
+                    Assert.False(bar.IsWaiting);
+                    Assert.Equal(3, Field<RadDropDownList>(form, "cbShipping").SelectedValue);
+                    Assert.Equal(1.5m, Field<RadSpinEditor>(form, "nUDWeight").Value);
+                    Assert.True(Field<RadCheckBox>(form, "chkCOD").Checked);
+                    var user = Field<RadGridView>(form, "dGVUsers").Rows.Single();
+                    Assert.Equal(anna, user.Cells["UserId"].Value);
+                    Assert.Equal("Zebra", user.Cells["PrintId"].Value);
+                    Assert.Equal("PAK1", user.Cells["ComputerId"].Value);
+                }
+            }
+        }
     }
 }

@@ -31,7 +31,7 @@ namespace SqlServerStandIn
         /// <summary>
         /// The rows a test's data holds for a request (its text given), or null for none. The table's
         /// columns go out in the order the request's SELECT names them ("AS [name]"; a name the table
-        /// lacks is NULL), else in the table's order; a column's type gives its SQL type (int, long,
+        /// lacks is an int NULL), else in the table's order; a column's type gives its SQL type (int, long,
         /// short, byte, bool, decimal as money, double, DateTime, Guid, byte[], else nvarchar).
         /// </summary>
         public Func<string, DataTable> Results;
@@ -134,7 +134,7 @@ namespace SqlServerStandIn
             var select = Regex.Match(request, @"SELECT\s(.*?)\sFROM\s", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             foreach (Match m in Regex.Matches(select.Success ? select.Groups[1].Value : string.Empty, @"\sAS\s\[([^\]]+)\]")) names.Add(m.Groups[1].Value);
             if (names.Count == 0) foreach (DataColumn c in table.Columns) names.Add(c.ColumnName);
-            var types = names.ConvertAll(n => table.Columns.Contains(n) ? table.Columns[n].DataType : typeof(string));
+            var types = names.ConvertAll(n => table.Columns.Contains(n) ? table.Columns[n].DataType : typeof(int));
             var m2 = new MemoryStream();
             var w = new BinaryWriter(m2);
             w.Write((byte)0x81); w.Write((ushort)names.Count);

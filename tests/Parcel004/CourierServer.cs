@@ -24,9 +24,10 @@ namespace wapro2sklep.tests.Parcel004
         }
 
         /// <summary>
-        /// The courier tests point the program's shared settings at their servers, so they run one at a time.
+        /// The courier tests point the program's shared settings at their servers, so they run one at a time,
+        /// with the windows that call couriers (packing) among them.
         /// </summary>
-        public const string SettingsCollection = "Parcel004 courier settings";
+        public const string SettingsCollection = "Windows Forms display";
 
         private readonly HttpListener listener = new HttpListener();
         public readonly List<Call> Calls = new List<Call>();

@@ -35,7 +35,7 @@ namespace wapro2sklep.tests.Parcel004
         }
 
         /// <summary>Settings rows (sklepy_ustawienia) of one section.</summary>
-        internal static DataTable Settings(string path, params (string name, string value)[] values) =>
+        internal static DataTable SettingRows(string path, params (string name, string value)[] values) =>
             Table("su_Id:int,su_Sklep:int,su_Name,su_Path,su_Value,su_DisplayName",
                 values.Select((v, i) => new object[] { i + 1, null, v.name, path, v.value, null }).ToArray());
 
@@ -50,7 +50,7 @@ namespace wapro2sklep.tests.Parcel004
             using (var sql = new TdsLoginServer())
             {
                 sql.Results = q =>
-                    q.Contains("sklepy_ustawienia") ? Settings(@"Delivery\Delivery", ("ShowImage", "True"), ("Days", "5"), ("DoNotPrintLabelWhenPacking", "True")) :
+                    q.Contains("sklepy_ustawienia") ? SettingRows(@"Delivery\Delivery", ("ShowImage", "True"), ("Days", "5"), ("DoNotPrintLabelWhenPacking", "True")) :
                     q.Contains("[TypePrint]") ? Table("Id:int,ComputerId,PrintId,SizePrint,TypePrint:int,Setting:int", new object[] { 4, "PAK1", "Zebra", "A4", 2, 1 }) :
                     q.Contains("[TypeLabel]") ? Table("Id:int,PrintId:int,TypeLabel:int", new object[] { 9, 4, 3 }) : null;
 

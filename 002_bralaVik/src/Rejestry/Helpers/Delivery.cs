@@ -62,6 +62,8 @@ namespace bralaVik.Rejestry.Helpers
    new HelpersRejestry.MapRegistry() { Name = "GEIS_Sandbox", DBName = "GEIS_Sandbox", Koduj = false, DisplayName = "tryb sandbox GEIS", TypeValue = "bool" },
    new HelpersRejestry.MapRegistry() { Name = "Apaczka_UserName", DBName = "Apaczka_UserName", Koduj = true, TypeValue = "string" },
    new HelpersRejestry.MapRegistry() { Name = "Apaczka_Pwd", DBName = "Apaczka_Pwd", Koduj = true, TypeValue = "string" },
+   new HelpersRejestry.MapRegistry() { Name = "Furgonetka_UserName", DBName = "Furgonetka_UserName", Koduj = true, TypeValue = "string" },
+   new HelpersRejestry.MapRegistry() { Name = "Furgonetka_Pwd", DBName = "Furgonetka_Pwd", Koduj = true, TypeValue = "string" },
    new HelpersRejestry.MapRegistry() { Name = "Shipper_country", DBName = "Shipper_country", Koduj = true, TypeValue = "string" },
    new HelpersRejestry.MapRegistry() { Name = "Shipper_name", DBName = "Shipper_name", Koduj = true, TypeValue = "string" },
    new HelpersRejestry.MapRegistry() { Name = "Shipper_postalCode", DBName = "Shipper_postalCode", Koduj = true, TypeValue = "string" },
@@ -396,6 +398,10 @@ namespace bralaVik.Rejestry.Helpers
   public string Apaczka_UserName { get; set; }
 
   public string Apaczka_Pwd { get; set; }
+
+  public string Furgonetka_UserName { get; set; }
+
+  public string Furgonetka_Pwd { get; set; }
 
   public string Shipper_country { get; set; }
 

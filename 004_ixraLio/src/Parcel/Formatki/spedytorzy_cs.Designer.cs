@@ -54,6 +54,7 @@ namespace ixraLio.Parcel.Formatki
             this.windows11DarkTheme1 = new Telerik.WinControls.Themes.Windows11DarkTheme();
             this.windows11Theme1 = new Telerik.WinControls.Themes.Windows11Theme();
             this.rPVPApaczka = new Telerik.WinControls.UI.RadPageViewPage();
+            this.rPVPFurgonetka = new Telerik.WinControls.UI.RadPageViewPage();
             ((System.ComponentModel.ISupportInitialize)(this.rNVSpedytorzy)).BeginInit();
             this.rNVSpedytorzy.SuspendLayout();
             this.rPVDefaultSettings.SuspendLayout();
@@ -82,6 +83,7 @@ namespace ixraLio.Parcel.Formatki
             this.rNVSpedytorzy.Controls.Add(this.rPVPGEIS);
             this.rNVSpedytorzy.Controls.Add(this.rPVPFedex);
             this.rNVSpedytorzy.Controls.Add(this.rPVPApaczka);
+            this.rNVSpedytorzy.Controls.Add(this.rPVPFurgonetka);
             this.rNVSpedytorzy.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rNVSpedytorzy.HeaderHeight = 24;
             this.rNVSpedytorzy.Location = new System.Drawing.Point(0, 0);
@@ -304,6 +306,14 @@ namespace ixraLio.Parcel.Formatki
             this.rPVPApaczka.Size = new System.Drawing.Size(200, 100);
             this.rPVPApaczka.Text = "Apaczka";
             // 
+            // rPVPFurgonetka
+            // 
+            this.rPVPFurgonetka.ItemSize = new System.Drawing.SizeF(193F, 46F);
+            this.rPVPFurgonetka.Location = new System.Drawing.Point(0, 0);
+            this.rPVPFurgonetka.Name = "rPVPFurgonetka";
+            this.rPVPFurgonetka.Size = new System.Drawing.Size(200, 100);
+            this.rPVPFurgonetka.Text = "Furgonetka";
+            // 
             // spedytorzy_cs
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -359,5 +369,6 @@ namespace ixraLio.Parcel.Formatki
         private Telerik.WinControls.UI.RadPageViewPage rPVPGEIS;
         private Telerik.WinControls.UI.RadPageViewPage rPVPFedex;
         private Telerik.WinControls.UI.RadPageViewPage rPVPApaczka;
+        private Telerik.WinControls.UI.RadPageViewPage rPVPFurgonetka;
     }
 }

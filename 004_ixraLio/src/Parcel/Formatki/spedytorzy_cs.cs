@@ -78,6 +78,10 @@ namespace ixraLio.Parcel.Formatki
         //Apaczka
         new() { Key = 10, Parcel = "Apaczka" , Name = "Apaczka_UserName" , Decription = "Identyfikator aplikacji (AppId)"} ,
         new() { Key = 10, Parcel = "Apaczka" , Name = "Apaczka_Pwd" , Decription = "Klucz tajny (AppSecret)" , Maskuj = true} ,
+
+        //Furgonetka
+        new() { Key = 11, Parcel = "Furgonetka" , Name = "Furgonetka_UserName" , Decription = "Identyfikator klienta (ClientId)"} ,
+        new() { Key = 11, Parcel = "Furgonetka" , Name = "Furgonetka_Pwd" , Decription = "Klucz tajny (ClientSecret)" , Maskuj = true} ,
     };
 
         /// <summary>

@@ -961,12 +961,13 @@ namespace wapro2sklep.Formatki.Wapro
                             parcel = ixraLio.Parcel.Fabryka.WybierzSpedytora(checkService.Id, ConnStrEmo);
                             currierName = ixraLio.Parcel.Shipping.GetCurrierName(checkService.Currier);
                             prefix = ixraLio.Parcel.Shipping.ChooseCurrier(currierName);
-                            // Courier credentials and sender data come from the registry for this
-                            // setting and ShippingID. The credentials are read under the courier's
-                            // prefix.
-                            bralaVik.Rejestry.Helpers.Delivery registry = new bralaVik.Rejestry.Helpers.Delivery(ConnStrEmo, "ListItem", IdUstawienia, job.ShippingID);
+                            // Courier credentials and sender data come from the courier account's
+                            // settings for this ShippingID, where its window saves them ("ListaDelivery",
+                            // Form1's courier list). The credentials are read under the courier's
+                            // prefix, the sender under "Shipper_".
+                            bralaVik.Rejestry.Helpers.Delivery registry = new bralaVik.Rejestry.Helpers.Delivery(ConnStrEmo, "ListaDelivery", IdUstawienia, job.ShippingID);
                             auth = registry.SetObject<AuthParcel>(prefix.Prefix);
-                            shipper = registry.SetObject<ShipperName>("Shipper");
+                            shipper = registry.SetObject<ShipperName>("Shipper_");
                             OutputParcel connection = parcel.CheckConnection(auth, config);
                             // The "-------" package SKU sends an empty size type to the courier.
                             // Other package SKUs are sent as they are.

@@ -80,6 +80,49 @@ namespace wapro2sklep.tests.Parcel004
         }
 
         [Fact]
+        public void SendTheParcel_SendsTheTemplatesServiceAndPickUpPoint()
+        {
+            using (var server = new CourierServer(c => Op(c) == "adePreparingBox_GetConsignLabels"
+                ? (200, "text/xml", Answer("adePreparingBox_GetConsignLabels", "<return>JVBERg==</return>"))
+                : (200, "text/xml", Answer(Op(c), Op(c) == "adePreparingBox_GetConsign" ? "<return><parcels><item><number>GLS-1</number></item></parcels></return>" : "<return>5</return>"))))
+            {
+                CourierServer.PointSetting("Parcel_GLSUrl", server.Url);
+                // As packing builds it from a "GLS - odbiór w punkcie" template and the order's point.
+                var input = Parcel();
+                input.COD = false;
+                input.ServiceType = "SDS";
+                input.DeliveryPoint = "PL-1234";
+
+                OutputParcel output = Gls().SendTheParcel(input, new ConfigParcel());
+
+                Assert.True(output.Result, output.Message);
+                string insert = server.Calls.Single(c => Op(c) == "adePreparingBox_Insert").Body;
+                Assert.Contains("<sds>1</sds>", insert);
+                Assert.Contains("<s10>0</s10>", insert);
+                Assert.Contains("<cod>0</cod>", insert);
+                Assert.Contains("<srv_sds><id>PL-1234</id></srv_sds>", insert);
+            }
+        }
+
+        [Fact]
+        public void CheckPackage_ReturnsTheConsignsStateAndItsParcelNumber()
+        {
+            using (var server = new CourierServer(c => (200, "text/xml", Answer(Op(c), Op(c) == "adePreparingBox_GetConsign"
+                ? "<return><parcels><item><number>GLS-1</number></item></parcels></return>" : "<return>S3SJA</return>"))))
+            {
+                CourierServer.PointSetting("Parcel_GLSUrl", server.Url);
+
+                // As WayBill_cs asks for a stored waybill's state.
+                OutputParcel output = Gls().CheckPackage(new InputLabel { Authorization = Parcel().Authorization, OrderId = "77", ShipmentId = "77", TrackingNumber = "GLS-1", LabelType = 3 }, new ConfigParcel());
+
+                Assert.True(output.Result, output.Message);
+                Assert.Equal("PreparingBox", output.Status);
+                Assert.Equal("GLS-1", output.TrackingNumber);
+                Assert.Contains("<id>77</id>", server.Calls.Single(c => Op(c) == "adePreparingBox_GetConsign").Body);
+            }
+        }
+
+        [Fact]
         public void SendTheParcel_ReportsARefusedLoginAndSendsNothing()
         {
             using (var server = new CourierServer(c => (500, "text/xml", Envelope(

@@ -49,7 +49,8 @@ namespace ixraLio.Parcel.Interface
         }
 
         /// <summary>
-        /// Numery paczek przesyłki z przygotowalni; Status to numer pierwszej paczki.
+        /// Stan przesyłki w GLS: przesyłka znaleziona w przygotowalni ma stan "PreparingBox" (czeka na
+        /// nadanie); TrackingNumber to numer pierwszej paczki.
         /// </summary>
         public OutputParcel CheckPackage(InputLabel input, ConfigParcel conf)
         {
@@ -58,7 +59,7 @@ namespace ixraLio.Parcel.Interface
                 var consign = ade.adePreparingBox_GetConsign(session, Id(input.ShipmentId));
                 output.Result = consign != null;
                 output.TrackingNumber = consign?.parcels?.FirstOrDefault()?.number ?? string.Empty;
-                output.Status = output.TrackingNumber;
+                output.Status = output.Result ? "PreparingBox" : string.Empty;
                 output.Message = output.Result ? "OK" : "NOK";
             });
         }
@@ -150,11 +151,14 @@ namespace ixraLio.Parcel.Interface
         }
 
         /// <summary>
-        /// Przesyłka dla przygotowalni: odbiorca, paczki z wagą (kg), pobranie z kwotą, gdy COD.
+        /// Przesyłka dla przygotowalni: odbiorca, paczki z wagą (kg), pobranie z kwotą, gdy COD, oraz
+        /// usługa szablonu (ServiceType: "10:00", "12:00", "SAT", "SDS" z punktem DeliveryPoint).
         /// </summary>
         internal static AdeConsign Przesylka(InputParcel input)
         {
             var r = input.Receiver;
+            int Usluga(string sku) => input.ServiceType == sku ? 1 : 0;
+            bool uslugi = input.COD || Usluga("10:00") + Usluga("12:00") + Usluga("SAT") + Usluga("SDS") > 0;
             var parcels = (input.PackSizes ?? new List<Sizes>())
                 .Select(p => new AdeParcel { reference = input.Reference, weight = p.Weight.ToString("0.00", CultureInfo.InvariantCulture) })
                 .ToArray();
@@ -172,7 +176,9 @@ namespace ixraLio.Parcel.Interface
                 notes = input.Comment,
                 quantity = parcels.Length,
                 weight = (input.PackSizes ?? new List<Sizes>()).Sum(p => p.Weight).ToString("0.00", CultureInfo.InvariantCulture),
-                srv_bool = input.COD ? new AdeServices { cod = 1, cod_amount = input.Amount.ToString("0.00", CultureInfo.InvariantCulture) } : null,
+                srv_bool = uslugi ? new AdeServices { cod = input.COD ? 1 : 0, cod_amount = input.COD ? input.Amount.ToString("0.00", CultureInfo.InvariantCulture) : null,
+                    s10 = Usluga("10:00"), s12 = Usluga("12:00"), sat = Usluga("SAT"), sds = Usluga("SDS") } : null,
+                srv_sds = Usluga("SDS") == 1 ? new AdeServiceSds { id = input.DeliveryPoint } : null,
                 parcels = parcels
             };
         }
@@ -227,6 +233,7 @@ namespace ixraLio.Parcel.Interface
         public int quantity { get; set; }
         public string weight { get; set; }
         public AdeServices srv_bool { get; set; }
+        public AdeServiceSds srv_sds { get; set; }
         [XmlArrayItem("item")]
         public AdeParcel[] parcels { get; set; }
     }
@@ -244,5 +251,18 @@ namespace ixraLio.Parcel.Interface
     {
         public int cod { get; set; }
         public string cod_amount { get; set; }
+        public int s10 { get; set; }
+        public int s12 { get; set; }
+        public int sat { get; set; }
+        public int sds { get; set; }
+    }
+
+    /// <summary>
+    /// Punkt odbioru GLS (ParcelShop) dla usługi SDS.
+    /// </summary>
+    [XmlType(Namespace = AdeWebApi.Ns)]
+    public class AdeServiceSds
+    {
+        public string id { get; set; }
     }
 }

@@ -46,7 +46,7 @@ namespace ixraLio.Parcel.Interface
         }
 
         /// <summary>
-        /// Sprawdza, czy paczka została dostarczona (status "delivered").
+        /// Stan przesyłki w ShipX (Status, np. "delivered"); Result mówi, czy zapytanie się udało.
         /// </summary>
         public OutputParcel CheckPackage(InputLabel input, ConfigParcel conf)
         {
@@ -60,7 +60,7 @@ namespace ixraLio.Parcel.Interface
                     output.Status = shipment.status;
                     output.TrackingNumber = shipment.tracking_number ?? string.Empty;
                     output.Created = shipment.created_at;
-                    output.Result = shipment.status == "delivered";
+                    output.Result = true;
                     output.Message = shipment.status;
                 }
                 else

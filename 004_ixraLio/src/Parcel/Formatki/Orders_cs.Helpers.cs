@@ -77,13 +77,15 @@ namespace ixraLio.Parcel.Formatki
     }
 
     /// <summary>
-    /// Zdarzenia okna zamówień zapisywane w logu wysyłek (wyslane.log_Typ).
+    /// Zdarzenia okna zamówień zapisywane w logu wysyłek (wyslane.log_Typ), z kodami katalogu
+    /// typów logów (StateHelper.GetStatusType).
     /// </summary>
     public enum tWaitingState
     {
-        DODANIE_PRZESYLKI_DO_ZAMOWIENIA,
-        INSERT_DOCUMENT_AFTER_SHIPPING,
-        DODANIE_DO_ERP,
-        ZMIANA_FLAGI_ZAMOWIENIA
+        DODANIE_PRZESYLKI_DO_ZAMOWIENIA = 13,
+        INSERT_DOCUMENT_AFTER_SHIPPING = 25,
+        DODANIE_DO_ERP = 7,
+        ZMIANA_FLAGI_ZAMOWIENIA = 23,
+        DODANIE_DO_KOLEJKI_BSW = 35
     }
 }

@@ -2,13 +2,13 @@ namespace ixraLio.Parcel.model
 {
     /// <summary>
     /// Rodzaje wpisów logu wysyłek (wyslane.log_Typ) zapisywane przez okno adresów dostawy, gdy
-    /// użytkownik zmienia punkt odbioru, telefon lub adres zamówienia. Wartości leżą za kodami 19
-    /// (usunięcie listu) i 20 (wysłanie), które zapisuje okno listów przewozowych.
+    /// użytkownik zmienia punkt odbioru, telefon lub adres zamówienia; kody z katalogu typów logów
+    /// (StateHelper.GetStatusType).
     /// </summary>
     public enum LogType
     {
-        ChangeDeliveryPoint = 21,
-        ChangePhone = 22,
-        ChangeAddress = 23
+        ChangeDeliveryPoint = 51,
+        ChangePhone = 52,
+        ChangeAddress = 53
     }
 }

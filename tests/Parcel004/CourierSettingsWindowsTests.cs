@@ -12,8 +12,9 @@ using Xunit;
 namespace wapro2sklep.tests.Parcel004
 {
     /// <summary>
-    /// Przesyłki > Ustawienia (config_cs) and a template's editor (szablon), built as Form1 and szablony_cs
-    /// build them, loading from the SQL Server stand-in, which answers with the rows a test gives.
+    /// Przesyłki > Ustawienia (config_cs), a courier account (spedytorzy_cs) and a template's editor (szablon),
+    /// built as Form1 and szablony_cs build them, loading from the SQL Server stand-in, which answers with the
+    /// rows a test gives.
     /// </summary>
     [Collection("Windows Forms display")]
     public class CourierSettingsWindowsTests
@@ -76,6 +77,30 @@ namespace wapro2sklep.tests.Parcel004
                     printer.IsSelected = true;
                     Pump(() => Field<RadGridView>(form, "dGVLabels").Rows.Count > 0);
                     Assert.Equal(3, Field<RadGridView>(form, "dGVLabels").Rows.Single().Cells["TypeLabel"].Value);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void FurgonetkaAccount_ShowsItsPageWithTheSavedClientIdAndSecret()
+        {
+            using (var sql = new TdsLoginServer())
+            {
+                sql.Results = q => q.Contains("sklepy_ustawienia") ? SettingRows(@"ListaDelivery\Delivery\3",
+                    ("Furgonetka_UserName", HelpersRejestry.Encode("client-7", true, false, "string")), ("Furgonetka_Pwd", HelpersRejestry.Encode("secret-7", true, false, "string"))) : null;
+
+                // As Form1 opens a courier account of its Przesyłki list (Form1.13.cs, ChildrenShipping_Click).
+                using (var form = new spedytorzy_cs(sql.ConnStr) { Key = (int)ixraLio.Parcel.Shipping.Curriers.Furgonetka, uDelivery = new Delivery(sql.ConnStr, "ListaDelivery", 1, 3), evLog = new bralaVik.Helpers.New.EventLogHelper() })
+                {
+                    form.Show();
+                    Application.DoEvents();
+
+                    var pages = Field<RadNavigationView>(form, "rNVSpedytorzy");
+                    Assert.Equal("Furgonetka", pages.SelectedPage.Text);
+                    Assert.DoesNotContain(pages.Pages.Cast<RadPageViewPage>(), p => p.Text == "GLS");
+                    Assert.Equal("client-7", pages.SelectedPage.Controls.Find("Furgonetka_UserName", true).Single().Text);
+                    Assert.Equal("secret-7", pages.SelectedPage.Controls.Find("Furgonetka_Pwd", true).Single().Text);
                     form.Close();
                 }
             }

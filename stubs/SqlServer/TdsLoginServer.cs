@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -16,13 +17,19 @@ namespace SqlServerStandIn
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
     /// rows), and keeps the text of each request it was sent. A remote call of a procedure named
     /// in Procedures is answered with the output values its callback gives (a string as nvarchar,
-    /// an int, a decimal as money).
+    /// an int, a decimal as money). A batch or remote call whose text holds a key of Results is
+    /// answered with that key's table instead (rows the test builds).
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
     {
         readonly TcpListener listener;
         public readonly List<string> Requests = new List<string>();
         public readonly Dictionary<string, Func<IDictionary<string, object>>> Procedures = new Dictionary<string, Func<IDictionary<string, object>>>();
+        /// <summary>The rows a request is answered with, by a piece of its SQL text: the table's rows under its
+        /// columns (string as nvarchar, int, long, decimal as money, bool as bit, DateTime as datetime), and its
+        /// row count as the rows read or, for a table without columns, as the rows an INSERT, UPDATE or DELETE
+        /// changed.</summary>
+        public readonly Dictionary<string, Func<DataTable>> Results = new Dictionary<string, Func<DataTable>>();
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
 
         /// <summary>A connection string to this server with a SQL login.</summary>
@@ -65,9 +72,13 @@ namespace SqlServerStandIn
                         else if (type == 0x10) Send(s, Login());
                         else
                         {
-                            lock (Requests) Requests.Add(Encoding.Unicode.GetString(body));
+                            string text = Encoding.Unicode.GetString(body);
+                            lock (Requests) Requests.Add(text);
                             Func<IDictionary<string, object>> outputs;
+                            Func<DataTable> rows = null;
+                            foreach (var r in Results) if (text.Contains(r.Key)) { rows = r.Value; break; }
                             if (type == 0x03 && Procedures.TryGetValue(ProcName(body), out outputs)) Send(s, ReturnValues(outputs()));
+                            else if (rows != null && type != 0x06) Send(s, Rows(rows()));
                             else Send(s, Done(type == 0x06 ? 0x20 : 0));
                         }
                     }
@@ -179,6 +190,57 @@ namespace SqlServerStandIn
             }
             var done = Done(0);
             done[0] = 0xFE;
+            w.Write(done);
+            return m.ToArray();
+        }
+
+        // COLMETADATA (user type 0, nullable) and one ROW a row, when the table has columns; then DONE with
+        // the row count.
+        static byte[] Rows(DataTable t)
+        {
+            var m = new MemoryStream();
+            var w = new BinaryWriter(m);
+            if (t.Columns.Count > 0)
+            {
+                w.Write((byte)0x81); w.Write((ushort)t.Columns.Count);
+                foreach (DataColumn c in t.Columns)
+                {
+                    w.Write(0); w.Write((ushort)1);
+                    if (c.DataType == typeof(int)) { w.Write((byte)0x26); w.Write((byte)4); }
+                    else if (c.DataType == typeof(long)) { w.Write((byte)0x26); w.Write((byte)8); }
+                    else if (c.DataType == typeof(decimal)) { w.Write((byte)0x6E); w.Write((byte)8); }
+                    else if (c.DataType == typeof(bool)) { w.Write((byte)0x68); w.Write((byte)1); }
+                    else if (c.DataType == typeof(DateTime)) { w.Write((byte)0x6F); w.Write((byte)8); }
+                    else { w.Write((byte)0xE7); w.Write((ushort)8000); w.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); }
+                    w.Write((byte)c.ColumnName.Length); w.Write(Encoding.Unicode.GetBytes(c.ColumnName));
+                }
+                foreach (DataRow r in t.Rows)
+                {
+                    w.Write((byte)0xD1);
+                    foreach (DataColumn c in t.Columns)
+                    {
+                        object v = r[c];
+                        bool none = v == DBNull.Value;
+                        if (c.DataType == typeof(int)) { w.Write((byte)(none ? 0 : 4)); if (!none) w.Write((int)v); }
+                        else if (c.DataType == typeof(long)) { w.Write((byte)(none ? 0 : 8)); if (!none) w.Write((long)v); }
+                        else if (c.DataType == typeof(decimal))
+                        {
+                            w.Write((byte)(none ? 0 : 8));
+                            if (!none) { long money = (long)((decimal)v * 10000); w.Write((int)(money >> 32)); w.Write((int)money); }
+                        }
+                        else if (c.DataType == typeof(bool)) { w.Write((byte)(none ? 0 : 1)); if (!none) w.Write((bool)v ? (byte)1 : (byte)0); }
+                        else if (c.DataType == typeof(DateTime))
+                        {
+                            w.Write((byte)(none ? 0 : 8));
+                            if (!none) { var d = (DateTime)v; w.Write((int)(d.Date - new DateTime(1900, 1, 1)).TotalDays); w.Write((int)(d.TimeOfDay.TotalMilliseconds * 0.3)); }
+                        }
+                        else if (none) w.Write((ushort)0xFFFF);
+                        else { var b = Encoding.Unicode.GetBytes(Convert.ToString(v)); w.Write((ushort)b.Length); w.Write(b); }
+                    }
+                }
+            }
+            var done = Done(0x10);
+            BitConverter.GetBytes((long)t.Rows.Count).CopyTo(done, 5);
             w.Write(done);
             return m.ToArray();
         }

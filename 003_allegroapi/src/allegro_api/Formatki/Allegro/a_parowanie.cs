@@ -5,14 +5,17 @@ namespace allegro_api.Formatki.Allegro
     using System.Collections.Generic;
     using System.Data;
     using System.Data.SqlClient;
+    using System.Diagnostics;
+    using System.Linq;
     using System.Windows.Forms;
+    using allegro_api.Models;
     using Telerik.WinControls.UI;
 
     /// <summary>
     /// Allegro offers of the shop settings IdUstawienia with the ERP products they are paired with
     /// (allegro_aukcje), read from the program's own database: only the offers of the SKUs given
     /// on the command line when there are any, only the offers not paired yet when NotExists is
-    /// set. Opened from Form1's Allegro menu.
+    /// set. Opened from Form1's Allegro menu; "Paruj" pairs them with the ERP's products.
     /// </summary>
     public class a_parowanie : RadForm
     {
@@ -22,6 +25,7 @@ namespace allegro_api.Formatki.Allegro
         private readonly string ErpBaza;
         private readonly string ErpNazwaPlatnosci;
         private RadGridView gvAukcje;
+        private RadButton butParuj;
 
         public int IdUstawienia { get; set; }
         public List<string> SKUs { get; set; } = new List<string>();
@@ -71,9 +75,83 @@ namespace allegro_api.Formatki.Allegro
             this.gvAukcje.DataSource = ds.Tables.Contains("allegro_aukcje") ? ds.Tables["allegro_aukcje"] : null;
         }
 
+        /// <summary>
+        /// Pairs the listed offers with the ERP's products of the warehouse MagazynId
+        /// (IQuery.AllegroParowanie; czyAsortymentowe as Form1 hands it) by symbol: the offer gets
+        /// the product's id (au_Subiekt) and symbol (au_Symbol), as the listing window writes them,
+        /// and, when Form1's answer "synchronise stock and prices" (uAllegro.DownloadEnded) was yes,
+        /// the product's price (Cena) and stock (Ilosc) as the offer's au_Cena and au_Ilosc. Returns
+        /// how many offers were paired.
+        /// </summary>
+        private int Paruj()
+        {
+            DataTable aukcje = this.gvAukcje.DataSource as DataTable;
+            if (aukcje == null)
+            {
+                return 0;
+            }
+            lormeVan.Get.Query.IQuery zapytania = new ErpQueries.QueryCatalog();
+            DataSet ds = new DataSet();
+            using (SqlConnection conn = new SqlConnection(this.ConnStr))
+            {
+                BaseADONETHelper.FillDT(conn, zapytania.AllegroParowanie(), "produkty", ref ds,
+                    new List<SqlParameter>() { new SqlParameter("@FirmaId", this.FirmaId), new SqlParameter("@MagazynId", this.MagazynId), new SqlParameter("@czyAsortymentowe", this.czyAsortymentowe) });
+            }
+            if (!ds.Tables.Contains("produkty"))
+            {
+                return 0;
+            }
+            DataTable produkty = ds.Tables["produkty"];
+            bool synchronizuj = this.uAllegro != null && this.uAllegro.DownloadEnded;
+            int sparowane = 0;
+            using (AllegroContext dc = new AllegroContext(this.ConnStrEmo))
+            {
+                foreach (DataRow a in aukcje.Rows)
+                {
+                    DataRow p = produkty.AsEnumerable().FirstOrDefault(r => string.Equals(r["Symbol"].ToString(), a["au_Symbol"].ToString(), StringComparison.OrdinalIgnoreCase));
+                    if (p == null)
+                    {
+                        continue;
+                    }
+                    long id = Convert.ToInt64(a["au_Id"]);
+                    allegro_aukcje aukcja = dc.allegro_aukcje.Where(x => x.au_Id == id).FirstOrDefault();
+                    if (aukcja == null)
+                    {
+                        continue;
+                    }
+                    aukcja.au_Subiekt = Convert.ToInt32(p["ap_Subiekt"]);
+                    aukcja.au_Symbol = p["Symbol"].ToString();
+                    if (synchronizuj)
+                    {
+                        aukcja.au_Cena = Convert.ToDecimal(p["Cena"]);
+                        aukcja.au_Ilosc = Convert.ToInt32(p["Ilosc"]);
+                    }
+                    sparowane++;
+                }
+                dc.SaveChanges();
+            }
+            return sparowane;
+        }
+
+        private void butParuj_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int sparowane = this.Paruj();
+                MessageBox.Show(this, string.Format("Sparowano aukcji: {0}.", sparowane), "Parowanie", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                this.evLog?.WriteEntry("Błąd parowania aukcji Allegro: " + ex.Message, EventLogEntryType.Error);
+                MessageBox.Show(this, ex.Message, "Błąd parowania", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            this.a_parowanie_Load(sender, e);
+        }
+
         private void InitializeComponent()
         {
             this.gvAukcje = new RadGridView();
+            this.butParuj = new RadButton();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
             this.gvAukcje.Dock = DockStyle.Fill;
@@ -83,7 +161,12 @@ namespace allegro_api.Formatki.Allegro
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
+            this.butParuj.Dock = DockStyle.Bottom;
+            this.butParuj.Name = "butParuj";
+            this.butParuj.Text = "Paruj";
+            this.butParuj.Click += new EventHandler(this.butParuj_Click);
             this.Controls.Add(this.gvAukcje);
+            this.Controls.Add(this.butParuj);
             this.Name = "a_parowanie";
             this.Text = "Allegro - parowanie aukcji z produktami";
             this.Load += new EventHandler(this.a_parowanie_Load);

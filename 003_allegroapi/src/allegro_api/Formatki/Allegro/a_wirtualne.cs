@@ -76,7 +76,7 @@ namespace allegro_api.Formatki.Allegro
                     foreach (DataRow k in ds.Tables["komplety"].Rows)
                     {
                         int produkt = Convert.ToInt32(k["ID_ARTYKULU"]);
-                        if (dc.allegro_wirtualne.Any(a => a.aw_SklepId == this.IdUstawienia && a.aw_Produkt == produkt))
+                        if (dc.allegro_wirtualne.FirstOrDefault(a => a.aw_SklepId == this.IdUstawienia && a.aw_Produkt == produkt) != null)
                         {
                             continue;
                         }

@@ -121,6 +121,7 @@ namespace allegro_api.Formatki.Allegro
         /// </summary>
         private void Zapisz()
         {
+            this.gvKategorie.EndEdit();
             DataTable kategorie = this.gvKategorie.DataSource as DataTable;
             if (kategorie == null)
             {
@@ -130,6 +131,7 @@ namespace allegro_api.Formatki.Allegro
             {
                 foreach (DataRow r in kategorie.Rows)
                 {
+                    r.EndEdit();
                     if (r.RowState != DataRowState.Modified)
                     {
                         continue;
@@ -184,6 +186,7 @@ namespace allegro_api.Formatki.Allegro
             this.colMapa.ValueMember = "kat_Id";
             this.gvKategorie.Columns.Add(this.colMapa);
             this.gvKategorie.Dock = DockStyle.Fill;
+            this.gvKategorie.AllowAddNewRow = false;
             this.gvKategorie.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
             this.gvKategorie.Name = "gvKategorie";
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

@@ -19,7 +19,7 @@ namespace SqlServerStandIn
     /// rows), and keeps the text of each request it was sent. A remote call of a procedure named
     /// in Procedures is answered with the output values its callback gives (a string as nvarchar,
     /// an int, a decimal as money). A request for which Results gives a table is answered with its
-    /// rows.
+    /// rows (rows the test builds), or for a table without columns with its row count as the rows changed.
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
     {
@@ -127,9 +127,16 @@ namespace SqlServerStandIn
             }
         }
 
-        // COLMETADATA, a ROW per row of the table, DONE with the row count.
+        // COLMETADATA, a ROW per row of the table, DONE with the row count; a table without columns answers an
+        // INSERT, UPDATE or DELETE with DONE alone, its row count the rows changed.
         static byte[] Rows(DataTable table, string request)
         {
+            if (table.Columns.Count == 0)
+            {
+                var changed = Done(0x10);
+                BitConverter.GetBytes((long)table.Rows.Count).CopyTo(changed, 5);
+                return changed;
+            }
             var names = new List<string>();
             var select = Regex.Match(request, @"SELECT\s(.*?)\sFROM\s", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             foreach (Match m in Regex.Matches(select.Success ? select.Groups[1].Value : string.Empty, @"\sAS\s\[([^\]]+)\]")) names.Add(m.Groups[1].Value);

@@ -1251,8 +1251,8 @@ namespace ixraLio.Eksport.Interface
         #endregion
         #region Wybór aplikacji generującej plik wymiany
         /// <summary>
-        /// Chooses the reader for the exchange file produced by the named application; only the
-        /// three exact names below are recognised.
+        /// Chooses the reader for the exchange file produced by the named application; the three
+        /// names below have their own, every other name this program's (w2s).
         /// </summary>
         public static GetDane.IGetDane PobierzDane(string aplikacja)
         {
@@ -1266,9 +1266,8 @@ namespace ixraLio.Eksport.Interface
                     return new GetDane.elralin();
             }
 
-            // Unlike every other selector here, an unknown or null application name yields null
-            // rather than a fallback object, so callers must check the result before using it.
-            return null;
+            // Any other name, and null, gets this program's own reader, as the screens mean it.
+            return new GetDane.w2s();
         }
 
         public static Spedytorzy.ISpedytorzy WybierzSpedytorzy(string webserwis)

@@ -100,6 +100,7 @@ namespace wapro2sklep
                 w_p2k frm = new w_p2k(GetConnStr(10), GetConnStr("", 10)) { IdUstawienia = SklepId, IdProgramu = GetProgram() };
                 frm.MdiParent = this;
                 frm.uProdukty = uProdukty;
+                frm.uWebserwis = uWebserwis;
                 frm.evLog = evLog();
                 frm.Show();
             }

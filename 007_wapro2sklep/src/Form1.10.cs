@@ -488,7 +488,7 @@ namespace wapro2sklep
             string wersjsoft = string.Format("{0}.{1}.{2}", version.Major.ToString(), version.Minor.ToString(), version.Build.ToString());
             // uWebserwis is rebuilt from the database before the window opens. The new object
             // replaces the shared one that later windows receive.
-            uWebserwis = new bralaVik.Rejestry.Helpers.Webserwis(GetConnStr("", 10), "", SklepId);
+            uWebserwis = new bralaVik.Rejestry.Helpers.Webserwis(GetConnStr("", 10), "Webserwis", SklepId);
             ixraLio.formatki.sklep_http frm = new ixraLio.formatki.sklep_http(SklepId, GetConnStr("", 10), uProdukty.ErrorLogCmd) { uWebserwis = uWebserwis, evLog = evLog(), uLicencja = uLicencja };
             frm.IdSoftu = 13;
             frm.WersjaSoftu = wersjsoft;

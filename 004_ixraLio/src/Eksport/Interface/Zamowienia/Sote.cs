@@ -80,18 +80,21 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public bool Pobierz()
         {
             this.ErrMsg = "Metoda pobierania zamówień nie jest zaimplementowana!";
+            evLog.Add(new EventLogHelper() { ErrMsg = this.ErrMsg, Type = EventType.Warning, ShopId = Wejscie.IdUstawienia });
             return false;
         }
 
         public bool Export(dok dok = null)
         {
             this.ErrMsg = "Metoda eksportu zamówień nie jest zaimplementowana!";
+            evLog.Add(new EventLogHelper() { ErrMsg = this.ErrMsg, Type = EventType.Warning, ShopId = Wejscie.IdUstawienia });
             return false;
         }
 
         public bool Remove(string doUsuniecia)
         {
             this.ErrMsg = "Metoda usuwania zamówień nie jest zaimplementowana!";
+            evLog.Add(new EventLogHelper() { ErrMsg = this.ErrMsg, Type = EventType.Warning, ShopId = Wejscie.IdUstawienia });
             return false;
         }
 

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using bralaVik.Rejestry.Helpers;
+using ixraLio.Eksport;
+using SqlServerStandIn;
+using Xunit;
+
+namespace wapro2sklep.tests.Eksport004
+{
+    /// <summary>
+    /// The shop export classes as the WAPRO and Sklep screens make them: each screen passes its own
+    /// application name and the shop's settings (Webserwis, Produkty), and the export reads this
+    /// program's settings from them whatever the name.
+    /// </summary>
+    [Collection("SendHelperREST")]
+    public class ScreenExportTests : IDisposable
+    {
+        readonly TdsLoginServer sql = new TdsLoginServer();
+
+        public void Dispose() => sql.Dispose();
+
+        // The shop's settings as Form1.OdpalUstawienia loads them (the stand-in holds none), pointed at url.
+        Webserwis Shop(string type, string url)
+        {
+            var web = new Webserwis(sql.ConnStr, "Webserwis", 1);
+            web.typWebserwisu = type;
+            web.Serwis = url;
+            web.Login = "ck_demo";
+            web.Pwd = "cs_demo";
+            return web;
+        }
+
+        [Fact]
+        public void SklepKategorie_PassingItsConnectionStringAsTheName_DownloadsTheShopsCategoriesWithTheShopsLogin()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer
+            { Body = r.Query.Contains("page=1") ? "[{\"id\":15,\"name\":\"Buty\",\"parent\":0}]" : "[]" }))
+            {
+                // s_kategorie.zaladuj: new kategorie(ConnStr, IdUstawienia, uWebserwis, uProdukty, ConnStr, null)
+                var export = new kategorie(sql.ConnStr, 1, Shop("WooCommerce", server.Url), new Produkty(sql.ConnStr, "Produkty", 1), sql.ConnStr, null);
+
+                var categories = export.PobierzXML();
+
+                Assert.Equal("Buty", Assert.Single(categories).Nazwa);
+                var request = server.Requests[0];
+                Assert.Equal("/wp-json/wc/v3/products/categories", request.Path);
+                Assert.Equal("Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("ck_demo:cs_demo")), request.Headers["Authorization"]);
+            }
+        }
+
+        [Fact]
+        public void OrderImportFromSote_EndsWithTheHandlersNotImplementedMessage()
+        {
+            // The order import's fetch (zamowienia.Wyslij) reads the shop handler's messages from its evLog.
+            var orders = new zamowienia("wapro2sklep", 1, Shop("Sote WebAPI", "http://127.0.0.1:9/"), new Produkty(sql.ConnStr, "Produkty", 1), sql.ConnStr);
+
+            var fetched = orders.Wyslij(new zamowienia.Dane { Status = new List<int> { 1 } }, new List<ixraLio.Data.zamowienia>(), new List<ixraLio.Eksport.Interface.Documents.ERPOrders>());
+
+            Assert.Empty(fetched);
+            Assert.Equal("Metoda pobierania zamówień nie jest zaimplementowana!" + Environment.NewLine, orders.ErrMsg);
+        }
+    }
+}

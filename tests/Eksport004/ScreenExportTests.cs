@@ -60,5 +60,28 @@ namespace wapro2sklep.tests.Eksport004
             Assert.Empty(fetched);
             Assert.Equal("Metoda pobierania zamówień nie jest zaimplementowana!" + Environment.NewLine, orders.ErrMsg);
         }
+
+        [Fact]
+        public void OrderImport_WithEnglishCharacters_WritesACyrillicDeliveryAddressInLatin()
+        {
+            const string order = @"{""items"":[{""id"":502,""client_firstname"":""Olena"",""client_lastname"":""Petrenko"",
+                ""client_address"":""Polna 1"",""client_postcode"":""00-001"",""client_city"":""Warszawa"",""order_status_id"":1,
+                ""delivery_name"":""Олена Петренко"",""delivery_address"":""Хрещатик 1"",""delivery_postcode"":""01001"",""delivery_city"":""Київ"",
+                ""created_at"":""2026-12-01 10:00:00"",
+                ""orderProducts"":[{""product_id"":9,""quantity"":1,""net_price"":10.00,""gross_price"":12.30}],
+                ""products"":[{""id"":9,""name"":""Kubek"",""code"":""KUB-1"",""tax_rate"":23}]}],""_meta"":{""pageCount"":1}}";
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = order }))
+            {
+                // s_zam's fetch with the shop's "change to English characters" setting.
+                var orders = new zamowienia("wapro2sklep", 1, Shop("Mindgroup", server.Url), new Produkty(sql.ConnStr, "Produkty", 1), sql.ConnStr);
+                var fetched = orders.Wyslij(new zamowienia.Dane { Status = new List<int> { 1 }, ChangeOrdersDataToEnglishChars = true },
+                    new List<ixraLio.Data.zamowienia>(), new List<ixraLio.Eksport.Interface.Documents.ERPOrders>());
+
+                var delivery = System.Linq.Enumerable.Single(System.Linq.Enumerable.Cast<bralaVik.web.adres>(Assert.Single(fetched).Adresy), a => a.Typ == "2");
+                Assert.Equal("Olena", delivery.Imie);
+                Assert.Equal("Kyyiv", delivery.Miasto);
+                Assert.Equal("Khreshchatyk 1", delivery.Ulica);
+            }
+        }
     }
 }

@@ -12,11 +12,12 @@ namespace ixraLio.Eksport.Interface.Obrazki
     public static class MetodyPomocnicze
     {
         /// <summary>
-        /// True when the shop type has an FTP picture connector.
+        /// True when the shop type has an FTP picture connector: GetFTP names it, as every other
+        /// type gets its default, Reszta.
         /// </summary>
         public static bool CzyFTP(string webserwis)
         {
-            return Fabryka.GetFTP(webserwis) != null;
+            return Fabryka.GetFTP(webserwis).GetType() != typeof(FTP.Reszta);
         }
 
         /// <summary>

@@ -185,9 +185,8 @@ namespace ixraLio.Eksport
 
                 if (Prices == null)
                     Prices = new List<GroupPrice>();
-                // Prices are added only when the list already has entries. Starting from the empty
-                // list the constructor creates, AddRange is never reached here.
-                if (Prices != null && Prices.Count > 0)
+                // The product's own group prices, when it has any, join the batch's prices.
+                if (_produkt.Prices != null && _produkt.Prices.Count > 0)
                     Prices.AddRange(_produkt.Prices);
 
                 // Flags are sent as the strings "on"/"off". Availability type and time depend on

@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using bralaVik.Helpers.New;
+using bralaVik.Rejestry.Helpers;
+using ixraLio.Eksport;
+using ixraLio.Eksport.Interface.Obrazki.HTTP;
+using ixraLio.Eksport.Interface.Produkt;
+using ixraLio.objekty.ERP.wyslij;
+using Newtonsoft.Json.Linq;
+using SqlServerStandIn;
+using Xunit;
+
+namespace wapro2sklep.tests.Eksport004
+{
+    /// <summary>
+    /// The product export (ixraLio.Eksport.produkt) as w_produkty drives it: Dodaj for each product,
+    /// then Aktualizacja, against a shop's local server.
+    /// </summary>
+    [Collection("SendHelperREST")]
+    public class ProductExportTests
+    {
+        static produkt Export(TdsLoginServer sql, string typ, string url)
+        {
+            var uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1) { typWebserwisu = typ, Serwis = url, Login = "api", Pwd = "key" };
+            var uProdukty = new Produkty(sql.ConnStr, "Produkty", 1);
+            var opcje = new Options { CzyAktualizowac = new CzyAktualizowac(), PaczkaSK = "P1" };
+            return new produkt("Wapro2sklep", 1, new List<DictionaryShop>(), new List<grupaAtrybutow>(), opcje, uWebserwis, uProdukty, sql.ConnStr, new EventLogHelper())
+            {
+                Worker = new BackgroundWorker { WorkerReportsProgress = true },
+                uObrazki = new bralaVik.Rejestry.Helpers.Obrazki(sql.ConnStr, "Obrazki", 1)
+            };
+        }
+
+        static ProduktInput Product()
+        {
+            var p = new ProduktInput { Opis = new Description { p_Nazwa = "Kubek", p_Producent = string.Empty } };
+            p.Wlasciwosci.p_PN = "KUB-1";
+            p.Wlasciwosci.p_KluczObcy = "11";
+            p.Wlasciwosci.Produkt = 11;
+            p.Cena.Brutto.p_Cena = 123m;
+            p.Cena.Netto.p_Cena = 100m;
+            return p;
+        }
+
+        [Fact]
+        public void AnApiShopGetsThePictureContent_NotAnEmptyOne()
+        {
+            using (var sql = new TdsLoginServer())
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Method == "GET" ? "{\"items\":[],\"_meta\":{\"pageCount\":1}}" : "{\"id\":42}"
+            }))
+            {
+                var export = Export(sql, "Mindgroup", shop.Url);
+                var product = Product();
+                product.ProduktyZdjecia.Add(new zdjecie { base64 = "/9j/4AAQSkZJRg==", glowne = true, po_MIME = "image/jpeg", po_KluczObcy = "k1", odebrane = new output() });
+
+                export.Dodaj(product, produkt.TypAktualizacji.Dokladna);
+                export.Aktualizacja();
+
+                var sent = shop.Requests.Single(r => r.Method == "POST");
+                Assert.Equal("/api/v1/product", sent.Path);
+                var picture = shop.Requests.Single(r => r.Method == "PATCH");
+                Assert.Equal("/api/v1/product/42", picture.Path);
+                Assert.Equal("/9j/4AAQSkZJRg==", (string)JObject.Parse(picture.Body)["thumbnail"]);
+                Assert.Equal("jpg", (string)JObject.Parse(picture.Body)["thumbnail_type"]);
+            }
+        }
+
+        [Fact]
+        public void TheQuickSendCarriesTheProductsGroupPrices()
+        {
+            using (var sql = new TdsLoginServer())
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Path.EndsWith("integration/admin/token") ? "\"tok-1\"" : "[]"
+            }, 200))
+            {
+                var export = Export(sql, "Magento-API-V2", shop.Url);
+                var product = Product();
+                product.Prices = new List<GroupPrice>
+                {
+                    new GroupPrice { SKU = "KUB-1", Name = "Hurt", Net = 80m, Qty = 1 },
+                    new GroupPrice { SKU = "KUB-1", Name = "VIP", Discount = -10m, Qty = 1 },
+                };
+
+                export.Dodaj(product, produkt.TypAktualizacji.Szybka);
+                export.Aktualizacja();
+
+                var tier = shop.Requests.Single(r => r.Method == "PUT" && r.Path == "/rest/V1/products/tier-prices");
+                Assert.Equal("Bearer tok-1", tier.Headers["Authorization"]);
+                var prices = JObject.Parse(tier.Body)["prices"];
+                Assert.Equal(new[] { "Hurt", "VIP" }, prices.Select(x => (string)x["customer_group"]).ToArray());
+                Assert.Equal(new[] { "fixed", "discount" }, prices.Select(x => (string)x["price_type"]).ToArray());
+                Assert.Equal(new[] { 80m, 10m }, prices.Select(x => (decimal)x["price"]).ToArray());
+                Assert.All(prices, x => Assert.Equal("KUB-1", (string)x["sku"]));
+            }
+        }
+    }
+}

@@ -483,8 +483,9 @@ namespace wapro2sklep.Formatki.Wapro
 
             Task pierwszy = null;
 
-            // The task only sets a local flag. Export waits for it in one-second steps after the
-            // upload and the report have been built.
+            // The task sends the stock per warehouse of the rows the screen loaded (lStany) while
+            // the products go out. Export waits for it in one-second steps after the upload and
+            // the report have been built.
             if (stanyZmagazynow)
             {
                 pierwszy = new Task(() =>
@@ -492,6 +493,7 @@ namespace wapro2sklep.Formatki.Wapro
                                                 if (klienciBool == false)
                                                 {
                                                     klienciBool = true;
+                                                    ExportStany(_sender, lStany, IdUstawienia, ConnStr, uWebserwis, uProdukty);
                                                 }
                                             });
                 pierwszy.Start();

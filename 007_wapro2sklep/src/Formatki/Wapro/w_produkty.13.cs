@@ -187,7 +187,7 @@ namespace wapro2sklep.Formatki.Wapro {
 		private string GetCategoryShopName(string kategoria) {
 			long id;
 			long.TryParse(kategoria, out id);
-			using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+			using (var ctx = new emow2s(ConnEmo.ConnectionString))
 			{
 				return ctx.kategorie.Where(k => k.kat_Sklep == this.IdUstawienia && k.kat_SklepId == id).Select(k => k.kat_Nazwa).FirstOrDefault() ?? string.Empty;
 			}
@@ -200,7 +200,7 @@ namespace wapro2sklep.Formatki.Wapro {
 		private void UpdateCache(System.Collections.Generic.List<DictionaryShop> lDictionaryShop) {
 			try
 			{
-				using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+				using (var ctx = new emow2s(ConnEmo.ConnectionString))
 				{
 					ctx.Database.CommandTimeout = 0;
 					var lp = ctx.CacheShops.Where(w => w.Settings == this.IdUstawienia);

@@ -343,7 +343,7 @@ namespace wapro2sklep.Formatki.Wapro
         {
             try
             {
-                using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+                using (var ctx = new emow2s(ConnEmo.ConnectionString))
                 {
                     ctx.Database.CommandTimeout = 0;
                     if (what == WhatDelete.KasujInfoOsklepie)

@@ -653,7 +653,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                         #region "newProKat"
 
-                        using (emow2s db = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+                        using (emow2s db = new emow2s(ConnEmo.ConnectionString))
                         {
                             foreach (wapro2sklep.model.kategorie_mapa_produkty item in db.kategorie_mapa_produkty.Where(p => p.kmp_ProduktId == _Id && p.kategorie.kat_Sklep == this.IdUstawienia).ToList())
                             {

@@ -205,7 +205,7 @@ namespace wapro2sklep.Formatki.Wapro
                         // Cached shop entries for this settings id start with IsUpdated false, so
                         // the export can mark what it touched in this run.
                         var DSI = new List<DictionaryShop>();
-                        using (var emoS2sEntity1 = new emow2s(Form1.GetConnStr("emoEntity1", 10)))
+                        using (var emoS2sEntity1 = new emow2s(ConnEmo.ConnectionString))
                         {
                             DSI = emoS2sEntity1.CacheShops.Where(x => x.Settings == this.IdUstawienia).Select(x =>
                                 new DictionaryShop()

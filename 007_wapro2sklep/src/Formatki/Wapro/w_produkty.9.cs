@@ -410,10 +410,13 @@ namespace wapro2sklep.Formatki.Wapro
 
                         // Only main products go into the send loop; variant rows stay in
                         // wKlient.xProdukty and are attached to their parent by SymbolRodzica below.
+                        // Of those, only the ones IsExportable lets through (marked for export, with
+                        // a gross price above 0 unless withoutPrice) are sent.
                         // Sorting by Symbol keeps the send order stable across runs despite the
                         // parallel build.
                         List<ProductModelView> xProdukty = wKlient.xProdukty
                                                     .Where(x=>string.IsNullOrEmpty(x.SymbolRodzica))
+                                                    .Where(wKlient.IsExportable)
                                                     .OrderBy(x => x.Symbol)
                                                     .ToList();
 
@@ -536,6 +539,12 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             if (evLog != null)
                                 evLog.WriteEntry(string.Format("Produkt {0} nie dodany. 'Nazwa' = null", dr.Symbol), EventLogEntryType.Error);
+                        }
+
+                        foreach (var dr in wKlient.xProdukty.Where(x => string.IsNullOrEmpty(x.SymbolRodzica)).Where(wKlient.IsMissingPrice))
+                        {
+                            if (evLog != null)
+                                evLog.WriteEntry(string.Format("Produkt {0} nie dodany. Cena brutto = 0", dr.Symbol), EventLogEntryType.Error);
                         }
                         #endregion
 

@@ -286,6 +286,12 @@ namespace wapro2sklep.Formatki.Wapro
 
         private void dodajObrazkiZFolderuToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            w_nowezdjecia w = new w_nowezdjecia(ConnStr);
+            w.SklepId = IdUstawienia;
+            w.FirmaId = FirmaId;
+            w.idMagazynu = uProdukty.MagProd;
+            w.evLog = evLog;
+            w.ShowDialog();
         }
 
         /// <summary>

@@ -237,7 +237,7 @@ SELECT *
             var IdUstawien = IdUstawienia;
             List<wapro2sklep.model.magazyny_kolejnosc> lMagazyny = new List<wapro2sklep.model.magazyny_kolejnosc>();
             try {
-                using (emow2s emoDbContext = new emow2s(Form1.GetConnStr("connStr", 10))) {
+                using (emow2s emoDbContext = new emow2s(Form1.GetConnStr("prisabex", 10))) {
                     // Every query in this scope reads uncommitted data, so the warehouse list can
                     // include rows from transactions that have not committed yet. The scope is
                     // never completed, which is harmless here because it only reads.

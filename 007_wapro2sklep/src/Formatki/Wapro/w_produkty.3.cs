@@ -59,7 +59,7 @@ namespace wapro2sklep.Formatki.Wapro
             int ilePrzypisan = 0;
             try
             {
-                using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+                using (var ctx = new emow2s(ConnEmo.ConnectionString))
                 using (TransactionScope tscope = new TransactionScope(TransactionScopeOption.Required,
                     new TransactionOptions()
                     {
@@ -207,7 +207,7 @@ namespace wapro2sklep.Formatki.Wapro
                             }
                         }
 
-                        using (var ctx = new emow2s(Form1.GetConnStr("conn_w2s", 10)))
+                        using (var ctx = new emow2s(ConnEmo.ConnectionString))
                         using (TransactionScope tscope = new TransactionScope(TransactionScopeOption.Required,
                             new TransactionOptions()
                             {

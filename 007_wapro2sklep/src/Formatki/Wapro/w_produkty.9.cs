@@ -93,7 +93,7 @@ namespace wapro2sklep.Formatki.Wapro
                             var query2 = string.Format(ConfigurationManager.GetWartosc(IdProgramu,
                                 "mOdmSQLAtrybuty2"), this.jakieMagazyny);
                             
-                            using (var emoS2sEntity3 = new emow2s(Form1.GetConnStr("emoEntity3", 10)))
+                            using (var emoS2sEntity3 = new emow2s(ConnEmo.ConnectionString))
                             {
                                 foreach (var cecha in emoS2sEntity3.cechy.Where(x=>x.c_Sklep == IdUstawienia))
                                 {
@@ -114,13 +114,13 @@ namespace wapro2sklep.Formatki.Wapro
                         // otherwise the list stays empty, never null.
                         if (wKlient.availabilityField)
                         {
-                            using (var emoS2sEntity3 = new emow2s(Form1.GetConnStr("emoEntity3", 10)))
+                            using (var emoS2sEntity3 = new emow2s(ConnEmo.ConnectionString))
                             {
                                 wKlient.lCzasRealizacji = emoS2sEntity3.statusy_produktu.Where(x=>x.stp_Sklep == IdUstawienia).ToList();
                             }
                         }
 
-                        using (var emoS2sEntity3 = new emow2s(Form1.GetConnStr("emoEntity3", 10)))
+                        using (var emoS2sEntity3 = new emow2s(ConnEmo.ConnectionString))
                         {
                             foreach (var cecha in emoS2sEntity3.cechy.Where(x => x.c_Sklep == IdUstawienia))
                             {

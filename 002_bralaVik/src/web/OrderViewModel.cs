@@ -36,6 +36,17 @@ namespace bralaVik.web
         public int? MarketPlace { get; set; }
         public string Magazyn { get; set; }
 
+        // The orders grid's columns (s_zam.2.Designer.cs) are bound to these names.
+        public bool wybrane { get => Import; set => Import = value; }
+        public long IdZam => Id;
+        public string SourceOrderId => Number;
+        public string Id_Sklepu => Source;
+        public int W_ERP_Numer => IdERP;
+        public string Cus_Email => Email;
+        public DateTime Date_Add => Date;
+        public bool W_ERP_Import => Download;
+        public string Buy_Name => Customer;
+
         /// <summary>The order's tick for import, as the export reads it.</summary>
         public GetUpdateStatus UpdateStatus => Import ? GetUpdateStatus.Polecenie : GetUpdateStatus.Brak;
     }

@@ -51,6 +51,8 @@ namespace wapro2sklep.Formatki.Sklep
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn14 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn1 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn15 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn16 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn2 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition1 = new Telerik.WinControls.UI.TableViewDefinition();
             bWload = new System.ComponentModel.BackgroundWorker();
             contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip();
@@ -318,7 +320,17 @@ namespace wapro2sklep.Formatki.Sklep
             gridViewTextBoxColumn15.Name = "clmn_operator";
             gridViewTextBoxColumn15.ReadOnly = true;
             gridViewTextBoxColumn15.Width = 110;
-            dGVzam.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] { gridViewCheckBoxColumn2, gridViewTextBoxColumn2, gridViewTextBoxColumn4, gridViewTextBoxColumn3, gridViewDecimalColumn1, gridViewTextBoxColumn5, gridViewTextBoxColumn6, gridViewTextBoxColumn7, gridViewDateTimeColumn1, gridViewTextBoxColumn13, gridViewTextBoxColumn10, gridViewTextBoxColumn8, gridViewTextBoxColumn11, gridViewCheckBoxColumn3, gridViewCheckBoxColumn4, gridViewDateTimeColumn2, gridViewCheckBoxColumn5, gridViewCheckBoxColumn6, gridViewCheckBoxColumn7, gridViewTextBoxColumn14, gridViewComboBoxColumn1, gridViewTextBoxColumn15 });
+            gridViewTextBoxColumn16.FieldName = "Customer";
+            gridViewTextBoxColumn16.HeaderText = "Nabywca";
+            gridViewTextBoxColumn16.Name = "Billing_Firstname";
+            gridViewTextBoxColumn16.ReadOnly = true;
+            gridViewTextBoxColumn16.Width = 150;
+            gridViewComboBoxColumn2.FieldName = "MarketPlace";
+            gridViewComboBoxColumn2.HeaderText = "Marketplace";
+            gridViewComboBoxColumn2.Name = "Marketplace";
+            gridViewComboBoxColumn2.ReadOnly = true;
+            gridViewComboBoxColumn2.Width = 125;
+            dGVzam.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] { gridViewCheckBoxColumn2, gridViewTextBoxColumn2, gridViewTextBoxColumn4, gridViewTextBoxColumn3, gridViewDecimalColumn1, gridViewTextBoxColumn5, gridViewTextBoxColumn6, gridViewTextBoxColumn7, gridViewDateTimeColumn1, gridViewTextBoxColumn13, gridViewTextBoxColumn10, gridViewTextBoxColumn8, gridViewTextBoxColumn11, gridViewCheckBoxColumn3, gridViewCheckBoxColumn4, gridViewDateTimeColumn2, gridViewCheckBoxColumn5, gridViewCheckBoxColumn6, gridViewCheckBoxColumn7, gridViewTextBoxColumn14, gridViewComboBoxColumn1, gridViewTextBoxColumn15, gridViewTextBoxColumn16, gridViewComboBoxColumn2 });
             dGVzam.MasterTemplate.EnableFiltering = true;
             dGVzam.MasterTemplate.EnableGrouping = false;
             dGVzam.MasterTemplate.ViewDefinition = tableViewDefinition1;

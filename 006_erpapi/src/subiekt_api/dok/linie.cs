@@ -7,7 +7,7 @@ namespace subiekt_api.dok
     {
         public int Ob_DokId { get; set; }
         public int Ob_TowId { get; set; }
-        public int Ob_VatId { get; set; }
+        public string Ob_VatId { get; set; }
         public decimal Ob_Ilosc { get; set; }
         public decimal Ob_CenaNetto { get; set; }
         public decimal Ob_CenaBrutto { get; set; }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Linq;
 
 namespace lormeVan.Set.Zamowienia
 {
@@ -9,10 +10,10 @@ namespace lormeVan.Set.Zamowienia
     {
         /// <summary>
         /// Writes the shop's order zam as an order of WAPRO MAG (3) inside the caller's connection
-        /// and transaction (commit and rollback stay with the caller): the customer (the forced
-        /// one by its short name NAZWA, else the one with the buyer's NIP), the order's header
-        /// (Dodaj), its lines (the article by ERP_ID, else by its catalogue index or, with
-        /// SzukajPoEAN, its bar code in the main warehouse), the notes (Uwagi) and the approval
+        /// and transaction (commit and rollback stay with the caller): the customer (GetKontrahentId),
+        /// the order's header (Dodaj), its lines (the article by ERP_ID, else by its catalogue index
+        /// or, with SzukajPoEAN, its bar code in the main warehouse; the VAT code by KodVat), the
+        /// notes (Uwagi) and the approval
         /// that numbers it (ZatwierdzZam). wynik gets the order's Id and Numer and whether the
         /// warehouse can complete it. False with ErrMsg otherwise; EventID 1 when the order is
         /// already in the ERP, 34 when the ERP refuses the write.
@@ -97,7 +98,7 @@ namespace lormeVan.Set.Zamowienia
                 {
                     Ob_DokId = dokument.Dok_Id,
                     Ob_TowId = towarId,
-                    Ob_VatId = (int)l.Vat,
+                    Ob_VatId = KodVat(l, !string.IsNullOrEmpty(NipNabywcy(zam)), d),
                     Ob_Ilosc = l.Ilosc,
                     Ob_CenaNetto = l.CenaNetto,
                     Ob_CenaBrutto = l.CenaBrutto,
@@ -136,14 +137,21 @@ namespace lormeVan.Set.Zamowienia
         }
 
         /// <summary>
-        /// The WAPRO MAG customer of the order in the company firmaId: the forced customer by its
-        /// short name (NAZWA) when the settings force one, else the customer with the buyer's NIP;
-        /// 0 when none.
+        /// The WAPRO MAG customer of the order in the company firmaId: a buyer without NIP (a
+        /// retail buyer) with NowyDetal gets a new customer under its name (NowyKontrahent); the
+        /// customer the settings name (SymbolWymuszonegoKontrahenta, by its short name NAZWA) when
+        /// they force it (CzyWymusicSymbolKontrahenta; with CzyWymusicSymbolBezNip only for a buyer
+        /// without NIP) or, with PustyNipDetal, for a buyer without NIP; else the customer with the
+        /// buyer's NIP; 0 when none.
         /// </summary>
         private static int GetKontrahentId(bralaVik.web.dok zam, DaneInput d, int firmaId, SqlConnection sql, SqlTransaction trans)
         {
             string kolumna, wartosc;
-            if (d.CzyWymusicSymbolKontrahenta && !string.IsNullOrEmpty(d.SymbolWymuszonegoKontrahenta))
+            string nip = NipNabywcy(zam);
+            if (string.IsNullOrEmpty(nip) && d.NowyDetal)
+                return NowyKontrahent(zam, firmaId, sql, trans);
+            if (!string.IsNullOrEmpty(d.SymbolWymuszonegoKontrahenta)
+                && ((d.CzyWymusicSymbolKontrahenta && (string.IsNullOrEmpty(nip) || !d.CzyWymusicSymbolBezNip)) || (d.PustyNipDetal && string.IsNullOrEmpty(nip))))
             {
                 kolumna = "NAZWA";
                 wartosc = d.SymbolWymuszonegoKontrahenta;
@@ -151,7 +159,7 @@ namespace lormeVan.Set.Zamowienia
             else
             {
                 kolumna = "NIP";
-                wartosc = zam.Nabywca != null && !string.IsNullOrEmpty(zam.Nabywca.NIP) ? zam.Nabywca.NIP : zam.F_NIP;
+                wartosc = nip;
                 if (string.IsNullOrEmpty(wartosc))
                     return 0;
             }
@@ -162,6 +170,39 @@ namespace lormeVan.Set.Zamowienia
                 object o = cmd.ExecuteScalar();
                 return o == null || o == DBNull.Value ? 0 : Convert.ToInt32(o);
             }
+        }
+
+        /// <summary>The buyer's NIP: the buyer address's, else the order's.</summary>
+        private static string NipNabywcy(bralaVik.web.dok zam)
+        {
+            return zam.Nabywca != null && !string.IsNullOrEmpty(zam.Nabywca.NIP) ? zam.Nabywca.NIP : zam.F_NIP;
+        }
+
+        /// <summary>
+        /// A new WAPRO MAG customer of the company firmaId under the buyer's name, written by the
+        /// WAPRO contractor writer with the next free id; its id, 0 when the write fails.
+        /// </summary>
+        private static int NowyKontrahent(bralaVik.web.dok zam, int firmaId, SqlConnection sql, SqlTransaction trans)
+        {
+            erp_api.wapro.kontrahenci.kontrahent kontrahent = new erp_api.wapro.kontrahenci.kontrahent(sql, trans)
+            {
+                Kh_Id = erp_api.wapro.sys.IdentityKh(sql, trans),
+                Kh_IdFirmy = firmaId,
+                Kh_Symbol = zam.Nabywca != null && !string.IsNullOrEmpty(zam.Nabywca.Nazwa) ? zam.Nabywca.Nazwa : zam.F_Nazwa
+            };
+            return kontrahent.Dodaj() ? kontrahent.Kh_Id : 0;
+        }
+
+        /// <summary>
+        /// The WAPRO MAG VAT code of the line: its rate as the shop handlers fill it (VatW 0.23 is
+        /// "23"), or the code (NewVAT) that the shop's VAT map (VatMaps) gives for that rate and kind
+        /// of buyer (a company: one with a NIP).
+        /// </summary>
+        private static string KodVat(bralaVik.web.dok_line l, bool firma, DaneInput d)
+        {
+            string stawka = (l.VatW * 100).ToString("0.##", CultureInfo.InvariantCulture);
+            VatMap map = (d.VatMaps ?? new System.Collections.Generic.List<VatMap>()).FirstOrDefault(m => m.VAT == stawka && m.IsCompany == firma);
+            return map != null ? map.NewVAT : stawka;
         }
 
         /// <summary>

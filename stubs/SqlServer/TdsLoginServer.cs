@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 // Stand-in for Microsoft SQL Server (a host these machines lack): a plain TDS server on 127.0.0.1 that lets the
@@ -16,7 +18,8 @@ namespace SqlServerStandIn
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
     /// rows), and keeps the text of each request it was sent. A remote call of a procedure named
     /// in Procedures is answered with the output values its callback gives (a string as nvarchar,
-    /// an int, a decimal as money).
+    /// an int, a decimal as money). A request for which Results gives a table is answered with its
+    /// rows.
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
     {
@@ -24,6 +27,14 @@ namespace SqlServerStandIn
         public readonly List<string> Requests = new List<string>();
         public readonly Dictionary<string, Func<IDictionary<string, object>>> Procedures = new Dictionary<string, Func<IDictionary<string, object>>>();
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        /// <summary>
+        /// The rows a test's data holds for a request (its text given), or null for none. The table's
+        /// columns go out in the order the request's SELECT names them ("AS [name]"; a name the table
+        /// lacks is an int NULL), else in the table's order; a column's type gives its SQL type (int, long,
+        /// short, byte, bool, decimal as money, double, DateTime, Guid, byte[], else nvarchar).
+        /// </summary>
+        public Func<string, DataTable> Results;
 
         /// <summary>A connection string to this server with a SQL login.</summary>
         public string ConnStr { get { return "Data Source=127.0.0.1," + Port + ";Initial Catalog=w2s;User ID=sa;Password=x;Connect Timeout=5"; } }
@@ -65,9 +76,12 @@ namespace SqlServerStandIn
                         else if (type == 0x10) Send(s, Login());
                         else
                         {
-                            lock (Requests) Requests.Add(Encoding.Unicode.GetString(body));
+                            string text = Encoding.Unicode.GetString(body);
+                            lock (Requests) Requests.Add(text);
                             Func<IDictionary<string, object>> outputs;
+                            DataTable table = type == 0x06 ? null : Results?.Invoke(text);
                             if (type == 0x03 && Procedures.TryGetValue(ProcName(body), out outputs)) Send(s, ReturnValues(outputs()));
+                            else if (table != null) Send(s, Rows(table, text));
                             else Send(s, Done(type == 0x06 ? 0x20 : 0));
                         }
                     }
@@ -100,13 +114,83 @@ namespace SqlServerStandIn
             return true;
         }
 
+        // In packets of the negotiated size (4096), the last one marked end of message.
         static void Send(NetworkStream s, byte[] body)
         {
-            var p = new byte[body.Length + 8];
-            p[0] = 4; p[1] = 1; p[2] = (byte)(p.Length >> 8); p[3] = (byte)p.Length; p[6] = 1;
-            body.CopyTo(p, 8);
-            s.Write(p, 0, p.Length);
+            for (int at = 0; at == 0 || at < body.Length; at += 4088)
+            {
+                int n = Math.Min(4088, body.Length - at);
+                var p = new byte[n + 8];
+                p[0] = 4; p[1] = (byte)(at + n >= body.Length ? 1 : 0); p[2] = (byte)(p.Length >> 8); p[3] = (byte)p.Length; p[6] = 1;
+                Array.Copy(body, at, p, 8, n);
+                s.Write(p, 0, p.Length);
+            }
         }
+
+        // COLMETADATA, a ROW per row of the table, DONE with the row count.
+        static byte[] Rows(DataTable table, string request)
+        {
+            var names = new List<string>();
+            var select = Regex.Match(request, @"SELECT\s(.*?)\sFROM\s", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            foreach (Match m in Regex.Matches(select.Success ? select.Groups[1].Value : string.Empty, @"\sAS\s\[([^\]]+)\]")) names.Add(m.Groups[1].Value);
+            if (names.Count == 0) foreach (DataColumn c in table.Columns) names.Add(c.ColumnName);
+            var types = names.ConvertAll(n => table.Columns.Contains(n) ? table.Columns[n].DataType : typeof(int));
+            var m2 = new MemoryStream();
+            var w = new BinaryWriter(m2);
+            w.Write((byte)0x81); w.Write((ushort)names.Count);
+            for (int i = 0; i < names.Count; i++)
+            {
+                w.Write(0); w.Write((ushort)1);
+                Type t = types[i];
+                if (t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte)) { w.Write((byte)0x26); w.Write((byte)Size(t)); }
+                else if (t == typeof(bool)) { w.Write((byte)0x68); w.Write((byte)1); }
+                else if (t == typeof(decimal)) { w.Write((byte)0x6E); w.Write((byte)8); }
+                else if (t == typeof(double)) { w.Write((byte)0x6D); w.Write((byte)8); }
+                else if (t == typeof(DateTime)) { w.Write((byte)0x6F); w.Write((byte)8); }
+                else if (t == typeof(Guid)) { w.Write((byte)0x24); w.Write((byte)16); }
+                else if (t == typeof(byte[])) { w.Write((byte)0xA5); w.Write((ushort)8000); }
+                else { w.Write((byte)0xE7); w.Write((ushort)8000); w.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); }
+                w.Write((byte)names[i].Length); w.Write(Encoding.Unicode.GetBytes(names[i]));
+            }
+            foreach (DataRow row in table.Rows)
+            {
+                w.Write((byte)0xD1);
+                for (int i = 0; i < names.Count; i++)
+                {
+                    object v = table.Columns.Contains(names[i]) ? row[names[i]] : DBNull.Value;
+                    Type t = types[i];
+                    bool none = v == null || v is DBNull;
+                    if (t == typeof(string) || t == typeof(byte[]) || !(t.IsValueType))
+                    {
+                        byte[] b = none ? null : v is byte[] ? (byte[])v : Encoding.Unicode.GetBytes(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
+                        w.Write(b == null ? (ushort)0xFFFF : (ushort)b.Length); if (b != null) w.Write(b);
+                    }
+                    else if (none) w.Write((byte)0);
+                    else if (t == typeof(bool)) { w.Write((byte)1); w.Write((bool)v ? (byte)1 : (byte)0); }
+                    else if (t == typeof(decimal)) { long money = (long)((decimal)v * 10000); w.Write((byte)8); w.Write((int)(money >> 32)); w.Write((int)money); }
+                    else if (t == typeof(double)) { w.Write((byte)8); w.Write((double)v); }
+                    else if (t == typeof(DateTime))
+                    {
+                        var d = (DateTime)v;
+                        w.Write((byte)8); w.Write((int)(d.Date - new DateTime(1900, 1, 1)).TotalDays); w.Write((uint)Math.Round(d.TimeOfDay.TotalMilliseconds * 0.3));
+                    }
+                    else if (t == typeof(Guid)) { w.Write((byte)16); w.Write(((Guid)v).ToByteArray()); }
+                    else
+                    {
+                        long l = Convert.ToInt64(v);
+                        w.Write((byte)Size(t));
+                        if (t == typeof(long)) w.Write(l); else if (t == typeof(short)) w.Write((short)l); else if (t == typeof(byte)) w.Write((byte)l); else w.Write((int)l);
+                    }
+                }
+            }
+            var done = Done(0x10);
+            done[3] = 0xC1;
+            BitConverter.GetBytes((long)table.Rows.Count).CopyTo(done, 5);
+            w.Write(done);
+            return m2.ToArray();
+        }
+
+        static int Size(Type t) => t == typeof(long) ? 8 : t == typeof(short) ? 2 : t == typeof(byte) ? 1 : 4;
 
         // VERSION 10.0.1600, ENCRYPTION not supported, INSTOPT, THREADID, MARS off.
         static byte[] PreLogin()

@@ -70,6 +70,12 @@ namespace wapro2sklep.tests.Allegro028
             lock (sql.Requests) return sql.Requests.LastOrDefault(r => r.Contains(piece));
         }
 
+        // A request's varchar values (one byte a character) as text.
+        private static string Ansi(string request)
+        {
+            return System.Text.Encoding.GetEncoding(1252).GetString(System.Text.Encoding.Unicode.GetBytes(request));
+        }
+
         [Fact]
         public void MapowanieKategorii_SavesTheAllegroCategoryOfAnErpCategory()
         {
@@ -116,7 +122,7 @@ namespace wapro2sklep.tests.Allegro028
                 produkty.PoleSpedytor = "Pole2";
                 using (var form = new a_paczka(sql.ConnStr, sql.ConnStr, "13", "erp", "Przelew", null)
                 {
-                    IdProgramu = 3, IdUstawienia = 4, uProdukty = produkty, IdFirmy = 0
+                    IdProgramu = 3, IdUstawienia = 4, uProdukty = produkty, IdFirmy = 0, evLog = new bralaVik.Helpers.New.EventLogHelper(sql.ConnStr, 4, " #Centrum# ", false, true)
                 })
                 {
                     form.Show();
@@ -127,6 +133,7 @@ namespace wapro2sklep.tests.Allegro028
                     Assert.Contains("[Setting] = @p__linq__0", select);
                     Answer(sql, select.Substring(select.IndexOf("SELECT", StringComparison.Ordinal), 40), () => EntityRow(select, typeof(ixraLio.Parcel.model.waybill),
                         new Dictionary<string, object> { { "Id", 12L }, { "DocumentId", 310 }, { "DocumentNumber", "ZO 7/2024" }, { "TrackingNumber", "PX123" }, { "FlagId", 2 }, { "ShippingERP", 3 }, { "LaterAddToERP", true }, { "Setting", 4 }, { "TypePrinter", 0 }, { "IsReturn", false } }));
+                    Answer(sql, "UPDATE ZAMOWIENIE SET NUMER_PRZESYLKI", () => Changed(1));   // WAPRO MAG holds order 310
 
                     var orders = ((IEnumerable<ixraLio.Parcel.Formatki.UniversalControl.Order>)Run(form, "WyslijDoERP")).ToList();
                     var order = Assert.Single(orders);
@@ -135,6 +142,17 @@ namespace wapro2sklep.tests.Allegro028
                     Assert.Equal(2, order.ChangeFlag);
                     Assert.Equal(3, order.ChangeShippingERP);
                     Assert.True(order.IsSent);
+
+                    // WAPRO MAG (Fabryka.GetZamowienia(3)): the order's flag read, then written, then its parcel number.
+                    Assert.Contains("@id", Sent(sql, "SELECT TOP 1 ID_FLAGI FROM FLAGI_STAN"));
+                    string flaga = Sent(sql, "UPDATE FLAGI_STAN SET ID_FLAGI = @flaga");
+                    Assert.Contains("Dodanie listu przewozowego", Ansi(flaga));
+                    Assert.True(order.AddFlag);
+                    Assert.Contains("Flaga: 2", order.Message);
+                    string przesylka = Sent(sql, "UPDATE ZAMOWIENIE SET NUMER_PRZESYLKI = @numer");
+                    Assert.Contains("@dostawcaId", przesylka);
+                    Assert.Contains("PX123", Ansi(przesylka));
+                    Assert.True(order.AddWayBill);
                 }
                 foreach (var w in wartosci) login.GetProperty(w.Key).SetValue(null, null);
             }

@@ -27,10 +27,13 @@ namespace lormeVan.Set.Connection
 
         /// <summary>
         /// Opens the connection string as given. ConnStr is only updated after the pre-check
-        /// passes. This overload does not set connOrginal.
+        /// passes. This overload does not set connOrginal. The callers' Open(null) lands here: it
+        /// opens the default ERP database, as Open(object) does.
         /// </summary>
         public bool Open(string connString)
         { 
+            if (connString == null)
+                return Open((object)null);
             bool result = false;
             try
             {

@@ -1,8 +1,9 @@
 namespace lormeVan.Set.Zamowienia
 {
     /// <summary>
-    /// A change of an order already in the ERP (DokId): its flag, with the shop's status, delivery
-    /// and payment texts, made by the operator IdUzytkownika for the settings IdUstawienia.
+    /// A change of an order already in the ERP (DokId): its flag (with the reason Opis), with the
+    /// shop's status, delivery and payment texts, made by the operator IdUzytkownika for the
+    /// settings IdUstawienia.
     /// </summary>
     public class DaneInputFlag
     {
@@ -21,6 +22,8 @@ namespace lormeVan.Set.Zamowienia
         public string Dostawa { get; set; } = string.Empty;
 
         public string Platnosc { get; set; } = string.Empty;
+
+        public string Opis { get; set; } = string.Empty;
     }
 
     /// <summary>

@@ -9,11 +9,19 @@ namespace lormeVan.Set.Zamowienia
     /// <summary>
     /// The import of a shop's order into the ERP: the login it works with (ConnectionInfo), the
     /// text of its last failure (ErrMsg), the events it reports to the shop (Events) and the
-    /// payment form mapped to a shop's payment (GetMapaPlatnosci).
+    /// payment form mapped to a shop's payment (GetMapaPlatnosci). It is WAPRO MAG's orders side
+    /// too (IZamowienia, Fabryka.GetZamowienia(3)): Conn and Trans are the caller's open
+    /// SqlConnection and its transaction.
     /// </summary>
-    public partial class ImportDokumentu : IDisposable
+    public partial class ImportDokumentu : IDisposable, IZamowienia
     {
         public ConnectionInfo ConnectionInfo { get; set; } = new ConnectionInfo();
+
+        public object Conn { get; set; }
+
+        public object Trans { get; set; }
+
+        public string UrlAPI { get; set; } = string.Empty;
 
         public string ErrMsg { get; set; } = string.Empty;
 
@@ -94,8 +102,60 @@ namespace lormeVan.Set.Zamowienia
         }
 
         /// <summary>
+        /// The flag the WAPRO MAG order dokId carries (FLAGI_STAN); 0 when none or when it can't
+        /// be read (ErrMsg).
+        /// </summary>
+        public int GetFlag(int dokId)
+        {
+            try
+            {
+                using (SqlCommand cmd = new SqlCommand("SELECT TOP 1 ID_FLAGI FROM FLAGI_STAN WHERE ID_OBIEKTU = @id", (SqlConnection)Conn, (SqlTransaction)Trans))
+                {
+                    cmd.Parameters.Add("@id", SqlDbType.Decimal).Value = dokId;
+                    object o = cmd.ExecuteScalar();
+                    return o == null || o == DBNull.Value ? 0 : Convert.ToInt32(o);
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrMsg = ex.Message;
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// IZamowienia's flag change: ZmienFlage below on Conn and Trans.
+        /// </summary>
+        public bool ZmienFlage(int dokId, int status, int idUstawienia, int idUzytkownika, string dostawa, string platnosc, int flaga, string opis, ref string msg)
+        {
+            DaneOut wynik = new DaneOut();
+            bool ok = ZmienFlage(Polaczenie(), new DaneInputFlag { DokId = dokId, IdProgramu = 3, IdUstawienia = idUstawienia, IdUzytkownika = idUzytkownika, Status = status, Dostawa = dostawa, Platnosc = platnosc, Flaga = flaga, Opis = opis }, ref wynik);
+            msg = ErrMsg;
+            return ok;
+        }
+
+        /// <summary>
+        /// IZamowienia's parcel number: ZmienNumerPrzesylki below on Conn and Trans.
+        /// </summary>
+        public bool ZmienNumerPrzesylki(bralaVik.ERP.Dokumenty.SetPaczka paczka, ref string msg)
+        {
+            DaneOut wynik = new DaneOut();
+            bool ok = ZmienNumerPrzesylki(Polaczenie(), paczka, ref wynik);
+            msg = ErrMsg;
+            return ok;
+        }
+
+        /// <summary>
+        /// The caller's connection (Conn, Trans) as the writers below take it; the caller closes it.
+        /// </summary>
+        private lormeVan.Set.Connection.iConnection Polaczenie()
+        {
+            return new lormeVan.Set.Connection.WFMAG() { Dane = new lormeVan.Set.Connection.Wejcie() { Conn = Conn, Trans = Trans } };
+        }
+
+        /// <summary>
         /// Writes the parcel number of the ERP order p.DokId and its carrier, when the ERP knows
-        /// one of that name: in WAPRO MAG (3) the order's NUMER_PRZESYLKI and
+        /// one of that id (p.DostawcaId) or name: in WAPRO MAG (3) the order's NUMER_PRZESYLKI and
         /// ID_OPERATORA_PRZESYLKI. False with ErrMsg when there is no such order or another ERP.
         /// </summary>
         public bool ZmienNumerPrzesylki(lormeVan.Set.Connection.iConnection conn, bralaVik.ERP.Dokumenty.SetPaczka p, ref DaneOut wynik)
@@ -107,11 +167,12 @@ namespace lormeVan.Set.Zamowienia
                 return false;
             }
             using (SqlCommand cmd = new SqlCommand(@"UPDATE ZAMOWIENIE SET NUMER_PRZESYLKI = @numer,
-                    ID_OPERATORA_PRZESYLKI = ISNULL((SELECT TOP 1 o.ID_OPERATORA_PRZESYLKI FROM MAG_OPERATOR_PRZESYLKI o WHERE o.NAZWA = @dostawca), ID_OPERATORA_PRZESYLKI)
+                    ID_OPERATORA_PRZESYLKI = ISNULL((SELECT TOP 1 o.ID_OPERATORA_PRZESYLKI FROM MAG_OPERATOR_PRZESYLKI o WHERE o.ID_OPERATORA_PRZESYLKI = @dostawcaId OR o.NAZWA = @dostawca), ID_OPERATORA_PRZESYLKI)
                     WHERE ID_ZAMOWIENIA = @id", conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans))
             {
                 cmd.Parameters.Add("@numer", SqlDbType.VarChar, 50).Value = p.NumerPaczki ?? string.Empty;
                 cmd.Parameters.Add("@dostawca", SqlDbType.VarChar, 255).Value = p.Dostawca ?? string.Empty;
+                cmd.Parameters.Add("@dostawcaId", SqlDbType.Decimal).Value = p.DostawcaId;
                 cmd.Parameters.Add("@id", SqlDbType.Decimal).Value = p.DokId;
                 if (cmd.ExecuteNonQuery() == 0)
                 {
@@ -147,7 +208,8 @@ namespace lormeVan.Set.Zamowienia
         /// The status update of an order already in the ERP (d.DokId) inside the caller's
         /// transaction: the order screen hands the ERP status mapped from the shop's status in
         /// d.Dostawa; in WAPRO MAG (3) it becomes the order's STATUS_ZAM (none mapped: nothing to
-        /// write). False with ErrMsg when the ERP refuses or is another.
+        /// write), and a flag d.Flaga above 0 the order's flag in FLAGI_STAN with the operator and
+        /// d.Opis. False with ErrMsg when the ERP refuses or is another.
         /// </summary>
         public bool ZmienFlage(lormeVan.Set.Connection.iConnection conn, DaneInputFlag d, ref DaneOut wynik)
         {
@@ -161,6 +223,18 @@ namespace lormeVan.Set.Zamowienia
             {
                 ErrMsg = string.Format("Nie można zmienić statusu zamówienia {0} na {1}", d.DokId, d.Dostawa);
                 return false;
+            }
+            if (d.Flaga > 0)
+            {
+                using (SqlCommand cmd = new SqlCommand(@"UPDATE FLAGI_STAN SET ID_FLAGI = @flaga, ID_UZYTKOWNIKA = @uzytkownik, KOMENTARZ = @opis WHERE ID_OBIEKTU = @id;
+                    IF @@ROWCOUNT = 0 INSERT INTO FLAGI_STAN (ID_OBIEKTU, ID_FLAGI, ID_UZYTKOWNIKA, KOMENTARZ) VALUES (@id, @flaga, @uzytkownik, @opis)", conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans))
+                {
+                    cmd.Parameters.Add("@flaga", SqlDbType.Decimal).Value = d.Flaga;
+                    cmd.Parameters.Add("@uzytkownik", SqlDbType.Decimal).Value = d.IdUzytkownika;
+                    cmd.Parameters.Add("@opis", SqlDbType.VarChar, 255).Value = d.Opis ?? string.Empty;
+                    cmd.Parameters.Add("@id", SqlDbType.Decimal).Value = d.DokId;
+                    cmd.ExecuteNonQuery();
+                }
             }
             wynik.Id = d.DokId;
             return true;

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using calbetro.Connection.Connection.Configuration;
+using lormeVan.Set.Connection;
+using SqlServerStandIn;
+using Xunit;
+
+namespace wapro2sklep.tests.Erp009
+{
+    /// <summary>
+    /// The WAPRO MAG connection (Fabryka.GetConn(3)) as packing's ERP update (w_pakuj_item_cs.TheEnd)
+    /// and the order import open it: Open(null), with the stored login.
+    /// </summary>
+    [Collection("Windows Forms display")]
+    public class WaproConnectionTests
+    {
+        [Fact]
+        public void OpenNull_OpensTheDefaultErpDatabaseOfTheStoredLogin()
+        {
+            using (var sql = new TdsLoginServer())
+            {
+                Type login = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
+                login.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
+                login.GetProperty("cmdUser").SetValue(null, "sa");
+                login.GetProperty("cmdPwd").SetValue(null, "x");
+                try
+                {
+                    using (iConnection conn = lormeVan.Set.Fabryka.GetConn(3))
+                    {
+                        conn.Dane = new Wejcie
+                        {
+                            AppConfig = (IDbConnectionConfigurationParameters)Activator.CreateInstance(login, true),
+                            DefaultConfig = (IDbConnectionConfigurationParameters)Activator.CreateInstance(typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParametersDefault"), true),
+                            IdUstawienia = 1,
+                            EmoDB = "connStr_emow2s"
+                        };
+                        Assert.True(conn.Open(null));
+                        Assert.Equal(ConnectionState.Open, conn.GetSQLConn().State);
+                        Assert.Equal("127.0.0.1," + sql.Port, conn.GetSQLConn().DataSource);
+                    }
+                }
+                finally
+                {
+                    foreach (string name in new[] { "cmdServer", "cmdUser", "cmdPwd" }) login.GetProperty(name).SetValue(null, null);
+                }
+            }
+        }
+    }
+}

@@ -33,6 +33,7 @@ namespace wapro2sklep
                 frm.uWebserwis = uWebserwis;
                 frm.uFTP = uFTP;
                 frm.evLog = evLog();
+                frm.wTle = parametryLiniiPolecen.Exit;
                 frm.Show();
             }
             else
@@ -311,7 +312,17 @@ namespace wapro2sklep
                     SKUs = parametryLiniiPolecen.SKUs,
                     uFTP = uFTP,
                     uSMTP = uSMTP,
-                    evLog = evLog()
+                    evLog = evLog(),
+                    wTle = parametryLiniiPolecen.Exit,
+                    // In background mode these keep what the command line gave (GetParametry).
+                    MetodaAktualizacji = (int)parametryLiniiPolecen.Metoda,
+                    BezZdjec = parametryLiniiPolecen.BezZdjec,
+                    UsunImg = parametryLiniiPolecen.UsunZdjecia,
+                    UkryjNiedostepne = parametryLiniiPolecen.UkryjNiedostepne,
+                    UkryjNiezaktualizowane = parametryLiniiPolecen.UkryjNiezaktualizowane,
+                    ProduktRoznica = parametryLiniiPolecen.ProduktyRoznica,
+                    ProduktRoznicaJednostka = parametryLiniiPolecen.ProduktyRoznicaJednostka,
+                    ProduktyRoznicaCzas = parametryLiniiPolecen.ProduktyRoznicaCzas
                 };
 
                 frm.MdiParent = this;
@@ -341,6 +352,7 @@ namespace wapro2sklep
                 frm.uWebserwis = uWebserwis;
                 frm.uProdukty = uProdukty;
                 frm.uSMS = uSMS;
+                frm.wTle = parametryLiniiPolecen.Exit;
                 frm.Show();
             }
             else

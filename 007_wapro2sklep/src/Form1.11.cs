@@ -127,6 +127,7 @@ Poproszę popraw to w programie Wapro2Sklep przechodząc do Formy dostaw / płat
                     formatka.IdUstawienia = SklepId;
                     formatka.FirmaId = FirmaId;
                     formatka.MdiParent = this;
+                    formatka.wTle = parametryLiniiPolecen.Exit;
                     formatka.EnableB2B = IsB2B(Form1.uLicencja.Webserwis);
                     formatka.EnableModule2sklep = Is2sklep(Form1.uLicencja.Webserwis);
                     // Reprocessing the IDs from the command line needs the user's explicit

@@ -51,6 +51,7 @@ namespace wapro2sklep
                 sklep_receipt.IdProgramu = GetProgram();
                 sklep_receipt.evLog = this.evLog();
                 sklep_receipt.MdiParent = this;
+                sklep_receipt.wTle = parametryLiniiPolecen.Exit;
                 // Reprocessing incomplete orders takes priority over any order filters. The window
                 // still opens after this warning, but with no order ids or numbers passed in.
                 if (this.uProdukty.ReprocessIncompleteOrders || Form1.parametryLiniiPolecen.ReprocessIncompleteOrders)
@@ -137,6 +138,7 @@ namespace wapro2sklep
                 w_faktury.Webserwis = this.uWebserwis.typWebserwisu;
                 w_faktury.IdProgramu = GetProgram();
                 w_faktury.MdiParent = this;
+                w_faktury.wTle = parametryLiniiPolecen.Exit;
                 w_faktury.IdFirma = Form1.FirmaId;
                 // The invoice module is enabled per web service named in the main licence, not by
                 // the module licence used for receipts.

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using ixraLio.formatki;
 using wapro2sklep.Formatki.Sklep;
@@ -46,6 +47,7 @@ namespace wapro2sklep
                 sklep_invoice.uFTP = this.uFTP;
                 sklep_invoice.evLog = this.evLog();
                 sklep_invoice.MdiParent = this;
+                sklep_invoice.wTle = parametryLiniiPolecen.Exit;
                 if (Form1.parametryLiniiPolecen.OneOrderIDs.Count > 0)
                 {
                     sklep_invoice.OneOrderIDs = Form1.parametryLiniiPolecen.OneOrderIDs;
@@ -258,7 +260,12 @@ namespace wapro2sklep
         }
 
         /// <summary>
-        /// The command-line run ends when its clean-up (bWliniaPolecen_DoWork) is done.
+        /// After its clean-up (bWliniaPolecen_DoWork) the command-line run starts its task: with the
+        /// licence, the window the task names opens as its menu item opens it, in background mode
+        /// (wTle: it starts its work after loading and closes when done), and the program closes
+        /// with that window. A run told to close (Close), a task no window runs in the background,
+        /// a missing licence or a window its handler did not open ends here, written to the event
+        /// log as not run.
         /// </summary>
         private void bWliniaPolecen_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -266,6 +273,27 @@ namespace wapro2sklep
             {
                 evLog().WriteEntry("bWliniaPolecen: " + e.Error.Message, bralaVik.Helpers.New.EventType.Error);
             }
+            Form[] okna = MdiChildren;
+            if (IsLicense && !parametryLiniiPolecen.Close)
+            {
+                switch (parametryLiniiPolecen.Polecenie)
+                {
+                    case parametryLiniiPolecen.Polecenia.Zamówienia: OtwarcieFormatkiZamowien(); break;
+                    case parametryLiniiPolecen.Polecenia.Produkty: produktyToolStripMenuItem_Click(this, EventArgs.Empty); break;
+                    case parametryLiniiPolecen.Polecenia.Statusy: statusyToolStripMenuItem_Click(this, EventArgs.Empty); break;
+                    case parametryLiniiPolecen.Polecenia.Cechy: cechyProduktówToolStripMenuItem_Click(this, EventArgs.Empty); break;
+                    case parametryLiniiPolecen.Polecenia.FakturyImport: OtwarcieFaktur(); break;
+                    case parametryLiniiPolecen.Polecenia.ParagonyImport: OtwarcieParagonow(); break;
+                    case parametryLiniiPolecen.Polecenia.Faktury: fakturyIZamówieniaToolStripMenuItem_Click(this, EventArgs.Empty); break;
+                }
+            }
+            Form okno = MdiChildren.Except(okna).FirstOrDefault();
+            if (okno != null)
+            {
+                okno.FormClosed += (s, a) => Close();
+                return;
+            }
+            evLog().WriteEntry(string.Format("Task {0} not run{1}", GetAction(parametryLiniiPolecen.Polecenie), IsLicense ? "." : ": no licence."), bralaVik.Helpers.New.EventType.Error);
             Close();
         }
 

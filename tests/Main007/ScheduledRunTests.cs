@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using bralaVik.Rejestry.Helpers;
+using SqlServerStandIn;
+using wapro2sklep.Formatki.Wapro;
+using wapro2sklep.tests.Parcel004;
+using Xunit;
+using P = wapro2sklep.Form1.parametryLiniiPolecen;
+
+namespace wapro2sklep.tests.Main007
+{
+    /// <summary>
+    /// A scheduled or command-line run: Form1 reads the task switch (OdpalanieParametrow), Form1_Load
+    /// runs the clean-up worker, and its completion opens the task's window as its menu item does,
+    /// in background mode (wTle), closing the program when that window closes; a task that can't run
+    /// is written to the event log as not run. A TdsLoginServer stands for SQL Server, a local server
+    /// answers the shop's login (GOshop doAuth) that the menu items check first.
+    /// </summary>
+    [Collection("Windows Forms display")]
+    public class ScheduledRunTests : IDisposable
+    {
+        readonly TdsLoginServer sql = new TdsLoginServer();
+        readonly CourierServer shop = new CourierServer(call => (200, "text/xml; charset=utf-8",
+            "<?xml version=\"1.0\" encoding=\"UTF-8\"?><SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\" " +
+            "xmlns:ns1=\"http://www.goshop.pl/\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
+            "SOAP-ENV:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><SOAP-ENV:Body><ns1:doAuthResponse>" +
+            "<return xsi:type=\"xsd:boolean\">true</return></ns1:doAuthResponse></SOAP-ENV:Body></SOAP-ENV:Envelope>"));
+
+        public ScheduledRunTests()
+        {
+            Reset();
+        }
+
+        public void Dispose()
+        {
+            Reset();
+            shop.Dispose();
+            sql.Dispose();
+        }
+
+        // The parsed switches and the connection are statics: back to their start values.
+        static void Reset()
+        {
+            typeof(P).TypeInitializer.Invoke(null, null);
+            foreach (var name in new[] { "cmdServer", "cmdDatabase", "cmdUser", "cmdPwd", "cmdIsAuth" })
+                typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters").GetProperty(name).SetValue(null, null);
+            Form1.IsConnection = Form1.FirstRun = false;
+            Form1.SklepId = 0;
+        }
+
+        static object Field(Form1 form, string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // Form1 as the program builds it, with this command line (after the test's login to the
+        // stand-in), its shop's web service at the local server and its log going to the
+        // program's database. licensed: the start's licence check passed (a licensed installation).
+        Form1 Start(bool licensed, params string[] args)
+        {
+            var form = new Form1();
+            Reset();
+            typeof(Form1).GetMethod("OdpalanieParametrow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form,
+                new object[] { new[] { "wapro2sklep.exe", "-i:=127.0.0.1," + sql.Port, "-m:=w2s", "-a:=False" }.Concat(args).ToArray() });
+            typeof(Form1).GetField("IsLicense", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, licensed);
+            var webserwis = (Webserwis)Field(form, "uWebserwis");
+            webserwis.typWebserwisu = "GOshop";
+            webserwis.Serwis = shop.Url + "api/soap.php";
+            ((Produkty)Field(form, "uProdukty")).errDB = true;
+            return form;
+        }
+
+        // Shows the main window, so that its Load starts the run, and lets it work until done holds.
+        static void Run(Form1 form, Func<bool> done)
+        {
+            form.Show();
+            var end = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void ProductTaskOpensTheProductWindowInBackgroundWithItsSwitchesAndTheProgramClosesWithIt()
+        {
+            var form = Start(true, "-conf=1", "-UstawieniaUzupelnijWartosc", "--incremental", "-noImage", "-hideNoAccess");
+            // A shop set up for the product export (warehouses, the shop's warehouse, the four prices),
+            // so the window loads its products without asking.
+            var produkty = (Produkty)Field(form, "uProdukty");
+            produkty.Stan = "1";
+            produkty.MagDoSklepu = 1;
+            produkty.SklepCenaDetal = produkty.SklepCenaHurt = produkty.SklepCenaPromo = produkty.SklepCenaSRP = "1";
+            w_produkty window = null;
+
+            Run(form, () => form.IsDisposed || (window = form.MdiChildren.OfType<w_produkty>().FirstOrDefault()) != null);
+            Assert.NotNull(window);
+            bool windowClosed = false;
+            window.FormClosed += (s, e) => windowClosed = true;
+            Assert.True(window.wTle);
+            Assert.Equal((int)P.Metody.Przyrostowa, window.MetodaAktualizacji);
+            Assert.True(window.BezZdjec);
+            Assert.True(window.UkryjNiedostepne);
+            Assert.False(window.UkryjNiezaktualizowane);
+
+            Run(form, () => form.IsDisposed);
+            Assert.True(windowClosed);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void WithoutTheLicenceOrForATaskNoWindowRunsInTheBackgroundNothingOpensAndTheRunIsLoggedAsNotRun()
+        {
+            var form = Start(false, "-conf=1", "-Zamowienia");
+            Run(form, () => form.IsDisposed);
+            Assert.True(form.IsDisposed);
+            Assert.Contains(sql.Requests, r => r.Contains("Task Zamówienia not run: no licence."));
+            Assert.DoesNotContain(shop.Calls, c => c.Body.Contains("doAuth"));
+
+            form = Start(true, "-conf=1", "--KopiaBazyDanych");
+            Run(form, () => form.IsDisposed);
+            Assert.True(form.IsDisposed);
+            Assert.Contains(sql.Requests, r => r.Contains("Task KopiaBazyDanych not run."));
+        }
+    }
+}

@@ -179,16 +179,16 @@ namespace wapro2sklep
 
         private void TSMIWystawWznow_Click(object sender, EventArgs e)
         {
-            OtwarcieWystawiania(0, false, false, false);
+            OtwarcieWystawiania(0, false, false, false, true);
         }
 
         /// <summary>
         /// Opens the Allegro listing window (a_aukcje_nowe) with the settings its items name:
         /// the method (Dokładna, Przyrostowa; 0 where the item names none), stock only (WithoutPrice), prices only (WithoutQty),
-        /// only differing offers (OnlyDifference), under the same connection and licence checks as
-        /// the other Allegro items.
+        /// only differing offers (OnlyDifference), the ended offers to resume (Wznawianie), under the
+        /// same connection and licence checks as the other Allegro items.
         /// </summary>
-        private void OtwarcieWystawiania(int trybPracy, bool withoutPrice, bool withoutQty, bool onlyDifference)
+        private void OtwarcieWystawiania(int trybPracy, bool withoutPrice, bool withoutQty, bool onlyDifference, bool wznawianie = false)
         {
             bool result = checkAllegroConnection();
             if (IsLicense && result)
@@ -207,7 +207,8 @@ namespace wapro2sklep
                     TrybPracy = trybPracy,
                     WithoutPrice = withoutPrice,
                     WithoutQty = withoutQty,
-                    OnlyDifference = onlyDifference
+                    OnlyDifference = onlyDifference,
+                    Wznawianie = wznawianie
                 };
                 frm.Show();
             }

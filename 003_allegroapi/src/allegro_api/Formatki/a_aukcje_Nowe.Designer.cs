@@ -150,6 +150,9 @@ namespace allegro_api.Formatki
             // 
             this.bWexport.WorkerReportsProgress = true;
             this.bWexport.WorkerSupportsCancellation = true;
+            this.bWexport.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bWexport_DoWork);
+            this.bWexport.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bWexport_ProgressChanged);
+            this.bWexport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bWexport_RunWorkerCompleted);
             // 
             // bWload
             // 
@@ -178,24 +181,24 @@ namespace allegro_api.Formatki
             this.dGProdukty.Location = new System.Drawing.Point(0, 0);
             this.dGProdukty.Margin = new System.Windows.Forms.Padding(11, 12, 11, 12);
             gridViewDecimalColumn5.DataType = typeof(decimal);
-            gridViewDecimalColumn5.FieldName = "ap_Wirt";
+            gridViewDecimalColumn5.FieldName = "ap_Wirtualny";
             gridViewDecimalColumn5.HeaderText = "Wirt";
-            gridViewDecimalColumn5.Name = "ap_Wirt";
+            gridViewDecimalColumn5.Name = "ap_Wirtualny";
             gridViewDecimalColumn3.DataType = typeof(int);
-            gridViewDecimalColumn3.FieldName = "db_Subiekt";
+            gridViewDecimalColumn3.FieldName = "ap_Subiekt";
             gridViewDecimalColumn3.HeaderText = "Subiekt";
-            gridViewDecimalColumn3.Name = "db_Subiekt";
+            gridViewDecimalColumn3.Name = "ap_Subiekt";
             gridViewDecimalColumn3.Width = 100;
             gridViewDecimalColumn4.DataType = typeof(int);
             gridViewDecimalColumn4.DecimalPlaces = 2;
-            gridViewDecimalColumn4.FieldName = "ap_Ilosc";
+            gridViewDecimalColumn4.FieldName = "au_Ilosc";
             gridViewDecimalColumn4.HeaderText = "Ilosc";
-            gridViewDecimalColumn4.Name = "ap_Ilosc";
+            gridViewDecimalColumn4.Name = "au_Ilosc";
             gridViewDecimalColumn4.ThousandsSeparator = true;
             gridViewDecimalColumn6.DataType = typeof(decimal);
-            gridViewDecimalColumn6.FieldName = "ap_Aukcja";
+            gridViewDecimalColumn6.FieldName = "au_Aukcja";
             gridViewDecimalColumn6.HeaderText = "Aukcja";
-            gridViewDecimalColumn6.Name = "ap_Aukcja";
+            gridViewDecimalColumn6.Name = "Aukcja";
             this.dGProdukty.MasterTemplate.Columns.Add(gridViewDecimalColumn5);
             this.dGProdukty.MasterTemplate.Columns.Add(gridViewDecimalColumn3);
             this.dGProdukty.MasterTemplate.Columns.Add(gridViewDecimalColumn4);

@@ -1,12 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using allegro_api.Extensions;
 using allegro_api.Models;
 using allegro_api.obiekty.Allegro;
 using ixraLio.Eksport;
+using ixraLio.Eksport.Shops;
+using ixraLio.Eksport.Shops.Definitions.AllegroREST.ChangePriceCommand;
+using ixraLio.Eksport.Shops.Definitions.AllegroREST.ChangeQtyCommand;
+using ixraLio.Eksport.Shops.Definitions.AllegroREST.QtyCommandResponse;
 using ixraLio.Eksport.Shops.Definitions.AllegroREST.ImpliedWarranties;
 using ixraLio.Eksport.Shops.Definitions.AllegroREST.ReturnPolicies;
 using ixraLio.Eksport.Shops.Definitions.AllegroREST.Warranties;
@@ -37,13 +44,14 @@ namespace allegro_api.Formatki
 
         private void BWload_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The shop's offers that have not ended; with SKUs only those symbols, with
-            // OnlyDifference only offers whose price or quantity on Allegro differs from the mapped one.
+            // The shop's offers that have not ended (in the Wznawianie mode those that have); with
+            // SKUs only those symbols, with OnlyDifference only offers whose price or quantity on
+            // Allegro differs from the mapped one.
             using (AllegroContext dc = new AllegroContext(this.ConnStrEmo))
             {
-                var aukcje = dc.allegro_aukcje.AsNoTracking()
-                    .Where(a => a.au_Sklep == this.IdUstawienia && a.au_Zakonczona != true)
-                    .ToList();
+                var zapytanie = dc.allegro_aukcje.AsNoTracking().Where(a => a.au_Sklep == this.IdUstawienia);
+                zapytanie = this.Wznawianie ? zapytanie.Where(a => a.au_Zakonczona == true) : zapytanie.Where(a => a.au_Zakonczona != true);
+                var aukcje = zapytanie.ToList();
 
                 var lista = new List<AllegroViewModel>();
                 foreach (var a in aukcje)
@@ -81,6 +89,70 @@ namespace allegro_api.Formatki
 
                 this.Auctions = lista;
             }
+
+            this.ListaCenniki = this.WczytajCenniki();
+            this.lProductPrices = this.WczytajCenyERP(this.Auctions.Select(a => a.ap_Subiekt));
+        }
+
+        /// <summary>
+        /// The price lists of the program's database (allegro_cenniki) with their settings.
+        /// </summary>
+        private List<ixraLio.Data.ELRALIN.allegro_cenniki> WczytajCenniki()
+        {
+            var ds = new DataSet();
+            using (var conn = new SqlConnection(this.ConnStrEmo))
+            {
+                conn.Open();
+                BaseADONETHelper.FillDT(conn, "SELECT cen_Id, cen_Nazwa FROM allegro_cenniki", "allegro_cenniki", ref ds);
+                BaseADONETHelper.FillDT(conn, "SELECT cenp_Id, cenp_Cennik, cenp_Nazwa, cenp_Wartosc FROM allegro_cenniki_ustawienia", "allegro_cenniki_ustawienia", ref ds);
+            }
+
+            var ustawienia = ds.Tables.Contains("allegro_cenniki_ustawienia") ? ds.Tables["allegro_cenniki_ustawienia"].AsEnumerable().ToList() : new List<DataRow>();
+            return !ds.Tables.Contains("allegro_cenniki") ? new List<ixraLio.Data.ELRALIN.allegro_cenniki>() : ds.Tables["allegro_cenniki"].AsEnumerable()
+                .Select(r => new ixraLio.Data.ELRALIN.allegro_cenniki
+                {
+                    cen_Id = Convert.ToInt64(r["cen_Id"]),
+                    cen_Nazwa = r["cen_Nazwa"] as string,
+                    allegro_cenniki_ustawienia = ustawienia.Where(u => Convert.ToInt64(u["cenp_Cennik"]) == Convert.ToInt64(r["cen_Id"]))
+                        .Select(u => new ixraLio.Data.ELRALIN.allegro_cenniki_ustawienia
+                        {
+                            cenp_Id = Convert.ToInt64(u["cenp_Id"]),
+                            cenp_Cennik = Convert.ToInt64(u["cenp_Cennik"]),
+                            cenp_Nazwa = u["cenp_Nazwa"] as string,
+                            cenp_Wartosc = u["cenp_Wartosc"] as string
+                        }).ToList()
+                }).ToList();
+        }
+
+        /// <summary>
+        /// The current gross price in the ERP (CENA_ARTYKULU) of the given products, at the shop's
+        /// price level (uProdukty.PoziomCenowy, stored with the price prefix).
+        /// </summary>
+        private List<ProductPrices> WczytajCenyERP(IEnumerable<int> produkty)
+        {
+            int poziom;
+            int.TryParse((this.uProdukty?.PoziomCenowy ?? string.Empty).Replace(wapro2sklep.Formatki.Sklep.s_ustawienia.PricePrefix, string.Empty), out poziom);
+            var ds = new DataSet();
+            using (var conn = new SqlConnection(this.ConnStr))
+            {
+                conn.Open();
+                BaseADONETHelper.FillDT(conn, "SELECT ID_ARTYKULU, CENA_BRUTTO FROM CENA_ARTYKULU WHERE ID_CENY = @poziom", "CENA_ARTYKULU", ref ds,
+                    new List<SqlParameter> { new SqlParameter("@poziom", SqlDbType.Int) { Value = poziom } });
+            }
+
+            var id = new HashSet<int>(produkty);
+            return !ds.Tables.Contains("CENA_ARTYKULU") ? new List<ProductPrices>() : ds.Tables["CENA_ARTYKULU"].AsEnumerable()
+                .Where(r => r["CENA_BRUTTO"] != DBNull.Value && id.Contains(Convert.ToInt32(r["ID_ARTYKULU"])))
+                .Select(r => new ProductPrices { Subiekt = Convert.ToInt32(r["ID_ARTYKULU"]), Cena = Convert.ToDecimal(r["CENA_BRUTTO"]) })
+                .ToList();
+        }
+
+        /// <summary>
+        /// The product's current ERP price (lProductPrices); null when the ERP has none.
+        /// </summary>
+        private decimal? CenaERP(AllegroViewModel o)
+        {
+            return this.lProductPrices.Where(p => p.Subiekt == o.ap_Subiekt).Select(p => (decimal?)p.Cena).FirstOrDefault();
         }
 
         private void BWload_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -261,19 +333,20 @@ namespace allegro_api.Formatki
         }
 
         /// <summary>
-        /// Aktualizacja cen: sends the mapped price (au_Cena) of each offer to Allegro and keeps
-        /// what was sent as the offer's current price.
+        /// Aktualizacja cen: sends the product's current ERP price (lProductPrices) of each offer to
+        /// Allegro and keeps what was sent as the offer's current price.
         /// </summary>
         private void cenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var bledy = new List<string>();
-            var oferty = this.OfertyDoAkcji().Where(a => a.au_Cena != null).ToList();
+            var oferty = this.OfertyDoAkcji().Where(a => this.CenaERP(a) != null).ToList();
             using (AllegroContext dc = new AllegroContext(this.ConnStrEmo))
             {
                 foreach (var o in oferty)
                 {
+                    decimal? cena = this.CenaERP(o);
                     var body = new JObject(new JProperty("sellingMode", new JObject(new JProperty("price", new JObject(
-                        new JProperty("amount", o.au_Cena.Value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)),
+                        new JProperty("amount", cena.Value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)),
                         new JProperty("currency", "PLN"))))));
                     this.AllegroApi("PATCH", "sale/product-offers/" + o.au_Aukcja, body.ToString(Formatting.None));
                     if (!Udane())
@@ -282,16 +355,135 @@ namespace allegro_api.Formatki
                         continue;
                     }
 
-                    long aukcja = o.au_Aukcja.Value;
-                    decimal? cena = o.au_Cena;
-                    dc.allegro_aukcje.Where(a => a.au_Aukcja == aukcja && a.au_Sklep == this.IdUstawienia && a.au_Wirtualny == o.ap_Wirtualny)
-                        .UpdateFromQuery(a => new allegro_aukcje { au_AktCena = cena, au_AktData = DateTime.Now });
-                    o.au_AktCena = cena;
-                    o.au_AktData = DateTime.Now;
+                    this.ZapiszWyslane(o, null, cena, dc);
                 }
             }
 
             this.Raport("Aktualizacja cen", bledy, oferty.Count);
+        }
+
+        /// <summary>
+        /// Keeps what was sent to Allegro (a quantity, a price; null: not sent) as the offer's
+        /// current quantity and price, in the program's database and in the row. Errors are logged.
+        /// </summary>
+        private void ZapiszWyslane(AllegroViewModel o, int? ilosc, decimal? cena, AllegroContext dc)
+        {
+            try
+            {
+                dc.Database.ExecuteSqlCommand("UPDATE allegro_aukcje SET au_AktIlosc = ISNULL(@ilosc, au_AktIlosc), au_AktCena = ISNULL(@cena, au_AktCena), au_AktData = GETDATE() WHERE au_Aukcja = @aukcja AND au_Sklep = @sklep AND au_Wirtualny = @wirtualny",
+                    new SqlParameter("@ilosc", SqlDbType.Int) { Value = (object)ilosc ?? DBNull.Value },
+                    new SqlParameter("@cena", SqlDbType.Money) { Value = (object)cena ?? DBNull.Value },
+                    new SqlParameter("@aukcja", SqlDbType.BigInt) { Value = o.au_Aukcja.Value },
+                    new SqlParameter("@sklep", SqlDbType.Int) { Value = this.IdUstawienia },
+                    new SqlParameter("@wirtualny", SqlDbType.Int) { Value = o.ap_Wirtualny });
+            }
+            catch (Exception ex)
+            {
+                if (this.evLog != null) this.evLog.WriteEntry(string.Format("Błąd podczas zapisu aktualizacji aukcji w bazie. Opis: {0}", ex.Message), o.au_Aukcja.ToString(), bralaVik.Helpers.New.EventType.Error);
+            }
+
+            o.au_AktIlosc = ilosc ?? o.au_AktIlosc;
+            o.au_AktCena = cena ?? o.au_AktCena;
+            o.au_AktData = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Eksportuj: sends the rows marked for export (with a filter, the rows shown) that have an
+        /// offer to Allegro through AllegroREST: the quantity (au_Ilosc) unless WithoutQty, as an
+        /// offer quantity change command, and the product's ERP price (lProductPrices) unless
+        /// WithoutPrice, as the offer's change price command; with the Przyrostowa method (TrybPracy 3)
+        /// only what differs from what was sent last (au_AktIlosc, au_AktCena). What Allegro accepts
+        /// is kept as the offer's current quantity and price; the refusals are reported at the end.
+        /// </summary>
+        private void bWexport_DoWork(object sender, DoWorkEventArgs e)
+        {
+            var rows = (this.dataView != null ? this.dataView.Items.Select(r => r.DataBoundItem).OfType<AllegroViewModel>() : this.Auctions.Where(a => a.Eksport))
+                .Where(a => a.au_Aukcja > 0).ToList();
+            var api = new AllegroREST(this.ConnStrEmo, this.uAllegro, this.IdUstawienia, RESTApi.ApiKey, RESTApi.ClientID, RESTApi.ClientSecret, RESTApi.RedirectUri);
+            var bledy = new List<string>();
+            e.Result = new Tuple<List<string>, int>(bledy, rows.Count);
+            using (AllegroContext dc = new AllegroContext(this.ConnStrEmo))
+            {
+                for (int i = 0; i < rows.Count; i++)
+                {
+                    if (this.bWexport.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+
+                    var o = rows[i];
+                    string aukcja = o.au_Aukcja.ToString();
+                    int? ilosc = this.WithoutQty ? null : o.au_Ilosc;
+                    decimal? cena = this.WithoutPrice ? null : this.CenaERP(o);
+                    if (!this.WithoutPrice && cena == null)
+                        bledy.Add(aukcja + ": brak ceny produktu " + o.Symbol + " w ERP");
+                    if (this.TrybPracy == 3)
+                    {
+                        if (ilosc == o.au_AktIlosc) ilosc = null;
+                        if (cena == o.au_AktCena) cena = null;
+                    }
+
+                    if (ilosc != null)
+                    {
+                        var polecenie = new QtyCommand
+                        {
+                            modification = new ixraLio.Eksport.Shops.Definitions.AllegroREST.ChangeQtyCommand.Modification { changeType = "FIXED", value = ilosc.Value },
+                            offerCriteria = new[] { new Offercriteria { type = "CONTAINS_OFFERS", offers = new[] { new ixraLio.Eksport.Shops.Definitions.AllegroREST.ChangeQtyCommand.Offer { id = aukcja } } } }
+                        };
+                        var odp = api.DoRequest<Qty>(this.IdUstawienia, "sale/offer-quantity-change-commands/" + Guid.NewGuid(), SendHelperREST.TypeREST.PUT, polecenie, addSellerId: false);
+                        if (odp == null || api.LastStatusCode > 299)
+                        {
+                            bledy.Add(aukcja + ": ilość " + ilosc + ": " + (string.IsNullOrEmpty(api.ErrMsg) ? api.LastResponseBody : api.ErrMsg));
+                            ilosc = null;
+                        }
+                    }
+
+                    if (cena != null)
+                    {
+                        var polecenie = new ChangePriceCommand { id = Guid.NewGuid().ToString() };
+                        polecenie.input.buyNowPrice.amount = cena.Value;
+                        polecenie.input.buyNowPrice.currency = "PLN";
+                        var odp = api.DoRequest<ChangePriceCommandResponse>(this.IdUstawienia, "offers/" + aukcja + "/change-price-commands/" + polecenie.id, SendHelperREST.TypeREST.PUT, polecenie, addSellerId: false);
+                        if (odp == null || api.LastStatusCode > 299 || odp.output?.errors?.Length > 0)
+                        {
+                            bledy.Add(aukcja + ": cena " + cena + ": " + (string.IsNullOrEmpty(api.ErrMsg) ? api.LastResponseBody : api.ErrMsg));
+                            cena = null;
+                        }
+                    }
+
+                    if (ilosc != null || cena != null)
+                        this.ZapiszWyslane(o, ilosc, cena, dc);
+                    this.bWexport.ReportProgress((i + 1) * 100 / rows.Count);
+                }
+            }
+        }
+
+        private void bWexport_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            this.radWaitingBar1.Text = e.ProgressPercentage + "%";
+        }
+
+        private void bWexport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            this.radWaitingBar1.StopWaiting();
+            this.butExport.Enabled = true;
+            this.butPrzerwij.Enabled = false;
+            if (e.Error != null)
+            {
+                if (this.evLog != null) this.evLog.WriteEntry("Eksport aukcji allegro. Opis: " + e.Error.Message, bralaVik.Helpers.New.EventType.Error);
+                MessageBox.Show(this, e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (e.Cancelled)
+            {
+                this.dGProdukty.MasterTemplate.Refresh();
+                return;
+            }
+
+            var wynik = (Tuple<List<string>, int>)e.Result;
+            this.Raport("Eksport", wynik.Item1, wynik.Item2);
         }
 
         /// <summary>

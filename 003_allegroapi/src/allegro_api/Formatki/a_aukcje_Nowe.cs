@@ -81,6 +81,8 @@ namespace allegro_api.Formatki
         public int TrybPracy { get; set; }
         public bool WithoutPrice { get; set; }
         public bool WithoutQty { get; set; }
+        /// <summary>Wznawianie: the ended offers are loaded, to be resumed with "Wznów Aukcje".</summary>
+        public bool Wznawianie { get; set; }
 
         private List<allegro_category> xKategorie = new List<allegro_category>();
         public List<NewParameters> lNewParameters = new List<NewParameters>();
@@ -129,6 +131,7 @@ namespace allegro_api.Formatki
             this.radWaitingBar1.Text = "Trwa ładowanie danych...";
             this.radWaitingBar1.AssociatedControl = this.panel;
             this.radWaitingBar1.StartWaiting();
+            this.wznówAukcjeToolStripMenuItem.Visible = this.wznówAukcjeToolStripMenuItem.Enabled = this.Wznawianie;
 
             // With a 1500 ms delay the grid filter applies only after typing pauses for 1.5 s,
             // instead of refiltering the whole product list on every keystroke.

@@ -8,8 +8,9 @@ namespace allegro_api.Formatki.Allegro
 
     /// <summary>
     /// Allegro orders of the shop settings IdUstawienia: "Pobierz zamówienia" runs the order
-    /// import (AllegroOrderSync.AllegroOrderImporter) against the program's own database and lists
-    /// the orders it brought. Opened from Form1's Allegro menu.
+    /// import (AllegroOrderSync.AllegroOrderImporter) against the program's own database, lists
+    /// the orders it brought and hands them to the ERP as the shop orders go there (ImportDokumentu).
+    /// Opened from Form1's Allegro menu.
     /// </summary>
     public class a_zamowienia : RadForm
     {
@@ -53,10 +54,13 @@ namespace allegro_api.Formatki.Allegro
             {
                 bralaVik.web.zamowienia zamowienia = importer.ImportCheckoutForms();
                 this.gvZamowienia.DataSource = zamowienia.Dokumenty;
-                if (!string.IsNullOrEmpty(importer.GetLastError()))
+                string bledy = importer.GetLastError();
+                if (zamowienia.Dokumenty.Count > 0)
+                    bledy = string.Join(Environment.NewLine, new[] { bledy, this.DoERP(zamowienia.Dokumenty) }).Trim();
+                if (!string.IsNullOrEmpty(bledy))
                 {
-                    this.evLog?.WriteEntry(importer.GetLastError(), System.Diagnostics.EventLogEntryType.Error);
-                    MessageBox.Show(importer.GetLastError(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.evLog?.WriteEntry(bledy, System.Diagnostics.EventLogEntryType.Error);
+                    MessageBox.Show(bledy, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception ex)
@@ -64,6 +68,86 @@ namespace allegro_api.Formatki.Allegro
                 this.evLog?.WriteEntry(ex.Message, System.Diagnostics.EventLogEntryType.Error);
                 MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Each order into the ERP of IdProgramu (ImportDokumentu.Make in its own transaction, as the
+        /// shop orders screen does), with the ERP login of DbConfig, the shop's settings (uProdukty),
+        /// the VAT mapping and the company IdFirmy; the refusals, one a line.
+        /// </summary>
+        private string DoERP(List<bralaVik.web.dok> dokumenty)
+        {
+            var bledy = new List<string>();
+            using (lormeVan.Set.Connection.iConnection connect = lormeVan.Set.Fabryka.GetConn(this.IdProgramu))
+            {
+                connect.Dane = new lormeVan.Set.Connection.Wejcie()
+                {
+                    AppConfig = this.DbConfig,
+                    DefaultConfig = new wapro2sklep.DbConfigParametersDefault(),
+                    IdUstawienia = this.IdUstawienia,
+                    EmoDB = this.EmoBaza,
+                    ErpDB = this.ErpBaza
+                };
+                if (!connect.Open(null))
+                    return connect.ErrMsg;
+
+                DaneInput input = new DaneInput()
+                {
+                    VatMaps = this.VatMaps,
+                    PoCzymSzykacProduktu = this.uProdukty.SklepSymbolProduktu,
+                    MagazynGlowny = this.uProdukty.SubMagazyn,
+                    Pracownik = this.uProdukty.Pracownik,
+                    NowyDetal = this.uProdukty.NowyDetal,
+                    PustyNipDetal = this.uProdukty.PustyNipDetal,
+                    SymbolAutoSubiekt = this.uProdukty.SymbolAutoSubiekt,
+                    ReservationType = this.uProdukty.ReservationType,
+                    SzukajPoEAN = this.uProdukty.szukajPoKodzieEAN,
+                    CennikKontrahenta = this.uProdukty.PoziomCenKontrahenta,
+                    StatusZam = this.uProdukty.StatusPrzyjecia,
+                    IdProgramu = this.IdProgramu,
+                    IdUstawienia = this.IdUstawienia,
+                    EmoBaza = this.EmoBaza,
+                    DaneW2S = new DaneW2S() { FirmaId = this.IdFirmy, UzytkownikId = this.uProdukty.UzytkownikId },
+                    DomyslnaJednostka = this.uProdukty.DomyslnaJednostka,
+                    CzyWymusicSymbolKontrahenta = this.uProdukty.CzyWymusicSymbolKontrahenta,
+                    SymbolWymuszonegoKontrahenta = this.uProdukty.SymbolWymuszonegoKontrahenta,
+                    CustomerField = this.uProdukty.CustomerField
+                };
+
+                foreach (bralaVik.web.dok zDok in dokumenty)
+                {
+                    connect.BeginTransaction();
+                    DaneOut outputValues = new DaneOut();
+                    ImportDokumentu dok = new ImportDokumentu();
+                    try
+                    {
+                        dok.ConnectionInfo = new ConnectionInfo()
+                        {
+                            DatabaseName = this.ErpBaza,
+                            IsWindowsAuthentication = this.DbConfig.IsWindowsAuthentication,
+                            Password = bralaVik.Cryptography.CryptoDES.Decrypt(this.DbConfig.Password),
+                            Server = this.DbConfig.Server,
+                            UserName = bralaVik.Cryptography.CryptoDES.Decrypt(this.DbConfig.UserName),
+                            Przekazano = true
+                        };
+                        if (dok.Make(zDok, connect, input, ref outputValues))
+                        {
+                            connect.Commit();
+                            continue;
+                        }
+
+                        bledy.Add(zDok.Numer + ": " + dok.ErrMsg);
+                    }
+                    catch (Exception ex)
+                    {
+                        bledy.Add(zDok.Numer + ": " + ex.Message);
+                    }
+
+                    connect.Rollback();
+                }
+            }
+
+            return string.Join(Environment.NewLine, bledy);
         }
 
         private void InitializeComponent()

@@ -6,7 +6,7 @@ namespace lormeVan.Get.Produkty
     /// One row of the Allegro listing window (allegro_api.Formatki.a_aukcje_nowe): the ERP product
     /// (ap_Subiekt, ap_Wirtualny, Symbol, Nazwa, jm, VAT), whether it is marked for export, and the
     /// Allegro offer mapped to it in the program's database (au_*). Property names are the grid's
-    /// column names.
+    /// field names (the offer column "Aukcja", checked in CellValidating, shows au_Aukcja).
     /// </summary>
     public class AllegroViewModel
     {
@@ -28,16 +28,6 @@ namespace lormeVan.Get.Produkty
         public string au_State { get; set; }
         public bool au_Szkic { get; set; }
         public int? au_WysylkaWCiagu { get; set; }
-
-        /// <summary>
-        /// The grid's editable offer column ("Aukcja", checked in CellValidating) is the mapped
-        /// offer number.
-        /// </summary>
-        public long? Aukcja
-        {
-            get { return au_Aukcja; }
-            set { au_Aukcja = value; }
-        }
     }
 
     /// <summary>

@@ -89,7 +89,7 @@ namespace allegro_api.Formatki
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(2942, 74);
             this.panel1.TabIndex = 12;
-            this.panel1.Visible = false;
+            this.panel1.Visible = true;
             // 
             // tLPpro
             // 

@@ -78,19 +78,21 @@ namespace allegro_api.Formatki.Allegro
         private string DoERP(List<bralaVik.web.dok> dokumenty)
         {
             var bledy = new List<string>();
-            using (lormeVan.Set.Connection.iConnection connect = lormeVan.Set.Fabryka.GetConn(this.IdProgramu))
+            lormeVan.Set.Connection.iConnection connect = lormeVan.Set.Fabryka.GetConn(this.IdProgramu);
+            connect.Dane = new lormeVan.Set.Connection.Wejcie()
             {
-                connect.Dane = new lormeVan.Set.Connection.Wejcie()
-                {
-                    AppConfig = this.DbConfig,
-                    DefaultConfig = new wapro2sklep.DbConfigParametersDefault(),
-                    IdUstawienia = this.IdUstawienia,
-                    EmoDB = this.EmoBaza,
-                    ErpDB = this.ErpBaza
-                };
-                if (!connect.Open(null))
-                    return connect.ErrMsg;
+                AppConfig = this.DbConfig,
+                DefaultConfig = new wapro2sklep.DbConfigParametersDefault(),
+                IdUstawienia = this.IdUstawienia,
+                EmoDB = this.EmoBaza,
+                ErpDB = this.ErpBaza
+            };
+            // Disposing an ERP connection that did not open throws (WFMAG), so it is disposed only once open.
+            if (!connect.Open())
+                return "ERP: " + connect.ErrMsg;
 
+            using (connect)
+            {
                 DaneInput input = new DaneInput()
                 {
                     VatMaps = this.VatMaps,

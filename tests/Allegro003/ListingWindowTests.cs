@@ -15,7 +15,6 @@ using lormeVan.Get.Produkty;
 using Newtonsoft.Json.Linq;
 using SqlServerStandIn;
 using wapro2sklep.tests.Eksport004;
-using wapro2sklep.tests.Telerik;
 using Xunit;
 
 namespace wapro2sklep.tests.Allegro003
@@ -25,8 +24,8 @@ namespace wapro2sklep.tests.Allegro003
     /// Form1 opens them, against a local Allegro server (AllegroApiUrl) and a test TDS server:
     /// Eksportuj's worker, Wznawianie, Aktualizacja cen, the orders handed to the ERP.
     /// </summary>
-    [Collection("SendHelperREST")]
-    public class ListingWindowTests : IClassFixture<DisplayFixture>
+    [Collection("Windows Forms display")]
+    public class ListingWindowTests
     {
         private static bralaVik.Rejestry.Helpers.Allegro Allegro()
         {

@@ -7,9 +7,7 @@ using Xunit;
 namespace wapro2sklep.tests.Telerik
 {
     // Windows Forms under Mono needs an X display before the first control is made. When the run has
-    // none, this starts a private Xvfb and stops it when the test process ends (Mono's Windows Forms
-    // stay bound to the first display for the whole process, which a class fixture of another
-    // collection may share).
+    // none, this starts a private Xvfb for the tests of this collection and stops it afterwards.
     public sealed class DisplayFixture : IDisposable
     {
         readonly Process xvfb;
@@ -23,14 +21,9 @@ namespace wapro2sklep.tests.Telerik
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + n); i++) Thread.Sleep(100);
             Environment.SetEnvironmentVariable("DISPLAY", ":" + n);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
         }
 
         public void Dispose()
-        {
-        }
-
-        void Stop()
         {
             if (xvfb == null || xvfb.HasExited) return;
             xvfb.Kill();

@@ -1,32 +1,25 @@
-using System.Data.Common;
-using System.Data.Entity;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
+using SqlServerStandIn;
 using wapro2sklep.model;
 using Xunit;
 
 namespace wapro2sklep.tests.Main007
 {
     /// <summary>
-    /// The program's own database model (emow2s) as Entity Framework builds it on first use. No
-    /// SQL Server runs here, so EF is given the server version instead of asking the server.
+    /// The program's own database model (emow2s) as Entity Framework builds it on first use, against
+    /// the SQL Server stand-in (EF asks the server its version).
     /// </summary>
-    public class Emow2sModelTests
+    public class Emow2sModelTests : System.IDisposable
     {
-        private sealed class FixedManifestToken : IManifestTokenResolver
-        {
-            public string ResolveManifestToken(DbConnection connection) => "2008";
-        }
+        private readonly TdsLoginServer sql = new TdsLoginServer();
 
-        static Emow2sModelTests()
-        {
-            DbConfiguration.Loaded += (sender, e) => e.ReplaceService<IManifestTokenResolver>((service, key) => new FixedManifestToken());
-        }
+        public void Dispose() => sql.Dispose();
 
-        private static System.Data.Entity.Core.Objects.ObjectContext Build()
+        private System.Data.Entity.Core.Objects.ObjectContext Build()
         {
-            var context = new emow2s("Data Source=127.0.0.1;Initial Catalog=ELRALIN;Integrated Security=True");
+            var context = new emow2s(sql.ConnStr);
             return ((IObjectContextAdapter)context).ObjectContext;
         }
 
@@ -43,7 +36,7 @@ namespace wapro2sklep.tests.Main007
         [Fact]
         public void OrdersQuery_TranslatesToSql_OverTheShopsOrders()
         {
-            using (var context = new emow2s("Data Source=127.0.0.1;Initial Catalog=ELRALIN;Integrated Security=True"))
+            using (var context = new emow2s(sql.ConnStr))
             {
                 string sql = context.zamowienia.Where(z => z.lz_Sklep == 3 && z.lz_Usunieto == false).ToString();
                 Assert.Contains("[zamowienia]", sql);

@@ -94,19 +94,25 @@ namespace wapro2sklep.tests.Main007
             produkty.Stan = "1";
             produkty.MagDoSklepu = 1;
             produkty.SklepCenaDetal = produkty.SklepCenaHurt = produkty.SklepCenaPromo = produkty.SklepCenaSRP = "1";
+            // The window may load, fail and close between two looks: it is caught as it opens.
             w_produkty window = null;
-
-            Run(form, () => form.IsDisposed || (window = form.MdiChildren.OfType<w_produkty>().FirstOrDefault()) != null);
-            Assert.NotNull(window);
             bool windowClosed = false;
-            window.FormClosed += (s, e) => windowClosed = true;
+            form.MdiChildActivate += (s, e) =>
+            {
+                if (window == null && form.ActiveMdiChild is w_produkty opened)
+                {
+                    window = opened;
+                    window.FormClosed += (s2, e2) => windowClosed = true;
+                }
+            };
+
+            Run(form, () => form.IsDisposed);
+            Assert.NotNull(window);
             Assert.True(window.wTle);
             Assert.Equal((int)P.Metody.Przyrostowa, window.MetodaAktualizacji);
             Assert.True(window.BezZdjec);
             Assert.True(window.UkryjNiedostepne);
             Assert.False(window.UkryjNiezaktualizowane);
-
-            Run(form, () => form.IsDisposed);
             Assert.True(windowClosed);
             Assert.True(form.IsDisposed);
         }

@@ -192,9 +192,9 @@ namespace wapro2sklep.Formatki.Sklep
                 }
                 uProdukty.ReceiptFiscalBrand = cat;
                 cat = 0;
-                if (cbReceiptBrand.SelectedValue != null)
+                if (cbInvoiceFiscalBrand.SelectedValue != null)
                 {
-                    int.TryParse(cbReceiptBrand.SelectedValue.ToString(), out cat);
+                    int.TryParse(cbInvoiceFiscalBrand.SelectedValue.ToString(), out cat);
                 }
                 uProdukty.InvoiceFiskalBrand = cat;
                 cat = 0;

@@ -122,6 +122,8 @@ namespace wapro2sklep.Formatki.Sklep
             this.rGVMapaVAT.Rows.Clear();
             try
             {
+                // The rates the context menu offers as defaults inside and outside the EU.
+                this.dGVStawki.DataSource = DSA.Tables["VAT"];
                 using (model.emow2s dc = new model.emow2s(this.ConnEmo.ConnectionString))
                 {
                     // The lookup columns get their data sources before the grid rows are bound, so

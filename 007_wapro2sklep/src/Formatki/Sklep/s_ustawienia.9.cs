@@ -754,40 +754,39 @@ namespace wapro2sklep.Formatki.Sklep
                 // instance. Sharing one list between controls can make their selections move
                 // together through the shared binding context.
                 cbInvoicePrinter.DataSource = Printers.GetPrinters();
-                cbInvoicePrinter.DisplayMember = "Display";
-                cbInvoicePrinter.ValueMember = "Value";
+                cbInvoicePrinter.DisplayMember = "Name";
+                cbInvoicePrinter.ValueMember = "SKU";
                 // An empty saved printer falls back to the "PDF" value.
                 cbInvoicePrinter.SelectedValue =
                     string.IsNullOrEmpty(uProdukty.InvoicePrinter) ? "PDF" : uProdukty.InvoicePrinter;
 
                 cbWZPrinter.DataSource = Printers.GetPrinters();
-                cbWZPrinter.DisplayMember = "Display";
-                cbWZPrinter.ValueMember = "Value";
+                cbWZPrinter.DisplayMember = "Name";
+                cbWZPrinter.ValueMember = "SKU";
                 cbWZPrinter.SelectedValue =
                     string.IsNullOrEmpty(uProdukty.InvoiceWZPrinter) ? "PDF" : uProdukty.InvoiceWZPrinter;
 
                 cbReceiptPrinter.DataSource = Printers.GetPrinters();
-                cbReceiptPrinter.DisplayMember = "Display";
-                cbReceiptPrinter.ValueMember = "Value";
+                cbReceiptPrinter.DisplayMember = "Name";
+                cbReceiptPrinter.ValueMember = "SKU";
                 cbReceiptPrinter.SelectedValue =
                     string.IsNullOrEmpty(uProdukty.ReceiptPrinter) ? "PDF" : uProdukty.ReceiptPrinter;
 
-                // Receipt and invoice fiscal-brand combos bind the same lFiscalBrand list
-                // directly, with no BindingSource in between. On a shared currency manager,
-                // changing one combo's selection may move the other.
-                cbReceiptType.DataSource = lReceiptType;
-                cbReceiptType.DisplayMember = "Display";
-                cbReceiptType.ValueMember = "Value";
+                // Receipt and invoice fiscal-brand combos bind the same lFiscalBrand list, each
+                // through its own BindingSource, so choosing in one does not move the other.
+                cbReceiptType.DataSource = new BindingSource(lReceiptType, null);
+                cbReceiptType.DisplayMember = "Name";
+                cbReceiptType.ValueMember = "Id";
                 cbReceiptType.SelectedValue = uProdukty.ReceiptType;
 
-                cbInvoiceFiscalBrand.DataSource = lFiscalBrand;
-                cbInvoiceFiscalBrand.DisplayMember = "Display";
-                cbInvoiceFiscalBrand.ValueMember = "Value";
+                cbInvoiceFiscalBrand.DataSource = new BindingSource(lFiscalBrand, null);
+                cbInvoiceFiscalBrand.DisplayMember = "Name";
+                cbInvoiceFiscalBrand.ValueMember = "Id";
                 cbInvoiceFiscalBrand.SelectedValue = uProdukty.InvoiceFiskalBrand;
 
-                cbReceiptBrand.DataSource = lFiscalBrand;
-                cbReceiptBrand.DisplayMember = "Display";
-                cbReceiptBrand.ValueMember = "Value";
+                cbReceiptBrand.DataSource = new BindingSource(lFiscalBrand, null);
+                cbReceiptBrand.DisplayMember = "Name";
+                cbReceiptBrand.ValueMember = "Id";
                 cbReceiptBrand.SelectedValue = uProdukty.ReceiptFiscalBrand;
                 mTxtProdDostIle.Text = uProdukty.mTxtProdDostIle;
                 mTxtProdNieIle.Text = uProdukty.mTxtProdNieIle;

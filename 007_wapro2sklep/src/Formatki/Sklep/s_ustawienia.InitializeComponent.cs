@@ -1205,6 +1205,8 @@ namespace wapro2sklep.Formatki.Sklep
             this.label40.Name = "label40";
             this.label40.Text = "40";
             this.cbRoznicaJednostka.Name = "cbRoznicaJednostka";
+            // the SQL date parts the scheduled task hands on as --jednostka (MINUTE when none is chosen)
+            this.cbRoznicaJednostka.Items.AddRange(new object[] { "SECOND", "MINUTE", "HOUR" });
             this.chkProduktRoznica.Name = "chkProduktRoznica";
             this.chkProduktRoznica.Text = "Produkt Roznica";
             this.lVStanyWieleBaz.Name = "lVStanyWieleBaz";
@@ -3693,6 +3695,15 @@ namespace wapro2sklep.Formatki.Sklep
             this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn { Name = "taxRateVAT", FieldName = "taxRateVAT", HeaderText = "taxRateVAT" });
             this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn { Name = "classVAT", FieldName = "classVAT", HeaderText = "classVAT" });
             this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn { Name = "subjectTypeVAT", FieldName = "subjectTypeVAT", HeaderText = "subjectTypeVAT" });
+            // The VAT rate the context menu sets ("Id wapro", "Podatek VAT") is the map's tax_NewVatId, which the row
+            // handlers read under its own name; the rate's name and the EU flag have no tax_map field and are only shown.
+            this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "tax_NewVatId", FieldName = "tax_NewVatId", HeaderText = "tax_NewVatId" });
+            this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Id wapro", FieldName = "tax_NewVatId", HeaderText = "Id wapro" });
+            this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Podatek VAT", FieldName = "tax_NewVatId", HeaderText = "Podatek VAT" });
+            this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Nazwa podatku", HeaderText = "Nazwa podatku" });
+            this.rGVMapaVAT.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "UE", HeaderText = "UE" });
+            // The VAT rates of the window (DSA "VAT": Id, Nazwa, Magazyn), the rate's id under the name the menu reads.
+            this.dGVStawki.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Id wapro", FieldName = "Id", HeaderText = "Id wapro" });
             this.rGVDocsExport.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn { Name = "doce_TypDok", FieldName = "doce_TypDok", HeaderText = "doce_TypDok" });
             this.rGVDocsExport.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn { Name = "doce_StatusOpl", FieldName = "doce_StatusOpl", HeaderText = "doce_StatusOpl" });
             this.rGVSource.MasterTemplate.Columns.Add(new Telerik.WinControls.UI.GridViewComboBoxColumn { Name = "so_source_cst_id", FieldName = "so_source_cst_id", HeaderText = "so_source_cst_id" });

@@ -20,7 +20,8 @@ namespace wapro2sklep.tests.Allegro003
     [Collection("Windows Forms display")]
     public class ConnectionSetupTests
     {
-        private class Stored : IDbConnectionConfigurationParameters
+        // Connection settings as a test stores them (shared by the tests that open a connection dialog or an ERP connection).
+        internal class Stored : IDbConnectionConfigurationParameters
         {
             public string Server { get; set; }
             public string DatabaseName { get; set; }

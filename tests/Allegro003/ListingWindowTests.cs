@@ -233,20 +233,6 @@ namespace wapro2sklep.tests.Allegro003
             }
         }
 
-        private class Stored : IDbConnectionConfigurationParameters
-        {
-            public string Server { get; set; }
-            public string DatabaseName { get; set; }
-            public string SecondDatabaseName { get; set; }
-            public string UserName { get; set; }
-            public string Password { get; set; }
-            public string AppUserName { get; set; }
-            public string AppPassword { get; set; }
-            public bool IsWindowsAuthentication { get; set; }
-            public bool IsNavireo { get; set; }
-            public void Save() { }
-        }
-
         [Fact]
         public void Zamowienia_hands_the_imported_orders_to_the_erp()
         {
@@ -262,7 +248,7 @@ namespace wapro2sklep.tests.Allegro003
             {
                 sql.Procedures["sp_SetSymbol"] = () => new Dictionary<string, object> { { "@symbol", "KUB-1" }, { "@cena", 23m }, { "@jms", "szt." } };
                 RESTApi.ApiUrl = server.Url;
-                var config = new Stored { Server = "127.0.0.1," + sql.Port, DatabaseName = "Firma", UserName = "sa", Password = CryptoDES.Encrypt("x", CryptoKey.getCryptoKey()) };
+                var config = new ConnectionSetupTests.Stored { Server = "127.0.0.1," + sql.Port, DatabaseName = "Firma", UserName = "sa", Password = CryptoDES.Encrypt("x", CryptoKey.getCryptoKey()) };
                 using (var window = new allegro_api.Formatki.Allegro.a_zamowienia(config, sql.ConnStr, sql.ConnStr, "emow2s", "Firma", "wapro2sklep")
                 {
                     IdFirmy = 1,

@@ -46,24 +46,10 @@ namespace wapro2sklep.tests.Main007
             }
         }
 
-        private class Stored : IDbConnectionConfigurationParameters
-        {
-            public string Server { get; set; }
-            public string DatabaseName { get; set; }
-            public string SecondDatabaseName { get; set; }
-            public string UserName { get; set; }
-            public string Password { get; set; }
-            public string AppUserName { get; set; }
-            public string AppPassword { get; set; }
-            public bool IsWindowsAuthentication { get; set; }
-            public bool IsNavireo { get; set; }
-            public void Save() { }
-        }
-
         [Fact]
         public void DatabaseDialog_WithASecondDatabase_ChangesTheErpDatabase()
         {
-            var stored = new Stored { Server = "127.0.0.1," + sql.Port, DatabaseName = "Firma", SecondDatabaseName = "Firma_Sklep1", UserName = "sa", Password = "x" };
+            var stored = new Allegro003.ConnectionSetupTests.Stored { Server = "127.0.0.1," + sql.Port, DatabaseName = "Firma", SecondDatabaseName = "Firma_Sklep1", UserName = "sa", Password = "x" };
             var app = new ApplicationParameters { AppName = "wapro2sklep", IdUstawienia = 1 };
             // Form1.polaczenieZBazaDanychToolStripMenuItem_Click with the shop's uDB.dbMultiple set
             using (var dialog = new dbConfig(new DbConnectionConfiguration(stored, null, app), app, stored, null, true, false))

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Configuration;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using bralaVik.Rejestry.Helpers;
@@ -14,7 +17,8 @@ namespace wapro2sklep.tests.Main007
 {
     /// <summary>
     /// Sklep > Zamówienia: s_zam built as Form1.OtwarcieFormatkiZamowien builds it, its load ending
-    /// (bWload_RunWorkerCompleted) with the rows the load (s_zam.Zaladunek) makes of a shop's order.
+    /// (bWload_RunWorkerCompleted) with the rows the load (s_zam.Zaladunek) makes of a shop's order,
+    /// and its export ("Eksportuj zamówienia") writing the ticked order into WAPRO MAG, then its report (s_zam_rap).
     /// </summary>
     [Collection("Windows Forms display")]
     public class OrdersWindowTests
@@ -70,6 +74,75 @@ namespace wapro2sklep.tests.Main007
                 // Ticking the window's own column ticks the order for the export.
                 row.Cells["clmn_choosen"].Value = false;
                 Assert.False(w.Form.showOrder[0].Import);
+            }
+        }
+
+        [Fact]
+        public void ExportSendsTheOrdersDocumentToWaproAndTheReportOpensWithItsRow()
+        {
+            // WAPRO MAG: the retail customer DETAL is 77, the new order 900. The stand-in gives no
+            // return value for the line's procedure, so the import stops after sending the line.
+            using (var sql = new TdsLoginServer
+            {
+                Results = text =>
+                {
+                    if (!text.Contains("FROM KONTRAHENT WHERE NAZWA") && !(text.Contains("[ZAMOWIENIE]") && text.Contains("DESC"))) return null;
+                    var t = new DataTable();
+                    t.Columns.Add("value", typeof(int));
+                    t.Rows.Add(text.Contains("KONTRAHENT") ? 77 : 900);
+                    return t;
+                }
+            })
+            using (var w = new s_zamWindow(sql.ConnStr))
+            {
+                // The export opens the default ERP database of the stored login (Open(null)): the stand-in.
+                Type login = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
+                login.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
+                login.GetProperty("cmdUser").SetValue(null, "sa");
+                login.GetProperty("cmdPwd").SetValue(null, "x");
+                Formatki.Sklep.s_zam_rap report = null;
+                try
+                {
+                    w.Form.uProdukty = new Produkty(sql.ConnStr, "Produkty", 1) { StatusPrzyjecia = 1, SubMagazyn = 1, PustyNipDetal = true, SymbolWymuszonegoKontrahenta = "DETAL" };
+                    w.Form.uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1);
+                    // The loaded order (as the load leaves it), ticked for the export.
+                    var order = new dok { Id = 501, Numer = "501", Data = "2026-12-10", Waluta = "PLN", F_Nazwa = "Jan Kowalski", F_NIP = "", Suma = 135.30m };
+                    order.Linie.Add(new dok_line { ERP_ID = 5, Symbol = "KUB-1", Ilosc = 1, CenaNetto = 110m, CenaBrutto = 135.30m, VatS = "23", VatW = 0.23m });
+                    typeof(Formatki.Sklep.s_zam).GetField("lOrders", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w.Form, new List<dok> { order });
+                    w.Form.showOrder.Add(new OrderViewModel { Id = 501, Import = true, Number = "501", Customer = "Jan Kowalski" });
+
+                    // A message box (the report's error) is answered and noted from inside its own loop.
+                    var messages = new List<string>();
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(box.Text); box.Close(); }
+                    };
+                    timer.Start();
+                    typeof(Formatki.Sklep.s_zam).GetMethod("butExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w.Form, new object[] { null, EventArgs.Empty });
+                    for (var end = DateTime.Now.AddSeconds(60); report == null && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    {
+                        Application.DoEvents();
+                        report = Application.OpenForms.OfType<Formatki.Sklep.s_zam_rap>().FirstOrDefault();
+                    }
+                    Application.DoEvents();
+                    timer.Dispose();
+
+                    Assert.Contains(sql.Requests, r => r.Contains("[RM_DodajZamowienie]"));
+                    Assert.Contains(sql.Requests, r => r.Contains("[RM_DodajPozycjeZamowienia]"));
+                    Assert.NotNull(report);
+                    Assert.Empty(messages);
+                    var grid = (RadGridView)typeof(Formatki.Sklep.s_zam_rap).GetField("dGVrap", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
+                    GridViewRowInfo row = Assert.Single(grid.Rows);
+                    Assert.Equal(501L, row.Cells["Id"].Value);
+                    Assert.Equal("Jan Kowalski", row.Cells["Klient"].Value);
+                    Assert.False(grid.Columns["Document"].IsVisible);
+                }
+                finally
+                {
+                    report?.Dispose();
+                    foreach (string name in new[] { "cmdServer", "cmdUser", "cmdPwd" }) login.GetProperty(name).SetValue(null, null);
+                }
             }
         }
     }

@@ -26,5 +26,11 @@ namespace bralaVik.web
         public string Shop { get; set; }
 
         public List<TimeDebug> Debugs { get; set; }
+
+        // The report window (s_zam_rap) has these columns and keeps them hidden.
+        public string Document { get; set; }
+        public string Message { get; set; }
+        public string History { get; set; }
+        public string Detail { get; set; }
     }
 }

@@ -352,6 +352,7 @@ namespace wapro2sklep
                 frm.uWebserwis = uWebserwis;
                 frm.uProdukty = uProdukty;
                 frm.uSMS = uSMS;
+                frm.evLog = evLog();
                 frm.wTle = parametryLiniiPolecen.Exit;
                 frm.Show();
             }

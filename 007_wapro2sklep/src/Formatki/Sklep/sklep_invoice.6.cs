@@ -166,9 +166,11 @@ namespace wapro2sklep.Formatki.Sklep
             radWaitingBar1.Visible = false;
 
             // In background mode nobody is watching the form, so it closes as soon as the export
-            // finishes.
+            // finishes; it is enabled again first (the load disabled it), as a disabled form
+            // ignores Close under Mono.
             if (wTle)
             {
+                Enabled = true;
                 Close();
             }
 

@@ -189,7 +189,8 @@ namespace wapro2sklep
         /// Opens the Allegro listing window (a_aukcje_nowe) with the settings its items name:
         /// the method (Dokładna, Przyrostowa; 0 where the item names none), stock only (WithoutPrice), prices only (WithoutQty),
         /// only differing offers (OnlyDifference), the ended offers to resume (Wznawianie), under the
-        /// same connection and licence checks as the other Allegro items.
+        /// same connection and licence checks as the other Allegro items; a command-line run opens it
+        /// in background mode (wTle).
         /// </summary>
         private void OtwarcieWystawiania(int trybPracy, bool withoutPrice, bool withoutQty, bool onlyDifference, bool wznawianie = false)
         {
@@ -211,7 +212,8 @@ namespace wapro2sklep
                     WithoutPrice = withoutPrice,
                     WithoutQty = withoutQty,
                     OnlyDifference = onlyDifference,
-                    Wznawianie = wznawianie
+                    Wznawianie = wznawianie,
+                    wTle = parametryLiniiPolecen.Exit
                 };
                 frm.Show();
             }
@@ -287,6 +289,7 @@ namespace wapro2sklep
                     case parametryLiniiPolecen.Polecenia.FakturyImport: OtwarcieFaktur(); break;
                     case parametryLiniiPolecen.Polecenia.ParagonyImport: OtwarcieParagonow(); break;
                     case parametryLiniiPolecen.Polecenia.Faktury: fakturyIZamówieniaToolStripMenuItem_Click(this, EventArgs.Empty); break;
+                    case parametryLiniiPolecen.Polecenia.AktualizacjaAllegro: OtwarcieWystawiania((int)parametryLiniiPolecen.Metoda, false, false, parametryLiniiPolecen.OnlyDifference); break;
                 }
             }
             Form okno = MdiChildren.Except(okna).FirstOrDefault();

@@ -1,10 +1,15 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using allegro_api.Formatki;
+using allegro_api.obiekty.Allegro;
 using bralaVik.Rejestry.Helpers;
+using Newtonsoft.Json.Linq;
 using SqlServerStandIn;
 using wapro2sklep.Formatki.Wapro;
+using wapro2sklep.tests.Eksport004;
 using wapro2sklep.tests.Parcel004;
 using Xunit;
 using P = wapro2sklep.Form1.parametryLiniiPolecen;
@@ -27,6 +32,7 @@ namespace wapro2sklep.tests.Main007
             "xmlns:ns1=\"http://www.goshop.pl/\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
             "SOAP-ENV:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><SOAP-ENV:Body><ns1:doAuthResponse>" +
             "<return xsi:type=\"xsd:boolean\">true</return></ns1:doAuthResponse></SOAP-ENV:Body></SOAP-ENV:Envelope>"));
+        readonly string allegroUrl = RESTApi.ApiUrl;
 
         public ScheduledRunTests()
         {
@@ -36,6 +42,7 @@ namespace wapro2sklep.tests.Main007
         public void Dispose()
         {
             Reset();
+            RESTApi.ApiUrl = allegroUrl;
             shop.Dispose();
             sql.Dispose();
         }
@@ -48,6 +55,7 @@ namespace wapro2sklep.tests.Main007
                 typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters").GetProperty(name).SetValue(null, null);
             Form1.IsConnection = Form1.FirstRun = false;
             Form1.SklepId = 0;
+            Form1.czyJestPolaczenieAllegro = null;
         }
 
         static object Field(Form1 form, string name)
@@ -115,6 +123,57 @@ namespace wapro2sklep.tests.Main007
             Assert.False(window.UkryjNiezaktualizowane);
             Assert.True(windowClosed);
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void AllegroUpdateTaskOpensTheListingWindowInBackgroundWhichSendsTheOffersAndTheProgramClosesWithIt()
+        {
+            using (var allegro = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "{\"id\":\"x\"}" }))
+            {
+                RESTApi.ApiUrl = allegro.Url;
+                // The shop's Allegro account (a token valid for a day), one offer whose quantity on
+                // Allegro differs (so -onlyDifference loads it) and its product's ERP price.
+                sql.Results = q =>
+                {
+                    if (q.Contains("sklepy_ustawienia") && q.Contains(@"Allegro\Allegro"))
+                        return CourierSettingsWindowsTests.SettingRows(@"Allegro\Allegro", ("RESTAccessToken", HelpersRejestry.Encode("token-2", true, false, "string")),
+                            ("RESTAccessTokenExpires", HelpersRejestry.Encode(DateTime.Now.AddDays(1), true, false, "DateTime?")));
+                    if (q.Contains("CENA_ARTYKULU"))
+                        return CourierSettingsWindowsTests.Table("ID_ARTYKULU:int,CENA_BRUTTO:decimal", new object[] { 11, 12.5m });
+                    if (!q.Contains("AS [au_Id]")) return null;
+                    var t = new DataTable();
+                    foreach (var c in new[] { "au_Id:long", "au_Sklep:int", "au_Aukcja:long", "au_Subiekt:int", "au_Symbol", "au_Ilosc:int", "au_AktIlosc:int", "au_Cena:decimal", "au_AktCena:decimal" })
+                        t.Columns.Add(c.Split(':')[0], c.EndsWith(":long") ? typeof(long) : c.EndsWith(":int") ? typeof(int) : c.EndsWith(":decimal") ? typeof(decimal) : typeof(string));
+                    t.Rows.Add(1L, 1, 7001L, 11, "S-11", 5, 2, 10m, 10m);
+                    return t;
+                };
+                var form = Start(true, "-conf=1", "--allegroAktualizacja", "--incremental", "-onlyDifference");
+                a_aukcje_nowe window = null;
+                bool windowClosed = false;
+                form.MdiChildActivate += (s, e) =>
+                {
+                    if (window == null && form.ActiveMdiChild is a_aukcje_nowe opened)
+                    {
+                        window = opened;
+                        window.FormClosed += (s2, e2) => windowClosed = true;
+                    }
+                };
+
+                Run(form, () => form.IsDisposed);
+                Assert.NotNull(window);
+                Assert.True(window.wTle);
+                Assert.Equal((int)P.Metody.Przyrostowa, window.TrybPracy);
+                Assert.True(window.OnlyDifference);
+                Assert.False(window.WithoutPrice || window.WithoutQty);
+                var qty = allegro.Requests.Single(r => r.Path.StartsWith("/sale/offer-quantity-change-commands/"));
+                Assert.Equal("Bearer token-2", qty.Headers["Authorization"]);
+                Assert.Equal(5, (int)JObject.Parse(qty.Body)["modification"]["value"]);
+                var price = allegro.Requests.Single(r => r.Path.StartsWith("/offers/7001/change-price-commands/"));
+                Assert.Equal(12.5m, (decimal)JObject.Parse(price.Body)["input"]["buyNowPrice"]["amount"]);
+                Assert.Contains(sql.Requests, r => r.Contains("Eksport: Ofert: 1, błędów: 0"));
+                Assert.True(windowClosed);
+                Assert.True(form.IsDisposed);
+            }
         }
 
         [Fact]

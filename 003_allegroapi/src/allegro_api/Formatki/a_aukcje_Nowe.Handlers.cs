@@ -166,6 +166,11 @@ namespace allegro_api.Formatki
             if (e.Error != null)
             {
                 if (this.evLog != null) this.evLog.WriteEntry("Ładowanie aukcji allegro. Opis: " + e.Error.Message, bralaVik.Helpers.New.EventType.Error);
+                if (this.wTle)
+                {
+                    this.Close();
+                    return;
+                }
                 MessageBox.Show(this, e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -175,6 +180,14 @@ namespace allegro_api.Formatki
 
             this.dGProdukty.DataSource = this.Auctions;
             this.ileProduktow = this.Auctions.Count;
+
+            // In background mode (a scheduled run) every loaded offer is marked and the export
+            // starts at once; the window closes when it ends.
+            if (this.wTle)
+            {
+                this.Auctions.ForEach(a => a.Eksport = true);
+                this.butExport_Click(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
@@ -329,6 +342,12 @@ namespace allegro_api.Formatki
             if (bledy.Count > 0)
                 tekst += Environment.NewLine + string.Join(Environment.NewLine, bledy.Take(20));
             this.dGProdukty.MasterTemplate.Refresh();
+            // In background mode the report goes to the event log only.
+            if (this.wTle)
+            {
+                if (this.evLog != null) this.evLog.WriteEntry(tytul + ": " + tekst, bledy.Count > 0 ? bralaVik.Helpers.New.EventType.Warning : bralaVik.Helpers.New.EventType.Information);
+                return;
+            }
             MessageBox.Show(this, tekst, tytul, MessageBoxButtons.OK, bledy.Count > 0 ? MessageBoxIcon.Warning : MessageBoxIcon.Information);
         }
 
@@ -472,18 +491,21 @@ namespace allegro_api.Formatki
             if (e.Error != null)
             {
                 if (this.evLog != null) this.evLog.WriteEntry("Eksport aukcji allegro. Opis: " + e.Error.Message, bralaVik.Helpers.New.EventType.Error);
-                MessageBox.Show(this, e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                if (!this.wTle)
+                    MessageBox.Show(this, e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
-            if (e.Cancelled)
+            else if (e.Cancelled)
             {
                 this.dGProdukty.MasterTemplate.Refresh();
-                return;
+            }
+            else
+            {
+                var wynik = (Tuple<List<string>, int>)e.Result;
+                this.Raport("Eksport", wynik.Item1, wynik.Item2);
             }
 
-            var wynik = (Tuple<List<string>, int>)e.Result;
-            this.Raport("Eksport", wynik.Item1, wynik.Item2);
+            if (this.wTle)
+                this.Close();
         }
 
         /// <summary>

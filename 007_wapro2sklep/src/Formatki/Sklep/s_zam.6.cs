@@ -370,6 +370,7 @@ namespace wapro2sklep.Formatki.Sklep
             butPrzerwa.Enabled = false;
             if (this.wTle)
             {
+                this.Enabled = true;
                 this.Close();
             }
         }

@@ -1422,6 +1422,7 @@ namespace wapro2sklep.Formatki.Sklep
             butPrzerwa.Enabled = false;
             if (wTle)
             {
+                Enabled = true;
                 Close();
             }
         }

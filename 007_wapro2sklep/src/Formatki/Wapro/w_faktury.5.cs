@@ -29,6 +29,7 @@ namespace wapro2sklep.Formatki.Wapro
             }
             else
             {
+                Enabled = true;
                 Close();
             }
             butExport.Enabled = true;

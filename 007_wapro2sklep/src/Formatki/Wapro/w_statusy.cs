@@ -643,6 +643,7 @@ namespace wapro2sklep.Formatki.Wapro
             // In background mode the form closes after one export run.
             if (wTle)
             {
+                Enabled = true;
                 Close();
                 return;
             }

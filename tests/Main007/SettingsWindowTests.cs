@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using bralaVik.Rejestry.Helpers;
 using SqlServerStandIn;
+using Telerik.WinControls.UI;
 using wapro2sklep.Formatki.Sklep;
 using Xunit;
 
@@ -42,14 +43,14 @@ namespace wapro2sklep.tests.Main007
         static T Control<T>(s_ustawienia form, string name) =>
             (T)typeof(s_ustawienia).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
-        // Runs the window's message loop until done() holds; a message box it shows is noted and closed.
+        // Runs the window's message loop until done() holds; a message box it shows is noted and answered Yes.
         void Pump(Func<bool> done)
         {
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(box.Text); box.Close(); }
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(box.Text); box.DialogResult = DialogResult.Yes; }
                 };
                 timer.Start();
                 var watch = Stopwatch.StartNew();
@@ -127,6 +128,87 @@ namespace wapro2sklep.tests.Main007
 
                 Assert.Equal(3, stored.InvoiceFiskalBrand);
                 Assert.Equal(1, stored.ReceiptFiscalBrand);
+            }
+        }
+
+        // The VAT map (its tab): the shop's tax_map rows with the rate under the names the context menu writes, the
+        // ERP's VAT rates it offers, and its "Zapisz" (Produkty.ZapiszMapeVAT) storing the rate set on a row.
+        [Fact]
+        public void TheVatMapShowsTheShopsRowsAndTheRatesAndItsSaveStoresTheRateSet()
+        {
+            sql.Results = text =>
+            {
+                var t = new System.Data.DataTable();
+                if (text.Contains("STAWKA_VAT"))
+                {
+                    t.Columns.Add("Id"); t.Columns.Add("Nazwa"); t.Columns.Add("Magazyn", typeof(int));
+                    t.Rows.Add("23", "23", 0); t.Rows.Add("8", "8", 0); t.Rows.Add("7", "DE 19", 1);
+                }
+                else if (text.Contains("FROM [dbo].[tax_map]"))
+                {
+                    t.Columns.Add("tax_Id", typeof(int)); t.Columns.Add("tax_Sklep", typeof(int)); t.Columns.Add("tax_Kraj"); t.Columns.Add("tax_NewVatId");
+                    t.Columns.Add("tax_IsCompany", typeof(bool)); t.Columns.Add("tax_NegativeVerified", typeof(bool));
+                    t.Rows.Add(9, 1, "PL", "23", false, false);
+                }
+                else if (text.Contains("UPDATE [dbo].[tax_map]")) t.Rows.Add();
+                else return null;
+                return t;
+            };
+            var stored = Stored();
+            using (var form = Open(stored))
+            {
+                var map = Control<RadGridView>(form, "rGVMapaVAT");
+                Assert.Equal(3, Control<RadGridView>(form, "dGVStawki").RowCount);
+                Assert.Equal("23", Assert.Single(map.Rows).Cells["Id wapro"].Value);
+
+                map.Rows[0].Cells["Id wapro"].Value = "8";
+                stored.ZapiszMapeVAT(map);
+
+                Assert.Contains(sql.Requests, r => r.Contains("UPDATE [dbo].[tax_map]") && r.Contains("[tax_NewVatId]"));
+                Assert.Equal("8", ((wapro2sklep.model.tax_map)map.Rows[0].DataBoundItem).tax_NewVatId);
+                // The grid can still show each cell of the row once the loading and saving contexts are gone.
+                foreach (var column in map.Columns) Assert.Null(Record.Exception(() => map.Rows[0].Cells[column.Name].Value));
+            }
+        }
+
+        // The printer test (the fiscal tab's button): the ERP's fiscal device list and the program's FiscalDevice row
+        // come from the database; the Posnet printer answers on this machine at the row's host and channel.
+        [Fact]
+        public void ThePrinterTestReachesThePosnetPrinterOfTheChosenDevice()
+        {
+            using (var printer = new Erp009.FiscalDevice(c => c.Name == "108001" ? "0\tPTUA=23%" : "0"))
+            {
+                sql.Results = text =>
+                {
+                    var t = new System.Data.DataTable();
+                    if (text.Contains("pt_618435ecitsikser"))
+                    {
+                        t.Columns.Add("ID", typeof(int)); t.Columns.Add("name"); t.Columns.Add("seriaID");
+                        t.Rows.Add(4, "Kasa 1", "K1");
+                    }
+                    else if (text.Contains("FROM FiscalDevice"))
+                    {
+                        foreach (var c in new[] { "fiscaldevice_Id", "fiscaldevice_COM", "fiscaldevice_Channel", "fiscaldevice_Speed" }) t.Columns.Add(c, typeof(int));
+                        t.Columns.Add("fiscaldevice_DYN_IP_HOST");
+                        t.Rows.Add(4, 0, printer.Port, 9600, "127.0.0.1");
+                    }
+                    else return null;
+                    return t;
+                };
+                var stored = Stored();
+                stored.ReceiptUrzadzenieFiskalne = 4;
+                using (var form = Open(stored))
+                {
+                    var button = Control<RadButton>(form, "butCheckFiskalPrinter");
+                    for (Control c = button; c != null; c = c.Parent) if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+                    messages.Clear();
+                    form.BeginInvoke(new Action(button.PerformClick));
+                    Pump(() => messages.Count >= 2);
+
+                    // "Czy uwzględnić stawkę VAT?" answered Yes: a one-line test receipt.
+                    Assert.Contains(printer.Calls, c => c.Name == "108" && c.Arguments.StartsWith("Zadruk\t"));
+                    Assert.Equal(new[] { "Pytanie", "Sprawdzenie drukarki fiskalnej" }, messages);
+                }
             }
         }
     }

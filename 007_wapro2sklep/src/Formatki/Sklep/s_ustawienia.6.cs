@@ -127,31 +127,37 @@ namespace wapro2sklep.Formatki.Sklep
                 using (model.emow2s dc = new model.emow2s(this.ConnEmo.ConnectionString))
                 {
                     // The lookup columns get their data sources before the grid rows are bound, so
-                    // each cell can resolve its stored code to a display name. This assumes DSA
-                    // and its ModuleVAT, TaxRate, ClassVAT and TypePodmiotu tables are already
-                    // loaded; otherwise the exception is caught below and only logged.
+                    // each cell can resolve its stored code to a display name. Each is bound only
+                    // when the ERP loaded its ModuleVAT, TaxRate, ClassVAT or TypePodmiotu table
+                    // into DSA (WAPRO MAG loads none of them), as the source grid binds its own.
                     GridViewComboBoxColumn comboBox = this.rGVMapaVAT.Columns["moduleVAT"] as GridViewComboBoxColumn;
-                    comboBox.DataSource = new BindingSource(DSA.Tables["ModuleVAT"].DefaultView, null);
+                    if (ExistsTable("ModuleVAT"))
+                        comboBox.DataSource = new BindingSource(DSA.Tables["ModuleVAT"].DefaultView, null);
                     comboBox.DisplayMember = "NazwaBazowa";
                     comboBox.ValueMember = "RBazowa";
 
                     GridViewComboBoxColumn comboBox1 = this.rGVMapaVAT.Columns["taxRateVAT"] as GridViewComboBoxColumn;
-                    comboBox1.DataSource = new BindingSource(DSA.Tables["TaxRate"].DefaultView, null);
+                    if (ExistsTable("TaxRate"))
+                        comboBox1.DataSource = new BindingSource(DSA.Tables["TaxRate"].DefaultView, null);
                     comboBox1.DisplayMember = "NazwaStawka";
                     comboBox1.ValueMember = "RBazowa";
 
                     GridViewComboBoxColumn comboBox2 = this.rGVMapaVAT.Columns["classVAT"] as GridViewComboBoxColumn;
-                    comboBox2.DataSource = new BindingSource(DSA.Tables["ClassVAT"].DefaultView, null);
+                    if (ExistsTable("ClassVAT"))
+                        comboBox2.DataSource = new BindingSource(DSA.Tables["ClassVAT"].DefaultView, null);
                     comboBox2.DisplayMember = "NazwaBazowa";
                     comboBox2.ValueMember = "RBazowa";
 
                     GridViewComboBoxColumn comboBox3 = this.rGVMapaVAT.Columns["subjectTypeVAT"] as GridViewComboBoxColumn;
-                    comboBox3.DataSource = new BindingSource(DSA.Tables["TypePodmiotu"].DefaultView, null);
+                    if (ExistsTable("TypePodmiotu"))
+                        comboBox3.DataSource = new BindingSource(DSA.Tables["TypePodmiotu"].DefaultView, null);
                     comboBox3.DisplayMember = "NazwaBazowa";
                     comboBox3.ValueMember = "RBazowa";
 
 					// Only mappings belonging to this settings record are shown, matched on
-					// tax_Sklep.
+					// tax_Sklep. The rows outlive dc (and the context that saves them), so they are
+					// plain tax_map objects whose Sklepy the grid reads as not loaded.
+					dc.Configuration.ProxyCreationEnabled = false;
 					this.rGVMapaVAT.DataSource = (from a in dc.tax_maps
 												  where a.tax_Sklep == IdUstawienia
 												  select a).ToList();

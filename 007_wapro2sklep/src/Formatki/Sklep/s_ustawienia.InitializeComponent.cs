@@ -3728,6 +3728,7 @@ namespace wapro2sklep.Formatki.Sklep
             this.bWUsunCzasRealizacji.RunWorkerCompleted += this.bWUsunCzasRealizacji_RunWorkerCompleted;
             this.butAddServer.Click += this.butAddServer_Click;
             this.butAddUwaga.Click += this.butAddUwaga_Click;
+            this.butCheckFiskalPrinter.Click += this.radButton1_Click;
             this.butCheckPrintInvoice.Click += this.butCheckPrintInvoice_Click;
             this.butNewUser.Click += this.butNewUser_Click;
             this.butReceiptOnline.Click += this.butReceiptOnline_Click;

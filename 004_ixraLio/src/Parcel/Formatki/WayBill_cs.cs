@@ -1508,27 +1508,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
                 }
                 else if (ActionId == Action.SendToErp)
                 {
-                    var lOrders = new List<UniversalControl.Order>();
-                    using var ctx = new ModelPackage(ConnStrEmo);
-                    {
-                        var waybills = ctx.Waybills.Where(a => a.Setting == IdUstawienia && a.LaterAddToERP == true ).ToList();
-
-                        foreach (var item in waybills)
-                        {
-                            // A missing DocumentId is sent as 0, and missing flag or shipping
-                            // values as 0.
-                            lOrders.Add(new UniversalControl.Order
-                            {
-                                Id = item.DocumentId ?? 0,
-                                Number = item.DocumentNumber,
-                                TrackingNumber = item.TrackingNumber,
-                                ChangeFlag = item.FlagId ?? 0,
-                                ChangeShippingERP = item.ShippingERP ?? 0,
-                                IsSent = true
-
-                            });
-                        }
-                    }
+                    var lOrders = OrdersKeptForERP(ConnStrEmo, IdUstawienia);
 
                     // An empty queue is reported as a warning, and AddToERP is not called.
                     if(lOrders.Count == 0)
@@ -2840,6 +2820,38 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+    
+
+        /// <summary>
+        /// The waybills of the shop settings idUstawienia kept for a later ERP update
+        /// (LaterAddToERP), each as the order AddToERP writes: its document, number, tracking
+        /// number, flag and carrier.
+        /// </summary>
+        public static List<UniversalControl.Order> OrdersKeptForERP(string connStrEmo, int idUstawienia)
+        {
+            var lOrders = new List<UniversalControl.Order>();
+            using var ctx = new ModelPackage(connStrEmo);
+            {
+                var waybills = ctx.Waybills.Where(a => a.Setting == idUstawienia && a.LaterAddToERP == true ).ToList();
+
+                foreach (var item in waybills)
+                {
+                    // A missing DocumentId is sent as 0, and missing flag or shipping
+                    // values as 0.
+                    lOrders.Add(new UniversalControl.Order
+                    {
+                        Id = item.DocumentId ?? 0,
+                        Number = item.DocumentNumber,
+                        TrackingNumber = item.TrackingNumber,
+                        ChangeFlag = item.FlagId ?? 0,
+                        ChangeShippingERP = item.ShippingERP ?? 0,
+                        IsSent = true
+
+                    });
+                }
+            }
+            return lOrders;
         }
     }
 }

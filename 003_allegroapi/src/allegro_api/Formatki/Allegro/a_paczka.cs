@@ -65,22 +65,7 @@ namespace allegro_api.Formatki.Allegro
         /// </summary>
         private List<UniversalControl.Order> WyslijDoERP()
         {
-            var lOrders = new List<UniversalControl.Order>();
-            using (var ctx = new ixraLio.Parcel.model.ModelPackage(this.ConnStrEmo))
-            {
-                foreach (var item in ctx.Waybills.Where(a => a.Setting == this.IdUstawienia && a.LaterAddToERP == true).ToList())
-                {
-                    lOrders.Add(new UniversalControl.Order
-                    {
-                        Id = item.DocumentId ?? 0,
-                        Number = item.DocumentNumber,
-                        TrackingNumber = item.TrackingNumber,
-                        ChangeFlag = item.FlagId ?? 0,
-                        ChangeShippingERP = item.ShippingERP ?? 0,
-                        IsSent = true
-                    });
-                }
-            }
+            var lOrders = WayBill_cs.OrdersKeptForERP(this.ConnStrEmo, this.IdUstawienia);
             if (lOrders.Count > 0)
             {
                 Orders_cs.AddToERP(new UniversalControl.InuputMakeShipping

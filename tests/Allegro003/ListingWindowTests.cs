@@ -240,14 +240,24 @@ namespace wapro2sklep.tests.Allegro003
                 + "\"buyer\":{\"id\":\"501\",\"email\":\"k@x.pl\",\"login\":\"kupiec\",\"firstName\":\"Jan\",\"lastName\":\"Nowak\",\"address\":{\"street\":\"Polna 1\",\"city\":\"Kraków\",\"postCode\":\"30-001\",\"countryCode\":\"PL\"}},"
                 + "\"payment\":{\"type\":\"ONLINE\",\"id\":\"p1\",\"paidAmount\":{\"amount\":\"123.00\"}},\"fulfillment\":{\"status\":\"NEW\"},"
                 + "\"delivery\":{\"address\":{\"firstName\":\"Jan\",\"lastName\":\"Nowak\",\"street\":\"Polna 1\",\"city\":\"Kraków\",\"zipCode\":\"30-001\",\"countryCode\":\"PL\"},\"method\":{\"name\":\"Kurier\"},\"cost\":{\"amount\":\"0.00\"}},"
-                + "\"invoice\":{\"required\":false},"
+                + "\"invoice\":{\"required\":true,\"address\":{\"street\":\"Polna 1\",\"city\":\"Kraków\",\"zipCode\":\"30-001\",\"countryCode\":\"PL\",\"company\":{\"name\":\"Kubki Sp. z o.o.\",\"taxId\":\"5861234567\"}}},"
                 + "\"lineItems\":[{\"offer\":{\"id\":7700,\"name\":\"Kubek\"},\"quantity\":1,\"price\":{\"amount\":\"123.00\"},\"selectedAdditionalServices\":[],\"boughtAt\":\"2024-05-02T10:00:00Z\"}]}],"
                 + "\"count\":1,\"totalCount\":1}";
             using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = form }))
             using (var sql = new TdsLoginServer())
             {
                 sql.Procedures["sp_SetSymbol"] = () => new Dictionary<string, object> { { "@symbol", "KUB-1" }, { "@cena", 23m }, { "@jms", "szt." } };
+                // WAPRO MAG knows the company buyer by its NIP.
+                var kontrahent = new System.Data.DataTable();
+                kontrahent.Columns.Add("ID_KONTRAHENTA", typeof(int));
+                kontrahent.Rows.Add(77);
+                sql.Results = q => q.Contains("FROM KONTRAHENT WHERE NIP = @wartosc") ? kontrahent : null;
                 RESTApi.ApiUrl = server.Url;
+                // The retail customer is forced only for buyers without NIP.
+                var produkty = Produkty();
+                produkty.CzyWymusicSymbolKontrahenta = true;
+                produkty.CzyWymusicSymbolBezNip = true;
+                produkty.SymbolWymuszonegoKontrahenta = "DETAL";
                 var config = new ConnectionSetupTests.Stored { Server = "127.0.0.1," + sql.Port, DatabaseName = "Firma", UserName = "sa", Password = CryptoDES.Encrypt("x", CryptoKey.getCryptoKey()) };
                 using (var window = new allegro_api.Formatki.Allegro.a_zamowienia(config, sql.ConnStr, sql.ConnStr, "emow2s", "Firma", "wapro2sklep")
                 {
@@ -255,7 +265,7 @@ namespace wapro2sklep.tests.Allegro003
                     IdProgramu = 3,
                     IdUstawienia = 3,
                     uAllegro = Allegro(),
-                    uProdukty = Produkty(),
+                    uProdukty = produkty,
                     VatMaps = new List<lormeVan.Set.Zamowienia.VatMap>()
                 })
                 {
@@ -268,6 +278,9 @@ namespace wapro2sklep.tests.Allegro003
 
                     Assert.Contains(sql.Requests, q => q.Contains("FROM ZAMOWIENIE WHERE NR_ZAM_KLIENTA = @numer"));
                     Assert.Contains(boxes, b => b.Contains("7700: "));
+                    Assert.Contains(sql.Requests, q => q.Contains("FROM KONTRAHENT WHERE NIP = @wartosc"));
+                    Assert.DoesNotContain(sql.Requests, q => q.Contains("FROM KONTRAHENT WHERE NAZWA = @wartosc"));
+                    Assert.DoesNotContain(boxes, b => b.Contains("Nie znaleziono kontrahenta"));
                     window.Close();
                 }
             }

@@ -96,6 +96,11 @@ namespace wapro2sklep.tests.Allegro028
                     form.Show();
                     Assert.Contains("@FirmaId", Sent(sql, "902494"));
                     Assert.NotNull(Sent(sql, "select * from allegro_TabKategorie where kat_Sklep=@id"));   // Allegro's side: the shop's stored categories first
+                    // The category was mapped to Allegro's 66 with price list 2 and template 5.
+                    string select = Sent(sql, "FROM [dbo].[allegro_kategorie_mapa]");
+                    Answer(sql, select.Substring(select.IndexOf("SELECT", StringComparison.Ordinal), 40), () => EntityRow(select, typeof(wapro2sklep.model.allegro_kategorie_mapa),
+                        new Dictionary<string, object> { { "akm_Kategoria", 5 }, { "akm_Sklep", 4 }, { "akm_Mapa", 66 }, { "akm_Cennik", 2L }, { "akm_Szablon", 5L } }));
+                    Answer(sql, "DELETE [dbo].[allegro_kategorie_mapa]", () => Changed(1));
 
                     var grid = (global::Telerik.WinControls.UI.RadGridView)form.Controls["gvKategorie"];
                     Assert.Equal("Telefony", grid.Rows[0].Cells["NAZWA"].Value);
@@ -104,6 +109,12 @@ namespace wapro2sklep.tests.Allegro028
 
                     string insert = Sent(sql, "INSERT [dbo].[allegro_kategorie_mapa]");
                     Assert.Contains("[akm_Kategoria], [akm_Sklep], [akm_Mapa]", insert);
+                    Assert.Contains("VALUES (@0, @1, @2, @3, @4,", insert);
+                    // The moved row keeps the old one's price list and template: @3 and @4 are bigints (type 0x26, 8 bytes) 2 and 5.
+                    string values = BitConverter.ToString(System.Text.Encoding.Unicode.GetBytes(insert));
+                    Assert.Contains("40-00-33-00-00-26-08-08-02-00", values);
+                    Assert.Contains("40-00-34-00-00-26-08-08-05-00", values);
+                    Assert.NotNull(Sent(sql, "DELETE [dbo].[allegro_kategorie_mapa]"));
                 }
             }
         }

@@ -65,7 +65,7 @@ namespace wapro2sklep.tests.Parcel004
                     q.Contains("[dbo].[Deliveries]") ? Rows(new model.Delivery { delivery_Id = 8, delivery_Name = "Furgonetka DPD", delivery_Setting = 1, delivery_Template = 1000001, delivery_Shipping = 3,
                         delivery_ShipmentWeight = 2, delivery_ShipmentWidth = 10, delivery_ShipmentHeight = 20, delivery_ShipmentDepth = 30 }) :
                     q.Contains("[dbo].[Shippings]") ? Rows(new model.Shipping { Id = 3, Name = "Furgonetka", Active = true, TypeShipping = 11 }) :
-                    q.Contains("adresy_dostawy") ? Rows(new UniversalControl.MiejsceDostawy { Id = 77, Nazwa = "Jan Kowalski", Ulica = "Leśna", NrDomu = "2", Miejscowosc = "Gdańsk", KodPocztowy = "80-001", Kraj = "PL" }) : null;
+                    q.Contains("adresy_dostawy") ? Rows(new UniversalControl.MiejsceDostawy { Id = 77, Nazwa = "Jan Kowalski", Ulica = "Leśna", NrDomu = "2", NrLokalu = "4", Miejscowosc = "Gdańsk", KodPocztowy = "80-001", Kraj = "PL" }) : null;
 
                 // As w_spakuj_cs builds it for the orders ticked for packing.
                 var order = new w_spakuj_cs.Packing { Id = 501, Pack = true, Number = "ZK 5/2026", DeliveryMethod = "Furgonetka DPD", DeliveryAddressId = 77, Email = "jan@example.com", Phone = "600100200", Currency = "PLN", Amount = 120m, Setting = 1 };
@@ -90,6 +90,7 @@ namespace wapro2sklep.tests.Parcel004
                     Assert.Contains("\"postal_code\":\"31462\"", shipment);
                     Assert.Contains("\"line1\":\"Polna 5\"", shipment);
                     Assert.Contains("\"city\":\"Gdańsk\"", shipment);
+                    Assert.Contains("\"line1\":\"Leśna 2/4\"", shipment);   // the receiver's house and flat number
                 }
             }
         }

@@ -1030,7 +1030,7 @@ namespace wapro2sklep.Formatki.Wapro
                                         CompanyName = preparedAddress.Nazwa,
                                         houseNumber = preparedAddress.NrDomu,
                                         contactEmail = job.Email,
-                                        apartmentNumber = preparedAddress.NrDomu,
+                                        apartmentNumber = preparedAddress.NrLokalu,
                                         contactPerson = string.Empty,
                                         contactPhone = job.Phone,
                                         country = address.Kraj,

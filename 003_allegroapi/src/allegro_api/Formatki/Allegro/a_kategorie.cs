@@ -139,7 +139,6 @@ namespace allegro_api.Formatki.Allegro
                     int kategoria = Convert.ToInt32(r[0]);
                     int? mapa = r["akm_Mapa"] == DBNull.Value ? (int?)null : Convert.ToInt32(r["akm_Mapa"]);
                     var stare = dc.allegro_kategorie_mapa.Where(m => m.akm_Sklep == this.IdUstawienia && m.akm_Kategoria == kategoria).ToList();
-                    dc.allegro_kategorie_mapa.RemoveRange(stare.Where(m => m.akm_Mapa != mapa));
                     if (mapa.HasValue && !stare.Any(m => m.akm_Mapa == mapa))
                     {
                         var stara = stare.FirstOrDefault() ?? new allegro_kategorie_mapa();
@@ -154,6 +153,7 @@ namespace allegro_api.Formatki.Allegro
                             akm_KupTeraz = stara.akm_KupTeraz
                         });
                     }
+                    dc.allegro_kategorie_mapa.RemoveRange(stare.Where(m => m.akm_Mapa != mapa));
                 }
                 dc.SaveChanges();
             }

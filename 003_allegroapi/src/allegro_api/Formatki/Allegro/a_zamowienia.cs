@@ -113,6 +113,7 @@ namespace allegro_api.Formatki.Allegro
                     DomyslnaJednostka = this.uProdukty.DomyslnaJednostka,
                     CzyWymusicSymbolKontrahenta = this.uProdukty.CzyWymusicSymbolKontrahenta,
                     SymbolWymuszonegoKontrahenta = this.uProdukty.SymbolWymuszonegoKontrahenta,
+                    CzyWymusicSymbolBezNip = this.uProdukty.CzyWymusicSymbolBezNip,
                     CustomerField = this.uProdukty.CustomerField
                 };
 

@@ -16,9 +16,9 @@ namespace SqlServerStandIn
     /// <summary>
     /// A plain SQL Server on 127.0.0.1 (SQL Server can't run here): it answers the TDS login
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
-    /// rows), and keeps the text of each request it was sent. A remote call of a procedure named
-    /// in Procedures is answered with the output values its callback gives (a string as nvarchar,
-    /// an int, a decimal as money). A request for which Results gives a table is answered with its
+    /// rows), begins, commits and rolls back transactions as asked, and keeps the text of each
+    /// request it was sent. A remote call of a procedure named in Procedures is answered with the
+    /// output values its callback gives (a string as nvarchar, an int, a decimal as money). A request for which Results gives a table is answered with its
     /// rows (rows the test builds), or for a table without columns with its row count as the rows changed.
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
@@ -80,7 +80,8 @@ namespace SqlServerStandIn
                             lock (Requests) Requests.Add(text);
                             Func<IDictionary<string, object>> outputs;
                             DataTable table = type == 0x06 ? null : Results?.Invoke(text);
-                            if (type == 0x03 && Procedures.TryGetValue(ProcName(body), out outputs)) Send(s, ReturnValues(outputs()));
+                            if (type == 0x0E) Send(s, Transaction(body));
+                            else if (type == 0x03 && Procedures.TryGetValue(ProcName(body), out outputs)) Send(s, ReturnValues(outputs()));
                             else if (table != null) Send(s, Rows(table, text));
                             else Send(s, Done(type == 0x06 ? 0x20 : 0));
                         }
@@ -271,6 +272,28 @@ namespace SqlServerStandIn
             var done = Done(0);
             done[0] = 0xFE;
             w.Write(done);
+            return m.ToArray();
+        }
+
+        long transactions;
+
+        // A transaction manager request (after ALL_HEADERS, its request type): begin (5) gets ENVCHANGE 8 with a new
+        // 8-byte descriptor, commit (7) ENVCHANGE 9 and rollback (8) ENVCHANGE 10 with the one the request's transaction
+        // header names; others DONE alone.
+        byte[] Transaction(byte[] body)
+        {
+            int request = BitConverter.ToUInt16(body, BitConverter.ToInt32(body, 0));
+            var m = new MemoryStream();
+            if (request == 5 || request == 7 || request == 8)
+            {
+                byte[] descriptor = BitConverter.GetBytes(request == 5 ? Interlocked.Increment(ref transactions) : BitConverter.ToInt64(body, 10));
+                m.Write(new byte[] { 0xE3, 11, 0, (byte)(request == 5 ? 8 : request + 2), (byte)(request == 5 ? 8 : 0) }, 0, 5);
+                if (request == 5) m.Write(descriptor, 0, 8);
+                m.WriteByte((byte)(request == 5 ? 0 : 8));
+                if (request != 5) m.Write(descriptor, 0, 8);
+            }
+            var done = Done(0);
+            m.Write(done, 0, done.Length);
             return m.ToArray();
         }
 

@@ -47,13 +47,15 @@ namespace wapro2sklep.tests.Allegro003
         public void StoredSettings_MakeTheProgramsConnectionString()
         {
             // The program's stored login (Properties.Settings, user and password coded), read by
-            // DbConfigParameters as every job's Form1.GetConnStr reads it; put back afterwards.
+            // DbConfigParameters as every job's Form1.GetConnStr reads it; put back afterwards. The first run's
+            // upgrade of an earlier version's settings (UpdateConfig) is taken as done, as after the program's first run.
             var settings = (ApplicationSettingsBase)typeof(wapro2sklep.Form1).Assembly.GetType("wapro2sklep.Properties.Settings", true)
                 .GetProperty("Default").GetValue(null);
-            var names = new[] { "sqlServer", "sqlBaza", "sqlBaza2", "sqlUser", "sqlPwd", "sqlNT" };
+            var names = new[] { "UpdateConfig", "sqlServer", "sqlBaza", "sqlBaza2", "sqlUser", "sqlPwd", "sqlNT" };
             var saved = Array.ConvertAll(names, n => settings[n]);
             try
             {
+                settings["UpdateConfig"] = false;
                 settings["sqlServer"] = @"srv\SQL";
                 settings["sqlBaza"] = "Firma";
                 settings["sqlBaza2"] = string.Empty;

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Linq;
@@ -16,7 +18,8 @@ namespace wapro2sklep.tests.Main007
     /// <summary>
     /// The products window (w_produkty) with the shop setting "send stock" (StanyProdukty) on: its
     /// export sends the stock of each warehouse row the window loaded to a shop that takes stock
-    /// per warehouse (GOshop's SOAP API, on a local server).
+    /// per warehouse (GOshop's SOAP API, on a local server). The warehouses the load takes are read inside a
+    /// transaction scope.
     /// </summary>
     [Collection("Windows Forms display")]
     public class ProductsWindowStockTests
@@ -60,6 +63,41 @@ namespace wapro2sklep.tests.Main007
                 var stock = shop.Calls.Select(c => XDocument.Parse(c.Body).Descendants().FirstOrDefault(e => e.Name.LocalName == "setStockAdvanced"))
                     .Where(e => e != null).Select(e => string.Join("/", e.Elements().Select(p => p.Value))).ToArray();
                 Assert.Equal(new[] { "42/-1/3/MAG1", "42/-1/5/MAG2" }, stock);
+            }
+        }
+
+        [Fact]
+        public void WarehouseList_IsReadInsideItsTransactionScope()
+        {
+            // The shop's exported warehouses (magazyny_kolejnosc), as the stock load (ZaladujStany) and the orders
+            // import read them: inside a TransactionScope, from the program's database of the stored login.
+            Type login = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
+            using (var sql = new TdsLoginServer
+            {
+                Results = text =>
+                {
+                    if (!text.Contains("[magazyny_kolejnosc]")) return null;
+                    var t = new DataTable();
+                    foreach (var c in new[] { "mag_SklepId", "mag_MagazynId", "mag_Order", "mkt_Typ", "mkt_WFMag", "mkt_TypTowaruVp" }) t.Columns.Add(c, typeof(int));
+                    t.Columns.Add("mag_NazwaMagazynu");
+                    foreach (var c in new[] { "mag_Orders", "mag_Eskport", "mag_Reservation", "mag_Substract" }) t.Columns.Add(c, typeof(bool));
+                    t.Rows.Add(1, 1, 1, 0, 1, 0, "MAG1", false, true, false, false);
+                    t.Rows.Add(1, 2, 2, 0, 1, 0, "MAG2", false, true, false, false);
+                    return t;
+                }
+            })
+            {
+                login.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
+                login.GetProperty("cmdUser").SetValue(null, "sa");
+                login.GetProperty("cmdPwd").SetValue(null, "x");
+                try
+                {
+                    Assert.Equal(new[] { "MAG1", "MAG2" }, w_produkty.GetMagazyny(1).Select(m => m.mag_NazwaMagazynu));
+                }
+                finally
+                {
+                    foreach (string name in new[] { "cmdServer", "cmdUser", "cmdPwd" }) login.GetProperty(name).SetValue(null, null);
+                }
             }
         }
     }

@@ -18,8 +18,9 @@ namespace SqlServerStandIn
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
     /// rows), begins, commits and rolls back transactions as asked, and keeps the text of each
     /// request it was sent. A remote call of a procedure named in Procedures is answered with the
-    /// output values its callback gives (a string as nvarchar, an int, a decimal as money). A request for which Results gives a table is answered with its
-    /// rows (rows the test builds), or for a table without columns with its row count as the rows changed.
+    /// output values its callback gives (a string as nvarchar, an int, a decimal as money). A request
+    /// for which Results gives a table is answered with its rows (rows the test builds), or for a
+    /// table without columns with its row count as the rows changed.
     /// </summary>
     public sealed class TdsLoginServer : IDisposable
     {

@@ -254,7 +254,7 @@ namespace wapro2sklep.Formatki.Wapro
                                    where x.st_Sklep == (int?)IdUstawienia
                                    select new ixraLio.Eksport.Interface.Status.ShopStatus
                                    {
-                                       Id = ((x.st_SklepId != null) ? x.st_SklepId.GetValueOrDefault() : 0),
+                                       Id = x.st_SklepId ?? 0,
                                        Name = x.st_Nazwa
                                    }).ToList();
                 }

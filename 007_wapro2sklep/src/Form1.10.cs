@@ -322,7 +322,8 @@ namespace wapro2sklep
                     UkryjNiezaktualizowane = parametryLiniiPolecen.UkryjNiezaktualizowane,
                     ProduktRoznica = parametryLiniiPolecen.ProduktyRoznica,
                     ProduktRoznicaJednostka = parametryLiniiPolecen.ProduktyRoznicaJednostka,
-                    ProduktyRoznicaCzas = parametryLiniiPolecen.ProduktyRoznicaCzas
+                    ProduktyRoznicaCzas = parametryLiniiPolecen.ProduktyRoznicaCzas,
+                    CoAktualizowac = parametryLiniiPolecen.CoAktualizowac
                 };
 
                 frm.MdiParent = this;

@@ -118,6 +118,9 @@ namespace wapro2sklep
             public static bool OnlyReceipt = false;
             public static bool OnlyReceiptEmail = false;
             public static bool OnlyDifference = false;
+            public static bool WithoutPrice = false;
+            public static bool WithoutQty = false;
+            public static bool Wznawianie = false;
             public static bool NotSent = false;
             public static string CoAktualizowac = string.Empty;
             public static bool AddOnlyNewProduct = false;

@@ -604,6 +604,23 @@ namespace wapro2sklep
                                 parametryLiniiPolecen.OnlyDifference = true;
                                 break;
                             }
+                        // The scheduler's Allegro sends: stock (-aqty) or prices (-aprice) alone sends
+                        // only that, both send both; -aresume loads the ended offers.
+                        case "-aqty":
+                            {
+                                parametryLiniiPolecen.WithoutPrice = !arg.Contains("-aprice");
+                                break;
+                            }
+                        case "-aprice":
+                            {
+                                parametryLiniiPolecen.WithoutQty = !arg.Contains("-aqty");
+                                break;
+                            }
+                        case "-aresume":
+                            {
+                                parametryLiniiPolecen.Wznawianie = true;
+                                break;
+                            }
                         case "-hideNotUpdate":
                             {
                                 parametryLiniiPolecen.UkryjNiezaktualizowane = true;

@@ -289,7 +289,7 @@ namespace wapro2sklep
                     case parametryLiniiPolecen.Polecenia.FakturyImport: OtwarcieFaktur(); break;
                     case parametryLiniiPolecen.Polecenia.ParagonyImport: OtwarcieParagonow(); break;
                     case parametryLiniiPolecen.Polecenia.Faktury: fakturyIZamówieniaToolStripMenuItem_Click(this, EventArgs.Empty); break;
-                    case parametryLiniiPolecen.Polecenia.AktualizacjaAllegro: OtwarcieWystawiania((int)parametryLiniiPolecen.Metoda, false, false, parametryLiniiPolecen.OnlyDifference); break;
+                    case parametryLiniiPolecen.Polecenia.AktualizacjaAllegro: OtwarcieWystawiania((int)parametryLiniiPolecen.Metoda, parametryLiniiPolecen.WithoutPrice, parametryLiniiPolecen.WithoutQty, parametryLiniiPolecen.OnlyDifference, parametryLiniiPolecen.Wznawianie); break;
                 }
             }
             Form okno = MdiChildren.Except(okna).FirstOrDefault();

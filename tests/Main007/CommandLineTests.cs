@@ -76,25 +76,45 @@ namespace wapro2sklep.tests.Main007
             return args.ToArray();
         }
 
+        // The command line the scheduler writes (GetArguments) for a task whose radio button and
+        // boxes are ticked (the orders task back the shop's 5 days), as the program receives it.
+        internal static string[] SchedulerArgs(TdsLoginServer sql, params string[] ticked)
+        {
+            using (var window = new Formatki.Harmonogram.TaskScheduler(sql.ConnStr, 0))
+            {
+                window.uProdukty = new Produkty(sql.ConnStr, "Produkty", 0) { ProduktyRoznicaJednostka = "MINUTE", ZamowieniaZPrzed = 5 };
+                foreach (var name in ticked)
+                {
+                    var box = typeof(Formatki.Harmonogram.TaskScheduler).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    if (box is RadRadioButton radio) radio.IsChecked = true;
+                    else ((System.Windows.Forms.CheckBox)box).Checked = true;
+                }
+                return Argv((string)typeof(Formatki.Harmonogram.TaskScheduler).GetMethod("GetArguments", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null));
+            }
+        }
+
         [Fact]
         public void ProductTaskOfTheSchedulerStartsTheProductUpdateWithItsMethod()
         {
-            string line;
-            using (var window = new Formatki.Harmonogram.TaskScheduler(sql.ConnStr, 0))
-            {
-                window.uProdukty = new Produkty(sql.ConnStr, "Produkty", 0) { ProduktyRoznicaJednostka = "MINUTE" };
-                foreach (var name in new[] { "rBProducts", "rBUpdateIncremential" })
-                    ((RadRadioButton)typeof(Formatki.Harmonogram.TaskScheduler).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).IsChecked = true;
-                line = (string)typeof(Formatki.Harmonogram.TaskScheduler).GetMethod("GetArguments", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null);
-            }
-
             // The login switches stand for the connection the program has stored.
-            Start(Login().Concat(Argv(line)).ToArray());
+            Start(Login().Concat(SchedulerArgs(sql, "rBProducts", "rBUpdateIncremential")).ToArray());
 
             Assert.True(Form1.IsConnection);
             Assert.True(P.Exit);
             Assert.Equal(P.Polecenia.Produkty, P.Polecenie);
             Assert.Equal(P.Metody.Przyrostowa, P.Metoda);
+        }
+
+        [Fact]
+        public void OrderUpdateTaskOfTheSchedulerStartsTheOrderUpdateOverItsDaysInItsMode()
+        {
+            Start(Login().Concat(SchedulerArgs(sql, "rBOrders", "cBUpdateOrders", "cBUpdateOrdersOnlyFlag")).ToArray());
+
+            Assert.True(P.Exit);
+            Assert.Equal(P.Polecenia.Zamówienia, P.Polecenie);
+            Assert.True(P.Update);
+            Assert.Equal(5, P.Days);
+            Assert.True(P.UpdateOrderOnlyStatus);
         }
 
         [Fact]

@@ -95,7 +95,7 @@ namespace wapro2sklep.tests.Main007
         [Fact]
         public void ProductTaskOpensTheProductWindowInBackgroundWithItsSwitchesAndTheProgramClosesWithIt()
         {
-            var form = Start(true, "-conf=1", "-UstawieniaUzupelnijWartosc", "--incremental", "-noImage", "-hideNoAccess");
+            var form = Start(true, "-conf=1", "-UstawieniaUzupelnijWartosc", "--incremental", "-noImage", "-hideNoAccess", "--cochange:Cen Sta");
             // A shop set up for the product export (warehouses, the shop's warehouse, the four prices),
             // so the window loads its products without asking.
             var produkty = (Produkty)Field(form, "uProdukty");
@@ -121,6 +121,7 @@ namespace wapro2sklep.tests.Main007
             Assert.True(window.BezZdjec);
             Assert.True(window.UkryjNiedostepne);
             Assert.False(window.UkryjNiezaktualizowane);
+            Assert.Equal("Cen Sta", window.CoAktualizowac);
             Assert.True(windowClosed);
             Assert.True(form.IsDisposed);
         }
@@ -131,15 +132,15 @@ namespace wapro2sklep.tests.Main007
             using (var allegro = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "{\"id\":\"x\"}" }))
             {
                 RESTApi.ApiUrl = allegro.Url;
-                // The shop's Allegro account (a token valid for a day), one offer whose quantity on
-                // Allegro differs (so -onlyDifference loads it) and its product's ERP price.
+                // The shop the task names, its Allegro account (a token valid for a day) and one offer
+                // whose quantity on Allegro differs (so -onlyDifference loads it).
                 sql.Results = q =>
                 {
+                    if (q.Contains("AS [s_Nazwa]"))
+                        return CourierSettingsWindowsTests.Table("s_Id:int,s_Nazwa", new object[] { 1, "Sklep A" });
                     if (q.Contains("sklepy_ustawienia") && q.Contains(@"Allegro\Allegro"))
                         return CourierSettingsWindowsTests.SettingRows(@"Allegro\Allegro", ("RESTAccessToken", HelpersRejestry.Encode("token-2", true, false, "string")),
                             ("RESTAccessTokenExpires", HelpersRejestry.Encode(DateTime.Now.AddDays(1), true, false, "DateTime?")));
-                    if (q.Contains("CENA_ARTYKULU"))
-                        return CourierSettingsWindowsTests.Table("ID_ARTYKULU:int,CENA_BRUTTO:decimal", new object[] { 11, 12.5m });
                     if (!q.Contains("AS [au_Id]")) return null;
                     var t = new DataTable();
                     foreach (var c in new[] { "au_Id:long", "au_Sklep:int", "au_Aukcja:long", "au_Subiekt:int", "au_Symbol", "au_Ilosc:int", "au_AktIlosc:int", "au_Cena:decimal", "au_AktCena:decimal" })
@@ -147,7 +148,9 @@ namespace wapro2sklep.tests.Main007
                     t.Rows.Add(1L, 1, 7001L, 11, "S-11", 5, 2, 10m, 10m);
                     return t;
                 };
-                var form = Start(true, "-conf=1", "--allegroAktualizacja", "--incremental", "-onlyDifference");
+                // The Allegro task as the scheduler writes it. A user who ticks stock, prices, Przyrostowa
+                // and "tylko różnica" ends with stock and "tylko różnica" (ticking stock disables the others).
+                var form = Start(true, CommandLineTests.SchedulerArgs(sql, "rBAllegro", "cBAllegroStany", "cbAllegroTylkoRoznica"));
                 a_aukcje_nowe window = null;
                 bool windowClosed = false;
                 form.MdiChildActivate += (s, e) =>
@@ -162,14 +165,14 @@ namespace wapro2sklep.tests.Main007
                 Run(form, () => form.IsDisposed);
                 Assert.NotNull(window);
                 Assert.True(window.wTle);
-                Assert.Equal((int)P.Metody.Przyrostowa, window.TrybPracy);
+                Assert.Equal(1, window.IdUstawienia);
                 Assert.True(window.OnlyDifference);
-                Assert.False(window.WithoutPrice || window.WithoutQty);
+                Assert.True(window.WithoutPrice);
+                Assert.False(window.WithoutQty);
                 var qty = allegro.Requests.Single(r => r.Path.StartsWith("/sale/offer-quantity-change-commands/"));
                 Assert.Equal("Bearer token-2", qty.Headers["Authorization"]);
                 Assert.Equal(5, (int)JObject.Parse(qty.Body)["modification"]["value"]);
-                var price = allegro.Requests.Single(r => r.Path.StartsWith("/offers/7001/change-price-commands/"));
-                Assert.Equal(12.5m, (decimal)JObject.Parse(price.Body)["input"]["buyNowPrice"]["amount"]);
+                Assert.DoesNotContain(allegro.Requests, r => r.Path.Contains("change-price-commands"));
                 Assert.Contains(sql.Requests, r => r.Contains("Eksport: Ofert: 1, błędów: 0"));
                 Assert.True(windowClosed);
                 Assert.True(form.IsDisposed);

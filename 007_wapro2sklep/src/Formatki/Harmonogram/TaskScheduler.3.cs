@@ -223,11 +223,11 @@ namespace wapro2sklep.Formatki.Harmonogram
                     parametry += " --onlyNewProduct";
                 }
 
-                // -updatemethod is written only when the option box is checked and a method has
-                // been chosen; an empty choice silently drops the switch.
+                // --cochange (what the update changes) is written only when the option box is checked
+                // and a method has been chosen; an empty choice silently drops the switch.
                 if (cBOpcjeAktualizacji.Checked && !String.IsNullOrWhiteSpace(OpcjeAktualizacji))
 		        {
-                    parametry += String.Format(" -updatemethod:{0}", OpcjeAktualizacji);
+                    parametry += String.Format(" --cochange:\"{0}\"", OpcjeAktualizacji);
 		        } 
             }
             else if (rBOrders.IsChecked)
@@ -239,7 +239,7 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 if (cBUpdateOrders.Checked)
                 {
-                    parametry += String.Format(" -updord:{0}", uProdukty.ZamowieniaZPrzed);
+                    parametry += String.Format(" -Zamowienia --update --days:{0}", uProdukty.ZamowieniaZPrzed);
                 }
 
                 if (cBDownloadOrdersAllegro.Checked)
@@ -254,7 +254,7 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 if (cBOrdersStatus.Checked)
                 {
-                    parametry += " -uordstatus";
+                    parametry += " --UpdateOrderShopStatus -Zamowienia";
                 }
 
                 if (cBUpdateOrderStatusByFlags.Checked)
@@ -264,7 +264,7 @@ namespace wapro2sklep.Formatki.Harmonogram
 
                 if (cBUpdateOrdersOnlyFlag.Checked)
                 {
-                    parametry += " -updordoflag";
+                    parametry += " --UpdateOrderOnlyStatus";
                 }
 
                 if (cBUpdateOrdersOnlyPackage.Checked)
@@ -335,6 +335,11 @@ namespace wapro2sklep.Formatki.Harmonogram
             }
             else if (rBAllegro.IsChecked)
             {
+                // Stock, prices, Przyrostowa, only differing and resuming are runs of the listing window.
+                if (cBAllegroStany.Checked || cbAllegroCeny.Checked || cbAllegroPrzyrostowa.Checked || cbAllegroTylkoRoznica.Checked || cbAllegroWznawianieOferty.Checked)
+                {
+                    parametry += " --allegroAktualizacja";
+                }
                 if (cBAllegroStany.Checked)
                 {
                     parametry += " -aqty";
@@ -349,7 +354,7 @@ namespace wapro2sklep.Formatki.Harmonogram
                 }
                 if (cbAllegroPrzyrostowa.Checked)
                 {
-                    parametry +=" -aincr";
+                    parametry +=" --incremental";
                 }
 
                 if (cbAllegroTylkoRoznica.Checked)

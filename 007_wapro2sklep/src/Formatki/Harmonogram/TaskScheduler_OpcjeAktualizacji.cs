@@ -8,7 +8,7 @@ namespace wapro2sklep.Formatki.Harmonogram
     /// The input box in which TaskScheduler asks for the options of a product update
     /// (MetodaAktualizacji: 1 full, 2 fast, 3 incremental) or of a product download
     /// (PobieranieProduktow); the text typed is handed back in OpcjeAktualizacji and goes into the
-    /// task's -updatemethod: or -downprod: switch.
+    /// task's --cochange: or -downprod: switch.
     /// </summary>
     public class TaskScheduler_OpcjeAktualizacji : RadForm
     {

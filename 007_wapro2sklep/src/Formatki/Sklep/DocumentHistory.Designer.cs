@@ -96,7 +96,7 @@ namespace wapro2sklep.Formatki.Sklep
 			gridViewDecimalColumn1.PinPosition = Telerik.WinControls.UI.PinnedColumnPosition.Left;
 			gridViewDecimalColumn1.ReadOnly = true;
 			gridViewDecimalColumn1.Width = 100;
-			gridViewComboBoxColumn1.FieldName = "typeDoc";
+			gridViewComboBoxColumn1.FieldName = "doc_TypeId";
 			gridViewComboBoxColumn1.HeaderText = "typ dokumentu";
 			gridViewComboBoxColumn1.Name = "typeDoc";
 			gridViewComboBoxColumn1.Width = 150;
@@ -109,7 +109,7 @@ namespace wapro2sklep.Formatki.Sklep
 			gridViewTextBoxColumn2.HeaderText = "Symbol";
 			gridViewTextBoxColumn2.Name = "doc_TraCode";
 			gridViewTextBoxColumn2.Width = 150;
-			gridViewTextBoxColumn4.FieldName = "doc_NrPelny";
+			gridViewTextBoxColumn4.FieldName = "doc_Number";
 			gridViewTextBoxColumn4.HeaderText = "Nr dokumentu";
 			gridViewTextBoxColumn4.Name = "doc_NrPelny";
 			gridViewTextBoxColumn4.Width = 200;
@@ -122,7 +122,7 @@ namespace wapro2sklep.Formatki.Sklep
 			gridViewTextBoxColumn6.HeaderText = "doc_Suma";
 			gridViewTextBoxColumn6.Name = "doc_Suma";
 			gridViewTextBoxColumn6.Width = 150;
-			gridViewDateTimeColumn1.FieldName = "doc_Data";
+			gridViewDateTimeColumn1.FieldName = "dok_Date";
 			gridViewDateTimeColumn1.HeaderText = "doc_Data";
 			gridViewDateTimeColumn1.Name = "doc_Data";
 			gridViewDateTimeColumn1.Width = 150;

@@ -72,7 +72,9 @@ namespace wapro2sklep.Formatki.Sklep
 				using (emow2s dc = new emow2s(ConnStrEmo))
 				{
 					// Loads every document of this shop configuration, newest first, as doc_Id is
-					// taken to grow with each record.
+					// taken to grow with each record. The rows outlive dc, so they are plain Document
+					// objects whose sklepy the grid reads as not loaded.
+					dc.Configuration.ProxyCreationEnabled = false;
 					lZamowienia = dc.Documents.Where(x => x.doc_SklepId == IdUstawienia).OrderByDescending(o => o.doc_Id).ToList();
 
 
@@ -88,7 +90,7 @@ namespace wapro2sklep.Formatki.Sklep
 		{
 			if (string.IsNullOrWhiteSpace(errMsg))
 			{
-				// The combo column turns the numeric typeDoc into a name from lTyp; a type id not
+				// The combo column turns the numeric doc_TypeId into a name from lTyp; a type id not
 				// listed there shows no name.
 				var typdoc = dgOrders.Columns["typeDoc"] as Telerik.WinControls.UI.GridViewComboBoxColumn;
 				typdoc.DataSource = lTyp;

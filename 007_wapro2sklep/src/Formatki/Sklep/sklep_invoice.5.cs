@@ -1700,6 +1700,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // data and the ERP request are serialised for diagnosis.
                                         xReport.Add(new Raport()
                                         {
+                                            Zaplacono = z_dok.OrderEmo?.Dok_Zaplacono,
                                             SendShop = genInvoice,
                                             Error = !printInvoice,
                                             Faktura = printInvoice ? dOut.Msg : string.Empty,
@@ -1717,6 +1718,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     {
                                         xReport.Add(new Raport()
                                         {
+                                            Zaplacono = z_dok.OrderEmo?.Dok_Zaplacono,
                                             SendShop = false,
                                             Error = true,
                                             Faktura = string.Empty,
@@ -1739,6 +1741,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                     xReport.Add(new Raport()
                                     {
+                                        Zaplacono = z_dok.OrderEmo?.Dok_Zaplacono,
                                         SendShop = false,
                                         Id = 0,
                                         Faktura = string.Empty,
@@ -1795,6 +1798,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // failures and are not queued.
                                 xReport.Add(new Raport()
                                 {
+                                    Zaplacono = z_dok.OrderEmo?.Dok_Zaplacono,
                                     SendShop = false,
                                     ERP = string.Empty,
                                     Klient = z_dok.invoice_fullname,
@@ -1829,6 +1833,7 @@ namespace wapro2sklep.Formatki.Sklep
                             {
                                 xReport.Add(new Raport()
                                 {
+                                    Zaplacono = z_dok.OrderEmo?.Dok_Zaplacono,
                                     SendShop = false,
                                     ERP = string.Empty,
                                     Klient = z_dok.invoice_fullname,
@@ -1844,6 +1849,7 @@ namespace wapro2sklep.Formatki.Sklep
                             {
                                 xReport.Add(new Raport()
                                 {
+                                    Zaplacono = z_dok.OrderEmo?.Dok_Zaplacono,
                                     SendShop = false,
                                     ERP = string.Empty,
                                     Klient = z_dok.invoice_fullname,

@@ -332,8 +332,8 @@ namespace wapro2sklep.Formatki.Sklep
                 Numer = raport.Faktura,
                 Result = !raport.Error,
                 Send = raport.SendShop,
-                SendEmail = this.uProdukty.InvoiceSendMail
-                
+                SendEmail = this.uProdukty.InvoiceSendMail,
+                Zaplacono = raport.Zaplacono
             };
         }
 

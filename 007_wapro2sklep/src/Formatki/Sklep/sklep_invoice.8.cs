@@ -106,6 +106,8 @@ namespace wapro2sklep.Formatki.Sklep
             public string Komunikat { get; set; }
             public string Shop { get; set; }
             public string ERP { get; set; }
+            // What the shop's order of the invoice had paid (its Dok_Zaplacono).
+            public decimal? Zaplacono { get; set; }
         }
 
         /// <summary>

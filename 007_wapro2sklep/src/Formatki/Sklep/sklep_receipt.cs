@@ -114,6 +114,12 @@ namespace wapro2sklep.Formatki.Sklep
             public bool Drukarka { get { return dmu; } set { dmu = value; } }
             public string Shop { get { return dmv; } set { dmv = value; } }
             public string ERP { get { return dmw; } set { dmw = value; } }
+            // The report window (s_zam_rap) reads these columns (it hides the first two): the receipt's
+            // printout (PDF) in base64; Allegro's receipt id and the fields' texts, which no export here
+            // holds.
+            public string Base64 { get; set; }
+            public string Allegro_receiptUuid { get; set; }
+            public string TresciPola { get; set; }
             /// <summary>
             /// A new report row counts as failed until the caller says otherwise. Shop and ERP
             /// start empty, and printer and confirmation start false.
@@ -1161,7 +1167,7 @@ namespace wapro2sklep.Formatki.Sklep
                                             // The report keeps both the shop receipt and the ERP
                                             // input as JSON, so a failed or questioned posting can
                                             // be examined from the log file.
-                                            xReport.Add(new RaportReceipt() { OrderId = zDok.order_id, Error = (result.Result ? false : true), Faktura = (result.Result ? result.Msg : string.Empty), Sklep = zDok.receipt_full_nr, Id = result.Id, Klient = (!String.IsNullOrEmpty(zDok.invoice_company) ? zDok.invoice_company : zDok.invoice_fullname), Komunikat = komunikat, Drukarka = (PrintOut == null || !PrintOut.Result ? false : true), Potwierdzenie = paymond, Shop = ixraLio.Helpers.ConversionHelper.JsonSerializator.SerializeObject(zDok), ERP = ixraLio.Helpers.ConversionHelper.JsonSerializator.SerializeObject(Invoice) });
+                                            xReport.Add(new RaportReceipt() { OrderId = zDok.order_id, Error = (result.Result ? false : true), Faktura = (result.Result ? result.Msg : string.Empty), Sklep = zDok.receipt_full_nr, Id = result.Id, Klient = (!String.IsNullOrEmpty(zDok.invoice_company) ? zDok.invoice_company : zDok.invoice_fullname), Komunikat = komunikat, Drukarka = (PrintOut == null || !PrintOut.Result ? false : true), Potwierdzenie = paymond, Shop = ixraLio.Helpers.ConversionHelper.JsonSerializator.SerializeObject(zDok), ERP = ixraLio.Helpers.ConversionHelper.JsonSerializator.SerializeObject(Invoice), Base64 = PrintOut.ContentFile == null ? null : Convert.ToBase64String(PrintOut.ContentFile) });
                                         }
                                         else
                                         {

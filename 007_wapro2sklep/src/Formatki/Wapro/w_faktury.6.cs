@@ -72,6 +72,10 @@ namespace wapro2sklep.Formatki.Wapro
 
             [DisplayName("Komunikat")]
             public string Komunikat { get; set; }
+
+            // The report window (s_zam_rap) reads this column: what the shop's order had paid.
+            [DisplayName("Zapłacono")]
+            public decimal? Zaplacono { get; set; }
         }
     }
 }

@@ -44,11 +44,14 @@ namespace lormeVan.Set.Connection
         }
 
         /// <summary>
-        /// This overload never connects. It always returns false and sets ErrMsg to a fixed
-        /// message, so callers must use Open(object) to reach Sfera.
+        /// This overload never connects a connection string: it returns false and sets ErrMsg to a
+        /// fixed message. The callers' Open(null) lands here: it opens the default database through
+        /// Sfera, as Open(object) does.
         /// </summary>
         public bool Open(string ConnStr)
         {       
+            if (ConnStr == null)
+                return Open((object)null);
             ErrMsg = lormeVan.Set.Dictionary.NexoLocalServer.NexoLocalServer.error[5];
 
             return false; //Nie używamy połączenia ADO

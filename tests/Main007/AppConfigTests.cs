@@ -28,21 +28,16 @@ namespace wapro2sklep.tests.Main007
     public class AppConfigTests : IDisposable
     {
         readonly TdsLoginServer sql = new TdsLoginServer();
-        static readonly Type Db = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
+        readonly StoredLogin login;
 
         public AppConfigTests()
         {
-            Db.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
-            Db.GetProperty("cmdDatabase").SetValue(null, "w2s");
-            Db.GetProperty("cmdUser").SetValue(null, "sa");
-            Db.GetProperty("cmdPwd").SetValue(null, "x");
-            Db.GetProperty("cmdIsAuth").SetValue(null, (bool?)false);
+            login = new StoredLogin(sql);
         }
 
         public void Dispose()
         {
-            foreach (var name in new[] { "cmdServer", "cmdDatabase", "cmdUser", "cmdPwd", "cmdIsAuth" })
-                Db.GetProperty(name).SetValue(null, null);
+            login.Dispose();
             sql.Dispose();
         }
 

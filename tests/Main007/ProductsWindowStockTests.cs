@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.ComponentModel;
@@ -71,7 +70,6 @@ namespace wapro2sklep.tests.Main007
         {
             // The shop's exported warehouses (magazyny_kolejnosc), as the stock load (ZaladujStany) and the orders
             // import read them: inside a TransactionScope, from the program's database of the stored login.
-            Type login = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
             using (var sql = new TdsLoginServer
             {
                 Results = text =>
@@ -86,18 +84,9 @@ namespace wapro2sklep.tests.Main007
                     return t;
                 }
             })
+            using (new StoredLogin(sql))
             {
-                login.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
-                login.GetProperty("cmdUser").SetValue(null, "sa");
-                login.GetProperty("cmdPwd").SetValue(null, "x");
-                try
-                {
-                    Assert.Equal(new[] { "MAG1", "MAG2" }, w_produkty.GetMagazyny(1).Select(m => m.mag_NazwaMagazynu));
-                }
-                finally
-                {
-                    foreach (string name in new[] { "cmdServer", "cmdUser", "cmdPwd" }) login.GetProperty(name).SetValue(null, null);
-                }
+                Assert.Equal(new[] { "MAG1", "MAG2" }, w_produkty.GetMagazyny(1).Select(m => m.mag_NazwaMagazynu));
             }
         }
     }

@@ -17,8 +17,10 @@ namespace SqlServerStandIn
     /// A plain SQL Server on 127.0.0.1 (SQL Server can't run here): it answers the TDS login
     /// of any user as a SQL Server 2008, answers every batch or remote call with no result (no
     /// rows), begins, commits and rolls back transactions as asked, and keeps the text of each
-    /// request it was sent. A remote call of a procedure named in Procedures is answered with the
-    /// output values its callback gives (a string as nvarchar, an int, a decimal as money). A request
+    /// request it was sent. A remote call gets its rows, its return status (0, or the "@RETURN_VALUE"
+    /// that the callback of a procedure named in Procedures gives) and a value for each output
+    /// parameter: the one that callback gives (a string as nvarchar, an int, a decimal as money), the
+    /// return status for "@RETURN_VALUE", else the value sent. A request
     /// for which Results gives a table is answered with its rows (rows the test builds), or for a
     /// table without columns with its row count as the rows changed.
     /// </summary>
@@ -82,7 +84,7 @@ namespace SqlServerStandIn
                             Func<IDictionary<string, object>> outputs;
                             DataTable table = type == 0x06 ? null : Results?.Invoke(text);
                             if (type == 0x0E) Send(s, Transaction(body));
-                            else if (type == 0x03 && Procedures.TryGetValue(ProcName(body), out outputs)) Send(s, ReturnValues(outputs()));
+                            else if (type == 0x03) Send(s, Call(body, table == null ? null : Rows(table, text), Procedures.TryGetValue(ProcName(body), out outputs) ? outputs() : null));
                             else if (table != null) Send(s, Rows(table, text));
                             else Send(s, Done(type == 0x06 ? 0x20 : 0));
                         }
@@ -243,30 +245,44 @@ namespace SqlServerStandIn
             return len == 0xFFFF ? string.Empty : Encoding.Unicode.GetString(body, at + 2, len * 2);
         }
 
-        // RETURNVALUE per output parameter (status 1, user type 0, flags 0), then DONEPROC.
-        static byte[] ReturnValues(IDictionary<string, object> outputs)
+        // A remote call, as SQL Server answers it: its rows (their DONE made DONEINPROC, more to come), RETURNSTATUS
+        // with the procedure's return value (the outputs' "@RETURN_VALUE", else 0), a RETURNVALUE (status 1, user type
+        // 0, flags 0) per output parameter of the call: the value the outputs give it (a string as nvarchar, an int, a
+        // decimal as money), the return value for "@RETURN_VALUE" (the batch's "EXEC @RETURN_VALUE = proc" of LINQ to
+        // SQL), else the value sent; then DONEPROC.
+        static byte[] Call(byte[] body, byte[] rows, IDictionary<string, object> outputs)
         {
             var m = new MemoryStream();
             var w = new BinaryWriter(m);
-            ushort ordinal = 0;
-            foreach (var o in outputs)
+            if (rows != null)
             {
-                w.Write((byte)0xAC); w.Write(ordinal++);
-                w.Write((byte)o.Key.Length); w.Write(Encoding.Unicode.GetBytes(o.Key));
+                rows[rows.Length - 13] = 0xFF; rows[rows.Length - 12] |= 1;
+                w.Write(rows);
+            }
+            outputs = outputs ?? new Dictionary<string, object>();
+            object value;
+            int status = outputs.TryGetValue("@RETURN_VALUE", out value) ? Convert.ToInt32(value) : 0;
+            w.Write((byte)0x79); w.Write(status);
+            foreach (var p in OutputParameters(body))
+            {
+                w.Write((byte)0xAC); w.Write(p.Item1);
+                w.Write((byte)p.Item2.Length); w.Write(Encoding.Unicode.GetBytes(p.Item2));
                 w.Write((byte)1); w.Write(0); w.Write((ushort)0);
-                if (o.Value is string)
+                if (p.Item2 == "@RETURN_VALUE") value = status;
+                else if (!outputs.TryGetValue(p.Item2, out value)) { w.Write(p.Item3); continue; }
+                if (value is string)
                 {
-                    var v = Encoding.Unicode.GetBytes((string)o.Value);
+                    var v = Encoding.Unicode.GetBytes((string)value);
                     w.Write((byte)0xE7); w.Write((ushort)8000); w.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
                     w.Write((ushort)v.Length); w.Write(v);
                 }
-                else if (o.Value is int)
+                else if (value is int)
                 {
-                    w.Write((byte)0x26); w.Write((byte)4); w.Write((byte)4); w.Write((int)o.Value);
+                    w.Write((byte)0x26); w.Write((byte)4); w.Write((byte)4); w.Write((int)value);
                 }
                 else
                 {
-                    long money = (long)((decimal)o.Value * 10000);
+                    long money = (long)((decimal)value * 10000);
                     w.Write((byte)0x6E); w.Write((byte)8); w.Write((byte)8); w.Write((int)(money >> 32)); w.Write((int)money);
                 }
             }
@@ -274,6 +290,49 @@ namespace SqlServerStandIn
             done[0] = 0xFE;
             w.Write(done);
             return m.ToArray();
+        }
+
+        // The output parameters of a remote call (after ALL_HEADERS, the procedure's name or id and the option flags,
+        // each parameter's name, status and TYPE_INFO, then its value): ordinal, name, and TYPE_INFO with the value
+        // as sent. Reading stops at a type that SqlClient doesn't send as a parameter.
+        static List<Tuple<ushort, string, byte[]>> OutputParameters(byte[] b)
+        {
+            var list = new List<Tuple<ushort, string, byte[]>>();
+            int at = BitConverter.ToInt32(b, 0);
+            int len = BitConverter.ToUInt16(b, at);
+            at += 2 + (len == 0xFFFF ? 2 : len * 2) + 2;
+            for (ushort ordinal = 0; at < b.Length; ordinal++)
+            {
+                string name = Encoding.Unicode.GetString(b, at + 1, b[at] * 2);
+                at += 1 + b[at] * 2;
+                bool output = (b[at++] & 1) == 1;
+                int start = at;
+                byte type = b[at++];
+                bool plp = false, shortLength = false;
+                if (type == 0x26 || type == 0x68 || type == 0x6D || type == 0x6E || type == 0x6F || type == 0x24 || type == 0x29 || type == 0x2A || type == 0x2B) at += 1;
+                else if (type == 0x6A || type == 0x6C) at += 3;
+                else if (type == 0xA7 || type == 0xAF || type == 0xE7 || type == 0xEF || type == 0xA5 || type == 0xAD)
+                {
+                    plp = BitConverter.ToUInt16(b, at) == 0xFFFF;
+                    shortLength = !plp;
+                    at += type == 0xA5 || type == 0xAD ? 2 : 7;
+                }
+                else if (type == 0xF1) { plp = true; at += 1; }
+                else if (type != 0x28) break;
+                if (plp)
+                {
+                    bool none = BitConverter.ToUInt64(b, at) == ulong.MaxValue;
+                    at += 8;
+                    for (int chunk; !none && (chunk = BitConverter.ToInt32(b, at)) != 0; at += chunk) at += 4;
+                    if (!none) at += 4;
+                }
+                else if (shortLength) at += 2 + (BitConverter.ToUInt16(b, at) == 0xFFFF ? 0 : BitConverter.ToUInt16(b, at));
+                else at += 1 + b[at];
+                var sent = new byte[at - start];
+                Array.Copy(b, start, sent, 0, sent.Length);
+                if (output) list.Add(Tuple.Create(ordinal, name, sent));
+            }
+            return list;
         }
 
         long transactions;

@@ -78,18 +78,27 @@ namespace wapro2sklep.tests.Main007
         }
 
         [Fact]
-        public void ExportSendsTheOrdersDocumentToWaproAndTheReportOpensWithItsRow()
+        public void ExportWritesTheOrderIntoWaproAndTheReportShowsItsNumber()
         {
-            // WAPRO MAG: the retail customer DETAL is 77, the new order 900. The stand-in gives no
-            // return value for the line's procedure, so the import stops after sending the line.
+            // WAPRO MAG: the retail customer DETAL is 77, the new order 900, the order's document type 12,
+            // its number once approved "ZO 900/2026"; each procedure returns 0. The shop (WooCommerce) takes the status.
+            using (var shop = new Eksport004.LocalHttpServer(r => new Eksport004.LocalHttpServer.Answer { Body = "{}" }))
             using (var sql = new TdsLoginServer
             {
                 Results = text =>
                 {
-                    if (!text.Contains("FROM KONTRAHENT WHERE NAZWA") && !(text.Contains("[ZAMOWIENIE]") && text.Contains("DESC"))) return null;
                     var t = new DataTable();
+                    if (text.Contains("SELECT NUMER FROM ZAMOWIENIE"))
+                    {
+                        t.Columns.Add("NUMER", typeof(string));
+                        t.Rows.Add("ZO 900/2026");
+                        return t;
+                    }
+                    int value = text.Contains("FROM KONTRAHENT WHERE NAZWA") ? 77 : text.Contains("[ZAMOWIENIE]") && text.Contains("DESC") ? 900
+                        : text.Contains("[TYP_DOKUMENTU_MAGAZYNOWEGO]") ? 12 : 0;
+                    if (value == 0) return null;
                     t.Columns.Add("value", typeof(int));
-                    t.Rows.Add(text.Contains("KONTRAHENT") ? 77 : 900);
+                    t.Rows.Add(value);
                     return t;
                 }
             })
@@ -104,7 +113,7 @@ namespace wapro2sklep.tests.Main007
                 try
                 {
                     w.Form.uProdukty = new Produkty(sql.ConnStr, "Produkty", 1) { StatusPrzyjecia = 1, SubMagazyn = 1, PustyNipDetal = true, SymbolWymuszonegoKontrahenta = "DETAL" };
-                    w.Form.uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1);
+                    w.Form.uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1) { typWebserwisu = "WooCommerce", Serwis = shop.Url, Login = "ck_demo", Pwd = "cs_demo" };
                     // The loaded order (as the load leaves it), ticked for the export.
                     var order = new dok { Id = 501, Numer = "501", Data = "2026-12-10", Waluta = "PLN", F_Nazwa = "Jan Kowalski", F_NIP = "", Suma = 135.30m };
                     order.Linie.Add(new dok_line { ERP_ID = 5, Symbol = "KUB-1", Ilosc = 1, CenaNetto = 110m, CenaBrutto = 135.30m, VatS = "23", VatW = 0.23m });
@@ -130,12 +139,18 @@ namespace wapro2sklep.tests.Main007
 
                     Assert.Contains(sql.Requests, r => r.Contains("[RM_DodajZamowienie]"));
                     Assert.Contains(sql.Requests, r => r.Contains("[RM_DodajPozycjeZamowienia]"));
+                    Assert.Contains(sql.Requests, r => r.Contains("[RM_ZatwierdzZamowienie]"));
                     Assert.NotNull(report);
                     Assert.Empty(messages);
                     var grid = (RadGridView)typeof(Formatki.Sklep.s_zam_rap).GetField("dGVrap", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
                     GridViewRowInfo row = Assert.Single(grid.Rows);
                     Assert.Equal(501L, row.Cells["Id"].Value);
                     Assert.Equal("Jan Kowalski", row.Cells["Klient"].Value);
+                    Assert.Equal("ZO 900/2026", row.Cells["Zamowienie"].Value);
+                    Assert.Equal(true, row.Cells["Subiekt"].Value);
+                    // The shop's status is sent; its log row then meets the Z.EntityFramework licence refusal (kept).
+                    Assert.Contains("SingleInsert refused", (string)row.Cells["Komunikat"].Value);
+                    Assert.EndsWith("/orders/501", Assert.Single(shop.Requests, r => r.Method == "PUT").Path);
                     Assert.False(grid.Columns["Document"].IsVisible);
                 }
                 finally

@@ -33,6 +33,7 @@ namespace wapro2sklep{
                     using (TransactionScope scope = new TransactionScope(TransactionScopeOption.Required, new TransactionOptions {
                         IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted
                     })) {
+                        context.Database.Connection.Open();
 
                         DateTime uDate = DateTime.Now.AddDays(-14);
                         // Type 1 entries are matched to orders by shop order ID; OrderID is cast

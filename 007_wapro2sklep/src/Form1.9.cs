@@ -407,6 +407,7 @@ namespace wapro2sklep
                         TransactionScopeOption.Required,
                         new TransactionOptions() { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted }))
                 {
+                    dbEntities.Database.Connection.Open();
                     dbEntities.Database.CommandTimeout = 180;
                     try
                     {

@@ -17,8 +17,8 @@ namespace wapro2sklep.tests.Main007
     /// <summary>
     /// The products window (w_produkty) with the shop setting "send stock" (StanyProdukty) on: its
     /// export sends the stock of each warehouse row the window loaded to a shop that takes stock
-    /// per warehouse (GOshop's SOAP API, on a local server). The warehouses the load takes are read inside a
-    /// transaction scope.
+    /// per warehouse (GOshop's SOAP API, on a local server). Its load reads that stock, for the shop's warehouses, inside
+    /// transaction scopes.
     /// </summary>
     [Collection("Windows Forms display")]
     public class ProductsWindowStockTests
@@ -66,27 +66,53 @@ namespace wapro2sklep.tests.Main007
         }
 
         [Fact]
-        public void WarehouseList_IsReadInsideItsTransactionScope()
+        public void StockLoad_FillsTheStockOfTheShopsWarehouses()
         {
-            // The shop's exported warehouses (magazyny_kolejnosc), as the stock load (ZaladujStany) and the orders
-            // import read them: inside a TransactionScope, from the program's database of the stored login.
+            // The stock load (ZaladujStany) as the window runs it, from the database of the stored login: each read inside a
+            // TransactionScope. The shop's warehouses (magazyny_kolejnosc; 3 has delivery-time goods and is left out), the
+            // program's stored ExportWarehouse query, and the stock rows the ERP answers it with.
             using (var sql = new TdsLoginServer
             {
                 Results = text =>
                 {
-                    if (!text.Contains("[magazyny_kolejnosc]")) return null;
                     var t = new DataTable();
-                    foreach (var c in new[] { "mag_SklepId", "mag_MagazynId", "mag_Order", "mkt_Typ", "mkt_WFMag", "mkt_TypTowaruVp" }) t.Columns.Add(c, typeof(int));
-                    t.Columns.Add("mag_NazwaMagazynu");
-                    foreach (var c in new[] { "mag_Orders", "mag_Eskport", "mag_Reservation", "mag_Substract" }) t.Columns.Add(c, typeof(bool));
-                    t.Rows.Add(1, 1, 1, 0, 1, 0, "MAG1", false, true, false, false);
-                    t.Rows.Add(1, 2, 2, 0, 1, 0, "MAG2", false, true, false, false);
+                    if (text.Contains("COUNT(1)") && text.Contains("[czas_realizacji]")) { t.Columns.Add("C1", typeof(int)); t.Rows.Add(0); }
+                    else if (text.Contains("[magazyny_kolejnosc]"))
+                    {
+                        foreach (var c in new[] { "mag_SklepId", "mag_MagazynId", "mag_Order", "mkt_Typ", "mkt_WFMag", "mkt_TypTowaruVp" }) t.Columns.Add(c, typeof(int));
+                        t.Columns.Add("mag_NazwaMagazynu");
+                        foreach (var c in new[] { "mag_Orders", "mag_Eskport", "mag_Reservation", "mag_Substract" }) t.Columns.Add(c, typeof(bool));
+                        t.Rows.Add(1, 1, 1, 0, 1, 0, "MAG1", false, true, false, false);
+                        t.Rows.Add(1, 3, 2, 0, 1, 1, "MAG3", false, true, false, false);
+                    }
+                    else if (text.Contains("su_Value FROM sklepy_ustawienia")) { t.Columns.Add("su_Value"); t.Rows.Add("SELECT Id, Magazyn, Stan FROM STANY WHERE Magazyn IN ({0})"); }
+                    else if (text.Contains("FROM STANY"))
+                    {
+                        t.Columns.Add("Id", typeof(int)); t.Columns.Add("Magazyn", typeof(int)); t.Columns.Add("Stan", typeof(decimal));
+                        t.Rows.Add(11, 1, 3m);
+                        t.Rows.Add(11, 2, 5m);
+                    }
+                    else return null;
                     return t;
                 }
             })
             using (new StoredLogin(sql))
+            using (var conn = new SqlConnection(sql.ConnStr))
+            using (var window = new w_produkty(sql.ConnStr, conn)
             {
-                Assert.Equal(new[] { "MAG1", "MAG2" }, w_produkty.GetMagazyny(1).Select(m => m.mag_NazwaMagazynu));
+                IdUstawienia = 1,
+                uProdukty = new Produkty(sql.ConnStr, "Produkty", 1) { Stan = "1,2,3" },
+                uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1),
+                uObrazki = new Obrazki(sql.ConnStr, "Obrazki", 1),
+                evLog = new EventLogHelper(),
+            })
+            {
+                window.GetParametry();
+                window.ZaladujStany();
+
+                Assert.Contains(sql.Requests, r => r.Contains("WHERE Magazyn IN (1,2)"));
+                var stany = (List<w_produkty.ExportWarehouse>)typeof(w_produkty).GetField("lStany", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                Assert.Equal(new[] { (1, 3m), (2, 5m) }, stany.Select(s => (s.Magazyn, s.Stan.Value)));
             }
         }
     }

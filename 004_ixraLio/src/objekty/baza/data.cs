@@ -149,6 +149,7 @@ namespace ixraLio.objekty.baza
                     using (TransactionScope transM = new TransactionScope(TransactionScopeOption.Required,
                     new TransactionOptions() { IsolationLevel = IsolationLevel.ReadCommitted }))
                     {
+                        dbM.Database.Connection.Open();
 
                         // The new database files are placed in the folder of the current
                         // database's first file; that folder fills both {0} and {1} in the script.

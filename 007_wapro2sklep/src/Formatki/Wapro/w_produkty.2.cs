@@ -246,6 +246,7 @@ SELECT *
                             new TransactionOptions {
                                 IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted
                             })) {
+                        emoDbContext.Database.Connection.Open();
                         lMagazyny = emoDbContext.magazyny_kolejnosc.Where(x => x.mag_SklepId == IdUstawien && x.mag_Eskport == true).ToList();
                     }
                 }

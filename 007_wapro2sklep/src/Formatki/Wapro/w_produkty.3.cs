@@ -66,6 +66,7 @@ namespace wapro2sklep.Formatki.Wapro
                         IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted
                     }))
                 {
+                    ctx.Database.Connection.Open();
                     ctx.Database.CommandTimeout = 0;
                     // Counts this shop's delivery-time entries of type 2. A non-zero count forces
                     // the ERP query and the stany rewrite even when no warehouse list was built.
@@ -149,6 +150,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted
                                 }))
                             {
+                                ctx.Database.Connection.Open();
                                 ctx.Database.CommandTimeout = 0;
 
                                 // Strips the trailing comma left by the loop. When nothing was
@@ -214,6 +216,7 @@ namespace wapro2sklep.Formatki.Wapro
                                 IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted
                             }))
                         {
+                            ctx.Database.Connection.Open();
                             ctx.Database.CommandTimeout = 0;
                             // jakieMagazyny is replaced by the shop's stan setting after it has
                             // been used to build the list, so the value read at the top of the

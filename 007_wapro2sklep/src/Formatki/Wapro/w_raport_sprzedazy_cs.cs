@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -140,6 +141,7 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     using (var scope = new TransactionScope(TransactionScopeOption.Required, new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted }))
                     {
+                        emo.Database.Connection.Open();
                         emo.Database.CommandTimeout = 0;
 
                         // The category query text comes from app settings and must contain a {0}
@@ -177,7 +179,7 @@ namespace wapro2sklep.Formatki.Wapro
             }
 
             rDDLCategory.DataSource = lGrupa;
-            rDDLCategory.ValueMember = "KatId";
+            rDDLCategory.ValueMember = "ID";
             rDDLCategory.DisplayMember = "Nazwa";
 
             DateTime moment = DateTime.Now;
@@ -237,16 +239,17 @@ namespace wapro2sklep.Formatki.Wapro
                     // wait on their locks.
                     using (var scope = new TransactionScope(TransactionScopeOption.Required, new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.ReadUncommitted }))
                     {
+                        emo.Database.Connection.Open();
                         // A timeout of 0 means the command waits without limit, because the report
                         // can run a long time over a wide date range.
                         emo.Database.CommandTimeout = 0;
 
                         string sqlCommandText = "[dbo].[spRaportSalePerCategory] @mag_id,@GrupaId,@DateFrom,@DateTo";
 
-                        // The values are passed by position and must stay in the order @mag_id,
-                        // @GrupaId, @DateFrom, @DateTo used in the command text.
+                        // The values are passed as parameters of the names the command text uses:
+                        // @mag_id, @GrupaId, @DateFrom, @DateTo.
                         lRaport = emo.Database.SqlQuery<SaleRaport>(sqlCommandText,
-                            new object[] { MagazynId, Category, DateFrom, DateTo }).ToList();
+                            new object[] { new SqlParameter("@mag_id", MagazynId), new SqlParameter("@GrupaId", Category), new SqlParameter("@DateFrom", DateFrom), new SqlParameter("@DateTo", DateTo) }).ToList();
 
                         foreach (SaleRaport item in lRaport)
                         {

@@ -24,7 +24,8 @@ namespace lormeVan.Get.Query
         {
             DbConnectionConfiguration config = new DbConnectionConfiguration(new wapro2sklep.DbConfigParameters(), new wapro2sklep.DbConfigParametersDefault(), null);
             string connStr = new ConnectionStringHelper(config, null).BuildConnectionString(ProgramDatabase, 10);
-            using (SqlConnection conn = new SqlConnection(connStr))
+            // Not enlisted in the caller's TransactionScope: a second connection there would need a distributed transaction.
+            using (SqlConnection conn = new SqlConnection(new SqlConnectionStringBuilder(connStr) { Enlist = false }.ConnectionString))
             {
                 conn.Open();
                 using (SqlCommand cmd = new SqlCommand("SELECT TOP 1 su_Value FROM sklepy_ustawienia WHERE su_Path = @path AND su_Name = @name AND su_Sklep = 0", conn))

@@ -126,28 +126,33 @@ namespace wapro2sklep.tests.Main007
             Assert.True(form.IsDisposed);
         }
 
+        // The shop the task names, its Allegro account (a token valid for a day) and one offer
+        // whose quantity on Allegro differs (so -onlyDifference loads it).
+        void AllegroShop()
+        {
+            sql.Results = q =>
+            {
+                if (q.Contains("AS [s_Nazwa]"))
+                    return CourierSettingsWindowsTests.Table("s_Id:int,s_Nazwa", new object[] { 1, "Sklep A" });
+                if (q.Contains("sklepy_ustawienia") && q.Contains(@"Allegro\Allegro"))
+                    return CourierSettingsWindowsTests.SettingRows(@"Allegro\Allegro", ("RESTAccessToken", HelpersRejestry.Encode("token-2", true, false, "string")),
+                        ("RESTAccessTokenExpires", HelpersRejestry.Encode(DateTime.Now.AddDays(1), true, false, "DateTime?")));
+                if (!q.Contains("AS [au_Id]")) return null;
+                var t = new DataTable();
+                foreach (var c in new[] { "au_Id:long", "au_Sklep:int", "au_Aukcja:long", "au_Subiekt:int", "au_Symbol", "au_Ilosc:int", "au_AktIlosc:int", "au_Cena:decimal", "au_AktCena:decimal" })
+                    t.Columns.Add(c.Split(':')[0], c.EndsWith(":long") ? typeof(long) : c.EndsWith(":int") ? typeof(int) : c.EndsWith(":decimal") ? typeof(decimal) : typeof(string));
+                t.Rows.Add(1L, 1, 7001L, 11, "S-11", 5, 2, 10m, 10m);
+                return t;
+            };
+        }
+
         [Fact]
         public void AllegroUpdateTaskOpensTheListingWindowInBackgroundWhichSendsTheOffersAndTheProgramClosesWithIt()
         {
             using (var allegro = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "{\"id\":\"x\"}" }))
             {
                 RESTApi.ApiUrl = allegro.Url;
-                // The shop the task names, its Allegro account (a token valid for a day) and one offer
-                // whose quantity on Allegro differs (so -onlyDifference loads it).
-                sql.Results = q =>
-                {
-                    if (q.Contains("AS [s_Nazwa]"))
-                        return CourierSettingsWindowsTests.Table("s_Id:int,s_Nazwa", new object[] { 1, "Sklep A" });
-                    if (q.Contains("sklepy_ustawienia") && q.Contains(@"Allegro\Allegro"))
-                        return CourierSettingsWindowsTests.SettingRows(@"Allegro\Allegro", ("RESTAccessToken", HelpersRejestry.Encode("token-2", true, false, "string")),
-                            ("RESTAccessTokenExpires", HelpersRejestry.Encode(DateTime.Now.AddDays(1), true, false, "DateTime?")));
-                    if (!q.Contains("AS [au_Id]")) return null;
-                    var t = new DataTable();
-                    foreach (var c in new[] { "au_Id:long", "au_Sklep:int", "au_Aukcja:long", "au_Subiekt:int", "au_Symbol", "au_Ilosc:int", "au_AktIlosc:int", "au_Cena:decimal", "au_AktCena:decimal" })
-                        t.Columns.Add(c.Split(':')[0], c.EndsWith(":long") ? typeof(long) : c.EndsWith(":int") ? typeof(int) : c.EndsWith(":decimal") ? typeof(decimal) : typeof(string));
-                    t.Rows.Add(1L, 1, 7001L, 11, "S-11", 5, 2, 10m, 10m);
-                    return t;
-                };
+                AllegroShop();
                 // The Allegro task as the scheduler writes it. A user who ticks stock, prices, Przyrostowa
                 // and "tylko różnica" ends with stock and "tylko różnica" (ticking stock disables the others).
                 var form = Start(true, CommandLineTests.SchedulerArgs(sql, "rBAllegro", "cBAllegroStany", "cbAllegroTylkoRoznica"));
@@ -175,6 +180,27 @@ namespace wapro2sklep.tests.Main007
                 Assert.DoesNotContain(allegro.Requests, r => r.Path.Contains("change-price-commands"));
                 Assert.Contains(sql.Requests, r => r.Contains("Eksport: Ofert: 1, błędów: 0"));
                 Assert.True(windowClosed);
+                Assert.True(form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void AllegroResumeTaskResumesTheEndedOfferBeforeSendingItAndTheProgramCloses()
+        {
+            using (var allegro = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "{\"id\":\"x\"}" }))
+            {
+                RESTApi.ApiUrl = allegro.Url;
+                AllegroShop();
+                var form = Start(true, CommandLineTests.SchedulerArgs(sql, "rBAllegro", "cbAllegroWznawianieOferty"));
+
+                Run(form, () => form.IsDisposed);
+                Assert.Contains(sql.Requests, r => r.Contains("AS [au_Id]") && r.Contains("AND (1 = [Extent1].[au_Zakonczona])"));
+                var resume = allegro.Requests.Single(r => r.Path.StartsWith("/sale/offer-publication-commands/"));
+                Assert.Equal("PUT", resume.Method);
+                Assert.Equal("ACTIVATE", (string)JObject.Parse(resume.Body)["publication"]["action"]);
+                Assert.Equal("7001", (string)JObject.Parse(resume.Body)["offerCriteria"][0]["offers"][0]["id"]);
+                Assert.True(allegro.Requests.IndexOf(resume) < allegro.Requests.FindIndex(r => r.Path.StartsWith("/sale/offer-quantity-change-commands/")));
+                Assert.Contains(sql.Requests, r => r.Contains("Wznowienie aukcji: Ofert: 1, błędów: 0"));
                 Assert.True(form.IsDisposed);
             }
         }

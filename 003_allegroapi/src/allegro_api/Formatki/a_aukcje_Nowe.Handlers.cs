@@ -181,11 +181,13 @@ namespace allegro_api.Formatki
             this.dGProdukty.DataSource = this.Auctions;
             this.ileProduktow = this.Auctions.Count;
 
-            // In background mode (a scheduled run) every loaded offer is marked and the export
-            // starts at once; the window closes when it ends.
+            // In background mode (a scheduled run) every loaded offer is marked, resumed first when
+            // Wznawianie is set, and the export starts at once; the window closes when it ends.
             if (this.wTle)
             {
                 this.Auctions.ForEach(a => a.Eksport = true);
+                if (this.Wznawianie)
+                    this.wznówAukcjeToolStripMenuItem_Click(this, EventArgs.Empty);
                 this.butExport_Click(this, EventArgs.Empty);
             }
         }

@@ -27,6 +27,7 @@ namespace wapro2sklep.tests.Main007
         readonly TdsLoginServer sql = new TdsLoginServer();
         readonly StoredLogin login;
         readonly List<string> messages = new List<string>();
+        bool answerYes;
 
         // The stored login (the program's database, and nexo's that the export opens): the stand-in.
         public DocumentsWindowsTests()
@@ -49,7 +50,12 @@ namespace wapro2sklep.tests.Main007
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(box.Text); box.Close(); }
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        messages.Add(box.Text);
+                        if (answerYes) box.DialogResult = DialogResult.Yes;
+                        box.Close();
+                    }
                 };
                 timer.Start();
                 var watch = Stopwatch.StartNew();
@@ -126,9 +132,9 @@ namespace wapro2sklep.tests.Main007
         }
 
         // Historia Faktur as its menu item opens it: the shop's Document rows in the window's own columns, each
-        // cell readable after the loading context is gone.
+        // cell readable after the loading context is gone; "Usuń rekord" deletes the selected row's document.
         [Fact]
-        public void DocumentHistoryShowsEachDocumentsNumberDateAndTypeName()
+        public void DocumentHistoryShowsEachDocumentsNumberDateAndTypeNameAndDeletesTheSelectedOne()
         {
             var date = new DateTime(2026, 12, 11, 10, 30, 0);
             sql.Results = text =>
@@ -154,6 +160,16 @@ namespace wapro2sklep.tests.Main007
                 Assert.Equal("Faktura", ((GridViewComboBoxColumn)grid.Columns["typeDoc"]).GetLookupValue(row.Cells["typeDoc"].Value));
                 foreach (var column in grid.Columns) Assert.Null(Record.Exception(() => row.Cells[column.Name].Value));
                 Assert.Empty(messages);
+
+                // "Usuń rekord" on the second row, answered Yes: the shop's Document of that row's id is read for
+                // the delete, which then meets the Z.EntityFramework licence refusal (kept).
+                grid.Rows[1].IsSelected = true;
+                answerYes = true;
+                form.BeginInvoke((Action)Field<ToolStripMenuItem>(form, "usuńRekordToolStripMenuItem").PerformClick);
+                Pump(() => sql.Requests.Any(r => r.Contains("[doc_Id] = @p__linq__1")));
+                string delete = Assert.Single(sql.Requests, r => r.Contains("[doc_Id] = @p__linq__1"));
+                Assert.True(SalesReportTests.SendsInt(delete, "@p__linq__1", 6));
+                Assert.Contains("BulkDelete refused", Field<string>(form, "errMsg"));
             }
         }
     }

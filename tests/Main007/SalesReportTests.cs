@@ -63,13 +63,19 @@ namespace wapro2sklep.tests.Main007
                 // The procedure's parameters declared by name, @GrupaId (an int) the chosen category's id.
                 string call = Assert.Single(sql.Requests, r => r.Contains("spRaportSalePerCategory"));
                 Assert.Contains("@mag_id int,@GrupaId int,@DateFrom datetime,@DateTo datetime", call);
-                string Hex(IEnumerable<byte> b) => BitConverter.ToString(b.ToArray());
-                Assert.Contains(Hex(Encoding.Unicode.GetBytes("@GrupaId").Concat(new byte[] { 0, 0x26, 4, 4, 7, 0, 0, 0 })), Hex(Encoding.Unicode.GetBytes(call)));
+                Assert.True(SendsInt(call, "@GrupaId", 7));
                 // Cost is sale less profit, margin profit per sale.
                 var rows = Field<RadGridView>("dGProdukty").Rows.OrderBy(r => (string)r.Cells["SKU"].Value);
                 Assert.Equal(new[] { ("P-1", 100m, 16.67m), ("P-2", 40m, 20m) }, rows.Select(r => ((string)r.Cells["SKU"].Value, (decimal)r.Cells["Costs"].Value, (decimal)r.Cells["Margin2"].Value)));
                 Assert.Empty(messages);
             }
+        }
+
+        // Whether a remote call, as the SQL Server stand-in keeps its text, sends the int parameter name with value.
+        internal static bool SendsInt(string request, string name, int value)
+        {
+            string Hex(IEnumerable<byte> b) => BitConverter.ToString(b.ToArray());
+            return Hex(Encoding.Unicode.GetBytes(request)).Contains(Hex(Encoding.Unicode.GetBytes(name).Concat(new byte[] { 0, 0x26, 4, 4 }).Concat(BitConverter.GetBytes(value))));
         }
     }
 }

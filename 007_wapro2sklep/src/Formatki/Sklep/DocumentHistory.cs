@@ -123,9 +123,8 @@ namespace wapro2sklep.Formatki.Sklep
 					// Queueing goes ahead only when a company file exists for this configuration.
 					if (Form1.CheckFileBWS(IdUstawienia))
 					{
-						// The doc_Id column is declared with DataType long, so the boxed cell
-						// value unboxes as long; an empty cell sends id 0.
-						var idMapowania = cell.Cells["doc_Id"].Value != null ? (long)cell.Cells["doc_Id"].Value : 0;
+						// The id column (idzapisu) holds the row's doc_Id, an int; an empty cell sends id 0.
+						var idMapowania = cell.Cells["idzapisu"].Value != null ? Convert.ToInt64(cell.Cells["idzapisu"].Value) : 0;
 						if (Form1.SetQueue(queueName, idMapowania.ToString(), IdUstawienia, string.Empty))
 						{
 							MessageBox.Show(this, "Rekord został dodany do kolejki", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -176,7 +175,7 @@ namespace wapro2sklep.Formatki.Sklep
 				{
 					try
 					{
-							id = record.Cells["doc_Id"].Value != null ? (int)record.Cells["doc_Id"].Value : 0;
+							id = record.Cells["idzapisu"].Value != null ? (int)record.Cells["idzapisu"].Value : 0;
 							using (emow2s dc = new emow2s(ConnStrEmo))
 							{
 						

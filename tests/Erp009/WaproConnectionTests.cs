@@ -3,6 +3,7 @@ using System.Data;
 using calbetro.Connection.Connection.Configuration;
 using lormeVan.Set.Connection;
 using SqlServerStandIn;
+using wapro2sklep.tests.Main007;
 using Xunit;
 
 namespace wapro2sklep.tests.Erp009
@@ -18,30 +19,21 @@ namespace wapro2sklep.tests.Erp009
         public void OpenNull_OpensTheDefaultErpDatabaseOfTheStoredLogin()
         {
             using (var sql = new TdsLoginServer())
+            using (new StoredLogin(sql))
             {
                 Type login = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
-                login.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
-                login.GetProperty("cmdUser").SetValue(null, "sa");
-                login.GetProperty("cmdPwd").SetValue(null, "x");
-                try
+                using (iConnection conn = lormeVan.Set.Fabryka.GetConn(3))
                 {
-                    using (iConnection conn = lormeVan.Set.Fabryka.GetConn(3))
+                    conn.Dane = new Wejcie
                     {
-                        conn.Dane = new Wejcie
-                        {
-                            AppConfig = (IDbConnectionConfigurationParameters)Activator.CreateInstance(login, true),
-                            DefaultConfig = (IDbConnectionConfigurationParameters)Activator.CreateInstance(typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParametersDefault"), true),
-                            IdUstawienia = 1,
-                            EmoDB = "connStr_emow2s"
-                        };
-                        Assert.True(conn.Open(null));
-                        Assert.Equal(ConnectionState.Open, conn.GetSQLConn().State);
-                        Assert.Equal("127.0.0.1," + sql.Port, conn.GetSQLConn().DataSource);
-                    }
-                }
-                finally
-                {
-                    foreach (string name in new[] { "cmdServer", "cmdUser", "cmdPwd" }) login.GetProperty(name).SetValue(null, null);
+                        AppConfig = (IDbConnectionConfigurationParameters)Activator.CreateInstance(login, true),
+                        DefaultConfig = (IDbConnectionConfigurationParameters)Activator.CreateInstance(typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParametersDefault"), true),
+                        IdUstawienia = 1,
+                        EmoDB = "connStr_emow2s"
+                    };
+                    Assert.True(conn.Open(null));
+                    Assert.Equal(ConnectionState.Open, conn.GetSQLConn().State);
+                    Assert.Equal("127.0.0.1," + sql.Port, conn.GetSQLConn().DataSource);
                 }
             }
         }

@@ -35,15 +35,15 @@ namespace wapro2sklep.tests.Main007
         }
 
         // The parsed switches and the connection are statics: back to their start values.
-        static void Reset()
+        internal static void Reset()
         {
             typeof(P).TypeInitializer.Invoke(null, null);
-            foreach (var name in new[] { "cmdServer", "cmdDatabase", "cmdUser", "cmdPwd", "cmdIsAuth" })
-                typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters").GetProperty(name).SetValue(null, null);
+            StoredLogin.Clear();
             Form1.IsConnection = Form1.FirstRun = false;
             Form1.SklepId = 0;
             Form1.StateBSW = string.Empty;
             Form1.TypeBSWDoc = 0;
+            Form1.czyJestPolaczenieAllegro = null;
         }
 
         // OdpalanieParametrow as Form1's constructor calls it, on a window that is not built.

@@ -102,13 +102,10 @@ namespace wapro2sklep.tests.Main007
                     return t;
                 }
             })
+            // The export opens the default ERP database of the stored login (Open(null)): the stand-in.
+            using (new StoredLogin(sql))
             using (var w = new s_zamWindow(sql.ConnStr))
             {
-                // The export opens the default ERP database of the stored login (Open(null)): the stand-in.
-                Type login = typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters");
-                login.GetProperty("cmdServer").SetValue(null, "127.0.0.1," + sql.Port);
-                login.GetProperty("cmdUser").SetValue(null, "sa");
-                login.GetProperty("cmdPwd").SetValue(null, "x");
                 Formatki.Sklep.s_zam_rap report = null;
                 try
                 {
@@ -156,7 +153,6 @@ namespace wapro2sklep.tests.Main007
                 finally
                 {
                     report?.Dispose();
-                    foreach (string name in new[] { "cmdServer", "cmdUser", "cmdPwd" }) login.GetProperty(name).SetValue(null, null);
                 }
             }
         }

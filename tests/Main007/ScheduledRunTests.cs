@@ -36,26 +36,15 @@ namespace wapro2sklep.tests.Main007
 
         public ScheduledRunTests()
         {
-            Reset();
+            CommandLineTests.Reset();
         }
 
         public void Dispose()
         {
-            Reset();
+            CommandLineTests.Reset();
             RESTApi.ApiUrl = allegroUrl;
             shop.Dispose();
             sql.Dispose();
-        }
-
-        // The parsed switches and the connection are statics: back to their start values.
-        static void Reset()
-        {
-            typeof(P).TypeInitializer.Invoke(null, null);
-            foreach (var name in new[] { "cmdServer", "cmdDatabase", "cmdUser", "cmdPwd", "cmdIsAuth" })
-                typeof(Form1).Assembly.GetType("wapro2sklep.DbConfigParameters").GetProperty(name).SetValue(null, null);
-            Form1.IsConnection = Form1.FirstRun = false;
-            Form1.SklepId = 0;
-            Form1.czyJestPolaczenieAllegro = null;
         }
 
         static object Field(Form1 form, string name)
@@ -69,7 +58,7 @@ namespace wapro2sklep.tests.Main007
         Form1 Start(bool licensed, params string[] args)
         {
             var form = new Form1();
-            Reset();
+            CommandLineTests.Reset();
             typeof(Form1).GetMethod("OdpalanieParametrow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form,
                 new object[] { new[] { "wapro2sklep.exe", "-i:=127.0.0.1," + sql.Port, "-m:=w2s", "-a:=False" }.Concat(args).ToArray() });
             typeof(Form1).GetField("IsLicense", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, licensed);

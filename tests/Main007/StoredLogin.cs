@@ -21,7 +21,10 @@ namespace wapro2sklep.tests.Main007
             Db.GetProperty("cmdIsAuth").SetValue(null, (bool?)false);
         }
 
-        public void Dispose()
+        public void Dispose() => Clear();
+
+        // The command-line values back to none.
+        internal static void Clear()
         {
             foreach (var name in new[] { "cmdServer", "cmdDatabase", "cmdUser", "cmdPwd", "cmdIsAuth" })
                 Db.GetProperty(name).SetValue(null, null);

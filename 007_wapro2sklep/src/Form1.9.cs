@@ -527,10 +527,10 @@ namespace wapro2sklep
             errMsg = string.Empty;
             if (FirstRun)
             {
-                var createDatabase = new ixraLio.objekty.baza.data(GetConnStr(10)) { Path = Application.StartupPath };
-                if (!createDatabase.SprawdzenieBazy("wapro2sklep"))
+                var createDatabase = new ixraLio.ERP.baza.data(GetConnStr(10), "wapro2sklep", ixraLio.rejestry.w2s.Install) { Path = Application.StartupPath };
+                if (!ixraLio.objekty.baza.data.SprawdzenieBazy(GetConnStr(10), "wapro2sklep"))
                 {
-                    createDatabase.Install(System.Configuration.ConfigurationManager.AppSettings["wersja"].ToString(), "wapro2sklep");
+                    createDatabase.Install("wapro2sklep");
                     if (createDatabase.ErrMsg != string.Empty)
                     {
                         errMsg = createDatabase.ErrMsg;

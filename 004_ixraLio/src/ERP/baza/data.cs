@@ -117,7 +117,7 @@ namespace ixraLio.ERP.baza
 						{
 							// Batches run in order on one context with no transaction around them,
 							// so a failure leaves the earlier batches applied.
-							modelERP.Database.ExecuteSqlCommand(cmd);
+							modelERP.Database.ExecuteSqlCommand(System.Data.Entity.TransactionalBehavior.DoNotEnsureTransaction, cmd);
 						}
 					}
 

@@ -43,21 +43,21 @@ namespace bralaVik.Rejestry.Helpers
   };
 
   /// <summary>
-  /// Fills only the private fields. The public properties keep their defaults, and ConnStr,
+  /// Fills the private fields and the matching public properties. ConnStr,
   /// Rejestry and IdUstawienia stay unset, so Save here has no registry to write to.
   /// </summary>
   public FTP(string host, string pwd, string user, string type, int port, bool passive, string pathSetup = "", string path = "", string pathMin = "", string pathAvg = "")
   {
-   this.host = host;
-   this.pwd = pwd;
-   this.user = user;
-   this.type = type;
-   this.port = port;
-   this.pathSetup = pathSetup;
-   this.path = path;
-   this.pathMin = pathMin;
-   this.pathAvg = pathAvg;
-   this.passive = passive;
+   this.Host = this.host = host;
+   this.Pwd = this.pwd = pwd;
+   this.User = this.user = user;
+   this.Type = this.type = type;
+   this.Port = this.port = port;
+   this.PathSetup = this.pathSetup = pathSetup;
+   this.Path = this.path = path;
+   this.PathMin = this.pathMin = pathMin;
+   this.PathAvg = this.pathAvg = pathAvg;
+   this.Pasive = this.passive = passive;
   }
 
   /// <summary>

@@ -77,7 +77,7 @@ namespace bralaVik.Rejestry.Helpers
                         {
                             su_Name = item.su_Name,
                             su_Path = input.Rejestry,
-                            su_Sklep = input.IdUstawienia,
+                            su_Sklep = input.IdUstawienia ?? item.su_Sklep,
                             su_Value = item.su_Value
                         };
                         listNewSetting.Add(newSetting);

@@ -50,7 +50,7 @@ namespace bralaVik.Rejestry.Helpers
             // The flag is true only when the stored text is exactly "1"; any other stored text
             // reads as false.
             get => HelpersRejestry.Get(Conn, Baza, IdUstawienia, Rejestry, eRejestry.DaneSandBox, true, false) == "1";
-            set => HelpersRejestry.Set(Conn, Baza, IdUstawienia, Rejestry, eRejestry.DaneSandBox, true, value.ToString());
+            set => HelpersRejestry.Set(Conn, Baza, IdUstawienia, Rejestry, eRejestry.DaneSandBox, true, value ? "1" : "0");
         }
 
         public string DaneToken
@@ -81,7 +81,7 @@ namespace bralaVik.Rejestry.Helpers
         {
             // Only a stored "1" reads as true.
             get => HelpersRejestry.Get(Conn, Baza, IdUstawienia, Rejestry, eRejestry.ZamowieniaAktualnaData, false, false) == "1";
-            set => HelpersRejestry.Set(Conn, Baza, IdUstawienia, Rejestry, eRejestry.ZamowieniaAktualnaData, false, value.ToString());
+            set => HelpersRejestry.Set(Conn, Baza, IdUstawienia, Rejestry, eRejestry.ZamowieniaAktualnaData, false, value ? "1" : "0");
         }
 
         public int ZamowieniaTyp

@@ -9,8 +9,8 @@ namespace allegro_api.Extensions
     {
         public static void FillDT(SqlConnection pol, string query, string dt, ref DataSet DSA, List<SqlParameter> parametry = null, CommandType typ = CommandType.Text)
         {
-            // Any failure is swallowed, so the caller gets no exception and the target table is
-            // simply left unfilled or partly filled.
+            // Any failure is passed on to the caller as an exception; the target table may then be
+            // left unfilled or partly filled.
             try
             {
                 using (SqlCommand comm = new SqlCommand(query, pol))
@@ -44,7 +44,7 @@ namespace allegro_api.Extensions
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

@@ -263,8 +263,8 @@ namespace allegro_api.Formatki
                                 using (AllegroContext dc = new AllegroContext(ConnStrEmo))
                                 {
                                     // These casts throw if the row holds null or a different type.
-                                    // The exception is caught below and only logged, and the edit
-                                    // is kept.
+                                    // The exception is caught below, logged and shown, and the
+                                    // edit is cancelled.
                                     int symbol = (int)e.Row.Cells["ap_Subiekt"].Value;
                                     wirtualny = (int)e.Row.Cells["ap_Wirtualny"].Value;
 
@@ -347,12 +347,18 @@ namespace allegro_api.Formatki
                                     }
                                 }
                             }
+                            else
+                            {
+                                e.Cancel = true;
+                            }
                         }
                     }
                 }
                 catch (Exception ex)
                 {
                     if (this.evLog != null) this.evLog.WriteEntry("Aktualizacja aukcji allegro przy wystawianiu aukcji. Opis: " + ex.Message, bralaVik.Helpers.New.EventType.Error);
+                    e.Cancel = true;
+                    MessageBox.Show(this, "Nie udało się zmienić numeru aukcji. Opis: " + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

@@ -14,14 +14,12 @@ namespace allegro_api.obiekty.Allegro
         public ArrayList Produkty
         {
             get { return produkty; }
-            // Assigning a list appends it as one element, nesting it, rather than replacing the
-            // existing contents.
-            set { produkty.Add(value); }
+            // Assigning a list replaces the existing contents.
+            set { produkty = value; }
         }
         public Raport()
         {
-            // Created here so the getter never returns null and the setter's Add has a list to
-            // use.
+            // Created here so the getter returns a list before any is assigned.
             produkty = new ArrayList();
         }
 

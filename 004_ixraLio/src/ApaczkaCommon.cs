@@ -44,9 +44,9 @@ internal static class ApaczkaCommon
         // Dla PL: 48 + 9 cyfr → +48..., 9 cyfr → +48...
         if (!p.StartsWith("+") && cc == "PL")
         {
-            // The "48" check has no length condition. A Polish 9-digit number that itself starts
-            // with 48 would be treated as already having the country prefix.
-            if (p.StartsWith("48"))
+            // The "48" check skips 9-digit numbers, so a Polish 9-digit number that itself starts
+            // with 48 still gets the +48 country prefix.
+            if (p.StartsWith("48") && p.Length != 9)
                 p = "+" + p;
             else if (p.Length == 9)
                 p = "+48" + p;

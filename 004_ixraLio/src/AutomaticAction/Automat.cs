@@ -433,12 +433,11 @@ namespace ixraLio.AutomaticAction
                                         {
                                             foreach (var item in items)
                                             {
-                                                // The check is a substring test on the configured
-                                                // text, so the comma-separated SKU list needs no
-                                                // splitting. With "A1,B2", the SKU "B2" excludes the
-                                                // invoice. So does "A" or an empty SKU, because the
-                                                // empty string is contained in every string.
-                                                if (whereReplaceProp.PropValue.ToString().Contains(item.sku))
+                                                // The configured text is split at commas and each
+                                                // trimmed, non-empty entry is compared with the whole
+                                                // SKU. With "A1,B2", the SKU "B2" excludes the
+                                                // invoice, but "A" or an empty SKU does not.
+                                                if (whereReplaceProp.PropValue.ToString().Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Contains(item.sku))
                                                 {
                                                     if (addLog && evLog != null)
                                                     {
@@ -506,6 +505,8 @@ namespace ixraLio.AutomaticAction
                 {
                     foreach (bralaVik.web.dok order in orders)
                     {
+                        try
+                        {
                         foreach (ToDo action in WhatToDo)
                         {
                             // xNew is used only as a template for property look-ups by reflection.
@@ -568,8 +569,8 @@ namespace ixraLio.AutomaticAction
                                             {
                                                 // ac.PropValue must be set on every action control
                                                 // of a Fields action. AdditionalFields must be
-                                                // non-null. Any exception is caught only by the
-                                                // outer handler, which stops the whole batch.
+                                                // non-null. Any exception is caught by the
+                                                // per-order handler, which logs it and goes on.
                                                 var fieldValue = order.AdditionalFields.Where(a => a.SKU == ac.PropValue.ToString()).FirstOrDefault();
 
                                                 if (fieldValue != null)
@@ -597,9 +598,8 @@ namespace ixraLio.AutomaticAction
                                             // Replace-based branch below.
                                             if (whereReplaceProp != null || headAction.DefaultValue != null || headAction.AlternativeFields.Count() > 0)
                                             {
-                                                // There is no case for "Always". For a head action
-                                                // with that choice, the switch does nothing, and the
-                                                // continue below still skips the Replace branch.
+                                                // "Always" applies the replacement without testing
+                                                // any text.
                                                 switch (concatControl.PropValue as string)
                                                 {
                                                     case "StartWith":
@@ -711,6 +711,20 @@ namespace ixraLio.AutomaticAction
                                                             {
                                                                 propOrder.SetValue(order, whereReplaceProp.PropValue);
                                                             }
+                                                        }
+                                                        break;
+                                                    case "Always":
+                                                        if (headAction.AlternativeFields.Count > 0)
+                                                        {
+                                                            SetAlternativeValue(xNew, headAction, order);
+                                                        }
+                                                        else if (whereReplaceProp.PropValue == null)
+                                                        {
+                                                            propOrder.SetValue(order, headAction.DefaultValue);
+                                                        }
+                                                        else
+                                                        {
+                                                            propOrder.SetValue(order, whereReplaceProp.PropValue);
                                                         }
                                                         break;
                                                 }
@@ -954,8 +968,7 @@ namespace ixraLio.AutomaticAction
                                                 {
                                                     // These keys come from GetWhatFields, which holds
                                                     // "ID" in capitals. Matching here is case-sensitive,
-                                                    // so only the exact text "Id" reaches the second
-                                                    // case.
+                                                    // so the second case uses the same "ID" text.
                                                     case "Number":
 
                                                         foreach (var ln in linesEdit)
@@ -975,7 +988,7 @@ namespace ixraLio.AutomaticAction
                                                         order.AutomatActions.Add("Dodano opis do linii zamówienia. Numer zamówienia: " + order.Numer);
 
                                                         break;
-                                                    case "Id":
+                                                    case "ID":
 
                                                         foreach (var ln in linesEdit)
                                                         {
@@ -1196,11 +1209,10 @@ namespace ixraLio.AutomaticAction
 
                                                             // A line with positive gross value lowers the gross
                                                             // total by its gross value. A line of zero or
-                                                            // negative value lowers the total by its net value
-                                                            // instead, and first stores the old total as the
-                                                            // value after discount. For example, with qty 1,
-                                                            // gross -12.30 and net -10.00, the total rises by
-                                                            // 10.00.
+                                                            // negative value also lowers the total by its gross
+                                                            // value, and first stores the old total as the
+                                                            // value after discount. For example, with qty 1 and
+                                                            // gross -12.30, the total rises by 12.30.
                                                             if (lineGrossValue > 0)
                                                             {
                                                                 order.Suma -= lineGrossValue;
@@ -1208,7 +1220,7 @@ namespace ixraLio.AutomaticAction
                                                             else
                                                             {
                                                                 order.WartoscPoRabacieBrutto = order.Suma;
-                                                                order.Suma -= lineNetValue;
+                                                                order.Suma -= lineGrossValue;
                                                             }
 
 
@@ -1364,6 +1376,14 @@ namespace ixraLio.AutomaticAction
                                 }
                             }
                         }
+                        }
+                        catch (Exception ex)
+                        {
+                            if (evLog != null)
+                            {
+                                evLog.WriteEntry($"Błąd przy akcjach automatycznych (zamówieniach). Zamówienie: {order.Id}. Opis:" + ex.Message, bralaVik.Helpers.New.EventType.Error);
+                            }
+                        }
 
                         // Every order is kept. Rules change orders but never exclude them.
                         GoodOrders.Add(order);                        
@@ -1383,9 +1403,8 @@ namespace ixraLio.AutomaticAction
                 }
             }
 
-            // When an exception occurs, orders before the failing one are returned. Changes
-            // already made to the failing order stay on it, but that order is not included. Later
-            // orders are not processed.
+            // When a rule fails on an order, the error is logged and that order is still returned
+            // with the changes already made to it. Later orders are processed as usual.
             return GoodOrders;
         }
 

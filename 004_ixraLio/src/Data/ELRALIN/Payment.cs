@@ -12,11 +12,11 @@ public class Payment
     [Key]
     public int payment_Id { get; set; }
 
-    [Index(IsUnique = true, Order = 1)]
+    [Index("IX_payment_Name_Setting", IsUnique = true, Order = 1)]
     [StringLength(255)]
     public string payment_Name { get; set; }
 
-    [Index(IsUnique = true, Order = 2)]
+    [Index("IX_payment_Name_Setting", IsUnique = true, Order = 2)]
     [ForeignKey("Sklepy")]
     public int? payment_Setting { get; set; }
 

@@ -133,8 +133,11 @@ namespace ixraLio.Data.Processing
                 )
                 .ToList();
 
-            // Runs before the group loop and regardless of withoutHide, so parameter links for
-            // every SKU in the feed are cleared even on partial imports that never re-insert them.
+            // Runs before the group loop, and only when the feed holds a full import that
+            // re-inserts the parameter links for its SKUs.
+            if (withoutHide && products.Any(p => WhatIsProcessingMethod(p.FileTypes) != ProcessingMethod.Fast
+                && WhatIsProcessingMethod(p.FileTypes) != ProcessingMethod.OnlyPrice
+                && WhatIsProcessingMethod(p.FileTypes) != ProcessingMethod.OnlyAvailability))
             db.BulkDelete(attrsToDelete, options =>
             {
                 options.BatchSize = 5000;
@@ -355,7 +358,7 @@ namespace ixraLio.Data.Processing
                                     pr_Nazwa = a.Min(x => x.pr_Nazwa),
                                     pr_Nazwa2 = a.Min(x => x.pr_Nazwa2),
                                     pr_Id = a.Key.pr_Id,
-                                    pr_OldIlosc = a.Min(x => x.pr_Ilosc),
+                                    pr_OldIlosc = a.Min(x => x.pr_OldIlosc),
                                     pr_Produkt = a.Key.pr_Produkt,
                                     pr_Rozmiar = a.Key.pr_Rozmiar.Trim(),
                                 });
@@ -800,7 +803,7 @@ namespace ixraLio.Data.Processing
                                     pr_Nazwa = a.Min(x => x.pr_Nazwa),
                                     pr_Nazwa2 = a.Min(x => x.pr_Nazwa2),
                                     pr_Id = a.Key.pr_Id,
-                                    pr_OldIlosc = a.Min(x => x.pr_Ilosc),
+                                    pr_OldIlosc = a.Min(x => x.pr_OldIlosc),
                                     pr_Produkt = a.Key.pr_Produkt,
                                     pr_Rozmiar = a.Key.pr_Rozmiar.Trim(),
                                 }).ToList();
@@ -850,7 +853,7 @@ namespace ixraLio.Data.Processing
                                     pr_Nazwa = a.Min(x => x.pr_Nazwa),
                                     pr_Nazwa2 = a.Min(x => x.pr_Nazwa2),
                                     pr_Id = a.Key.pr_Id,
-                                    pr_OldIlosc = a.Min(x => x.pr_Ilosc),
+                                    pr_OldIlosc = a.Min(x => x.pr_OldIlosc),
                                     pr_Produkt = a.Key.pr_Produkt,
                                     pr_Rozmiar = a.Key.pr_Rozmiar,
                                 }).ToList();
@@ -935,9 +938,12 @@ namespace ixraLio.Data.Processing
                               .Select(g => g.OrderByDescending(p => p.p_Modyfikacja).First())
                               .ToDictionary(p => (p.p_Sklep, p.p_Ean));
 
-                            // Throws on two products with the same product number and producer.
+                            // When several products share product number and producer, the most
+                            // recently modified one is used.
                             Dictionary<(string pn, int? prod), produkty> dictPN = data
                               .Where(p => !string.IsNullOrEmpty(p.p_PN))
+                              .GroupBy(p => new { p.p_PN, p.p_Producent })
+                              .Select(g => g.OrderByDescending(p => p.p_Modyfikacja).First())
                               .ToDictionary(p => (p.p_PN, p.p_Producent));
                             
                               // Producers are looked up by shop name when one is set, otherwise by
@@ -1097,8 +1103,8 @@ namespace ixraLio.Data.Processing
                                 }
                                 else if (istniejąca.parw_Wartosc != opis)
                                 {
-                                    // The new text is set here, but the bulk update below writes
-                                    // only parw_Typ and parw_JM.
+                                    // The new text is set here and written by the bulk update
+                                    // below.
                                     istniejąca.parw_Wartosc = opis;
                                     toUpdate.Add(istniejąca);
                                 }
@@ -1139,7 +1145,7 @@ namespace ixraLio.Data.Processing
                                     db.BulkUpdate(toUpdate, options =>
                                     {
                                         options.BatchSize = 5000;
-                                        options.ColumnInputExpression = c => new { c.parw_Typ, c.parw_JM }; // tylko te garravan pola
+                                        options.ColumnInputExpression = c => new { c.parw_Wartosc, c.parw_Typ, c.parw_JM }; // tylko te garravan pola
                                     });
 
                                 // ✅ WSTAWIENIE ATRYBUTÓW PRODUKTU
@@ -1196,6 +1202,7 @@ namespace ixraLio.Data.Processing
                             catch (Exception descEx)
                             {
                                 _ = descEx.Message;
+                                throw;
                             }
 
                             var mapyParametrow = db.parametries

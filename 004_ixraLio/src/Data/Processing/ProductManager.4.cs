@@ -38,17 +38,17 @@ namespace ixraLio.Data.Processing
         /// <returns>List of file and database product</returns>
         public List<FileAndDatabaseProduct<ELRALIN.produkty_Ceny>> UpdateProducts(List<Product> Products, List<ELRALIN.produkty_Ceny> dbProducts, List<FileTypes> fileTypes)
         {
-            // Products whose SKU occurs more than once in the file, all copies included. For
+            // Products whose SKU occurs more than once in the file for the same Settings, all copies included. For
             // example, SKUs A, A and B give A and A, and B stays because it occurs only once.
-            var removedList = Products.GroupBy(p => p.SKU).SelectMany(g => g).Except(Products.GroupBy(p => p.SKU).Where(g => g.Count() == 1).SelectMany(g => g));
+            var removedList = Products.GroupBy(p => new { p.SKU, p.Settings }).SelectMany(g => g).Except(Products.GroupBy(p => new { p.SKU, p.Settings }).Where(g => g.Count() == 1).SelectMany(g => g));
             // removedList except massdeletelist
             var except = removedList.Except(Products.Where(x => x.MassDelete == true));
-            // Each duplicate SKU removes every non mass-delete row with that SKU, so a duplicated
+            // Each duplicate SKU removes every non mass-delete row with that SKU and Settings, so a duplicated
             // SKU that is not marked for deletion drops out of the import completely rather than
             // keeping one copy.
             foreach (var remove in except)
             {
-                Products.RemoveAll(p => p.SKU == remove.SKU && p.MassDelete == false);
+                Products.RemoveAll(p => p.SKU == remove.SKU && Equals(p.Settings, remove.Settings) && p.MassDelete == false);
             }
 
             // An AggregateException from a bulk task's Wait() lands in the catch below, which runs
@@ -160,12 +160,12 @@ namespace ixraLio.Data.Processing
                 {
                     // Supplier codes are compared in lower case, so SKU "ab1" matches stored code
                     // "AB1". This assumes SKU is never null.
-                    var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && dist.Select(i => Convert.ToInt32(i.Group)).ToList().Contains(x.pc_Dystrybutor.Value)).ToList();
+                    var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.Trim().ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && dist.Select(i => Convert.ToInt32(i.Group)).ToList().Contains(x.pc_Dystrybutor.Value)).ToList();
 
                     // Only the price and modification date come from the file. Every other column
                     // is copied from the database row, so a bulk update by key leaves it
                     // unchanged. pc_Widok is forced to true.
-                    var bulkList = Products.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
+                    var bulkList = Products.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
                     {
                         pc_Id = x.db.pc_Id,
                         pc_Cena = x.file.Price.GetValueOrDefault(),
@@ -189,10 +189,9 @@ namespace ixraLio.Data.Processing
                     // AggregateException, which the caller catches.
                     ELRALINContext.BulkUpdateAllAsync(bulkList, options => options.BatchSize = 10000).Wait();
 
-                    // SKUs with no database row are inserted. The supplier code is trimmed, but
-                    // matching used untrimmed lower-case SKUs, so padded SKUs never match and are
-                    // inserted on every run.
-                    var dbList = Products.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
+                    // SKUs with no database row are inserted. The supplier code is trimmed, as
+                    // the lower-case SKUs are for matching.
+                    var dbList = Products.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
                     {
                         pc_Cena = s.file.Price.GetValueOrDefault(),
                         pc_DataWprowadzenia = DateTime.Now,
@@ -232,11 +231,11 @@ namespace ixraLio.Data.Processing
                     {
                         // The newest entry date comes first, so FirstOrDefault in the join picks
                         // the latest row when a supplier code appears more than once.
-                        var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && x.pc_Dystrybutor == Convert.ToInt32(d.Group)).OrderByDescending(i => i.pc_DataWprowadzenia).ToList();
+                        var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.Trim().ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && x.pc_Dystrybutor == Convert.ToInt32(d.Group)).OrderByDescending(i => i.pc_DataWprowadzenia).ToList();
 
                         // Unlike the single-query path, this one keeps the database price and
                         // takes stock level and stock text from the file.
-                        var bulkList = d.Objects.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
+                        var bulkList = d.Objects.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
                         {
                             pc_Id = x.db.pc_Id,
                             pc_Cena = x.db.pc_Cena,
@@ -261,7 +260,7 @@ namespace ixraLio.Data.Processing
 
                         // New rows get the file price and stock. The distributor comes from the
                         // group key.
-                        var dbList = d.Objects.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
+                        var dbList = d.Objects.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
                         {
                             pc_Cena = s.file.Price.GetValueOrDefault(),
                             pc_DataWprowadzenia = DateTime.Now,
@@ -345,7 +344,7 @@ namespace ixraLio.Data.Processing
 
                     // Rows with the same key are merged and each field takes the minimum. For
                     // example, quantities 5 and 3 for one variant give 3. pr_OldIlosc takes the
-                    // minimum of the new quantities, not the stored ones.
+                    // minimum of the stored quantities.
                     var joinedRozmiary = allRozmiary.GroupBy(a => new { a.pr_Id, a.pr_Produkt, a.pr_Kolor, a.pr_Rozmiar, a.pr_Dystrybutor }).Select(x => new produkty_Rozmiary()
                     {
                         pr_Cena = x.Min(p => p.pr_Cena),
@@ -360,7 +359,7 @@ namespace ixraLio.Data.Processing
                         pr_Nazwa = x.Min(p => p.pr_Nazwa),
                         pr_Nazwa2 = x.Min(p => p.pr_Nazwa2),
                         pr_Id = x.Key.pr_Id,
-                        pr_OldIlosc = x.Min(p => p.pr_Ilosc),
+                        pr_OldIlosc = x.Min(p => p.pr_OldIlosc),
                         pr_Produkt = x.Key.pr_Produkt,
                         pr_Rozmiar = x.Key.pr_Rozmiar.Trim()
                     }).ToList();
@@ -411,11 +410,11 @@ namespace ixraLio.Data.Processing
                 {
                     // Same lower-case match on supplier code, limited to the distributors present
                     // in the file.
-                    var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && dist.Select(i => Convert.ToInt32(i.Group)).ToList().Contains(x.pc_Dystrybutor.Value)).ToList();
+                    var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.Trim().ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && dist.Select(i => Convert.ToInt32(i.Group)).ToList().Contains(x.pc_Dystrybutor.Value)).ToList();
                     // The file price fills pc_Cena, pc_CenaBezKompletu and pc_OldCena, and the
                     // file quantity fills both stock columns. A missing price or quantity becomes
                     // 0.
-                    var bulkList = Products.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
+                    var bulkList = Products.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
                     {
                         pc_Id = x.db.pc_Id,
                         pc_Cena = x.file.Price.GetValueOrDefault(),
@@ -440,7 +439,7 @@ namespace ixraLio.Data.Processing
 
                     // Unmatched SKUs become new rows whose old price and stock match the current
                     // values.
-                    var dbList = Products.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
+                    var dbList = Products.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
                     {
                         pc_Cena = s.file.Price.GetValueOrDefault(),
                         pc_DataWprowadzenia = DateTime.Now,
@@ -478,8 +477,8 @@ namespace ixraLio.Data.Processing
                     {
                         // There is no ordering here, unlike the catalog pass, so which duplicate
                         // row FirstOrDefault picks depends on database order.
-                        var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && x.pc_Dystrybutor == Convert.ToInt32(d.Group)).ToList();
-                        var bulkList = d.Objects.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
+                        var _ceny = ctx.produkty_Ceny.Where(x => Products.Select(s => s.SKU.Trim().ToLower()).Contains(x.pc_KodDostawcy.ToLower()) && x.pc_Dystrybutor == Convert.ToInt32(d.Group)).ToList();
+                        var bulkList = d.Objects.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Select(x => new ELRALIN.produkty_Ceny()
                         {
                             pc_Id = x.db.pc_Id,
                             pc_Cena = x.file.Price.GetValueOrDefault(),
@@ -504,7 +503,7 @@ namespace ixraLio.Data.Processing
 
                         // Rows are inserted only for SKUs of this group that have no price row for
                         // this distributor.
-                        var dbList = d.Objects.GroupJoin(_ceny, s => s.SKU.ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
+                        var dbList = d.Objects.GroupJoin(_ceny, s => s.SKU.Trim().ToLower(), t => t.pc_KodDostawcy.ToLower(), (s, t) => new FileAndDatabaseProduct<ELRALIN.produkty_Ceny> { file = s, db = t.FirstOrDefault() }).Where(x => x.db == null).Select(s => new ELRALIN.produkty_Ceny()
                         {
                             pc_Cena = s.file.Price.GetValueOrDefault(),
                             pc_DataWprowadzenia = DateTime.Now,
@@ -548,10 +547,9 @@ namespace ixraLio.Data.Processing
 
             using (ELRALINContext context = ELRALINContext.CreateContext(true))
             {
-                // Supplier codes are matched exactly as given, with no case folding or distributor
-                // filter, so a code shared by several distributors removes all of their rows. The
-                // Products parameter is not used.
-                var _ceny = context.produkty_Ceny.Where(x => ProductsFile.Select(s => s.SKU).Contains(x.pc_KodDostawcy)).ToList();
+                // Supplier codes are matched as given and limited to the distributor of the file
+                // row when it has Settings. The Products parameter is not used.
+                var _ceny = context.produkty_Ceny.Where(x => ProductsFile.Select(s => s.SKU).Contains(x.pc_KodDostawcy)).ToList().Where(x => ProductsFile.Any(s => string.Equals(s.SKU, x.pc_KodDostawcy, StringComparison.OrdinalIgnoreCase) && (!s.Settings.HasValue() || Convert.ToInt32(s.Settings) == x.pc_Dystrybutor))).ToList();
 
                 if (_ceny.Any())
                 {
@@ -575,7 +573,7 @@ namespace ixraLio.Data.Processing
         public void AddAssignBasic(List<Product> Products, List<ELRALIN.produkty_Ceny> dbProducts)
         {
             // Updates variants that match by product, distributor, colour and size, filling in
-            // missing EAN and distributor codes. Products may be null, which is a no-op.
+            // missing EAN and distributor codes, and adds missing variants. Products may be null, which is a no-op.
             if (Products == null)
                 return;
 
@@ -595,10 +593,10 @@ namespace ixraLio.Data.Processing
                     // distributor.
                     var _ceny = ctx.produkty_Ceny.Where(x => _attributes.Select(s => s.Key.SKU).Contains(x.produkty.p_Kod) && x.pc_Dystrybutor == d.Value).ToList();
 
-                    // This is an inner join, so atr is never null and the atr == null filter
-                    // leaves this list always empty. Every row in joinedRozmiary comes from
-                    // existingRozmiary.
-                    var allRozmiary = _attributes.GroupJoin(_ceny, s => s.Key.SKU, t => t.pc_KodDostawcy, (s, t) => new { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).Join(ctx.produkty_Rozmiary.Where(x => d.Value == null || x.pr_Dystrybutor == null || x.pr_Dystrybutor == d.Value), s => new { pr_Produkt = s.db.pc_Produkt, pr_Dystrybutor = s.db.pc_Dystrybutor, pr_Kolor = s.file.Key.Value, pr_Rozmiar = s.file.Key.Value2 }, target => new { target.pr_Produkt, target.pr_Dystrybutor, target.pr_Kolor, target.pr_Rozmiar }, (s, t) => new { next = s, atr = t }).Where(x => x.atr == null).Select(x => new produkty_Rozmiary
+                    // Attributes with no matching variant in the database, compared on trimmed colour
+                    // and size with null and empty alike, as they are stored. These rows have pr_Id 0
+                    // and are inserted as new variants below.
+                    var allRozmiary = _attributes.GroupJoin(_ceny, s => s.Key.SKU, t => t.pc_KodDostawcy, (s, t) => new { file = s, db = t.FirstOrDefault() }).Where(x => x.db != null).GroupJoin(ctx.produkty_Rozmiary.Where(x => d.Value == null || x.pr_Dystrybutor == null || x.pr_Dystrybutor == d.Value), s => new { pr_Produkt = s.db.pc_Produkt, pr_Dystrybutor = s.db.pc_Dystrybutor, pr_Kolor = String.IsNullOrEmpty(s.file.Key.Value) ? String.Empty : s.file.Key.Value.Trim(), pr_Rozmiar = String.IsNullOrEmpty(s.file.Key.Value2) ? String.Empty : s.file.Key.Value2.Trim() }, target => new { target.pr_Produkt, target.pr_Dystrybutor, pr_Kolor = String.IsNullOrEmpty(target.pr_Kolor) ? String.Empty : target.pr_Kolor.Trim(), pr_Rozmiar = String.IsNullOrEmpty(target.pr_Rozmiar) ? String.Empty : target.pr_Rozmiar.Trim() }, (s, t) => new { next = s, atr = t.FirstOrDefault() }).Where(x => x.atr == null).Select(x => new produkty_Rozmiary
                     {
                         pr_Cena = x.next.file.Key.Price,
                         pr_Dystrybutor = x.next.db.pc_Dystrybutor,
@@ -607,14 +605,14 @@ namespace ixraLio.Data.Processing
                         pr_IdDystrybutora = null,
                         pr_IdDystrybutora2 = null,
                         pr_Ilosc = x.next.file.Key.Quantity,
-                        pr_Kolor = x.next.file.Key.Value,
+                        pr_Kolor = String.IsNullOrEmpty(x.next.file.Key.Value) ? String.Empty : x.next.file.Key.Value.Trim(),
                         pr_Modyfikacja = null,
                         pr_Nazwa = x.next.file.Key.Name,
                         pr_Nazwa2 = x.next.file.Key.Name2,
                         pr_Id = 0,
                         pr_OldIlosc = null,
                         pr_Produkt = x.next.db.pc_Produkt,
-                        pr_Rozmiar = x.next.file.Key.Value2
+                        pr_Rozmiar = String.IsNullOrEmpty(x.next.file.Key.Value2) ? String.Empty : x.next.file.Key.Value2.Trim()
                     }).ToList();
 
                     // GO through all products even if they exist in database for the second time to find missing attributes not defined in database like EAN, SKU, code etc.
@@ -658,14 +656,16 @@ namespace ixraLio.Data.Processing
                         pr_Rozmiar = x.Key.pr_Rozmiar.Trim()
                     }).ToList();
 
-                    // The result is written as updates only. pr_Id 0 rows would not match an
-                    // existing key.
+                    // Existing rows are written as updates. pr_Id 0 rows would not match an
+                    // existing key, so they are inserted afterwards.
                     ELRALINContext.BulkUpdateAllAsync(joinedRozmiary, options => 
                     { 
                         // Duplicate keys are tolerated in the batch.
                         options.AllowDuplicateKeys = true;
                         options.BatchSize = 10000; 
                     }).Wait();
+
+                    ELRALINContext.BulkInsertAllAsync(joinedRozmiary.Where(x => x.pr_Id == 0).ToList(), options => options.BatchSize = 10000).Wait();
 
                     // Clears references and forces a collection before the next distributor.
                     _attributes = null;

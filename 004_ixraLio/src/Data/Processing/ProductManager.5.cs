@@ -153,9 +153,9 @@ namespace ixraLio.Data.Processing
                     par_Nazwa = "Xxx_" + _indexOfPar++,
                     par_Grupa = null,
                     par_Index = 99,
-                    par_Crc32 = plik.crc64(next.Name),
+                    par_Crc32 = plik.crc64(next.Value),
                     par_Eksport = true,
-                    par_Nazwa2 = next.Name,
+                    par_Nazwa2 = next.Value,
                     par_Rodzaj = false,
                     par_Sklep = null,
                     par_Id = 0,
@@ -179,8 +179,8 @@ namespace ixraLio.Data.Processing
                 });
                 
 
-                // ToDictionary throws ArgumentException if two drafts share the same par_Nazwa2.
-                var parNames = newParamToSaveGroupped.Select(y => new { prod = y.par_Nazwa2, udef = y.par_Nazwa }).ToDictionary(x => x.prod, x => x.udef);
+                // Drafts sharing the same par_Nazwa2 map to the name of the first of them.
+                var parNames = newParamToSaveGroupped.Select(y => new { prod = y.par_Nazwa2, udef = y.par_Nazwa }).GroupBy(x => x.prod).ToDictionary(g => g.Key, g => g.First().udef);
 
                 // Writes the placeholder names back onto the feed parameters, so the lookups
                 // further down see a name for every parameter.
@@ -205,9 +205,9 @@ namespace ixraLio.Data.Processing
             {
                 _context.Database.CommandTimeout = 300;
 
-                // Keyed by parameter name. The same name appearing in two products makes
-                // ToDictionary throw.
-                var parSynonims = _products.SelectMany(x => x.Parameters).Select(p => new { par = p.Name, synomim = p.SK }).ToDictionary(x => x.par, x => x.synomim);
+                // Keyed by parameter name. For a name appearing in several products the first SK
+                // is used.
+                var parSynonims = _products.SelectMany(x => x.Parameters).Select(p => new { par = p.Name, synomim = p.SK }).GroupBy(x => x.par).ToDictionary(g => g.Key, g => g.First().synomim);
 
                 // Only this shop's parameters whose names occur in the feed get their synonym
                 // replaced by the feed's SK. The merge sends just par_Synonim.
@@ -247,11 +247,12 @@ namespace ixraLio.Data.Processing
                 // them are left out.
                 var parIds = _context.parametry.Where(p => p.par_Sklep == userShop).Select(p => p.par_Id).ToHashSet();
                 var parwIds = _context.parametry_Wartosci.Select(p => p.parw_Id).ToHashSet();
+                var _reW = _context.parametry_Wartosci.ToList();
                 var _re4 = _products.SelectMany(prod => prod.Parameters.Select(param => new produkty_Parametr
                 {
                     pp_Produkt = (from j in _context.produkty where j.p_Sklep == userShop && j.p_Ean == prod.Ean select j.p_Id).SingleOrDefault(),
                     pp_Parametr = (from j in _context.parametry where j.par_Nazwa.Trim().ToLower() == param.Name.Trim().ToLower() && j.par_Sklep == userShop select j.par_Id).SingleOrDefault(),
-                    pp_Wartosc = _re.Where(x => x.par_Nazwa.Trim().ToLower() == param.Name.Trim().ToLower()).SelectMany(w => _re3.Where(z => z.parw_Nazwa.Trim().ToLower() == param.Value.Trim().ToLower() && z.parw_Typ == w.par_Typ).Select(y => y.parw_Id)).SingleOrDefault(),
+                    pp_Wartosc = _re.Where(x => x.par_Nazwa.Trim().ToLower() == param.Name.Trim().ToLower()).SelectMany(w => _reW.Where(z => z.parw_Nazwa.Trim().ToLower() == param.Value.Trim().ToLower() && z.parw_Typ == w.par_Typ).Select(y => y.parw_Id)).SingleOrDefault(),
                     pp_Dodanie = DateTime.Now,
                     pp_Wyszukiwarka = false
                 }));
@@ -351,9 +352,19 @@ namespace ixraLio.Data.Processing
                             continue;
                         }
 
-                        // The prepared name is lowercased and trimmed, so any name with capitals
-                        // or surrounding spaces differs from the original and takes the branch
-                        // below.
+                        var _savedProducer = _context.Set<ELRALIN.producent>().FirstOrDefault(x => x.pro_Sklep == _producer.pro_Sklep && x.pro_Symbol == _producer.pro_Symbol);
+                        if (_savedProducer == null)
+                        {
+                            _context.Set<ELRALIN.producent>().Add(_producer);
+                            _context.SaveChanges();
+                        }
+                        else
+                        {
+                            _producer.pro_Id = _savedProducer.pro_Id;
+                        }
+
+                        // The prepared name is lowercased and trimmed, so the check below compares
+                        // it with the original name lowercased and trimmed.
                         var _name = PrepareProductName(product.ProductName, _lProductsList.Where(p => !(p.Settings == userShopId && !string.IsNullOrEmpty(p.SKU))).Select(s => s.ProductName));
                         var _unit = _units.FirstOrDefault(x => x.jed_Nazwa == product.Unit);
 
@@ -387,7 +398,7 @@ namespace ixraLio.Data.Processing
 
                         // A name that differs after preparation marks the product as damaged and
                         // clears its add, announcement and modification dates.
-                        if (product.ProductName != _name)
+                        if (product.ProductName?.ToLower().Trim() != _name)
                         {
                             _product.p_Uszkodzony = true;
                             _product.p_Dodanie = null;
@@ -598,6 +609,10 @@ namespace ixraLio.Data.Processing
                     // allowed. The synonym is also compared with the SKU.
                     var _ean = (string.IsNullOrEmpty(product.EAN) || !product.Allow.EAN) ? product.SKU.ToLower() : product.EAN.ToLower();
                     var _product = xProducts.FirstOrDefault(x => x.p_Sklep == userShopId && (x.p_Ean == _ean || x.p_Synonim == product.SKU.ToLower()));
+                    if (_product == null)
+                    {
+                        continue;
+                    }
                     // Only price rows without a quantity tier (pc_Qty null) count as the base
                     // price. The supplier code is compared case-sensitively.
                     var _priceData = xProduktyCeny.FirstOrDefault(x => x.pc_Produkt == _product.p_Id && x.pc_Dystrybutor == distId && x.pc_KodDostawcy == product.SKU && x.pc_Qty == null);
@@ -629,6 +644,13 @@ namespace ixraLio.Data.Processing
 
                         xProduktyCeny.Add(pc);
 
+                    }
+                    else
+                    {
+                        _priceData.pc_Cena = _price;
+                        _priceData.pc_Dostepnosc = product.Quantity.GetValueOrDefault();
+                        _priceData.pc_DostepnoscTekst = product.StockStatus;
+                        _priceData.pc_Modyfikacja = DateTime.Now;
                     }
 
                     // This merge sits inside the loop and runs once per feed entry, sending the
@@ -741,9 +763,9 @@ namespace ixraLio.Data.Processing
             {
                 _context.Database.CommandTimeout = 300;
 
-                // Loads all price rows of every distributor, replacing each supplier code with the
+                // Loads all price rows of this distributor, replacing each supplier code with the
                 // hash of its trimmed value.
-                var file1 = _context.produkty_Ceny.AsEnumerable().Select(x => new produkty_Ceny { pc_KodDostawcy = plik.HashString(x.pc_KodDostawcy.Trim()), pc_Produkt = x.pc_Produkt ,pc_Dystrybutor = x.pc_Dystrybutor }).ToList();
+                var file1 = _context.produkty_Ceny.Where(x => x.pc_Dystrybutor == distId).AsEnumerable().Select(x => new produkty_Ceny { pc_KodDostawcy = plik.HashString(x.pc_KodDostawcy.Trim()), pc_Produkt = x.pc_Produkt ,pc_Dystrybutor = x.pc_Dystrybutor }).ToList();
                 // The image SKU is hashed untrimmed, so it matches only codes stored without
                 // surrounding spaces. Images without a matching price row are dropped.
                 var file2 = _productsList.SelectMany(x => x.Images.Select(n => new { file = n, plik = n.Path.Trim() })).Select(x => new { file = new { x.file, sk = plik.HashString(x.plik), d = x.file.Default }, db = file1.FirstOrDefault(y => y.pc_KodDostawcy == plik.HashString(x.file.SKU)) }).Where(x => x.db != null).ToList();

@@ -17,7 +17,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
         private const string Key = "DES_KEY_PLACEHOLDER";
         private Authorization.Auth login;
         private string url = "https://b2b.garderel.pl/api/v1.0";
-        private string urlBasic = "b2b.garderel.pl/api/v1.0";
+        private string urlBasic = "b2b.garderel.pl";
         public List<sl_delivery> GetAddresses()
         {
             return new List<sl_delivery>()
@@ -87,11 +87,11 @@ namespace ixraLio.DropShipping.Dystrybutorzy
 
                 Chilkat.HttpRequest req = new Chilkat.HttpRequest();
                 req.HttpVerb = "GET";
-                req.Path = string.Format("deliveryAddresses?locale=pl");
+                req.Path = string.Format("/api/v1.0/deliveryAddresses?locale=pl");
 
                 Chilkat.HttpResponse resp = http.SynchronousRequest(this.urlBasic, 443, true, req);
 
-                if(!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
+                if(resp != null && !string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                 {
                     var _response = JsonConvert.DeserializeObject<DeliveryAddress>(resp.BodyStr);
                     if (_response != null)
@@ -126,6 +126,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
             NumberFormatInfo nfi = new CultureInfo("en-US", false).NumberFormat;
             nfi.NumberGroupSeparator = "";
 
+            this.xProducts.Clear();
             foreach (Line item in order.Lines)
             {
                 this.xProducts.Add(new Product() 
@@ -151,7 +152,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
             var addresses = GetDeliveryAddresses();
 
 
-            string endpoint = "/order";
+            string endpoint = "/api/v1.0/order";
 
               Chilkat.Http http = new Chilkat.Http();
               bool success = ChilkatUnlock.UnlockComponent("CHILKAT_UNLOCK_CODE_PLACEHOLDER");
@@ -174,7 +175,13 @@ namespace ixraLio.DropShipping.Dystrybutorzy
                 req.ContentType = "application/x-www-form-urlencoded";
                 req.AddHeader("Accept", "application/json");
 
-                req.AddParam("deliveryAddressId", addresses.FirstOrDefault().id.ToString());
+                var address = addresses.FirstOrDefault();
+                if (address == null)
+                {
+                    result.ErrMsg = "Błąd podczas dodawania zamówienia ze sklepu: *" + order.Number + "*. Opis: brak adresu dostawy.";
+                    return result;
+                }
+                req.AddParam("deliveryAddressId", address.id.ToString());
                 req.AddParam("deliveryMethod", order.DeliveryMethod);
 
                 if (!string.IsNullOrWhiteSpace(order.Comments))
@@ -182,11 +189,17 @@ namespace ixraLio.DropShipping.Dystrybutorzy
                     req.AddParam("notice", order.Comments);
                 }
 
-                req.AddParam("postions", json);
+                req.AddParam("positions", json);
 
                 req.Path = endpoint;
 
                 Chilkat.HttpResponse resp = http.SynchronousRequest(this.urlBasic, 443, true, req);
+
+                if (resp == null)
+                {
+                    result.ErrMsg = "Błąd podczas dodawania zamówienia ze sklepu: *" + order.Number + "*. Opis: brak odpowiedzi serwera.";
+                    return result;
+                }
 
                 if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                 {

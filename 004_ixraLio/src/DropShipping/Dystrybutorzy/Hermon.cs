@@ -87,7 +87,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
             }
             else
             {
-                Authorize();
+                login.API_Login = string.Empty;
             }
         }
         public Request MakeOrder(Input order)
@@ -162,7 +162,7 @@ namespace ixraLio.DropShipping.Dystrybutorzy
                             {
                                 if (_responseOrder.DocumentOrder != null)
                                 {
-                                    result.OrderNumber = _responseOrder.DocumentOrder.LastOrDefault().displayId;
+                                    result.OrderNumber = _responseOrder.DocumentOrder.LastOrDefault()?.displayId;
                                 }
                             }
                         }

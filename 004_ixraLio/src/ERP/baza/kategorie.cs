@@ -77,6 +77,7 @@ namespace ixraLio.ERP.baza
             try
             {
                 SqlCommand command = new SqlCommand(com, Conn);
+                command.CommandType = CommandType.StoredProcedure;
                 command.Transaction = transaction;
                 command.Parameters.Add("@SklepId", SqlDbType.Int).Value = kat_sklepid;
                 command.Parameters.Add("@kat_Nazwa", SqlDbType.NVarChar, 255).Value = kat_nazwa;
@@ -104,6 +105,7 @@ namespace ixraLio.ERP.baza
             try
             {
                 SqlCommand command = new SqlCommand(com, Conn);
+                command.CommandType = CommandType.StoredProcedure;
                 command.Transaction = transaction;
                 command.Parameters.Add("@SklepId", SqlDbType.Int).Value = kat_sklepid;
                 command.Parameters.Add("@kat_Nazwa", SqlDbType.NVarChar, 255).Value = kat_nazwa;

@@ -91,9 +91,8 @@ namespace ixraLio.ERP.baza
         public bool Zmien()
         {
             bool b = true;
-            // The WHERE clause matches the value being written, so a matching row is set to what
-            // it already holds. Running this never changes any data.
-            string com = "UPDATE Kategorie_Mapa SET km_Grupasubiekt = @mgl WHERE (km_kategoria = @kat) AND (km_Grupasubiekt = @mgl)";
+            // Sets the accounting group on every mapping row of this category.
+            string com = "UPDATE Kategorie_Mapa SET km_Grupasubiekt = @mgl WHERE (km_kategoria = @kat)";
 
             try
             {

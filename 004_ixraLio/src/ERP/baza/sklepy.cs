@@ -455,7 +455,7 @@ namespace ixraLio.ERP.baza
 
 					if (sklep != null)
 					{
-						sklep.s_Default = true;
+						sklep.s_Default = this.Default;
 						sklep.s_Nazwa = this.Nazwa;
 						sklep.s_Webserwis = this.Webserwis;
 						modelERP.SingleUpdate<DataNew.sklepy>(sklep);

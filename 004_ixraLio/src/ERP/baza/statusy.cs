@@ -433,10 +433,9 @@ namespace ixraLio.ERP.baza
                     }
                     else
                     {
-                        // The row is fetched again with an OR of the two keys, so it may differ
-                        // from the one found above when several rows share a shop number; it is
-                        // the one that gets updated and whose lines are rewritten.
-                        zam = context.zamowienia.Where(p => p.lz_Sklep == Lz_sklep && (p.lz_NumerSklepu == Lz_numersklepu || (p.lz_IdSklepu == lz_IdSklepu && lz_IdSklepu > 0))).FirstOrDefault();
+                        // The row found above is the one that gets updated and whose lines are
+                        // rewritten.
+                        zam = _dok;
 
                         // On update the order date, e-mail, shop number and total keep their
                         // stored values; only these fields are overwritten.
@@ -450,6 +449,8 @@ namespace ixraLio.ERP.baza
                         zam.lz_IdSklepu = lz_IdSklepu;
                         zam.lz_NumerListu = Lz_NumerListu;
                         zam.lz_Status = lz_Status;
+
+                        context.SingleUpdate(zam);
 
                         // Every existing line is first flagged as removed and saved; lines present
                         // in the incoming list are then unflagged below, so lines missing from the

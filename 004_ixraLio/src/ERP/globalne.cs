@@ -165,10 +165,17 @@ namespace ixraLio.ERP
             // write fails below.
             string __temp = System.IO.Path.GetTempFileName().ToString();
             makeMiniatura(__temp, _rozmiar, typeImages);
+            if (!string.IsNullOrEmpty(ErrMsg))
+            {
+                FileSize = 0;
+                if (File.Exists(__temp))
+                    File.Delete(__temp);
+                return false;
+            }
             if (File.Exists(__temp))
             {
-                // The file exists from the temp-name step, so a failed render leaves FileSize at 0
-                // rather than skipping this branch.
+                // The file exists from the temp-name step, so FileSize is always read from it
+                // here.
                 FileSize = new FileInfo(__temp).Length;
             }
             else
@@ -211,6 +218,13 @@ namespace ixraLio.ERP
             bool __ret = false;
             string __temp = System.IO.Path.GetTempFileName().ToString();
             makeMiniatura(__temp, _rozmiar, typeImages);
+            if (!string.IsNullOrEmpty(ErrMsg))
+            {
+                FileSize = 0;
+                if (File.Exists(__temp))
+                    File.Delete(__temp);
+                return false;
+            }
             if (File.Exists(__temp))
             {
                 FileSize = new FileInfo(__temp).Length;
@@ -274,11 +288,15 @@ namespace ixraLio.ERP
             try
             {
                 byte[] data = ixraLio.Helpers.ImageThumbnail.ResizeImage(obrazek, size, typeImage, kwadrat, ixraLio.Helpers.BackgroundMode.ClearWhite, 80, true, true);
+                // An unset bitmap gives no bytes, which is reported like a failed render.
+                if (data.Length == 0)
+                    ErrMsg = "Brak obrazka do wysłania. Zdjęcie : " + id + ".jpg.";
                 System.IO.File.WriteAllBytes(__temp, data);
             }
             catch (Exception e)
             {
                 errMsg = e.Message;
+                ErrMsg = e.Message;
             }
             return __temp;
         }

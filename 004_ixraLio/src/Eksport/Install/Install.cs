@@ -205,7 +205,7 @@ namespace ixraLio.Eksport.Install
 
                 exec += string.Format("{0}$stmt = $Conn->exec('{1}');{0}if (!$stmt) {{{0}$arr = $Conn->errorInfo();{0}echo '<error number=\"'.$arr[1].'\" msg=\"'.$arr[2].'\" />';{0}}}{0}",
                     Environment.NewLine,
-                    query.Replace(Environment.NewLine, " ")
+                    PhpQuote(query.Replace(Environment.NewLine, " "))
                     );
             }
             exec += "echo '</errors>';";
@@ -410,7 +410,8 @@ namespace ixraLio.Eksport.Install
                                             //uzupełnienie headera dla plików php
                                             if (Regex.IsMatch(linia, "(<\\?php)") && fileName.Contains(".php"))
                                             {
-                                                linia = HeadFile(linia);
+                                                int tagIdx = linia.IndexOf("<?php", StringComparison.Ordinal);
+                                                linia = linia.Substring(0, tagIdx) + HeadFile(linia) + linia.Substring(tagIdx + 5);
                                             }
                                             //uzupełnienie danych
                                             foreach (zamiana zRecord in riMem.Kolekcja)
@@ -428,7 +429,13 @@ namespace ixraLio.Eksport.Install
                                     }
                                     reader.Close();
                                 }
-                                fTP.UploadImg(tmpName2, fileDir, fileName);
+                                if (!fTP.UploadImg(tmpName2, fileDir, fileName))
+                                {
+                                    File.Delete(tmpName);
+                                    File.Delete(tmpName2);
+                                    result.Message = "Błąd podczas wgrywania pliku: *" + fileName + "*. Opis błędu: " + fTP.Error;
+                                    return result;
+                                }
 
                                 File.Delete(tmpName);
                                 File.Delete(tmpName2);

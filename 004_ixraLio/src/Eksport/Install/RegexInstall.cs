@@ -104,7 +104,7 @@ namespace ixraLio.Eksport.Install
             // Rewrites both private and public declarations as private, so the visibility in the
             // file can change.
             kod.Regex = @"(private \$haslo=)|(private \$haslo =)|(public \$haslo=)|(public \$haslo =)";
-            kod.Replace = string.Format("private $haslo='{0}';", ustaw_dbPwd );
+            kod.Replace = string.Format("private $haslo='{0}';", ustaw_dbPwd?.Replace("\\", "\\\\").Replace("'", "\\'") );
             kod.Plik = "db.php";
             kolekcja.Add(kod);
  

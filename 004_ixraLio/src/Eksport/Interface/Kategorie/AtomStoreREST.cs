@@ -24,10 +24,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
         public string ErrMsg { get; set; }
         /// <summary>
         /// Static, so the cached category list is shared by every instance in the process; Wyslij
-        /// fills it once when it is empty and appends each created category, so later calls skip
-        /// the download.
+        /// fills it when it is empty or was loaded for another shop and appends each created
+        /// category, so later calls skip the download.
         /// </summary>
         public static List<Category> lCategories = new List<Category>();
+        private static object lCategoriesSklep;
+        private bool bladPobieraniaKategorii;
         /// <summary>
         /// Errors met during the recursive download are collected here instead of aborting it, so a
         /// failing subtree leaves the rest of the envelope intact.
@@ -128,13 +130,13 @@ namespace ixraLio.Eksport.Interface.Kategorie
         public bool Wyslij(string nazwaKategorii, string _kluczObcy)
         {
             // Ignores nothing of substance: the parent comes from Wejscie, and the three-argument
-            // overload also reads Wejscie rather than its _rodzic argument.
+            // overload receives it as its _rodzic argument.
             return Wyslij(nazwaKategorii, _kluczObcy, Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString());
         }
 
         /// <summary>
-        /// Returns true when the category already exists or was created; a failed create without an
-        /// exception still returns true and only logs a warning.
+        /// Returns true when the category already exists (Wyjscie then carries its id) or was
+        /// created; a failed create returns false.
         /// </summary>
         public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
         {
@@ -146,21 +148,23 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 conn.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
 
 
-                // The download runs only while the shared cache is empty.
-                if (AtomStoreREST.lCategories.Count == 0)
+                // The download runs while the shared cache is empty or was loaded for another shop.
+                if (AtomStoreREST.lCategories.Count == 0 || !Equals(lCategoriesSklep, Wejscie.IdUstawienia))
                 {
                     lCategories = PobierzKategorie();
+                    lCategoriesSklep = Wejscie.IdUstawienia;
                 }
 
+                string rodzic = _rodzic != "0" ? _rodzic : "1";
                 // The match is by parent id and exact Polish name; the parent is compared as a
-                // string, so "0" matches only entries stored with parent "0".
-                if (lCategories.Where(cat => cat.parent?.id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString() && cat.name?.pol == _nazwaKategorii).Count() == 0)
+                // string, with "0" mapped to "1" as on create.
+                if (lCategories.Where(cat => cat.parent?.id == rodzic && cat.name?.pol == _nazwaKategorii).Count() == 0)
                 {
                     ixraLio.Eksport.Interface.Kategorie.Request.AtomStoreREST.AddCategories.AddCategories inputData = new ixraLio.Eksport.Interface.Kategorie.Request.AtomStoreREST.AddCategories.AddCategories()
                     {
                         hidden = false,
                         visible = true,
-                        parent = new ixraLio.Eksport.Interface.Kategorie.Request.AtomStoreREST.AddCategories.Parent { id = Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString() != "0" ? Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString() : "1" },
+                        parent = new ixraLio.Eksport.Interface.Kategorie.Request.AtomStoreREST.AddCategories.Parent { id = rodzic },
                         name = new ixraLio.Eksport.Interface.Kategorie.Request.AtomStoreREST.AddCategories.Name() { pol = _nazwaKategorii },
                         description = new ixraLio.Eksport.Interface.Kategorie.Request.AtomStoreREST.AddCategories.Description() { pol = _nazwaKategorii },
                     };
@@ -169,7 +173,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                     if (response != null && response.category != null && conn.LastStatusCode == 200)
                     {
                         Wyjscie.Kategoria.IdKategoriiSklepowej = response.category.id.ToString();
-                        Wyjscie.Kategoria.RodzicSklepowy = Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString();
+                        Wyjscie.Kategoria.RodzicSklepowy = _rodzic;
                         // Adding the new category to the cache stops a repeated call with the same
                         // name from creating a duplicate.
                         AtomStoreREST.lCategories.Add(
@@ -184,6 +188,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                     }
                     else
                     {
+                        result = false;
                         // The warning is written only when a non-200 status came with a response
                         // body.
                         if (conn.LastStatusCode != 200 && !string.IsNullOrWhiteSpace(conn.LastResponseBody))
@@ -191,6 +196,11 @@ namespace ixraLio.Eksport.Interface.Kategorie
                             evLog.Add(new EventLogHelper { ErrMsg = $"Błąd podczas dodawania kategorii do sklepu. Nazwa: {_nazwaKategorii}. Opis: {conn.LastResponseBody}", ShopId = Wejscie.IdUstawienia, SKU = string.Empty, StackTrace = string.Empty, Type = EventType.WARN });
                         }
                     }
+                }
+                else
+                {
+                    Wyjscie.Kategoria.IdKategoriiSklepowej = lCategories.First(cat => cat.parent?.id == rodzic && cat.name?.pol == _nazwaKategorii).id.ToString();
+                    Wyjscie.Kategoria.RodzicSklepowy = _rodzic;
                 }
             }
             catch (Exception e)
@@ -206,9 +216,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
             ixraLio.Eksport.Shops.AtomStoreREST conn = new ixraLio.Eksport.Shops.AtomStoreREST(Wejscie.ConnStrCalbetro, Wejscie.CzasPostoju, Wejscie.Url, Wejscie.IdUstawienia);
             conn.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
             List<Category> wynik = new List<Category>();
+            bladPobieraniaKategorii = false;
             // A null parentId starts from "categories/index", unlike Pobierz, which starts from
             // node 1.
             PobierzKategorieRekurencyjnie(conn, null, wynik);
+            if (bladPobieraniaKategorii)
+                throw new Exception("Nie udało się pobrać wszystkich kategorii z AtomStore.");
             return wynik;
         }
         private void PobierzKategorieRekurencyjnie(ixraLio.Eksport.Shops.AtomStoreREST conn, int? parentId, List<Category> wynik)
@@ -235,6 +248,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             }
             catch (Exception ex)
             {
+                bladPobieraniaKategorii = true;
                 // The entry is logged without an event type, unlike the other log entries here.
                 if (evLog != null)
                 {

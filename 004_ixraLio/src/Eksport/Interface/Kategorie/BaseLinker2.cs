@@ -84,7 +84,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 // duplicate.
                 var packageOld = PobierzKategorie();
                 // Duplicates are matched by parent id and exact name within the inventory.
-                if (packageOld.Where(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).Count() == 0)
+                if (packageOld == null || packageOld.Where(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).Count() == 0)
                 {
                     Baselinker conn = new Baselinker();
                     var response = conn.Send<AddInventoryCategory>(new Baselinker.Input()
@@ -111,6 +111,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         ErrMsg = $"Błąd podczas pobierania kategorii z Baselinker.\n" + eveLogHelper.ErrMsg;
                     }
 
+                }
+                else
+                {
+                    // An existing category is reported with its id, as if it had just been added.
+                    Wyjscie.Kategoria.IdKategoriiSklepowej = packageOld.First(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).category_id.ToString();
+                    Wyjscie.Kategoria.RodzicSklepowy = Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString();
                 }
             }
             catch (Exception e)

@@ -157,6 +157,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             {
                 //pobieranie zbiorcze
                 PobierzKategorie(erpConn);
+                if (dt == null) return false;
             }
 
             bool _result = false;
@@ -183,11 +184,13 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 xCategory.name = _nazwaKategorii;
 
                 var result = erpConn.DoRequest<Categories>("warehouse/category/", SendHelperREST.TypeREST.POST, xCategory, null, false);
-                if (result.categories.Count() > 0)
+                // The reply lists all categories; the new one is the top-level entry with this name.
+                Category nowa = result?.categories?.FirstOrDefault(c => c.name == _nazwaKategorii && c.parentIds.Length == 0);
+                if (nowa != null)
                 {
                     //zwracanie wyniku
 
-                    Wyjscie.Kategoria.IdKategoriiSklepowej = result.ToString();
+                    Wyjscie.Kategoria.IdKategoriiSklepowej = nowa.id.ToString();
 
                     _result = true;
                 }
@@ -231,6 +234,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
             catch (Exception ex)
             {
                 ErrMsg = "Błąd: " + ex.Message;
+                dt = null;
+                return;
             }
 
             // Marks the freshly loaded rows unchanged so the table holds only the fetched state.

@@ -122,8 +122,9 @@ namespace ixraLio.Eksport.Interface.Kategorie
         #endregion
         #region public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
         /// <summary>
-        /// Behaves exactly like the two-argument overload; _rodzic and _kluczObcy are not read, so
-        /// the category is always created at the root.
+        /// Like the two-argument overload, but the category is placed under the shop category
+        /// whose id is _rodzic (the root when it is 0 or not a number) and its id is returned in
+        /// Wyjscie; _kluczObcy is not read.
         /// </summary>
         public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
         {
@@ -138,15 +139,19 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 if (webserwis.doAuth(this.Wejscie.Login, this.Wejscie.Pwd))
                 {
                     int idNew = 0;
+                    int parentID = 0;
+                    int.TryParse(_rodzic, out parentID);
                     pl.goshop.emo.www.ApiCategoryStruct[] cat = webserwis.getCategoryList();
                     foreach (pl.goshop.emo.www.ApiCategoryStruct a in cat)
                     {
-                        if (a.categoryName == _nazwaKategorii && a.parentID == 0)
+                        if (a.categoryName == _nazwaKategorii && a.parentID == parentID)
                             idNew = a.categoryID;
                     }
 
                     if (idNew == 0) //kategorii nie ma, to dodajemy
-                        idNew = webserwis.addCategory(_nazwaKategorii, 0);
+                        idNew = webserwis.addCategory(_nazwaKategorii, parentID);
+                    this.Wyjscie.Kategoria.IdKategoriiSklepowej = idNew.ToString();
+                    this.Wyjscie.Kategoria.RodzicSklepowy = parentID.ToString();
                     ret = true;
                 }
                 else

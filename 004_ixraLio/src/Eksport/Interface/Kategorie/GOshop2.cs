@@ -151,9 +151,9 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         var id = goshopApiClient.CategoryAdd(_nazwaKategorii, (int)Wejscie.Kategoria.IdRodzicaKategoriiSklepowej);
 
                         Wyjscie.Kategoria.IdKategoriiSklepowej = id.HasValue ? id.Value.ToString() : "0";
-                        // A newly added child is reported with parent "0" here, while the reuse
-                        // branch reports the real parent id.
-                        Wyjscie.Kategoria.RodzicSklepowy = "0";
+                        // A newly added child is reported with the given parent id, as in the reuse
+                        // branch.
+                        Wyjscie.Kategoria.RodzicSklepowy = Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString();
                     }
                     else
                     {

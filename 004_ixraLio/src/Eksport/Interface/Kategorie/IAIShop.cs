@@ -51,12 +51,12 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 {
                     request.@params.results_page++;
                     var response = webserwis.get(request);
-                    // A service-level fault stops paging and sets ErrMsg, but the iteration simply
-                    // ends, so categories already yielded stay in the result.
+                    // A service-level fault stops paging, sets ErrMsg and throws, so the caller's
+                    // enumeration fails instead of ending with a partial result.
                     if (!string.IsNullOrWhiteSpace(response.errors.faultString))
                     {
                         this.ErrMsg = response.errors.faultString;
-                        break; //Błąd, przerywam
+                        throw new InvalidOperationException(response.errors.faultString); //Błąd, przerywam
                     }
                     else
                     {
@@ -70,8 +70,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         #endregion
         #region public bool Pobierz()
         /// <summary>
-        /// Builds an XML envelope of all shop categories; ErrMsg from a paged fault is set, yet
-        /// this still returns true with a partial list.
+        /// Builds an XML envelope of all shop categories; a paged fault sets ErrMsg and makes
+        /// this return false.
         /// </summary>
         public bool Pobierz()
         {

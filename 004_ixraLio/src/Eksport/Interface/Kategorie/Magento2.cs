@@ -44,8 +44,10 @@ namespace ixraLio.Eksport.Interface.Kategorie
             conn.ForceAuthorizationIfNecessary(Wejscie.Url);
 
             // The cache is rebuilt from scratch on every download. It is static, so every Magento2
-            // instance in the process shares and replaces the same list.
+            // instance in the process shares and replaces the same list; lCategorySklep records
+            // the shop it was loaded for.
             lCategory = new List<Kategorie>();
+            lCategorySklep = Wejscie.IdUstawienia;
 
             bool result = false;
             ErrMsg = string.Empty;
@@ -143,9 +145,9 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
             try
             {
-                // An empty cache means nothing has been downloaded yet in this process. Pobierz
-                // fills it so the parent and duplicate lookups below have data.
-                if (lCategory.Count == 0)
+                // An empty cache, or one loaded for another shop, is (re)filled by Pobierz so the
+                // parent and duplicate lookups below have this shop's data.
+                if (lCategory.Count == 0 || !Equals(lCategorySklep, Wejscie.IdUstawienia))
                 {
                     this.Pobierz();
                 }
@@ -180,10 +182,9 @@ namespace ixraLio.Eksport.Interface.Kategorie
                     }
                 }
                 
-                // The duplicate check uses catMain. The request below may use
-                // IdRodzicaKategoriiSklepowej instead, so the check and the actual parent can
-                // differ.
-                if (lCategory.Where((a) => { return a.name == _nazwaKategorii && a.parent_id == catMain; }).Count() == 0)
+                // The duplicate check uses the same parent as the request below:
+                // IdRodzicaKategoriiSklepowej when set, otherwise catMain.
+                if (lCategory.Where((a) => { return a.name == _nazwaKategorii && a.parent_id == (Wejscie.Kategoria.IdRodzicaKategoriiSklepowej > 0 ? (int)Wejscie.Kategoria.IdRodzicaKategoriiSklepowej : catMain); }).Count() == 0)
                 {
                     ResponseCategory category = new ResponseCategory()
                     {
@@ -216,6 +217,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         ErrMsg = "OK";
                         Wyjscie.Kategoria.IdKategoriiSklepowej = response.id.ToString();
                         Wyjscie.Kategoria.RodzicSklepowy = response.parent_id.ToString();
+                        lCategory.Add(new Kategorie() { id = response.id, name = _nazwaKategorii, parent_id = response.parent_id, level = response.level });
                         result = true;
                     }
                     else
@@ -257,6 +259,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
         /// Struktura aktualnie dostępnych kategorii
         /// </summary>
         static List<Kategorie> lCategory = new List<Kategorie>();
+        static object lCategorySklep;
 
         /// <summary>
         /// Rekurencyjne pobieranie kategorii

@@ -95,7 +95,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             if (Wejscie.Kategoria.IdRodzicaKategoriiSklepowej > 0)
                 filter = $"nazwa LIKE '{_nazwaKategorii.EscapeLikeValue()}' AND rodzic = '{Wejscie.Kategoria.IdRodzicaKategoriiSklepowej}'";
             else
-                filter = $"nazwa LIKE '{_nazwaKategorii.EscapeLikeValue()}' AND rodzic = '0'";
+                filter = $"nazwa LIKE '{_nazwaKategorii.EscapeLikeValue()}' AND rodzic = '{this.rootCategory}'";
 
             // An existing match counts as success and returns its id. If several rows match, the
             // last one wins.

@@ -80,8 +80,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         /// <summary>
         /// The _rodzic argument is not read; the parent comes from
         /// Wejscie.Kategoria.IdRodzicaKategoriiSklepowej. When a category with the same name
-        /// already exists under that parent, nothing is sent and true is returned without filling
-        /// Wyjscie.
+        /// already exists under that parent, nothing is sent, Wyjscie is filled with the existing
+        /// category and true is returned.
         /// </summary>
         public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
         {
@@ -91,8 +91,10 @@ namespace ixraLio.Eksport.Interface.Kategorie
             try
             {
                 // The name comparison is case-sensitive, so "Buty" and "buty" count as different
-                // categories. The full tree is fetched again on every call.
-                if (PobierzKategorie().Where(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).Count() == 0)
+                // categories. The full tree is fetched again on every call; a response without a
+                // category list counts as an empty inventory.
+                var istniejace = (PobierzKategorie() ?? Enumerable.Empty<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetInventoryCategories.Category>()).Where(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).ToList();
+                if (istniejace.Count == 0)
                 {
                     Shops.RRUP conn = new Shops.RRUP();
                     Eksport.Shops.Definitions.Baselinker.Output.AddInventoryCategory res = conn.Send<Eksport.Shops.Definitions.Baselinker.Output.AddInventoryCategory>(
@@ -126,6 +128,11 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         result = false;
                         ErrMsg = "Błąd podczas pobierania kategorii z Baselinker.\n" + ev.ErrMsg;
                     }
+                }
+                else
+                {
+                    this.Wyjscie.Kategoria.IdKategoriiSklepowej = istniejace[0].category_id.ToString();
+                    this.Wyjscie.Kategoria.RodzicSklepowy = this.Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString();
                 }
             }
             catch (Exception ex)

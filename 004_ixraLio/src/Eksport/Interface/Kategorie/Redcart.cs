@@ -93,7 +93,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         /* Prosta struktura */
                         xml += string.Format("<kategoria id=\"{0}\" rodzic=\"{2}\" nazwa=\"{1}\" kolejnosc=\"0\" poziom=\"{3}\" />{4}",
                             tmpCategories.categories[i]["id"].ToString(),
-                            tmpCategories.categories[i]["name"].ToString().Replace("&", "&amp;").Replace("\"", "&quot;"),
+                            System.Convert.ToString((object)tmpCategories.categories[i]["name"]).Replace("&", "&amp;").Replace("\"", "&quot;").Replace("<", "&lt;"),
                             (idrodzica == string.Empty) ? "0" : idrodzica,
                             poziom,
                             Environment.NewLine);
@@ -103,8 +103,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         xml += string.Format("<languages id=\"{0}\" ><url></url><keywords></keywords><lang>{1}</lang><desc><![CDATA[{2}]]></desc><name><![CDATA[{3}]]></name></languages>",
                             tmpCategories.categories[i]["id"].ToString(),
                             "pl",
-                            tmpCategories.categories[i]["info"].ToString(),
-                            tmpCategories.categories[i]["name"].ToString());
+                            System.Convert.ToString((object)tmpCategories.categories[i]["info"]).Replace("]]>", "]]]]><![CDATA[>"),
+                            System.Convert.ToString((object)tmpCategories.categories[i]["name"]).Replace("]]>", "]]]]><![CDATA[>"));
                     }
 
                     result = true;                    
@@ -123,9 +123,9 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
             xml += "</kategorie></koperta>";
 
-            // Ids and parents are written into attributes without escaping. The name is only
-            // escaped for & and ". The info and name fields inside CDATA are not escaped at all,
-            // so LoadXml throws if any of them breaks the markup.
+            // Ids and parents are written into attributes without escaping. The name is
+            // escaped for &, " and <. CDATA terminators in the info and name fields are split,
+            // so LoadXml throws only if an id or parent breaks the markup.
             Wyjscie.xmlDoc.LoadXml(xml);
 
             return result;           
@@ -149,10 +149,10 @@ namespace ixraLio.Eksport.Interface.Kategorie
             objekty.webserwis _webserwis = new objekty.webserwis();
 
             /* ---------- Szukaj ---------- */
-            string parameters = $"&parameters[0][name]={_nazwaKategorii}";
+            string parameters = $"&parameters[0][name]={System.Uri.EscapeDataString(_nazwaKategorii ?? string.Empty)}";
 
             // This overload searches and adds only at the top level, under parent 0. The category
-            // name is inserted into the form body without URL encoding.
+            // name is inserted into the form body with URL encoding.
             string param = $"key={Wejscie.Url}&viewType=json&module=categories&method=select{parameters}&options[offset]=0&options[limit]=100&options[categoryParentId]=0";
             string response = string.Empty;
             response = _webserwis.POST("https://api2.redcart.pl", param);
@@ -266,7 +266,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             objekty.webserwis _webserwis = new objekty.webserwis();
 
             /* ---------- Szukaj ---------- */
-            string parameters = $"&parameters[0][name]={_nazwaKategorii}";            
+            string parameters = $"&parameters[0][name]={System.Uri.EscapeDataString(_nazwaKategorii ?? string.Empty)}";            
 
             string param = $"key={Wejscie.Url}&viewType=json&module=categories&method=select{parameters}&options[offset]=0&options[limit]=100&options[categoryParentId]={Wejscie.Kategoria.IdRodzicaKategoriiSklepowej}";
             string response = string.Empty;

@@ -66,8 +66,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         }
 
         /// <summary>
-        /// Offset paging in steps of 100 that stops when a page comes back short or null. A null
-        /// page ends the loop without any error, so a list cut short looks complete. When the total
+        /// Offset paging in steps of 100 that stops when a page comes back short. A null page
+        /// throws an exception carrying the connection's error message. When the total
         /// is an exact multiple of 100, one extra request returns an empty page.
         /// </summary>
         public List<Category> GetCategories(Shops.Sellasist conn)
@@ -82,11 +82,13 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 string query = $"categories?limit={limit}&offset={offset}";
                 Category[] res = conn.DoRequest<Category[]>(query, SendHelperREST.TypeREST.GET, null);
 
-                if (res != null)
+                if (res == null)
                 {
-                    length = res.Length;
-                    categories.AddRange(res);
+                    throw new Exception(conn.ErrMsg);
                 }
+
+                length = res.Length;
+                categories.AddRange(res);
 
                 offset += limit;
             }

@@ -73,8 +73,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         /// <summary>
         /// Pages through the categories 50 at a time and stops at the first page shorter than 50.
         /// For example, 120 categories take pages 1–3, with 50, 50 and 20 items. Returns null
-        /// instead of an empty list when nothing was read. Any exception ends the loop, and
-        /// whatever was already collected is still returned.
+        /// instead of an empty list when the shop has no categories. A page that cannot be read
+        /// is logged and thrown, so no partial list is returned.
         /// </summary>
         private IEnumerable<Category> PobierzKategorie()
         {
@@ -108,7 +108,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                     }
                     else
                     {
-                        iLeft = 0; // Zatrzymaj zapętlenie.
+                        throw new Exception(string.Format("Kod: {0}. Opis: {1}", conn.LastStatusCode, conn.LastResponseBody));
                     }
                 }
                 catch (Exception ex1)
@@ -120,6 +120,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         // batch it occurred on.
                         evLog.Add(new EventLogHelper() {ErrMsg = string.Format("Błąd przy pobieraniu kategorii ze sklepu. Paczka: {1}. Opis: {0}", ex1.Message, page), ShopId = this.Wejscie.IdUstawienia, SKU = string.Empty, StackTrace = string.Empty, Type = EventType.Sell});
                     }
+                    throw;
                 }
 
             }
@@ -161,16 +162,14 @@ namespace ixraLio.Eksport.Interface.Kategorie
                 // Pobierz listę wszystkich kategorii:
                 if (this.lCategories == null || this.lCategories.Count == 0)
                 {
-                    // ToList throws when PobierzKategorie returns null, as it does for an empty
-                    // shop. That exception is caught below and ErrMsg reports it, so adding a
-                    // first category into an empty shop fails.
-                    this.lCategories = PobierzKategorie().ToList();
+                    // PobierzKategorie returns null for an empty shop; an empty list is used then.
+                    this.lCategories = (PobierzKategorie() ?? Enumerable.Empty<Category>()).ToList();
                 }
 
-                // If the category already exists, nothing is sent and true is returned without
-                // filling Wyjscie. The cache is not updated after an add, so the same name can be
+                // If the category already exists, nothing is sent and true is returned with its id
+                // in Wyjscie. The cache is not updated after an add, so the same name can be
                 // posted twice from one instance.
-                if (this.lCategories != null && this.lCategories.Count > 0)
+                if (this.lCategories != null)
                 {
                     // Sprawdź, czy nie ma już takiej kategorii o podanej nazwie:
                     if (this.lCategories.Where(x => x.parent_id == this.Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && x.name == _nazwaKategorii).Count() == 0)
@@ -187,6 +186,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         };
 
 
+                        result = false;
                         var res = conn.DoRequest<AddCategoryResponse>("categories", TypeREST.POST, c, "application/json");
 
                         if (conn.LastStatusCode == 200 && res != null && res.data != null)
@@ -203,6 +203,11 @@ namespace ixraLio.Eksport.Interface.Kategorie
                                 this.evLog.Add(new EventLogHelper() {ErrMsg = string.Format("Błąd podczas dodawania kategorii do sklepu. Nazwa: {0}. Opis: {1}", _nazwaKategorii, error.message), ShopId = this.Wejscie.IdUstawienia, SKU = string.Empty, StackTrace = string.Empty, Type = bralaVik.Helpers.New.EventType.Sell});
                             }
                         }
+                    }
+                    else
+                    {
+                        Wyjscie.Kategoria.IdKategoriiSklepowej = this.lCategories.First(x => x.parent_id == this.Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && x.name == _nazwaKategorii).category_id.ToString();
+                        Wyjscie.Kategoria.RodzicSklepowy = Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString();
                     }
                 }
             }

@@ -66,8 +66,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                     string resource = string.Format("api/category?limit={0}&page={1}", iLimit, iPage);
                     var response = stwClient.DoRequest<Sh6.Output.Category.Body>(resource, SendHelperREST.TypeREST.GET, null, "application/json");
                     // A null response or total 0 ends paging. A non-200 status then adds API error
-                    // details to ErrMsg, but the method still returns true with whatever pages
-                    // were read.
+                    // details to ErrMsg and makes the method return false.
                     if (response != null && response.total > 0)
                     {
                         // The loop condition tests response.total, not the number of items in
@@ -80,6 +79,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         iProductCount = 0;
                         if(stwClient.LastStatusCode != 200)
                         {
+                            bResult = false;
                             var errResp = JsonConvert.DeserializeObject<Sh6.Output.Error.Body>(stwClient.LastResponseBody);
                             if(errResp != null && errResp.errors != null && errResp.errors.Any())
                             {

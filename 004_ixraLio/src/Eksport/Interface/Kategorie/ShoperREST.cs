@@ -176,6 +176,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             if (dt == null)
             {
                 PobierzKategorie();
+                if (dt == null) return false;
             }
 
             Boolean _wynik = false;
@@ -235,6 +236,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             if (dt == null)
             {
                 PobierzKategorie();
+                if (dt == null) return false;
             }
 
             Boolean _wynik = false;
@@ -313,7 +315,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
         /// <summary>
         /// Each fetch opens its own connection; a null list or tree makes the walk throw, and that
-        /// error is only stored in ErrMsg, leaving the table empty.
+        /// error is stored in ErrMsg and no table is kept, so the next call fetches again.
         /// </summary>
         private  void PobierzKategorie()
         {
@@ -346,6 +348,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
             {
 
                 ErrMsg = "Błąd: " + ex.Message;
+                dt = null;
+                return;
             }
 
             dt.AcceptChanges();

@@ -30,7 +30,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
         /// <summary>
         /// Pages by since_id, 250 at a time, and stops at the first page shorter than 250; a
-        /// non-200 reply also ends the loop and keeps what was read.
+        /// non-200 or unreadable reply, like any error, is thrown, so no partial list is returned.
         /// </summary>
         private List<Custom_Collections> GetCategory(Shops.Shopify Conn)
         {
@@ -62,6 +62,10 @@ namespace ixraLio.Eksport.Interface.Kategorie
                             sinceId = found.id;
                         }
                     }
+                    else
+                    {
+                        throw new Exception($"Kod: {Conn.LastStatusCode}. Opis {Conn.LastResponseBody} ");
+                    }
                 }
                 while (recordCount == 250);
 
@@ -70,6 +74,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             {
 
                 ErrMsg = "Błąd: " + ex.Message;
+                throw;
             }
 
             return custom_Collections;

@@ -62,6 +62,7 @@ namespace calbetro.WSDL.SoteCategory
     {
         public string _culture { get; set; }
         public string _session_hash { get; set; }
+        public string name { get; set; }
         public string parent_id { get; set; }
         public string is_active { get; set; }
     }

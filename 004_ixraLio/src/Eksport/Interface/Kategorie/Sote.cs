@@ -40,8 +40,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         }
 
         /// <summary>
-        /// Fetches every category in pages of 50. On any failure ErrMsg is set and the pages read
-        /// so far are returned instead of throwing, so callers may get a partial or empty list.
+        /// Fetches every category in pages of 50. On any failure ErrMsg is set and the exception
+        /// is thrown again, so callers never get a partial list.
         /// </summary>
         private List<GetCategoryListResponse> GetCategories()
         {
@@ -79,14 +79,15 @@ namespace ixraLio.Eksport.Interface.Kategorie
             catch (Exception ex)
             {
                 this.ErrMsg = ex.Message;
+                throw;
             }
 
             return categoryListResponse;
         }
 
         /// <summary>
-        /// ErrMsg is cleared first, but GetCategories may still set it while this returns true,
-        /// since that method swallows its own errors.
+        /// ErrMsg is cleared first; a failure in GetCategories makes this return false with ErrMsg
+        /// set.
         /// </summary>
         public bool Pobierz()
         {
@@ -149,9 +150,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
                     using (stCategoryPortTypeClient stCategoryPortTypeClient = new stCategoryPortTypeClient(Shops.Sote.GetEndPoint(Wejscie.IdUstawienia, "category")))
                     {
                         stCategoryPortTypeClient.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(Shops.Sote.GetUrl(Wejscie.IdUstawienia, "category")));
-                        // The request sends only the parent and active flag; the name passed in is
-                        // not part of it.
-                        AddCategoryResponse addCategoryResponse = stCategoryPortTypeClient.AddCategory(new AddCategory() { is_active = "1", parent_id = this.Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString(), _session_hash = _session_hash, _culture = "pl_PL" });
+                        // The request sends the name passed in, the parent and the active flag.
+                        AddCategoryResponse addCategoryResponse = stCategoryPortTypeClient.AddCategory(new AddCategory() { name = _nazwaKategorii, is_active = "1", parent_id = this.Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString(), _session_hash = _session_hash, _culture = "pl_PL" });
                         this.Wyjscie.Kategoria.IdKategoriiSklepowej = addCategoryResponse.id.ToString();
                         // The stored parent is the requested one, not a value read back from the
                         // response.

@@ -134,7 +134,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
             // This POST sits outside the try block. Network or service exceptions reach the caller
             // instead of being turned into false and ErrMsg.
-            string answer = ws.POST(Wejscie.Url + "plik,2.htm").BodyStr;
+            string answer = ws.POST(Wejscie.ModRewrite ? Wejscie.Url + "plik,2.htm" : Wejscie.Url + "?plik=2").BodyStr;
 
             try
             {
@@ -227,7 +227,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             });
 
             // This POST is outside the try block, so transport exceptions propagate to the caller.
-            string answer = ws.POST(Wejscie.Url + "plik,2.htm").BodyStr;
+            string answer = ws.POST(Wejscie.ModRewrite ? Wejscie.Url + "plik,2.htm" : Wejscie.Url + "?plik=2").BodyStr;
 
             try
             {
@@ -349,7 +349,7 @@ namespace ixraLio.Eksport.Interface.Kategorie
             });
 
             // The POST is outside the try block, so transport exceptions propagate to the caller.
-            string answer = ws.POST(Wejscie.Url + "plik,2.htm").BodyStr;
+            string answer = ws.POST(Wejscie.ModRewrite ? Wejscie.Url + "plik,2.htm" : Wejscie.Url + "?plik=2").BodyStr;
 
 
 

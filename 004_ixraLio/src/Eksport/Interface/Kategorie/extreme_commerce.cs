@@ -73,8 +73,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
             int outInt = 0;
             if (!Int32.TryParse(name.TrimStart('0'), out outInt))
             {
-                // For non-numeric symbols outInt starts at 0, so the product stays 0 and every
-                // such symbol maps to id 0.
+                // For non-numeric symbols the id is the product of the character codes.
+                outInt = name.TrimStart('0').Length > 0 ? 1 : 0;
                 foreach (char _char in name.ToCharArray())
                 {
                     outInt = outInt * Convert.ToInt32(_char);
@@ -113,9 +113,9 @@ namespace ixraLio.Eksport.Interface.Kategorie
                             name = prop.value;
                         }
 
-                        //kategoria
+                        //kategoria; children of "root" get parent 0, since GetNumber("root") is not 0
                         _xmlKat += string.Format(@"<kategoria id=""{0}"" rodzic=""{2}"" nazwa=""{1}"" kolejnosc=""0"" poziom=""{3}"" />"
-                            , GetNumber(_child.symbol), HttpUtility.HtmlEncode(name), _child.symbol == parent ? "0" : GetNumber(parent).ToString(), level);
+                            , GetNumber(_child.symbol), HttpUtility.HtmlEncode(name), _child.symbol == parent || parent == "root" ? "0" : GetNumber(parent).ToString(), level);
 
                         // Stops recursion on "root", which would otherwise find itself as its own
                         // child again and loop.

@@ -89,7 +89,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                 Imie = user.first_name.Trim(),
                                 Mail = user.email.Trim(),
                                 Nazwisko = user.last_name.Trim(),
-                                NIP = invoiceAddress != null && !String.IsNullOrWhiteSpace(invoiceAddress.company) ? invoiceAddress.nip.Trim() : string.Empty,
+                                NIP = invoiceAddress != null && !String.IsNullOrWhiteSpace(invoiceAddress.company) && !String.IsNullOrWhiteSpace(invoiceAddress.nip) ? invoiceAddress.nip.Trim() : string.Empty,
                                 PESEL = string.Empty,
                                 Telefon = !String.IsNullOrWhiteSpace(user.phone) ? user.phone.Trim() : String.Empty,
                                 Pracownik = new Pracownik() { Imie = user.first_name.Trim(), Mail = user.email.Trim(), Nazwisko = user.last_name.Trim(), Telefon = !String.IsNullOrWhiteSpace(user.phone) ? user.phone.Trim() : String.Empty },
@@ -236,7 +236,7 @@ namespace ixraLio.Eksport.Interface.Klient
                         // A NIP match wins over an email match. A blank NIP on the contractor
                         // never matches, because the IsNullOrWhiteSpace test runs before any
                         // address is compared.
-                        User userByNIP = users.Where(a => { return a.addresses != null && !String.IsNullOrWhiteSpace(_klient.NIP) && a.addresses.Any(f => { return f.nip.Trim() == _klient.NIP.Trim(); }); }).FirstOrDefault();
+                        User userByNIP = users.Where(a => { return a.addresses != null && !String.IsNullOrWhiteSpace(_klient.NIP) && a.addresses.Any(f => { return f.nip != null && f.nip.Trim() == _klient.NIP.Trim(); }); }).FirstOrDefault();
                         
                         if (userByNIP != null)
                             id = userByNIP.id;
@@ -277,8 +277,8 @@ namespace ixraLio.Eksport.Interface.Klient
                                 company = adresGlowny.Nazwa.Trim(),
                                 nip = adresGlowny.NIP.Trim(),
                                 street = adresGlowny.Ulica.Trim(),
-                                street_number_1 = adresGlowny.Ulica.Trim(),
-                                street_number_2 = adresGlowny.Numer.Trim(),
+                                street_number_1 = adresGlowny.Numer.Trim(),
+                                street_number_2 = !String.IsNullOrWhiteSpace(adresGlowny.Lokal) ? adresGlowny.Lokal.Trim() : string.Empty,
                                 postcode = adresGlowny.Kod.Trim(),
                                 city = adresGlowny.Miasto.Trim(),
                                 phone = client.phone,
@@ -305,8 +305,8 @@ namespace ixraLio.Eksport.Interface.Klient
                                 company = adresDostawy.Nazwa.Trim(),
                                 nip = adresDostawy.NIP.Trim(),
                                 street = adresDostawy.Ulica.Trim(),
-                                street_number_1 = adresDostawy.Ulica.Trim(),
-                                street_number_2 = adresDostawy.Numer.Trim(),
+                                street_number_1 = adresDostawy.Numer.Trim(),
+                                street_number_2 = !String.IsNullOrWhiteSpace(adresDostawy.Lokal) ? adresDostawy.Lokal.Trim() : string.Empty,
                                 postcode = adresDostawy.Kod.Trim(),
                                 city = adresDostawy.Miasto.Trim(),
                                 phone = client.phone,

@@ -122,7 +122,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                         NIP = xAdres.NIP,
                                         NrDomu = String.Empty,
                                         NrLokalu = String.Empty,
-                                        PelnaNazwa = xAdres.NIP,
+                                        PelnaNazwa = xAdres.Nazwa,
                                         Symbol = $"{xAdres.Id.ToString().PadLeft(12, '0')}",
                                         Telefon = xAdres.Telefon,
                                         Typ = xAdres.Typ == "0" ? TypAdresu.glowny : TypAdresu.dostawy,

@@ -119,7 +119,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                     NIP = adr.NIP,
                                     NrDomu = string.Empty,
                                     NrLokalu = string.Empty,
-                                    PelnaNazwa = adr.NIP,
+                                    PelnaNazwa = adr.Nazwa,
                                     Symbol = String.Format("s2sExp{0}", adr.Id.ToString().PadLeft(12, '0')),
                                     Telefon = adr.Telefon,
                                     Typ = adr.Typ == "2" ? TypAdresu.glowny : TypAdresu.dostawy,

@@ -29,10 +29,8 @@ namespace ixraLio.Eksport.Interface.Klient
         {
             Wejscie = new input();
             Wyjscie = new output();
-            // The country list is fetched once here, with the IdUstawienia of a fresh input,
-            // before any SetAuthorizationParams call; every later ISO lookup in both directions
-            // uses this cached list.
-            xCountries = PrestaShopREST.DoCollectionRequest<Shops.Definitions.PrestaShopREST.Countries.prestashop, prestashopCountry>(Wejscie.IdUstawienia, "countries?display=full", "countries", SendHelperREST.TypeREST.GET, null, true);
+            // The country list is fetched in Pobierz and Wyslij after SetAuthorizationParams;
+            // every later ISO lookup in both directions uses this cached list.
         }
 
         public List<Klient> Pobierz()
@@ -44,6 +42,7 @@ namespace ixraLio.Eksport.Interface.Klient
             {
                 PrestaShopREST.SetAuthorizationParams(this.Wejscie.Login, this.Wejscie.Pwd, this.Wejscie.Url, this.Wejscie.IdUstawienia);
                 PrestaShopREST.ForceAuthorizationIfNecessary(Wejscie.IdUstawienia);
+                xCountries = PrestaShopREST.DoCollectionRequest<Shops.Definitions.PrestaShopREST.Countries.prestashop, prestashopCountry>(Wejscie.IdUstawienia, "countries?display=full", "countries", SendHelperREST.TypeREST.GET, null, true);
 
 				var xKlienci = PrestaShopREST.DoCollectionRequest<ixraLio.Eksport.Shops.Definitions.PrestaShopREST.Customers.prestashop, Shops.Definitions.PrestaShopREST.Customers.prestashopCustomer>(Wejscie.IdUstawienia, "customers?display=full", "customers", SendHelperREST.TypeREST.GET, null, true);
 
@@ -147,6 +146,7 @@ namespace ixraLio.Eksport.Interface.Klient
         {
             PrestaShopREST.SetAuthorizationParams(this.Wejscie.Login, this.Wejscie.Pwd, this.Wejscie.Url, this.Wejscie.IdUstawienia);
             PrestaShopREST.ForceAuthorizationIfNecessary(Wejscie.IdUstawienia);
+            xCountries = PrestaShopREST.DoCollectionRequest<Shops.Definitions.PrestaShopREST.Countries.prestashop, prestashopCountry>(Wejscie.IdUstawienia, "countries?display=full", "countries", SendHelperREST.TypeREST.GET, null, true);
 
             // Contractors are processed in parallel, and ErrMsg is appended to from several
             // threads without a lock.

@@ -63,8 +63,14 @@ namespace ixraLio.Eksport.Interface.Klient.Response.AtomStoreREST.AddCustomer
     {
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public int? count { get; set; }
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        [JsonIgnore]
         public int? value { get; set; }
+        [JsonProperty("value", NullValueHandling = NullValueHandling.Ignore)]
+        private decimal? valueJson
+        {
+            get { return this.value; }
+            set { this.value = value.HasValue ? (int?)decimal.Truncate(value.Value) : null; }
+        }
     }
 
     public class Dropshipping

@@ -102,7 +102,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                         NIP = xAdres.NIP,
                                         NrDomu = String.Empty,
                                         NrLokalu = String.Empty,
-                                        PelnaNazwa = xAdres.NIP,
+                                        PelnaNazwa = xAdres.Nazwa,
                                         Symbol = String.Format("s2sExp{0}", xAdres.Id.ToString().PadLeft(12, '0')),
                                         Telefon = xAdres.Telefon,
                                         Typ = xAdres.Typ == "2" ? ixraLio.Eksport.Interface.Klient.TypAdresu.dostawy : ixraLio.Eksport.Interface.Klient.TypAdresu.glowny,

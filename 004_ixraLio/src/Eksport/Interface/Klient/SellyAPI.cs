@@ -140,7 +140,7 @@ namespace ixraLio.Eksport.Interface.Klient
                                         NrLokalu = string.Empty,
                                         PelnaNazwa = !string.IsNullOrWhiteSpace(customer.invoice_company) && !string.IsNullOrWhiteSpace(customer.invoice_nip) ? customer.invoice_company.Trim() : string.Format("{0} {1}", customer.first_name.Trim(), customer.last_name.Trim()),
                                         Symbol = $"s2sExp{customer.client_id.ToString().PadLeft(6, '0')}",
-                                        Telefon = customer.phone.Trim(),
+                                        Telefon = singleClient.Telefon,
                                         Typ = TypAdresu.glowny,
                                         Ulica = customer.invoice_address.Trim()
                                     });
@@ -164,9 +164,9 @@ namespace ixraLio.Eksport.Interface.Klient
                                         NIP = !string.IsNullOrWhiteSpace(customer.ship_company) && !string.IsNullOrWhiteSpace(customer.invoice_nip) ? customer.invoice_nip.Trim() : string.Empty,
                                         NrDomu = string.Empty,
                                         NrLokalu = string.Empty,
-                                        PelnaNazwa = !string.IsNullOrWhiteSpace(customer.invoice_company) && !string.IsNullOrWhiteSpace(customer.invoice_nip) ? customer.ship_company.Trim() : string.Format("{0} {1}", customer.first_name.Trim(), customer.last_name.Trim()),
+                                        PelnaNazwa = !string.IsNullOrWhiteSpace(customer.invoice_company) && !string.IsNullOrWhiteSpace(customer.ship_company) && !string.IsNullOrWhiteSpace(customer.invoice_nip) ? customer.ship_company.Trim() : string.Format("{0} {1}", customer.first_name.Trim(), customer.last_name.Trim()),
                                         Symbol = $"s2sExp{customer.client_id.ToString().PadLeft(6, '0')}",
-                                        Telefon = customer.phone.Trim(),
+                                        Telefon = singleClient.Telefon,
                                         Typ = TypAdresu.dostawy,
                                         Ulica = customer.ship_address.Trim()
                                     });

@@ -15,8 +15,8 @@ namespace ixraLio.Eksport.Interface.Klient
     class Sote : IKlient
     {
         /// <summary>
-        /// Static cache shared by every instance: Wyslij fills it only while it is empty, so later
-        /// runs in the same process reuse this snapshot and do not see accounts created since.
+        /// Static cache shared by every instance: Wyslij refills it on every run, so each run sees
+        /// the current accounts of the shop it exports to.
         /// </summary>
         public static List<GetUserListResponse> CustomersShop = new List<GetUserListResponse>();
 
@@ -27,7 +27,7 @@ namespace ixraLio.Eksport.Interface.Klient
         public string ErrMsg { get; set; }
 
         /// <summary>
-        /// Static cache of shop address profiles, filled only while empty, just like CustomersShop.
+        /// Static cache of shop address profiles, refilled on every run, just like CustomersShop.
         /// </summary>
         public static List<GetUserProfileListResponse> ProfilsShop = new List<GetUserProfileListResponse>();
 
@@ -79,7 +79,7 @@ namespace ixraLio.Eksport.Interface.Klient
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return le;
@@ -115,7 +115,7 @@ namespace ixraLio.Eksport.Interface.Klient
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return le;
@@ -131,13 +131,11 @@ namespace ixraLio.Eksport.Interface.Klient
 
             try
             {
-                // An empty cache is refilled; because GetCustomers swallows errors, a failed
-                // download leaves it empty and every customer is then treated as new.
-                if (CustomersShop.Count == 0)
-                    CustomersShop = GetCustomers();
+                // The caches are refilled on every run; a failed download throws and ends the
+                // export with an error.
+                CustomersShop = GetCustomers();
 
-                if (ProfilsShop.Count == 0)
-                    ProfilsShop = GetProfiles();
+                ProfilsShop = GetProfiles();
 
 
                 Shops.Sote.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd, Wejscie.Url, Wejscie.IdUstawienia);

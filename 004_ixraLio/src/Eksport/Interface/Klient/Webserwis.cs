@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
+using System.Net;
 using Z.EntityFramework.Extensions;
 using ixraLio.Eksport.Interface.Klient.ResponseDefinition;
 
@@ -69,11 +70,9 @@ namespace ixraLio.Eksport.Interface.Klient
 
             ixraLio.objekty.webserwis webserwis = new ixraLio.objekty.webserwis();
 
-            // Ampersands inside the XML are replaced by "::amp::" because a raw "&" would end the
-            // paczka parameter early; the server side must reverse this token. Other values are
-            // sent unescaped, so an "&" in the login, password or source would split them the same
-            // way.
-            string parametry = $"&auth_user={Wejscie.Login}&auth_pwd={Wejscie.Pwd}&paczka={paczka.Replace("&", "::amp::")}&source={Wejscie.Zrodlo}";
+            // Ampersands inside the XML are replaced by "::amp::"; the server side must reverse
+            // this token. All values are form-encoded before sending.
+            string parametry = $"&auth_user={WebUtility.UrlEncode(Wejscie.Login)}&auth_pwd={WebUtility.UrlEncode(Wejscie.Pwd)}&paczka={WebUtility.UrlEncode(paczka.Replace("&", "::amp::"))}&source={WebUtility.UrlEncode(Wejscie.Zrodlo)}";
             string odpowiedzSerwera = webserwis.POST(GenerateUrl(Metody.DodajKlientow), parametry);
 
 
@@ -210,7 +209,7 @@ namespace ixraLio.Eksport.Interface.Klient
 
             ixraLio.objekty.webserwis webserwis = new ixraLio.objekty.webserwis();
 
-            string parametry = $"&auth_user={Wejscie.Login}&auth_pwd={Wejscie.Pwd}&source={Wejscie.Zrodlo}";            
+            string parametry = $"&auth_user={WebUtility.UrlEncode(Wejscie.Login)}&auth_pwd={WebUtility.UrlEncode(Wejscie.Pwd)}&source={WebUtility.UrlEncode(Wejscie.Zrodlo)}";            
             // The customer list is fetched from a fixed page address, not from GenerateUrl.
             string odpowiedzSerwera = webserwis.POST($"{Wejscie.Url}plik,550.htm", parametry);
 

@@ -36,9 +36,10 @@ namespace ixraLio.Eksport.Interface.List
             {
                 foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
-                    // "A B" registers two parcels, A and B. Repeated spaces produce empty numbers,
-                    // and those are sent too.
-                    var suffixy = item.Numer.Split(' ');
+                    // "A B" registers two parcels, A and B. Empty numbers from repeated spaces
+                    // are skipped.
+                    var suffixy = item.Numer.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    var blad = false;
                     if (item.Status > 0)
                     {
                         var setOrderStatus = new objekty.ShopEngines.BaseLinker.Requests.Set.SetOrderStatus
@@ -62,9 +63,8 @@ namespace ixraLio.Eksport.Interface.List
                         request.pickup_date = DateTimeHelper.DateTimeToUnixTimestamp(data);
 
                         PackageStatus response = BaseLinkerConnector.SendRequest<PackageStatus>(request);
-                        // Each parcel overwrites the first matching entry's result, so with
-                        // several numbers only the last parcel's outcome is kept. A status-update
-                        // failure is never recorded.
+                        // A failed parcel's result is kept; later successes do not replace it.
+                        // A status-update failure is never recorded.
                         foreach (ERP.wyslij.listy.list i in _raport.Listy_przewozowe)
                         {
                             if (i.OrderId == item.OrderId)
@@ -73,18 +73,23 @@ namespace ixraLio.Eksport.Interface.List
                                 {
                                     i.Msg = BaseLinkerConnector.ErrorMsg;
                                     i.Odebrano = false;
+                                    blad = true;
                                     break;
                                 }
                                 if (response.status.ToUpper() == "SUCCESS")
                                 {
-                                    i.Msg = "Wysłano list: ";
-                                    i.Odebrano = true;
+                                    if (!blad)
+                                    {
+                                        i.Msg = "Wysłano list: ";
+                                        i.Odebrano = true;
+                                    }
                                     break;
                                 }
                                 else
                                 {
                                     i.Odebrano = false;
                                     i.Msg = response.error_message;
+                                    blad = true;
                                     break;
                                 }
                             }
@@ -92,8 +97,10 @@ namespace ixraLio.Eksport.Interface.List
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ErrMsg = ex.Message;
+                return false;
             }
             return true;
         }

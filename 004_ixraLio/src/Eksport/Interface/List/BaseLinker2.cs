@@ -24,8 +24,8 @@ namespace ixraLio.Eksport.Interface.List
         }
 
         /// <summary>
-        /// Always returns true; a thrown exception is swallowed, so failures show up only in each
-        /// shipment's Msg and Odebrano.
+        /// Returns false and sets ErrMsg when an exception is thrown; otherwise returns true and
+        /// failures show up only in each shipment's Msg and Odebrano.
         /// </summary>
         public bool Export(ref ERP.wyslij.listy.listy _raport)
         {
@@ -40,14 +40,15 @@ namespace ixraLio.Eksport.Interface.List
                 foreach (ERP.wyslij.listy.list item in Wejscie.List.Listy_przewozowe)
                 {
                     // Without a Separator the number is split on spaces, so "A B" becomes two
-                    // packages; only the first character of Separator is used.
+                    // packages; only the first character of Separator is used. Empty pieces
+                    // are skipped.
                     char separator = ' ';
                     if (!string.IsNullOrEmpty(item.Separator))
                     {
                         separator = item.Separator[0];
                     }
 
-                    var ListyPrzewozowe = item.Numer.Split(separator);
+                    var ListyPrzewozowe = item.Numer.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries);
 
                     // A status of zero or less leaves the order status unchanged; the result of
                     // this call is not checked.
@@ -68,6 +69,7 @@ namespace ixraLio.Eksport.Interface.List
                             );
                     }
 
+                    bool packageFailed = false;
                     foreach (string lp in ListyPrzewozowe)
                     {
                         var shopParams = new Shops.Definitions.Baselinker.Input.CreatePackageManual();
@@ -91,8 +93,8 @@ namespace ixraLio.Eksport.Interface.List
                             }, "createPackageManual", shopParams);
 
 
-                        // Only the first report entry with the same OrderId gets the result, and
-                        // each later package overwrites it, so the last package decides.
+                        // Only the first report entry with the same OrderId gets the result; a
+                        // failed package is kept even if a later package of the order succeeds.
                         foreach (ERP.wyslij.listy.list itemShip in _raport.Listy_przewozowe)
                         {
                             if (itemShip.OrderId == item.OrderId)
@@ -100,6 +102,7 @@ namespace ixraLio.Eksport.Interface.List
                                 if (xx == null)
                                 {
                                     var errOrder = BL.SetError(string.Empty, string.Empty);
+                                    packageFailed = true;
                                     itemShip.Msg = errOrder.ErrMsg;
                                     itemShip.Odebrano = false;
                                     break;
@@ -110,12 +113,16 @@ namespace ixraLio.Eksport.Interface.List
                                     // would throw and end the whole export.
                                     if (xx.status.ToUpper() == "SUCCESS")
                                     {
-                                        itemShip.Msg = "OK";
-                                        itemShip.Odebrano = true;
+                                        if (!packageFailed)
+                                        {
+                                            itemShip.Msg = "OK";
+                                            itemShip.Odebrano = true;
+                                        }
                                         break;
                                     }
                                     else
                                     {
+                                        packageFailed = true;
                                         itemShip.Odebrano = false;
                                         itemShip.Msg = xx.error_message;
                                         break;
@@ -126,9 +133,10 @@ namespace ixraLio.Eksport.Interface.List
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                ErrMsg = ex.Message;
+                return false;
             }
             return true;
         }

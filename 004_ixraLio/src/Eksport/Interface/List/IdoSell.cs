@@ -72,8 +72,9 @@ namespace ixraLio.Eksport.Interface.List
                         xPackagesArray = x.Numer.Split(' ');
                     }
 
-                    // One package slot is created for each split piece. Repeated spaces produce
-                    // empty numbers.
+                    xPackagesArray = xPackagesArray.Select(p => p.Trim()).Where(p => p.Length > 0).ToArray();
+
+                    // One package slot is created for each non-empty split piece.
                     xParams.@params.orderPackages[0].packages = new Status.Request.IdoSell.Packages.Package[xPackagesArray.Length];
 
                     int xTrakcer = 0;

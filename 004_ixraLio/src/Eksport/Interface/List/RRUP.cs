@@ -33,7 +33,8 @@ namespace ixraLio.Eksport.Interface.List
 
                 foreach (ERP.wyslij.listy.list x in Wejscie.List.Listy_przewozowe)
                 {
-                    string[] Numery = x.Numer.Split(' ');
+                    string[] Numery = x.Numer.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    bool Blad = false;
 
                     // Runs before the packages are created, and its response is not checked.
                     if (x.Status > 0)
@@ -70,8 +71,9 @@ namespace ixraLio.Eksport.Interface.List
                             TimeOut = Wejscie.CzasPostoju
                         }, "createPackageManual", xInPutPackage);
 
-                        // Results land on the first _raport entry with the same OrderId. The last
-                        // package number processed decides the final state.
+                        // Results land on the first _raport entry with the same OrderId. A failure
+                        // for any number of the same order is kept; a later success does not
+                        // replace it.
                         foreach (ERP.wyslij.listy.list y in _raport.Listy_przewozowe)
                         {
                             if (y.OrderId == x.OrderId)
@@ -79,6 +81,7 @@ namespace ixraLio.Eksport.Interface.List
                                 if (xOutPut == null)
                                 {
                                     bralaVik.Helpers.New.EventLogHelper xError = xShopService.SetError(string.Empty, string.Empty);
+                                    Blad = true;
                                     y.Msg = xError.ErrMsg;
                                     y.Odebrano = false;
                                     break;
@@ -87,12 +90,16 @@ namespace ixraLio.Eksport.Interface.List
                                 {
                                     if (xOutPut.status.ToUpper() == "SUCCESS")
                                     {
-                                        y.Msg = "OK";
-                                        y.Odebrano = true;
+                                        if (!Blad)
+                                        {
+                                            y.Msg = "OK";
+                                            y.Odebrano = true;
+                                        }
                                         break;
                                     }
                                     else
                                     {
+                                        Blad = true;
                                         y.Odebrano = false;
                                         y.Msg = xOutPut.error_message;
                                         break;
@@ -104,12 +111,13 @@ namespace ixraLio.Eksport.Interface.List
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ErrMsg = ex.Message;
+                return false;
             }
 
-            // Always returns true. Exceptions are silently swallowed.
+            // Returns true only when no exception was thrown.
             return true;
         }
     }

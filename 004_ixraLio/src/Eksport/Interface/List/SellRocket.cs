@@ -33,7 +33,8 @@ namespace ixraLio.Eksport.Interface.List
 
                 foreach (ERP.wyslij.listy.list x in Wejscie.List.Listy_przewozowe)
                 {
-                    string[] Numery = x.Numer.Split(' ');
+                    string[] Numery = x.Numer.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    bool Blad = false;
 
                     // The status is set before any package is created, and its response is
                     // ignored.
@@ -72,9 +73,8 @@ namespace ixraLio.Eksport.Interface.List
                             TimeOut = Wejscie.CzasPostoju
                         }, "createPackageManual", xInPutPackage);
 
-                        // Only the first matching report entry is updated. Each later number for
-                        // the same order overwrites the earlier result, so the last package
-                        // decides.
+                        // Only the first matching report entry is updated. A failure for any
+                        // number of the same order is kept; a later success does not replace it.
                         foreach (ERP.wyslij.listy.list y in _raport.Listy_przewozowe)
                         {
                             if (y.OrderId == x.OrderId)
@@ -82,6 +82,7 @@ namespace ixraLio.Eksport.Interface.List
                                 if (xOutPut == null)
                                 {
                                     bralaVik.Helpers.New.EventLogHelper xError = xShopService.SetError(string.Empty, string.Empty);
+                                    Blad = true;
                                     y.Msg = xError.ErrMsg;
                                     y.Odebrano = false;
                                     break;
@@ -90,12 +91,16 @@ namespace ixraLio.Eksport.Interface.List
                                 {
                                     if (xOutPut.status.ToUpper() == "SUCCESS")
                                     {
-                                        y.Msg = "OK";
-                                        y.Odebrano = true;
+                                        if (!Blad)
+                                        {
+                                            y.Msg = "OK";
+                                            y.Odebrano = true;
+                                        }
                                         break;
                                     }
                                     else
                                     {
+                                        Blad = true;
                                         y.Odebrano = false;
                                         y.Msg = xOutPut.error_message;
                                         break;
@@ -107,12 +112,13 @@ namespace ixraLio.Eksport.Interface.List
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ErrMsg = ex.Message;
+                return false;
             }
 
-            // Always returns true. Exceptions are swallowed and ErrMsg stays unset.
+            // Returns true when no exception occurred; otherwise ErrMsg holds the message.
             return true;
         }
     }

@@ -35,6 +35,7 @@ namespace ixraLio.Eksport.Interface.List
                 Eksport.Shops.Definitions.ShopWareREST.Response reponse =
                     Eksport.Shops.ShopWareREST.DoRequest<Eksport.Shops.Definitions.ShopWareREST.Response>(
                         string.Format("orders/{0}", b.Dok_Id), Eksport.SendHelperREST.TypeREST.PUT, data);
+                res = false;
                 if (reponse != null)
                 {
                     if (reponse.success)

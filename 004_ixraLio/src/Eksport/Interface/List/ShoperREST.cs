@@ -95,7 +95,7 @@ namespace ixraLio.Eksport.Interface.List
                             {
                                 // Only the first existing parcel is compared; a different shipping
                                 // code there leaves the waybill's message and status unchanged.
-                                Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.Parcel first = l.FirstOrDefault();  
+                                Eksport.Shops.Definitions.ShoperRest.Filtering.OrderParcel.Parcel first = l != null ? l.FirstOrDefault() : null;  
                                 
                                 if (first != null && first.shipping_code == c.Numer)
                                 {

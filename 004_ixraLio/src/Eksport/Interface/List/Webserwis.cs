@@ -37,19 +37,21 @@ namespace ixraLio.Eksport.Interface.List
                 System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(ixraLio.ERP.wyslij.listy.listy));
                 System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(new System.IO.MemoryStream(), System.Text.Encoding.UTF8);
                 serializer.Serialize(writer, Wejscie.List);
-                // If serialization fails, requestBody stays null and the Replace below throws
-                // outside any catch.
+                // If serialization fails, the error is kept in ErrMsg and Export returns false
+                // without posting anything.
                 requestBody = Serializacja.UTF8ByteArrayToString(((System.IO.MemoryStream)writer.BaseStream).ToArray());
             }
             catch (Exception e)
             {
                 ErrMsg = e.Message;
                 res = false;
+                return res;
             }
 
             objekty.webserwis webService = new objekty.webserwis();
-            // Ampersands in the XML are escaped as ::amp:: so they do not split the form fields.
-            string parametry_post = string.Format("&auth_user={0}&auth_pwd={1}&listy={2}&source={3}", new object[] { Wejscie.Login, Wejscie.Pwd, requestBody.Replace("&", "::amp::"), Wejscie.Zrodlo });
+            // Ampersands in the XML are escaped as ::amp:: for the server; all values are
+            // form-encoded before sending.
+            string parametry_post = string.Format("&auth_user={0}&auth_pwd={1}&listy={2}&source={3}", new object[] { HttpUtility.UrlEncode(Wejscie.Login), HttpUtility.UrlEncode(Wejscie.Pwd), HttpUtility.UrlEncode(requestBody.Replace("&", "::amp::")), HttpUtility.UrlEncode(Wejscie.Zrodlo) });
             string listyRes = webService.POST(Wejscie.Url + "plik,267.htm", parametry_post);
 
             //Bez przeszkód odpowiedz otrzymana ze sklepu musi miec postac xml'a

@@ -52,10 +52,9 @@ namespace ixraLio.Eksport.Interface.Login
 
                 if (response == null)
                 {
-                    // Here response is null, so reading error_message throws. That exception is
-                    // caught below, and its message becomes ErrMsg.
+                    // Here response is null, so the error recorded by Send is shown.
                     wynik = false;
-                    ErrMsg = response.error_message;
+                    ErrMsg = baselinker.SetError(string.Empty, string.Empty).ErrMsg;
                 }
                 else if (response.inventories == null || response.inventories.Count() == 0)
                 {
@@ -96,7 +95,7 @@ namespace ixraLio.Eksport.Interface.Login
 
                 if (resultInventory == null)
                 {
-                    ErrMsg = resultInventory.error_message;
+                    ErrMsg = baselinker.SetError(string.Empty, string.Empty).ErrMsg;
                 }
                 else
                 {
@@ -107,7 +106,7 @@ namespace ixraLio.Eksport.Interface.Login
 
                 if (resultBaselinkerMagazyny == null)
                 {
-                    ErrMsg = resultBaselinkerMagazyny.error_message;
+                    ErrMsg = baselinker.SetError(string.Empty, string.Empty).ErrMsg;
                 }
                 else
                 {

@@ -36,24 +36,22 @@ namespace ixraLio.Eksport.Interface.Login
                 var response = Shops.Gosbi.DoRequest<List<Order>> (string.Format("3rdp/distributors/documents?date_start={0}&date_end={1}",
                     DateTime.Now.AddDays(-1).ToShortDateString(), DateTime.Now.ToShortDateString()), Wejscie.Url, SendHelperREST.TypeREST.GET);
 
-                // A non-empty document list counts as success; an empty day falls through to error
-                // parsing.
-                if (Shops.Gosbi.LastStatusCode == 200 && response != null && response.Count > 0)
+                // Any document list, including an empty one, counts as success.
+                if (Shops.Gosbi.LastStatusCode == 200 && response != null)
                 {
                     result = true;
                     ErrMsg = "OK";
                 }
                 else
                 {
-                    // Any body that parses into an Error object returns true with the server's
-                    // error text as the message, so a false result means there was no parseable
-                    // reply.
+                    // Any body that parses into an Error object returns false with the server's
+                    // error text as the message; with no parseable reply the message says so.
                     var jsonCfg = Newtonsoft.Json.JsonConvert.DeserializeObject<Interface.Gosbi.Response.Error>(Shops.Gosbi.LastResponseBody);
 
                     if (jsonCfg != null)
                     {
                         ErrMsg = jsonCfg.error;
-                        result = true;
+                        result = false;
                     }
                     else
                     {

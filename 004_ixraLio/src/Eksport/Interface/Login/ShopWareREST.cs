@@ -27,7 +27,14 @@ namespace ixraLio.Eksport.Interface.Login
 			else
 			{
 				// Without a parsable error body ErrMsg keeps its previous value.
-				Error badResponse = JsonConvert.DeserializeObject<Error>(SendHelperREST.LastResponseBody);
+				Error badResponse = null;
+				try
+				{
+					badResponse = JsonConvert.DeserializeObject<Error>(SendHelperREST.LastResponseBody);
+				}
+				catch (JsonException)
+				{
+				}
 				if (badResponse != null)
 				{
 					ErrMsg = badResponse.message;

@@ -531,6 +531,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             // the medium one and "_mini" for the small one.
             Obrazek.Id = string.Format("{0}_large", atrybuty.KluczObcy);
             rapImgSzcz.Wyslane = Obrazek.Wyslij(Obrazek.Path, Obrazek.Max, atrybuty.pngMax);
+            bool allSend = rapImgSzcz.Wyslane;
             if (!rapImgSzcz.Wyslane)
             {
                 ErrMsg = Obrazek.ErrMsg;
@@ -545,6 +546,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             rapImgSzcz.Typ = "średnie";
             Obrazek.Id = string.Format("{0}", atrybuty.KluczObcy);
             rapImgSzcz.Wyslane = Obrazek.Wyslij(Obrazek.PathAvg, Obrazek.Avg, atrybuty.pngAvg);
+            allSend = allSend && rapImgSzcz.Wyslane;
             if (!rapImgSzcz.Wyslane)
             {
                 ErrMsg += Obrazek.ErrMsg;
@@ -565,8 +567,8 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             }
             transfer = transfer + Obrazek.FileSize;
             rapImg.Szczegoly.Add(rapImgSzcz);
-            // The returned value reflects only the last, small upload.
-            return rapImgSzcz.Wyslane;
+            // The returned value reflects all three uploads.
+            return allSend && rapImgSzcz.Wyslane;
         }
     }
 
@@ -710,6 +712,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             // The empty string is passed as the last argument, so no extra folder is added below
             // the size path.
             rapImgSzcz.Wyslane = Obrazek.Wyslij(Obrazek.Path, Obrazek.Max, atrybuty.pngMax, string.Empty);
+            bool allSend = rapImgSzcz.Wyslane;
             if (!rapImgSzcz.Wyslane)
             {
                 ErrMsg = Obrazek.ErrMsg;
@@ -724,6 +727,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             rapImgSzcz.Typ = "średnie";
             Obrazek.Id = string.Format("medium_{0}", atrybuty.md5);
             rapImgSzcz.Wyslane = Obrazek.Wyslij(Obrazek.PathAvg, Obrazek.Avg, atrybuty.pngAvg, string.Empty);
+            allSend = allSend && rapImgSzcz.Wyslane;
             transfer = transfer + Obrazek.FileSize;
             if (!rapImgSzcz.Wyslane)
             {
@@ -745,9 +749,9 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             }
             transfer = transfer + Obrazek.FileSize;
             rapImg.Szczegoly.Add(rapImgSzcz);
-            // Only the small upload decides the result; earlier failures show only in Szczegoly
+            // All three uploads decide the result; details show in Szczegoly
             // and ErrMsg.
-            return rapImgSzcz.Wyslane;
+            return allSend && rapImgSzcz.Wyslane;
         }
     }
 

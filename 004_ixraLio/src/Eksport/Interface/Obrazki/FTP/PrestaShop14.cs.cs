@@ -52,7 +52,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                     // For Produkt "P" and Id "7", the "org" file is named "P-7".
                     pImg.Id = $"{atrybuty.Produkt}-{atrybuty.Id}";
                     imgSzcz.Wyslane = pImg.Wyslij(pImg.Path, pImg.Max, atrybuty.pngMax);
-                    if (!imgSzcz.Wyslane) ErrMsg += pImg.ErrMsg;
+                    if (!imgSzcz.Wyslane) { ErrMsg += pImg.ErrMsg; zwrot = false; }
                     imgSzcz.SizeKB = pImg.FileSize;
                     return imgSzcz;
                 }
@@ -79,7 +79,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                     pImg.Id = $"{atrybuty.Produkt}-{atrybuty.Id}-{_zdjecie.prefix}";
                     imgSzcz.Wyslane = pImg.Wyslij(pImg.Path, _zdjecie.size, atrybuty.pngMax);
                     // Errors are appended so that every failure's message stays in ErrMsg.
-                    if (!imgSzcz.Wyslane) ErrMsg += pImg.ErrMsg;
+                    if (!imgSzcz.Wyslane) { ErrMsg += pImg.ErrMsg; zwrot = false; }
                     imgSzcz.SizeKB = pImg.FileSize;
                     return imgSzcz;
                 }

@@ -102,9 +102,13 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             r.Size = pImg.Min.ToString();
             r.Typ = "małe";
             pImg.Id = createMD5(atrybuty.md5).ToLower();
-            // This result is overwritten on the next line before it is checked, so a failure of
-            // the folder upload for the small image is not reported.
+            // The folder upload result is checked before the plain upload reuses r.
             r.Wyslane = pImg.Wyslij(pImg.PathMin, pImg.Min, atrybuty.pngMin, sciezka.ToString() + "/");
+            if (!r.Wyslane)
+            {
+                error = false;
+                ErrMsg += pImg.ErrMsg;
+            }
             r.Wyslane = pImg.Wyslij(pImg.PathMin, pImg.Min, atrybuty.pngMin);
             if (!r.Wyslane)
             {

@@ -54,6 +54,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             RapImgSzczegol.Typ = "małe";
             img.Id = atrybuty.Id;
             RapImgSzczegol.Wyslane = img.Wyslij(img.PathMin, img.Min, atrybuty.pngMin);
+            success = success && RapImgSzczegol.Wyslane;
             // Errors are appended here, so ErrMsg collects the messages from every failed variant.
             if (!RapImgSzczegol.Wyslane) ErrMsg += img.ErrMsg;
             transfer += img.FileSize;
@@ -65,12 +66,12 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             RapImgSzczegol.Typ = "średnie";
             img.Id = atrybuty.Id;
             RapImgSzczegol.Wyslane = img.Wyslij(img.PathAvg, img.Avg, atrybuty.pngAvg);
-            success = RapImgSzczegol.Wyslane;
-            if (!success) ErrMsg += img.ErrMsg;
+            success = success && RapImgSzczegol.Wyslane;
+            if (!RapImgSzczegol.Wyslane) ErrMsg += img.ErrMsg;
             transfer += img.FileSize;
             rapImg.Szczegoly.Add(RapImgSzczegol);
-            // The return value reflects only the last (medium) upload. Failures of the large or
-            // small variant show only in ErrMsg and in the report entries.
+            // The return value is true only when all three uploads succeeded; the failures show
+            // in ErrMsg and in the report entries.
             return success;
         }
     }
@@ -211,6 +212,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             // ErrMsg is not reset or filled in this class, so after Send it keeps whatever value
             // it had before.
             ixraLio.ERP.pushImg img = new ERP.pushImg(this.uFTP);
+            img.Avg = atrybuty.imgRozmiarAvg > 0 ? atrybuty.imgRozmiarAvg : Convert.ToInt32(atrybuty.Avg);
             img.Min = atrybuty.imgRozmiarMin > 0 ? atrybuty.imgRozmiarMin : Convert.ToInt32(atrybuty.Min);
             img.Max = atrybuty.imgRozmiarMax > 0 ? atrybuty.imgRozmiarMax : Convert.ToInt32(atrybuty.Max);
             // Each variant has its own id prefix: subiekt_s2s_, subiekt_s2s_s_ and subiekt_s2s_m_.
@@ -236,6 +238,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             RapImgSzczegol.Typ = "średnie";
             img.Id = string.Format("subiekt_s2s_s_{0}", atrybuty.Id);
             RapImgSzczegol.Wyslane = img.Wyslij(img.PathAvg, img.Avg, atrybuty.pngAvg);
+            bool Lsrednia = RapImgSzczegol.Wyslane;
             transfer += img.FileSize;
             rapImg.Szczegoly.Add(RapImgSzczegol);
 
@@ -249,9 +252,8 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             transfer += img.FileSize;
 
             rapImg.Szczegoly.Add(RapImgSzczegol);
-            // Only the large upload decides the result. The medium and small outcomes appear only
-            // in the report.
-            return Lduza;
+            // All three uploads decide the result; each outcome also appears in the report.
+            return Lduza && Lsrednia && RapImgSzczegol.Wyslane;
         }
     }
 
@@ -303,18 +305,20 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
             // ".../detailed/" plus "56" gives ".../detailed/56/".
             string emoPath = string.Format("{0}{1}/", img.Path, atrybuty.Id);
             // A variant picture is uploaded twice: first to the variant_image counterpart of the
-            // path, then to the detailed path. Only the second result is kept in Wyslane. FileSize
-            // is likewise the one from the second upload.
+            // path, then to the detailed path. Wyslane and FileSize are those of the second
+            // upload; a failed first upload adds its error and makes the result false.
+            bool wariant = true;
             if (isVariant > 0)
             {
-                RapImgSzczegol.Wyslane = img.Wyslij(emoPath.Replace("detailed", "variant_image"), img.Max, this.atrybuty.pngMax);
+                wariant = img.Wyslij(emoPath.Replace("detailed", "variant_image"), img.Max, this.atrybuty.pngMax);
+                if (!wariant) ErrMsg += img.ErrMsg;
                 RapImgSzczegol.Wyslane = img.Wyslij(emoPath, img.Max, this.atrybuty.pngMax);
             }
             else
             {
                 RapImgSzczegol.Wyslane = img.Wyslij(emoPath, img.Max, this.atrybuty.pngMax);
             }
-            bool success = RapImgSzczegol.Wyslane;
+            bool success = RapImgSzczegol.Wyslane && wariant;
             if (!RapImgSzczegol.Wyslane) ErrMsg += img.ErrMsg;
             transfer += img.FileSize;
             rapImg.Szczegoly.Add(RapImgSzczegol);
@@ -435,10 +439,10 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                 // PN must not be null.
                 img.Id = string.Format("{0}-{1}", atrybuty.PN.Trim(), atrybuty.Id);
                 RapImgSzczegol.Wyslane = img.Wyslij(RapImgSzczegol.Path.ToString(), s.size, this.atrybuty.pngMax, s.path.ToString());
-                // Both success and ErrMsg are overwritten on each pass, so after the loop they
-                // describe the last size only.
-                success = RapImgSzczegol.Wyslane;
-                if (!success) ErrMsg = img.ErrMsg;
+                // success stays false once any size has failed; ErrMsg holds the message of the
+                // last failed size.
+                success = success && RapImgSzczegol.Wyslane;
+                if (!RapImgSzczegol.Wyslane) ErrMsg = img.ErrMsg;
                 rapImg.Szczegoly.Add(RapImgSzczegol);
                 transfer += img.FileSize;
                 RapImgSzczegol = null;
@@ -463,8 +467,8 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
         public bool Send(ref long transfer, ref ixraLio.ERP.RapImg rapImg)
         {
             ErrMsg = string.Empty;
-            // With inc at 0, the Lduza test below can never be true.
-            int inc = 0;
+            // With inc at 1, the large upload alone decides Lduza.
+            int inc = 1;
             ixraLio.ERP.pushImg img = new ERP.pushImg(this.uFTP);
             img.Avg = atrybuty.imgRozmiarAvg > 0 ? atrybuty.imgRozmiarAvg : Convert.ToInt32(atrybuty.Avg);
             img.Min = atrybuty.imgRozmiarMin > 0 ? atrybuty.imgRozmiarMin : Convert.ToInt32(atrybuty.Min);

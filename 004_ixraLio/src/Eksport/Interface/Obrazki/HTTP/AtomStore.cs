@@ -58,12 +58,11 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                         // pictures make this one weight 3. The same number is saved as
                         // zws_IdSklepu.
                         int intKolejnyObrazek = Lista.Count() + 1;
-                        // Values are concatenated without XML escaping, so a name containing < or
-                        // & will produce invalid XML.
+                        // The symbol and name are XML-escaped before being concatenated.
                         string body = "<product_images>"
                             + "<product_image>"
-                            + "<code>" + atrybuty.po_Symbol + "</code>"
-                            + "<image_name>" + atrybuty.po_Nazwa + "</image_name>"
+                            + "<code>" + System.Security.SecurityElement.Escape(atrybuty.po_Symbol) + "</code>"
+                            + "<image_name>" + System.Security.SecurityElement.Escape(atrybuty.po_Nazwa) + "</image_name>"
                             + "<image_content>" + atrybuty.base64 + "</image_content>"
                             + "<image_external_id>" + atrybuty.po_KluczObcy + "</image_external_id> "
                             + "<active>1</active> "

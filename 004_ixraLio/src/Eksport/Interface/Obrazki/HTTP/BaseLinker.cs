@@ -103,7 +103,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 graphic.CompositingQuality = CompositingQuality.HighQuality;
                 graphic.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 _encoderParameters = new EncoderParameters(1);
-                _encoderParameters.Param[0] = new EncoderParameter(Encoder.Compression, (byte)100);
+                _encoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, 100L);
                 _encoder = GetEncoderInfo("image/jpeg");
                 destinationRectangle = new Rectangle(0, 0, wymiary[0], wymiary[1]);
                 graphic.DrawImage(_image, destinationRectangle, 0, 0, _image.Width, _image.Height, GraphicsUnit.Pixel);

@@ -4,6 +4,7 @@ using ixraLio.Eksport.Shops;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using ixraLio.Eksport.Shops.Definitions.ERPBOX.MediaResponse;
 
@@ -134,10 +135,10 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 
                 List<ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Root> payload = new List<Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Root>();
                 int id_produktu = 0; int.TryParse(this.atrybuty.po_Produkt, out id_produktu);
-                // The tax value comes with a dot; swapping it for a comma fits a culture that uses
-                // the comma as decimal separator, and a parse failure gives 0. The cast to int
+                // The tax value comes with a dot; it is parsed with the invariant culture whatever
+                // the process culture is, and a parse failure gives 0. The cast to int
                 // drops the fraction, so 23.00 becomes 23.
-                decimal vatProduktu;                decimal.TryParse(pobierzprodukt.products.FirstOrDefault().tax.Replace(".", ","), out vatProduktu);
+                decimal vatProduktu;                decimal.TryParse(pobierzprodukt.products.FirstOrDefault().tax, NumberStyles.Number, CultureInfo.InvariantCulture, out vatProduktu);
                 var newproduct = new ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Root()
                 {
                     id = id_produktu,

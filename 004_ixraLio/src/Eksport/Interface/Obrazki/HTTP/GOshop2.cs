@@ -64,6 +64,8 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     }
 
                     var GoShop = new calbetro.WSDL.GOshopAPI.GOshopAPISoapClient();
+                    try
+                    {
                     // The endpoint is set on the client before Open, because the address cannot be
                     // changed once the channel is open.
                     GoShop.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(Eksport.Shops.GoShop2.GetUrl(url)));
@@ -154,6 +156,19 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                             // A picture already in the shop counts as sent even when no database
                             // row exists for it.
                             wynik = true;
+                        }
+                    }
+                    }
+                    finally
+                    {
+                        if (GoShop.State == System.ServiceModel.CommunicationState.Opened)
+                        {
+                            try { GoShop.Close(); }
+                            catch { GoShop.Abort(); }
+                        }
+                        else
+                        {
+                            GoShop.Abort();
                         }
                     }
                 }

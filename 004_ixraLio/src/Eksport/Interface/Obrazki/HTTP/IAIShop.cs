@@ -84,7 +84,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     {
                         shopsIds = new[] { ShopId },
                         // 2 ^ SHOPID - 1
-                        shopsMask = 2 ^ ShopId - 1,
+                        shopsMask = 1 << (ShopId - 1),
                         shopsMaskSpecified = true,
                         // in_all, in_one_of_selected 
                         searchModeInShops = "in_one_of_selected",
@@ -243,6 +243,14 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             catch (Exception ex)
             {
                 ErrMsg = ex.Message;
+                evLog.Add(new EventLogHelper()
+                {
+                    ErrMsg = ex.Message,
+                    ShopId = IdUstawienia,
+                    StackTrace = ex.StackTrace,
+                    Type = EventType.Exception,
+                });
+                atrybuty.odebrane.errMsg += ex.Message;
             }
         }
 

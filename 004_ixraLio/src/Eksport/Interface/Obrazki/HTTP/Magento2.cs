@@ -83,7 +83,12 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                                 addNewImage = false;
                             }
                         }
-                        else addNewImage = true;
+                        else
+                        {
+                            bazaERP.zdjecia_w_sklepie.Remove(imageDatabase);
+                            bazaERP.SaveChanges();
+                            addNewImage = true;
+                        }
                     }
                     if (addNewImage)
                     {

@@ -140,9 +140,14 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 }
 
                 // The target product comes from the current atrybuty, so all queued images must
-                // belong to that product. Status and response are read but not checked.
+                // belong to that product. A non-success status is logged as an error.
                 var fileCreate = Shops.MindGroupREST.DoRequest<Shops.Definitions.MindGroupREST.Products.Response>(String.Format("product/{0}", this.atrybuty.po_Produkt), SendHelperREST.TypeREST.PATCH, mindFile);
                 var status = Shops.MindGroupREST.LastStatusCode;
+                int statusCode = Convert.ToInt32(status);
+                if (statusCode < 200 || statusCode > 299)
+                {
+                    evLog.Add(new EventLogHelper() { ErrMsg = "Błąd przy wysyłaniu zdjęć produktu: " + this.atrybuty.po_Produkt + ". Status: " + status, ShopId = this.IdUstawienia, Type = EventType.Error });
+                }
 
 
             }

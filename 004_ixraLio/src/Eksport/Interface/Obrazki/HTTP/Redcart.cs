@@ -111,7 +111,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     {
                         iloscProduktow = 0;
                         Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
-                        if (iloscProduktow > 1)
+                        if (iloscProduktow > 0)
                         {
                             retVal = true;
                         } else
@@ -124,8 +124,6 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                         atrybuty.odebrane.errMsg = ex.Message;
                         retVal = false;
                     }
-
-                    retVal = true;
                 }
 
             }
@@ -192,11 +190,9 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 try
                 {
                     Int32 iloscProduktow = 0;
+                    maMore = false;
                     Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
-                    if (iloscProduktow < 100)
-                    {
-                        maMore = false;
-                    }
+                    maMore = iloscProduktow >= 100;
                     for (int a = 0; iloscProduktow > a; a++)
                     {
                         // SymbolFK chooses whether a product's symbol comes from fk_symbol or from
@@ -216,8 +212,8 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 }
                 catch (Exception ex)
                 {
-                    // Errors are logged, not thrown. i still advances, so a page that fails to
-                    // parse is skipped and the paging goes on.
+                    // Errors are logged, not thrown. i still advances, so a page that fails after
+                    // its count is read is skipped and the paging goes on.
                     evLog.Add(new EventLogHelper()
                     {
                         ErrMsg = "Błąd przy pobierania zdjęć. Opis" + ex.Message,
@@ -266,12 +262,10 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 try
                 {
                     Int32 iloscProduktow = 0;
+                    maMore = false;
                     Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
                     // Same stop rule as the product pass. Fewer than 100 entries ends the loop.
-                    if (iloscProduktow < 100)
-                    {
-                        maMore = false;
-                    }
+                    maMore = iloscProduktow >= 100;
                     //petla for
                     for (int a = 0; iloscProduktow > a; a++)
                     {

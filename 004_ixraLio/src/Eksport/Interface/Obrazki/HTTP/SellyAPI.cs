@@ -129,7 +129,14 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                         if (responseOrder == null || responseOrder.data == null || !responseOrder.data.Any())
                         {
                             string error = string.Empty;
-                            var errorTypes = JsonConvert.DeserializeObject<AddProductImageResponseError>(productClient.LastResponseBody);
+                            AddProductImageResponseError errorTypes = null;
+                            try
+                            {
+                                errorTypes = JsonConvert.DeserializeObject<AddProductImageResponseError>(productClient.LastResponseBody ?? string.Empty);
+                            }
+                            catch (JsonException)
+                            {
+                            }
 
                             if (errorTypes != null && !string.IsNullOrWhiteSpace(errorTypes.message_detail))
                                 if (fileId.Contains("image_"))

@@ -16,7 +16,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             try
             {
                 var uri = new Uri(url); // INIT a Uri instance with the target URL
-                redirectedAddr = uri.AbsoluteUri.Replace(uri.AbsolutePath, string.Empty);// GET the host-part
+                redirectedAddr = uri.GetLeftPart(UriPartial.Authority);// GET the host-part
 
 
                 switch (JakiWebserwis)

@@ -57,7 +57,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.Query
                 if (Znacznik == "1")
                     firma += " WHERE tw_SprzedazMobilna=1 ";
                 else if (this.SklepOrazAllegro)
-                    firma += " WHERE tw_SklepInternet=1 OR tw_SerwisAukcyjny=1 ";
+                    firma += " WHERE (tw_SklepInternet=1 OR tw_SerwisAukcyjny=1) ";
                 else
                     firma += " WHERE tw_SklepInternet=1 ";
 

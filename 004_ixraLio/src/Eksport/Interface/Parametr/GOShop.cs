@@ -130,9 +130,9 @@ namespace ixraLio.Eksport.Interface.Parametr
 
                         if (productId > 0)
                         {
-                            // result is overwritten on each entry, so only the last
-                            // SetTraitWithValues outcome is returned. Earlier failures are lost.
-                            result = cn.SetTraitWithValues(productId, param.Parametr, new string[] { param.Wartosc });
+                            // Every entry is sent, and result stays false once any
+                            // SetTraitWithValues call has failed.
+                            result &= cn.SetTraitWithValues(productId, param.Parametr, new string[] { param.Wartosc });
                         }
                         else
                         {
@@ -198,8 +198,8 @@ namespace ixraLio.Eksport.Interface.Parametr
                         {
                             foreach (Common.Feature feat in param.Features)
                             {
-                                // As above, only the last feature's result is kept in result.
-                                result = cn.SetTraitWithValues(pId, feat.name, new string[] { feat.value });
+                                // As above, result stays false once any feature has failed.
+                                result &= cn.SetTraitWithValues(pId, feat.name, new string[] { feat.value });
                             }
                         }
                         else

@@ -131,10 +131,10 @@ namespace ixraLio.Eksport.Interface.Parametr
                         {
                             parameterId = 0,
                             parameterIdSpecified = false,
-                            parameterName = parametr.Wartosc,
+                            parameterName = parametr.Parametr,
                             parameterValueId = 0,
                             parameterValueIdSpecified = false,
-                            parameterValueName = parametr.Parametr
+                            parameterValueName = parametr.Wartosc
                         });
                     }
 
@@ -186,9 +186,11 @@ namespace ixraLio.Eksport.Interface.Parametr
                         return bRet;
                     }
 
+                    bRet = true;
 
-                    // Per-product faults are logged individually. bRet starts false and is never
-                    // set to true, so the method always returns false.
+
+                    // Per-product faults are logged individually, and any of them makes the
+                    // method return false.
                     foreach (SP.productResultType item1 in response.results.productsResults)
                     {
                         if (item1.faults.Length > 0)

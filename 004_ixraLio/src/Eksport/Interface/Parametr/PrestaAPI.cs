@@ -114,7 +114,7 @@ namespace ixraLio.Eksport.Interface.Parametr
             Shops.Definitions.PrestaShopREST.ProductFeatures.prestashopSendProductFeatures f_xFeatures = new Shops.Definitions.PrestaShopREST.ProductFeatures.prestashopSendProductFeatures();
             // Parameters whose name was not found on the shop are collected into one batch so all
             // missing features are created in a single POST.
-            foreach (var p in parametry.Where(a => !parameterNames.Select(b => b.Key).Contains(a.Parametr)))
+            foreach (var p in parametry.Where(a => !parameterNames.Select(b => b.Key).Contains(a.Parametr)).GroupBy(a => a.Parametr).Select(g => g.First()))
             {
                 Shops.Definitions.PrestaShopREST.ProductFeatures.prestashopProduct_feature f_xFeature = new Shops.Definitions.PrestaShopREST.ProductFeatures.prestashopProduct_feature();
                 f_xFeature.name = new List<Shops.Definitions.PrestaShopREST.ProductFeatures.prestashopProduct_featureLanguage>();
@@ -194,9 +194,14 @@ namespace ixraLio.Eksport.Interface.Parametr
                     Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopProduct_feature_value f_xFeature = new Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopProduct_feature_value();
                     f_xFeature.id_feature = new Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopProduct_feature_valueId_feature();
                     // Every parameter reaching this loop is looked up by name in parameterNames; a
-                    // name that was neither found nor created will make the indexer throw
-                    // KeyNotFoundException.
-                    f_xFeature.id_feature.Value = parameterNames[p.Parametr];
+                    // name that was neither found nor created ends the method with ErrMsg set.
+                    int idFeatureParam;
+                    if (!parameterNames.TryGetValue(p.Parametr, out idFeatureParam))
+                    {
+                        ErrMsg = $"Nie znaleziono cechy `{p.Parametr}` na sklepie.";
+                        return false;
+                    }
+                    f_xFeature.id_feature.Value = idFeatureParam;
                     // Values are posted with custom set to "1", which in PrestaShop marks a value
                     // as belonging to a product rather than to the shared value list.
                     f_xFeature.custom = "1";

@@ -40,9 +40,9 @@ namespace ixraLio.Eksport.Interface.Parametr
         {
 
             bool isSucces = true;
-            // An empty list makes FirstOrDefault return null, so this line throws before the try
-            // block and the exception reaches the caller.
-            string symbol = parametry.FirstOrDefault().Symbol;
+            // An empty list makes FirstOrDefault return null, so symbol stays null here and the
+            // failure is handled inside the try block.
+            string symbol = parametry.FirstOrDefault()?.Symbol;
 
             try
             {

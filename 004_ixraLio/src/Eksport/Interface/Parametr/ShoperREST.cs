@@ -208,7 +208,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                                         // The group is saved only when the product's category is
                                         // not linked yet, so repeated exports do not send needless
                                         // updates.
-                                        if (!existGroup.categories.Contains((int)product.category_id))
+                                        if (!newAttributeGroup.categories.Contains((int)product.category_id))
                                         {
                                             newAttributeGroup.categories.Add((int)product.category_id);
                                             conn.DoRequest<int>("attribute-groups/" + existGroup.attribute_group_id, SendHelperREST.TypeREST.PUT, newAttributeGroup);
@@ -279,7 +279,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                                     atrId = currentParam.attribute_id;
 
                                     ///  EDIT PARAM
-                                    var LSnewValues = LSparamValues.GroupJoin(currentParam.options, s => s, t => t.value, (s, t) => new { nowe = s, stare = t.FirstOrDefault() }).Where(a => a.stare == null).Select(a => a.nowe).ToList();
+                                    var LSnewValues = LSparamValues.GroupJoin(currentParam.options != null ? currentParam.options.Select(o => o.value) : Enumerable.Empty<string>(), s => s, t => t, (s, t) => new { nowe = s, stare = t.Any() }).Where(a => !a.stare).Select(a => a.nowe).ToList();
                                     // The attribute is updated only when there are new values and
                                     // its type is not 0, so text attributes are never edited here.
                                     if ((LSnewValues.Count > 0) && (currentParam.type > 0))
@@ -339,6 +339,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                                         atrArray = conn.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Attributes.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Attributes.Attribute>("attributes", SendHelperREST.TypeREST.GET, filter);
                                         if (atrArray != null && atrArray.Count > 0)
                                         {
+                                            xGrupa.Attributes.RemoveAll(a => atrArray.Any(b => b.attribute_id == a.attribute_id));
                                             xGrupa.Attributes.AddRange(atrArray);
                                         }
                                     }
@@ -652,7 +653,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                                 var atrS = atrs.Where(a => a.attribute_id == atrId).FirstOrDefault();
                                 // Empty values are skipped, so attributes that have no value set
                                 // are not reported.
-                                if (!string.IsNullOrEmpty(val.Value))
+                                if (atrS != null && !string.IsNullOrEmpty(val.Value))
                                 {
                                     param.Add(new Parametr()
                                     {

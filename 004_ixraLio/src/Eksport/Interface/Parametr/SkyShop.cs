@@ -48,9 +48,8 @@ namespace ixraLio.Eksport.Interface.Parametr
             erpId = parametry.Select(x => x.ProduktId).FirstOrDefault().ToString();
             if(!jestProdukt)
             {
-                // This throws NullReferenceException if parametry is empty, because FirstOrDefault
-                // returns null there.
-                evLog.Add(new EventLogHelper { ErrMsg = "Produkt o symbolu " +  parametry.FirstOrDefault().Symbol + " nie istnieje w bazie sklepu. Eksport parametrów nie możliwy", ShopId = Wejscie.IdUstawienia, Type = EventType.Error });
+                // If parametry is empty the symbol is null and the message is logged without it.
+                evLog.Add(new EventLogHelper { ErrMsg = "Produkt o symbolu " +  parametry.Select(x => x.Symbol).FirstOrDefault() + " nie istnieje w bazie sklepu. Eksport parametrów nie możliwy", ShopId = Wejscie.IdUstawienia, Type = EventType.Error });
                 bRet = false;
 
             }
@@ -103,11 +102,9 @@ namespace ixraLio.Eksport.Interface.Parametr
 
                                 if(OptionsDoUsuniecia.Count > 0)
                                 {
-                                    // The predicate is true whenever productInfoOptions contains
-                                    // any object other than x, and these are all new objects, so
-                                    // every existing option is appended when at least one new
-                                    // option exists. Duplicate names are not removed.
-                                    var unikalne = OptionsDoUsuniecia.Where(x => productInfoOptions.Any(y => x != y)).ToList();
+                                    // Only existing options whose name is not already among the
+                                    // new options are appended, so new values take precedence.
+                                    var unikalne = OptionsDoUsuniecia.Where(x => !productInfoOptions.Any(y => y.name == x.name)).ToList();
                                     if(unikalne != null && unikalne.Count() > 0)
                                     {
                                         productInfoOptions.AddRange(unikalne);
@@ -142,11 +139,14 @@ namespace ixraLio.Eksport.Interface.Parametr
                         // message.
                         Eksport.Interface.SkyShopNS.ErrorDefinition.SkyShopAPI SkyShopERP = global::ixraLio.Eksport.Interface.SkyShopNS.ErrorDefinition.SkyShopAPI.ParseError(api.DoRequest(Wejscie.Url + "?function=addUpdateProducts", paramList));
 
-                        // bRet is never set to true, so this method returns false even after a
-                        // successful send.
+                        // bRet is set to true only after a successful send.
                         if (SkyShopERP.response_code != 200)
                         {
                             evLog.Add(new EventLogHelper { ErrMsg = "Wysyłka parametrów. Błąd podczas wysyłki parametrów do produktu " + param + " Opis: " + SkyShopERP.message, ShopId = Wejscie.IdUstawienia, Type = EventType.Error });
+                        }
+                        else
+                        {
+                            bRet = true;
                         }
                     }
                 }

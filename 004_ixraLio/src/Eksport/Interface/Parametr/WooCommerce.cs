@@ -349,6 +349,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                 }
 
                 Dictionary<int, List<string>> termsToCreate = new Dictionary<int, List<string>>();
+                lock (_cacheLock)
                 foreach (ParametrHelper param in parametry)
                 {
                     // The same filter chain is repeated below when building the product; values
@@ -380,10 +381,10 @@ namespace ixraLio.Eksport.Interface.Parametr
                     CreateTermsBatch(conn, cache, kvp.Key, kvp.Value, symbol);
                 }
 
-                // Each parameter becomes its own attribute entry with one option, so two values of
-                // one attribute produce two entries with the same id.
+                // Values of the same attribute are merged into one entry with several options.
                 ProductAddAttributes attributesProduct = new ProductAddAttributes();
                 attributesProduct.attributes = new List<Attribute>();
+                lock (_cacheLock)
                 foreach (ParametrHelper param in parametry)
                 {
                     if (string.IsNullOrWhiteSpace(param.Parametr) || string.IsNullOrWhiteSpace(param.Wartosc))
@@ -394,6 +395,14 @@ namespace ixraLio.Eksport.Interface.Parametr
                         continue;
                     if (!termsDict.ContainsKey(param.Wartosc.ToLower()))
                         continue;
+
+                    Attribute existingAttr = attributesProduct.attributes.FirstOrDefault(a => a.id == attrId);
+                    if (existingAttr != null)
+                    {
+                        if (!existingAttr.options.Contains(param.Wartosc, StringComparer.OrdinalIgnoreCase))
+                            existingAttr.options = existingAttr.options.Concat(new[] { param.Wartosc }).ToArray();
+                        continue;
+                    }
 
                     attributesProduct.attributes.Add(new Attribute
                     {

@@ -44,7 +44,8 @@ namespace ixraLio.Eksport.Interface.Platnosc
             }
             catch (Exception ex)
             {
-                string msg = ex.Message;
+                ErrMsg = ex.Message;
+                return rb;
             }
 
             string reply = string.Empty;
@@ -81,10 +82,10 @@ namespace ixraLio.Eksport.Interface.Platnosc
             else
             {
                 ixraLio.objekty.webserwis webserwis = new ixraLio.objekty.webserwis();
-                // Here the package is not URL-encoded. Only '&' is replaced before it is placed in
-                // the form body.
-                string dane = string.Format("paczka={0}", paczka.Replace("&","::amp::"));
-                dane += string.Format("&auth_user={0}&auth_pwd={1}&zrodlo={2}", Wejscie.Login, Wejscie.Pwd, Wejscie.Zrodlo);
+                // As in the other branch, '&' in the package becomes "::amp::"; the package, login,
+                // password and source are then URL-encoded for the form body.
+                string dane = string.Format("paczka={0}", HttpUtility.UrlEncode(paczka.Replace("&","::amp::")));
+                dane += string.Format("&auth_user={0}&auth_pwd={1}&zrodlo={2}", HttpUtility.UrlEncode(Wejscie.Login), HttpUtility.UrlEncode(Wejscie.Pwd), HttpUtility.UrlEncode(Wejscie.Zrodlo));
                 reply = webserwis.POST(Wejscie.Url + "plik,242.htm", dane);
             }
             
@@ -117,6 +118,7 @@ namespace ixraLio.Eksport.Interface.Platnosc
                         }
                     }
                 }
+                rb = true;
             }
             catch (Exception ex)
             {

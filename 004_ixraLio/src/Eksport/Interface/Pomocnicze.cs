@@ -242,7 +242,7 @@ namespace ixraLio.Eksport.Interface
         {
             String contentString = null;
             using (MemoryStream memoryStream = new MemoryStream())
-            using (XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8))
+            using (XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, new UTF8Encoding(false)))
             {
                 // serializes the XmlSerializable object to the XmlTextWriter.
                 XmlSerializer serializer = new XmlSerializer(typeof(T));

@@ -35,15 +35,15 @@ namespace ixraLio.Eksport.Interface.Powiazany
             catch (Exception ex)
             {
                 ErrMsg = "Błąd przy serializacji powiązanych. Opis:" + ex.Message;
-                return rm;
+                return false;
             }
             try
             {
                 ixraLio.objekty.webserwis webserwis = new ixraLio.objekty.webserwis();
                 // The XML is URL-encoded because it travels as a single form field. Login,
-                // password and source are inserted as they are.
+                // password and source are URL-encoded as well.
                 string dane = string.Format("paczka={0}", HttpUtility.UrlEncode(xmlString));
-                dane += string.Format("&auth_user={0}&auth_pwd={1}&zrodlo={2}", Wejscie.Login, Wejscie.Pwd, Wejscie.Zrodlo);
+                dane += string.Format("&auth_user={0}&auth_pwd={1}&zrodlo={2}", HttpUtility.UrlEncode(Wejscie.Login), HttpUtility.UrlEncode(Wejscie.Pwd), HttpUtility.UrlEncode(Convert.ToString(Wejscie.Zrodlo)));
                 string reply = webserwis.POST(Wejscie.Url + "plik,212.htm", dane);
 
                 XmlDocument xm = new XmlDocument();

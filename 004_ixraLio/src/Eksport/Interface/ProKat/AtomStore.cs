@@ -19,7 +19,7 @@ namespace ixraLio.Eksport.Interface.ProKat
         /// category_id, so the list is treated as a single product. For example, Symbol "A1" with
         /// categories 5 and 7 gives
         /// &lt;code&gt;A1&lt;/code&gt;&lt;category_id&gt;5&lt;/category_id&gt;&lt;category_id&gt;7&lt;/category_id&gt;.
-        /// Values are concatenated without escaping.
+        /// The code is XML-escaped; category values are concatenated without escaping.
         /// </summary>
         public bool Export(List<ProKat> ProduktyWkategorii)
         {
@@ -35,7 +35,7 @@ namespace ixraLio.Eksport.Interface.ProKat
             {
                 if (first)
                 {
-                    xml += "<code>" + produktWkategorii.Symbol + "</code>";
+                    xml += "<code>" + System.Security.SecurityElement.Escape(produktWkategorii.Symbol) + "</code>";
                     first = false;
                 }
                 xml += "<category_id>" + produktWkategorii.Kategoria + "</category_id>";

@@ -169,10 +169,11 @@ namespace ixraLio.Eksport.Interface.ProKat
                             int catId = (int)pk.Kategoria;
                             if (catId > 0)
                             {
-                                // A failed assignment is logged but leaves zwrotka true, so only a
-                                // missing category or an exception makes the method return false.
+                                // A failed assignment is logged and makes the method return false;
+                                // the loop keeps going with the next rows.
                                 if (!ws.setProductCategory(productId, catId))
                                 {
+                                    zwrotka = false;
                                     ErrMsg = "Błąd przy aktualizacji kategorii produktu (webservice GOShop). Opis : Błąd podczas dodawania produktu do kategorii.";
                                     (new EventLog(Wejscie.ConnStrEmo) { Source = this.Wejscie.Aplikacja }).WriteEntry(ErrMsg, System.Diagnostics.EventLogEntryType.Error);
                                 }

@@ -82,12 +82,11 @@ namespace ixraLio.Eksport.Interface.ProKat
                         // 204 and no error text; anything else falls through to the error logging
                         // below.
                         ProductCategories productAddResult = conn.DoRequest<ProductCategories>(string.Format("products/{0}/multi_cat", prId), SendHelperREST.TypeREST.POST, addProductCategory, "application/json");
-                        if (productAddResult != null && productAddResult.multi_cat.Count() > 0)
+                        if (productAddResult != null && productAddResult.multi_cat != null && productAddResult.multi_cat.Count() > 0)
                             if (conn.LastStatusCode == 204 || conn.LastStatusCode == 200)
                                 if (string.IsNullOrWhiteSpace(conn.ErrMsg))
                                     return true;
-                        if (conn.LastStatusCode != 204 || conn.LastStatusCode != 200)
-                            if (!string.IsNullOrWhiteSpace(conn.ErrMsg))
+                        if ((conn.LastStatusCode != 204 && conn.LastStatusCode != 200) || !string.IsNullOrWhiteSpace(conn.ErrMsg))
                             {
                                 if (evLog != null)
                                 {
@@ -102,8 +101,8 @@ namespace ixraLio.Eksport.Interface.ProKat
                                 }
                                 return false;
                             }
-                        // A failed POST with an empty error message still ends here and returns
-                        // true.
+                        // A POST with status 200 or 204 and an empty error message ends here and
+                        // returns true.
                         return true;
                     }
                     else
@@ -111,7 +110,7 @@ namespace ixraLio.Eksport.Interface.ProKat
                         // The product had no categories yet, so there is nothing to delete; this
                         // branch returns true whatever the POST returns.
                         ProductCategories productAddResult = conn.DoRequest<ProductCategories>(string.Format("products/{0}/multi_cat", prId), SendHelperREST.TypeREST.POST, addProductCategory, "application/json");
-                        if (productAddResult != null && productAddResult.multi_cat.Count() > 0)
+                        if (productAddResult != null && productAddResult.multi_cat != null && productAddResult.multi_cat.Count() > 0)
                             return true;
                         else
                             return true;

@@ -25,12 +25,12 @@ namespace ixraLio.Eksport.Interface.ProKat
         }
 
         /// <summary>
-        /// The result reflects only the last pair sent: a later success overwrites ret after an
-        /// earlier failure, although ErrMsg keeps that earlier failure's text.
+        /// The result is false if any pair sent failed; ErrMsg keeps the text of the last failure.
         /// </summary>
         public bool Export(List<ProKat> ProduktyWkategorii)
         {
             var ret = false;
+            var blad = false;
             Shops.Shopify conn = new Shops.Shopify(Wejscie.ConnStrEmo, Wejscie.Url, Wejscie.Login, Wejscie.IdUstawienia);
             if (Wejscie.Opcje.CzyAktualizowac.Kategoria)
             {
@@ -59,6 +59,7 @@ namespace ixraLio.Eksport.Interface.ProKat
                         {
                             ErrMsg = conn.ErrMsg;
                             ret = false;
+                            blad = true;
                         }
                     }
                 }//jesli jest cos w koszyku to obrabiamy
@@ -70,7 +71,7 @@ namespace ixraLio.Eksport.Interface.ProKat
             else
                 ret = true;
             conn = null;
-            return ret;
+            return ret && !blad;
         }
     }
 }

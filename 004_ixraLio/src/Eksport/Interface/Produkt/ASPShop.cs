@@ -92,8 +92,8 @@ namespace ixraLio.Eksport.Interface.Produkt
 					}
 
 					var _resProducts = _shopConnection.DoRequest<ixraLio.Eksport.Interface.Produkt.ASPShops.GetProducts.Products>(_if, SendHelperREST.TypeREST.POST, _auth);
-					// Rows are added only when the response carries paging with hasNextPage set.
-					if ((_resProducts != null) && (_resProducts.paging != null) && _resProducts.paging.hasNextPage)
+					// Rows are added whenever the response carries data.
+					if ((_resProducts != null) && (_resProducts.data != null))
 					{
 						foreach (var _produkt in _resProducts.data)
 						{
@@ -194,12 +194,12 @@ namespace ixraLio.Eksport.Interface.Produkt
 							return _dsProdukty;
 						}
 
-						if ((_resProducts.paging != null) && _resProducts.paging.hasNextPage)
+						if (_resProducts.paging != null)
 						{
 							// The next page number and the page count are set before the rows are
-							// read. The loop ends when the next page number equals the reported
-							// page count.
-							_page++;
+							// read. When no next page is reported the page number is set to 0,
+							// which ends the loop after this page.
+							_page = _resProducts.paging.hasNextPage ? _page + 1 : 0;
 							_numOfPages = _resProducts.paging.pageCount;
 
 							foreach (var _produkt in _resProducts.data)
@@ -270,7 +270,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 						_page = 0;
 					}
 				}
-				while (_numOfPages != _page);
+				while (_page > 0);
 			}
 
 			return _dsProdukty;

@@ -4,6 +4,7 @@ using ixraLio.Eksport.Interface.Status;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -1278,8 +1279,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                         if(!string.IsNullOrWhiteSpace(produkt.weight))
                         {
                             // Commas are changed to dots before parsing, so a value like "1,5"
-                            // reads as 1.5 under a dot-decimal culture.
-                            decimal.TryParse(produkt.weight.Replace(",", "."), out _Waga);
+                            // reads as 1.5 under the invariant culture.
+                            decimal.TryParse(produkt.weight.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out _Waga);
                         }
                         if (!string.IsNullOrWhiteSpace(produkt.item_unit))
                         {
@@ -1418,7 +1419,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     // This reuses the product's _Waga variable. A variant with no
                                     // weight of its own shows the product's weight, or the weight
                                     // of the previous variant.
-                                    decimal.TryParse(attribut.weight.Replace(",", "."), out _Waga);
+                                    decimal.TryParse(attribut.weight.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out _Waga);
                                 }
 
                                 if (attribut.parametry != null && attribut.parametry.Count() > 0)

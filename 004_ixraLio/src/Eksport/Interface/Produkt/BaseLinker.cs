@@ -391,18 +391,30 @@ namespace ixraLio.Eksport.Interface.Produkt
                         var features = string.Join(" ", featuresList);
                         if (product.BaseLinkerVariantId == 0)
                         {
-                            // Variant data is fetched one parent at a time and is keyed by SKU.
-                            // The parent is looked up under prod.Symbol2.
+                            // Variant data is fetched one parent at a time, so the only product
+                            // returned is the parent.
                             var productVariantsData = GetProductsData(new[] { product.BaseLinkerProductId });
-                            product.BaseLinkerVariantId = FindVariant(productVariantsData[prod.Symbol2], prod.Symbol3, features);
+                            var parentData = productVariantsData.Values.FirstOrDefault();
+                            if (parentData == null)
+                            {
+                                product.Message = "Nie udało się pobrać wariantów produktu";
+                            }
+                            else
+                            {
+                                product.BaseLinkerVariantId = FindVariant(parentData, prod.Symbol3, features);
+                            }
                         }
                         // A variant is created only when both lookups returned 0. An ambiguous -1
                         // skips creation, and the -1 is sent on in the mass update rows.
-                        if (product.BaseLinkerVariantId == 0)
+                        if (product.BaseLinkerVariantId == 0 && string.IsNullOrWhiteSpace(product.Message))
                         {
                             product.BaseLinkerVariantId = AddVariant(product.BaseLinkerProductId, product.EmoProductData.Symbol3,
                                 product.EmoProductData.KodKreskowy, features,
-                                DecimalHelper.ParseString(prod.Cena), IntHelper.ParseString(prod.Ilosc));
+                                prod.Brutto1, IntHelper.ParseString(prod.Ilosc));
+                            if (product.BaseLinkerVariantId == 0)
+                            {
+                                product.Message = "Nie udało się dodać wariantu produktu";
+                            }
                         }
                     }
                 }
@@ -634,9 +646,24 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (variantId == 0)
                 {
                     var productVariantsData = GetProductsData(new[] { productId });
-                    // Parent data is keyed by SKU and indexed by p_PN, so the parent's SKU must
-                    // equal p_PN.
-                    variantId = FindVariant(productVariantsData[Wejscie.Produkt.Wlasciwosci.p_PN], Wejscie.Produkt.Wlasciwosci.p_PNcecha, features);
+                    // Only the parent is requested, so the only product returned is the parent.
+                    var parentData = productVariantsData.Values.FirstOrDefault();
+                    if (parentData == null)
+                    {
+                        evLog.Add(new EventLogHelper()
+                        {
+                            ErrMsg = "Nie udało się pobrać wariantów produktu",
+                            ShopId = Wejscie.IdUstawienia,
+                            SKU = Wejscie.Produkt.Wlasciwosci.p_PNcecha,
+                            Type = EventType.Produkty
+                        });
+                        status = false;
+                        variantId = -1;
+                    }
+                    else
+                    {
+                        variantId = FindVariant(parentData, Wejscie.Produkt.Wlasciwosci.p_PNcecha, features);
+                    }
                 }
                 if (variantId != -1)
                 {
@@ -884,9 +911,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                     foreach (var image in product.images)
                     {
                         var toolkitImageRow = products.Tables[5].NewRow();
-                        // Images are linked by SKU, not by product id, so they can fall out of
-                        // step with p_PN when SymbolToId is set or the EAN was used as the symbol.
-                        toolkitImageRow["p_Nr"] = product.sku;
+                        // Images are linked by the same symbol as the product row's p_PN.
+                        toolkitImageRow["p_Nr"] = toolkitTableRow["p_PN"];
                         toolkitImageRow["ob_Nazwa"] = image;
                         toolkitImageRow["Glowne"] = defaultImage ? "Tak" : "Nie";
                         toolkitImageRow["ob_DoKartoteki"] = 0;

@@ -39,7 +39,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// <summary>
         /// These static fields cache the shop price-group id for each wholesale level. 0 means not
         /// yet resolved, and a level is only sent once it is above 0. Being static, they are shared
-        /// by all instances in the process, whatever their shop id.
+        /// by all instances in the process, and are cleared when a different shop id uses them.
         /// </summary>
         public static int HurtPoziom = 0;
         public static int Poziom3 = 0;
@@ -49,6 +49,27 @@ namespace ixraLio.Eksport.Interface.Produkt
         public static int Poziom7 = 0;
         public static int Poziom8 = 0;
         public static int Poziom9 = 0;
+
+        private static int PoziomSklepId = 0;
+
+        /// <summary>
+        /// This clears the cached price-level ids when they were resolved for another shop id.
+        /// </summary>
+        private void ResetPoziomyDlaSklepu()
+        {
+            if (PoziomSklepId != this.Wejscie.IdUstawienia)
+            {
+                HurtPoziom = 0;
+                Poziom3 = 0;
+                Poziom4 = 0;
+                Poziom5 = 0;
+                Poziom6 = 0;
+                Poziom7 = 0;
+                Poziom8 = 0;
+                Poziom9 = 0;
+                PoziomSklepId = this.Wejscie.IdUstawienia;
+            }
+        }
 
         /// <summary>
         /// This resolves the id of the shop price group named "e-mo.pl-" followed by the level
@@ -372,7 +393,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                       productListWarehouseEAN);
                 // When the EAN search finds nothing or fails, the search falls through to the SKU
                 // search below rather than returning.
-                if (BaseLinkerResponseEAN.status.ToLower() == "success" && BaseLinkerResponseEAN.products.Count > 0)
+                if (BaseLinkerResponseEAN != null && BaseLinkerResponseEAN.status.ToLower() == "success" && BaseLinkerResponseEAN.products.Count > 0)
                 {
                     foreach (var item in BaseLinkerResponseEAN.products)
                     {
@@ -394,7 +415,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             var BaseLinkerResponse = baseLinkerShop
                 .Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetProductsListWarehouse>(input, "getInventoryProductsList",
                   productListWarehouse);
-            if (BaseLinkerResponse.status.ToLower() == "success")
+            if (BaseLinkerResponse != null && BaseLinkerResponse.status.ToLower() == "success")
             {
                 if (BaseLinkerResponse.products.Count > 0)
                 {
@@ -436,7 +457,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             else
             {
                 defaultReturn.Status = SearchStatus.SEARCH_ERROR;
-                defaultReturn.SearchErrorDetails = BaseLinkerResponse.error_message;
+                defaultReturn.SearchErrorDetails = BaseLinkerResponse?.error_message;
             }
 
             return defaultReturn;
@@ -476,6 +497,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 Id = search.Id;
             }
+            ResetPoziomyDlaSklepu();
             // The price levels are resolved before SetPrice runs inside DokladnaFillProduct,
             // because SetPrice only sends levels whose static id is already above 0.
             if (Id > 0 && Wejscie.Opcje.CzyAktualizowac.Cena)
@@ -733,7 +755,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     TimeOut = Wejscie.CzasPostoju
                 }, "getInventoryManufacturers",
                    null);
-                if (BaseLinkerResponse.manufacturers != null && BaseLinkerResponse.manufacturers.Length > 0)
+                if (BaseLinkerResponse != null && BaseLinkerResponse.manufacturers != null && BaseLinkerResponse.manufacturers.Length > 0)
                 {
                     lProducer = BaseLinkerResponse.manufacturers.Select(a => new Producer
                     {
@@ -773,11 +795,14 @@ namespace ixraLio.Eksport.Interface.Produkt
                     TimeOut = Wejscie.CzasPostoju
                 }, "getInventoryManufacturers",
                    null);
-                lProducer = BaseLinkerResponse.manufacturers.Select(a => new Producer
+                if (BaseLinkerResponse != null && BaseLinkerResponse.manufacturers != null)
                 {
-                    SklepId = this.Wejscie.IdUstawienia,
-                    Man = a
-                }).ToList();
+                    lProducer = BaseLinkerResponse.manufacturers.Select(a => new Producer
+                    {
+                        SklepId = this.Wejscie.IdUstawienia,
+                        Man = a
+                    }).ToList();
+                }
             }
             var m = lProducer.Where(a => a.SklepId == this.Wejscie.IdUstawienia && a.Man.name.Trim().ToLower() == name.Trim().ToLower()).FirstOrDefault();
             if (m == null)
@@ -1306,6 +1331,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (!Wejscie.Opcje.TylkoStan && Wejscie.Opcje.CzyAktualizowac.CenaSzybka)
                 {
 
+                    ResetPoziomyDlaSklepu();
                     var massPriceUpdate = new UpdateInventoryProductsPrices();
                     massPriceUpdate.inventory_id = (int)Wejscie.MagazynId;
                     massPriceUpdate.products = new Dictionary<int, Dictionary<string, decimal>>();
@@ -1321,7 +1347,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         newStock.Add(setting.PriceGroup, Wejscie.Opcje.CzyCenaBrutto ? info.NetPrice : info.GrossPrice);
                         // Price group ids are resolved lazily from the first item that has a price
                         // at that level. They are static, so once resolved they are reused by
-                        // later items, later batches and other instances in the same process.
+                        // later items, later batches and other instances for the same shop id.
                         if (HurtPoziom == 0 && info.GrossPriceWholesale > 0)
                         {
                             HurtPoziom = GetPoziom(info.Currency2, "Hurt");
@@ -1972,9 +1998,25 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (AtrybutId == 0)
                 {
                     var varProduct = GetProductsData(new int[] { SklepId });
-                    // The product data is indexed by the parent's p_PN. A missing key throws
-                    // KeyNotFoundException.
-                    AtrybutId = FindVariant(varProduct[Wejscie.Produkt.Wlasciwosci.p_PN], Wejscie.Produkt.Wlasciwosci.p_PNcecha, stringFeature);
+                    // The product data is indexed by the parent's p_PN. When that key is missing,
+                    // the single product returned for SklepId is used, and with none the export stops.
+                    Shops.Definitions.Baselinker.Output.GetProductsDataWarehouse.Product parentProduct;
+                    if (!varProduct.TryGetValue(Wejscie.Produkt.Wlasciwosci.p_PN, out parentProduct))
+                    {
+                        parentProduct = varProduct.Count == 1 ? varProduct.Values.First() : null;
+                    }
+                    if (parentProduct == null)
+                    {
+                        this.evLog.Add(new EventLogHelper
+                        {
+                            ErrMsg = GetSearchError(SearchStatus.SEARCH_ERROR),
+                            ShopId = Wejscie.IdUstawienia,
+                            SKU = Wejscie.Produkt.Wlasciwosci.p_PNcecha,
+                            Type = bralaVik.Helpers.New.EventType.Error
+                        });
+                        return false;
+                    }
+                    AtrybutId = FindVariant(parentProduct, Wejscie.Produkt.Wlasciwosci.p_PNcecha, stringFeature);
 
                 }
                 var description = new Dictionary<string, string>();

@@ -173,7 +173,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         Data = DateTime.Now,
                         Status = true,
                         Cena = item.Netto1,
-                        Ilosc = (Wejscie.Opcje.CzyAktualizowac.StanSzybka ? new decimal?(Convert.ToDecimal(item.Ilosc)) : null),
+                        Ilosc = (Wejscie.Opcje.CzyAktualizowac.StanSzybka ? new decimal?(_qty) : null),
                         Wirtualny = item.WirtualnyId,
                         Produkt = Convert.ToInt32(item.KluczObcy),
                         IdAtrybutu = 0,

@@ -234,9 +234,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                     if (!isMain && isSearchEan && !string.IsNullOrWhiteSpace(_ean))
                         xcheckProduct = erpConn.DoRequest<Shops.Definitions.ERPBOX.ProductSearchResponse.Rootobject>("warehouse/product/?ean=" + searchEan, SendHelperREST.TypeREST.GET);
 
-                    // When the EAN lookup gives no products, or no EAN lookup ran, the search
-                    // falls back to sku.
-                    if (xcheckProduct == null || xcheckProduct.products == null || xcheckProduct.products.Length == 0)
+                    // When the EAN lookup gives no product with a matching sku, or no EAN lookup
+                    // ran, the search falls back to sku.
+                    if (xcheckProduct == null || xcheckProduct.products == null || !xcheckProduct.products.Any(p => !string.IsNullOrEmpty(p.sku) && string.Equals(p.sku, _code, StringComparison.OrdinalIgnoreCase)))
                         xcheckProduct = erpConn.DoRequest<Shops.Definitions.ERPBOX.ProductSearchResponse.Rootobject>("warehouse/product/?sku=" + searchCode, SendHelperREST.TypeREST.GET);
 
 

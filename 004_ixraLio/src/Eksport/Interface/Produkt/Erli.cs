@@ -151,9 +151,8 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                     foreach (var kat in Wejscie.Produkt.ProduktyWKategorii)
                     {
-                        // The match is on the category id from the ERP category link. Each entry
-                        // in ProduktyWKategorii adds exactly one external category, whether or not
-                        // it matched.
+                        // The match is on the category id from the ERP category link. Only entries
+                        // in ProduktyWKategorii that match the map add an external category.
                         var U = categories.Where(a => a.id == kat.Kategoria).FirstOrDefault();
                         if (U != null)
                         {
@@ -164,10 +163,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         }
                         else
                         {
-                            var eld = new Externalcategory();
-                            eld.breadcrumb = new Shops.Request.Erli.Breadcrumb[] { new Shops.Request.Erli.Breadcrumb() { id = "Test", name = "Testowa kategoria" } };
-                            eld.source = "shop";
-                            element.Add(eld);
+                            evLog.Add(new EventLogHelper() { ErrMsg = $"Brak mapowania kategorii {kat.Kategoria} w pliku kategorii Erli.", SKU = Wejscie.Produkt.Wlasciwosci.p_PN, ShopId = Wejscie.IdUstawienia, Type = EventType.Warning, StackTrace = string.Empty });
                         }
                     }
                     if (element.Count > 0)

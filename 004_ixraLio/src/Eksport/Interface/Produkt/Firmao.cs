@@ -131,14 +131,14 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 var oOpis = NowyOpis.UsunNiedopuszczalneTagi(Wejscie.Produkt.Opis.p_Opis);
 
-                // The description is sent as plain text. The inner text of every element is joined
-                // line by line, skipping elements whose id contains "action2osCommerce".
+                // The description is sent as plain text. Every non-blank text node is joined line
+                // by line, skipping text inside elements whose id contains "action2osCommerce".
                 HtmlDocument doc = new HtmlDocument();
                 doc.LoadHtml(oOpis);
-                HtmlNodeCollection DocC = doc.DocumentNode.SelectNodes("//*");
+                HtmlNodeCollection DocC = doc.DocumentNode.SelectNodes("//text()[normalize-space()][not(ancestor::*[contains(@id,'action2osCommerce')])]");
 
                 StringBuilder sb = new StringBuilder();
-                // SelectNodes returns null when the HTML has no elements, which leaves the
+                // SelectNodes returns null when the HTML has no such text, which leaves the
                 // description empty.
                 if (DocC != null)
                     foreach (HtmlNode d in DocC)
@@ -291,7 +291,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 Cena = a.Brutto1,
                                 Wirtualny = a.WirtualnyId,
                                 IdAtrybutu = a.CzyJestAtrybut ? idSK : 0,
-                                Ilosc = Wejscie.Opcje.CzyAktualizowac.StanSzybka ? Convert.ToDecimal(a.Ilosc) : (decimal?)null,
+                                Ilosc = Wejscie.Opcje.CzyAktualizowac.StanSzybka ? aOld : (decimal?)null,
                                 Produkt = Convert.ToInt32(a.KluczObcy)
                             };
 

@@ -18,11 +18,12 @@ namespace ixraLio.Eksport.Interface.Produkt
         //API Cache
         private static List<producentSklep> apiProducenci;
         /// <summary>
-        /// Feature and feature-value caches are static, loaded once per process and not keyed by
-        /// IdUstawienia, so they persist across shops until the process ends.
+        /// Feature and feature-value caches are static and are loaded again whenever the shop Url
+        /// differs from the one they were loaded for.
         /// </summary>
         private static List<atrybuty> apiAtrybuty;
         private static List<atrybuty_wartosci> apiWartosc;
+        private static string apiCechyUrl;
 
         #region Objects
 
@@ -136,10 +137,10 @@ namespace ixraLio.Eksport.Interface.Produkt
                     #region Cache tabel API
 
                     //API Producenci cache
-                    if (apiProducenci == null)
+                    if (apiProducenci == null || !apiProducenci.Any(goShopProd => goShopProd.IdUstawienia == Wejscie.IdUstawienia))
                     {
-                        // Producers are cached once per process, tagged with the current
-                        // IdUstawienia. The lookup below filters by that tag, so another shop's
+                        // Producers are loaded for the current IdUstawienia and tagged with
+                        // it. The lookup below filters by that tag, so another shop's
                         // entries are never matched.
                         apiProducenci = Con.getProducers()
                         .Select(a => new producentSklep()
@@ -540,6 +541,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (Con != null)
                 {
                     Con.Dispose();
+                    connector = null;
                 }
             }
             return _result;
@@ -619,7 +621,6 @@ namespace ixraLio.Eksport.Interface.Produkt
                     evLog.Add(new EventLogHelper { SKU = Wejscie.Produkt.Wlasciwosci.p_PNcecha, ErrMsg = "Błędne dane do logowania. Proszę poprawić dane i spróbować ponownie.", ShopId = Wejscie.IdUstawienia, Type = EventType.Info });
                     _result = false;
                 }
-                _result = true;
             }
             catch (Exception ex)
             {
@@ -631,6 +632,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (Con != null)
                 {
                     Con.Dispose();
+                    connector = null;
                 }
             }
             return _result;
@@ -808,8 +810,14 @@ namespace ixraLio.Eksport.Interface.Produkt
 
         private List<atrybuty> getFeatures()
         {
-            // Loads features once per process. A null response or an exception leaves the cache
+            // Loads features once per shop Url. A null response or an exception leaves the cache
             // null, so the next call tries again.
+            if (apiCechyUrl != Wejscie.Url)
+            {
+                apiAtrybuty = null;
+                apiWartosc = null;
+                apiCechyUrl = Wejscie.Url;
+            }
             if (apiAtrybuty == null)
             {
                 try
@@ -873,7 +881,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
         private List<atrybuty_wartosci> getDictionaries()
         {
-            // Loads feature values once per process under the same null-means-retry rule as
+            // Loads feature values once per shop Url under the same null-means-retry rule as
             // getFeatures.
             if (apiWartosc == null)
             {
@@ -1064,9 +1072,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     evLog.Add(new EventLogHelper { ErrMsg = "Błędne dane do logowania. Proszę poprawić dane i spróbować ponownie.", ShopId = Wejscie.IdUstawienia, Type = EventType.Info });
                     _result = false;
                 }
-                // Reset to true after both branches, so a failed login is logged but still returns
-                // true. Only an exception returns false.
-                _result = true;
+                // A failed login is logged and returns false, as does an exception.
             }
             catch (Exception ex)
             {

@@ -49,8 +49,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
         /// <summary>
         /// Looks up the store's product id for an ERP item and returns 0 when nothing matches. A
-        /// failed call is logged and also returns 0, so callers cannot tell "not found" from
-        /// "lookup failed".
+        /// failed call is logged and the exception is passed on to the caller.
         /// </summary>
         private int GetProducts(string sku, string ean, GOshopAPISoapClient client, bool isMain = false)
         {
@@ -97,6 +96,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         StackTrace = e.StackTrace,
                         Type = EventType._Error
                     });
+                throw;
             }
             return ProductId;
         }
@@ -128,8 +128,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     // e.g. "23" gives 23 and "23.9" gives 23.
                     decimal vat = default(decimal);
                     decimal.TryParse(Wejscie.Produkt.Cena.p_VAT, out vat);
-                    // A lookup failure also yields 0 here, which sends the product down the create
-                    // branch.
+                    // A lookup failure throws here and ends the export of this product.
                     int Id = GetProducts(Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Wlasciwosci.p_kodkreskowy, goshopApi, true);
                     if (Id > 0)
                         Wejscie.Produkt.Wlasciwosci.SklepId = Id;
@@ -349,9 +348,13 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     foreach (OptionUpdateResponse resAtr in result2)
                                     {
                                         // Responses are matched back to input variants by exact,
-                                        // case-sensitive SKU. A response whose SKU matches no
-                                        // variant leaves _tmpAtr null.
+                                        // case-sensitive SKU, then by EAN. A response matching no
+                                        // variant is skipped.
                                         ProduktInput _tmpAtr = Wejscie.Produkt.PowiazaneAtrybutyProduktowe.Where(a => a.Wlasciwosci.p_PNcecha == resAtr.SKU).FirstOrDefault();
+                                        if (_tmpAtr == null && !string.IsNullOrEmpty(resAtr.EAN))
+                                            _tmpAtr = Wejscie.Produkt.PowiazaneAtrybutyProduktowe.Where(a => a.Wlasciwosci.p_kodkreskowy == resAtr.EAN).FirstOrDefault();
+                                        if (_tmpAtr == null)
+                                            continue;
 
                                         Out = new ProduktOutPut();
                                         Out.Paczka = Wejscie.Opcje.PaczkaSK;
@@ -974,9 +977,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     // Responses are matched case-insensitively after trimming:
                                     // variants by Symbol3, base items by Symbol2. The EAN match is
                                     // used only when that fails and EAN search is on.
-                                    item _tmp = items.Where(a => (a.CzyJestAtrybut && a.Symbol3.ToLower().Trim() == resProdukt.SKU.ToLower().Trim()) || (!a.CzyJestAtrybut && a.Symbol2.ToLower().Trim() == resProdukt.SKU.ToLower().Trim())).FirstOrDefault();
+                                    item _tmp = resProdukt.SKU == null ? null : items.Where(a => (a.CzyJestAtrybut && a.Symbol3.ToLower().Trim() == resProdukt.SKU.ToLower().Trim()) || (!a.CzyJestAtrybut && a.Symbol2.ToLower().Trim() == resProdukt.SKU.ToLower().Trim())).FirstOrDefault();
                                     if (_tmp == null && Wejscie.Opcje.CzyWymusicSzukanieProduktowPoEAN)
                                         _tmp = items.Where(a => a.KodKreskowy == resProdukt.EAN).FirstOrDefault();
+                                    if (_tmp == null)
+                                        continue;
                                     var Out = new ProduktOutPut();
                                     Out.Paczka = Wejscie.Opcje.PaczkaSK;
                                     Out.Sklep = Wejscie.IdUstawienia;
@@ -1028,8 +1033,17 @@ namespace ixraLio.Eksport.Interface.Produkt
                         foreach (item produkt in items)
                         {
                             // This is an option-level search even for base products, so a base
-                            // product is found through its option SKU.
-                            int Id = GetProducts(produkt.Symbol3 != string.Empty ? produkt.Symbol3 : produkt.Symbol2, produkt.KodKreskowy, goshopApi);
+                            // product is found through its option SKU. A failed lookup is logged
+                            // there and only this item is skipped.
+                            int Id = 0;
+                            try
+                            {
+                                Id = GetProducts(produkt.Symbol3 != string.Empty ? produkt.Symbol3 : produkt.Symbol2, produkt.KodKreskowy, goshopApi);
+                            }
+                            catch (Exception)
+                            {
+                                continue;
+                            }
                             decimal ilosci = default(decimal);
                             decimal.TryParse(produkt.Ilosc, out ilosci);
                             bool CzySrpAktualizacja = false;

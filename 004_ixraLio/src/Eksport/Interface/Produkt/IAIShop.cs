@@ -304,7 +304,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 producerCodesStandard = enumProducerCodesStandard,
                                 productTaxCode = Wejscie.Produkt.Wlasciwosci.p_PKWIU,
 
-                                shopsMask = 2 ^ ShopId - 1,
+                                shopsMask = 1 << (ShopId - 1),
                                 shopsMaskSpecified = true,
                                 productShopsPricesConfig = calbetro.WSDL.IAI_SetProducts.productShopsPricesConfigType.@fixed,
 
@@ -705,12 +705,12 @@ namespace ixraLio.Eksport.Interface.Produkt
                             // one request.
                             if (Variant != "uniw")
                             {
-                                // helperProduct.productSizes is null when StanSzybka is off, so
-                                // ToList below would throw and the catch ends the whole run.
+                                // helperProduct.productSizes is null when StanSzybka is off, and
+                                // then it stays null.
                                 var helperProduct = productsAdd.Where(a => a.productId == ObceId).FirstOrDefault(); //czy istnieje już dodany produkt
                                 if (helperProduct != null)
                                 {
-                                    List<calbetro.WSDL.IAI_SetProducts.productSizeType> hpsT = helperProduct.productSizes.ToList();
+                                    List<calbetro.WSDL.IAI_SetProducts.productSizeType> hpsT = (helperProduct.productSizes ?? new calbetro.WSDL.IAI_SetProducts.productSizeType[0]).ToList();
                                     hpsT.Add(new calbetro.WSDL.IAI_SetProducts.productSizeType()
                                     {
                                         sizeId = Variant,
@@ -729,7 +729,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                    }
                                                }
                                     });
-                                    helperProduct.productSizes = hpsT.ToArray();
+                                    helperProduct.productSizes = Wejscie.Opcje.CzyAktualizowac.StanSzybka ? hpsT.ToArray() : null;
 
                                     paka = new ProduktOutPut();
                                     paka.Paczka = Wejscie.Opcje.PaczkaSK;
@@ -859,7 +859,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 productIdSpecified = true,
                                 producerCodesStandard = enumProducerCodesStandard,
 
-                                shopsMask = 2 ^ ShopId - 1,
+                                shopsMask = 1 << (ShopId - 1),
                                 shopsMaskSpecified = true,
                                 currencyId = _prod.Waluta,
                                 productShopsAttributes = shops.ToArray(),
@@ -988,6 +988,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         }
                     }
                 }
+                ret = true;
             }
             catch (Exception e)
             {
@@ -1242,7 +1243,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     searchByShops = new calbetro.WSDL.IAI_GetProducts.searchByShopsType()
                     {
                         shopsIds = new int[] { ShopId },
-                        shopsMask = 2 ^ ShopId - 1,
+                        shopsMask = 1 << (ShopId - 1),
                         shopsMaskSpecified = true,
                         searchModeInShops = "in_one_of_selected",
                     },
@@ -1344,7 +1345,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     searchByShops = new calbetro.WSDL.IAI_GetProducts.searchByShopsType()
                     {
                         shopsIds = new int[] { ShopId },
-                        shopsMask = 2 ^ ShopId - 1,
+                        shopsMask = 1 << (ShopId - 1),
                         shopsMaskSpecified = true,
                         searchModeInShops = "in_one_of_selected",
                     },

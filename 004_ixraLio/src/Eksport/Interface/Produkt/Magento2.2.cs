@@ -352,10 +352,10 @@ namespace ixraLio.Eksport.Interface.Produkt
 
 
 
-                    // This compares only against an empty string, so a null name passes the check;
-                    // Substring(1, 1) requires the cleaned name to have at least two characters.
+                    // A null or empty name, or one that cleans to fewer than two characters,
+                    // sends no image attributes, since the path needs the first two characters.
                     // For example "ab12" gives "/a/b/ab12.jpg".
-                    if (Wejscie.Produkt.Wlasciwosci.DefaultImageName != string.Empty)
+                    if (!string.IsNullOrEmpty(Wejscie.Produkt.Wlasciwosci.DefaultImageName) && UsunZnaki(Wejscie.Produkt.Wlasciwosci.DefaultImageName, true, true)?.Length > 1)
                     {
                         var downloadImage = UsunZnaki(Wejscie.Produkt.Wlasciwosci.DefaultImageName, true, true);
                         var imgProd = $"/{downloadImage.Substring(0, 1)}/{downloadImage.Substring(1, 1)}/{downloadImage}.jpg";
@@ -500,7 +500,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
 
 
-                if (Wejscie.Produkt.Wlasciwosci.DefaultImageName!=string.Empty)
+                if (!string.IsNullOrEmpty(Wejscie.Produkt.Wlasciwosci.DefaultImageName) && UsunZnaki(Wejscie.Produkt.Wlasciwosci.DefaultImageName, true, true)?.Length > 1)
                 {
                     var downloadImage = UsunZnaki(Wejscie.Produkt.Wlasciwosci.DefaultImageName, true, true);
                     var imgProd = $"/{downloadImage.Substring(0, 1)}/{downloadImage.Substring(1, 1)}/{downloadImage}.jpg";

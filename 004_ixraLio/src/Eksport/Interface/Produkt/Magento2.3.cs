@@ -140,11 +140,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                         {
 
                             // Nazwa and Wartosc are trimmed without a null check, so both must be
-                            // non-null when rodzic is positive. Nazwa2 must be non-null too,
-                            // because of the Trim call on it below.
+                            // non-null when rodzic is positive. A null or blank Nazwa2 skips the
+                            // second attribute.
                             pStaticAttr = GetStaticAttributes(conn, Wejscie.Produkt.Atrybut.Nazwa.Trim(), Wejscie.Produkt.Atrybut.Wartosc.Trim());
 
-                            if (!string.IsNullOrEmpty(Wejscie.Produkt.Atrybut.Nazwa2.Trim()))
+                            if (!string.IsNullOrWhiteSpace(Wejscie.Produkt.Atrybut.Nazwa2))
                             {
                                 pStaticAttr2 = GetStaticAttributes(conn, Wejscie.Produkt.Atrybut.Nazwa2.Trim(), Wejscie.Produkt.Atrybut.Wartosc2.Trim());
                             }
@@ -193,10 +193,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 if (pste != null)
                                 {
                                     ivalue2 = pste.value.GetValueOrDefault();
-                                }
 
-                                // The second attribute is added even when no label matched. In
-                                // that case its value and value_index are 0.
+                                // The second attribute and its configurable option are added only
+                                // when the label matches an existing option.
                                 eCustom_attributesCode.Add(new Custom_attributesCode()
                                 {
                                     attribute_code = UsunZnaki(Wejscie.Produkt.Atrybut.Nazwa2.ToLower(),true,true,true),
@@ -216,6 +215,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         value_index = ivalue2
                                     }
                                 });
+                                }
                             }
 
 
@@ -273,12 +273,13 @@ namespace ixraLio.Eksport.Interface.Produkt
                     eCustom_attributesCode.Add(new Custom_attributesCode() { attribute_code = "jm", value = Wejscie.Produkt.Opis.p_JM });
                 }
 
-                // A null DefaultImageName also passes this check. The cleaned name must have at
-                // least two characters, or Substring throws and the exception leaves Nowy. For
-                // example, "abc123" gives "/a/b/abc123.jpg".
-                if(Wejscie.Produkt.Wlasciwosci.DefaultImageName != string.Empty)
+                // A null or empty DefaultImageName, or a cleaned name shorter than two characters,
+                // sends no image. For example, "abc123" gives "/a/b/abc123.jpg".
+                if(!string.IsNullOrEmpty(Wejscie.Produkt.Wlasciwosci.DefaultImageName))
                 {
                     string img = UsunZnaki(Wejscie.Produkt.Wlasciwosci.DefaultImageName, true, true, false);
+                    if (img != null && img.Length >= 2)
+                    {
                     string lcPath = $"/{img.Substring(0, 1)}/{img.Substring(1, 1)}/{img}.jpg";
 
                     eCustom_attributesCode.Add(new Custom_attributesCode()
@@ -304,6 +305,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         attribute_code = "swatch_image",
                         value = lcPath
                     });
+                    }
                 }
 
                 // With bezPromocji set, no promotion fields are sent at all, so the values already

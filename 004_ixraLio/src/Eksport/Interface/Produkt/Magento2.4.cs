@@ -289,7 +289,7 @@ internal partial class Magento2 : IProdukt
                 {
                   stockItem = new Magento2.UpdateStock.StockItem()
                   {
-                    is_in_stock = new bool?(true),
+                    is_in_stock = new bool?(produkt.Dostepny.ToLower() == "on"),
                     qty = new decimal?(result1)
                   }
                 };

@@ -43,9 +43,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                 // The attribute code in the path goes through the same UsunZnaki cleaning as
                 // GetAttributes and GetStaticAttributes, so all three address the same attribute.
                 conn.DoRequest<string>(string.Format("products/attributes/{0}/options", UsunZnaki(name.ToLower(), true, true, true)), SendHelperREST.TypeREST.POST, addOption);
-                if (conn.LastStatusCode == 200 && result != null)
+                if (conn.LastStatusCode == 200)
                 {
-                    result = GetAttributes(conn, "Manufacturer");
+                    result = GetAttributes(conn, name);
                     _ = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
                 }
                 else
@@ -235,6 +235,17 @@ namespace ixraLio.Eksport.Interface.Produkt
                     if (product2 != null && product2.id > 0)
                     {
                         parentId = product2.id;
+                        // The parent's manufacturer is read from the store product.
+                        int parentManufacturer;
+                        int.TryParse(product2.custom_attributes?.FirstOrDefault(a => a.attribute_code == "manufacturer")?.value?.ToString(), out parentManufacturer);
+                        searchProduct = new SearchProduct
+                        {
+                            id = product2.id,
+                            sku = Wejscie.Produkt.Wlasciwosci.p_PN.ReplaceSKU(),
+                            sklep = Wejscie.IdUstawienia,
+                            type_id = product2.type_id,
+                            manufacturer = parentManufacturer
+                        };
                     }
                 }
                 else
@@ -343,7 +354,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             // which avoids duplicates on repeated runs.
                             if (optionValue2 > 0)
                             {
-                                if (options.Where((AttrItemOption a) => a.attribute_id == attr.attribute_id).Count() == 0)
+                                if (attr != null && options.Where((AttrItemOption a) => a.attribute_id == attr.attribute_id).Count() == 0)
                                 {
                                     SetOptions(magento, parentId.Value, Wejscie.Produkt.Wlasciwosci.p_PN, Wejscie.Produkt.Atrybut.Nazwa.Trim().ToLower(), optionValue, attr.attribute_id.ToString(), isActive: false);
                                 }

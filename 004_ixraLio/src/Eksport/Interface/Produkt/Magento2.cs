@@ -76,7 +76,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                             }
                             // 2) Wartość bez identyfikatora → utwórz opcję atrybutu (POST)
                             ///products/attributes/{attribute_code}/options
-                            else if (dict != null)
+                            // Only attributes that already have options in CacheObject (select
+                            // types) get a new option; other fields keep their text.
+                            else if (dict != null || CacheObject.Any(a => a.Typ == TypDictionary.FieldValue && a.ParentSKU == field.Name))
                             {
 
                                 // Any failure here, whether connection, request or parse, is
@@ -129,6 +131,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             value = newId.ToString();
 
                                             // Dodaj do CacheObject, żeby kolejne produkty użyły bez kolejnego POST
+                                            CacheObject.Remove(dict);
                                             CacheObject.Add(new DictionaryShop
                                             {
                                                 Id = newId,

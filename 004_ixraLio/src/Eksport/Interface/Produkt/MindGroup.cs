@@ -283,6 +283,12 @@ namespace ixraLio.Eksport.Interface.Produkt
             MindGroupREST.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
             MindGroupREST.ForceAuthorizationIfNecessary(Wejscie.Url);
             MindGroupREST.DoRequest<string>($"product/0", SendHelperREST.TypeREST.PATCH, items);
+            // A reply outside 2xx, or none at all, is logged and gives false.
+            if (MindGroupREST.LastStatusCode < 200 || MindGroupREST.LastStatusCode > 299)
+            {
+                evLog.Add(new EventLogHelper() { ErrMsg = $"Błąd przy aktualizacji cen i stanów. Kod: {MindGroupREST.LastStatusCode}. Opis błędu: {SendHelperREST.LastResponseBody}.", ShopId = this.Wejscie.IdUstawienia, Type = EventType.Produkt });
+                return false;
+            }
             return true;
         }
 

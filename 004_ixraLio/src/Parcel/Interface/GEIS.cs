@@ -445,8 +445,8 @@ namespace ixraLio.Parcel.Interface
                 digits = digits.Substring(1);
             }
 
-            // usuń 48 jeśli występuje
-            if (digits.StartsWith("48"))
+            // usuń 48 jeśli występuje przed 9 cyframi (9 cyfr zaczynających się od 48 to numer krajowy)
+            if (digits.StartsWith("48") && digits.Length != 9)
             {
                 digits = digits.Substring(2);
             }

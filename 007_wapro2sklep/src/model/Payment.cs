@@ -39,7 +39,7 @@ namespace wapro2sklep.model
         /// Together with payment_Setting this forms one composite unique index, so the same name
         /// may repeat only under a different setting.
         /// </summary>
-        [Index(IsUnique = true, Order = 1)]
+        [Index("IX_payment_Name_Setting", IsUnique = true, Order = 1)]
         [StringLength(100)]
         public string payment_Name
         {
@@ -59,7 +59,7 @@ namespace wapro2sklep.model
         /// null per name.
         /// </summary>
         [ForeignKey("Sklepy")]
-        [Index(IsUnique = true, Order = 2)]
+        [Index("IX_payment_Name_Setting", IsUnique = true, Order = 2)]
         public Nullable<int> payment_Setting
         {
             get

@@ -155,7 +155,7 @@ namespace ixraLio.regex
             z = new zamiana();
             // Either visibility is matched, but the replacement always writes "private".
             z.Regex = "(private \\$haslo=)|(private \\$haslo =)|(public \\$haslo=)|(public \\$haslo =)";
-            z.Replace = string.Format("private $haslo='{0}';", ustaw_dbPwd);
+            z.Replace = string.Format("private $haslo='{0}';", ustaw_dbPwd?.Replace("\\", "\\\\").Replace("'", "\\'"));
             z.Plik = "db.php";
 
             kolekcja.Add(z);

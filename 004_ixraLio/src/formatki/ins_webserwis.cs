@@ -256,7 +256,6 @@ namespace ixraLio.formatki
 
                 foreach (string directory in Directory.GetDirectories(_nowyTmp))
                 {
-                    error = false;
                     foreach (string subdirectory in Directory.GetDirectories(directory))
                     {
                         string _dodatkowyPath = new DirectoryInfo(subdirectory).Name;
@@ -348,7 +347,8 @@ namespace ixraLio.formatki
                         if (System.Text.RegularExpressions.Regex.IsMatch(_tekst, @"(<\?php)"))
                             if (_finfo.Extension == ".php")
                             {
-                                _tekst = HeadFile(_tekst, _zrodloWebserwisu);
+                                int tagIdx = _tekst.IndexOf("<?php", StringComparison.Ordinal);
+                                _tekst = _tekst.Substring(0, tagIdx) + HeadFile(_tekst, _zrodloWebserwisu) + _tekst.Substring(tagIdx + 5);
                             }
 
                         foreach (zamiana _zam in _regex.Kolekcja)
@@ -372,7 +372,11 @@ namespace ixraLio.formatki
                     _execFile = file;
                 }
 
-                _ftp.UploadImg(_execFile, _podkatalog.Replace(@"\", string.Empty), _finfo.Name);
+                if (!_ftp.UploadImg(_execFile, _podkatalog.Replace(@"\", string.Empty), _finfo.Name))
+                {
+                    error = true;
+                    errMsg = "Błąd podczas wgrywania pliku: *" + _finfo.Name + "*. Opis błędu: " + _ftp.Error;
+                }
 
                 if (File.Exists(_execFile))
                     File.Delete(_execFile);
@@ -663,7 +667,7 @@ namespace ixraLio.formatki
                     "{0}}}catch (Exception $e){{{0}echo '<error number=\"'.$e->getCode().'\" msg=\"'.$e->getMessage().'\" >';" + "{0}" +
                     "echo '<err>'.$e->getCode().'</err>';{0}" +
                     "echo '<message>'.$e->getMessage().'</message>';" +
-                    "echo '</error>';}}{0}", Environment.NewLine, tempLine.Replace(Environment.NewLine, " "));
+                    "echo '</error>';}}{0}", Environment.NewLine, PhpTekst(tempLine.Replace(Environment.NewLine, " ")));
             }
 
             _linie = _linie ?? "";

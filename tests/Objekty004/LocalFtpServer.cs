@@ -10,7 +10,7 @@ namespace wapro2sklep.tests.Objekty004
 {
     /// <summary>
     /// A test's own FTP server on 127.0.0.1: one user, files held in memory, passive mode only.
-    /// Answers the commands a download or a folder listing sends.
+    /// Answers the commands a download, an upload or a folder listing sends.
     /// </summary>
     public sealed class LocalFtpServer : IDisposable
     {
@@ -102,6 +102,18 @@ namespace wapro2sklep.tests.Objekty004
                             writer.WriteLine("150 opening data connection");
                             using (var d = data.AcceptTcpClient())
                                 d.GetStream().Write(content, 0, content.Length);
+                            data.Stop();
+                            writer.WriteLine("226 transfer complete");
+                            break;
+                        case "STOR":
+                            if (!logged) { writer.WriteLine("530 not logged in"); break; }
+                            writer.WriteLine("150 opening data connection");
+                            using (var d = data.AcceptTcpClient())
+                            using (var received = new MemoryStream())
+                            {
+                                d.GetStream().CopyTo(received);
+                                lock (files) files[resolve(arg)] = received.ToArray();
+                            }
                             data.Stop();
                             writer.WriteLine("226 transfer complete");
                             break;

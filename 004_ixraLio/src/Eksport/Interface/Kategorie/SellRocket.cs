@@ -80,8 +80,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
         /// <summary>
         /// Adds the category only when no category with the same name already sits under
         /// Wejscie.Kategoria.IdRodzicaKategoriiSklepowej. The match is exact and case-sensitive,
-        /// and _rodzic is not read. When a match exists, the method returns true and
-        /// Wyjscie.Kategoria is left as it was.
+        /// and _rodzic is not read. When a match exists, the method returns true with its id in
+        /// Wyjscie.Kategoria. A response without a category list counts as an empty inventory.
         /// </summary>
         public bool Wyslij(string _nazwaKategorii, string _kluczObcy, string _rodzic)
         {
@@ -89,7 +89,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
             ErrMsg = string.Empty;
             try
             {
-                if (PobierzKategorie().Where(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).Count() == 0)
+                var istniejace = (PobierzKategorie() ?? Enumerable.Empty<Category>()).Where(cat => cat.parent_id == Wejscie.Kategoria.IdRodzicaKategoriiSklepowej && cat.name == _nazwaKategorii).ToList();
+                if (istniejace.Count == 0)
                 {
                     Shops.SellRocket sr = new Shops.SellRocket();
                     Input.AddInventoryCategory request = new Input.AddInventoryCategory();
@@ -122,6 +123,11 @@ namespace ixraLio.Eksport.Interface.Kategorie
                         result = false;
                         ErrMsg = "Błąd podczas pobierania kategorii z Baselinker.\n" + ei.ErrMsg;
                     }
+                }
+                else
+                {
+                    Wyjscie.Kategoria.IdKategoriiSklepowej = istniejace[0].category_id.ToString();
+                    Wyjscie.Kategoria.RodzicSklepowy = Wejscie.Kategoria.IdRodzicaKategoriiSklepowej.ToString();
                 }
             }
             catch(Exception exc)

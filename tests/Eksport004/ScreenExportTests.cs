@@ -50,6 +50,25 @@ namespace wapro2sklep.tests.Eksport004
         }
 
         [Fact]
+        public void GroupExportToSelly_AddsTheFirstCategoryOfAShopWithoutCategories()
+        {
+            using (var server = new LocalHttpServer(r =>
+                r.Path == "/api/auth/access_token" ? new LocalHttpServer.Answer { Body = "{\"access_token\":\"tok-k\",\"token_type\":\"Bearer\",\"expires_in\":3600}" }
+                : r.Method == "GET" ? new LocalHttpServer.Answer { Body = "{\"statuscode\":200,\"data\":[]}" }
+                : new LocalHttpServer.Answer { Body = "{\"statuscode\":200,\"data\":{\"category_id\":77,\"parent_id\":0,\"name\":\"Buty\"}}" }))
+            {
+                // w_grupa.ExportKategorii: a top-level ERP group (no mapped parent) sent the new way.
+                var kat = new kategorie("wapro2sklep", 1, Shop("Selly API", server.Url + "subiekt/"), new Produkty(sql.ConnStr, "Produkty", 1), sql.ConnStr) { NewWay = true, IdRodzicaSklepowego = 0 };
+
+                Assert.True(kat.WyslijKategorie("Buty", "7", "0"), kat.ErrMsg);
+
+                Assert.Equal("77", kat.IdKategoriiSklepowej);
+                var add = Assert.Single(server.Requests, r => r.Method == "POST" && r.Path == "/api/categories");
+                Assert.Contains("\"name\":\"Buty\"", add.Body);
+            }
+        }
+
+        [Fact]
         public void OrderImportFromSote_EndsWithTheHandlersNotImplementedMessage()
         {
             // The order import's fetch (zamowienia.Wyslij) reads the shop handler's messages from its evLog.

@@ -69,6 +69,33 @@ namespace wapro2sklep.tests.Eksport004
         }
 
         [Fact]
+        public void SklepKategorie_FromExtremeCommerce_KeepsTheTreeOfCategoriesWithLetterSymbols()
+        {
+            const string categories = @"{""elements"":[
+                {""symbol"":""root"",""parentSymbol"":""root"",""properties"":[{""lang"":""pl"",""symbol"":""_name"",""value"":""Katalog""}]},
+                {""symbol"":""BUTY"",""parentSymbol"":""root"",""properties"":[{""lang"":""pl"",""symbol"":""_name"",""value"":""Buty""}]},
+                {""symbol"":""KOZAKI"",""parentSymbol"":""BUTY"",""properties"":[{""lang"":""pl"",""symbol"":""_name"",""value"":""Kozaki""}]},
+                {""symbol"":""ODZIEZ"",""parentSymbol"":""root"",""properties"":[{""lang"":""pl"",""symbol"":""_name"",""value"":""Odzież""}]}]}";
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = categories }))
+            {
+                // s_kategorie.zaladuj, which builds its tree from the categories with Rodzic 0 down.
+                var export = new kategorie(sql.ConnStr, 1, Shop("Extreme Commerce", server.Url), new Produkty(sql.ConnStr, "Produkty", 1), sql.ConnStr, null);
+
+                var list = export.PobierzXML();
+
+                var buty = Assert.Single(list, c => c.Nazwa == "Buty");
+                var odziez = Assert.Single(list, c => c.Nazwa == "Odzież");
+                var kozaki = Assert.Single(list, c => c.Nazwa == "Kozaki");
+                Assert.Equal(0, buty.Rodzic);
+                Assert.Equal(0, odziez.Rodzic);
+                Assert.NotEqual(buty.Id, odziez.Id);
+                Assert.Equal(buty.Id, kozaki.Rodzic);
+                Assert.Equal("Buty\\Kozaki", kozaki.Path);
+                Assert.Equal("/api/view/default/categories", server.Requests[0].Path);
+            }
+        }
+
+        [Fact]
         public void OrderImportFromSote_EndsWithTheHandlersNotImplementedMessage()
         {
             // The order import's fetch (zamowienia.Wyslij) reads the shop handler's messages from its evLog.

@@ -56,9 +56,8 @@ namespace ixraLio.Eksport.Interface.Login
                 if (response == null)
                 {
                     wynik = false;
-                    // Here response is null, so reading error_message throws. That exception is
-                    // caught below, and its message becomes ErrMsg.
-                    ErrMsg = response.error_message;
+                    // Here response is null, so the error recorded by Send is shown.
+                    ErrMsg = baselinker.SetError(string.Empty, string.Empty).ErrMsg;
                 }
                 else if (response.inventories == null || response.inventories.Count() == 0)
                 {
@@ -92,7 +91,7 @@ namespace ixraLio.Eksport.Interface.Login
 
                 if (resultInventory == null)
                 {
-                    ErrMsg = resultInventory.error_message;
+                    ErrMsg = baselinker.SetError(string.Empty, string.Empty).ErrMsg;
                 }
                 else
                 {
@@ -103,7 +102,7 @@ namespace ixraLio.Eksport.Interface.Login
 
                 if (resultBaselinkerMagazyny == null)
                 {
-                    ErrMsg = resultBaselinkerMagazyny.error_message;
+                    ErrMsg = baselinker.SetError(string.Empty, string.Empty).ErrMsg;
                 }
                 else if (resultBaselinkerMagazyny.warehouses == null)
                 {

@@ -34,9 +34,9 @@ namespace ixraLio.Eksport.Interface.List
                 List<ErrMessage> err = new List<ErrMessage>();
                 foreach (list lp0 in Wejscie.List.Listy_przewozowe)
                 {
-                    // Several tracking numbers for one order are separated by spaces; each becomes
-                    // its own tracking_number element.
-                    var s2 = lp0.Numer.Split(' ');
+                    // Several tracking numbers for one order are separated by spaces; each
+                    // non-empty one becomes its own tracking_number element.
+                    var s2 = lp0.Numer.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // Values go into the XML without escaping, so characters like "<" or "&" in a
                     // number break the document.
                     xml += string.Format("<order><id>{0}</id>", lp0.OrderId);

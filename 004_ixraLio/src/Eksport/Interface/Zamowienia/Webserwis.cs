@@ -1449,9 +1449,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
             objekty.webserwis ws = new objekty.webserwis();
 
-            // The body is built by hand as form fields. Every "&" in the XML is sent as "::amp::"
-            // so it cannot split the order field.
-            string dane = string.Format("&auth_user={0}&auth_pwd={1}&zam={2}", this.Wejscie.Login, this.Wejscie.Pwd, data.Replace("&", "::amp::"));
+            // The body is built by hand as form-encoded fields. Every "&" in the XML is sent as
+            // "::amp::" for the server.
+            string dane = string.Format("&auth_user={0}&auth_pwd={1}&zam={2}", System.Net.WebUtility.UrlEncode(this.Wejscie.Login), System.Net.WebUtility.UrlEncode(this.Wejscie.Pwd), System.Net.WebUtility.UrlEncode(data.Replace("&", "::amp::")));
 
             string result = ws.POST(GenerateUrl(Metody.WyslijZamowienie), dane);
             try
@@ -1508,7 +1508,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             bool rtn = true;
             objekty.webserwis ws = new objekty.webserwis();
 
-            string dane = string.Format("&auth_user={0}&auth_pwd={1}&usun={2}&doUsuniecia={3}", this.Wejscie.Login, this.Wejscie.Pwd, "1", doUsuniecia);
+            string dane = string.Format("&auth_user={0}&auth_pwd={1}&usun={2}&doUsuniecia={3}", System.Net.WebUtility.UrlEncode(this.Wejscie.Login), System.Net.WebUtility.UrlEncode(this.Wejscie.Pwd), "1", doUsuniecia);
 
             string result = ws.POST(Wejscie.Url + "plik,241.htm", dane);
             try

@@ -46,6 +46,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                 // whatever pImg.Id holds at that moment.
                 pImg.Id = atrybuty.Id;
                 rapImgSzcz.Wyslane = pImg.Wyslij(pImg.Path, pImg.Max, atrybuty.pngMax);
+                ilosc = ilosc && rapImgSzcz.Wyslane;
                 // The first error is assigned, which clears any text left from an earlier call.
                 // Later errors are appended.
                 if (!rapImgSzcz.Wyslane) ErrMsg = pImg.ErrMsg;
@@ -63,6 +64,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                 // For Id "55", this copy is sent as "m_55" into the small-image path.
                 pImg.Id = $"m_{atrybuty.Id}";
                 rapImgSzcz.Wyslane = pImg.Wyslij(pImg.PathMin, pImg.Min, atrybuty.pngMin);
+                ilosc = ilosc && rapImgSzcz.Wyslane;
                 if (!rapImgSzcz.Wyslane) ErrMsg += pImg.ErrMsg;
                 transfer = transfer + pImg.FileSize;
                 rapImg.Szczegoly.Add(rapImgSzcz);
@@ -78,6 +80,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                 // The same small size is sent a second time under the plain Id.
                 pImg.Id = atrybuty.Id;
                 rapImgSzcz.Wyslane = pImg.Wyslij(pImg.PathMin, pImg.Min, atrybuty.pngMin);
+                ilosc = ilosc && rapImgSzcz.Wyslane;
                 if (!rapImgSzcz.Wyslane) ErrMsg += pImg.ErrMsg;
                 transfer = transfer + pImg.FileSize;
                 rapImg.Szczegoly.Add(rapImgSzcz);
@@ -92,14 +95,15 @@ namespace ixraLio.Eksport.Interface.Obrazki.FTP
                 rapImgSzcz.Typ = "średnie";
                 pImg.Id = atrybuty.Id;
                 rapImgSzcz.Wyslane = pImg.Wyslij(pImg.PathAvg, pImg.Avg, atrybuty.pngAvg);
-                // The return value comes from this medium upload, the last step.
-                ilosc = rapImgSzcz.Wyslane;
-                if (!ilosc) ErrMsg += pImg.ErrMsg;
+                // The return value is true only when this medium upload and the earlier ones
+                // all succeeded.
+                ilosc = ilosc && rapImgSzcz.Wyslane;
+                if (!rapImgSzcz.Wyslane) ErrMsg += pImg.ErrMsg;
                 transfer = transfer + pImg.FileSize;
                 rapImg.Szczegoly.Add(rapImgSzcz);
                 rapImgSzcz = null;
             }
-            // ilosc here holds the medium upload's outcome.
+            // ilosc here is false if any of the four uploads failed.
             return ilosc;
         }
     }

@@ -92,10 +92,13 @@ namespace ixraLio.Eksport.Interface.ProKat
                 foreach (ProKat pk in ProduktyWkategorii)
                 {
                     string errMsg = string.Empty;
-                    // A single failure does not stop the loop; ret stays true and callers have to
-                    // check ErrMsg, which holds one line per failed category.
+                    // A single failure does not stop the loop; it makes the method return false,
+                    // and ErrMsg holds one line per failed category.
                     if (!SendCategory(conn, pk.Symbol, (int)pk.Kategoria, Wejscie, out errMsg))
+                    {
                         ErrMsg += errMsg + Environment.NewLine;
+                        ret = false;
+                    }
                     else
                         if (lKategorie.Where(a => a.Symbol == pk.Symbol && a.Kategoria == pk.Kategoria).Count() == 0)
                         lKategorie.Add(pk);

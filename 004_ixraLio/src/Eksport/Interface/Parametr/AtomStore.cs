@@ -45,7 +45,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                         if(string.IsNullOrEmpty(xml))
                         {
                             symbol = item.Symbol;
-                            xml = string.Format("<products><product><code>{0}</code><attributes>", item.Symbol);
+                            xml = string.Format("<products><product><code>{0}</code><attributes>", System.Security.SecurityElement.Escape(item.Symbol));
                         }
                         // A pair with an empty name or value is skipped, but the product element
                         // is still opened for it.

@@ -40,9 +40,9 @@ namespace ixraLio.Eksport.Interface.Parametr
         {
 
             bool isSucces = true;
-            // The symbol is read outside the try block, so an empty list throws to the caller
-            // instead of being logged.
-            string symbol = parametry.FirstOrDefault().Symbol;
+            // An empty list makes FirstOrDefault return null, so symbol stays null here and the
+            // failure is handled inside the try block.
+            string symbol = parametry.FirstOrDefault()?.Symbol;
 
             try
             {

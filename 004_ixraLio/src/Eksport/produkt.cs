@@ -799,8 +799,14 @@ namespace ixraLio.Eksport
                     }
                 }
                 // Called once after the loop, for senders that batch images instead of sending
-                // each one at once.
+                // each one at once. The entries such a sender adds to its evLog are logged here.
+                int zapisane = NewHTTP.evLog != null ? NewHTTP.evLog.Count : 0;
                 NewHTTP.SendCollectedImages();
+                if (NewHTTP.evLog != null && evLog != null)
+                {
+                    foreach (var itm in NewHTTP.evLog.Skip(zapisane).ToList())
+                        evLog.WriteEntry($"Błąd przy wgrywaniu zdjęć. Symbol: {sWeb.Wejscie.Produkt.Wlasciwosci.p_PN}, Opis błędu: {itm.ErrMsg}", sWeb.Wejscie.Produkt.Wlasciwosci.p_PN, itm.Type);
+                }
             }
         }
 

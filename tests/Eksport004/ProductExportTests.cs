@@ -69,6 +69,36 @@ namespace wapro2sklep.tests.Eksport004
         }
 
         [Fact]
+        public void APictureBatchTheShopRejectsIsLogged()
+        {
+            string source = "ProductExportTests-" + System.Guid.NewGuid().ToString("N");
+            string logFile = EventLogHelper.FilePath(source);
+            using (var sql = new TdsLoginServer())
+            using (var shop = new LocalHttpServer(r => r.Method == "PATCH"
+                ? new LocalHttpServer.Answer { Status = 500, Body = "{\"message\":\"Internal error\"}" }
+                : new LocalHttpServer.Answer { Body = r.Method == "GET" ? "{\"items\":[],\"_meta\":{\"pageCount\":1}}" : "{\"id\":42}" }))
+            {
+                var uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1) { typWebserwisu = "Mindgroup", Serwis = shop.Url, Login = "api", Pwd = "key" };
+                var opcje = new Options { CzyAktualizowac = new CzyAktualizowac(), PaczkaSK = "P1" };
+                var export = new produkt("Wapro2sklep", 1, new List<DictionaryShop>(), new List<grupaAtrybutow>(), opcje, uWebserwis, new Produkty(sql.ConnStr, "Produkty", 1), sql.ConnStr, new EventLogHelper(sql.ConnStr, 1, source, true, false))
+                {
+                    Worker = new BackgroundWorker { WorkerReportsProgress = true },
+                    uObrazki = new bralaVik.Rejestry.Helpers.Obrazki(sql.ConnStr, "Obrazki", 1)
+                };
+                var product = Product();
+                product.ProduktyZdjecia.Add(new zdjecie { base64 = "/9j/4AAQSkZJRg==", glowne = true, po_MIME = "image/jpeg", po_KluczObcy = "k1", odebrane = new output() });
+
+                export.Dodaj(product, produkt.TypAktualizacji.Dokladna);
+                export.Aktualizacja();
+
+                Assert.Single(shop.Requests, r => r.Method == "PATCH");
+                string log = System.IO.File.Exists(logFile) ? System.IO.File.ReadAllText(logFile) : string.Empty;
+                System.IO.File.Delete(logFile);
+                Assert.Contains("Błąd przy wysyłaniu zdjęć produktu: 42. Status: 500", log);
+            }
+        }
+
+        [Fact]
         public void TheQuickSendCarriesTheProductsGroupPrices()
         {
             using (var sql = new TdsLoginServer())

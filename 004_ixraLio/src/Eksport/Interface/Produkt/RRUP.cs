@@ -30,8 +30,8 @@ namespace ixraLio.Eksport.Interface.Produkt
       public static List<DefaultSettings> lSettings = new List<DefaultSettings>();
 
       /// <summary>
-      /// The price group ids for the wholesale level and levels 3–9 are static and not keyed by
-      /// shop. They are resolved once and then reused for any shop in the process; 0 means not
+      /// The price group ids for the wholesale level and levels 3–9 are static. They are resolved
+      /// once and reused until a different shop id uses them, which clears them; 0 means not
       /// resolved yet.
       /// </summary>
       public static int HurtPoziom = 0;
@@ -49,6 +49,27 @@ namespace ixraLio.Eksport.Interface.Produkt
       public static int Poziom8 = 0;
 
       public static int Poziom9 = 0;
+
+      private static int PoziomSklepId = 0;
+
+      /// <summary>
+      /// This clears the cached price-level ids when they were resolved for another shop id.
+      /// </summary>
+      private void ResetPoziomyDlaSklepu()
+      {
+         if (PoziomSklepId != this.Wejscie.IdUstawienia)
+         {
+            HurtPoziom = 0;
+            Poziom3 = 0;
+            Poziom4 = 0;
+            Poziom5 = 0;
+            Poziom6 = 0;
+            Poziom7 = 0;
+            Poziom8 = 0;
+            Poziom9 = 0;
+            PoziomSklepId = this.Wejscie.IdUstawienia;
+         }
+      }
 
       public List<DictionaryShop> CacheObject { get; set; }
 
@@ -300,6 +321,7 @@ namespace ixraLio.Eksport.Interface.Produkt
          }
 
 
+         ResetPoziomyDlaSklepu();
          // The price level ids are resolved before building the product, because SetPrice adds
          // only the levels that have an id > 0.
          if (HurtPoziom == 0 && Wejscie.Produkt.Cena.Brutto.p_Hurt > 0)
@@ -821,6 +843,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             if (Wejscie.Opcje.TylkoStan == false)
                if (Wejscie.Opcje.CzyAktualizowac.CenaSzybka)
                {
+                  ResetPoziomyDlaSklepu();
                   var productsPrice = new UpdateInventoryProductsPrices();
                   productsPrice.inventory_id = (int)Wejscie.MagazynId;
                   productsPrice.products = new Dictionary<int, Dictionary<string, decimal>>();
@@ -833,7 +856,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                      // Price group ids are resolved lazily, on the first product that has a price
                      // at that level. They are stored in the static fields and reused for every
-                     // later product and call.
+                     // later product and call for the same shop id.
                      if (HurtPoziom == 0 && p.GrossPriceWholesale > 0)
                      {
                         HurtPoziom = GetPoziom(p.Currency2, "Hurt");

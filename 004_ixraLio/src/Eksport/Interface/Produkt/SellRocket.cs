@@ -277,6 +277,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 productId = productInfo.Id;
             }
 
+            ResetPoziomyDlaSklepu();
             // Each wholesale level is resolved only when its id is still 0 and the product has a
             // positive price at that level. This way groups are created lazily and at most once
             // while the static id stays nonzero.
@@ -841,6 +842,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 // Aktualizacja cen produktów
                 if (!Wejscie.Opcje.TylkoStan && Wejscie.Opcje.CzyAktualizowac.CenaSzybka)
                 {
+                    ResetPoziomyDlaSklepu();
                     var pricesUpdateData = new UpdateInventoryProductsPrices
                     {
                         inventory_id = (int)Wejscie.MagazynId,
@@ -1984,9 +1986,9 @@ namespace ixraLio.Eksport.Interface.Produkt
         }
 
         /// <summary>
-        /// These ids are static, so they are shared by every instance and every shop setting in the
-        /// process. Once a level holds a nonzero id, no shown code resets it, and GetPoziom is not
-        /// called again for that level.
+        /// These ids are static, so they are shared by every instance in the process. Once a level
+        /// holds a nonzero id, GetPoziom is not called again for that level until a different shop
+        /// id clears them.
         /// </summary>
         public static int HurtPoziom = 0;
         public static int Poziom3 = 0;
@@ -1996,6 +1998,27 @@ namespace ixraLio.Eksport.Interface.Produkt
         public static int Poziom7 = 0;
         public static int Poziom8 = 0;
         public static int Poziom9 = 0;
+
+        private static int PoziomSklepId = 0;
+
+        /// <summary>
+        /// This clears the cached price-level ids when they were resolved for another shop id.
+        /// </summary>
+        private void ResetPoziomyDlaSklepu()
+        {
+            if (PoziomSklepId != this.Wejscie.IdUstawienia)
+            {
+                HurtPoziom = 0;
+                Poziom3 = 0;
+                Poziom4 = 0;
+                Poziom5 = 0;
+                Poziom6 = 0;
+                Poziom7 = 0;
+                Poziom8 = 0;
+                Poziom9 = 0;
+                PoziomSklepId = this.Wejscie.IdUstawienia;
+            }
+        }
 
         /// <summary>
         /// Per-shop defaults cached by SetStock: the warehouse key and the default price group id

@@ -217,7 +217,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                                         "getInventoryProductsList",
                                                                         fillProduct
                                                                         );
-            if (productResult.status.ToLower() == "success")
+            if (productResult != null && productResult.status.ToLower() == "success")
             {
                if (productResult.products.Count > 0)
                {
@@ -241,7 +241,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                                     fillProduct2
                                                                     );
 
-         if (productResult2.status.ToLower() == "success")
+         if (productResult2 != null && productResult2.status.ToLower() == "success")
          {
             if (productResult2.products.Count > 0)
             {
@@ -284,7 +284,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             // Any status other than "success" is treated as a search error, and the API message is
             // kept for the log.
             ret.Status = SearchStatus.SEARCH_ERROR;
-            ret.SearchErrorDetails = productResult2.error_message;
+            ret.SearchErrorDetails = productResult2?.error_message;
          }
 
          return ret;
@@ -464,11 +464,14 @@ namespace ixraLio.Eksport.Interface.Produkt
                TimeOut = Wejscie.CzasPostoju
             }, "getInventoryManufacturers", null);
 
-            lProducer = producerList.manufacturers.Select(a => new Producer()
+            if (producerList != null && producerList.manufacturers != null)
             {
-               SklepId = Wejscie.IdUstawienia,
-               Man = a
-            }).ToList();
+               lProducer = producerList.manufacturers.Select(a => new Producer()
+               {
+                  SklepId = Wejscie.IdUstawienia,
+                  Man = a
+               }).ToList();
+            }
          }
 
          var man = lProducer.Where(a => a.SklepId == Wejscie.IdUstawienia && a.Man.manufacturer_id == Id).FirstOrDefault();
@@ -492,11 +495,14 @@ namespace ixraLio.Eksport.Interface.Produkt
                TimeOut = Wejscie.CzasPostoju
             }, "getInventoryManufacturers", null);
 
-            lProducer = producerList.manufacturers.Select(a => new Producer()
+            if (producerList != null && producerList.manufacturers != null)
             {
-               SklepId = Wejscie.IdUstawienia,
-               Man = a
-            }).ToList();
+               lProducer = producerList.manufacturers.Select(a => new Producer()
+               {
+                  SklepId = Wejscie.IdUstawienia,
+                  Man = a
+               }).ToList();
+            }
          }
 
           // Names are compared trimmed and case-insensitively. A missing manufacturer is created
@@ -1437,9 +1443,26 @@ namespace ixraLio.Eksport.Interface.Produkt
             if (atributId == 0)
             {
                var products = GetProductsData(new[] { ProductId });
-               // GetProductsData keys its result by SKU. The parent is therefore looked up by this
-               // product's p_PN, and a missing key throws KeyNotFoundException.
-               atributId = FindVariant(products[Wejscie.Produkt.Wlasciwosci.p_PN], Wejscie.Produkt.Wlasciwosci.p_PNcecha, featureValues);
+               // GetProductsData keys its result by SKU. The parent is looked up by this
+               // product's p_PN; when that key is missing, the single product returned for
+               // ProductId is used, and with none the variant is not sent.
+               BaselinkerOutput.GetProductsDataWarehouse.Product parentProduct;
+               if (!products.TryGetValue(Wejscie.Produkt.Wlasciwosci.p_PN, out parentProduct))
+               {
+                  parentProduct = products.Count == 1 ? products.Values.First() : null;
+               }
+               if (parentProduct == null)
+               {
+                  evLog.Add(new bralaVik.Helpers.New.EventLogHelper()
+                  {
+                     ErrMsg = GetSearchError(SearchStatus.SEARCH_ERROR),
+                     ShopId = Wejscie.IdUstawienia,
+                     SKU = Wejscie.Produkt.Wlasciwosci.p_PNcecha,
+                     Type = bralaVik.Helpers.New.EventType.Error
+                  });
+                  return false;
+               }
+               atributId = FindVariant(parentProduct, Wejscie.Produkt.Wlasciwosci.p_PNcecha, featureValues);
             }
             var _text_fields = new Dictionary<string, string>();
             _text_fields.Add("name", featureValues);

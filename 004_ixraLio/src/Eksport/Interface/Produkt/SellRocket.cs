@@ -168,7 +168,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 // An EAN search that fails or comes back empty is not reported. It falls through
                 // to the SKU search below.
-                if (lastResponse.status.ToLower() == "success" && lastResponse.products.Count > 0)
+                if (lastResponse != null && lastResponse.status.ToLower() == "success" && lastResponse.products.Count > 0)
                 {
                     foreach (var key in lastResponse.products)
                     {
@@ -188,7 +188,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             };
 
             lastResponse = service.Send<BaselinkerOutput.GetProductsListWarehouse>(input, "getInventoryProductsList", productsListInput);
-            if (lastResponse.status.ToLower() == "success")
+            if (lastResponse != null && lastResponse.status.ToLower() == "success")
             {
                 if (lastResponse.products.Count > 0)
                 {
@@ -238,7 +238,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 // Any status other than "success" (compared case-insensitively) is a search error,
                 // and the shop's message is kept for the caller.
                 result.Status = SearchStatus.SEARCH_ERROR;
-                result.SearchErrorDetails = lastResponse.error_message;
+                result.SearchErrorDetails = lastResponse?.error_message;
             }
 
             return result;
@@ -415,7 +415,10 @@ namespace ixraLio.Eksport.Interface.Produkt
                     TimeOut = Wejscie.CzasPostoju,
                 }, "getInventoryManufacturers", null);
 
-                lProducer = response.manufacturers.Select((a) => new Producer { SklepId = Wejscie.IdUstawienia, Man = a }).ToList();
+                if (response != null && response.manufacturers != null)
+                {
+                    lProducer = response.manufacturers.Select((a) => new Producer { SklepId = Wejscie.IdUstawienia, Man = a }).ToList();
+                }
             }
             var Man = lProducer.Where((a) => a.SklepId == Wejscie.IdUstawienia && a.Man.manufacturer_id == Id).FirstOrDefault();
             if (Man != null)
@@ -445,7 +448,10 @@ namespace ixraLio.Eksport.Interface.Produkt
                     TimeOut = Wejscie.CzasPostoju,
                 }, "getInventoryManufacturers", null);
 
-                lProducer = response.manufacturers.Select((a) => new Producer { SklepId = Wejscie.IdUstawienia, Man = a }).ToList();
+                if (response != null && response.manufacturers != null)
+                {
+                    lProducer = response.manufacturers.Select((a) => new Producer { SklepId = Wejscie.IdUstawienia, Man = a }).ToList();
+                }
             }
 
             var Man = lProducer.Where((a) => a.SklepId == Wejscie.IdUstawienia && a.Man.name.Trim().ToLower() == name.Trim().ToLower()).FirstOrDefault();
@@ -1409,9 +1415,25 @@ namespace ixraLio.Eksport.Interface.Produkt
                 if (productVariantId == 0)
                 {
                     var productsData = GetProductsData(new int[] { productId });
-                    // The indexer throws KeyNotFoundException when no returned product has the SKU
-                    // p_PN.
-                    productVariantId = FindVariant(productsData[Wejscie.Produkt.Wlasciwosci.p_PN], Wejscie.Produkt.Wlasciwosci.p_PNcecha, featureNames);
+                    // When no returned product has the SKU p_PN, the single product returned for
+                    // productId is used, and with none the variant is not sent.
+                    BaselinkerOutput.GetProductsDataWarehouse.Product parentProduct;
+                    if (!productsData.TryGetValue(Wejscie.Produkt.Wlasciwosci.p_PN, out parentProduct))
+                    {
+                        parentProduct = productsData.Count == 1 ? productsData.Values.First() : null;
+                    }
+                    if (parentProduct == null)
+                    {
+                        evLog.Add(new EventLogHelper
+                        {
+                            ErrMsg = GetSearchError(SearchStatus.SEARCH_ERROR),
+                            ShopId = Wejscie.IdUstawienia,
+                            SKU = Wejscie.Produkt.Wlasciwosci.p_PNcecha,
+                            Type = bralaVik.Helpers.New.EventType.ERR_SHOP,
+                        });
+                        return false;
+                    }
+                    productVariantId = FindVariant(parentProduct, Wejscie.Produkt.Wlasciwosci.p_PNcecha, featureNames);
                 }
 
                 Dictionary<string, string> text_fields = new Dictionary<string, string>();

@@ -71,5 +71,28 @@ namespace wapro2sklep.tests.Eksport004
                 Assert.Contains(evLog, e => e.ErrMsg.Contains("*XYZ-2*") && e.ErrMsg.Contains("unknown product"));
             }
         }
+
+        [Fact]
+        public void ProductRead_FollowsThePagesUpToTheOneWithoutNextPage_AndKeepsItsProducts()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Query.Contains("page=2")
+                    ? "{\"success\":true,\"data\":[{\"id\":2,\"code\":\"B-2\",\"vat\":0.23,\"price\":246}],\"paging\":{\"hasNextPage\":false,\"pageCount\":2}}"
+                    : "{\"success\":true,\"data\":[{\"id\":1,\"code\":\"A-1\",\"vat\":0.23,\"price\":123}],\"paging\":{\"hasNextPage\":true,\"pageCount\":2}}"
+            }))
+            {
+                var wejscie = new input { Url = server.Url + "webhook/", Login = "shop-user|tok-9", Pwd = "pw-9", IdUstawienia = 3 };
+                Type type = typeof(input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt.ASPShop", true);
+                object handler = Activator.CreateInstance(type, true);
+                type.GetProperty("Wejscie").SetValue(handler, wejscie);
+
+                var ds = (System.Data.DataSet)type.GetMethod("PobierzProdukty").Invoke(handler, null);
+
+                Assert.Equal(new[] { "", "?page=2" }, server.Requests.Select(r => r.Query ?? "").ToArray());
+                Assert.Equal(new[] { "A-1", "B-2" }, ds.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Symbol"]).ToArray());
+                Assert.Equal(200m, ds.Tables[0].Rows[1]["Cena netto"]);
+            }
+        }
     }
 }

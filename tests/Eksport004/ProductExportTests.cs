@@ -127,5 +127,31 @@ namespace wapro2sklep.tests.Eksport004
                 Assert.All(prices, x => Assert.Equal("KUB-1", (string)x["sku"]));
             }
         }
+
+        [Fact]
+        public void MindGroupsQuickSend_IsASuccessOnlyWhenTheShopAcceptsThePatch()
+        {
+            foreach (var (status, expected) in new[] { (200, true), (500, false) })
+            {
+                using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer { Status = status, Body = status == 200 ? "[{\"code\":\"KUB-1\"}]" : "{\"message\":\"down\"}" }))
+                {
+                    var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt.MindGroup", true);
+                    object handler = System.Activator.CreateInstance(type, true);
+                    var wejscie = (ixraLio.Eksport.Interface.input)type.GetProperty("Wejscie").GetValue(handler);
+                    wejscie.Url = shop.Url;
+                    wejscie.Login = "api";
+                    wejscie.Pwd = "key";
+                    var pack = new ixraLio.ERP.paczka();
+                    pack.Produkty.Add(new ixraLio.ERP.item { Symbol2 = "KUB-1", Ilosc = "5", Netto1 = 100m });
+
+                    bool ok = (bool)type.GetMethod("Szybka").Invoke(handler, new object[] { pack, new List<GroupPrice>() });
+
+                    Assert.Equal("PATCH", shop.Requests.Single().Method);
+                    Assert.Equal(expected, ok);
+                    var evLog = (List<EventLogHelper>)type.GetProperty("evLog").GetValue(handler);
+                    Assert.Equal(expected ? 0 : 1, evLog.Count);
+                }
+            }
+        }
     }
 }

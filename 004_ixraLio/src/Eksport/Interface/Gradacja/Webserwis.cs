@@ -33,10 +33,9 @@ namespace ixraLio.Eksport.Interface.Gradacja
             // below append to it.
             ErrMsg = string.Empty;
             ixraLio.objekty.webserwis wb = new ixraLio.objekty.webserwis();
-            // Values go in without URL encoding, so an &, = or space inside a field changes how
-            // the form is split.
+            // Values are URL-encoded, so an &, = or space inside a field stays in that field.
             string param = string.Format("p_PN={0}&od={1}&cena={2}&sk={3}&kqs={4}&do={5}"
-                    , Wejscie.Gradacja.Symbol
+                    , System.Net.WebUtility.UrlEncode(Wejscie.Gradacja.Symbol)
                     , Wejscie.Gradacja.Przedzial
                     , Wejscie.Gradacja.Cena
                     , Wejscie.Gradacja.SK
@@ -46,7 +45,7 @@ namespace ixraLio.Eksport.Interface.Gradacja
 
 
             // The login and password travel in the form body together with the tier fields.
-            param = param + string.Format("&auth_user={0}&auth_pwd={1}", Wejscie.Login, Wejscie.Pwd);
+            param = param + string.Format("&auth_user={0}&auth_pwd={1}", System.Net.WebUtility.UrlEncode(Wejscie.Login), System.Net.WebUtility.UrlEncode(Wejscie.Pwd));
 
 
             // Wejscie.Url has the page name appended directly, so it must already end with a
@@ -115,12 +114,12 @@ namespace ixraLio.Eksport.Interface.Gradacja
             bool result = false;
             ErrMsg = string.Empty;
             ixraLio.objekty.webserwis wb = new ixraLio.objekty.webserwis();
-            // The XML is put into the form without encoding, so characters such as & or + inside
-            // it change what the service receives.
-            string param = string.Format("xml={0}&metoda=szybka&sk={1}", string.Format("<gradacje>{0}</gradacje>", xml), Wejscie.Gradacja.SK);
+            // The XML is URL-encoded, so characters such as & or + inside it reach the service
+            // unchanged.
+            string param = string.Format("xml={0}&metoda=szybka&sk={1}", System.Net.WebUtility.UrlEncode(string.Format("<gradacje>{0}</gradacje>", xml)), Wejscie.Gradacja.SK);
 
 
-            param = param + string.Format("&auth_user={0}&auth_pwd={1}", Wejscie.Login, Wejscie.Pwd);
+            param = param + string.Format("&auth_user={0}&auth_pwd={1}", System.Net.WebUtility.UrlEncode(Wejscie.Login), System.Net.WebUtility.UrlEncode(Wejscie.Pwd));
 
 
             // Same endpoint as Dokladnie; the metoda=szybka field is what tells the two requests

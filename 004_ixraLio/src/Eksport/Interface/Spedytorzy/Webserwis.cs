@@ -29,7 +29,7 @@ namespace ixraLio.Eksport.Interface.Spedytorzy
             ret.Add(new Status.ShopStatus() { Id = 0, Name = "-bez wyboru-", SKU = "0" });
 
             webserwis http = new webserwis();
-            string postData = string.Format("&auth_user={0}&auth_pwd={1}", Wejscie.Login, Wejscie.Pwd);
+            string postData = string.Format("&auth_user={0}&auth_pwd={1}", System.Net.WebUtility.UrlEncode(Wejscie.Login), System.Net.WebUtility.UrlEncode(Wejscie.Pwd));
             string r = http.POST(Wejscie.Url + "plik,53.htm", postData);
             
             try

@@ -141,7 +141,7 @@ namespace ixraLio.Helpers
                 {
                     using (var encoderParams = new EncoderParameters(1))
                     {
-                        encoderParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, JpegCompression);
+                        encoderParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, JpegCompression);
                         bmp.Save(ms, GetEncoderInfo("image/jpeg"), encoderParams);
                     }
                 }

@@ -253,69 +253,12 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
             }
 
-            if (!Wejscie.Opcje.bezPromocji)
-            {
-                // A new product has id 0 here, so this queries specific prices for product 0 and
-                // any promotion is created with id_product 0.
-                var getSpecificPricesForProduct = GetSpecificPricesForProduct(_product_id);
-                // The promotion is the shop-wide amount reduction for all groups and the base
-                // product. Group prices (id_group > 0) are handled separately.
-                var _spec = getSpecificPricesForProduct.Where(a => a.id_group == 0 && a.id_product_attribute == 0 && a.id_shop == PrestaShopREST.GetShopId(Wejscie.IdUstawienia) && a.id_shop_group == 0 && a.reduction_type.Trim() == "amount").FirstOrDefault();
-
-                if (Wejscie.Produkt.AtrybutyProduktu.p_Promocja)
-                {
-                    // Needs a promo price below the gross price and a non-empty end date. If the
-                    // date does not parse, TryParse yields DateTime.MinValue and that becomes the
-                    // end date.
-                    if (Wejscie.Produkt.Cena.Brutto.p_CenaPromo < Wejscie.Produkt.Cena.Brutto.p_Cena)
-                        if (!string.IsNullOrEmpty(Wejscie.Produkt.Wlasciwosci.p_DataPromocji))
-                        {
-                            DateTime.TryParse(Wejscie.Produkt.Wlasciwosci.p_DataPromocji, out var _rozmiar);
-
-                            var _addToList = _spec != null;
-                            _spec = _spec ?? new prestashopSpecific_price();
-
-                            _spec.from = DateTime.Now.ToString();
-                            _spec.from_quantity = 1;
-                            _spec.id_country = 0;
-                            _spec.id_currency = 0;
-                            _spec.id_customer = 0;
-                            _spec.id_group = 0;
-                            _spec.id_product = _product_id;
-                            _spec.id_product_attribute = 0;
-                            _spec.id_shop = PrestaShopREST.GetShopId(Wejscie.IdUstawienia);
-                            _spec.id_shop_group = 0;
-                            _spec.id_specific_price_rule = 0;
-                            // price = -1 keeps the base price, so only the gross reduction
-                            // applies. Example: 100.00 with a promo of 80.00 gives a reduction of
-                            // 20.00.
-                            _spec.price = -1;
-                            _spec.reduction = Wejscie.Produkt.Cena.Brutto.p_Cena - Wejscie.Produkt.Cena.Brutto.p_CenaPromo;
-                            _spec.reduction_tax = 1;
-                            _spec.reduction_type = "amount";
-                            _spec.to = _rozmiar.ToString();
-
-                            if (!_addToList) getSpecificPricesForProduct.Add(_spec);
-
-                            SetSpecificPrices(getSpecificPricesForProduct);
-                        }
-                }
-                else
-                {
-                    if (_spec != null)
-                    {
-                        var _mm = _spec.id;
-                        DeleteSpecificPrice(_mm.Value);
-                    }
-                }
-            }
-
             _product.state = "1";
             _product.available_for_order = 1;
             _product.minimal_quantity = "1";
-            // Tags are cleared so the PUT does not touch tag associations. associations is assumed
-            // to be non-null at this point.
-            _product.associations.tags = null;
+            // Tags are cleared so the PUT does not touch tag associations. associations is null
+            // when the shop's answer sets it to null.
+            if (_product.associations != null) _product.associations.tags = null;
 
             _product.position_in_category = null;
 
@@ -341,6 +284,64 @@ namespace ixraLio.Eksport.Interface.Produkt
                         if (_product_id > 0)
                         {
                             _return = true;
+
+                            if (!Wejscie.Opcje.bezPromocji)
+                            {
+                                // This runs after the save, so _product_id is the id the shop
+                                // returned, also for a new product.
+                                var getSpecificPricesForProduct = GetSpecificPricesForProduct(_product_id);
+                                // The promotion is the shop-wide amount reduction for all groups and the base
+                                // product. Group prices (id_group > 0) are handled separately.
+                                var _spec = getSpecificPricesForProduct.Where(a => a.id_group == 0 && a.id_product_attribute == 0 && a.id_shop == PrestaShopREST.GetShopId(Wejscie.IdUstawienia) && a.id_shop_group == 0 && a.reduction_type.Trim() == "amount").FirstOrDefault();
+
+                                if (Wejscie.Produkt.AtrybutyProduktu.p_Promocja)
+                                {
+                                    // Needs a promo price below the gross price and a non-empty end date. If the
+                                    // date does not parse, TryParse yields DateTime.MinValue and that becomes the
+                                    // end date.
+                                    if (Wejscie.Produkt.Cena.Brutto.p_CenaPromo < Wejscie.Produkt.Cena.Brutto.p_Cena)
+                                        if (!string.IsNullOrEmpty(Wejscie.Produkt.Wlasciwosci.p_DataPromocji))
+                                        {
+                                            DateTime.TryParse(Wejscie.Produkt.Wlasciwosci.p_DataPromocji, out var _rozmiar);
+
+                                            var _addToList = _spec != null;
+                                            _spec = _spec ?? new prestashopSpecific_price();
+
+                                            _spec.from = DateTime.Now.ToString();
+                                            _spec.from_quantity = 1;
+                                            _spec.id_country = 0;
+                                            _spec.id_currency = 0;
+                                            _spec.id_customer = 0;
+                                            _spec.id_group = 0;
+                                            _spec.id_product = _product_id;
+                                            _spec.id_product_attribute = 0;
+                                            _spec.id_shop = PrestaShopREST.GetShopId(Wejscie.IdUstawienia);
+                                            _spec.id_shop_group = 0;
+                                            _spec.id_specific_price_rule = 0;
+                                            // price = -1 keeps the base price, so only the gross reduction
+                                            // applies. Example: 100.00 with a promo of 80.00 gives a reduction of
+                                            // 20.00.
+                                            _spec.price = -1;
+                                            _spec.reduction = Wejscie.Produkt.Cena.Brutto.p_Cena - Wejscie.Produkt.Cena.Brutto.p_CenaPromo;
+                                            _spec.reduction_tax = 1;
+                                            _spec.reduction_type = "amount";
+                                            _spec.to = _rozmiar.ToString();
+
+                                            if (!_addToList) getSpecificPricesForProduct.Add(_spec);
+
+                                            SetSpecificPrices(getSpecificPricesForProduct);
+                                        }
+                                }
+                                else
+                                {
+                                    if (_spec != null)
+                                    {
+                                        var _mm = _spec.id;
+                                        DeleteSpecificPrice(_mm.Value);
+                                    }
+                                }
+                            }
+
                             // A simple product sets its own stock and group prices. A product with
                             // variants only resets each combination's stock to 0 here, and variant
                             // stock is set per combination through SetAtrybut.
@@ -844,6 +845,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 ParseSpecificPricesForProduct(ref getSpecificPricesForProduct, _product_id, "Poziom 9", Wejscie.Produkt.Cena.Netto.Poziom9, _combination.id.Value);
 
 
+                                var _promoSent = false;
+
                                 if (!Wejscie.Opcje.bezPromocji)
                                 {
                                     var _spec = getSpecificPricesForProduct.Where(a =>
@@ -893,6 +896,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                 }
 
                                                 SetSpecificPrices(getSpecificPricesForProduct);
+                                                _promoSent = true;
                                             }
                                     }
                                     else
@@ -905,9 +909,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     }
                                 }
 
-                                // With the promotion path taken, this sends the same list a second
-                                // time, and new entries may be posted again.
-                                if (getSpecificPricesForProduct.Count > 0) SetSpecificPrices(getSpecificPricesForProduct);
+                                // The list is sent here unless the promotion path has already sent it.
+                                if (!_promoSent && getSpecificPricesForProduct.Count > 0) SetSpecificPrices(getSpecificPricesForProduct);
                             }
                         }
                     }
@@ -1070,7 +1073,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 // Quantity is reported only when fast stock updates are on, otherwise it stays
                 // null.
-                specyfikacja.Ilosc = Wejscie.Opcje.CzyAktualizowac.StanSzybka == true ? (decimal?) Convert.ToDecimal(_prod.Ilosc) : null;
+                specyfikacja.Ilosc = Wejscie.Opcje.CzyAktualizowac.StanSzybka == true ? (decimal?) decimal.Parse(_prod.Ilosc.Replace(".", ",")) : null;
                 specyfikacja.Produkt = Convert.ToInt32(_prod.KluczObcy);
 
                 Wyjscie.Produkty.Add(specyfikacja);
@@ -1241,8 +1244,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                 var _prodId = int.Parse(_atr.SklepId);
 
                 // An attribute whose parent was not in the product part of the batch gets its
-                // parent looked up here, and that parent's base price is cached. That price must
-                // exist, because .Value throws when the shop product has no price.
+                // parent looked up here, and that parent's base price is cached when the shop
+                // product has one.
                 if (_prodId == 0 || !_productsOldSpecificPrices.ContainsKey(_prodId))
                 {
                     int _producer = 0;
@@ -1258,7 +1261,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     _atr.SklepId = _prodId.ToString();
                     _searchingProducts.Add(_product);
 
-                    if (!_productsOldSpecificPrices.ContainsKey(_prodId))
+                    if (_product.price.HasValue && !_productsOldSpecificPrices.ContainsKey(_prodId))
                     {
                         _productsOldSpecificPrices.Add(_prodId, _product.price.Value);
                     }
@@ -1478,9 +1481,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     _spec.reduction_type = "amount";
                                     _spec.to = _rozmiar.ToString();
 
-                                    // The extra id check avoids adding the same price twice. New
-                                    // entries have null ids, so all of them pass this check.
-                                    if (!_toAddList && _specificPricesToCheck.Where(a => a.id == _spec.id).Count() == 0)
+                                    // The extra id check avoids adding the same price twice. It
+                                    // applies only when the entry has an id.
+                                    if (!_toAddList && (_spec.id == null || _specificPricesToCheck.Where(a => a.id == _spec.id).Count() == 0))
                                     {
                                         _specificPricesToCheck.Add(_spec);
                                     }
@@ -1874,16 +1877,15 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                     // A combination that was not found is added to the shared list, so a later row
                     // in the same batch with the same product sees it. Its id is still null, which
-                    // is why the check compares ids.
-                    if (!_combinationFound && combinations.Where(a => a.id == _combination.id).Count() == 0)
+                    // is why the check compares the object itself.
+                    if (!_combinationFound && !combinations.Contains(_combination))
                     {
                         combinations.Add(_combination);
                     }
 
-                    // Collapses entries with the same id. Every new combination has a null id, so
-                    // only the first new combination per call passes this check, and further new
-                    // ones in the same batch are not returned.
-                    if (generatedAttributies.Where(a => a.id == _combination.id).Count() == 0)
+                    // Collapses entries with the same id. A new combination has a null id, so it
+                    // is compared as an object instead.
+                    if (_combination.id == null ? !generatedAttributies.Contains(_combination) : generatedAttributies.Where(a => a.id == _combination.id).Count() == 0)
                     {
                         generatedAttributies.Add(_combination);
                     }
@@ -2057,13 +2059,13 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 var _tempList = new List<prestashopCombination>();
 
-                // A reference that appears again under the fetched products is treated as a
+                // A non-empty reference that appears again under the same product is treated as a
                 // duplicate. Every later combination with that reference is deleted in the shop
                 // right here, so this read also modifies the shop. Kept combinations have their
                 // quantity reset to "0".
                 foreach (var atr in _results)
                 {
-                    if (_tempList.Where(a => a.reference == atr.reference).Count() == 0)
+                    if (string.IsNullOrEmpty(atr.reference) || _tempList.Where(a => a.id_product?.Value == atr.id_product?.Value && a.reference == atr.reference).Count() == 0)
                     {
                         atr.quantity = "0";
                         _tempList.Add(atr);
@@ -2151,11 +2153,10 @@ namespace ixraLio.Eksport.Interface.Produkt
 
             var _product = PrestaShopREST.DoRequest<PsProducts.prestashop>(Wejscie.IdUstawienia, _uri, SendHelperREST.TypeREST.GET, null);
 
-            // products is read without a null check, so an empty or failed response would throw
-            // here.
-            var _product_collection = _product.products;
+            // An empty or failed response is treated as no match.
+            var _product_collection = _product?.products;
 
-            if (_product_collection.Count > 0)
+            if (_product_collection != null && _product_collection.Count > 0)
             {
                 return _product_collection.First();
             }

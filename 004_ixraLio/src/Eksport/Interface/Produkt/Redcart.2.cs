@@ -130,12 +130,11 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 webserwis = new ixraLio.objekty.webserwis();
                 var parameters = new Hashtable();
-                // pr_name is URL-encoded, while title is sent raw, so a producer name containing
-                // '&' or '=' will split the title parameter.
+                // Both pr_name and title are URL-encoded before they are joined into the body.
                 parameters.Add("pr_name", System.Web.HttpUtility.UrlEncode(Wejscie.Produkt.Opis.p_Producent));
                 parameters.Add("description", string.Empty);
                 parameters.Add("pr_href", string.Empty);
-                parameters.Add("title", Wejscie.Produkt.Opis.p_Producent);
+                parameters.Add("title", System.Web.HttpUtility.UrlEncode(Wejscie.Produkt.Opis.p_Producent));
 
                 var dParams = string.Empty;
                 foreach (DictionaryEntry entry in parameters)

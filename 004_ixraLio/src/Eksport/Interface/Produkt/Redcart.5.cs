@@ -202,6 +202,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 List<AttributeDefinition> definitions = new List<AttributeDefinition>();
                 List<ProduktOutPut> newProdukty = new List<ProduktOutPut>();
                 List<Inventory_Options> optionsNaSklepie = new List<Inventory_Options>();
+                HashSet<long> pobraneOpcje = new HashSet<long>();
                 // Przygotowanie atrybutów
                 foreach (var _prod in _productsAttributes)
                 {
@@ -226,8 +227,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         
                         if (idGlownyEmo > 0 && idGlownyEmo != null)
                         {
-                            // Listy.usunDict keeps each parent id once across calls, so the shop's
-                            // inventory is looked up at most once per parent.
+                            // Listy.usunDict keeps each parent id once across calls.
                             if (!Listy.usunDict.Contains((int)idGlownyEmo))
                             {
                                 // Usuwanie atrybutów wszystkich przekazanych wariantów
@@ -236,12 +236,16 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 // the decimal separator in Ilosc must match the machine's
                                 // settings.
                                 var atrybuty = _productsAttributes.Where(a => a.Symbol3 == _prod.Symbol3).Select(a => new CheckInventory() {EAN = a.KodKreskowy, Symbol = a.Symbol3, Qty =  (decimal)float.Parse(a.Ilosc) }).ToList();
-                                // Only the first parent in the batch loads the shop's inventory
-                                // options; later parents reuse that list, so a batch spanning
-                                // several parents matches them against the first parent's entries.
-                                if (optionsNaSklepie == null || optionsNaSklepie.Count == 0)
+                            }
+
+                            // The shop's inventory options are loaded once per parent within
+                            // this call.
+                            if (pobraneOpcje.Add(idGlowny))
+                            {
+                                var pobrane = PobierzAtrybuty(idGlowny, _prod.Symbol2);
+                                if (pobrane != null)
                                 {
-                                    optionsNaSklepie = PobierzAtrybuty(idGlowny, _prod.Symbol2);
+                                    optionsNaSklepie.AddRange(pobrane);
                                 }
                             }
 
@@ -269,8 +273,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             // A variant counts as existing when the shop already has an inventory
                             // entry for the same parent whose option map holds exactly the chosen
                             // name/value pairs; it then goes to "update" instead of "add". The
-                            // shop's entries are fetched only once per call, for the first parent
-                            // seen.
+                            // shop's entries are fetched once per parent in each call.
                             def.Exists = optionsNaSklepie.Any(a => a.products_id == idGlowny && (MatchesOptions(a.options_array, (int)nameId, (int)valueId, (int)name2Id, (int)value2Id)));
                             definitions.Add(def);                           
 

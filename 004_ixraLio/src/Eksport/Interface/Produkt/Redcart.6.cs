@@ -210,7 +210,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         var prod = new ProduktOutPut();
                         prod.Paczka = Wejscie.Opcje.PaczkaSK;
                         prod.Sklep = Wejscie.IdUstawienia;
-                        prod.IdSklepu = Convert.ToInt64(_prod.SklepId);
+                        prod.IdSklepu = (long)idProductAtr;
 
                         if (_prod.WirtualnyId > 0)
                         {
@@ -230,10 +230,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                         prod.Cena = _prod.Netto1;
 
                         prod.Wirtualny = _prod.WirtualnyId;
-                        // Output.Last() is the definition just added for this row. If neither
-                        // value id resolved, _a stayed null, nothing was added, and this takes the
-                        // previous row's id or throws on the first row.
-                        prod.IdAtrybutu = Output.Last().AttributeId;
+                        // The attribute id is the row's foreign key, the same value the definition
+                        // for this row carries when one was added.
+                        prod.IdAtrybutu = Convert.ToInt32(_prod.KluczObcy);
                         prod.Ilosc = Convert.ToDecimal(_prod.Ilosc);
                         prod.Produkt = Convert.ToInt32(_prod.KluczObcy);
 

@@ -227,10 +227,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                         string formattedDate = dt1.ToString("yyyy-MM-dd HH:mm:ss");
                                                         dane.Add("promotions_price_brutto", pro.CenaPromoB.ToString("N", priceFormat));
                                                         dane.Add("promotions_price", pro.CenaPromo.ToString("N", priceFormat));
-                                                        // The start date uses the current culture's short
-                                                        // date format, unlike the fixed format of the end
-                                                        // date.
-                                                        dane.Add("promotions_date_from", DateTime.Now.ToShortDateString());
+                                                        // The start date uses a fixed date format, like the
+                                                        // end date.
+                                                        dane.Add("promotions_date_from", DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                                                         dane.Add("promotions_date_to", formattedDate);
                                                     }
                                                     else
@@ -289,10 +288,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         po.Cena = pro.Netto1;
                                         po.Wirtualny = pro.WirtualnyId;
                                         po.IdAtrybutu = 0;
-                                        // Convert.ToDecimal on a string parses with the current
-                                        // culture, unlike the DecimalHelper call used for
+                                        // Parsed with the same DecimalHelper call used for
                                         // quantity.
-                                        po.Ilosc = Convert.ToDecimal(pro.Ilosc);
+                                        po.Ilosc = DecimalHelper.ParseString(pro.Ilosc);
                                         po.Produkt = Convert.ToInt32(pro.KluczObcy);
                                         output.Add(po);
                                     }
@@ -334,7 +332,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                     string formattedDate = dt1.ToString("yyyy-MM-dd HH:mm:ss");
                                                     dane.Add("promotions_price_brutto", pro.CenaPromoB.ToString("N", priceFormat));
                                                     dane.Add("promotions_price", pro.CenaPromo.ToString("N", priceFormat));
-                                                    dane.Add("promotions_date_from", DateTime.Now.ToShortDateString());
+                                                    dane.Add("promotions_date_from", DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                                                     dane.Add("promotions_date_to", formattedDate);
                                                 }
                                                 else
@@ -388,7 +386,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     po.Cena = pro.Netto1;
                                     po.Wirtualny = pro.WirtualnyId;
                                     po.IdAtrybutu = 0;
-                                    po.Ilosc = Convert.ToDecimal(pro.Ilosc);
+                                    po.Ilosc = DecimalHelper.ParseString(pro.Ilosc);
                                     po.Produkt = Convert.ToInt32(pro.KluczObcy);
                                     output.Add(po);
                                 }

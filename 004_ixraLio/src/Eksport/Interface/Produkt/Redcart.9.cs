@@ -78,6 +78,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     catch (Exception ex)
                     {
+                        dalej = false;
                         evLog.Add(new EventLogHelper()
                         {
                             ErrMsg = ex.Message,
@@ -110,6 +111,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     catch (Exception ex)
                     {
+                        dalej = false;
                         evLog.Add(new EventLogHelper()
                         {
                             ErrMsg = ex.Message,
@@ -142,6 +144,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     catch (Exception ex)
                     {
+                        dalej = false;
                         evLog.Add(new EventLogHelper()
                         {
                             ErrMsg = ex.Message,
@@ -174,6 +177,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     catch (Exception ex)
                     {
+                        dalej = false;
                         evLog.Add(new EventLogHelper()
                         {
                             ErrMsg = ex.Message,
@@ -206,6 +210,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     catch (Exception ex)
                     {
+                        dalej = false;
                         evLog.Add(new EventLogHelper()
                         {
                             ErrMsg = ex.Message,
@@ -232,8 +237,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                     licznikOperacji.Dodaj();
                     try
                     {
+                        dalej = false;
                         ProductsToOptionsImport.Rootobject pobiaka = JsonConvert.DeserializeObject<ProductsToOptionsImport.Rootobject>(post_data_1);
-                        if (pobiaka.count < 100) dalej = false;
+                        dalej = pobiaka.count >= 100;
                         // A page may come without the products_to_options array. Only that null
                         // case is skipped here.
                         if (pobiaka.products_to_options != null)
@@ -293,8 +299,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                         foreach (DictionaryEntry e in h)
                         {
 
-                            // The search value is HTML-encoded before it goes into the form data.
-                            szukajString += string.Format("&parameters[0][{0}]={1}", e.Key, System.Web.HttpUtility.HtmlEncode(e.Value));
+                            // The search value is HTML-encoded and then URL-encoded before it goes into the form data.
+                            szukajString += string.Format("&parameters[0][{0}]={1}", e.Key, System.Web.HttpUtility.UrlEncode(System.Web.HttpUtility.HtmlEncode(e.Value)));
                         }
                     }
                     #endregion

@@ -172,7 +172,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         System.Globalization.CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm:ss");
                     par.Add("promotions_price", Wejscie.Produkt.Cena.Netto.p_CenaPromo.ToString().Replace(",", "."));
                     par.Add("promotions_price_brutto", Wejscie.Produkt.Cena.Brutto.p_CenaPromo.ToString().Replace(",", "."));
-                    par.Add("promotions_date_from", DateTime.Now.ToShortDateString());
+                    par.Add("promotions_date_from", DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                     par.Add("promotions_date_to", promo_dat_do);
                 }
                 else

@@ -202,9 +202,10 @@ namespace ixraLio.Eksport.Interface.Produkt.Request.IdoSell.UpdateFull
     public class Productshortdescriptions
     {
         /// <summary>
-        /// The member name has a lower-case "l" in "langdata". Serialization uses the name exactly
-        /// as written.
+        /// The member name has a lower-case "l" in "langdata". Serialization uses the name given
+        /// in the attribute.
         /// </summary>
+        [JsonProperty("productShortDescriptionsLangData")]
         public Productshortdescriptionslangdata[] productShortDescriptionslangdata { get; set; }
     }
 

@@ -14,15 +14,15 @@ namespace ixraLio.Eksport.Interface.Produkt.Response.AtomStoreREST.GetProductByI
         /// </summary>
         public float netto { get; set; }
         /// <summary>
-        /// Typed int while netto is float, so brutto is read as a whole number.
+        /// Typed float like netto, so brutto keeps its fractional part.
         /// </summary>
-        public int brutto { get; set; }
+        public float brutto { get; set; }
     }
 
     public class Default
     {
         public float netto { get; set; }
-        public int brutto { get; set; }
+        public float brutto { get; set; }
     }
 
     /// <summary>

@@ -12,9 +12,9 @@ namespace ixraLio.Eksport.Interface.Produkt.Response.IdoSell.ProductImageDelete
     {
         public int faultCode { get; set; }
         /// <summary>
-        /// faultString is an int, so a text value here makes deserialization fail.
+        /// faultString carries the fault description as text.
         /// </summary>
-        public int faultString { get; set; }
+        public string faultString { get; set; }
         public int productId { get; set; }
     }
 }

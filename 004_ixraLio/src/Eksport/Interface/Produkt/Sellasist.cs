@@ -51,7 +51,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// <summary>
         /// Looks up a shop product and returns the first match. It searches by EAN only when the
         /// EAN is non-blank and the EAN flag is set, otherwise by symbol. It returns null on no
-        /// match, on a 404 and on any exception, because every exception is swallowed here.
+        /// match and on a 404. Exceptions are passed on to the caller.
         /// </summary>
         public static SearchProdukt GetProduct(string sku, string EAN, bool CzyWymusicSzukanieProduktowPoEAN, bool czyURLEncode, ixraLio.Eksport.Shops.Sellasist conn)
         {
@@ -79,7 +79,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     productID = null;
                 }
             }
-            catch { }
+            catch { throw; }
             return productID;
         }
 
@@ -161,9 +161,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 int catID = 0;
                 int.TryParse(Wejscie.Produkt.Wlasciwosci.KategoriaId, out catID);
-                // When the category flag is off for an existing product, the category is still
-                // sent, using the parsed id. An unparseable KategoriaId such as "abc" parses to 0,
-                // and 0 is what gets sent.
+                // When the category flag is off for an existing product, no category is sent. An
+                // unparseable KategoriaId such as "abc" parses to 0, and then no category is sent.
                 if (prod == null || Wejscie.Opcje.CzyAktualizowac.Kategoria)
                 {
                     if (catID > 0)
@@ -177,7 +176,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else
                 {
-                    cmd.category_id = catID;
+                    cmd.category_id = null;
                 }
                 
                 cmd.symbol = Wejscie.Produkt.Wlasciwosci.p_PN;
@@ -465,16 +464,15 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     var reloadGroup = xVariants.Where(a => a.name == groupName).FirstOrDefault();
                                     foreach (var item in combi)
                                     {
-                                        // Once the first combination item creates a variant,
-                                        // reloadGroup.variants is no longer null, so the remaining
-                                        // items of combi skip this block.
-                                        if (reloadGroup.variants == null)
+                                        // Each combination item whose name is not yet a variant
+                                        // of the group creates one.
+                                        if (reloadGroup.variants == null || !reloadGroup.variants.Any(v => v.name == item.name))
                                         {
                                             var send2 = new Request.Sellasist.NewVariants() { group_id = reloadGroup.id, name = item.name };
                                             var result2 = conn.DoRequest<CreateVariant>("variants", SendHelperREST.TypeREST.POST, send2);
                                             if (conn.LastStatusCode == 200 && result2 != null)
                                             {
-                                                reloadGroup.variants = new Response.Sellasist.Collection[] { new Response.Sellasist.Collection() { id = result2.id, name = item.name } };
+                                                reloadGroup.variants = (reloadGroup.variants ?? new Response.Sellasist.Collection[0]).Concat(new Response.Sellasist.Collection[] { new Response.Sellasist.Collection() { id = result2.id, name = item.name } }).ToArray();
                                                 var send3 = new Request.Sellasist.NewValueId() { name = item.values, variant_id = result2.id };
                                                 var result3 = conn.DoRequest<SetNewValue>("variants_properties", SendHelperREST.TypeREST.POST, send3);
                                                 if (result3 != null && result3.id > 0)
@@ -499,7 +497,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     // Only groups with exactly as many variants as the product has
                                     // attribute pairs are considered. For example, a group with 3
                                     // variants never matches a product with 2 pairs.
-                                    if (ggroup.variants.Length == combi.Count)
+                                    if (ggroup.variants != null && ggroup.variants.Length == combi.Count)
                                     {
                                         foreach (var currentValues in combi)
                                         {
@@ -511,10 +509,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             // case-insensitive.
                                             foreach (var valIDs in ggroup.variants.Where(a => a.name.Trim().ToLower() == currentValues.name.Trim().ToLower()))
                                             {
-                                                // A value is matched with Contains, not equality. A
-                                                // cached value "XL" therefore matches a wanted value
-                                                // "L".
-                                                var cvalID = xValues.Where(a => a.id == valIDs.id).SelectMany(a => a.properties).Where(c => c.name.Contains(currentValues.values)).FirstOrDefault();
+                                                // A value is matched by its exact name, so a cached
+                                                // value "XL" does not match a wanted value "L".
+                                                var cvalID = xValues.Where(a => a.id == valIDs.id).SelectMany(a => a.properties).Where(c => c.name == currentValues.values).FirstOrDefault();
                                                 if (cvalID != null)
                                                 {
                                                     excVariants.Add(cvalID.id);
@@ -1045,9 +1042,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 foreach (var image in productData.images.OrderBy(a => a.key))
                                 {
                                     DataRow photo_ = Produkty.Tables[5].NewRow();
-                                    // Photos are linked by the shop symbol even when the product
-                                    // row uses the id or EAN as its symbol.
-                                    photo_["symbol"] = productData.symbol;
+                                    // Photos are linked by the same symbol as the product row.
+                                    photo_["symbol"] = product["Symbol"];
                                     photo_["Sciezka"] = image.original;
                                     photo_["Domyslne"] = visible ? "1" : "0";
                                     photo_["IsAttribute"] = 0;
@@ -1177,10 +1173,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     if (xBulk.CenaPromoB > 0.00m && xBulk.CenaPromoB < xBulk.Brutto1)
                                     {
                                         DateTime datap;
-                                        // An unparseable promotion date leaves DateTime.MinValue,
-                                        // and that value is sent as the end date.
-                                        DateTime.TryParse(xBulk.DataPromocji, out datap);
-                                        tmp.promotion_end = datap;
+                                        // An unparseable promotion date sends no end date.
+                                        tmp.promotion_end = DateTime.TryParse(xBulk.DataPromocji, out datap) ? datap : (DateTime?)null;
                                         tmp.promotion = 1;
                                         tmp.price_promo = xBulk.CenaPromoB;
                                     }

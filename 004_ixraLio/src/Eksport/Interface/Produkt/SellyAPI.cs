@@ -354,9 +354,9 @@ internal class SellyAPI : IProdukt
             };
 
             var xResultWarehouse2 = conn.DoRequest<ixraLio.Eksport.Shops.Definitions.SellyAPI.ProductWarehouses.Rootobject>($"products/{dostawcaId.ToString()}/warehouses", SendHelperREST.TypeREST.GET, null, "application/json");
-            // With no warehouse record yet, one is created (POST). Otherwise the first existing
-            // record is updated (PUT).
-            if (xResultWarehouse2 == null || xResultWarehouse2.data == null || xResultWarehouse2.data.Count() == 0)
+            // With no record in the configured warehouse yet, one is created (POST). Otherwise
+            // that record is updated (PUT).
+            if (xResultWarehouse2 == null || xResultWarehouse2.data == null || !xResultWarehouse2.data.Any(a => a.warehouse_id == (int?)Wejscie.MagazynId))
             {
                 var xResultWarehouse = conn.DoRequest<ixraLio.Eksport.Shops.Definitions.SellyAPI.ProductWarehouses.Rootobject>($"products/{dostawcaId.ToString()}/warehouses", SendHelperREST.TypeREST.POST, xWarehouse2, "application/json");
                 if (xResultWarehouse != null && conn.LastStatusCode == 200)
@@ -374,7 +374,7 @@ internal class SellyAPI : IProdukt
                 // xWarehouse is the same object as xWarehouse2. Clearing warehouse_id omits it
                 // from the PUT body, since the id is already in the URL.
                 xWarehouse.warehouse_id = null;
-                conn.DoRequest<bool>($"products/{dostawcaId.ToString()}/warehouses/{xResultWarehouse2.data.FirstOrDefault().warehouse_id}", SendHelperREST.TypeREST.PUT, xWarehouse2, "application/json");
+                conn.DoRequest<bool>($"products/{dostawcaId.ToString()}/warehouses/{(int?)Wejscie.MagazynId}", SendHelperREST.TypeREST.PUT, xWarehouse2, "application/json");
                 if (conn.LastStatusCode == 204 || conn.LastStatusCode == 200)
                 {
                     status = true;
@@ -1477,6 +1477,7 @@ internal class SellyAPI : IProdukt
                     {
                         var q2 = new ProductUpdatePrice();
                         var q3 = new ProductUpdateQuantity();
+                        bool dodajQ2 = false;
                         q2.product_id = SklepId;
                         q2.variant_id = 0;
                         if (!Wejscie.Opcje.TylkoStan && Wejscie.Opcje.CzyAktualizowac.CenaSzybka)
@@ -1508,14 +1509,16 @@ internal class SellyAPI : IProdukt
 
                             pProduct.products.Add(q2);
                         }
-                        // q2 is added to the bulk list only when prices are updated. Delivery,
-                        // promotion and availability set here are lost otherwise.
+                        // q2 is also added to the bulk list when delivery, promotion or
+                        // availability is set here, even without price updating.
                         if (x.StatusDostepnosci != "0" && !string.IsNullOrWhiteSpace(x.StatusDostepnosci) && Wejscie.Opcje.CzyAktualizowac.StatusSzybka)
                         {
                             q2.delivery_time = x.StatusDostepnosci;
+                            dodajQ2 = true;
                         }
                         if (x.VirtualHit != null)
                         {
+                            dodajQ2 = true;
                             if (x.VirtualHit.Value)
                             {
                                 q2.promotion = "promocja_cena";
@@ -1528,6 +1531,7 @@ internal class SellyAPI : IProdukt
                         if (x.CzasDostepnosci != "0" && !string.IsNullOrWhiteSpace(x.CzasDostepnosci) && Wejscie.Opcje.CzyAktualizowac.CzasSzybka)
                         {
                             q2.availability_id = x.CzasDostepnosci;
+                            dodajQ2 = true;
                             if (x.HourQty.HasValue)
                             {
                                 var h = (int)Math.Floor((decimal)(x.HourQty.Value / 24));
@@ -1541,6 +1545,8 @@ internal class SellyAPI : IProdukt
                                 }
                             }
                         }
+                        if (dodajQ2 && !pProduct.products.Contains(q2))
+                            pProduct.products.Add(q2);
                         // Products with variants in this batch get no product-level quantity,
                         // since stock lives on the variants.
                         bool hasVariants = xProdukt.Produkty.Cast<item>().Where(a => a.SymbolRodzica == x.Symbol2).Count() > 0;

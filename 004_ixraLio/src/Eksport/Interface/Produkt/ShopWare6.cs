@@ -82,9 +82,10 @@ namespace ixraLio.Eksport.Interface.Produkt
             var rawOutput = conn.DoRequest<Shops.Definitions.Shopware6.Output.Producer.Body>("api/search/product-manufacturer", SendHelperREST.TypeREST.POST, input);
             if (rawOutput != null && rawOutput.data != null && rawOutput.data.Length > 0)
             {
-                // The term search can match several manufacturers. The first hit is taken without
-                // comparing names.
-                result = rawOutput.data.FirstOrDefault().id;
+                // The term search can match several manufacturers. Only an exact name match is
+                // accepted, and otherwise result stays empty.
+                var hit = rawOutput.data.Where(a => a.name == producerName).FirstOrDefault();
+                if (hit != null) result = hit.id;
             }
             return result;
         }
@@ -904,7 +905,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     ERPWarehouses = atr.Stan.Magazyn.Magazyny.Cast<webMagazynCecha>().ToList(),
                                     Producer = childProduct ? null : atr.Opis.p_Producent,
                                     CategoryId = childProduct ? null : (int?)_cat,
-                                    Active = Wejscie.Url.Contains("customer-shop.example") ? (bool?)null : string.IsNullOrEmpty(newProductId) ? true : false,
+                                    Active = Wejscie.Url.Contains("customer-shop.example") ? (bool?)null : string.IsNullOrEmpty(newProductId) ? true : (bool?)null,
                                     Description = childProduct ? null : atr.Opis.p_Opis,
                                     ShortDescription = childProduct ? null : atr.Opis.p_Skrot,
                                     MetaTitle = childProduct ? null : atr.Opis.MetaTitle,
@@ -952,7 +953,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 if (!string.IsNullOrEmpty(newProductId))
                                 {
                                     conn.DoRequest<Shops.Definitions.Shopware6.Output.Product.Body>(string.Format("api/product/{0}", newProductId), SendHelperREST.TypeREST.PATCH, newChiledProduct);
-                                    check = CacheObject.Where(a => a.Typ == TypDictionary.Product && a.AdditionalInformation == ProductId).FirstOrDefault();
+                                    check = CacheObject.Where(a => a.Typ == TypDictionary.Stock && a.AdditionalInformation == newProductId).FirstOrDefault();
                                     if (check == null)
                                     {
                                         check = new DictionaryShop()
@@ -995,7 +996,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         if (ShopProductAtr.extensions != null && ShopProductAtr.extensions.search != null && ShopProductAtr.extensions.search.autoIncrement > 0)
                                         {
                                             _autoIncrement = ShopProductAtr.extensions.search.autoIncrement;
-                                            check = CacheObject.Where(a => a.Typ == TypDictionary.Product && a.AdditionalInformation == ProductId).FirstOrDefault();
+                                            check = CacheObject.Where(a => a.Typ == TypDictionary.Stock && a.AdditionalInformation == newProductId).FirstOrDefault();
                                             if (check == null)
                                             {
                                                 check = new DictionaryShop()
@@ -1032,9 +1033,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                         cfg.idOfConfiguratorGroup = opt.groupId;
                                                         cfg.expressionForListings = true;
                                                         cfg.representation = "box";
-                                                        // The configurator setting reuses the variant's id
-                                                        // as its own id.
-                                                        var cfgt = new ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Product.AddVarianToParent.ConfiguratorSetting() { optionId = opt.id, productId = ShopProduct.id, id = ShopProductAtr.id };
+                                                        // Each configurator setting gets a new id of its
+                                                        // own.
+                                                        var cfgt = new ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Product.AddVarianToParent.ConfiguratorSetting() { optionId = opt.id, productId = ShopProduct.id, id = Guid.NewGuid().ToString("N") };
                                                         configProduct.configuratorSettings.Add(cfgt);
                                                     }
                                                 }
@@ -1061,7 +1062,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                         cfg.idOfConfiguratorGroup = opt.groupId;
                                                         cfg.expressionForListings = true;
                                                         cfg.representation = "box";
-                                                        var cfgt = new ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Product.AddVarianToParent.ConfiguratorSetting() { optionId = opt.id, productId = ShopProduct.id, id = ShopProductAtr.id };
+                                                        var cfgt = new ixraLio.Eksport.Shops.Definitions.Shopware6.Output.Product.AddVarianToParent.ConfiguratorSetting() { optionId = opt.id, productId = ShopProduct.id, id = Guid.NewGuid().ToString("N") };
                                                         configProduct.configuratorSettings.Add(cfgt);
                                                     }
                                                 }
@@ -2758,12 +2759,12 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 }
                                 else
                                 {
-                                    var ATRSEL = ShopWare6.GetSKU(_prod.Symbol2, conn);
+                                    var ATRSEL = ShopWare6.GetSKU(_prod.Symbol3, conn);
                                     if (ATRSEL != null)
                                     {
                                         _prod.AtrybutId = ATRSEL.autoIncrement;
-                                        // This store lookup uses Symbol2, so check.Id gets the
-                                        // autoIncrement of the product found under Symbol2.
+                                        // This store lookup uses Symbol3, so check.Id gets the
+                                        // autoIncrement of the variant itself.
                                         check.Id = ATRSEL.autoIncrement;
                                         check.IsUpdated = true;
                                         check.Updated = DateTime.Now;
@@ -2829,8 +2830,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                     if (check != null)
                     {
                         decimal _stan = 0;
-                        // Ilosc is parsed with the current culture, unlike VAT and warehouse
-                        // values, which use en-US.
+                        // Ilosc is parsed with the current culture, the one produkt.Dodaj formats
+                        // it with, unlike VAT and warehouse values, which use en-US.
                         decimal.TryParse(_prod.Ilosc, out _stan);
                         decimal _atrTax = 0;
                         decimal.TryParse(_prod.VAT, NumberStyles.Any, CultureInfo.GetCultureInfo("en-US"), out _atrTax);

@@ -572,12 +572,12 @@ namespace ixraLio.Eksport.Interface.Produkt
 				wProduct = GetProduct(Wejscie.Produkt.Wlasciwosci.symbolRodzica, true);
 
 			if (wAtrybut == 0)
-				wAtrybut = GetProduct(Wejscie.Produkt.Wlasciwosci.p_PNcecha, true);
+				wAtrybut = GetProduct(_prod.PNCecha, true);
 
 			if (prodLocal != null)
 			{
 				if (wProduct == 0)
-					wProduct = GetProduct(Wejscie.Produkt.Wlasciwosci.p_PNcecha, true);
+					wProduct = GetProduct(_prod.PNCecha, true);
 			}
 			else
 			{

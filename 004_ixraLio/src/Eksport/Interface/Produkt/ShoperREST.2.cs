@@ -301,12 +301,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                         }
                         pl_PL.description = contentTranslatePL;
 
-                        if (Wejscie.Opcje.GetProductNameFromHTMLTitle)
+                        if (Wejscie.Opcje.GetProductNameFromHTMLTitle && contentList_PL.Count() > 0)
                         {
                             var contentNameTranslatePL = string.Empty;
-                            // Throws if contentList_PL is empty, because FirstOrDefault gives
-                            // null. The Polish name is taken from a title marker inside the first
-                            // Polish fragment.
+                            // Skipped when contentList_PL is empty. The Polish name is taken from
+                            // a title marker inside the first Polish fragment.
                             ContainsDivWithLangEn(contentList_PL.FirstOrDefault().ToString(), "title", out isContentEn, out contentNameTranslatePL);
 
                             if (!string.IsNullOrWhiteSpace(contentNameTranslatePL))
@@ -338,7 +337,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                         if (Wejscie.Opcje.GetProductNameFromHTMLTitle)
                         {
                             var contentNameTranslatePL = string.Empty;
-                            ContainsDivWithLangEn(contentList_PL.FirstOrDefault().ToString(), "title", out isContentEn, out contentNameTranslatePL);
+                            bool isTitlePL;
+                            ContainsDivWithLangEn(contentList_PL.FirstOrDefault().ToString(), "title", out isTitlePL, out contentNameTranslatePL);
 
                             if (!string.IsNullOrWhiteSpace(contentNameTranslatePL))
                             {
@@ -714,15 +714,16 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     x.price_type_wholesale = 0;
                                 }
 
-                                // This checks the parent's Poziom3, not the variant's, to decide
-                                // whether the variant gets a special price.
-                                if (Wejscie.Produkt.Cena.Brutto.Poziom3 > 0)
+                                // This checks the variant's own Poziom3 to decide whether the
+                                // variant gets a special price.
+                                if (_produktInputItem.Cena.Brutto.Poziom3 > 0)
                                 {
                                     x.price_type_special = 1;
                                     x.price_special = _produktInputItem.Cena.Brutto.Poziom3;
                                 }
                                 else
                                 {
+                                    x.price_type_special = 0;
                                     x.price_special = 0;
                                 }
                             }

@@ -40,16 +40,17 @@ namespace ixraLio.Eksport.Interface.Produkt
 			List<OptionValue> rawOptionVaulues = null;
 			bool ok = true;
 			// Cleanup of variant values: every value with no products is deleted in the shop. The
-			// loop repeats until a pass ends with ok still true, and ok is never set back to true
-			// inside the loop.
+			// loop repeats until a pass ends with ok still true, and each pass starts with ok set
+			// to true.
 			if (Wejscie.Opcje.RemoveDuplicteVariantValue)
 			{
 				do
 				{
+					ok = true;
 					string optionfile = "";
 					// The value list is kept in this file between passes and runs, so a restart
 					// resumes from the values still left instead of fetching the whole list again.
-					string warnfile = @"C:\Users\Public\Documents\options.json";
+					string warnfile = $@"C:\Users\Public\Documents\options-{Wejscie.IdUstawienia}.json";
 					if (File.Exists(warnfile))
 					{
 						try
@@ -115,18 +116,18 @@ namespace ixraLio.Eksport.Interface.Produkt
 							rawOptionVaulues.Remove(check);
 						}
 					}
-					// An empty pending list also sets ok to false, so the do loop runs again and
-					// the next pass sees an empty file, fetches the full list again and starts
-					// over.
+					// An empty pending list ends the do loop, and the empty file makes the next
+					// run fetch the full list again.
 					if (rawOptionVaulues.Count == 0)
 					{
-						ok = false;
+						ok = true;
 					}
 					// Saves what is left (the undeleted values) for the next pass or run.
 					optionfile = JsonConvert.SerializeObject(rawOptionVaulues);
 					File.WriteAllText(warnfile, optionfile);
 				}
 				while (!ok);
+				rawOptionVaulues = null;
 			}
 			if (!withOutProducts)
 			{
@@ -558,9 +559,9 @@ namespace ixraLio.Eksport.Interface.Produkt
 						foreach (IGrouping<string, OptionGroup> item13 in list)
 						{
 							// Sorted by total_products so the kept (first) group is the one with
-							// the fewest products. Of the rest, only groups with zero products are
+							// the most products. Of the rest, only groups with zero products are
 							// deleted, and the others are logged for manual unlinking.
-							List<OptionGroup> otherDups2 = optionGroups.Where((OptionGroup o) => o.translations.pl_PL.name == item13.Key).OrderBy((OptionGroup o) => o.total_products).ToList();
+							List<OptionGroup> otherDups2 = optionGroups.Where((OptionGroup o) => o.translations.pl_PL.name == item13.Key).OrderByDescending((OptionGroup o) => o.total_products).ToList();
 							if (otherDups2.Count() <= 0)
 							{
 								continue;
@@ -825,7 +826,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 				// Options with duplicate Polish names are only collected into text, which is not
 				// used afterwards. Nothing is deleted.
 				List<IGrouping<string, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option>> list2 = (from o in opts2
-					where !string.IsNullOrEmpty(o.translations.pl_PL.name)
+					where !string.IsNullOrEmpty(o.translations?.pl_PL?.name)
 					group o by o.translations.pl_PL.name into g
 					where g.Count() > 1
 					select g).ToList();
@@ -834,7 +835,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 					string productName5 = string.Empty;
 					foreach (IGrouping<string, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> item16 in list2)
 					{
-						List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> otherDups3 = opts2.Where((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.translations.pl_PL.name == item16.Key).OrderBy((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.option_id).ToList();
+						List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> otherDups3 = opts2.Where((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.translations?.pl_PL?.name == item16.Key).OrderBy((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.option_id).ToList();
 						foreach (ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option item17 in otherDups3)
 						{
 							// Looks up the group name by Id without checking Typ, so an entry of
@@ -914,8 +915,8 @@ namespace ixraLio.Eksport.Interface.Produkt
 			}
 			if (CacheObject.Where((DictionaryShop o) => o.Typ == TypDictionary.VariantValue).Count() == 0)
 			{
-				// Reuses the list left from the cleanup above when it ran. Values that cleanup
-				// marked done are no longer in that list, so only values still pending are cached.
+				// The cleanup above clears its list after running, so the full list of values is
+				// fetched here.
 				if (rawOptionVaulues == null)
 				{
 					rawOptionVaulues = shoperREST.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionValues.List, OptionValue>("option-values", SendHelperREST.TypeREST.GET, null, urlEncoding: Wejscie.Opcje.EnableUrlEncode);

@@ -54,8 +54,8 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 filters = new Filters();
                 // Selects products whose last edit is earlier than that cut-off date. The date is
-                // formatted with the current culture's short date pattern.
-                filters.edit_date = new System.Collections.Generic.Dictionary<string, string> { { "<", DateTime.Now.AddDays(szukajOdKiedy).ToShortDateString() } };
+                // formatted as an ISO date (yyyy-MM-dd), whatever the current culture.
+                filters.edit_date = new System.Collections.Generic.Dictionary<string, string> { { "<", DateTime.Now.AddDays(szukajOdKiedy).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) } };
                 products = shop.DoListRequest<Shops.Definitions.ShoperRest.Products.List, Shops.Definitions.ShoperRest.Products.Product>("products",
                     SendHelperREST.TypeREST.GET, filters);
             }
@@ -117,7 +117,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             string baseUrl = string.Empty;
             // Removes the path from the configured URL, leaving scheme, host and port. Image links
             // are built on that base.
-            baseUrl = url.AbsoluteUri.Replace(url.AbsolutePath, string.Empty);
+            baseUrl = url.GetLeftPart(UriPartial.Authority);
 
             foreach (var xProduct in products)
             {

@@ -130,11 +130,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                             else
                             {
                                 convOption.extended = "1";
-                                convOption.price = ProduktWejscie.Cena2Brutto;
+                                convOption.price = ProduktWejscie.CenaBrutto;
                                 convOption.price_type = 1;
-                                convOption.comp_price_special = ProduktWejscie.Cena2Brutto;
+                                convOption.comp_price_special = ProduktWejscie.Cena3Brutto;
                                 convOption.comp_price = ProduktWejscie.CenaBrutto;
-                                convOption.comp_price_wholesale = ProduktWejscie.Cena3Brutto;
+                                convOption.comp_price_wholesale = ProduktWejscie.Cena2Brutto;
                                 convOption.comp_promo_price = ProduktWejscie.CenaPromoBrutto;
                                 convOption.comp_promo_price_wholesale = ProduktWejscie.CenaPromoBrutto;
                                 convOption.comp_promo_price_special = ProduktWejscie.CenaPromoBrutto;
@@ -218,6 +218,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             if (!string.IsNullOrWhiteSpace(tempAttrVal.ToLower()) && !string.IsNullOrWhiteSpace(tempAttrName) && dictionary.ContainsKey(tempAttrVal.ToLower()))
                             {
 
+                                options_values.Clear();
                                 GetOptionValues(conn, dictionary[tempAttrVal.ToLower()], true, tempAttrName, ref options_values);
                                 // A value is mapped only when GetOptionValues found it or managed
                                 // to create it.

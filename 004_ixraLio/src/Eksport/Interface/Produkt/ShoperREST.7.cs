@@ -73,7 +73,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 						// id whose psk_Atrybut is above zero; products with no such row are
 						// dropped, so only products stored as having variants are checked.
 						List<cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>> list3 = (from s in ss
-                            join t in list on s.product_id equals (int)t.psk_IdSklepu.Value into q 
+                            join t in list.Where((DataNew.produkty_sklep x) => x.psk_IdSklepu.HasValue) on s.product_id equals (int)t.psk_IdSklepu.Value into q 
                             select new cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>(s, q.FirstOrDefault<DataNew.produkty_sklep>((DataNew.produkty_sklep a) => a.psk_Atrybut > 0)) into a
                             where a.db != null
                             select a).ToList<cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>>();

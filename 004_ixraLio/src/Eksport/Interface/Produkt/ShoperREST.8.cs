@@ -577,6 +577,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                                     a => a.Typ == TypDictionary.Promo
                                                                     && a.AdditionalInformation == _product_id.ToString()
                                                                     && a.ParentId == x.stock_id.Value
+                                                                    && !a.Remove
                                                                     ).FirstOrDefault();
 
                                                                 SpecialOffer offerOption = new SpecialOffer()

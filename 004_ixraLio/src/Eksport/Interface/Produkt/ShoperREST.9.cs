@@ -512,9 +512,13 @@ namespace ixraLio.Eksport.Interface.Produkt
                     {
                         if (_stock.Count > 0)
                         {
-                            var _p = req.FirstOrDefault();
-                            _p.stock = _stock.FirstOrDefault();
-                            _p.stock.emo_attribute = true;
+                            var _s = _stock.FirstOrDefault(a => req.Any(r => r.product_id == a.product_id));
+                            var _p = _s == null ? null : req.First(r => r.product_id == _s.product_id);
+                            if (_p != null)
+                            {
+                                _p.stock = _s;
+                                _p.stock.emo_attribute = true;
+                            }
                             result = _p;
                         }
                         else

@@ -38,6 +38,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         public String szukajNazwa { get; set; }
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
+        private bool lookupFailed;
 
         public Shopify()
         {
@@ -55,6 +56,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         private Eksport.Shops.Response.Shopify.Search.Product GetProduct(String sku, ixraLio.Eksport.Shops.Shopify Conn)
         {
             Eksport.Shops.Response.Shopify.Search.Product result = null;
+            lookupFailed = false;
 
             try
             {
@@ -77,19 +79,21 @@ namespace ixraLio.Eksport.Interface.Produkt
                     query = query
                 };
                 Eksport.Shops.Response.Shopify.Search.Products jsonResponse = Conn.DoRequest<Eksport.Shops.Response.Shopify.Search.Products>("graphql.json", SendHelperREST.TypeREST.POST, jsonPayload, "2025-07");
+                if (Conn.LastStatusCode != 200 || jsonResponse?.data?.productVariants?.edges == null)
+                    lookupFailed = true;
 
                 if (Conn.LastStatusCode == 200 && jsonResponse != null && jsonResponse.data != null && jsonResponse.data.productVariants != null && jsonResponse.data.productVariants.edges != null && jsonResponse.data.productVariants.edges.Length > 0)
                 {
                     foreach (var item in jsonResponse.data.productVariants.edges)
                     {
-                        if (item.node.sku.ToLower() == sku.ToLower())
+                        if (item.node?.sku != null && item.node.sku.ToLower() == sku.ToLower())
                         {
                             result = item.node.product;
                         }
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { lookupFailed = true; }
 
             return result;
         }
@@ -110,6 +114,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                 Boolean czyPromo = false;
                 long id = 0;
                 var p = GetProduct(Wejscie.Produkt.Wlasciwosci.p_PN, Conn);
+                if (p == null && lookupFailed)
+                {
+                    evLog.Add(new EventLogHelper() { ErrMsg = $"Błąd przy wyszukiwaniu produktu: {Wejscie.Produkt.Opis.p_Nazwa} [{Wejscie.Produkt.Wlasciwosci.p_PN}]. Kod błędu: {Conn.LastStatusCode}.", ShopId = Wejscie.IdUstawienia, SKU = Wejscie.Produkt.Wlasciwosci.p_PN, Type = EventType.Warning });
+                    return false;
+                }
                 if (p != null)
                 {
                     id = GUIDToID(p.id);
@@ -725,6 +734,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 var inventoryQtys = new List<InventorySetQuantity>();
 
                 List<ProduktOutPut> successUpdates = new List<ProduktOutPut>();
+                List<string> successGids = new List<string>();
 
                 var tasks = new List<Task>();
 
@@ -795,6 +805,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             Produkt = Convert.ToInt32(_prod.KluczObcy)
                                         };
                                         successUpdates.Add(item);
+                                        successGids.Add($"gid://shopify/InventoryItem/{attribute.inventory_item_id}");
 
                                     }
                                 }
@@ -845,6 +856,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     Produkt = Convert.ToInt32(_prod.KluczObcy)
                                 };
                                 successUpdates.Add(item);
+                                successGids.Add($"gid://shopify/InventoryItem/{attribute.inventory_item_id}");
                             }
 
                             if (!Wejscie.Opcje.TylkoStan  && Wejscie.Opcje.CzyAktualizowac.CenaSzybka)
@@ -953,6 +965,8 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                                 tasks.Add(Task.Run(() =>
                                 {
+                                    lock (Conn)
+                                    {
                                     var resp = Conn.DoRequest<Eksport.Shops.Response.Shopify.GraphQL.Price.ShopifyBulkUpdateResponse>(
                                                    "graphql.json", SendHelperREST.TypeREST.POST, payload, "2025-07");
 
@@ -995,6 +1009,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             });
                                         }
                                     }
+                                    }
                                 }));
                             }
                         
@@ -1016,8 +1031,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                     {
                         if (WyslijStanyChunk(Conn, chunk))
                         {
-                            foreach (var p in successUpdates)
+                            for (int k = 0; k < successUpdates.Count; k++)
                             {
+                                var p = successUpdates[k];
+                                if (!chunk.Any(c => c.inventoryItemId == successGids[k]))
+                                    continue;
                                 var existing = Wyjscie.Produkty
                                                       .FirstOrDefault(a => a.IdSklepu == p.IdSklepu);
                                 if (existing != null)

@@ -620,9 +620,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                             parser = parser.AddHours(-2);
                             shoploPromotion.start_at = parser.ToString("s");
                             // DataPromocji is parsed with the current culture, and text it cannot
-                            // read throws into the outer catch.
-                            parser = DateTime.Parse(item.DataPromocji);
-                            shoploPromotion.finish_at = parser.ToString("s");
+                            // read leaves the end date unset.
+                            if (DateTime.TryParse(item.DataPromocji, out parser))
+                                shoploPromotion.finish_at = parser.ToString("s");
                             shoploPromotion.promotion_value = promotionValue;
                             shoploPromotion.promotion_on_type = 1;
                             shoploPromotion.promotion_type = 1;
@@ -787,8 +787,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                     if (bulkResult != null && productBulk.products != null && productBulk.products.Count() > 0)
                     {
                         // Variants returned by the bulk call that were not queued are added with
-                        // zero quantity. Queued ones that lack an id take the id the shop
-                        // returned.
+                        // zero quantity when stock is updated, and without a quantity otherwise.
+                        // Queued ones that lack an id take the id the shop returned.
                         var atrybutyWShopie = bulkResult.products.SelectMany(a => a.variants).ToList();
 
                         if (atrybutyWShopie != null)
@@ -804,7 +804,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     {
                                         id = atr2.id.Value,
                                         sku = atr2.sku,
-                                        quantity = (decimal)0
+                                        quantity = (this.Wejscie.Opcje.TylkoStan || this.Wejscie.Opcje.CzyAktualizowac.StanSzybka) ? (decimal?)0 : null
                                     });
                                 }
                                 else if (atr2.id != null)
@@ -1744,7 +1744,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         products.AddRange(ShopResponse.products.ToList());
                         page++;
                     }
-                } while (ShopResponse.products.Length == ShoploHelper.MaxOrders);
+                } while (ShopResponse != null && ShopResponse.products.Length == ShoploHelper.MaxOrders);
 
                 if (products != null && products.Count > 0)
                 {

@@ -279,7 +279,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 // After an "add", the new shop id is read from the response stats. The match is
                 // made on from_prod_id, which echoes the ERP part number sent as prod_id.
-                if (ObceId == 0)
+                if (ObceId <= 0)
                 {
                     var responseProduct = ParseProductsResponse(response);
 
@@ -403,12 +403,12 @@ namespace ixraLio.Eksport.Interface.Produkt
             // and table 1 (variants). Errors on single products skip only that product.
             DataSet ds = ProduktyPomoc.GetDS();
 
-            // Option names and product options are loaded once before paging starts, because every
-            // product row looks them up.
-            GetAttributes();
-
             try
             {
+                // Option names and product options are loaded once before paging starts, because every
+                // product row looks them up.
+                GetAttributes();
+
                 int noOfRecs = 0;
                 int start = 0;
                 do
@@ -489,7 +489,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             nowyWiersz["Producent"] = ItemRow.prd_name;
 
                             // Cena NETTO
-                            nowyWiersz["Cena netto"] = Math.Round(ItemRow.prod_price / (1 + ItemRow.prod_tax_value.Value / 100m), 2);
+                            nowyWiersz["Cena netto"] = Math.Round(ItemRow.prod_price / (1 + vatPercent / 100m), 2);
 
                             // Cena zakupu NETTO
                             nowyWiersz["Cena zakup"] = cenaZakupuNetto;
@@ -504,7 +504,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             nowyWiersz["Cena promo"] = 0;
 
                             // Waga produktu
-                            nowyWiersz["Waga"] = ItemRow.prod_weight / 100f;
+                            nowyWiersz["Waga"] = ItemRow.prod_weight / 1000f;
 
                             // Opis
                             nowyWiersz["Opis"] = ItemRow.prod_desclong_pl;
@@ -1064,13 +1064,15 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                                     if (idProduktu > 0)
                                     {
+                                        long obceIdRodzica = outPut.IdSklepu;
                                         outPut.IdSklepu = idProduktu;
                                         Wyjscie.Produkty.Add(outPut);
 
                                         // Variants are matched to a parent when their Symbol3
-                                        // contains the parent symbol. The -99 marker is then
+                                        // contains the parent symbol and they carry the parent's
+                                        // stored shop id. The -99 marker is then
                                         // replaced by the parent's shop id.
-                                        foreach (ProduktOutPut item in przetworzoneProdukty.Where(a => a.Symbol.Contains(outPut.Symbol) && a.IdAtrybutu == -99))
+                                        foreach (ProduktOutPut item in przetworzoneProdukty.Where(a => a.Symbol.Contains(outPut.Symbol) && a.IdAtrybutu == -99 && a.IdSklepu == obceIdRodzica && !ReferenceEquals(a, outPut)))
                                         {
                                             // Symbol chwilki tymczasowo znajduje się w właściwości idAtrybutu
                                             item.IdSklepu = idProduktu;

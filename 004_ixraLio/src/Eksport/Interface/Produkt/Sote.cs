@@ -1314,8 +1314,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                     Dlugi = xProduct.description;
                     Krotki = xProduct.short_description;
                     // Strips HTML tags with a non-greedy match, so "<b>Nowy</b> model" becomes
-                    // "Nowy model". A null short description throws here and discards the dataset.
-                    Krotki = Regex.Replace(Krotki, "<.*?>", string.Empty);
+                    // "Nowy model". A null short description gives an empty string.
+                    Krotki = Regex.Replace(Krotki ?? string.Empty, "<.*?>", string.Empty);
                     dr["Opis"] = Dlugi;
                     dr["Krótki opis"] = Krotki;
                     dr["Kategoria"] = xProduct.category_id;
@@ -1685,11 +1685,11 @@ namespace ixraLio.Eksport.Interface.Produkt
                     service.Endpoint.Address = new System.ServiceModel.EndpointAddress(new Uri(Shops.Sote.GetUrl(Wejscie.IdUstawienia, "product")));
                     foreach (var prod in xxProducts)
                     {
-                        // psk_IdSklepu is read outside the per-item try. An item without a value
-                        // throws, ends the loop, and the method returns false.
-                        var Id = prod.psk_IdSklepu.Value.ToString();
                         try
                         {
+                            // psk_IdSklepu is read inside the per-item try. An item without a value
+                            // is logged and the loop moves on.
+                            var Id = prod.psk_IdSklepu.Value.ToString();
                             // Hiding means sending the product as inactive with stock 0. No other
                             // fields are included.
                             var sx = service.UpdateProduct(new UpdateProduct()

@@ -747,8 +747,8 @@ namespace ixraLio.Eksport.Interface.Produkt
 
         /// <summary>
         /// Sends a single product variant with up to twelve attribute name and value pairs. Returns
-        /// false when the shop reports any attribute error or the reply cannot be parsed; an empty
-        /// response leaves the result true.
+        /// false when the shop reports any attribute error, the reply cannot be parsed or the
+        /// response is empty.
         /// </summary>
         public bool SetAtrybut()
         {
@@ -970,6 +970,17 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     reseller = null;
                 }
+            }
+            else
+            {
+                zwrot = false;
+                evLog.Add(new EventLogHelper()
+                {
+                    ErrMsg = String.Format("Błąd przy wysyłaniu cech produktu *{0}*. Kod odpowiedzi serwera: {1}. Opis błędu: {2}", Wejscie.Produkt.Wlasciwosci.p_PNcecha, msg.HttpCode, msg.ErrMsg),
+                    ShopId = Wejscie.IdUstawienia,
+                    SKU = Wejscie.Produkt.Wlasciwosci.p_PNcecha,
+                    Type = EventType.Warning
+                });
             }
             return zwrot;
         }

@@ -1339,10 +1339,9 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                             if (!string.IsNullOrWhiteSpace(item.price))
                             {
-                                // The price is parsed in the current culture after the dot is
-                                // swapped for a comma. "12.50" therefore reads as 12.5 only where
-                                // the comma is the decimal separator.
-                                decimal.TryParse(item.price.Replace(".", ","), out nCena);
+                                // The price is parsed with the invariant culture, so "12.50"
+                                // reads as 12.5 whatever the machine culture is.
+                                decimal.TryParse(item.price, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out nCena);
                                 if (dTax != null && dTax.rate > 0)
                                 {
                                     // The shop price is gross, and the net price is gross / (1 +
@@ -1365,7 +1364,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                             }
                             if (!string.IsNullOrWhiteSpace(item.weight))
                             {
-                                decimal.TryParse(item.weight.Replace(".", ","), out iWaga);
+                                decimal.TryParse(item.weight, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out iWaga);
                             }
 
                             if (dTax != null && dTax.rate != null)
@@ -1686,12 +1685,13 @@ namespace ixraLio.Eksport.Interface.Produkt
         public class productSzybko
         {
             /// <summary>
-            /// NullValueHandling affects only null values. The non-nullable bool and int fields
-            /// below are always serialised, so an unset stock_quantity is sent as 0 and an unset
-            /// in_stock as false.
+            /// NullValueHandling affects only null values. manage_stock is serialised only when
+            /// true and an unset stock_quantity is left out; the other non-nullable bool fields are
+            /// always serialised, so an unset in_stock is sent as false.
             /// </summary>
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
             public long? id { get; set; }
+            public bool ShouldSerializemanage_stock() { return manage_stock; }
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
             public bool manage_stock { get; set; }
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -1703,7 +1703,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
             public decimal? sale_price { get; set; }
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-            public int stock_quantity { get; set; }
+            public int? stock_quantity { get; set; }
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
             public bool in_stock { get; set; }
             [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]

@@ -14,9 +14,10 @@ namespace ixraLio.Eksport.Interface.Produkt
 {
     partial class Magento2 : IProdukt
     {
-        //lista z TaxClass, nie zmieniaj nigdy przypisania na null tylko sprawdzaj czy null i wtedy przypisz
+        //lista z TaxClass, nie zmieniaj nigdy przypisania na null, odczytywana ponownie dla innego sklepu (lTaxesShop)
         private static List<TaxRatesItem> lTaxes = null;
         private static List<TalRulesItem> lRules = null;
+        private static int lTaxesShop;
         /// <summary>
         /// Static, so cached attribute definitions and other entries survive between calls and are
         /// shared by all shops handled in the same process.
@@ -39,13 +40,14 @@ namespace ixraLio.Eksport.Interface.Produkt
                 var xMagento = new Shops.Magento2(Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
                 xMagento.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
                 xMagento.ForceAuthorizationIfNecessary(Wejscie.Url);
-                // Only filled when still null, so a failed first load is retried on the next call
-                // rather than cached.
-                if(lTaxes == null)
+                // Reloaded when still null or read for another shop, so each shop uses its own
+                // tax rates and rules.
+                if (lTaxes == null || lTaxesShop != Wejscie.IdUstawienia)
+                {
                     lTaxes = GetTaxes(xMagento);
-
-                if (lRules == null)
                     lRules = GetRules(xMagento);
+                    lTaxesShop = Wejscie.IdUstawienia;
+                }
 
                 // Ids of variants already written as rows of table 1. A product in this list is
                 // skipped when the main loop reaches it, so it never also becomes a standalone
@@ -232,10 +234,11 @@ namespace ixraLio.Eksport.Interface.Produkt
 
 
                                         // Quotes are doubled because DataTable.Select takes an
-                                        // expression string. The lookup compares with the SKU, so
-                                        // it only finds rows whose Symbol holds the SKU, which is
-                                        // not the case when SymbolToId is set.
-                                        DataRow[] _oldData = ds.Tables[0].Select("Symbol = '" + (xItm_Sku.sku ?? string.Empty).Replace("'", "''") + "'");
+                                        // expression string. The lookup compares with the id when
+                                        // SymbolToId is set and with the SKU otherwise, as the
+                                        // product rows do.
+                                        string _oldSymbol = Wejscie.Opcje.SymbolToId ? xItm_Sku.id.ToString() : (xItm_Sku.sku ?? string.Empty);
+                                        DataRow[] _oldData = ds.Tables[0].Select("Symbol = '" + _oldSymbol.Replace("'", "''") + "'");
 
                                         // A variant that was already exported as a product moves
                                         // into table 1. It keeps its EAN, and its product row is
@@ -321,7 +324,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                     r1["Cecha"] = Atrybut.frontend_labels.FirstOrDefault().label;
                                                 }
 
-                                                r1["Wartosc"] = xOpt.label;
+                                                r1["Wartosc"] = xOpt?.label ?? string.Empty;
                                                 // For SKUs longer than 20 characters, the option id
                                                 // is kept to build a shorter symbol below.
                                                 if (xItm_Sku.sku.Length > 20)
@@ -339,7 +342,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                     r1["Cecha2"] = Atrybut.frontend_labels.FirstOrDefault().label;
                                                 }
 
-                                                r1["Wartosc2"] = xOpt.label;
+                                                r1["Wartosc2"] = xOpt?.label ?? string.Empty;
                                                 if (xItm_Sku.sku.Length > 20)
                                                 {
                                                     int.TryParse(xCecha.value.ToString(), out iName2);

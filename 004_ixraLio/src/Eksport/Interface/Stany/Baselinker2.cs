@@ -19,9 +19,10 @@ namespace ixraLio.Eksport.Interface.Stany
     {
         /// <summary>
         /// Static, so the warehouse list is fetched once and shared by all instances and later
-        /// runs, whatever the settings; it is only fetched again once it is set back to null.
+        /// runs with the same API key and settings; it is fetched again when these change or it is set back to null.
         /// </summary>
         public static GetInventoryWarehouses lWarehouses;
+        private static string lWarehousesKey;
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
@@ -36,8 +37,10 @@ namespace ixraLio.Eksport.Interface.Stany
         {
 
             ixraLio.Eksport.Shops.Baselinker b = new Shops.Baselinker();
-            if (lWarehouses == null)
+            string warehousesKey = Wejscie.Url + "|" + Wejscie.IdUstawienia;
+            if (lWarehouses == null || lWarehousesKey != warehousesKey)
             {
+                lWarehousesKey = warehousesKey;
                 lWarehouses = b.Send<GetInventoryWarehouses>(new Shops.Baselinker.Input()
                 {
                     Ustawienia = Wejscie.IdUstawienia,

@@ -104,8 +104,8 @@ namespace ixraLio.Eksport.Interface.Stany
                     else
                     {
                         string _strLogReport = string.Empty;
-                        // On failure the batched products are not added to the report, so only
-                        // pre-rejected items appear in it.
+                        // On failure the batched products are added to the report as not received,
+                        // carrying the error detail.
                         Eksport.Shops.Definitions.SellyAPI.Attributes.Error _error = JsonConvert.DeserializeObject<Eksport.Shops.Definitions.SellyAPI.Attributes.Error>(_sellyAPI.LastResponseBody);
                         if (_error != null && !string.IsNullOrWhiteSpace(_error.message_detail))
                         {
@@ -114,6 +114,18 @@ namespace ixraLio.Eksport.Interface.Stany
                         else if (!string.IsNullOrWhiteSpace(_sellyAPI.ErrMsg))
                         {
                             _strLogReport = _sellyAPI.ErrMsg;
+                        }
+
+                        ErrMsg = _strLogReport;
+                        foreach (Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantity response in _xPostQuantities.products)
+                        {
+                            var product = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.IdSklepu == response.product_id.ToString() && a.ShopWarehouse == response.warehouse_id).FirstOrDefault();
+                            if (product != null)
+                            {
+                                product.Odebrano = false;
+                                product.Msg = _strLogReport;
+                                _raport.Produkty.Add(product);
+                            }
                         }
 
                         result = false;
@@ -130,6 +142,18 @@ namespace ixraLio.Eksport.Interface.Stany
                     else if (!string.IsNullOrWhiteSpace(_sellyAPI.ErrMsg))
                     {
                         _strLogReport = _sellyAPI.ErrMsg;
+                    }
+
+                    ErrMsg = _strLogReport;
+                    foreach (Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantity response in _xPostQuantities.products)
+                    {
+                        var product = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.IdSklepu == response.product_id.ToString() && a.ShopWarehouse == response.warehouse_id).FirstOrDefault();
+                        if (product != null)
+                        {
+                            product.Odebrano = false;
+                            product.Msg = _strLogReport;
+                            _raport.Produkty.Add(product);
+                        }
                     }
 
                     result = false;

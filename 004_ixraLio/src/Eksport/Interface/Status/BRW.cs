@@ -70,9 +70,8 @@ namespace ixraLio.Eksport.Interface.Status
                 // nothing rather than throwing.
                 if (shop.LastStatusCode == 200 && response != null && response.carriers != null)
                 {
-                    // Ids are numbered from 0, so the first fetched carrier also gets Id 0, the
-                    // same as the no-handling entry.
-                    int i = 0;
+                    // Ids are numbered from 1, so Id 0 stays reserved for the no-handling entry.
+                    int i = 1;
                     lista.AddRange(response.carriers.Select(x => new ShopStatus(){ Id = i++, SKU = x.code, Name = x.label}));
                 }
                 else if (shop.LastStatusCode == 401)

@@ -122,10 +122,10 @@ namespace ixraLio.Eksport.Interface.Status
         /// <summary>
         /// Brings the order's lines into line with the ERP document. Order products paired with set
         /// lines are overwritten by ERP lines, and the ERP lines left over are added as new order
-        /// products. Any exception is caught here, so a partial update is not reported to the
-        /// caller.
+        /// products. Any exception is caught here, its message is kept in ErrMsg and false is
+        /// returned.
         /// </summary>
-        private void ReplaceLines(int id, List<Linia> Lines, bool removeLine)
+        private bool ReplaceLines(int id, List<Linia> Lines, bool removeLine)
         {
             try
             {
@@ -174,6 +174,10 @@ namespace ixraLio.Eksport.Interface.Status
                         // is removed right after, the next pair gets the next line, so lines are
                         // handed out in list order and are not matched by SKU.
                         var l = linesErp.FirstOrDefault();
+                        if (l == null)
+                        {
+                            break;
+                        }
                         int pid = ProductId(new Product 
                         { 
                             ean = l.EAN, 
@@ -254,14 +258,18 @@ namespace ixraLio.Eksport.Interface.Status
             }
             catch (Exception ex)
             {
+                this.ErrMsg = ex.Message;
+                return false;
             }
+            return true;
         }
         #endregion
 
         /// <summary>
         /// Runs the optional steps in a fixed order: replace lines, write the document number into
         /// extra field 1, write the shortage note into admin comments, then change the status. A
-        /// failure in an earlier step only sets ErrMsg and does not stop the later steps.
+        /// failed line replacement returns false at once; a failure in a later field step only
+        /// sets ErrMsg and does not stop the steps after it.
         /// </summary>
         public bool Wyslij()
         {
@@ -269,7 +277,10 @@ namespace ixraLio.Eksport.Interface.Status
             {
                 if (Wejscie.Status.Lines != null && Wejscie.Status.Lines.Count > 0)
                 {
-                    ReplaceLines((int)Wejscie.Status.OrderId, Wejscie.Status.Lines, Wejscie.Status.ReplaceLinesWithRemove);
+                    if (!ReplaceLines((int)Wejscie.Status.OrderId, Wejscie.Status.Lines, Wejscie.Status.ReplaceLinesWithRemove))
+                    {
+                        return false;
+                    }
                 }
             }
             if (Wejscie.Status.Field1)

@@ -22,7 +22,7 @@ namespace ixraLio.Eksport.Interface.Status
         public output Wyjscie { get; set; }
         public input Wejscie { get; set; }
         public string ErrMsg { get; set; }
-        static int FirstCategories { get; set; }
+        int FirstCategories { get; set; }
         public List<EventLogHelper> evLog { get; set; }
         public BaseLinker2()
         {
@@ -110,8 +110,12 @@ namespace ixraLio.Eksport.Interface.Status
                 ConnStr = Wejscie.ConnStrEmo,
                 TimeOut = Wejscie.CzasPostoju
             }, "getInventoryPriceGroups", null);
-            // price_group is not checked for null, so a missing response throws here.
-            if (price_group.price_groups != null)
+            // A missing response keeps the default list and sets ErrMsg.
+            if (price_group == null)
+            {
+                this.ErrMsg = "Brak połączenie.";
+            }
+            else if (price_group.price_groups != null)
             {
                 foreach (var item in price_group.price_groups)
                 {
@@ -162,8 +166,8 @@ namespace ixraLio.Eksport.Interface.Status
             if (pi.Status == Produkt.BaseLinker2.SearchStatus.SEARCH_ERROR || pi.Status == Produkt.BaseLinker2.SearchStatus.SKU_DUPLICATION || pi.Status == Produkt.BaseLinker2.SearchStatus.SKU_DOES_NOT_EXISTS)
             {
                 Baselinker bas = new Baselinker();
-                // FirstCategories is static, so the first category id is fetched once and then
-                // shared by every instance for the rest of the process.
+                // FirstCategories belongs to this instance, so the first category id is fetched
+                // once per instance and then reused for its own warehouse.
                 if (FirstCategories == 0)
                 {
 
@@ -269,8 +273,8 @@ namespace ixraLio.Eksport.Interface.Status
                         foreach (var item in zamienniki)
                         {
                             // newLines is consumed front to back, one line per matched product; if
-                            // it runs out, line is null and the resulting exception is swallowed
-                            // by the catch below.
+                            // it runs out, line is null and the resulting exception is reported
+                            // through ErrMsg by the catch below.
                             Linia line = newLines.FirstOrDefault();
                             int produkt_id = ProductId(new AddOrder.Product
                             {
@@ -313,9 +317,9 @@ namespace ixraLio.Eksport.Interface.Status
                                 weight = item.erp.Waga,
                                 location = line.Lokalizacja
                             });
-                            if (x.status != "SUCCESS")
+                            if (x == null || x.status != "SUCCESS")
                             {
-
+                                this.ErrMsg = "Błąd podczas zmiany produktu zamówienia. Opis: " + x?.status;
                             }
                         }
                         // Lines left after the substitutions are appended as new order products;
@@ -365,9 +369,9 @@ namespace ixraLio.Eksport.Interface.Status
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                
+                this.ErrMsg = "Błąd podczas zamiany linii zamówienia. Opis: " + ex.Message;
             }
         }
 
@@ -380,7 +384,12 @@ namespace ixraLio.Eksport.Interface.Status
             // status are written after the order contents are final.
             if (Wejscie.Status.ReplaceLines && Wejscie.Status.Lines != null && Wejscie.Status.Lines.Count > 0)
             {
+                var bladPrzed = this.ErrMsg;
                 ReplaceLines((int)Wejscie.Status.OrderId, Wejscie.Status.Lines, Wejscie.Status.ReplaceLinesWithRemove);
+                if (!object.ReferenceEquals(this.ErrMsg, bladPrzed))
+                {
+                    return false;
+                }
             }
 
 
@@ -676,9 +685,8 @@ namespace ixraLio.Eksport.Interface.Status
                     ConnStr = Wejscie.ConnStrEmo,
                     TimeOut = Wejscie.CzasPostoju
                 }, "getInventoryExtraFields", new Input.getInventoryExtraFields { });
-                // A null response or status from the second call throws, and no exception is
-                // caught here.
-                if (request2.status.ToLower() == "success")
+                // A null response or status from the second call skips the inventory fields.
+                if (request2 != null && !string.IsNullOrEmpty(request2.status) && request2.status.ToLower() == "success")
                 {
                     // "Brak" with SKU "0" separates order fields from inventory fields and is
                     // added even when there are no inventory fields.

@@ -378,7 +378,15 @@ namespace ixraLio.Eksport.Interface.Status
                 {
                     // LastResponseBody is parsed as an Error only for the log text; the flag stays
                     // false whatever it contains.
-                    Error deserializeObject = JsonConvert.DeserializeObject<Error>(erpbox.LastResponseBody);
+                    Error deserializeObject = null;
+                    try
+                    {
+                        deserializeObject = JsonConvert.DeserializeObject<Error>(erpbox.LastResponseBody);
+                    }
+                    catch (Exception)
+                    {
+                        deserializeObject = null;
+                    }
                     string str9 = string.Empty;
                     if (deserializeObject != null && !string.IsNullOrWhiteSpace(deserializeObject.message))
                     {

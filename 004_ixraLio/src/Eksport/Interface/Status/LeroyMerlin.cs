@@ -66,9 +66,8 @@ namespace ixraLio.Eksport.Interface.Status
                 // A 200 with no body or no carriers array adds nothing; only 401 sets a message.
                 if (shop.LastStatusCode == 200 && response != null && response.carriers != null)
                 {
-                    // Numbering starts at 0, so the first carrier shares Id 0 with the no-handling
-                    // entry.
-                    int i = 0;
+                    // Numbering starts at 1, so Id 0 stays reserved for the no-handling entry.
+                    int i = 1;
                     lista.AddRange(response.carriers.Select(x => new ShopStatus(){ Id = i++, SKU = x.code, Name = x.label}));
                 }
                 else if (shop.LastStatusCode == 401)

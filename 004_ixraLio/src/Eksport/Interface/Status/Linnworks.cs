@@ -128,6 +128,12 @@ namespace ixraLio.Eksport.Interface.Status
                 }
                 else
                 {
+                    if (string.IsNullOrEmpty(Wejscie.Status.GUID))
+                    {
+                        ErrMsg = "Nie przekazano GUID zamówienia. Zmiana tagu w takim wypadku nie jest możliwa.";
+                        return false;
+                    }
+
                     var req = new Shops.Definitions.Linnworks.Request.Status.ChangeOrderTag
                     {
                         orderIds = JsonConvert.SerializeObject(new List<Guid> { new Guid(Wejscie.Status.GUID) }),
@@ -270,9 +276,9 @@ namespace ixraLio.Eksport.Interface.Status
             }
             catch (Exception e)
             {
-                // rez keeps the value it had when the exception was thrown, so the return value
-                // depends on how far the method got.
+                // Any exception is reported as a failure.
                 ErrMsg = "Bład podczas wysyłania statusu zamówienia. Opis:" + e.Message;
+                rez = false;
             }
 
             return rez;
@@ -293,7 +299,7 @@ namespace ixraLio.Eksport.Interface.Status
         /// </summary>
         public bool WyslijKoniec()
         {
-            if (Wejscie.Status.TagID > 0)
+            if (Wejscie.Status.TagID > 0 && !string.IsNullOrEmpty(Wejscie.Status.GUID))
             {
                 var req = new Shops.Definitions.Linnworks.Request.Status.ChangeOrderTag
                 {

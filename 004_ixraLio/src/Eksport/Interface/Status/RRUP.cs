@@ -112,8 +112,8 @@ namespace ixraLio.Eksport.Interface.Status
         /// Rewrites the order's product lines to match the ERP document. ERP lines already present
         /// with the same SKU and product id are left alone, lines marked as kit replacements
         /// overwrite the matching order rows, and the remaining lines are appended. Any exception
-        /// stops the rewrite part-way, with no error reported, so the order can be left partly
-        /// updated.
+        /// stops the rewrite part-way and is reported through ErrMsg, so the order can be left
+        /// partly updated.
         /// </summary>
         private void ReplaceLines(int id, List<Linia> Lines, bool removeLine)
         {
@@ -214,8 +214,9 @@ namespace ixraLio.Eksport.Interface.Status
                             weight = item2.baselinker.weight,
                             location = line.Lokalizacja
                         });
-                        if (status.status != "SUCCESS")
+                        if (status == null || status.status != "SUCCESS")
                         {
+                            ErrMsg = status?.error_message ?? "Brak odpowiedzi z serwisu";
                         }
                     }
                     // Appending happens only inside the kit branch, so when no kit rows match, the
@@ -260,15 +261,16 @@ namespace ixraLio.Eksport.Interface.Status
                     }
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                ErrMsg = ex.Message;
             }
         }
         /// <summary>
         /// Order of steps: lines first, then the document number, then the shortage note, then the
         /// status. This way the status change is the last thing the service sees. With BezStatusu
         /// the fields are written but the status is never changed, and the method returns true
-        /// whatever the earlier calls did.
+        /// whatever the field updates did. A failed line rewrite returns false before any other step.
         /// </summary>
         public bool Wyslij()
         {
@@ -276,7 +278,12 @@ namespace ixraLio.Eksport.Interface.Status
             // the order.
             if (Wejscie.Status.ReplaceLines && Wejscie.Status.Lines != null && Wejscie.Status.Lines.Count > 0)
             {
+                ErrMsg = null;
                 ReplaceLines((int)Wejscie.Status.OrderId, Wejscie.Status.Lines, Wejscie.Status.ReplaceLinesWithRemove);
+                if (ErrMsg != null)
+                {
+                    return false;
+                }
             }
             ixraLio.Eksport.Shops.RRUP rRUP = new ixraLio.Eksport.Shops.RRUP();
             if (Wejscie.Status.Field1)
@@ -321,8 +328,7 @@ namespace ixraLio.Eksport.Interface.Status
             return ZmienStatus();
         }
         /// <summary>
-        /// Returns false only when no response came back at all; a response carrying an error
-        /// status still counts as success here.
+        /// Returns false when no response came back or the response carries an error status.
         /// </summary>
         private bool ZmienStatus()
         {
@@ -333,10 +339,10 @@ namespace ixraLio.Eksport.Interface.Status
                 order_id = (int)Wejscie.Status.OrderId,
                 status_id = Wejscie.Status.Id
             });
-            if (status == null)
+            if (status == null || status.status?.ToLower() != "success")
             {
                 result = false;
-                ErrMsg = status?.error_message;
+                ErrMsg = status?.error_message ?? "Brak odpowiedzi z serwisu";
             }
             return result;
         }
@@ -350,9 +356,9 @@ namespace ixraLio.Eksport.Interface.Status
             result.Add(new ShopStatus { Id = 0, SKU = string.Empty, Name = "Brak obsługi" });
             ixraLio.Eksport.Shops.RRUP rRUP = new ixraLio.Eksport.Shops.RRUP();
             ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrderStatusList orderList = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrderStatusList>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "getOrderStatusList", null);
-            if (orderList == null)
+            if (orderList == null || orderList.statuses == null)
             {
-                ErrMsg = orderList?.error_message;
+                ErrMsg = orderList?.error_message ?? "Brak odpowiedzi z serwisu";
             }
             else
             {
@@ -467,9 +473,9 @@ namespace ixraLio.Eksport.Interface.Status
             List<ShopStatus> list = new List<ShopStatus>();
             ixraLio.Eksport.Shops.RRUP rRUP = new ixraLio.Eksport.Shops.RRUP();
             ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetFields getFields = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetFields>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "getOrderExtraFields", new ixraLio.Eksport.Shops.Definitions.Baselinker.Input.getOrderExtraFields());
-            // The status is compared case-insensitively. A null response throws here, because it
-            // is not checked first.
-            if (getFields.status.ToLower() == "success")
+            // The status is compared case-insensitively. A null response is reported through
+            // ErrMsg.
+            if (getFields != null && getFields.status?.ToLower() == "success")
             {
                 list = getFields.extra_fields.Select((ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetFields.Extra_Fields a) => new ShopStatus
                 {
@@ -488,7 +494,7 @@ namespace ixraLio.Eksport.Interface.Status
             }
             else
             {
-                ErrMsg = getFields.error_message;
+                ErrMsg = getFields?.error_message ?? "Brak odpowiedzi z serwisu";
             }
             return list;
         }

@@ -36,10 +36,11 @@ namespace ixraLio.Eksport.Interface.Status.Response.AtomStoreREST.GetShippings
         public Sunday sunday { get; set; }
         public bool map { get; set; }
         /// <summary>
-        /// Named with an underscore because "default" is reserved; unless the JSON name is mapped
-        /// elsewhere, a field called "default" will not bind here.
+        /// Named with an underscore because "default" is reserved; a field called "default" binds
+        /// through the @default property below.
         /// </summary>
         public bool _default { get; set; }
+        public bool @default { get { return _default; } set { _default = value; } }
         public bool no_calculation { get; set; }
         public bool full_address { get; set; }
         public bool multiplication { get; set; }

@@ -364,8 +364,8 @@ namespace ixraLio.Eksport.Interface.Status
             return ZmienStatus();
         }
         /// <summary>
-        /// Sets the order to Wejscie.Status.Id. Returns false only when the service gives no
-        /// result.
+        /// Sets the order to Wejscie.Status.Id. Returns false when the service gives no result
+        /// or returns an error message.
         /// </summary>
         bool ZmienStatus()
         {
@@ -384,10 +384,10 @@ namespace ixraLio.Eksport.Interface.Status
                     order_id = (int)Wejscie.Status.OrderId,
                     status_id = Wejscie.Status.Id
                 });
-            if (result == null)
+            if (result == null || !string.IsNullOrEmpty(result.error_message))
             {
                 pokaz = false;
-                ErrMsg = result?.error_message;
+                ErrMsg = result?.error_message ?? "Brak odpowiedzi z serwisu";
             }
             return pokaz;
         }
@@ -480,7 +480,7 @@ namespace ixraLio.Eksport.Interface.Status
                             ConnStr = Wejscie.ConnStrEmo,
                             TimeOut = Wejscie.CzasPostoju
                         }, "getJournalList", journalistReq);
-                        if (jurnalist != null)
+                        if (jurnalist != null && jurnalist.logs != null && jurnalist.logs.Any())
                         {
                             // LastLogId only moves forward, so the next call continues after the
                             // newest entry already read.
@@ -523,7 +523,7 @@ namespace ixraLio.Eksport.Interface.Status
                         if (jurnalist != null && jurnalist.logs != null && jurnalist.logs.Count() > 0)
                         {
                             var maxLogId = jurnalist.logs.Max(a => a.log_id);
-                            if (maxLogId > Wejscie.Status.LastLogId)
+                            if (Wejscie.Status.LastLogId == null || maxLogId > Wejscie.Status.LastLogId)
                             {
                                 Wejscie.Status.LastLogId = maxLogId;
                             }
@@ -565,7 +565,7 @@ namespace ixraLio.Eksport.Interface.Status
                 TimeOut = Wejscie.CzasPostoju
             }, "getOrderExtraFields", new Shops.Definitions.Baselinker.Input.getOrderExtraFields());
             // The status text is compared without regard to case.
-            if (result.status.ToLower() == "success")
+            if (result != null && result.status != null && result.status.ToLower() == "success")
             {
                 list = result.extra_fields.Select(a => new ShopStatus()
                 {
@@ -575,7 +575,7 @@ namespace ixraLio.Eksport.Interface.Status
                     SKU=a.extra_field_id.ToString()
                 }).ToList();
             }
-            else ErrMsg = result.error_message;
+            else ErrMsg = result?.error_message ?? "Brak odpowiedzi z serwisu";
             return list;
         }
 

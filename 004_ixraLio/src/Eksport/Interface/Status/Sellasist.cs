@@ -552,8 +552,8 @@ namespace ixraLio.Eksport.Interface.Status
                         // then fails, the line is gone from the order.
                         conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines/{liniaS.shop.id}", SendHelperREST.TypeREST.DELETE, null);
                         var result1 = conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines", SendHelperREST.TypeREST.POST, productz);
-                        if (result1.id <= 0)
-                        { }
+                        if (result1 == null || result1.id <= 0)
+                        { this.ErrMsg = "Błąd przy dodawaniu linii. Opis: " + conn.LastResponseBody; }
                     }
 
                     List<int> ids = new List<int>();
@@ -627,6 +627,11 @@ namespace ixraLio.Eksport.Interface.Status
                     if (Wejscie.Status.SetOrderOnlyInvoice == true) updatepdf.invoice = 1;
 
                     ixraLio.Eksport.Interface.Sellasist.Status.Response.GetNewPDF result = conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.GetNewPDF>($"orders/{Wejscie.Status.OrderId}", SendHelperREST.TypeREST.PUT, updatepdf);
+                    if (result == null || result.id.GetValueOrDefault() <= 0)
+                    {
+                        ErrMsg = "Błąd przy aktalizacji statusu. Opis: " + conn.LastResponseBody;
+                        return false;
+                    }
 
 
                 }
@@ -636,8 +641,8 @@ namespace ixraLio.Eksport.Interface.Status
             #endregion
 
             // When BezStatusu is true, ChangeStatus is skipped by short-circuit, so the order
-            // status is never changed and the method reports success even if the field update
-            // above failed. A PDF being present always forces this path.
+            // status is never changed; a failed field update above has already returned false.
+            // A PDF being present always forces this path.
             return Wejscie.Status.BezStatusu || ChangeStatus();
         }
 

@@ -104,6 +104,10 @@ namespace ixraLio.Eksport.Interface.Status
                         });
                     }
                 }
+                if (!string.IsNullOrWhiteSpace(api.ErrMsg))
+                {
+                    ErrMsg = "Błąd przy pobieraniu sposobów dostawy. Opis:" + api.ErrMsg;
+                }
                 api.ErrMsg = string.Empty;
             }
             catch (Exception e)
@@ -148,6 +152,10 @@ namespace ixraLio.Eksport.Interface.Status
                             Name = statusSelly.name
                         });
                     }
+                }
+                if (!string.IsNullOrWhiteSpace(api.ErrMsg))
+                {
+                    ErrMsg = "Błąd przy pobieraniu sposobów płatności. Opis:" + api.ErrMsg;
                 }
                 api.ErrMsg = string.Empty;
             }

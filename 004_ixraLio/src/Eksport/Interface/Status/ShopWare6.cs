@@ -313,7 +313,15 @@ namespace ixraLio.Eksport.Interface.Status
                     {
                         result = true;
                     }
-                    result = true;
+                    else if (evLog != null)
+                        evLog.Add(new EventLogHelper
+                        {
+                            ErrMsg = string.Format("Błąd podczas aktualizacji numeru dokumentu zamówienia. Kod: {0}", ws.LastStatusCode),
+                            ShopId = Wejscie.IdUstawienia,
+                            Type = EventType.Error,
+                            StackTrace = string.Empty,
+                            SKU = "Statusy"
+                        });
                 }
 
                 return result;

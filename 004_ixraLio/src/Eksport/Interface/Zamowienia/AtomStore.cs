@@ -280,7 +280,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     DateTime.TryParse(zamowienie.Data, out dataGuthy);
 
                     DateTime payDate;
-                    DateTime.TryParse(zamowienie.DataTransakcji, out payDate);
+                    if (!DateTime.TryParse(zamowienie.DataTransakcji, out payDate))
+                    {
+                        payDate = dataGuthy;
+                    }
 
                     decimal sumaNetto = 0;
                     // A net sum that fails to parse is 0.
@@ -315,7 +318,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // result.
                     invoice.invoice_address = adres.Ulica.ToString() ?? string.Empty;
                     invoice.invoice_city = adres.Miasto.ToString();
-                    invoice.invoice_company = adres.Company.ToString() ?? string.Empty;
+                    invoice.invoice_company = adres.Company ? adres.Nazwa : string.Empty;
                     invoice.invoice_postcode = adres.Kod.ToString();
                     invoice.invoice_country = adres.Kraj.ToString();
                     invoice.invoice_country_code = adres.Kraj.ToString();
@@ -414,14 +417,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         ErpId = 0,
                         invoice_address = dokAdres.Ulica.ToString(),
                         invoice_city = dokAdres.Miasto.ToString(),
-                        invoice_company = string.Format("{0}", dokAdres.Company),
+                        invoice_company = dokAdres.Company ? dokAdres.Nazwa : string.Empty,
                         invoice_postcode = dokAdres.Kod.ToString(),
                         invoice_country = dokAdres.Kraj.ToString(),
                         invoice_fullname = dokAdres.Nazwa.ToString(),
                         products = new Product[dok.Linie.Count],
                         OrderEmo = dok,
                         order_id = (int)dok.Id,
-                        payment_method = dok.PlatnoscTransakcja,
+                        payment_method = dok.PlatnoscTekst,
                         receipt_full_nr = string.Empty,
                         receipt_id = (int)dok.Id
                     };
@@ -570,9 +573,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         }
                         else
                         {
-                            // ToShortDateString follows the current culture, so the date text sent
-                            // to the shop depends on the machine's regional settings.
-                            lastUpdate = string.Format("{0} 00:00:00", DateTime.Now.AddDays(startId).ToShortDateString());
+                            // The date text sent to the shop is year-month-day, whatever the
+                            // machine's regional settings.
+                            lastUpdate = string.Format("{0} 00:00:00", DateTime.Now.AddDays(startId).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                         }
                     }
 
@@ -962,13 +965,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         dok_line.Nazwa = "Koszty dostawy";
                                         dok_line.Symbol = "Koszty Dostawy";
                                         // Net is derived from gross. Example: 24.60 at 23 gives
-                                        // 20.00. Quantity here is the shop's shippingQuantity, so
-                                        // Wartosc equals the gross cost regardless of that
-                                        // quantity.
+                                        // 20.00. Shipping is booked as one unit, so Wartosc
+                                        // equals the gross cost.
                                         dok_line.CenaNetto = Convert.ToDecimal(kosztyDostawy / (1 + tax / 100));
                                         dok_line.CenaBrutto = kosztyDostawy;
                                         dok_line.CenaZakupu = decimal.Zero;
-                                        dok_line.Ilosc = qty;
+                                        dok_line.Ilosc = decimal.One;
                                         dok_line.Wartosc = kosztyDostawy;
                                         dok_line.Vat = 0;
                                         dok_line.VatS = string.Format("{0}%", tax);
@@ -1081,7 +1083,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         }
                         else
                         {
-                            lastUpdate = string.Format("{0} 00:00:00", DateTime.Now.AddDays(startId).ToShortDateString());
+                            lastUpdate = string.Format("{0} 00:00:00", DateTime.Now.AddDays(startId).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                         }
                     }
                     if (Wejscie.Zam.Status != "0")
@@ -1374,10 +1376,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     if (order.paymentCOD == 1)
                                     {
                                         dok.CzyDostawaPobranie = "TAK";
-                                        // Relies on dok.Suma already being final. Moving the
+                                        // Relies on dok.Suma already being final, except with a
+                                        // coupon, where the paid order_sum is taken. Moving the
                                         // coupon and gift-card steps below this line would change
                                         // the cash-on-delivery amount.
-                                        dok.Dok_KwotaPobrania = dok.Suma;
+                                        dok.Dok_KwotaPobrania = kuponWar > decimal.Zero ? order.order_sum : dok.Suma;
                                     }
                                     else
                                     {
@@ -1662,8 +1665,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     dok_line.CenaNetto = Convert.ToDecimal(kosztyDostawy / (1 + tax / 100));
                                     dok_line.CenaBrutto = kosztyDostawy;
                                     dok_line.CenaZakupu = decimal.Zero;
-                                    // This path always books one unit of shipping.
-                                    // PobierzFakturyParagony uses shippingQuantity instead.
+                                    // This path always books one unit of shipping, as does
+                                    // PobierzFakturyParagony.
                                     dok_line.Ilosc = decimal.One;
                                     dok_line.Wartosc = kosztyDostawy;
                                     dok_line.Vat = 0;

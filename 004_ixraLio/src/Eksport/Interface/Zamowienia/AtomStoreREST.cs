@@ -18,6 +18,7 @@ using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -36,6 +37,20 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// Statusy
         /// </summary>
         private static List<ixraLio.Eksport.Interface.Status.ShopStatus> Statuses = null;
+        /// <summary>
+        /// Adres sklepu, dla którego wypełniono zasoby statyczne
+        /// </summary>
+        private static string xCacheUrl = null;
+
+        private static void ResetCacheForShop(string url)
+        {
+            if (xCacheUrl == url) return;
+            xKlienci?.Clear();
+            xShippings?.Clear();
+            xPayments?.Clear();
+            Statuses = null;
+            xCacheUrl = url;
+        }
         #endregion
 
         #region Users
@@ -112,9 +127,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             {
                 #region Pobieranie i sprawdzanie zasobów
 
+                ResetCacheForShop(Wejscie.Url);
                 // The client, shipping and payment lists are static and filled only when empty, so
-                // they are fetched once per process and shared by all instances. Entries added in
-                // the shop later are not seen until the process restarts.
+                // they are fetched once per shop and shared by all instances. Entries added in
+                // the shop later are not seen until the process restarts or another shop is handled.
                 if (ixraLio.Eksport.Interface.Zamowienia.AtomStoreREST.xKlienci == null || ixraLio.Eksport.Interface.Zamowienia.AtomStoreREST.xKlienci.Count == 0)
                 {
                     var xAll = conn.DoListRequest<GetClients, ixraLio.Eksport.Interface.Klient.Response.AtomStoreREST.GetClients.User>(url: $"users/index", type: ixraLio.Eksport.SendHelperREST.TypeREST.GET, maxLimit: 100, startPage: 1);
@@ -658,6 +674,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 conn.ErrMsg = string.Empty;
                 #region Pobranie danych
 
+                ResetCacheForShop(Wejscie.Url);
+
                 // Pobieranie i weryfikowanie zasobów
                 if (xShippings == null || xShippings.Count == 0)
                 {
@@ -1050,10 +1068,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             _doc.Adresy.Add(_NowyAdres);
 
             // Adres Platnika
+            _NowyAdres = JsonConvert.DeserializeObject<bralaVik.web.adres>(JsonConvert.SerializeObject(_NowyAdres));
             _NowyAdres.Typ = "2";
-            // The same adres instance is added twice, once with Typ "1" and once after Typ is set
-            // to "2"; both list entries reference one object, so both end up with Typ "2" unless
-            // the list or its consumer copies the object on Add.
+            // The payer entry is a copy of the customer address with Typ "2", so the Typ "1"
+            // entry keeps its own value.
             _doc.Adresy.Add(_NowyAdres);
         }
 
@@ -1061,9 +1079,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         {
             var _adresPlatnosci = zamowienie.payment_address;
 
-            // company is trimmed without a null check, so an order whose payment address has no
-            // company value throws here; Pobierz catches it and skips that order.
-            var _imieNazwiko = _adresPlatnosci.company.Trim().Split(' ');
+            // A missing company value is treated as empty, so the first and last name are used.
+            var _imieNazwiko = (_adresPlatnosci.company ?? string.Empty).Trim().Split(' ');
             var _imie = _adresPlatnosci.firstname.Trim();
             var _nazwisko = _adresPlatnosci.lastname.Trim();
             if (_imieNazwiko.Length > 1)
@@ -1096,8 +1113,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 _adedvTest = !string.IsNullOrWhiteSpace(_klient.username) ? _klient.username : _adresDostawy != null && !string.IsNullOrWhiteSpace(_adresDostawy.company) ? _adresDostawy.company : string.Format(@"{0} {1}", _adresDostawy.firstname.Trim(), _adresDostawy.lastname.Trim());
             }
             _doc.F_Mail = _klient != null && !string.IsNullOrWhiteSpace(_klient.email) ? _klient.email : string.Empty;
-            // id.Value throws if the user is present but has no id.
-            _doc.F_Id = (_klient == null || _klient.id.Value <= 0) ? 0 : _klient.id.Value;
+            // A user without an id gives 0.
+            _doc.F_Id = (_klient == null || _klient.id == null || _klient.id.Value <= 0) ? 0 : _klient.id.Value;
             _doc.F_REGON = string.Empty;
             _doc.F_Nazwa = _adedvTest;
             _doc.F_Telefon = _adresPlatnosci != null && !string.IsNullOrWhiteSpace(_adresPlatnosci.phone) ? _adresPlatnosci.phone.Trim() : string.Empty;
@@ -1133,9 +1150,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             }
             else
             {
-                // This branch reads shipping_method while it is null, so an order without a
-                // shipping method always throws here.
-                _doc.Dok_DostawaTekst = zamowienie.shipping_method.name;
+                // Without a shipping method no delivery text is set.
+                _doc.Dok_DostawaTekst = string.Empty;
             }
         }
 
@@ -1226,12 +1242,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     decimal xZaplaconeZamowienie = 0;
                     // Only payments with a transaction key are counted, and amounts with a decimal
-                    // comma are converted to a dot before parsing. That parse depends on the
-                    // current culture, so with a comma-decimal culture "12.50" may fail or parse
-                    // wrongly.
+                    // comma are converted to a dot before parsing. That parse uses the invariant
+                    // culture, so the result does not depend on the process culture.
                     if (!string.IsNullOrWhiteSpace(item.amount) && item.transaction != null && !string.IsNullOrWhiteSpace(item.transaction.key))
                     {
-                        decimal.TryParse(item.amount.Replace(",", "."), out xZaplaconeZamowienie);
+                        decimal.TryParse(item.amount.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out xZaplaconeZamowienie);
                     }
                     if (xZaplaconeZamowienie > 0m)
                         xSumaCalkowitaPlatnosci += xZaplaconeZamowienie;

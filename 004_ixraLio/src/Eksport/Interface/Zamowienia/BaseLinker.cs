@@ -575,7 +575,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             Nazwa = order.delivery_method,
                             Opis = order.delivery_method,
                             Symbol = string.Format("Wysyłka {0} %", maxVat),
-                            CenaNetto = order.delivery_price / (decimal)1.23,
+                            CenaNetto = order.delivery_price / ((decimal)1 + maxVat.Value / (decimal)100),
                             CenaBrutto = order.delivery_price,
                             CenaZakupu = 0,
                             Ilosc = 1,
@@ -653,8 +653,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         private void DodajAdresKlienta(dok erpDok, GetOrders.Order order)
         {
-            // The name split uses the delivery name, not the invoice name.
-            string[] splitedInvoicer = order.delivery_fullname.TrimStart().Split(' ');
+            // The name split uses the invoice name, falling back to the delivery name.
+            string[] splitedInvoicer = (string.IsNullOrWhiteSpace(order.invoice_fullname) ? order.delivery_fullname : order.invoice_fullname).TrimStart().Split(' ');
             string Imie = string.Empty;
             string Nazwisko = string.Empty;
             if (splitedInvoicer.Length > 1)
@@ -986,7 +986,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 }
                 if (response.orders.Count > 0)
                 {
-                    request.date_confirmed_from = response.orders.Max(t => t.date_confirmed);
+                    var maxConfirmed = response.orders.Max(t => t.date_confirmed);
+                    if (request.date_confirmed_from == maxConfirmed)
+                    {
+                        maxConfirmed++;
+                    }
+                    request.date_confirmed_from = maxConfirmed;
                     orders.AddRange(response.orders.Where(t => !orders.Any(s => t.order_id == s.order_id)));
                 }
             } while (response.orders.Count == 100);
@@ -1209,7 +1214,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     description = string.Empty,
                     description_extra1 = string.Empty,
                     description_extra2 = string.Empty,
-                    ean = Wejscie.Produkt.Wlasciwosci.p_kodkreskowy,
+                    ean = product.ean,
                     man_name = "Podlinker",
                     name = product.name,
                     price_netto = netto,
@@ -1266,8 +1271,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 }
 
                 DateTime dat = DateTime.Now;
-                // If DataRz does not parse, TryParse leaves the minimum DateTime value, not Now.
-                DateTime.TryParse(dok.DataRz, out dat);
+                // If DataRz does not parse, the current time is used.
+                if (!DateTime.TryParse(dok.DataRz, out dat)) dat = DateTime.Now;
 
                 bool exist = false;
 
@@ -1439,6 +1444,17 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             dok.KluczObcy = response2.order_id.ToString();
                             return true;
                         }
+                        else
+                        {
+                            this.evLog.Add(new EventLogHelper()
+                            {
+                                ErrMsg = string.Format("Nie dodano zamówienia do Sklepu BaseLinker, status: {0} {1}", response2.status, BaseLinkerConnector.ErrorMsg),
+                                ShopId = Wejscie.IdUstawienia,
+                                StackTrace = string.Empty,
+                                Type = EventType.Altert
+                            });
+                            return false;
+                        }
                     }
                     else
                     {
@@ -1467,6 +1483,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     StackTrace = e.StackTrace,
                     Type = EventType.Altert
                 });
+                ret = false;
             }
             return ret;
         }

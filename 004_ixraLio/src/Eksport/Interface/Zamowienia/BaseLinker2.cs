@@ -36,16 +36,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         private string Currency = string.Empty;
         /// <summary>
-        /// Static, so the first inventory category found is cached for every instance and every
-        /// shop in the process. A value of 0 means it has not been looked up yet.
+        /// Static, so the first inventory category found is cached for every instance, and looked
+        /// up again when the inventory changes. A value of 0 means it has not been looked up yet.
         /// </summary>
         static int FirstCategories;
+        static int FirstCategoriesInventory;
 
         /// <summary>
-        /// Static cache of shop statuses, filled on the first Export and never refreshed. All later
-        /// instances reuse the list from the first shop that filled it.
+        /// Static cache of shop statuses, filled on Export and refreshed when the shop changes.
+        /// Later instances for the same shop reuse the list.
         /// </summary>
         private static List<ixraLio.Eksport.Interface.Status.ShopStatus> Statuses;
+        private static object StatusesShopId;
         #endregion
 
         #region Metody (public | private)
@@ -454,9 +456,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     if (Wejscie.Zam.OrderPaymentsHistory)
                     {
                         var history = DownloadHistory(order.order_id);
-                        // history can be null when the request failed completely. Only the status
-                        // is checked here.
-                        if (history.status.ToLower() == "success")
+                        // history can be null when the request failed completely.
+                        if (history != null && history.status.ToLower() == "success")
                         {
                             if (history.payments?.Count() > 0)
                             {
@@ -959,7 +960,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             // Ordinary rates are turned into a fraction, so 23 becomes 0.23. VatW
                             // holds this fraction.
                             vat = orderLine.tax_rate / 100;
-                            vatString = $"{vat}%";
+                            vatString = $"{orderLine.tax_rate}%";
                             break;
                     }
 
@@ -1281,9 +1282,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             if (split.Length > 1)
             {
                 name = split[0].Trim();
-                // Replace removes every occurrence of the first word, even inside other words. For
-                // example, "A B C" gives first name "A" and surname "B C".
-                surname = string.Join(" ", split).Replace(name, string.Empty).Trim();
+                // The surname is every word after the first. For example, "A B C" gives first
+                // name "A" and surname "B C".
+                surname = string.Join(" ", split.Skip(1)).Trim();
             }
 
             erpDok.Adresy.Add(new bralaVik.web.adres
@@ -1327,7 +1328,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 Kraj = order.invoice_country_code,
                 Nazwa = (string.IsNullOrWhiteSpace(order.invoice_company) || string.IsNullOrWhiteSpace(order.invoice_nip)) ? order.invoice_fullname.Trim() : order.invoice_company.Trim(),
                 Id = erpDok.Id,
-                Company = string.IsNullOrWhiteSpace(order.invoice_company) ? true : false,
+                Company = string.IsNullOrWhiteSpace(order.invoice_company) ? false : true,
                 Dokument = erpDok.Numer,
                 Ulica = order.invoice_address,
                 Kod = order.invoice_postcode,
@@ -2247,8 +2248,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 // New products go into the first category of the inventory, which is cached in a
                 // static field.
-                if (FirstCategories == 0)
+                if (FirstCategories == 0 || FirstCategoriesInventory != (int)Wejscie.MagazynId)
                 {
+                    FirstCategories = 0;
+                    FirstCategoriesInventory = (int)Wejscie.MagazynId;
                     var inventories = baselinker.Send<Shops.Definitions.Baselinker.Output.GetInventoryCategories>(new Shops.Baselinker.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "getInventoryCategories", new Shops.Definitions.Baselinker.Input.GetInventoryCategories { inventory_id = (int)Wejscie.MagazynId });
                     if (inventories != null)
                     {
@@ -2266,7 +2269,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     category_id = FirstCategories,
                     inventory_id = Wejscie.MagazynId.ToString(),
-                    ean = Wejscie.Produkt.Wlasciwosci.p_kodkreskowy,
+                    ean = product.ean,
                     manufacturer_id = 0,
                     text_fields = textFields,
                     sku = product.sku,
@@ -2374,7 +2377,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 }
 
                 #region Pobranie listy dostępnych statusów
-                if (Statuses == null)
+                if (Statuses == null || !Equals(StatusesShopId, Wejscie.IdUstawienia))
                 {
                     var baseLinkerBase = new Interface.Status.BaseLinker2();
                     baseLinkerBase.Wejscie.Url = Wejscie.Url;
@@ -2383,6 +2386,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     baseLinkerBase.Wejscie.IdUstawienia = Wejscie.IdUstawienia;
 
                     Statuses = baseLinkerBase.GETstatus();
+                    StatusesShopId = Wejscie.IdUstawienia;
                 }
                 #endregion
 

@@ -400,7 +400,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     };
                                 }
 
-                                erpDok.F_NIP = !string.IsNullOrWhiteSpace(jeden.TaxID) ? jeden.TaxID : string.Empty;
+                                erpDok.F_NIP = !Wejscie.Zam.CzyZamienicNIPNaPusty && !string.IsNullOrWhiteSpace(jeden.TaxID) ? jeden.TaxID : string.Empty;
                                 // A payer resolved from PlatnikCompanyId replaces the NIP-only
                                 // payer set above. When the lookup returns null, the earlier value
                                 // stays.
@@ -723,8 +723,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     Produkt = 0,
                     Symbol = sku,
                     Nazwa = juz.name,
-                    CenaNetto = price / (decimal?)juz.quantity ?? 1,
-                    CenaBrutto = Math.Round(price_gros / (decimal?)juz.quantity ?? 1, 2),
+                    CenaNetto = price / (decimal)(juz.quantity ?? 1),
+                    CenaBrutto = Math.Round(price_gros / (decimal)(juz.quantity ?? 1), 2),
                     CenaZakupu = juz.priceBuy,
                     Opis = string.Empty,
                     Ilosc = juz.quantity ?? 1,

@@ -114,10 +114,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             if (order_id != null)
             {
                 // Single-order lookup strips trailing 's' from the action, so "GetOrders" calls
-                // "GetOrder" and "GetInvoices" calls "GetInvoice"; the result is added without a
-                // status check, so a failed lookup can add null to the list.
+                // "GetOrder" and "GetInvoices" calls "GetInvoice"; the result is added only when
+                // the lookup succeeds and returns an order.
                 CompanyOrderViewModel item = ELRALINOnlineShop.DoRequest<CompanyOrderViewModel>(string.Format("{0}?hash={1}&id={2}", action.TrimEnd('s'), Wejscie.Pwd, order_id), SendHelperREST.TypeREST.GET);
-                lCompanyOrders.Add(item);
+                if (ELRALINOnlineShop.LastStatusCode == 200 && item != null)
+                    lCompanyOrders.Add(item);
             }
             else
             {

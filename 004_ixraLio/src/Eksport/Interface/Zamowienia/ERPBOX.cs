@@ -441,8 +441,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     _ci.NumberFormat.NumberGroupSeparator = "";
 
 
-                    // Lines with price 0 or less are added as a blank Orderitem with default
-                    // values.
+                    // Lines with price 0 or less are not added to the order.
                     if (price > 0)
                     {
 
@@ -542,7 +541,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         }
 
                     }
-                    _produkty.Add(_produkt);
+                    if (price > 0) _produkty.Add(_produkt);
                     _idElement++;
                 }
 
@@ -613,8 +612,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 // With no separate house number, the last space-separated word of the street is
                 // taken as the number. Example: "Długa 5" gives street "Długa" and number "5".
-                // Replace removes every occurrence of that text, including any inside the street
-                // name.
+                // Only that trailing word is removed from the street.
                 if (string.IsNullOrEmpty(_adresKlienta.Numer))
                 {
                     if (_ulica.Contains(","))
@@ -626,7 +624,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     if (splittedAdress.Length > 1)
                     {
                         _numer = splittedAdress.LastOrDefault();
-                        _ulica = _ulica.Replace(_numer, string.Empty).Trim();
+                        _ulica = _ulica.Substring(0, _ulica.Length - _numer.Length).Trim();
                     }
                 }
 
@@ -644,7 +642,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     if (splittedAdress.Length > 1)
                     {
                         _numerDostawa = splittedAdress.LastOrDefault();
-                        _ulicaDostawa = _ulicaDostawa.Replace(_numerDostawa, string.Empty).Trim();
+                        _ulicaDostawa = _ulicaDostawa.Substring(0, _ulicaDostawa.Length - _numerDostawa.Length).Trim();
                     }
                 }
 
@@ -844,8 +842,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         }
                         else
                         {
-                            // Any other failure without a message text logs nothing and falls
-                            // through with _result still true.
+                            // A failure with a message text logs it with the field errors;
+                            // any other failure logs the response body and returns false.
                             if (addResponse != null && !string.IsNullOrWhiteSpace(addResponse.message))
                             {
                                 string _bladOpis = addResponse.message;
@@ -868,6 +866,13 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 return false;
                             }
 
+                            evLog.Add(new EventLogHelper()
+                            {
+                                ErrMsg = string.Format("Błąd podczas dodawania zamówienia {1} do Apilo. Kod: {2}. Opis: {0}", erpConn.LastResponseBody, dok.Numer, erpConn.LastStatusCode),
+                                ShopId = Wejscie.IdUstawienia,
+                                Type = EventType.Error
+                            });
+                            _result = false;
                         }
                     }
                 }
@@ -1728,14 +1733,13 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
             {
                 _imie = (splitedName[0].Trim());
-                // A repeated word such as "Anna Anna" keeps it as the surname instead of leaving
-                // it empty after Replace.
+                // A repeated word such as "Anna Anna" keeps it as the surname.
                 if (splitedName[0].Trim().ToLower() == splitedName[1].Trim().ToLower())
                 {
                     _nazwisko = (splitedName[1].Trim());
                 }
                 else
-                    _nazwisko = string.Join(" ", splitedName).Replace(_imie, string.Empty).Trim();
+                    _nazwisko = string.Join(" ", splitedName.Skip(1)).Trim();
             }
             _doc.Uzytkownik.Imie = _imie;
             _doc.Uzytkownik.Nazwisko = _nazwisko;
@@ -2078,9 +2082,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 _prodInfo.EAN = !string.IsNullOrWhiteSpace(_prod.ean) ? _prod.ean : string.Empty;
                 _prodInfo.Wartosc = _prodInfo.CenaBrutto * (decimal)_prodInfo.Ilosc;
                 decimal maxWartoscVat = 23;
-                // VatS is still empty on a new line, so this branch always runs and sets VAT to 23
-                // regardless of the item's tax, while maxWartoscVat stays 23.
-                if (string.IsNullOrWhiteSpace(_prodInfo.VatS))
+                // Without an item tax the VAT defaults to 23; otherwise the item's tax is used.
+                if (string.IsNullOrWhiteSpace(_prod.tax))
                 {
                     _prodInfo.Vat = 0;
                     _prodInfo.VatS = "23";

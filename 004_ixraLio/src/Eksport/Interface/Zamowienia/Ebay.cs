@@ -597,7 +597,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // Net prices assume 23% VAT for every line. Example: 33.33 / 1.23 gives 27.10.
                 decimal cenaNettoUnit = Math.Round(unitDisp / 1.23m, 2);
                 decimal wartoscBrutto = valueSource;                      // NIE przemnażaj ponownie!
-                decimal wartoscNetto; wartoscNetto = valueSource;
+                decimal wartoscNetto; wartoscNetto = Math.Round(valueSource / 1.23m, 2, MidpointRounding.AwayFromZero);
 
                 // Each line with a marketplace ID overwrites the document source, so the last such
                 // line wins.

@@ -143,6 +143,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 };
 
                 int orderCount = 0;
+                HashSet<string> wczytaneZamowienia = new HashSet<string>();
 
                 do
                 {
@@ -168,6 +169,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                         foreach (Order order in orders)
                         {
+                            if (!wczytaneZamowienia.Add(order.id))
+                            {
+                                continue;
+                            }
+
                             #region check exists
 
                             ixraLio.Eksport.Interface.Documents.ItIsOrder orderEMO = Check(order.id.ToString(), this.Wejscie.Zam.CheckERPNumber

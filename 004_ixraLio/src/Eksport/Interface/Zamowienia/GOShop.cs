@@ -5,6 +5,7 @@ using ixraLio.Eksport.Interface.Documents;
 using ixraLio.objekty;
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Xml;
 using ixraLio.pl.goshop.emo.www;
 
@@ -113,9 +114,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     Wyjscie.xmlDoc = new XmlDocument();
                     // Whitespace inside order fields is kept as the service sent it.
                     Wyjscie.xmlDoc.PreserveWhitespace = true;
-                    // Every "&" is escaped, including ones already written as entities, so "&amp;"
-                    // in the response becomes "&amp;amp;" and loads as literal "&amp;" text.
-                    xmlString = xmlString.Replace("&", "&amp;");
+                    // Only a bare "&" is escaped; ones already written as entities are kept as sent.
+                    xmlString = Regex.Replace(xmlString, "&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-fA-F]+);)", "&amp;");
                     Wyjscie.xmlDoc.LoadXml(zleZnaki.XmlString(xmlString.Trim()));
                     //DODANIE ZAMOWIEN DO LISTY WYJSCIOWEJ
                     Wyjscie.ListaZam = Serializacja.Zam(Wyjscie.xmlDoc);

@@ -238,7 +238,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 // An order already known locally or in the ERP is skipped, unless
                                 // an explicit start date is configured. In that case it is built
                                 // again, and its existing id goes into KluczObcy.
-                                if (dokument.Id == 0 || Wejscie.Zam.Data != "0")
+                                if (dokument.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                                 {
                                     // A failure on one order is logged with that order's number,
                                     // and the remaining orders are still processed.
@@ -312,7 +312,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                             {
                                                 if(!string.IsNullOrEmpty(pickpoint.id))
                                                 {
-                                                    if(pickpoint.type.ToLower() == "mellera")
+                                                    if(pickpoint.type?.ToLower() == "mellera")
                                                     {
                                                         doc.Dok_Paczkomat = pickpoint.id;
                                                     }

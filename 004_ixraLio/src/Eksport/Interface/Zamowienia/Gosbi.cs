@@ -136,9 +136,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // and colons.
                 string str1 = HttpUtility.UrlEncode(dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 dateTime = DateTime.Now;
-                // The end is only today's date, in the current culture's short date format, with
-                // no time part.
-                string str2 = dateTime.ToShortDateString();
+                // The end is only today's date in the "yyyy-MM-dd" form, URL-encoded like the start,
+                // with no time part.
+                string str2 = HttpUtility.UrlEncode(dateTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
                 // ErrMsg is static and shared. It is cleared before each request so that a message
                 // left by an earlier call does not block the success check below.
                 GosbiShop.ErrMsg = string.Empty;
@@ -260,7 +260,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 return;
             // The name is split on single spaces. One word leaves both first and last name empty.
             // "Jan Maria Kowal" gives "Jan" and "Maria Kowal".
-            string[] strArray1 = xOrder.customer.contact_name.Trim().Split(' ');
+            string[] strArray1 = (xOrder.customer.contact_name ?? string.Empty).Trim().Split(' ');
             string str = string.Empty;
             string str1 = string.Empty;
             if (strArray1.Length > 1)

@@ -616,7 +616,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             // The delivery address (type "3") is added only for a courier other than personal
             // pickup and when the zip and street are not empty strings. A null zip or street
             // passes this test. When the address is added, its phone replaces the billing phone.
-            if (o.orderDetails.dispatch.courierName != "Odbiór osobisty" && o.clientResult.clientDeliveryAddress.clientDeliveryAddressZipCode != String.Empty && o.clientResult.clientDeliveryAddress.clientDeliveryAddressStreet != String.Empty)
+            if (o.orderDetails.dispatch.courierName != "Odbiór osobisty" && o.clientResult.clientDeliveryAddress != null && o.clientResult.clientDeliveryAddress.clientDeliveryAddressZipCode != String.Empty && o.clientResult.clientDeliveryAddress.clientDeliveryAddressStreet != String.Empty)
             {
                 doc.F_Telefon = o.clientResult.clientDeliveryAddress.clientDeliveryAddressPhone1;
                 doc.Adresy.Add(new adres()
@@ -658,12 +658,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 }
             }
             // The source id is appended only when OrderSourceId is enabled, e.g. "allegro-5".
-            // orderSourceResults is not null-checked here, unlike the document-number check above.
-            if (this.Wejscie.Zam.OrderSourceId && !String.IsNullOrEmpty(o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName))
+            // orderSourceResults is null-checked here, as in the document-number check above.
+            if (this.Wejscie.Zam.OrderSourceId && !String.IsNullOrEmpty(o.orderDetails?.orderSourceResults?.orderSourceDetails?.orderSourceName))
             {
                 doc.ZrodloDokumentu = string.Format("{0}-{1}", o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName, o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceId);
             }
-            else if (!String.IsNullOrEmpty(o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName))
+            else if (!String.IsNullOrEmpty(o.orderDetails?.orderSourceResults?.orderSourceDetails?.orderSourceName))
             {
                 doc.ZrodloDokumentu = o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName;
             }
@@ -941,7 +941,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 foreach (var o in downloadOrders)
                 {
                     var check = this.Check(o.orderSerialNumber.ToString(), this.Wejscie.Zam.CheckERPNumber, this.Wejscie.Zam.OrderPrefix);
-                    if (check.Id == 0 || this.Wejscie.Zam.Data != "0")
+                    if (check.Id == 0 || (this.Wejscie.Zam.Data != string.Empty && this.Wejscie.Zam.Data != "0"))
                     {
                         var order = GetOrderId(o, statusy);
 

@@ -421,7 +421,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             // Links the document to the order record Check returned, or to 0 when none was found.
             erpDok.KluczObcy = subiektOrderId.ToString();
             erpDok.Waluta = "PLN";
-            erpDok.Uwaga = string.Empty;
+            erpDok.Uwaga = erpDok.Uwaga ?? string.Empty;
             erpDok.Dok_NumerPrzesylki = string.Empty;
             erpDok.KGO = string.Empty;
             erpDok.Dok_DostawaTekst = x.shipping_type_label;
@@ -483,11 +483,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             // billing has none; otherwise it goes to the second phone.
             erpDok.F_Telefon = !string.IsNullOrWhiteSpace(x.customer.billing_address.phone) ? x.customer.billing_address.phone : string.Empty;
 
-            if(string.IsNullOrWhiteSpace(erpDok.F_Telefon))
+            if(string.IsNullOrWhiteSpace(erpDok.F_Telefon) && x.customer.shipping_address != null)
             {
                 erpDok.F_Telefon = !string.IsNullOrWhiteSpace(x.customer.shipping_address.phone) ? x.customer.shipping_address.phone : string.Empty;
             }
-            else if(!string.IsNullOrWhiteSpace(x.customer.shipping_address.phone))
+            else if(x.customer.shipping_address != null && !string.IsNullOrWhiteSpace(x.customer.shipping_address.phone))
             {
                 erpDok.F_Telefon2 =!string.IsNullOrWhiteSpace(x.customer.shipping_address.phone) ? x.customer.shipping_address.phone : string.Empty;
             }

@@ -9,6 +9,7 @@ using ixraLio.Eksport.Shops;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 using Zestaw = bralaVik.web.Zestaw;
@@ -145,7 +146,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia {
                     // Filter groups in the search criteria are combined with AND. This query
                     // returns orders created after orderDate in this one store.
                     string apiAdr = "orders?searchCriteria[filterGroups][0][filters][0][field]=created_at" +
-                        "&searchCriteria[filterGroups][0][filters][0][value]=" + orderDate.ToShortDateString() +
+                        "&searchCriteria[filterGroups][0][filters][0][value]=" + orderDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) +
                         "&searchCriteria[filterGroups][0][filters][0][conditionType]=gt" +
                         "&searchCriteria[filterGroups][1][filters][0][field]=store_id" +
                         "&searchCriteria[filterGroups][1][filters][0][value]=" + id.ToString() +
@@ -619,7 +620,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia {
                                                                     if (p.sku.Length > 20) {
                                                                         Int32.TryParse(xCecha.value.ToString(), out v2);
                                                                     }
-                                                                } else if (xCecha.attribute_code.ToLower() == cecha.Nazwa2.ToLower()) {
+                                                                } else if (cecha.Nazwa2 != null && xCecha.attribute_code.ToLower() == cecha.Nazwa2.ToLower()) {
                                                                     int v1 = 0;
                                                                     Int32.TryParse(xCecha.value.ToString(), out v1);
                                                                     var xVal = sCecha.options.ToList().Where(a => a.value == v1).FirstOrDefault();

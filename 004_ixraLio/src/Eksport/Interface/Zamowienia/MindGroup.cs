@@ -347,6 +347,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             }
 
                             dok_.Linie.Add(dokt_);
+                            i++;
                         }
 
                         // A delivery line is added only for a positive delivery cost. Zero or

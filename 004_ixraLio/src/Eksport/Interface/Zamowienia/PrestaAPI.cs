@@ -7,6 +7,7 @@ using ixraLio.Eksport.Shops.Definitions.PrestaShopREST.belneVio;
 using ixraLio.Helpers;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using cw = ixraLio.dowolne.krotka2<int?, int?>;
@@ -215,7 +216,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             }
             else
             {
-                filtr += string.Format("&filter[date_add]=>[{0}]&date=1", DateTime.Now.AddDays(daysBefore).ToShortDateString());
+                filtr += string.Format("&filter[date_add]=>[{0}]&date=1", DateTime.Now.AddDays(daysBefore).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             }
             // Status "0" or empty means no state filter, so orders in every state are fetched.
             if (Wejscie.Zam.Status != string.Empty && Wejscie.Zam.Status != "0")
@@ -269,7 +270,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // An order passes when Check reports no earlier import (Id 0), or whenever an
                     // explicit start date is configured. In the second case the earlier ERP id is
                     // still carried through as the foreign key.
-                    if (isOrder.Id == 0 || Wejscie.Zam.Data != "0")
+                    if (isOrder.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                     {
                         #region pobieranie obiektu zamówienia
                         //Pobieranie zamówienia (objekt typu prestashop)
@@ -726,12 +727,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         dok_Line.JM = 0;
                         dok_Line.Jms = "szt.";
 
-                        if (customOrder != null && customOrder.order != null)
+                        // A line takes the extra data only when it has a product with the same
+                        // product and combination ids. Otherwise the shop's own prices are used.
+                        ordersOrderProduct _ordersOrderProduct = customOrder != null && customOrder.order != null ? customOrder.order.products.Where(a => a.productID == p.product_id && a.combinationID == p.product_attribute_id).FirstOrDefault() : null;
+                        if (_ordersOrderProduct != null)
                         {
-                            // A line is changed only when the extra data has a product with the
-                            // same product and combination ids. Otherwise the values set above
-                            // stay.
-                            ordersOrderProduct _ordersOrderProduct = customOrder.order.products.Where(a => a.productID == p.product_id && a.combinationID == p.product_attribute_id).FirstOrDefault();
                             if (_ordersOrderProduct != null)
                             {
                                 vat = _ordersOrderProduct.tax;

@@ -716,6 +716,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         StackTrace = string.Empty,
                                         Type = EventType.Error
                                     });
+                                    offset += 100;
                                     continue;
                                 }
 
@@ -1549,8 +1550,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         /// <summary>
         /// Builds one "orders_id" parameter listing count consecutive ids joined by "|". For
-        /// example, startId 100 and count 3 give "100|101|102", and startId is set to 102, the last
-        /// id listed.
+        /// example, startId 100 and count 3 give "100|101|102", and startId is set to 103, the first
+        /// id after those listed.
         /// </summary>
         private List<Dictionary<string, string>> GenerateNumbersList(ref long startId, int count)
         {
@@ -1561,7 +1562,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 numbers.Add($"{startId + i}");
             }
             dataModel.Add("orders_id", string.Join("|", numbers));
-            startId = (startId+count)-1;
+            startId = startId + count;
             return new List<Dictionary<string, string>>() { dataModel };
         }
 

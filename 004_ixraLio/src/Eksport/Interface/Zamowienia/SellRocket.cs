@@ -876,7 +876,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         Nazwa = order.delivery_method,
                         Opis = order.delivery_method,
                         Symbol = string.Format("Koszty Dostawy {0}", vatRate),
-                        CenaNetto = order.delivery_price / 1.23M,
+                        CenaNetto = order.delivery_price / (1.0m + (vatRate.Value / 100)),
                         CenaBrutto = order.delivery_price,
                         CenaZakupu = decimal.Zero,
                         Ilosc = decimal.One,
@@ -963,7 +963,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 Kraj = order.invoice_country_code,
                 Nazwa = (string.IsNullOrWhiteSpace(order.invoice_company) || string.IsNullOrWhiteSpace(order.invoice_nip)) ? order.invoice_fullname : order.invoice_company,
                 Id = erpDok.Id,
-                Company = (string.IsNullOrWhiteSpace(order.invoice_company)) ? true : false,
+                Company = (string.IsNullOrWhiteSpace(order.invoice_company)) ? false : true,
                 Dokument = erpDok.Numer,
                 Ulica = order.invoice_address,
                 Kod = order.invoice_postcode,
@@ -1012,7 +1012,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 Id = erpDok.Id,
                 Dokument = erpDok.Numer,
                 Nazwa = (string.IsNullOrWhiteSpace(order.invoice_company)) ? order.invoice_fullname : order.invoice_company,
-                Company = (string.IsNullOrWhiteSpace(order.invoice_company)) ? true : false,
+                Company = (string.IsNullOrWhiteSpace(order.invoice_company)) ? false : true,
                 Kraj = order.invoice_country_code,
                 Ulica = order.invoice_address,
                 Kod = order.invoice_postcode,
@@ -1809,7 +1809,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     category_id = FirstCategories,
                     inventory_id = Wejscie.MagazynId.ToString(),
-                    ean = Wejscie.Produkt.Wlasciwosci.p_kodkreskowy,
+                    ean = product.ean,
                     manufacturer_id = 0,
                     text_fields = name,
                     sku = product.sku,
@@ -2255,7 +2255,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                     // Existing products are read from searchOrder, the lookup done earlier, not
                     // from the getOrders call just above, whose result is discarded.
-                    var products = searchOrder.orders.FirstOrDefault().products.ToList();
+                    var products = searchOrder.orders.FirstOrDefault(a => a.order_id == ids).products.ToList();
                     var regularErpLines = dok.Linie.Cast<bralaVik.web.dok_line>().ToList();
                     // Hub products are matched to ERP lines by SKU. A match is updated when the
                     // price, quantity, weight, rate or location differs. A hub product with no

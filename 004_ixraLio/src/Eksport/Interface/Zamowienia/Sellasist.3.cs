@@ -389,7 +389,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 }
                 else
                 {
-                    var error = JsonConvert.DeserializeObject<Interface.Zamowienia.Response.Sellasist.Error>(sr.LastResponseBody);
+                    var error = TryParseError(sr.LastResponseBody);
                     if (error != null)
                     {
                         evLog.Add(new bralaVik.Helpers.New.EventLogHelper
@@ -516,7 +516,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             }
                             else
                             {
-                                var error = JsonConvert.DeserializeObject<Interface.Zamowienia.Response.Sellasist.Error>(sr.LastResponseBody);
+                                var error = TryParseError(sr.LastResponseBody);
                                 if (error != null)
                                 {
                                     evLog.Add(new bralaVik.Helpers.New.EventLogHelper
@@ -566,7 +566,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     }
                     else
                     {
-                        var error = JsonConvert.DeserializeObject<Interface.Zamowienia.Response.Sellasist.Error>(sr.LastResponseBody);
+                        var error = TryParseError(sr.LastResponseBody);
                         if (error != null)
                         {
                             // A 404 reply whose error text is exactly "No records found" is the
@@ -681,6 +681,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         private static void UpdateMapDocIssue(string ConnStrEmo, string Url, long InvoiceId, int TypeDoc, ref string errMsg)
         {
+        }
+
+        private static Interface.Zamowienia.Response.Sellasist.Error TryParseError(string body)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<Interface.Zamowienia.Response.Sellasist.Error>(body);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
     }
 }

@@ -162,6 +162,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     }
                     else
                     {
+                        xdataOd = DateTime.Now;
                         if (ileDni != null)
                         {
                             // Example: ileDni = 3 on the 10th gives the 7th at midnight.
@@ -328,9 +329,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                         // When order ids were given and the map held a row for each of them, the
                         // map alone answers the call and the platform listing is skipped. The
-                        // check compares counts only, so a map holding several invoices for one
-                        // order can match the count while another order is still missing.
-                        if (czyByloIdZam && dok.Count == Wejscie.Zam.OneOrderIDs.Count)
+                        // check requires at least one map row for every requested order.
+                        if (czyByloIdZam && Wejscie.Zam.OneOrderIDs.All(id => dok.Any(d => d.OrderId == id)))
                         {
                             return getInvoice;
                         }
@@ -389,7 +389,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 {
                                     if (xisInDb != null)
                                     {
-                                        if (Wejscie.Zam.OneOrderIDs.Contains((int)xisInDb.OrderId.Value) == false)
+                                        if (Wejscie.Zam.OneOrderIDs.Contains((int)xisInDb.OrderId.GetValueOrDefault()) == false)
                                         {
                                             continue;
                                         }

@@ -119,7 +119,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 // still goes through PobierzId.
                                 if (xRec != null)
                                 {
-                                    var order = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(doc.OrderJSON);
+                                    var order = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(doc.OrderJSON) ?? new Response.Sellasist.OrderID.Order();
                                     docInv = PobierzId((int)doc.OrderId.GetValueOrDefault(), ref order);
 
                                     xRec.EmoOrder = docInv;
@@ -234,9 +234,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                             continue;
                                     }
 
-                                    if (invErp != null)
-                                        continue;
                                 }
+
+                                if (invErp != null)
+                                    continue;
 
                                 docInv = null;
                                 if (mapInvoice != null && !string.IsNullOrEmpty(mapInvoice.DocumentJSON))
@@ -246,7 +247,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                                 if (xRec != null)
                                 {
-                                    var order = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(mapInvoice.OrderJSON);
+                                    var order = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(mapInvoice.OrderJSON) ?? new Response.Sellasist.OrderID.Order();
                                     docInv =PobierzId((int)mapInvoice.OrderId.GetValueOrDefault(), ref order);
 
                                     xRec.EmoOrder = docInv;
@@ -480,7 +481,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                                     foreach (var pay in sellasist_order.payments.Where(a => !string.IsNullOrEmpty(a.payment_data)))
                                     {
-                                        _erpOrder.PlatnoscTransakcja = string.Format("{0}{1}", pay.payment_data, _sep);
+                                        _erpOrder.PlatnoscTransakcja = string.Format("{0}{1}{2}", _erpOrder.PlatnoscTransakcja, string.IsNullOrEmpty(_erpOrder.PlatnoscTransakcja) ? string.Empty : _sep, pay.payment_data);
                                     }
                                 }
 

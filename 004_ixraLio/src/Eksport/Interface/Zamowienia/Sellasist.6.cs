@@ -121,12 +121,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         separator = string.Empty;
                                     }
 
+                                    var transakcje = new List<string>();
                                     foreach (Payment1 platnosc in Order.payments.Where(a => !string.IsNullOrEmpty(a.payment_data)))
                                     {
-                                        // Each iteration overwrites PlatnoscTransakcja, so only
-                                        // the last non-empty payment_data survives. With more than
-                                        // one payment, it keeps a trailing comma, e.g. "abc,".
-                                        erpDok.PlatnoscTransakcja = string.Format("{0}{1}", platnosc.payment_data, separator);
+                                        // Every non-empty payment_data is collected and joined
+                                        // with the separator, e.g. "abc,def".
+                                        transakcje.Add(platnosc.payment_data);
+                                    }
+                                    if (transakcje.Count > 0)
+                                    {
+                                        erpDok.PlatnoscTransakcja = string.Join(separator, transakcje);
                                     }
                                 }
 

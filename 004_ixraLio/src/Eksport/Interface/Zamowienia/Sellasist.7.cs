@@ -72,6 +72,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         CenaBrutto = (decimal)order.shipment.total,
                         CenaZakupu = 0m,
                         Ilosc = 1.0m,
+                        CzyUsluga = true,
                         Vat = 0,
                         VatS = "23%",
                         VatW = 0.23m,
@@ -313,7 +314,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                     // A catalog number such as "A+B+C" becomes a bundle with one unit of each
                     // part.
-                    if (Wejscie.Zam.KompletPlus && orderLine.catalog_number.Contains("+"))
+                    if (Wejscie.Zam.KompletPlus && orderLine.catalog_number != null && orderLine.catalog_number.Contains("+"))
                     {
                         string[] catalog_numbers = orderLine.catalog_number.Split('+');
 

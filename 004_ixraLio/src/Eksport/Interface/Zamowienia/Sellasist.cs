@@ -136,7 +136,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         ean = string.Empty,
                         name = product.Name,
                         quantity = product.Quantity ?? 0,
-                        price_brutto = product.ReturnValue.Value,
+                        price_brutto = product.ReturnValue ?? 0,
                         price_netto = _NetValue,
                         sku = string.Empty,
                         tax_rate = product.Vat,

@@ -88,20 +88,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.New
         public Item1[] items { get; set; }
     }
 
-    /// <summary>
-    /// Several money fields here are int, not decimal; a fractional JSON value for them cannot be
-    /// read into an int and fails deserialisation.
-    /// </summary>
     public class Item1
     {
-        public int amount_refunded { get; set; }
-        public int base_amount_refunded { get; set; }
+        public decimal amount_refunded { get; set; }
+        public decimal base_amount_refunded { get; set; }
         public decimal base_discount_amount { get; set; }
         public decimal base_discount_invoiced { get; set; }
         public decimal base_discount_tax_compensation_amount { get; set; }
-        public int base_original_price { get; set; }
+        public decimal base_original_price { get; set; }
         public decimal base_price { get; set; }
-        public int base_price_incl_tax { get; set; }
+        public decimal base_price_incl_tax { get; set; }
         public decimal base_row_invoiced { get; set; }
         public decimal base_row_total { get; set; }
         public decimal base_row_total_incl_tax { get; set; }
@@ -122,7 +118,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.New
         public string name { get; set; }
         public int no_discount { get; set; }
         public int order_id { get; set; }
-        public int original_price { get; set; }
+        public decimal original_price { get; set; }
         public Nullable<decimal> price { get; set; }
         public Nullable<decimal> price_incl_tax { get; set; }
         public int product_id { get; set; }
@@ -191,14 +187,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.New
     /// </summary>
     public class Parent_Item
     {
-        public int amount_refunded { get; set; }
-        public int base_amount_refunded { get; set; }
+        public decimal amount_refunded { get; set; }
+        public decimal base_amount_refunded { get; set; }
         public decimal base_discount_amount { get; set; }
         public decimal base_discount_invoiced { get; set; }
         public decimal base_discount_tax_compensation_amount { get; set; }
-        public int base_original_price { get; set; }
+        public decimal base_original_price { get; set; }
         public decimal base_price { get; set; }
-        public int base_price_incl_tax { get; set; }
+        public decimal base_price_incl_tax { get; set; }
         public decimal base_row_invoiced { get; set; }
         public decimal base_row_total { get; set; }
         public decimal base_row_total_incl_tax { get; set; }
@@ -216,7 +212,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Serialize.Magento.JSON.New
         public string name { get; set; }
         public int no_discount { get; set; }
         public int order_id { get; set; }
-        public int original_price { get; set; }
+        public decimal original_price { get; set; }
         public Nullable<decimal> price { get; set; }
         public Nullable<decimal> price_incl_tax { get; set; }
         public int product_id { get; set; }

@@ -581,7 +581,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         // private note after this fixed phrase; each number that
                                         // parses is fetched until one yields an auction id, and
                                         // its deal_id becomes the document number.
-                                        var nry = xOrder.notes_priv.Replace("Zamówienie powstało z połączenia zamówień o numerach", string.Empty).Split(',');
+                                        var nry = (xOrder.notes_priv ?? string.Empty).Replace("Zamówienie powstało z połączenia zamówień o numerach", string.Empty).Split(',');
                                         if (nry.Length > 0)
                                         {
                                             foreach (var oId in nry)
@@ -597,7 +597,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                                             long.TryParse(ord1.auction?.real_auction_id, out nrAukcji);
                                                             xDok.Nr_aukcji = nrAukcji;
                                                         }
-                                                        xDok.Numer = ord1.auction.deal_id;
+                                                        xDok.Numer = ord1.auction?.deal_id;
                                                         if (xDok.Nr_aukcji > 0)
                                                             break;
                                                     }
@@ -916,10 +916,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 xLine.Ilosc = p.quantity;
                                 xLine.Wartosc = xLine.CenaBrutto * xLine.Ilosc;
                                 var vatStawka = 23.00m;
-                                // A fresh dok_line has no VatS here, so this branch always runs
-                                // and every product line gets a 23 percent rate; the branch that
-                                // reads p.tax is only reached if dok_line fills VatS itself.
-                                if (string.IsNullOrWhiteSpace(xLine.VatS))
+                                // A product line with no tax name gets a 23 percent rate;
+                                // otherwise the rate from p.tax is used.
+                                if (string.IsNullOrWhiteSpace(p.tax))
                                 {
                                     xLine.Vat = 0;
                                     xLine.VatS = "23";

@@ -170,9 +170,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     {
                         var id = x.Id;
                         // An order is mapped when the duplicate check finds no match (Id 0), or
-                        // whenever the configured date is anything other than "0"; in the second
-                        // case already imported orders are mapped again.
-                        if (Check(x.Id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, id).Id == 0 || (Wejscie.Zam.Data != "0"))
+                        // whenever the configured date is anything other than empty or "0"; in the
+                        // second case already imported orders are mapped again.
+                        if (Check(x.Id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, id).Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                         {
                             bralaVik.web.dok dok = MapShopifyOrderToDok(x, Conn, Wejscie.Zam.PresentmentCurrency);
 
@@ -592,11 +592,13 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 gateway = string.Join(",", xOrder.PaymentGatewayNames);
             dok.PlatnoscTekst = gateway;
             // Cash on delivery is detected by "cod" appearing anywhere in the gateway names,
-            // ignoring case. The amount to collect is Suma minus the amount already paid.
+            // ignoring case. The amount to collect is the total after discount minus the amount
+            // already paid.
             if (!string.IsNullOrWhiteSpace(gateway) && gateway.ToLowerInvariant().Contains("cod"))
             {
                 dok.CzyDostawaPobranie = "Tak";
-                dok.Dok_KwotaPobrania = dok.Suma - dok.Dok_Zaplacono;
+                decimal doZaplaty = firmaWZamowienie ? Math.Round(xOrder.TotalPriceSet.PresentmentMoney.Amount.Value / dok.Kurs, 2) : Math.Round(Money(xOrder.TotalPrice) / dok.Kurs, 2);
+                dok.Dok_KwotaPobrania = doZaplaty - dok.Dok_Zaplacono;
             }
             else
             {

@@ -445,11 +445,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 }
 
                                 decimal rate = 1;
-                                // The rate string has '.' swapped for ',' before parsing with the
-                                // current culture. Under a comma-decimal culture, "4.2500" becomes
-                                // "4,2500" and parses as 4.25. A failed parse, or no currency info
-                                // at all, gives rate 1 and a warning.
-                                if (currencyAndRateInfo == null || !decimal.TryParse(currencyAndRateInfo.rate.Replace('.', ','), out rate)) //kurs jest w formacie string zamieniony na liczbę
+                                // The rate string has ',' swapped for '.' before parsing with the
+                                // invariant culture, so "4.2500" and "4,2500" both parse as 4.25.
+                                // A failed parse, or no currency info at all, gives rate 1 and a
+                                // warning.
+                                if (currencyAndRateInfo == null || !decimal.TryParse(currencyAndRateInfo.rate.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out rate)) //kurs jest w formacie string zamieniony na liczbę
                                 {
                                     rate = 1;
                                     evLog.Add(new bralaVik.Helpers.New.EventLogHelper()
@@ -490,9 +490,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 // the text empty.
                                 if (string.IsNullOrEmpty(Dok.Dok_DostawaTekst))
                                 {
-                                    // ToLower is called on ord_shipment_other without a null
-                                    // check. A null there throws and excludes the order.
-                                    if (order.ord_shipment_other.ToLower().Contains("paczkomaty"))
+                                    // A null or empty ord_shipment_other skips the locker check
+                                    // and falls through to the tests below.
+                                    if (!string.IsNullOrEmpty(order.ord_shipment_other) && order.ord_shipment_other.ToLower().Contains("paczkomaty"))
                                     {
                                         Dok.Dok_DostawaTekst = order.ord_shipment_other;
                                         Dok.Dok_Paczkomat = order.ord_shipment_method;
@@ -579,7 +579,23 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     Adres.Kraj = order.ord_bill_country;
                                     Dok.Adresy.Add(Adres);
 
-                                    Adres.Typ = "2";     //Bill
+                                    Adres = new adres()     //Bill
+                                    {
+                                        Typ = "2",
+                                        Id = (long)order.ord_id,
+                                        Dokument = (order.ord_id).ToString(),
+                                        Ulica = order.ord_bill_street,
+                                        Kod = order.ord_bill_code,
+                                        Miasto = order.ord_bill_city,
+                                        NIP = order.ord_bill_vat,
+                                        Imie = order.ord_firstname,
+                                        Nazwisko = order.ord_lastname,
+                                        Nazwa = Dok.F_Nazwa,
+                                        Telefon = order.ord_phone,
+                                        Numer = String.Empty,
+                                        Lokal = String.Empty,
+                                        Kraj = order.ord_bill_country
+                                    };
                                     Dok.Adresy.Add(Adres);
 
                                     // The delivery address (type 3) always takes the order's
@@ -799,10 +815,6 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                                             Cecha.Wartosc2 = atrybuty.Wartosc;
                                                         }
                                                     }
-                                                    if (!string.IsNullOrWhiteSpace(Cecha.Nazwa) && !string.IsNullOrWhiteSpace(Cecha.Wartosc))
-                                                    {
-                                                        Line.Cechy.Add(Cecha);
-                                                    }
                                                 }
                                                 catch (Exception ex)
                                                 {
@@ -816,6 +828,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                                     });
                                                 }
                                             }
+                                        }
+                                        if (!string.IsNullOrWhiteSpace(Cecha.Nazwa) && !string.IsNullOrWhiteSpace(Cecha.Wartosc))
+                                        {
+                                            Line.Cechy.Add(Cecha);
                                         }
                                     }
 

@@ -501,7 +501,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 }
 
                                 orderTows = new dok_line();
-                                orderTows.Id = Z;
+                                orderTows.Id = Z++;
                                 orderTows.Dokument = idx;
                                 orderTows.Produkt = product.id;
                                 // Line name order: the variant's productName, then the pl_PL
@@ -511,14 +511,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 {
 
 
-                                    string Name = product.variant.translations.Where(a => a.Key == "pl_PL").Select(a => a.Value.name).FirstOrDefault();
+                                    string Name = product.variant?.translations.Where(a => a.Key == "pl_PL").Select(a => a.Value.name).FirstOrDefault();
                                     if (!string.IsNullOrEmpty(Name))
                                     {
                                         orderTows.Nazwa = Name;
                                     }
                                     else
                                     {
-                                        Name = product.variant.translations.Select(a => a.Value.name).FirstOrDefault();
+                                        Name = product.variant?.translations.Select(a => a.Value.name).FirstOrDefault();
                                         if (!string.IsNullOrEmpty(Name))
                                         {
                                             orderTows.Nazwa = Name;
@@ -588,7 +588,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         dok.Dok_DostawaTekst = adjustment.label;
                                     }
                                     orderTows = new dok_line();
-                                    orderTows.Id = Z;
+                                    orderTows.Id = Z++;
                                     orderTows.Dokument = idx;
                                     orderTows.Produkt = 0;
                                     orderTows.CzyUsluga = true;
@@ -642,7 +642,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 foreach (var adjustment in adjustments2)
                                 {
                                     orderTows = new dok_line();
-                                    orderTows.Id = Z;
+                                    orderTows.Id = Z++;
                                     orderTows.Dokument = idx;
                                     orderTows.Produkt = 0;
                                     orderTows.CzyUsluga = true;

@@ -135,8 +135,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // "s" format gives a sortable ISO 8601 timestamp such as 2024-01-31T00:00:00.
                 if (Wejscie.Zam.Data != null && Wejscie.Zam.Data != "0")
                 {
-                    DateTime data; DateTime.TryParse(Wejscie.Zam.Data, out data);
-                    getFrom = $"&after={data.ToString("s")}";
+                    DateTime data;
+                    if (DateTime.TryParse(Wejscie.Zam.Data, out data))
+                        getFrom = $"&after={data.ToString("s")}";
+                    else getFrom = $"&after={DateTime.Now.AddDays(AddDays).ToString("s")}";
                 }
                 else getFrom = $"&after={DateTime.Now.AddDays(AddDays).ToString("s")}";
                 #endregion
@@ -202,7 +204,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 // An order already known locally is skipped only when no explicit
                                 // date is set. With a date other than "0", known orders are
                                 // imported again, and the existing Id is carried in KluczObcy.
-                                if (check.Id == 0 || Wejscie.Zam.Data != "0")
+                                if (check.Id == 0 || (Wejscie.Zam.Data != null && Wejscie.Zam.Data != "0"))
                                 {
                                     #region Tak, nie istnieje, pobieraj
                                     var en = new dok();

@@ -663,7 +663,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 else
                                 {
                                     NewDocLine.Vat = 0;
-                                    NewDocLine.VatS = row.deliveryPrice.taxRate;
+                                    NewDocLine.VatS = row.deliveryPrice?.taxRate ?? ValueVatW.ToString();
                                     NewDocLine.VatW = (ValueVatW / 100);
                                 }
                                 NewDocLine.JM = 0;

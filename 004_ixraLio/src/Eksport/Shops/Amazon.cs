@@ -190,9 +190,10 @@ namespace ixraLio.Eksport.Shops {
             // can overwrite SendHelperREST's Last* state.
             this.LastStatusCode = SendHelperREST.LastStatusCode;
             LastResponseBody = SendHelperREST.LastResponseBody;
-            string request = $"{SendHelperREST.LastRequestHeader}{Environment.NewLine}{Environment.NewLine}{(body == null ? String.Empty : this.SerializeRequest(body))}";
-            // The access token is written into the log as the req_Key value.
-            SaveRequest(AccessToken, request, SendHelperREST.LastResponseBody, SendHelperREST.LastUrl);
+            string header = string.IsNullOrEmpty(this.AccessToken) ? SendHelperREST.LastRequestHeader : SendHelperREST.LastRequestHeader?.Replace(this.AccessToken, "***");
+            string request = $"{header}{Environment.NewLine}{Environment.NewLine}{(body == null ? String.Empty : this.SerializeRequest(body))}";
+            // The marketplace id is written into the log as the req_Key value.
+            SaveRequest(MarketplaceId, request, SendHelperREST.LastResponseBody, SendHelperREST.LastUrl);
 
             // An empty reply returns default(T) without setting ErrMsg.
             if (!string.IsNullOrWhiteSpace(response)) { //Jeżeli mamy odpowiedź od serwera
@@ -269,9 +270,8 @@ namespace ixraLio.Eksport.Shops {
                             ICollection list = ((object)listResponse).GetType().GetProperty("list").GetValue(listResponse, null) as ICollection;
                             if (list == null) {
                                 ErrorDefinition _ed = JsonConvert.DeserializeObject<ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // Setting iterator to 0 means the increment below makes the next
-                                // pass request page 1 again, as long as lastPage is at least 1.
-                                iterator = 0;
+                                // lastPage 0 ends the loop after this pass.
+                                lastPage = 0;
                                 this.ErrMsg = _ed.error_description;
                             }
                             else {

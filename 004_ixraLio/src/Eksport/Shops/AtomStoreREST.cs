@@ -42,12 +42,12 @@ namespace ixraLio.Eksport.Shops
         }
 
         /// <summary>
-        /// Counts the token as valid for up to five minutes after its stated expiry, so calls made
-        /// in that window may be rejected. With no expiry set, this performs a fresh login.
+        /// Counts the token as valid only until five minutes before its stated expiry, after which
+        /// a fresh login is made. With no expiry set, this performs a fresh login.
         /// </summary>
         bool GetAuthorized()
         {
-            if (TokenExpireTime.HasValue && TokenExpireTime.Value > DateTime.Now.AddMinutes(-5)) return true;
+            if (TokenExpireTime.HasValue && TokenExpireTime.Value > DateTime.Now.AddMinutes(5)) return true;
             else return Authorize();
         }
         /// <summary>
@@ -202,6 +202,7 @@ namespace ixraLio.Eksport.Shops
                 {
                     try
                     {
+                        counter = 0;
                         string url = $"{endpoint}?limit={limit}&page={tempPage}";
 
                         if ((isModified ?? false) && date != null)
@@ -214,9 +215,8 @@ namespace ixraLio.Eksport.Shops
                         TOne item = DoRequest<TOne>(url, type);
 
 
-                        // On a failed page, tempPage is reset to 1 (then incremented to 2), while
-                        // counter keeps the previous page's count. If that count equalled limit,
-                        // the loop goes on from page 2.
+                        // On a failed page, tempPage is reset to 1 and counter stays 0, so the
+                        // loop ends.
                         if (item == null)
                         {
                             if (!string.IsNullOrEmpty(SendHelperREST.LastResponseBody))

@@ -267,7 +267,7 @@ namespace ixraLio.Eksport.Shops
                 // A 502 with a non-empty body causes a retry after 1.5 seconds by recursion, with
                 // no limit on the number of attempts. Each attempt is logged separately and also
                 // waits for CzasPostoju again.
-                if (SendHelperREST.LastStatusCode == 502)
+                if (LastStatusCode == 502)
                 {
                     System.Threading.Thread.Sleep(1500);
                     return DoRequest<T>(endpoint, type, body);
@@ -357,11 +357,9 @@ namespace ixraLio.Eksport.Shops
                             if (!(response.GetType().GetProperty("list").GetValue(response, null) is System.Collections.ICollection list))
                             {
                                 var data = JsonConvert.DeserializeObject<ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // Setting actualPage to 0 here, after numberOfPages has already
-                                // been set, restarts paging from page 1 because of the increment
-                                // below. Whether the loop stops then depends on numberOfPages
-                                // alone.
-                                actualPage = 0;
+                                // Setting numberOfPages to 0 here, after it has already been set
+                                // from the response, ends paging after this page.
+                                numberOfPages = 0;
                                 ErrMsg = data.error_description;
                             }
                             else

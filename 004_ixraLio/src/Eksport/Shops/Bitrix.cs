@@ -33,6 +33,8 @@ namespace ixraLio.Eksport.Shops
 
         private string Url = string.Empty;
 
+        private bool retrying502;
+
         private int IdUstawienia { get; }
 
         public Bitrix(string url, string apiKey, string connStr, int idUstawienia)
@@ -199,13 +201,20 @@ namespace ixraLio.Eksport.Shops
 
             if (!string.IsNullOrWhiteSpace(response))
             {
-                // A 502 from the gateway is retried after 1.5 s by recursion. There is no attempt
-                // limit, so a gateway that keeps answering 502 keeps this looping and deepens the
-                // stack. A 502 with an empty body is not retried.
-                if (SendHelperREST.LastStatusCode == 502)
+                // A 502 from the gateway is retried once after 1.5 s by recursion. A second 502 is
+                // passed on to deserialization. A 502 with an empty body is not retried.
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
                     Thread.Sleep(1500);
-                    return this.DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return this.DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 return this.DeserializeResponse<T>(response, false);
             }

@@ -111,6 +111,8 @@ namespace ixraLio.Eksport.Shops
         /// </summary>
         public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null)
         {
+            bool ponowiono = false;
+        ponow:
             if (CzasPostoju > 0)
                 System.Threading.Thread.Sleep(CzasPostoju);
 
@@ -156,12 +158,13 @@ namespace ixraLio.Eksport.Shops
 
             if (!string.IsNullOrWhiteSpace(result))
             {
-                // Retries with no attempt limit, 1500 ms plus CzasPostoju apart; a 502 with a
-                // blank body is returned as default(T).
-                if (SendHelperREST.LastStatusCode == 502)
+                // Retried once, 1500 ms plus CzasPostoju later; a second 502 is passed on to
+                // deserialisation, and a 502 with a blank body is returned as default(T).
+                if (SendHelperREST.LastStatusCode == 502 && !ponowiono)
                 {
                     System.Threading.Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    ponowiono = true;
+                    goto ponow;
                 }
                 return DeserializeResponse<T>(result, false);
             }
@@ -237,9 +240,8 @@ namespace ixraLio.Eksport.Shops
                             if (products == null)
                             {
                                 Definitions.ShoperRest.ErrorDefinition info = JsonConvert.DeserializeObject<Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // strona becomes 1 after the increment, so with several pages the
-                                // loop restarts from page 1.
-                                strona = 0;
+                                // Ends the loop after this page.
+                                stronyCount = 0;
                                 ErrMsg = info.error_description;
                             }
                             else

@@ -279,10 +279,8 @@ namespace ixraLio.Eksport.Shops
                             else
                             {
                                 Definitions.SellyAPI.Error error = JsonConvert.DeserializeObject<Definitions.SellyAPI.Error>(SendHelperREST.LastResponseBody);
-                                // Resets the counter to 0. After the increment the loop re-reads
-                                // page 1 as long as maxPages is at least 1, so a response that
-                                // keeps lacking "data" repeats page 1 without end.
-                                pageNumber = 0;
+                                // With no "data", the loop ends after the current page.
+                                maxPages = 0;
                                 this.ErrMsg = error.error_description;
                             }
                         }
@@ -408,8 +406,16 @@ namespace ixraLio.Eksport.Shops
             else
             {
                 // przetwórz błąd i zapisz
-                this.LastErrorOccurred = JsonConvert.DeserializeObject<Error>(response);
-                this.ErrMsg = this.LastErrorOccurred?.Message;
+                try
+                {
+                    this.LastErrorOccurred = JsonConvert.DeserializeObject<Error>(response);
+                    this.ErrMsg = this.LastErrorOccurred?.Message;
+                }
+                catch (Exception ex)
+                {
+                    this.LastErrorOccurred = null;
+                    this.ErrMsg = ex.Message;
+                }
                 this.AccessToken = string.Empty;
                 this.isAuthorized = false;
                 return false;

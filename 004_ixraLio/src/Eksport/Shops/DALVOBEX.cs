@@ -218,7 +218,7 @@ namespace ixraLio.Eksport.Shops
                         if (pages == null)
                         {
                             var serError = JsonConvert.DeserializeObject<ErrorDefinition>(SendHelperREST.LastResponseBody);
-                            loopIndex = 0;
+                            loopIndex = maxLoopIndex;
                             ErrMsg = serError.message;
                         }
                         else
@@ -229,7 +229,7 @@ namespace ixraLio.Eksport.Shops
                         if (pageCol == null)
                         {
                             var serError = JsonConvert.DeserializeObject<ErrorDefinition>(SendHelperREST.LastResponseBody);
-                            loopIndex = 0;
+                            loopIndex = maxLoopIndex;
                             ErrMsg = serError.message;
                         }
                         else

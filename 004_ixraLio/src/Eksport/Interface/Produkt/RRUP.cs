@@ -436,9 +436,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                }
                else
                {
-                  // When addProduct is null, this line throws NullReferenceException instead of
-                  // logging.
-                  evLog.Add(shops.SetError(addProduct.error_code, addProduct.error_message, FillProduct.sku));
+                  // When addProduct is null, SetError logs the failure recorded by Send.
+                  evLog.Add(shops.SetError(addProduct?.error_code, addProduct?.error_message, FillProduct.sku));
                   ret = false;
                }
             shops = null;
@@ -1253,7 +1252,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             }
             else
             {
-               evLog.Add(shops.SetError(addProduct.error_code, addProduct.error_message, FillProduct.sku));
+               evLog.Add(shops.SetError(addProduct?.error_code, addProduct?.error_message, FillProduct.sku));
             }
          }
 
@@ -1510,7 +1509,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             }
             else
             {
-               evLog.Add(shops.SetError(addProduct.error_code, addProduct.error_message, FillProduct.sku));
+               evLog.Add(shops.SetError(addProduct?.error_code, addProduct?.error_message, FillProduct.sku));
                ret = false;
             }
 

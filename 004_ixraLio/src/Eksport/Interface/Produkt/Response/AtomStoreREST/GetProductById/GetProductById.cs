@@ -4,7 +4,7 @@ namespace ixraLio.Eksport.Interface.Produkt.Response.AtomStoreREST.GetProductByI
 {
     /// <summary>
     /// Types in this namespace share names with those in the GetProducts namespace but not their
-    /// shapes. Here prices are float/int and nothing is nullable, so the two sets are not
+    /// shapes. Here prices are float and nothing is nullable, so the two sets are not
     /// interchangeable.
     /// </summary>
     public class Price1
@@ -39,7 +39,7 @@ namespace ixraLio.Eksport.Interface.Produkt.Response.AtomStoreREST.GetProductByI
     public class Suggested
     {
         public float netto { get; set; }
-        public int brutto { get; set; }
+        public float brutto { get; set; }
     }
 
     public class Tax

@@ -232,10 +232,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                             {
                                 // Usuwanie atrybutów wszystkich przekazanych wariantów
                                 Listy.usunDict.Add((int)idGlownyEmo);
-                                // Parsing quantity with float.Parse uses the current culture, so
-                                // the decimal separator in Ilosc must match the machine's
-                                // settings.
-                                var atrybuty = _productsAttributes.Where(a => a.Symbol3 == _prod.Symbol3).Select(a => new CheckInventory() {EAN = a.KodKreskowy, Symbol = a.Symbol3, Qty =  (decimal)float.Parse(a.Ilosc) }).ToList();
+                                // Ilosc is parsed with a dot or a comma as the decimal separator.
+                                var atrybuty = _productsAttributes.Where(a => a.Symbol3 == _prod.Symbol3).Select(a => new CheckInventory() {EAN = a.KodKreskowy, Symbol = a.Symbol3, Qty =  bralaVik.Helpers.DecimalHelper.ParseString(a.Ilosc) }).ToList();
                             }
 
                             // The shop's inventory options are loaded once per parent within
@@ -264,7 +262,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 Value2Id = (int)value2Id,
                                 ProductId = (int)idGlowny,
                                 AttributeId = Convert.ToInt32(_prod.KluczObcy),                                
-                                Quantity = (int) float.Parse(_prod.Ilosc),
+                                Quantity = (int) bralaVik.Helpers.DecimalHelper.ParseString(_prod.Ilosc),
                                 Price = _prod.Brutto1,
                                 Symbol2 = _prod.Symbol3,
                                 EAN = Wejscie.Opcje.CzyWymusicSzukanieProduktowPoEAN ? _prod.KodKreskowy : ""
@@ -293,7 +291,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 Cena = _prod.Netto1,
                                 Wirtualny = _prod.WirtualnyId, 
                                 IdAtrybutu = def.AttributeId, 
-                                Ilosc = Convert.ToDecimal(_prod.Ilosc),
+                                Ilosc = bralaVik.Helpers.DecimalHelper.ParseString(_prod.Ilosc),
                                 Produkt = Convert.ToInt32(_prod.KluczObcy)
                             };
 

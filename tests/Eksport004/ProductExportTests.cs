@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
 using ixraLio.Eksport;
@@ -151,6 +152,83 @@ namespace wapro2sklep.tests.Eksport004
                     var evLog = (List<EventLogHelper>)type.GetProperty("evLog").GetValue(handler);
                     Assert.Equal(expected ? 0 : 1, evLog.Count);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The PrestaShop product handler for settings 951 against the local shop, with the shop
+        /// and language ids that Authorize resolves (through Chilkat, locked here) and its caches
+        /// filled by GetDane.
+        /// </summary>
+        static object PrestaShop(LocalHttpServer shop, out System.Type type, out ixraLio.Eksport.Interface.input wejscie)
+        {
+            var rest = typeof(ixraLio.Eksport.SendHelperREST).Assembly.GetType("ixraLio.Eksport.Shops.PrestaShopREST", true);
+            rest.GetMethod("SetAuthorizationParams").Invoke(null, new object[] { "key", string.Empty, shop.Url, 951 });
+            foreach (object auth in (System.Collections.IEnumerable)rest.GetProperty("AuthShop", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))
+            {
+                if ((int)auth.GetType().GetProperty("Settings").GetValue(auth) != 951) continue;
+                auth.GetType().GetProperty("ShopId").SetValue(auth, 1);
+                auth.GetType().GetProperty("LanguageId").SetValue(auth, 1);
+            }
+            type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt.PrestaAPI", true);
+            object handler = System.Activator.CreateInstance(type, true);
+            wejscie = (ixraLio.Eksport.Interface.input)type.GetProperty("Wejscie").GetValue(handler);
+            wejscie.Url = shop.Url;
+            wejscie.Login = "key";
+            wejscie.IdUstawienia = 951;
+            wejscie.Opcje = new Options { CzyAktualizowac = new CzyAktualizowac() };
+            type.GetMethod("GetDane").Invoke(handler, new object[] { true });
+            return handler;
+        }
+
+        [Fact]
+        public void ANewPrestaShopProductsPromotionGoesToTheIdTheShopGaveIt()
+        {
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Path != "/api/products" ? "[]" : r.Method == "GET" ? "{\"products\":[]}" : "{\"product\":[{\"id\":5}]}"
+            }))
+            {
+                object handler = PrestaShop(shop, out var type, out var wejscie);
+                var product = Product();
+                product.AtrybutyProduktu.p_Promocja = true;
+                product.Cena.Brutto.p_CenaPromo = 100m;
+                product.Wlasciwosci.p_DataPromocji = "2030-01-31";
+                wejscie.Produkt = product;
+
+                Assert.True((bool)type.GetMethod("Dokladna").Invoke(handler, null));
+
+                Assert.Single(shop.Requests, r => r.Method == "POST" && r.Path == "/api/products");
+                var promo = shop.Requests.Single(r => r.Method == "POST" && r.Path == "/api/specific_prices");
+                var price = JObject.Parse(promo.Body)["specific_price"].Single();
+                Assert.Equal(5, (int)price["id_product"]);
+                Assert.Equal(23m, (decimal)price["reduction"]);
+            }
+        }
+
+        [Fact]
+        public void PrestaShopsQuickSend_DeletesNoCombinationOfAProductWhoseReferencesAreEmpty()
+        {
+            using (var shop = new LocalHttpServer(r =>
+            {
+                bool firstPage = r.Query.Contains("limit=0");
+                string body = "{}";
+                if (r.Method == "GET" && r.Path == "/api/products") body = firstPage ? "{\"products\":[{\"id\":5,\"reference\":\"KUB-1\"}]}" : "[]";
+                else if (r.Method == "GET" && r.Path == "/api/combinations") body = firstPage ? "{\"combinations\":[{\"id\":7,\"id_product\":{\"Value\":\"5\"},\"reference\":\"\"},{\"id\":8,\"id_product\":{\"Value\":\"5\"},\"reference\":\"\"}]}" : "[]";
+                else if (r.Method == "GET") body = "[]";
+                else if (r.Path == "/api/products") body = "{\"product\":[{\"id\":5,\"reference\":\"KUB-1\"}]}";
+                return new LocalHttpServer.Answer { Body = body };
+            }))
+            {
+                object handler = PrestaShop(shop, out var type, out var wejscie);
+                wejscie.Opcje.TylkoStan = true;
+                var pack = new ixraLio.ERP.paczka();
+                pack.Produkty.Add(new ixraLio.ERP.item { SklepId = "5", Symbol2 = "KUB-1", KluczObcy = "11", Ilosc = "3", Netto1 = 100m });
+
+                Assert.True((bool)type.GetMethod("Szybka").Invoke(handler, new object[] { pack, new List<GroupPrice>() }));
+
+                Assert.Contains(shop.Requests, r => r.Method == "GET" && r.Path == "/api/combinations");
+                Assert.DoesNotContain(shop.Requests, r => r.Method == "DELETE");
             }
         }
     }

@@ -386,7 +386,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else
                 {
-                    evLog.Add(service.SetError(response.error_code, response.error_message, product.sku));
+                    evLog.Add(service.SetError(response?.error_code, response?.error_message, product.sku));
                     result = false;
                 }
 
@@ -1264,7 +1264,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else
                 {
-                    evLog.Add(service.SetError(response.error_code, response.error_message, data.sku));
+                    evLog.Add(service.SetError(response?.error_code, response?.error_message, data.sku));
                 }
             }
             return result;
@@ -1483,7 +1483,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else
                 {
-                    evLog.Add(service.SetError(response.error_code, response.error_message, data.sku));
+                    evLog.Add(service.SetError(response?.error_code, response?.error_message, data.sku));
                     result = false;
                 }
             }

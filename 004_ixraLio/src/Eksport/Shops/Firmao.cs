@@ -222,7 +222,7 @@ namespace ixraLio.Eksport.Shops
                         {
                             var errorMsg = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
 
-                            pageNumber = 0;
+                            pages = 0;
                             ErrMsg = errorMsg.error_description;
                         }
                         else
@@ -239,7 +239,7 @@ namespace ixraLio.Eksport.Shops
                         {
                             var errorMsg = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
 
-                            pageNumber = 0;
+                            pages = 0;
                             ErrMsg = errorMsg.error_description;
                         }
                         else

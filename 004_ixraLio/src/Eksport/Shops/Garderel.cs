@@ -177,9 +177,8 @@ namespace ixraLio.Eksport.Shops
                         if (max == null)
                         {
                             var error = JsonConvert.DeserializeObject<Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
-                            // Setting page to 0 makes the following increment land on 1, so the
-                            // loop only stops if maxPage is below 1.
-                            page = 0;
+                            // Setting maxPage to 0 ends the loop after this page.
+                            maxPage = 0;
                             ErrMsg = error.error_description;
                         }
                         else maxPage = (int)max;
@@ -189,7 +188,7 @@ namespace ixraLio.Eksport.Shops
                         if (result == null)
                         {
                             var error = JsonConvert.DeserializeObject<Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
-                            page = 0;
+                            maxPage = 0;
                             ErrMsg = error.error_description;
                         }
                         else

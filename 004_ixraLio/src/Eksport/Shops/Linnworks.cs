@@ -256,9 +256,8 @@ namespace ixraLio.Eksport.Shops
                                 if (d == null)
                                 {
                                     var body = Newtonsoft.Json.JsonConvert.DeserializeObject<Shops.Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                    // Setting page to 0 makes the following page++ return to 1, so
-                                    // the first page is requested again while totalPages >= 1.
-                                    page = 0;
+                                    // Setting totalPages to 0 ends the loop after this page.
+                                    totalPages = 0;
                                     ErrMsg = body.error_description;
                                 }
                                 else

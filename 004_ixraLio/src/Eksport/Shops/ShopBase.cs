@@ -963,9 +963,8 @@ namespace ixraLio.Eksport.Shops
                             {
                                 var info = JsonConvert.DeserializeObject<Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
 
-                                // A missing list ends the loop after this pass, whatever
-                                // totalPages says.
-                                page = 0;
+                                // A missing list ends the loop after this pass.
+                                totalPages = 0;
                                 ErrMsg = info.error_description;
                             }
                             else

@@ -278,9 +278,8 @@ namespace ixraLio.Eksport.Shops {
                             ICollection list = ((object)listResponse).GetType().GetProperty("list").GetValue(listResponse, null) as ICollection;
                             if (list == null) {
                                 ErrorDefinition _ed = JsonConvert.DeserializeObject<ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // Setting iterator to 0 means the increment below makes the next
-                                // pass request page 1 again, as long as lastPage is at least 1.
-                                iterator = 0;
+                                // lastPage 0 ends the loop after this pass.
+                                lastPage = 0;
                                 this.ErrMsg = _ed.error_description;
                             }
                             else {

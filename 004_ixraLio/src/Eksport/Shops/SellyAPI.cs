@@ -409,10 +409,8 @@ namespace ixraLio.Eksport.Shops
                             if (items == null)
                             {
                                 Definitions.SellyAPI.Error error = JsonConvert.DeserializeObject<Definitions.SellyAPI.Error>(SendHelperREST.LastResponseBody);
-                                // Setting startPage to 0 makes the increment below give 1, so the
-                                // loop repeats page 1 as long as maxPages is at least 1; with
-                                // maxPages 0 the loop ends.
-                                startPage = 0; // wykona pętle lub przerwanie pętli
+                                // Setting maxPages to 0 ends the loop after this page.
+                                maxPages = 0; // wykona pętle lub przerwanie pętli
                                 ErrMsg = error.error_description;
                             }
                             else

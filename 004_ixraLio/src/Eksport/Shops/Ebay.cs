@@ -195,6 +195,8 @@ namespace ixraLio.Eksport.Shops
             }
         }
 
+        private bool retrying502;
+
         /// <summary>
         /// Sends a request to BaseApi plus the endpoint after making sure the token is valid, logs
         /// it, and retries 502 responses. BINARY expects a byte[] body and bypasses SendHelperREST.
@@ -286,13 +288,21 @@ namespace ixraLio.Eksport.Shops
 
             if (!string.IsNullOrWhiteSpace(response))
             {
-                // Unlimited retry of 502 after 1.5 s, by recursion. Every pass re-checks the token
-                // and applies CzasPostoju again. A BINARY upload that fails throws before this
-                // point, so it is never retried here.
-                if (LastStatusCode == 502)
+                // A 502 is retried once after 1.5 s, by recursion; a second 502 is passed on to
+                // deserialization. The retry re-checks the token and applies CzasPostoju again. A
+                // BINARY upload that fails throws before this point, so it is never retried here.
+                if (LastStatusCode == 502 && !retrying502)
                 {
                     Thread.Sleep(1500);
-                    return this.DoRequest<T>(endpoint, type, body, accept, contentType);
+                    retrying502 = true;
+                    try
+                    {
+                        return this.DoRequest<T>(endpoint, type, body, accept, contentType);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
 
                 return DeserializeResponse<T>(response, false);

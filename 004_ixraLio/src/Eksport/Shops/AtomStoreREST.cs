@@ -88,6 +88,8 @@ namespace ixraLio.Eksport.Shops
             else return default(T);
         }
 
+        private bool retrying502;
+
         public T DoRequest<T>(string url, SendHelperREST.TypeREST type, object XMLDocument = null)
         {
             T result;
@@ -147,13 +149,20 @@ namespace ixraLio.Eksport.Shops
 
                 if (!string.IsNullOrWhiteSpace(response))
                 {
-                    // A 502 with a non-empty body is retried after 1.5 s, with no limit on the
-                    // number of retries, so a server that keeps answering 502 never returns. Each
-                    // attempt is logged separately.
-                    if (SendHelperREST.LastStatusCode == 502)
+                    // A 502 with a non-empty body is retried once after 1.5 s; a second 502 is
+                    // passed on to deserialization. Each attempt is logged separately.
+                    if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                     {
                         Thread.Sleep(1500);
-                        return DoRequest<T>(url, type, XMLDocument);
+                        retrying502 = true;
+                        try
+                        {
+                            return DoRequest<T>(url, type, XMLDocument);
+                        }
+                        finally
+                        {
+                            retrying502 = false;
+                        }
                     }
                     result = DeserializeResponse<T>(response, false);
 

@@ -59,6 +59,8 @@ namespace ixraLio.Eksport.Shops
             return default(T);
         }
 
+        private bool retrying502;
+
         /** <summary>Wywołanie zapytania do API</summary> */
         public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null)
         {
@@ -122,10 +124,18 @@ namespace ixraLio.Eksport.Shops
 
             if (!String.IsNullOrWhiteSpace(response))
             {
-                if (SendHelperREST.LastStatusCode == 502)
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
                     System.Threading.Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 return DeserializeResponse<T>(response, false);
             }

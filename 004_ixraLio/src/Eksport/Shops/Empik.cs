@@ -120,6 +120,8 @@ namespace ixraLio.Eksport.Shops
             }
             return default(T);
         }
+        private bool retrying502;
+
         public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object body = null)
         {
             // CzasPostoju is a pause in milliseconds before every call, which spaces out requests,
@@ -190,14 +192,21 @@ namespace ixraLio.Eksport.Shops
 
             if (!string.IsNullOrWhiteSpace(responseText))
             {
-                // A 502 from the gateway is retried after 1.5 s with the same endpoint, type and
-                // body, with no retry limit, so a gateway that keeps answering 502 keeps this call
-                // recursing. The check runs only when the body is not blank, so a 502 with an
+                // A 502 from the gateway is retried once after 1.5 s with the same endpoint, type
+                // and body; a second 502 is passed on to deserialization. The check runs only when the body is not blank, so a 502 with an
                 // empty body is not retried and returns the default value.
-                if (SendHelperREST.LastStatusCode == 502)
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
                     Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
 
                 return DeserializeResponse<T>(responseText, false);

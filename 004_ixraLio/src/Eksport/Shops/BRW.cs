@@ -131,10 +131,11 @@ namespace ixraLio.Eksport.Shops
             }
         }
 
+        private bool retrying502;
+
         /// <summary>
         /// Sends with the auth and JSON headers set on the shared helper. A 502 with a non-empty
-        /// body waits 1.5 s and retries recursively with no limit, so an endpoint that keeps
-        /// failing never returns and can overflow the stack.
+        /// body waits 1.5 s and is retried once; a second 502 is passed on to deserialization.
         /// </summary>
         public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object body = null)
         {
@@ -194,10 +195,18 @@ namespace ixraLio.Eksport.Shops
             if (!String.IsNullOrWhiteSpace(response))
             {
                 // A 502 with an empty body is not retried. It falls through to default(T).
-                if (SendHelperREST.LastStatusCode == 502)
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
                     Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 return DeserializeResponse<T>(response, false);
             }

@@ -68,6 +68,8 @@ namespace ixraLio.Eksport.Shops
 
             return default(T);
         }
+        private bool retrying502;
+
         /// <summary>
         /// Sends one call to the configured shop and logs it with timing. Returns default(T) when
         /// the body is empty or whitespace, or when deserialization fails; in that case ErrMsg
@@ -135,13 +137,20 @@ namespace ixraLio.Eksport.Shops
 
             if (!string.IsNullOrWhiteSpace(responseBody))
             {
-                // A 502 with a non-empty body waits 1.5 s and calls itself again. There is no
-                // retry limit, so a server that keeps answering 502 keeps this thread in
-                // recursion.
-                if (SendHelperREST.LastStatusCode == 502)
+                // A 502 with a non-empty body waits 1.5 s and calls itself again, once; a second
+                // 502 is passed on to deserialization.
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
                     System.Threading.Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
 
                 return DeserializeResponse<T>(responseBody, false);

@@ -171,6 +171,8 @@ namespace ixraLio.Eksport.Shops
             }
         }
 
+        private bool retrying502;
+
         /** <summary>Wywołanie zapytania do API</summary> */
         public T DoRequest<T>(
             string endpoint,
@@ -264,13 +266,21 @@ namespace ixraLio.Eksport.Shops
 
             if (!string.IsNullOrWhiteSpace(response))
             {
-                // A 502 with a non-empty body causes a retry after 1.5 seconds by recursion, with
-                // no limit on the number of attempts. Each attempt is logged separately and also
+                // A 502 with a non-empty body causes one retry after 1.5 seconds by recursion; a
+                // second 502 is passed on to deserialization. Each attempt is logged separately and also
                 // waits for CzasPostoju again.
-                if (LastStatusCode == 502)
+                if (LastStatusCode == 502 && !retrying502)
                 {
                     System.Threading.Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 return DeserializeResponse<T>(response, false);
             }

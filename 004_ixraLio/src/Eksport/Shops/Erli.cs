@@ -137,10 +137,11 @@ namespace ixraLio.Eksport.Shops
             return default;
         }
 
+        private bool retrying502;
+
         /// <summary>
         /// Sends a request relative to the API base. A 502 answer with a non-empty body is retried
-        /// after 1.5 s with no limit on attempts, so a server that keeps answering 502 keeps the
-        /// call recursing.
+        /// once after 1.5 s; a second 502 is passed on to deserialization.
         /// </summary>
         public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null)
         {
@@ -184,13 +185,21 @@ namespace ixraLio.Eksport.Shops
             // jeżeli wystąpi odpowiedź serwara - przetwórz ją
             if (!string.IsNullOrWhiteSpace(response))
             {
-                if (SendHelperREST.LastStatusCode == 502)
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
                     // odczekaj
                     Thread.Sleep(1500);
 
                     // powtórz żądanie
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 else
                     return DeserializeResponse<T>(response, false);
@@ -263,10 +272,8 @@ namespace ixraLio.Eksport.Shops
                             else
                             {
                                 ErrorDefinition error = JsonConvert.DeserializeObject<ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // Resets the counter so the next pass reads page 1 again. This
-                                // repeats for as long as "list" is missing and maxPages is at
-                                // least 1.
-                                pageNumber = 0;
+                                // With no "list", the loop ends after the current page.
+                                maxPages = 0;
                                 this.ErrMsg = error.error_description;
                             }
                         }

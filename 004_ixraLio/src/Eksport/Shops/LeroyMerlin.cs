@@ -104,6 +104,8 @@ namespace ixraLio.Eksport.Shops
                 return default(T);
         }
 
+        private bool retrying502;
+
         /// <summary>
         /// Sends a request relative to Url through the static SendHelperREST and returns the
         /// deserialised body, or default(T) when the body is blank or does not match T.
@@ -159,11 +161,20 @@ namespace ixraLio.Eksport.Shops
             // A 502 with an empty body is not retried, since the check sits inside this branch.
             if (!string.IsNullOrWhiteSpace(result))
             {
-                if (SendHelperREST.LastStatusCode == 502)
+                if (SendHelperREST.LastStatusCode == 502 && !retrying502)
                 {
-                    // Retries with no attempt limit, waiting 1500 ms plus CzasPostoju each time.
+                    // Retried once, waiting 1500 ms plus CzasPostoju; a second 502 is passed on to
+                    // deserialisation.
                     System.Threading.Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 return DeserializeResponse<T>(result, false);
             }
@@ -242,9 +253,8 @@ namespace ixraLio.Eksport.Shops
                             if (products == null)
                             {
                                 Definitions.ShoperRest.ErrorDefinition info = JsonConvert.DeserializeObject<Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // strona becomes 1 after the increment below, so with several
-                                // pages the loop restarts from page 1.
-                                strona = 0;
+                                // Ends the loop after this page.
+                                stronyCount = 0;
                                 ErrMsg = info.error_description;
                             }
                             else

@@ -113,6 +113,8 @@ namespace ixraLio.Eksport.Shops
                 return default(T);
         }
 
+        private bool retrying502;
+
         /// <summary>
         /// Sends an authenticated request relative to Url, logs it, and returns the deserialised
         /// body or default(T) when deserialisation fails.
@@ -172,12 +174,20 @@ namespace ixraLio.Eksport.Shops
 
             if (res != null)
             {
-                // Retries with no attempt limit; a gateway that keeps returning 502 keeps this
-                // recursing, each attempt waiting 1500 ms plus CzasPostoju.
-                if (res.StatusCode == 502)
+                // A 502 is retried once, waiting 1500 ms plus CzasPostoju; a second 502 is
+                // passed on to deserialisation.
+                if (res.StatusCode == 502 && !retrying502)
                 {
                     System.Threading.Thread.Sleep(1500);
-                    return DoRequest<T>(endpoint, type, body);
+                    retrying502 = true;
+                    try
+                    {
+                        return DoRequest<T>(endpoint, type, body);
+                    }
+                    finally
+                    {
+                        retrying502 = false;
+                    }
                 }
                 return DeserializeResponse<T>(res.ResponseBody, false);
             }
@@ -261,9 +271,8 @@ namespace ixraLio.Eksport.Shops
                             if (products == null)
                             {
                                 Definitions.ShoperRest.ErrorDefinition info = JsonConvert.DeserializeObject<Definitions.ShoperRest.ErrorDefinition>(SendHelperREST.LastResponseBody);
-                                // strona 0 is raised to 1 below, so with more than one page the
-                                // loop starts again from page 1.
-                                strona = 0;
+                                // Ends the loop after this page.
+                                stronyCount = 0;
                                 ErrMsg = info.error_description;
                             }
                             else

@@ -221,12 +221,15 @@ namespace ixraLio.Eksport.Interface.Produkt
             {
                 SearchProduct xProduct = lProduct.Where(a => a.sklep == Wejscie.IdUstawienia && a.sku == Wejscie.Produkt.Wlasciwosci.p_PN).FirstOrDefault();
                 // Tax rates and rules are cached in lTaxes/lRules across calls. They are refetched
-                // only when the cache is empty, which also happens after a failed fetch.
-                if (lTaxes == null || lTaxes.Count == 0)
+                // when the cache is empty, which also happens after a failed fetch, or was read for
+                // another shop.
+                bool innySklep = lTaxesShop != Wejscie.IdUstawienia;
+                lTaxesShop = Wejscie.IdUstawienia;
+                if (innySklep || lTaxes == null || lTaxes.Count == 0)
                 {
                     lTaxes = GetTaxes(conn);
                 }
-                if (lRules == null || lRules.Count == 0)
+                if (innySklep || lRules == null || lRules.Count == 0)
                 {
                     lRules = GetRules(conn);
 

@@ -17,10 +17,11 @@ namespace ixraLio.Eksport.Interface.Stany
     class RRUP : IStany
     {
         /// <summary>
-        /// Static and shared across instances; it is only fetched again once set back to null, e.g.
-        /// after changing credentials.
+        /// Static and shared across instances; it is fetched again when the login, address or
+        /// settings change or once it is set back to null.
         /// </summary>
         public static GetInventoryWarehouses lWarehouses;
+        private static string lWarehousesKey;
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
@@ -34,10 +35,12 @@ namespace ixraLio.Eksport.Interface.Stany
         public bool Export(ref produkty _raport)
         {
 
-            // Przy pierwszym przejsciu inwokujemy ten webrequest. W razie zmiany hasła/loginu trzeba wykasować obiekt aby podczas następnego przejścia ponownie zbudować status magazynów.
+            // Przy pierwszym przejsciu oraz po zmianie loginu/adresu/ustawien inwokujemy ten webrequest, aby ponownie zbudować status magazynów.
             Shops.RRUP b = new Shops.RRUP();
-            if (lWarehouses == null)
+            string warehousesKey = Wejscie.Login + "|" + Wejscie.Url + "|" + Wejscie.IdUstawienia;
+            if (lWarehouses == null || lWarehousesKey != warehousesKey)
             {
+                lWarehousesKey = warehousesKey;
                 lWarehouses = b.Send<GetInventoryWarehouses>(new Shops.RRUP.Input()
                 {
                     Ustawienia = Wejscie.IdUstawienia,

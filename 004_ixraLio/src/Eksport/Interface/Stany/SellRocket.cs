@@ -18,9 +18,10 @@ namespace ixraLio.Eksport.Interface.Stany
     {
         /// <summary>
         /// Static and shared by all instances: a list fetched with one account's settings is reused
-        /// for every later run until it is set back to null.
+        /// for later runs with the same login, address and settings until it is set back to null.
         /// </summary>
         public static GetInventoryWarehouses lWarehouses;
+        private static string lWarehousesKey;
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         public string ErrMsg { get; set; }
@@ -34,10 +35,12 @@ namespace ixraLio.Eksport.Interface.Stany
         public bool Export(ref produkty _raport)
         {
 
-            // Przy pierwszym przejsciu inwokujemy ten webrequest. W razie zmiany hasła/loginu trzeba wykasować obiekt aby podczas następnego przejścia ponownie zbudować status magazynów.
+            // Przy pierwszym przejsciu oraz po zmianie loginu/adresu/ustawien inwokujemy ten webrequest, aby ponownie zbudować status magazynów.
             Shops.SellRocket b = new Shops.SellRocket();
-            if (lWarehouses == null)
+            string warehousesKey = Wejscie.Login + "|" + Wejscie.Url + "|" + Wejscie.IdUstawienia;
+            if (lWarehouses == null || lWarehousesKey != warehousesKey)
             {
+                lWarehousesKey = warehousesKey;
                 lWarehouses = b.Send<GetInventoryWarehouses>(new Shops.SellRocket.Input()
                 {
                     Ustawienia = Wejscie.IdUstawienia,

@@ -231,5 +231,65 @@ namespace wapro2sklep.tests.Eksport004
                 Assert.DoesNotContain(shop.Requests, r => r.Method == "DELETE");
             }
         }
+
+        static (System.Type, object, ixraLio.Eksport.Interface.input) Handler(string name, string url)
+        {
+            var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt." + name, true);
+            object handler = System.Activator.CreateInstance(type, true);
+            var wejscie = (ixraLio.Eksport.Interface.input)type.GetProperty("Wejscie").GetValue(handler);
+            wejscie.Url = url;
+            wejscie.Login = "api";
+            wejscie.Pwd = "key";
+            return (type, handler, wejscie);
+        }
+
+        [Fact]
+        public void WooCommercesQuickPriceUpdate_SendsNoStockFields()
+        {
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "{}" }))
+            {
+                var (type, handler, wejscie) = Handler("WooCommerce", shop.Url);
+                wejscie.Opcje.CzyAktualizowac = new CzyAktualizowac { CenaSzybka = true, StanSzybka = false };
+                wejscie.Opcje.bezPromocji = true;
+                var pack = new ixraLio.ERP.paczka();
+                pack.Produkty.Add(new ixraLio.ERP.item { Symbol2 = "KUB-1", SklepId = "5", Ilosc = "7", Brutto1 = 123m, Widok = "on" });
+
+                type.GetMethod("Szybka").Invoke(handler, new object[] { pack, new List<GroupPrice>() });
+
+                var update = JObject.Parse(shop.Requests.Single(r => r.Path.EndsWith("/products/batch")).Body)["update"][0];
+                Assert.Equal(123m, (decimal)update["price"]);
+                Assert.Null(update["manage_stock"]);
+                Assert.Null(update["stock_quantity"]);
+            }
+        }
+
+        [Fact]
+        public void WooCommercesImport_ReadsDotDecimalPricesAndWeights()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+                {
+                    Body = r.Path.EndsWith("/products") && r.Query.Contains("page=1")
+                        ? "[{\"id\":5,\"sku\":\"KUB-1\",\"name\":\"Kubek\",\"price\":\"12.50\",\"weight\":\"1.5\"}]"
+                        : "[]"
+                }))
+                {
+                    var (type, handler, wejscie) = Handler("WooCommerce", shop.Url);
+
+                    var ds = (System.Data.DataSet)type.GetMethod("PobierzProdukty").Invoke(handler, null);
+
+                    var row = ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+                    Assert.Equal(12.5m, System.Convert.ToDecimal(row["Cena netto"]));
+                    Assert.Equal(1.5m, System.Convert.ToDecimal(row["Waga"]));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

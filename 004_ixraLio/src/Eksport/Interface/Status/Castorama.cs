@@ -56,10 +56,9 @@ namespace ixraLio.Eksport.Interface.Status
                 // unchanged.
                 if (apihelp.LastStatusCode == 200 && dostawy != null && dostawy.carriers != null)
                 {
-                    // Carrier ids are assigned in response order starting at 0, so the first
-                    // carrier shares Id 0 with the "Brak obsługi" entry; the carrier code in SKU
-                    // is what tells them apart.
-                    int i = 0;
+                    // Carrier ids are assigned in response order starting at 1, so Id 0 stays
+                    // reserved for the "Brak obsługi" entry.
+                    int i = 1;
                     result.AddRange(dostawy.carriers.Select(x => new ShopStatus
                     {
                         Id = i++,

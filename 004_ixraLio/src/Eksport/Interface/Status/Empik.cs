@@ -53,9 +53,9 @@ namespace ixraLio.Eksport.Interface.Status
                 GetCarriers dostawy = apihelp.DoRequest<GetCarriers>("shipping/carriers", TypeREST.GET, null);
                 if (apihelp.LastStatusCode == 200 && dostawy != null && dostawy.carriers != null)
                 {
-                    // Ids are sequential from 0 in response order, so the first carrier's Id
-                    // collides with the default entry's Id 0; use SKU to identify carriers.
-                    int i = 0;
+                    // Ids are sequential from 1 in response order, so Id 0 stays reserved for
+                    // the default entry.
+                    int i = 1;
                     result.AddRange(dostawy.carriers.Select(x => new ShopStatus
                     {
                         Id = i++,

@@ -459,8 +459,7 @@ namespace ixraLio.Eksport.Interface.Status
         }
 
         /// <summary>
-        /// Returns false only when no response arrives; a response with a non-success status still
-        /// counts as success.
+        /// Returns false when no response arrives or the response carries a non-success status.
         /// </summary>
         private bool ZmienStatus()
         {
@@ -477,10 +476,10 @@ namespace ixraLio.Eksport.Interface.Status
                 order_id = (int)Wejscie.Status.OrderId,
                 status_id = Wejscie.Status.Id
             });
-            if (request == null)
+            if (request == null || request.status != "SUCCESS")
             {
                 status = false;
-                this.ErrMsg = "Brak połączenie.";
+                this.ErrMsg = request?.error_message ?? "Brak połączenie.";
             }
             return status;
         }
@@ -502,14 +501,12 @@ namespace ixraLio.Eksport.Interface.Status
                 ConnStr = Wejscie.ConnStrEmo,
                 TimeOut = Wejscie.CzasPostoju
             }, "getOrderStatusList", null);
-            if (request == null)
+            if (request == null || request.statuses == null)
             {
-                this.ErrMsg = "Brak połączenie.";
+                this.ErrMsg = request?.error_message ?? "Brak połączenie.";
             }
             else
             {
-                // A response without a statuses list throws here; nothing catches it in this
-                // method.
                 foreach (var item in request.statuses)
                 {
                     lista.Add(new ShopStatus
@@ -578,10 +575,9 @@ namespace ixraLio.Eksport.Interface.Status
                             ConnStr = Wejscie.ConnStrEmo,
                             TimeOut = Wejscie.CzasPostoju
                         }, "getJournalList", request);
-                        if (request2 != null)
+                        if (request2 != null && request2.logs.Count() > 0)
                         {
-                            // Max throws on an empty log list; the exception is caught below and
-                            // ends up in ErrMsg with whatever was collected so far.
+                            // An empty log list means no new entries and is skipped above.
                             var MaxLog =  request2.logs.Max(a=>a.log_id);
                             // LastLogId only moves forward, so the caller can store it and resume
                             // from the newest entry seen.
@@ -621,7 +617,7 @@ namespace ixraLio.Eksport.Interface.Status
                             // This also seeds LastLogId from that first non-empty order, so later
                             // calls can use the incremental branch.
                             var MaxLog = request2.logs.Max(a => a.log_id);
-                            if (MaxLog > Wejscie.Status.LastLogId)
+                            if (Wejscie.Status.LastLogId == null || MaxLog > Wejscie.Status.LastLogId)
                             {
                                 Wejscie.Status.LastLogId = MaxLog;
                             }

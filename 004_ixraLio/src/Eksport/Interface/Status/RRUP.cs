@@ -20,7 +20,7 @@ namespace ixraLio.Eksport.Interface.Status
         public output Wyjscie { get; set; }
         public input Wejscie { get; set; }
         public string ErrMsg { get; set; }
-        private static int FirstCategories { get; set; }
+        private int FirstCategories { get; set; }
         public List<EventLogHelper> evLog { get; set; }
         public RRUP()
         {
@@ -61,9 +61,8 @@ namespace ixraLio.Eksport.Interface.Status
             if (productIdInfo.Status == Produkt.RRUP.SearchStatus.SEARCH_ERROR || productIdInfo.Status == Produkt.RRUP.SearchStatus.SKU_DUPLICATION || productIdInfo.Status == Produkt.RRUP.SearchStatus.SKU_DOES_NOT_EXISTS)
             {
                 ixraLio.Eksport.Shops.RRUP rRUP = new ixraLio.Eksport.Shops.RRUP();
-                // The category is fetched once per process and cached in a static field. All RRUP
-                // instances share it, even ones with a different MagazynId. While it stays 0 (no
-                // categories returned), every new product is created with category 0 and the
+                // The category is fetched once per instance, for its own MagazynId. While it stays
+                // 0 (no categories returned), every new product is created with category 0 and the
                 // lookup is repeated next time.
                 if (FirstCategories == 0)
                 {
@@ -404,10 +403,9 @@ namespace ixraLio.Eksport.Interface.Status
                         getJournalList.last_log_id = Wejscie.Status.LastLogId.Value;
                         ixraLio.Eksport.Shops.RRUP rRUP = new ixraLio.Eksport.Shops.RRUP();
                         ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetJournalList getJournalList2 = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetJournalList>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "getJournalList", getJournalList);
-                        if (getJournalList2 != null)
+                        // An empty log list means no new entries.
+                        if (getJournalList2 != null && getJournalList2.logs != null && getJournalList2.logs.Count() > 0)
                         {
-                            // Max throws on an empty log list. The exception is caught below and
-                            // turned into ErrMsg, and an empty result is returned.
                             long val = getJournalList2.logs.Max((ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetJournalList.Log a) => a.log_id);
                             // LastLogId only ever increases, so replaying a page cannot move the
                             // cursor backwards.
@@ -440,9 +438,8 @@ namespace ixraLio.Eksport.Interface.Status
                         {
                             long val2 = getJournalList4.logs.Max((ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetJournalList.Log a) => a.log_id);
                             // This branch runs only when LastLogId is missing or not positive, so
-                            // the cursor is updated here only if it is present and the new id is
-                            // larger.
-                            if (val2 > Wejscie.Status.LastLogId.GetValueOrDefault() && Wejscie.Status.LastLogId.HasValue)
+                            // the found id seeds the cursor.
+                            if (val2 > Wejscie.Status.LastLogId.GetValueOrDefault() || !Wejscie.Status.LastLogId.HasValue)
                             {
                                 Wejscie.Status.LastLogId = val2;
                             }

@@ -17,7 +17,7 @@ namespace ixraLio.Eksport.Interface.Status
         /// Static, so the cached category id outlives a single instance and is shared by every
         /// instance in the process.
         /// </summary>
-        static int FirstCategories { get; set; }
+        int FirstCategories { get; set; }
         public List<EventLogHelper> evLog { get; set; }
         public SellRocket()
         {
@@ -110,8 +110,8 @@ namespace ixraLio.Eksport.Interface.Status
                 pInfo.Status == Produkt.SellRocket.SearchStatus.SKU_DOES_NOT_EXISTS)
             {
                 Shops.SellRocket cnn = new Shops.SellRocket();
-                // The first inventory category is fetched once per process and cached in a static,
-                // so every SellRocket instance shares it, whatever its warehouse.
+                // The first inventory category is fetched once per instance, for its own
+                // warehouse.
                 if (FirstCategories == 0)
                 {
                     var getFirstCategory = new objekty.ShopEngines.BaseLinker.Requests.Get.GetInventoryCategories()
@@ -158,10 +158,10 @@ namespace ixraLio.Eksport.Interface.Status
         }
 
         /// <summary>
-        /// Brings the online order's items in line with the ERP document lines. Any exception is
-        /// swallowed, so a failure here never stops the status update in Wyslij.
+        /// Brings the online order's items in line with the ERP document lines. Any failure is
+        /// kept in ErrMsg and false is returned, so Wyslij stops before the status update.
         /// </summary>
-        private void ReplaceLines(int id, List<bralaVik.ERP.Dokumenty.Linia> Lines, bool removeLine)
+        private bool ReplaceLines(int id, List<bralaVik.ERP.Dokumenty.Linia> Lines, bool removeLine)
         {
             try
             {
@@ -220,7 +220,7 @@ namespace ixraLio.Eksport.Interface.Status
                         // newValue sums quantity times gross price, for example 3 × 12.50 gives
                         // 37.50 for one line.
                         newValue += (eprLine.Ilosc * eprLine.CenaBrutto);
-                        cnn.Send<Shops.Definitions.Baselinker.Output.Status>(new Shops.SellRocket.Input()
+                        var setRes = cnn.Send<Shops.Definitions.Baselinker.Output.Status>(new Shops.SellRocket.Input()
                         {
                             Ustawienia = Wejscie.IdUstawienia,
                             ApiKey = Wejscie.Login,
@@ -247,6 +247,10 @@ namespace ixraLio.Eksport.Interface.Status
                               weight = item.baselinker.weight,
                               location = eprLine.Lokalizacja
                           });
+                        if (setRes == null || setRes.status != "SUCCESS")
+                        {
+                            ErrMsg = setRes?.error_message ?? "Brak odpowiedzi z serwisu";
+                        }
                     }
                     var ids = new List<int>();
                     // Lines that are left become new order items. This runs only inside the branch
@@ -296,9 +300,11 @@ namespace ixraLio.Eksport.Interface.Status
                     };
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ErrMsg = ex.Message;
             }
+            return ErrMsg == null;
         }
         /// <summary>
         /// Order of steps: order items first, then extra field 1, then admin notes for shortages,
@@ -309,7 +315,11 @@ namespace ixraLio.Eksport.Interface.Status
             if (Wejscie.Status.ReplaceLines && Wejscie.Status.Lines != null && Wejscie.Status.Lines.Count > 0)
             {
                 // Line replacement runs only when requested and only for a non-empty line list.
-                ReplaceLines((int)Wejscie.Status.OrderId, Wejscie.Status.Lines, Wejscie.Status.ReplaceLinesWithRemove);
+                ErrMsg = null;
+                if (!ReplaceLines((int)Wejscie.Status.OrderId, Wejscie.Status.Lines, Wejscie.Status.ReplaceLinesWithRemove))
+                {
+                    return false;
+                }
             }
             var cnn = new Shops.SellRocket();
             if (Wejscie.Status.Field1)
@@ -411,7 +421,7 @@ namespace ixraLio.Eksport.Interface.Status
                 TimeOut = Wejscie.CzasPostoju
             }, "getOrderStatusList", null);
 
-            if (result == null) ErrMsg = result?.error_message;
+            if (result == null || result.statuses == null) ErrMsg = result?.error_message ?? "Brak odpowiedzi z serwisu";
             else
             {
                 foreach (var item in result.statuses)

@@ -24,12 +24,12 @@ namespace ixraLio.Eksport.Interface.Status
     {
         private output _wyjscies;
         private string _ErrMsg;
-        private static int _FirstCategories = 0;
+        private int _FirstCategories = 0;
 
 
         public output Wyjscie { get { return _wyjscies; } set { _wyjscies = value; } }
         public string ErrMsg { get { return _ErrMsg; } set { _ErrMsg = value; } }
-        private static int FirstCategories { get { return _FirstCategories; } set { _FirstCategories = value; } }
+        private int FirstCategories { get { return _FirstCategories; } set { _FirstCategories = value; } }
 
 
 
@@ -77,9 +77,9 @@ namespace ixraLio.Eksport.Interface.Status
             }
             else
             {
-                // The category id is static, so it is shared by all instances and fetched only
-                // once. If the shop returns no categories it stays 0, and the lookup is tried
-                // again on the next product that is created.
+                // The category id is fetched once per instance, for its own shop. If the shop
+                // returns no categories it stays 0, and the lookup is tried again on the next
+                // product that is created.
                 if (FirstCategories == 0)
                 {
                     GetCategoriesResponse cresponse = base.BaseLinkerConnector.SendRequest<GetCategoriesResponse>(new GetCategories());
@@ -481,7 +481,7 @@ namespace ixraLio.Eksport.Interface.Status
                             && responseGetLogs.logs.Count() > 0 )
                         {
                             long maxLogId = responseGetLogs.logs.Max(x => x.log_id);
-                            if (maxLogId > Wejscie.Status.LastLogId)
+                            if (Wejscie.Status.LastLogId == null || maxLogId > Wejscie.Status.LastLogId)
                             {
                                 Wejscie.Status.LastLogId = maxLogId;
                             }

@@ -1313,13 +1313,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         private void DodajAdresKlienta(dok erpDok, Shops.Definitions.Baselinker.Output.GetOrders.Order order)
         {
-            // The first and last name come from the delivery name, not the invoice name.
-            string[] split = order.delivery_fullname.Trim().Split(' ');
+            // The first and last name come from the invoice name, or from the delivery name when
+            // the invoice name is empty.
+            string[] split = (string.IsNullOrWhiteSpace(order.invoice_fullname) ? order.delivery_fullname : order.invoice_fullname).Trim().Split(' ');
             string name = string.Empty, surname = string.Empty;
             if (split.Length > 1)
             {
                 name = split[0].Trim();
-                surname = string.Join(" ", split).Replace(name, string.Empty).Trim();
+                surname = string.Join(" ", split.Skip(1)).Trim();
             }
 
             var adres = new bralaVik.web.adres
@@ -1374,12 +1375,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         private void DodajAdresPodstawowy(dok erpDok, Shops.Definitions.Baselinker.Output.GetOrders.Order order)
         {
-            string[] split = order.delivery_fullname.Trim().Split(' ');
+            string[] split = (string.IsNullOrWhiteSpace(order.invoice_fullname) ? order.delivery_fullname : order.invoice_fullname).Trim().Split(' ');
             string name = string.Empty, surname = string.Empty;
             if (split.Length > 1)
             {
                 name = split[0].Trim();
-                surname = string.Join(" ", split).Replace(name, string.Empty).Trim();
+                surname = string.Join(" ", split.Skip(1)).Trim();
             }
 
             erpDok.Adresy.Add(new bralaVik.web.adres
@@ -1388,7 +1389,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 Id = erpDok.Id,
                 Dokument = erpDok.Numer,
                 Nazwa = string.IsNullOrWhiteSpace(order.invoice_company) ? order.invoice_fullname.Trim() : order.invoice_company.Trim(),
-                Company = string.IsNullOrWhiteSpace(order.invoice_company) ? true : false,
+                Company = string.IsNullOrWhiteSpace(order.invoice_company) ? false : true,
                 Kraj = order.invoice_country_code,
                 Ulica = order.invoice_address,
                 Kod = order.invoice_postcode,
@@ -1460,9 +1461,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 }
                 else
                 {
-                    // This removes the first-name text wherever it appears, as in
-                    // DodajAdresKlienta.
-                    erpDok.Uzytkownik.Nazwisko = imieINazwisko.Replace(firstName, string.Empty).Trim();
+                    // The surname is every word after the first.
+                    erpDok.Uzytkownik.Nazwisko = string.Join(" ", split.Skip(1)).Trim();
                 }
             }
         }
@@ -2391,8 +2391,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 #endregion
 
                 var date = DateTime.Now;
-                // If DataRz does not parse, TryParse sets date to DateTime.MinValue, not to now.
-                DateTime.TryParse(dok.DataRz, out date);
+                // If DataRz does not parse, the current time is used.
+                if (!DateTime.TryParse(dok.DataRz, out date)) date = DateTime.Now;
                 bool isOrder = false;
 
                 int id = 0;

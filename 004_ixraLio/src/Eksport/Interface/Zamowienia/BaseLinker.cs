@@ -709,7 +709,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         private void DodajAdresPodstawowy(dok erpDok, GetOrders.Order order)
         {
-            string[] splitedInvoicer = order.delivery_fullname.TrimStart().Split(' ');
+            string[] splitedInvoicer = (string.IsNullOrWhiteSpace(order.invoice_fullname) ? order.delivery_fullname : order.invoice_fullname).TrimStart().Split(' ');
             string Imie = string.Empty;
             string Nazwisko = string.Empty;
             if (splitedInvoicer.Length > 1)

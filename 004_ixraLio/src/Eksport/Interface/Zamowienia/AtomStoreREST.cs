@@ -1086,10 +1086,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             if (_imieNazwiko.Length > 1)
             {
                 _imie = _imieNazwiko[0].Trim();
-                // Replace removes every occurrence of the first word, not only the leading one.
-                // For "Jan Janowski" the surname becomes "owski", because "Jan" is also removed
-                // from inside the second word.
-                _nazwisko = string.Join(" ", _imieNazwiko).Replace(_imie, string.Empty).Trim();
+                // The surname is every word after the first, so "Jan Janowski" gives "Janowski".
+                _nazwisko = string.Join(" ", _imieNazwiko.Skip(1)).Trim();
             }
 
             _doc.Uzytkownik.Imie = _imie;

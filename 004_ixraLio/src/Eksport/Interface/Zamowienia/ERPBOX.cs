@@ -1884,7 +1884,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             _adres.Nazwisko = n[1];
                         }
                         else
-                            _adres.Nazwisko = zamowienie.addressCustomer.name.Replace(_adres.Imie, string.Empty).Trim();
+                            _adres.Nazwisko = string.Join(" ", n.Skip(1)).Trim();
                     }
 
                 }
@@ -1936,7 +1936,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             _adres.Nazwisko = n[1];
                         }
                         else
-                            _adres.Nazwisko = zamowienie.addressInvoice.name.Replace(_adres.Imie, string.Empty).Trim();
+                            _adres.Nazwisko = string.Join(" ", n.Skip(1)).Trim();
                     }
 
                 }
@@ -1978,7 +1978,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         nazwisko = splitedName[1];
                     }
                     else
-                        nazwisko = string.Join(" ", splitedName).Replace(imie, string.Empty).Trim();
+                        nazwisko = string.Join(" ", splitedName.Skip(1)).Trim();
                 }
                 else
                 {

@@ -507,15 +507,15 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 if (FullBuyerName.Length > 0)
                 {
                     // A one-word name has the same first and last part, so that word also becomes
-                    // the surname. Otherwise the surname is the full name with the first name
-                    // removed. Example: "Jan Maria Nowak" gives "Maria Nowak".
+                    // the surname. Otherwise the surname is every word after the first.
+                    // Example: "Jan Maria Nowak" gives "Maria Nowak".
                     if (buyerFirstName.Trim() == buyerLastName.Trim())
                     {
                         ORDER.Uzytkownik.Nazwisko = buyerLastName;
                     }
                     else
                     {
-                        ORDER.Uzytkownik.Nazwisko = FullBuyerName.Replace(buyerFirstName, string.Empty).Trim();
+                        ORDER.Uzytkownik.Nazwisko = string.Join(" ", buyerName.Skip(1)).Trim();
                     }
                 }
             }

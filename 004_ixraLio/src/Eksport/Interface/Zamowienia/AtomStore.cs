@@ -611,9 +611,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             Int64.TryParse(NumberStr, out Number);
 
                             // An order that Check already found (Id != 0) is skipped, unless a
-                            // start date other than "0" is configured. In that case it is rebuilt
-                            // and carries the found Id in KluczObcy.
-                            if (sprawdz.Id == 0 || Wejscie.Zam.Data != "0")
+                            // start date (not empty, not "0") is configured. In that case it is
+                            // rebuilt and carries the found Id in KluczObcy.
+                            if (sprawdz.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                             {
                                 try
                                 {
@@ -1162,8 +1162,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         Int64.TryParse(numberStr, out number);
 
                         // Same rule as in PobierzFakturyParagony. An order found by Check is
-                        // skipped unless Zam.Data is anything other than "0".
-                        if (sprawdz.Id == 0 || Wejscie.Zam.Data != "0")
+                        // skipped unless Zam.Data is a start date (not empty, not "0").
+                        if (sprawdz.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                         {
                             try
                             {

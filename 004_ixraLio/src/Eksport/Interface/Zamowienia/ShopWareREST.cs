@@ -284,7 +284,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // An order goes on when Check found no matching order (Id 0). It also goes on
                 // whenever a date filter is set, even if the order is already known. In that case
                 // KluczObcy carries the found Id.
-                if (orderCheck.Id == 0 || (Wejscie.Zam.Data != "0"))
+                if (orderCheck.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                 {
                     try
                     {

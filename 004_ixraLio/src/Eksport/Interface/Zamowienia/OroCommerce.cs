@@ -233,10 +233,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     long.TryParse(or_number, out idNumber);
 
                                     // A new order (Id 0) is always imported. When an explicit date
-                                    // is configured (Data other than "0"), already recorded orders
+                                    // is configured (Data not empty and not "0"), already recorded orders
                                     // are imported again as well, and KluczObcy then carries the
                                     // existing ERP id.
-                                    if (orderCheck.Id == 0 || Wejscie.Zam.Data != "0")
+                                    if (orderCheck.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                                     {
                                         try
                                         {

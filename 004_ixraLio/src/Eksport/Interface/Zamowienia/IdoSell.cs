@@ -232,7 +232,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         // An order is taken when it is not yet known (Check returned Id 0) or
                         // whenever a start date is configured, in which case known orders are
                         // taken again with their existing id as the foreign key.
-                        if (check.Id == 0 || Wejscie.Zam.Data != "0")
+                        if (check.Id == 0 || (!string.IsNullOrWhiteSpace(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                         {
                             var NumId = GetOrderId(item);
 

@@ -189,10 +189,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 int @numEZam = (int)zam.id;
                 order = Check(@numEZam.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, id);
 
-                // With Data not equal to "0" every returned order is rebuilt, even one already
-                // known; with Data equal to "0", orders whose Check result has a non-zero Id are
-                // skipped.
-                if (order.Id == 0 || Wejscie.Zam.Data != "0")
+                // With a date in Data every returned order is rebuilt, even one already known;
+                // with Data empty or "0", orders whose Check result has a non-zero Id are skipped.
+                if (order.Id == 0 || (Wejscie.Zam.Data != String.Empty && Wejscie.Zam.Data != "0"))
                 {
                     try
                     {

@@ -721,12 +721,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             string imie = order.billingAddress?.lastName ?? string.Empty;
 
             // A company name with more than one word is split. The first word goes into Imie and
-            // the rest into Nazwisko, so "Alfa Beta Gamma" gives "Alfa" and "Beta Gamma". Replace
-            // removes every occurrence of the first word, including inside later words.
+            // the rest into Nazwisko, so "Alfa Beta Gamma" gives "Alfa" and "Beta Gamma".
             if (FullName.Length > 1)
             {
                 nazwisko = FullName[0].Trim();
-                imie = string.Join(" ", FullName).Replace(nazwisko, string.Empty).Trim();
+                imie = string.Join(" ", FullName.Skip(1)).Trim();
             }
 
             _doc.Uzytkownik.Imie = nazwisko;

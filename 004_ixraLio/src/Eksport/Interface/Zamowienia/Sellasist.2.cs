@@ -279,10 +279,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     name = names[0];
                     if (names.Length > 1)
                     {
-                        // Replace removes every occurrence of the first word, not just the leading
-                        // one, so a word repeated later in the name is dropped from the surname as
-                        // well.
-                        surname = doWysylki.Nazwa.Replace(name, string.Empty).Trim();
+                        // The surname is every word after the first.
+                        surname = string.Join(" ", names.Skip(1)).Trim();
                     }
                     else
                     {

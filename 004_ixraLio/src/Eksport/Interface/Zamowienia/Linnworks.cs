@@ -479,7 +479,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 {
                                     if (imie.Trim() == nazwisko.Trim())
                                         aDokument.Uzytkownik.Nazwisko = nazwisko;
-                                    else aDokument.Uzytkownik.Nazwisko = nazwaNazwisko.Replace(imie, string.Empty).Trim();
+                                    else aDokument.Uzytkownik.Nazwisko = string.Join(" ", fullName.Skip(1)).Trim();
                                 }
 
                             }

@@ -168,9 +168,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 // midnight of that day.
                 int okres = Wejscie.Zam.ZamowieniaZPrzed * -1;
                 // An empty Data or "0" means "use the relative window". Any other value is taken
-                // as a date string and gets " 00:00:00" appended. The date part follows the
-                // current culture's short date format.
-                param = Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0" ? string.Format("{0} 00:00:00", Wejscie.Zam.Data) : string.Format("{0} 00:00:00", DateTime.Now.AddDays(okres).ToShortDateString());
+                // as a date string and gets " 00:00:00" appended. The relative date is written
+                // year-month-day, whatever the machine's regional settings.
+                param = Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0" ? string.Format("{0} 00:00:00", Wejscie.Zam.Data) : string.Format("{0} 00:00:00", DateTime.Now.AddDays(okres).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
                 // Only one page is requested: page 0 with up to 100 orders. Orders beyond the
                 // first 100 changed since the filter date are not read in this call.
                 var url = string.Format("{0}orders?items_on_page=100&current_page=0&last_updated_from={1}", Wejscie.Url, param);

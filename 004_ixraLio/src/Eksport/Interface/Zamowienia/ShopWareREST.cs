@@ -187,7 +187,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         webapi = webapi.AddGetParameter($"filter[{idx}][expression]", ">=");
                         // Without a date, the lower bound is today shifted by days. The caller
                         // passes a negative count, so 7 means seven days back.
-                        webapi = webapi.AddGetParameter($"filter[{idx}][value]", $"{DateTime.Now.AddDays(days).ToShortDateString()}");
+                        webapi = webapi.AddGetParameter($"filter[{idx}][value]", DateTime.Now.AddDays(days).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
                         idx++;
                     }
                     if (!string.IsNullOrEmpty(status) && status != "0")

@@ -236,11 +236,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             {
                     new GetOrder.Datefield()
                     {
-                        // The dates are built from the local short date format with a UTC suffix
-                        // appended, so the resulting text depends on the machine's culture
-                        // setting.
-                        DateFrom = dataOd.ToShortDateString() + "T00:00:00.000Z",
-                        DateTo = DateTime.Now.ToShortDateString() + "T23:59:59.000Z",
+                        // The dates are written year-month-day with a UTC time suffix appended,
+                        // whatever the machine's culture setting.
+                        DateFrom = dataOd.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "T00:00:00.000Z",
+                        DateTo = DateTime.Now.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "T23:59:59.000Z",
                         FieldCode = "GENERAL_INFO_DATE",
                         Type = "Range"
                     }

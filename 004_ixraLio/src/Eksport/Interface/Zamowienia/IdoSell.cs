@@ -412,9 +412,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             });
             // A delivery address (Typ "3") is added only when the courier is not "Odbiór osobisty"
             // and the delivery zip code and street are not empty strings; in that case the
-            // delivery phone replaces the billing phone on the header. clientDeliveryAddress is
-            // dereferenced here without a null check.
-            if (o.orderDetails.dispatch.courierName != "Odbiór osobisty" && o.clientResult.clientDeliveryAddress.clientDeliveryAddressZipCode != string.Empty && o.clientResult.clientDeliveryAddress.clientDeliveryAddressStreet != string.Empty)
+            // delivery phone replaces the billing phone on the header. Without a delivery address
+            // none is added.
+            if (o.orderDetails.dispatch.courierName != "Odbiór osobisty" && o.clientResult.clientDeliveryAddress != null && o.clientResult.clientDeliveryAddress.clientDeliveryAddressZipCode != string.Empty && o.clientResult.clientDeliveryAddress.clientDeliveryAddressStreet != string.Empty)
             {
                 tmp.F_Telefon = o.clientResult.clientDeliveryAddress.clientDeliveryAddressPhone1;
                 tmp.Adresy.Add(new adres()
@@ -459,12 +459,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
 
             // With OrderSourceId on, the source is "name-id", e.g. "allegro-12"; otherwise just
-            // the name. Both branches read orderSourceDetails without null checks.
-            if (Wejscie.Zam.OrderSourceId && !string.IsNullOrEmpty(o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName))
+            // the name. Without source details no source is set.
+            if (Wejscie.Zam.OrderSourceId && !string.IsNullOrEmpty(o.orderDetails.orderSourceResults?.orderSourceDetails?.orderSourceName))
             {
                 tmp.ZrodloDokumentu = $"{o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName}-{o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceId}";
             }
-            else if (!string.IsNullOrEmpty(o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName))
+            else if (!string.IsNullOrEmpty(o.orderDetails.orderSourceResults?.orderSourceDetails?.orderSourceName))
             {
                 tmp.ZrodloDokumentu = o.orderDetails.orderSourceResults.orderSourceDetails.orderSourceName;
             }

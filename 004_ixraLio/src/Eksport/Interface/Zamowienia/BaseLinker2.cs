@@ -1734,8 +1734,14 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 if (getOrders != null && getOrders.orders != null && getOrders.orders.Count > 0)
                 {
                     // Paging moves on by confirmation time. Each next page starts at the latest
-                    // date_confirmed already seen, so boundary orders come back again.
-                    input.date_confirmed_from = getOrders.orders.Max(a => a.date_confirmed);
+                    // date_confirmed already seen, so boundary orders come back again; when the
+                    // page does not move the start on, it goes one second further.
+                    var maxConfirmed = getOrders.orders.Max(a => a.date_confirmed);
+                    if (input.date_confirmed_from == maxConfirmed)
+                    {
+                        maxConfirmed++;
+                    }
+                    input.date_confirmed_from = maxConfirmed;
                     // Orders already collected are dropped by order_id, so the repeated boundary
                     // orders are not added twice.
                     orders.AddRange(getOrders.orders.GroupJoin(orders, s => s.order_id, t => t.order_id, (s, t) => new { old = t.FirstOrDefault(), newOrd = s }).Where(a => a.old == null).Select(a => a.newOrd));

@@ -230,7 +230,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 {
                                     if (mapInvoice != null)
                                     {
-                                        if (!Wejscie.Zam.OneOrderIDs.Contains((int)mapInvoice.OrderId.Value))
+                                        if (!Wejscie.Zam.OneOrderIDs.Contains((int)mapInvoice.OrderId.GetValueOrDefault()))
                                             continue;
                                     }
 

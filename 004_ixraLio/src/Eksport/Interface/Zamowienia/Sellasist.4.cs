@@ -233,10 +233,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                                     if (xinvList != null)
                                     {
-                                        xZamowienieSA = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(item.OrderJSON);
+                                        xZamowienieSA = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(item.OrderJSON) ?? new Response.Sellasist.OrderID.Order();
                                         xEmoOrder = PobierzId((int)item.OrderId.GetValueOrDefault(), ref xZamowienieSA);
                                         xinvList.EmoOrder = xEmoOrder;
-                                        if (!string.IsNullOrEmpty(xZamowienieSA.bill_address.country.code))
+                                        if (xZamowienieSA != null && !string.IsNullOrEmpty(xZamowienieSA.bill_address.country.code))
                                         {
                                             xinvList.buyer.country = xZamowienieSA.bill_address.country.code;
                                         }
@@ -415,10 +415,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                                 if (xInvoice != null)
                                 {
-                                    xZamowienieSA = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(xisInDb.OrderJSON);
+                                    xZamowienieSA = JsonConvert.DeserializeObject<Response.Sellasist.OrderID.Order>(xisInDb.OrderJSON) ?? new Response.Sellasist.OrderID.Order();
                                     xEmoOrder = PobierzId((int)xisInDb.OrderId.GetValueOrDefault(), ref xZamowienieSA);
                                     xInvoice.EmoOrder = xEmoOrder;
-                                    if (!string.IsNullOrEmpty(xZamowienieSA.bill_address.country.code))
+                                    if (xZamowienieSA != null && !string.IsNullOrEmpty(xZamowienieSA.bill_address.country.code))
                                     {
                                         xInvoice.buyer.country = xZamowienieSA.bill_address.country.code;
                                     }

@@ -466,10 +466,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     insert = string.Empty;
                                 }
 
-                                foreach (var h in history.payments)
-                                {
-                                    erpDok.PlatnoscTransakcja = string.Format("{0}{1}", h.external_payment_id, insert);
-                                }
+                                erpDok.PlatnoscTransakcja = string.Join(insert, history.payments.Select(h => h.external_payment_id));
                             }
                         }
                     }
@@ -609,9 +606,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 {
                                     var erpDok = new bralaVik.web.dok();
                                     
-                                    // When the payment history has several entries, each one
-                                    // overwrites PlatnoscTransakcja, so the last payment id with a
-                                    // trailing comma is what remains.
+                                    // When the payment history has several entries, their payment
+                                    // ids are joined with commas in PlatnoscTransakcja.
                                     if (this.Wejscie.Zam.OrderPaymentsHistory)
                                     {
                                         var history = DownloadHistory(o.order_id);
@@ -625,10 +621,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                                     insert = string.Empty;
                                                 }
 
-                                                foreach (var h in history.payments)
-                                                {
-                                                    erpDok.PlatnoscTransakcja = string.Format("{0}{1}", h.external_payment_id, insert);
-                                                }
+                                                erpDok.PlatnoscTransakcja = string.Join(insert, history.payments.Select(h => h.external_payment_id));
                                             }
                                         }
                                     }

@@ -529,17 +529,12 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             if (historyOfPayments.payments?.Count() > 0)
                             {
                                 string division = ",";
-                                // Every payment overwrites PlatnoszTransakcja, so only the last
-                                // payment id remains, with a trailing comma when there was more
-                                // than one.
+                                // The payment ids are joined with commas, e.g. "abc,def".
                                 if (historyOfPayments.payments?.Count() == 1)
                                 {
                                     division = string.Empty;
                                 }
-                                foreach (GetOrderPaymentsHistory.Payments payment in historyOfPayments.payments)
-                                {
-                                    orderEmo.PlatnoscTransakcja = string.Format("{0}{1}", payment.external_payment_id, division);
-                                }
+                                orderEmo.PlatnoscTransakcja = string.Join(division, historyOfPayments.payments.Select(p => p.external_payment_id));
                             }
                             
                         }
@@ -687,10 +682,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         {
                                             division = string.Empty;
                                         }
-                                        foreach (GetOrderPaymentsHistory.Payments payment in historyOfPayments.payments)
-                                        {
-                                            orderEmo.PlatnoscTransakcja = string.Format("{0}{1}", payment.external_payment_id, division);
-                                        }
+                                        orderEmo.PlatnoscTransakcja = string.Join(division, historyOfPayments.payments.Select(p => p.external_payment_id));
                                     }
                                     
                                 }

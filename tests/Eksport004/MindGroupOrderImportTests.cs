@@ -76,6 +76,19 @@ namespace wapro2sklep.tests.Eksport004
         }
 
         [Fact]
+        public void EveryLine_IncludingDelivery_GetsItsOwnId()
+        {
+            string twoProducts = Orders.Replace("\"orderProducts\":[{",
+                "\"orderProducts\":[{\"product_id\":9,\"quantity\":1,\"net_price\":10.00,\"gross_price\":12.30},{");
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = twoProducts }))
+            {
+                dok d = Assert.Single(Pobierz(server.Url));
+
+                Assert.Equal(new long[] { 1, 2, 3 }, d.Linie.Select(l => (long)l.Id).ToArray());
+            }
+        }
+
+        [Fact]
         public void AnOrderImportedBefore_IsSkipped_UnlessAStartDateIsSet_ThenItCarriesTheErpOrderAsForeignKey()
         {
             using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = Orders }))

@@ -1633,9 +1633,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 if (Wejscie.Webserwis == "Ebexo")
                                 {
                                     // The address with Typ "2" is used for the invoice data. If no
-                                    // such address exists, adres is null and the first Trim
-                                    // throws, which is caught by the outer catch.
-                                    bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault();
+                                    // such address exists, an empty address is used.
+                                    bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault() ?? new bralaVik.web.adres();
                                     // For Ebexo a document with no NIP is a receipt.
                                     bool czyParagon = string.IsNullOrWhiteSpace(item.F_NIP) ? true : false;
                                     if (!czyParagon)
@@ -1705,7 +1704,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     bool usage = item.Dok_Dokument.ToLower().Trim() != "faktura" && !string.IsNullOrWhiteSpace(item.Dok_Dokument);
                                     if (usage)
                                     {
-                                        bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault();
+                                        bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault() ?? new bralaVik.web.adres();
 
                                         ixraLio.Eksport.Interface.Documents.Order order = new ixraLio.Eksport.Interface.Documents.Order()
                                         {
@@ -1822,7 +1821,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                         // document before the check.
                                         item.F_NIP = item.F_NIP.Replace("-", string.Empty).Replace(" ", string.Empty).Replace(":", string.Empty).Trim();
 
-                                        bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault();
+                                        bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault() ?? new bralaVik.web.adres();
 
                                         // A foreign address is always kept as an invoice. A Polish
                                         // or empty-country address is kept only with a valid NIP,
@@ -1895,7 +1894,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     bool usage = item.Dok_Dokument.ToLower().Trim() != "paragon" && !string.IsNullOrWhiteSpace(item.Dok_Dokument);
                                     if (usage)
                                     {
-                                        bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault();
+                                        bralaVik.web.adres adres = item.Adresy.Cast<bralaVik.web.adres>().Where(x => x.Typ == "2").FirstOrDefault() ?? new bralaVik.web.adres();
 
                                         ixraLio.Eksport.Interface.Documents.Invoice invoice = new ixraLio.Eksport.Interface.Documents.Invoice()
                                         {

@@ -359,9 +359,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 int xNr = xOrder.order_id;
                 czyExists = this.Check(Number: xNr.ToString(), checkERP: this.Wejscie.Zam.CheckERPNumber, prefiks: this.Wejscie.Zam.OrderPrefix, id: nr);
                 var OrderDate = xOrder.date;
-                // An order already known by Check is only skipped when the date setting is "0";
-                // any other date value re-imports it, carrying the existing id in KluczObcy.
-                if (czyExists.Id == 0 || Wejscie.Zam.Data != "0")
+                // An order already known by Check is only skipped when the date setting is empty
+                // or "0"; any other date value re-imports it, carrying the existing id in KluczObcy.
+                if (czyExists.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                 {
                     try
                     {

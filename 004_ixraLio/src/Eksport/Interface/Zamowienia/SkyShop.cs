@@ -353,10 +353,10 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             i++;
                             ItIsOrder itIsInt = Check((order.ord_id).ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);
                             // An order is built when Check finds no existing id, or whenever
-                            // Zam.Data is anything other than the string "0". In that second case,
+                            // Zam.Data is anything other than empty or the string "0". In that second case,
                             // orders already present are built again and carry their existing id
                             // in KluczObcy.
-                            if (itIsInt.Id == 0 || Wejscie.Zam.Data != "0")
+                            if (itIsInt.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                             {
                                 dok Dok = new dok();
                                 dok_line Line = new dok_line();

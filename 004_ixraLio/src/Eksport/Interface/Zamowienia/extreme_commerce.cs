@@ -323,7 +323,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // With a fixed start date, orders already imported are downloaded again. The
                     // existing id is then kept in KluczObcy so the document can be matched to the
                     // earlier one.
-                    if (IfNotExistsInOrders.Id == 0 || Wejscie.Zam.Data != "0")
+                    if (IfNotExistsInOrders.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                     {
 
 

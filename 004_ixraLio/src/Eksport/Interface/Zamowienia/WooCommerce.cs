@@ -204,7 +204,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                 // An order already known locally is skipped only when no explicit
                                 // date is set. With a date other than "0", known orders are
                                 // imported again, and the existing Id is carried in KluczObcy.
-                                if (check.Id == 0 || (Wejscie.Zam.Data != null && Wejscie.Zam.Data != "0"))
+                                if (check.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                                 {
                                     #region Tak, nie istnieje, pobieraj
                                     var en = new dok();

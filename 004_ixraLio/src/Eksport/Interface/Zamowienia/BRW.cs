@@ -197,8 +197,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         ItIsOrder iITisOrder = Check(x.order_id, Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);
 
                         // New orders (Id 0) are always processed. When Zam.Data is anything but
-                        // "0", orders already known are processed again as well.
-                        if (iITisOrder.Id == 0 || Wejscie.Zam.Data != "0")
+                        // empty or "0", orders already known are processed again as well.
+                        if (iITisOrder.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                         {
                             try
                             {

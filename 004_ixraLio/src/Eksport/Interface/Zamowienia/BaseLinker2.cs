@@ -647,9 +647,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     // Check looks for the order in the local history and, when configured, in the
                     // ERP. Id 0 means it is not there yet.
                     var itIsOrder = Check(order.external_order_id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, order.order_id);
-                    // With a date filter set (Data other than "0"), orders that already exist are
-                    // imported again. Their existing ERP id goes into KluczObcy.
-                    if (itIsOrder.Id == 0 || Wejscie.Zam.Data != "0")
+                    // With a date filter set (Data not empty and not "0"), orders that already
+                    // exist are imported again. Their existing ERP id goes into KluczObcy.
+                    if (itIsOrder.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                     {
                         try
                         {

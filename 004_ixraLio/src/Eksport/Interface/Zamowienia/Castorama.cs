@@ -192,9 +192,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         var isOrder = Check(item.order_id, Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);
 
                         // Builds an order when Check found no existing one (Id 0). When Zam.Data
-                        // is anything other than "0", it rebuilds every fetched order, even ones
-                        // already known.
-                        if (isOrder.Id == 0 || Wejscie.Zam.Data != "0")
+                        // is anything other than empty or "0", it rebuilds every fetched order,
+                        // even ones already known.
+                        if (isOrder.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                         {
                             try
                             {

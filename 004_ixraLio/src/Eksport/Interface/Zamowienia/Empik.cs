@@ -156,9 +156,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                             Wejscie.Zam.OrderPrefix);
 
                         // An order already found locally (Id not 0) is processed again only when
-                        // Data is not the literal "0". Any other Data value, including an empty
-                        // one, lets known orders through again.
-                        if (checkIsIn.Id == 0 || Wejscie.Zam.Data != @"0")
+                        // Data is neither empty nor the literal "0". Any other Data value lets
+                        // known orders through again.
+                        if (checkIsIn.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != @"0"))
                             try
                             {
                                 // An order still waiting for acceptance is only accepted in this

@@ -201,9 +201,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         var isOrder = Check(x.order_id, Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);
 
                         // An order goes through when Check finds no existing record (Id 0) or when
-                        // Data is anything other than "0". A null Data also counts as not "0", so
-                        // every downloaded order is then processed again.
-                        if (isOrder.Id == 0 || Wejscie.Zam.Data != "0")
+                        // Data is anything other than null, empty or "0".
+                        if (isOrder.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                         {
                             try
                             {

@@ -219,8 +219,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia {
                             long.TryParse(s, out orderIdToLong);
                             // An order is built when the ERP check finds no existing id. It is
                             // also built, even if already imported, whenever a start date other
-                            // than "0" is configured.
-                            if (sth.Id == 0 || Wejscie.Zam.Data != "0") {
+                            // than empty or "0" is configured.
+                            if (sth.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0")) {
                                 try {
                                     List<OrderItem> _zestawy = new List<OrderItem>();
                                     dok doc = new dok();

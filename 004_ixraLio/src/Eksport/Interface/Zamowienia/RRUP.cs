@@ -594,8 +594,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     var spr = this.Check(o.external_order_id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, o.order_id);
 
                     // A new order (Check returned Id 0) is always imported. An order that already
-                    // exists is imported again whenever Zam.Data is anything other than "0".
-                    if (spr.Id == 0 || this.Wejscie.Zam.Data != "0")
+                    // exists is imported again whenever Zam.Data is neither empty nor "0".
+                    if (spr.Id == 0 || (!string.IsNullOrEmpty(this.Wejscie.Zam.Data) && this.Wejscie.Zam.Data != "0"))
                     {
                         try
                         {

@@ -730,9 +730,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                     ItIsOrder zrodloId2 = Check(data.orders_id, Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, orderId);
 
                                     // The duplicate check is honoured only when Zam.Data is
-                                    // exactly "0". With any other value, the order is built again
+                                    // empty or "0". With any other value, the order is built again
                                     // even if it was imported before.
-                                    if (zrodloId2.Id == 0 || Wejscie.Zam.Data != "0")
+                                    if (zrodloId2.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                                     {
                                         try
                                         {

@@ -661,8 +661,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 
                 ixraLio.Eksport.Interface.Documents.ItIsOrder Chek = Check(order.external_order_id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, order.order_id);
                 // A document already known to the ERP (Chek.Id != 0) is downloaded again only when
-                // an explicit start date is set, meaning Data is anything other than "0".
-                if (Chek.Id == 0 || Wejscie.Zam.Data != "0")
+                // an explicit start date is set, meaning Data is neither empty nor "0".
+                if (Chek.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0"))
                 {
                     try
                     {

@@ -84,9 +84,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     ItIsOrder it = Check(Order.id.ToString(), Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix, Order.id);
                     // An order already found in the ERP (it.Id != 0) is imported again whenever
-                    // Data is anything other than "0". In that case its ERP id is carried into
+                    // Data is neither empty nor "0". In that case its ERP id is carried into
                     // KluczObcy through WypelnijNaglowekDokumentu.
-                    if ((it.Id == 0 || Wejscie.Zam.Data != "0"))
+                    if ((it.Id == 0 || (!string.IsNullOrEmpty(Wejscie.Zam.Data) && Wejscie.Zam.Data != "0")))
                     {
                         try
                         {

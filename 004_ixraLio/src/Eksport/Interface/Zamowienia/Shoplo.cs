@@ -386,9 +386,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     ItIsOrder checkOrder = Check($"{zam.id}", Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);
                     // An order is built when the ERP does not know it yet (Id 0). When a date is
-                    // set manually (Data other than "0"), orders the ERP already has are built
-                    // again as well.
-                    if (checkOrder.Id == 0 || Wejscie.Zam.Data != "0")
+                    // set manually (Data other than empty or "0"), orders the ERP already has are
+                    // built again as well.
+                    if (checkOrder.Id == 0 || (Wejscie.Zam.Data != string.Empty && Wejscie.Zam.Data != "0"))
                     {
                         dok erpZam = BuildZam(zam, checkOrder, Waluta);
                         // Orders that failed in BuildZam return null. They are left out here, and

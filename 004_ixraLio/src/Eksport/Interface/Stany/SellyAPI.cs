@@ -88,18 +88,7 @@ namespace ixraLio.Eksport.Interface.Stany
                         //Aktualizowane poprawnie
                         result = true;
 
-                        foreach (Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantity response in _xPostQuantities.products)
-                        {
-                            // Matches back by both shop id and warehouse; if the input held
-                            // duplicates of that pair, only the first is marked and reported.
-                            var product = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.IdSklepu == response.product_id.ToString() && a.ShopWarehouse == response.warehouse_id).FirstOrDefault();
-                            if (product != null)
-                            {
-                                product.Odebrano = true;
-                                product.Msg = "OK";
-                                _raport.Produkty.Add(product);
-                            }
-                        }
+                        Zglos(_xPostQuantities, _raport, true, "OK");
                     }
                     else
                     {
@@ -117,16 +106,7 @@ namespace ixraLio.Eksport.Interface.Stany
                         }
 
                         ErrMsg = _strLogReport;
-                        foreach (Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantity response in _xPostQuantities.products)
-                        {
-                            var product = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.IdSklepu == response.product_id.ToString() && a.ShopWarehouse == response.warehouse_id).FirstOrDefault();
-                            if (product != null)
-                            {
-                                product.Odebrano = false;
-                                product.Msg = _strLogReport;
-                                _raport.Produkty.Add(product);
-                            }
-                        }
+                        Zglos(_xPostQuantities, _raport, false, _strLogReport);
 
                         result = false;
                     }
@@ -145,22 +125,32 @@ namespace ixraLio.Eksport.Interface.Stany
                     }
 
                     ErrMsg = _strLogReport;
-                    foreach (Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantity response in _xPostQuantities.products)
-                    {
-                        var product = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.IdSklepu == response.product_id.ToString() && a.ShopWarehouse == response.warehouse_id).FirstOrDefault();
-                        if (product != null)
-                        {
-                            product.Odebrano = false;
-                            product.Msg = _strLogReport;
-                            _raport.Produkty.Add(product);
-                        }
-                    }
+                    Zglos(_xPostQuantities, _raport, false, _strLogReport);
 
                     result = false;
                 }
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Marks the products of the sent batch with the shop's answer and adds them to the report.
+        /// </summary>
+        private void Zglos(Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantities _xPostQuantities, ixraLio.ERP.wyslij.stany.produkty _raport, bool odebrano, string msg)
+        {
+            foreach (Eksport.Shops.Definitions.SellyAPI.ProductUpdateQuantities.ProductUpdateQuantity response in _xPostQuantities.products)
+            {
+                // Matches back by both shop id and warehouse; if the input held
+                // duplicates of that pair, only the first is marked and reported.
+                var product = Wejscie.Stany.Produkty.Cast<ERP.wyslij.stany.produkt>().Where(a => a.IdSklepu == response.product_id.ToString() && a.ShopWarehouse == response.warehouse_id).FirstOrDefault();
+                if (product != null)
+                {
+                    product.Odebrano = odebrano;
+                    product.Msg = msg;
+                    _raport.Produkty.Add(product);
+                }
+            }
         }
 
         public bool IsImplemented(string webserwis)

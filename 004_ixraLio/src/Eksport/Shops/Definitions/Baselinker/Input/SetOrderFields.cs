@@ -184,13 +184,14 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Input
             [System.Reflection.Obfuscation(Exclude = false, Feature = "renaming", ApplyToMembers = true)]
             public string payment_method { get; set; }
 
-            /// <summary>
-            /// A bool is never null, so this is always written; leaving it unset sends false and
-            /// overwrites the current value.
-            /// </summary>
             [JsonProperty(PropertyName = "payment_method_cod", NullValueHandling = NullValueHandling.Ignore)]
+            private bool? _payment_method_cod;
+
+            /// <summary>
+            /// Written only once it has been set; leaving it unset keeps the current value.
+            /// </summary>
             [System.Reflection.Obfuscation(Exclude = false, Feature = "renaming", ApplyToMembers = true)]
-            public bool payment_method_cod { get; set; }
+            public bool payment_method_cod { get { return _payment_method_cod ?? false; } set { _payment_method_cod = value; } }
 
             /// <summary>
             /// Left out when null.

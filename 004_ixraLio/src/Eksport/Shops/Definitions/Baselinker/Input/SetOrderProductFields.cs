@@ -85,32 +85,40 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Input
         public string attributes { get; set; }
 
         /// <summary>
-        /// Decimal is not nullable, so this price is always written; an unset price goes out as 0.
+        /// Decimal is not nullable, so this price is written only once it has been set.
         /// </summary>
         [JsonProperty(PropertyName = "price_brutto", NullValueHandling = NullValueHandling.Ignore)]
         [System.Reflection.Obfuscation(Exclude = false, Feature = "renaming", ApplyToMembers = true)]
-        public decimal price_brutto { get; set; }
+        public decimal price_brutto { get { return _price_brutto; } set { _price_brutto = value; price_bruttoSpecified = true; } }
+        private decimal _price_brutto;
+        private bool price_bruttoSpecified;
 
         /// <summary>
-        /// Always written; unset means a tax rate of 0.
+        /// Written only once set.
         /// </summary>
         [JsonProperty(PropertyName = "tax_rate", NullValueHandling = NullValueHandling.Ignore)]
         [System.Reflection.Obfuscation(Exclude = false, Feature = "renaming", ApplyToMembers = true)]
-        public decimal tax_rate { get; set; }
+        public decimal tax_rate { get { return _tax_rate; } set { _tax_rate = value; tax_rateSpecified = true; } }
+        private decimal _tax_rate;
+        private bool tax_rateSpecified;
 
         /// <summary>
-        /// Always written; unset means a quantity of 0.
+        /// Written only once set.
         /// </summary>
         [JsonProperty(PropertyName = "quantity", NullValueHandling = NullValueHandling.Ignore)]
         [System.Reflection.Obfuscation(Exclude = false, Feature = "renaming", ApplyToMembers = true)]
-        public decimal quantity { get; set; }
+        public decimal quantity { get { return _quantity; } set { _quantity = value; quantitySpecified = true; } }
+        private decimal _quantity;
+        private bool quantitySpecified;
 
         /// <summary>
-        /// Always written; unset means a weight of 0.
+        /// Written only once set.
         /// </summary>
         [JsonProperty(PropertyName = "weight", NullValueHandling = NullValueHandling.Ignore)]
         [System.Reflection.Obfuscation(Exclude = false, Feature = "renaming", ApplyToMembers = true)]
-        public decimal weight { get; set; }
+        public decimal weight { get { return _weight; } set { _weight = value; weightSpecified = true; } }
+        private decimal _weight;
+        private bool weightSpecified;
 
         /// <summary>
         /// Left out when null.

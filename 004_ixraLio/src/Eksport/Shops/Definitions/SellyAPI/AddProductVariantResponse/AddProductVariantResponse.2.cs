@@ -6,7 +6,7 @@ namespace ixraLio.Eksport.Shops.Definitions.SellyAPI.AddProductVariantResponse
     }
 
     /// <summary>
-    /// Response shape for an added variant. Numeric fields such as quantity and price are plain int
+    /// Response shape for an added variant. Numeric fields such as quantity are plain int
     /// here, so a fractional or null value in the reply makes deserialisation fail or fall back to
     /// 0.
     /// </summary>
@@ -21,7 +21,7 @@ namespace ixraLio.Eksport.Shops.Definitions.SellyAPI.AddProductVariantResponse
         /// </summary>
         public int _default { get; set; }
         public int quantity { get; set; }
-        public int price { get; set; }
+        public decimal price { get; set; }
         public object price_discount_group_1 { get; set; }
         public object price_discount_group_2 { get; set; }
         public object price_discount_group_3 { get; set; }

@@ -128,9 +128,9 @@ namespace ixraLio.Eksport.Shops.Definitions.SellyAPI.OrderList
         public decimal quantity { get; set; }
         public decimal quantity_accuracy { get; set; }
         /// <summary>
-        /// Declared decimal, so a non-numeric unit name in the payload would fail to deserialize.
+        /// Declared string, as in the invoice model, so a textual unit name deserializes.
         /// </summary>
-        public decimal unit_of_measure { get; set; }
+        public string unit_of_measure { get; set; }
         public decimal price_total_cart { get; set; }
         public decimal pricetax_without_discount { get; set; }
         public decimal price_total { get; set; }

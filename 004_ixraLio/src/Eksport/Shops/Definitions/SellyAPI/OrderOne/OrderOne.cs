@@ -134,9 +134,9 @@ namespace ixraLio.Eksport.Shops.Definitions.SellyAPI.OrderOne
         public decimal quantity { get; set; }
         public decimal quantity_accuracy { get; set; }
         /// <summary>
-        /// A decimal, so a textual unit would fail to deserialize.
+        /// Declared string, as in the invoice model, so a textual unit name deserializes.
         /// </summary>
-        public decimal unit_of_measure { get; set; }
+        public string unit_of_measure { get; set; }
         public decimal price_total_cart { get; set; }
         public decimal price_total { get; set; }
         public string variant_features { get; set; }

@@ -54,9 +54,9 @@ namespace ixraLio.Eksport.Shops.Definitions.SellyAPI.UpdateCustomers
         public int? invoice_as_ship { get; set; }
 
         /// <summary>
-        /// This is the only member without ignore-null, so a null invoice_company is always sent as
-        /// an explicit null and may clear the stored value.
+        /// Omitted when null, like the other members, so the stored value is kept.
         /// </summary>
+        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public string invoice_company { get; set; }
 
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]

@@ -111,9 +111,9 @@ namespace ixraLio.Eksport.Shops.Definitions.ShopWareREST.ArticlesFull
         public decimal price { get; set; }
 
         /// <summary>
-        /// pseudoPrice is an int, so a fractional value in the JSON cannot be converted into it.
+        /// pseudoPrice is a decimal, like price, so a fractional value in the JSON is read as is.
         /// </summary>
-        public int pseudoPrice { get; set; }
+        public decimal pseudoPrice { get; set; }
 
         public decimal percent { get; set; }
 

@@ -23,10 +23,10 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.ProductStocks
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public int? active { get; set; }
         /// <summary>
-        /// No explicit JSON name is given, so this is sent under the key "_default", underscore
-        /// included. The leading underscore avoids the C# keyword default.
+        /// An explicit JSON name is given, so this is sent under the key "default", without the
+        /// underscore. The leading underscore avoids the C# keyword default.
         /// </summary>
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        [JsonProperty(PropertyName = "default", NullValueHandling = NullValueHandling.Ignore)]
         public int? _default { get; set; }
         /// <summary>
         /// Decimal, so fractional quantities are sent exactly; zero is a real criterion and is

@@ -71,11 +71,11 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks
 
         /// <summary>
         /// JsonPropertyName is a System.Text.Json attribute, and Newtonsoft reads only its own
-        /// attributes. The name written for this property therefore depends on which serializer
-        /// handles the object.
+        /// attributes. The name is therefore also given on JsonProperty, so both serializers use
+        /// "default".
         /// </summary>
         [JsonPropertyName("default")]
-		  [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+		  [JsonProperty(PropertyName = "default", NullValueHandling = NullValueHandling.Ignore)]
         public int? _default { get; set; }
 
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]

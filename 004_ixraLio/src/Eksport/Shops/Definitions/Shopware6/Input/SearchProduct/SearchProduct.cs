@@ -37,7 +37,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Input.SearchProduct
         public string[] fields { get; set; }
         [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string term { get; set; }
-        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore, PropertyName = "total-count-mode")]
         public string totalcountmode { get; set; }
     }
 

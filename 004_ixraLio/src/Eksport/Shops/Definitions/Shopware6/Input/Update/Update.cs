@@ -119,9 +119,9 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Update
         [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public decimal? height { get; set; }
         /// <summary>
-        /// The property name is used as the JSON key, so renaming it changes the key that is sent.
+        /// The JSON key is set on the attribute, so renaming the property does not change the key that is sent.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty(PropertyName = "length", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public decimal? lenght { get; set; }
         [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public Option[] options { get; set; }
@@ -188,10 +188,10 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.Input.Update
         [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string name { get; set; }
         /// <summary>
-        /// Every Group carries "dropdown" unless it is overwritten. The key written is this
-        /// property name exactly.
+        /// Every Group carries "dropdown" unless it is overwritten. The key written is the
+        /// name set on the attribute.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty(PropertyName = "displayType", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string dispalyType { get; set; } = "dropdown";
     }
 

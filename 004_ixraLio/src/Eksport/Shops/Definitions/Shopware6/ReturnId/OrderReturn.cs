@@ -76,10 +76,9 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnId
         public object[] extensions { get; set; }
         public float tax { get; set; }
         /// <summary>
-        /// int here, so a fractional rate such as 7.5 in the JSON will fail to convert instead of
-        /// being truncated.
+        /// float here, so a fractional rate such as 7.5 in the JSON is read as is.
         /// </summary>
-        public int taxRate { get; set; }
+        public float taxRate { get; set; }
         public float price { get; set; }
         public string apiAlias { get; set; }
     }
@@ -87,7 +86,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnId
     public class Taxrule
     {
         public object[] extensions { get; set; }
-        public int taxRate { get; set; }
+        public float taxRate { get; set; }
         public int percentage { get; set; }
         public string apiAlias { get; set; }
     }
@@ -96,12 +95,12 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnId
     {
         public object[] extensions { get; set; }
         /// <summary>
-        /// Shipping amounts are int, so a JSON value with a fractional part such as 4.99 will fail
-        /// to convert.
+        /// Shipping amounts are float, so a JSON value with a fractional part such as 4.99 is read
+        /// as is.
         /// </summary>
-        public int unitPrice { get; set; }
+        public float unitPrice { get; set; }
         public int quantity { get; set; }
-        public int totalPrice { get; set; }
+        public float totalPrice { get; set; }
         public object[] calculatedTaxes { get; set; }
         public Taxrule1[] taxRules { get; set; }
         public object referencePrice { get; set; }
@@ -113,7 +112,7 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnId
     public class Taxrule1
     {
         public object[] extensions { get; set; }
-        public int taxRate { get; set; }
+        public float taxRate { get; set; }
         public int percentage { get; set; }
         public string apiAlias { get; set; }
     }

@@ -34,9 +34,9 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnLine
         public object internalComment { get; set; }
         public Price price { get; set; }
         /// <summary>
-        /// int, so a refund with cents such as 12.50 will fail to convert.
+        /// decimal, so a refund with cents such as 12.50 converts.
         /// </summary>
-        public int refundAmount { get; set; }
+        public decimal refundAmount { get; set; }
         public int restockQuantity { get; set; }
         public string stateId { get; set; }
         public object state { get; set; }
@@ -62,12 +62,11 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnLine
     {
         public object[] extensions { get; set; }
         /// <summary>
-        /// Every amount here is int, so any fractional price in the response makes deserialization
-        /// fail.
+        /// Prices here are decimal, so a fractional price in the response deserializes.
         /// </summary>
-        public int unitPrice { get; set; }
+        public decimal unitPrice { get; set; }
         public int quantity { get; set; }
-        public int totalPrice { get; set; }
+        public decimal totalPrice { get; set; }
         public Calculatedtax[] calculatedTaxes { get; set; }
         public Taxrule[] taxRules { get; set; }
         public object referencePrice { get; set; }
@@ -79,16 +78,16 @@ namespace ixraLio.Eksport.Shops.Definitions.Shopware6.ReturnLine
     public class Calculatedtax
     {
         public object[] extensions { get; set; }
-        public int tax { get; set; }
-        public int taxRate { get; set; }
-        public int price { get; set; }
+        public decimal tax { get; set; }
+        public decimal taxRate { get; set; }
+        public decimal price { get; set; }
         public string apiAlias { get; set; }
     }
 
     public class Taxrule
     {
         public object[] extensions { get; set; }
-        public int taxRate { get; set; }
+        public decimal taxRate { get; set; }
         public int percentage { get; set; }
         public string apiAlias { get; set; }
     }

@@ -404,6 +404,8 @@ namespace ixraLio.Eksport.Shops
             }
             else
             {
+                isAuthorized = false;
+
                 var error = Newtonsoft.Json.JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.Firmao.Login.Error>(SendHelperREST.LastResponseBody);
 
                 if(error != null)

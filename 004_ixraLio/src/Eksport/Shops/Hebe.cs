@@ -67,7 +67,7 @@ namespace ixraLio.Eksport.Shops
 
         public static void ForceAuthorizationIfNecessary()
         {
-            if (!IsAuthorized || TokenExpireTime.Value.AddMinutes(-2) > DateTime.Now)
+            if (!IsAuthorized || TokenExpireTime.Value.AddMinutes(-2) < DateTime.Now)
             {
                 Authorize();
             }
@@ -93,7 +93,7 @@ namespace ixraLio.Eksport.Shops
             var atd = DateTime.Now;
             if (TokenExpireTime.HasValue)
             {
-                if (TokenExpireTime.Value.AddMinutes(-2) > atd)
+                if (TokenExpireTime.Value.AddMinutes(-2) < atd)
                 {
                     var req = new Request.Hebe.Login.GenerateToken()
                     {

@@ -212,6 +212,7 @@ namespace ixraLio.Eksport.Shops
                     }
                     catch (Exception ex)
                     {
+                        currentRecordOffset = 0;
                         if (!string.IsNullOrWhiteSpace(ErrMsg))
                             ErrMsg += Environment.NewLine;
                         ErrMsg += ex.Message;

@@ -239,10 +239,10 @@ namespace ixraLio.Eksport.Shops
                     }
 
                     // The offset moves by one page size. The loop stops at the first page that
-                    // yields no items.
+                    // yields no items, or after one page when the endpoint gives its own limit.
                     limitStart += limitStop;
                 }
-                while (resourceCount > 0);
+                while (resourceCount > 0 && !endpoint.Contains("limit"));
             }
             catch (Exception e)
             {

@@ -188,7 +188,7 @@ namespace ixraLio.Eksport.Shops
             // the fixed /webapi path, whatever path or port the URL holds.
             var res = http.SynchronousRequest(uri.Host, 443, true, httpRequest);
 
-            var hoStatus = (res == null) || ! res.LastMethodSuccess;
+            var hoStatus = (res == null) || ! res.LastMethodSuccess || res.StatusCode >= 400;
             if (hoStatus)
             {
                 if (res == null)
@@ -199,7 +199,7 @@ namespace ixraLio.Eksport.Shops
                 }
                 else
                 {
-                    Message.HTTP_Message = res.LastErrorText;
+                    Message.HTTP_Message = res.LastMethodSuccess ? res.BodyStr : res.LastErrorText;
                     Message.HTTP_Success = false;
                     Message.HTTT_Code = res.StatusCode;
                 }

@@ -196,6 +196,7 @@ namespace ixraLio.Eksport.Shops
                         if (!string.IsNullOrWhiteSpace(ErrMsg))
                             ErrMsg += Environment.NewLine;
                         ErrMsg += ex.Message;
+                        loadedRecords = 0;
                     }
                     // The offset advances even after an error. Paging stops when "count" differs
                     // from the limit, so a full last page of exactly 100 costs one more request.

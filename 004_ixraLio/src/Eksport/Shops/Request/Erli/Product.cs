@@ -39,17 +39,21 @@ namespace ixraLio.Eksport.Shops.Request.Erli
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public string referencePriceType { get; set; }
         /// <summary>
-        /// stock, weight and period are plain ints that are never null, so they are always sent. An
-        /// unset one goes out as 0.
+        /// stock and weight are left out until they are set. period is a plain int that is never
+        /// null, so it is always sent. An unset period goes out as 0.
         /// </summary>
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public int stock { get; set; }
+        [JsonIgnore]
+        public int stock { get { return stockValue ?? 0; } set { stockValue = value; } }
+        [JsonProperty("stock", NullValueHandling = NullValueHandling.Ignore)]
+        private int? stockValue { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public string status { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public Dispatchtime dispatchTime { get; set; }
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public int weight { get; set; }
+        [JsonIgnore]
+        public int weight { get { return weightValue ?? 0; } set { weightValue = value; } }
+        [JsonProperty("weight", NullValueHandling = NullValueHandling.Ignore)]
+        private int? weightValue { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public string invoiceType { get; set; }
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]

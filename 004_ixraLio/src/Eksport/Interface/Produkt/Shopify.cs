@@ -39,6 +39,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         public input Wejscie { get; set; }
         public output Wyjscie { get; set; }
         private bool lookupFailed;
+        private long variantId;
 
         public Shopify()
         {
@@ -57,6 +58,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         {
             Eksport.Shops.Response.Shopify.Search.Product result = null;
             lookupFailed = false;
+            variantId = 0;
 
             try
             {
@@ -89,6 +91,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                         if (item.node?.sku != null && item.node.sku.ToLower() == sku.ToLower())
                         {
                             result = item.node.product;
+                            long.TryParse(item.node.id?.Replace("gid://shopify/ProductVariant/", ""), out variantId);
                         }
                     }
                 }
@@ -204,7 +207,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                     else
                     {
-                        jsonPayload.product.variant = new Eksport.Shops.Request.Shopify.Products.Variant { sku = Wejscie.Produkt.Wlasciwosci.p_PN, barcode = Wejscie.Produkt.Wlasciwosci.p_kodkreskowy };
+                        // The id of the variant found by SKU, so the update changes it instead of replacing it.
+                        jsonPayload.product.variant = new Eksport.Shops.Request.Shopify.Products.Variant { id = variantId > 0 ? variantId : (long?)null, sku = Wejscie.Produkt.Wlasciwosci.p_PN, barcode = Wejscie.Produkt.Wlasciwosci.p_kodkreskowy };
 
                         if (Wejscie.Opcje.CzyAktualizowac.Cena)
                         {

@@ -71,8 +71,11 @@ namespace ixraLio.Eksport.Shops.Request.Shopify.Products
         /// <summary>
         /// Holds a single variant object, not a list.
         /// </summary>
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        [JsonIgnore]
         public Variant variant { get; set; }
+
+        [JsonProperty("variants", NullValueHandling = NullValueHandling.Ignore)]
+        private Variant[] variants { get { return variant == null ? null : new[] { variant }; } }
     }
 
     public class Metafield
@@ -87,10 +90,10 @@ namespace ixraLio.Eksport.Shops.Request.Shopify.Products
         public string type { get; set; }
 
         /// <summary>
-        /// The JSON key is "_namespace" because no JsonProperty name is given; only the C# name was
+        /// The JSON key is "namespace" because the JsonProperty name gives it; only the C# name was
         /// changed to avoid the keyword.
         /// </summary>
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        [JsonProperty("namespace", NullValueHandling = NullValueHandling.Ignore)]
         public string _namespace { get; set; }
     }
 }

@@ -52,8 +52,9 @@ namespace ixraLio.Eksport.Shops.Response.Erli {
         public string status { get; set; }
         public DateTime createdAt { get; set; }
         /// <summary>
-        /// Non-nullable, so a payment that has not completed yet cannot carry a null here.
+        /// Non-nullable. A null in the reply, for a payment that has not completed yet, is skipped and leaves the default value.
         /// </summary>
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public DateTime completedAt { get; set; }
         /// <summary>
         /// operator is a C# keyword. The attribute maps the JSON key onto the underscored member.

@@ -21,7 +21,7 @@ namespace ixraLio.Eksport.Shops.Response.Shopify.CustomCollection
         /// </summary>
         public DateTime updated_at { get; set; }
         public string body_html { get; set; }
-        public DateTime published_at { get; set; }
+        public DateTime? published_at { get; set; }
         public string sort_order { get; set; }
         public object template_suffix { get; set; }
         public string published_scope { get; set; }

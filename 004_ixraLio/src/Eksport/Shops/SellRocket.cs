@@ -148,10 +148,10 @@ namespace ixraLio.Eksport.Shops
             bool success = ChilkatUnlock.UnlockComponent("CHILKAT_UNLOCK_CODE");
             if (success)
             {
-                // A value of 0 disables the connect and read timeouts, so an unresponsive server
-                // can block this thread indefinitely.
-                http.ConnectTimeout = 0;
-                http.ReadTimeout = 0;
+                // Connect and read timeouts, in seconds, so an unresponsive server cannot block
+                // this thread indefinitely.
+                http.ConnectTimeout = 30;
+                http.ReadTimeout = 30;
                 http.UrlDecode("utf-8");
                 http.FollowRedirects = true;
                 http.BasicAuth = true;

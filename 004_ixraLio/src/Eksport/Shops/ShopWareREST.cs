@@ -97,7 +97,7 @@ namespace ixraLio.Eksport.Shops
 
                         // If the caller already put "limit" in the endpoint, the page size may not
                         // be 100 and the loop ends after the first page. The same applies to
-                        // "start": offsets are never advanced, which avoids refetching the same
+                        // "start": offsets are never advanced, so the loop ends after the first
                         // page.
                         if (!newEndpoint.Contains("limit"))
                         {
@@ -125,9 +125,8 @@ namespace ixraLio.Eksport.Shops
 
                         var items = DoRequest<TOne>(newEndpoint, type);
 
-                        // Throws when DoRequest returned null. The catch records it and leaves
-                        // count unchanged, so a failure after a full page repeats with the next
-                        // offset.
+                        // Throws when DoRequest returned null. The catch records it and sets
+                        // count to 0, which ends the loop.
                         var itemsList = items.GetType().GetProperty("data").GetValue(items, null) as ICollection;
                         if (itemsList == null)
                         {
@@ -151,12 +150,13 @@ namespace ixraLio.Eksport.Shops
                         }
 
                         ErrMsg += ex.Message;
+                        count = 0;
                     }
 
 
 
                     start += batchLimit;
-                } while (count == 100);
+                } while (count == 100 && !endpoint.Contains("start"));
             }
             catch (Exception ex)
             {

@@ -460,6 +460,10 @@ namespace ixraLio.Eksport.Shops
                         if (res.StatusCode == 200 && !string.IsNullOrWhiteSpace(res.ResponseBody))
                         {
                             var response = JsonConvert.DeserializeObject<TOne>(res.ResponseBody);
+                            if (response == null)
+                            {
+                                ErrMsg = string.Format("Nie pobrano strony {0}. Pusta odpowiedź serwera.", page);
+                            }
                             if (response != null)
                             {
                                 var items = response.GetType().GetProperty("list").GetValue(response) as ICollection;
@@ -472,10 +476,15 @@ namespace ixraLio.Eksport.Shops
                                 }
                             }
                         }
+                        else
+                        {
+                            ErrMsg = string.Format("Nie pobrano strony {0}. Kod odpowiedzi: {1}", page, res.StatusCode);
+                        }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // ignorujemy pojedyncze błędy strony
+                        // błąd pojedynczej strony zapisujemy w ErrMsg
+                        ErrMsg = string.Format("Nie pobrano strony {0}. Opis: {1}", page, ex.Message);
                     }
                 });
 

@@ -214,7 +214,7 @@ namespace ixraLio.Eksport.Shops
             string linkValue = linkLine.Substring(5).Trim();
 
             // dzielimy po przecinku -> każdy element zawiera <url>; rel="..."; params
-            foreach (var part in linkValue.Split(','))
+            foreach (var part in Regex.Split(linkValue, @",(?=\s*<)"))
             {
                 if (part.IndexOf(@"rel=""next""", StringComparison.OrdinalIgnoreCase) >= 0)
                 {

@@ -235,8 +235,15 @@ namespace ixraLio.Eksport.Shops
             
             // Any status other than 200 is read as an OAuth error body, and its description is
             // copied to ErrMsg.
-            LastErrorOccurred = JsonConvert.DeserializeObject<Error>(result);
-            ErrMsg = LastErrorOccurred.error_description;
+            try
+            {
+                LastErrorOccurred = JsonConvert.DeserializeObject<Error>(result);
+                ErrMsg = (LastErrorOccurred != null) ? LastErrorOccurred.error_description : result;
+            }
+            catch (Exception Ex)
+            {
+                ErrMsg = Ex.Message;
+            }
 
             isAuthorized = false;
 

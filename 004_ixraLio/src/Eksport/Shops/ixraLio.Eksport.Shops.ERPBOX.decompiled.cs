@@ -660,7 +660,14 @@ internal class ERPBOX
 				SKU = "Auth"
 			});
 			Whoami whoami = DoRequest<Whoami>("whoami/", SendHelperREST.TypeREST.GET);
-			Error error = JsonConvert.DeserializeObject<Error>(LastResponseBody);
+			Error error = null;
+			try
+			{
+				error = JsonConvert.DeserializeObject<Error>(LastResponseBody);
+			}
+			catch
+			{
+			}
 			// A token that works for a different client still counts as not authorized.
 			if (whoami != null && whoami.content != null && whoami.content.clientId.ToString() == ClientID)
 			{

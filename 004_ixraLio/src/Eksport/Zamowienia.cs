@@ -902,10 +902,9 @@ namespace ixraLio.Eksport
                             DateTime nowa = DateTime.Now;
                             DateTime.TryParse(xDoc.DataRz, out nowa);
                             // An order marked as an invoice ("faktura", any case, trimmed) is not
-                            // turned into a receipt and is logged as a warning instead. This
-                            // assumes Dok_Dokument is not null, because ToLower runs before the
-                            // blank check.
-                            if (xDoc.Dok_Dokument.ToLower().Trim() != "faktura" && !string.IsNullOrWhiteSpace(xDoc.Dok_Dokument))
+                            // turned into a receipt and is logged as a warning instead. A
+                            // blank or null Dok_Dokument is not treated as an invoice marker.
+                            if (string.IsNullOrWhiteSpace(xDoc.Dok_Dokument) || xDoc.Dok_Dokument.ToLower().Trim() != "faktura")
                             {
                                 var andr = xDoc.Adresy.Cast<adres>().Where(x => x.Typ == "2").FirstOrDefault();
                                 // Only lines with a positive net price become receipt products, so
@@ -991,16 +990,16 @@ namespace ixraLio.Eksport
                     Orders.AddRange(oZam.GetReceipts());
                 }
             }
-            // Unlike the other methods, this replaces evLog with the shop layer's log instead of
-            // appending to it. Warnings added in the loop above are then lost whenever the shop
-            // layer logged anything.
-            if (evLog != null)
+            // Like the other methods, this appends the shop layer's log to evLog, so warnings
+            // added in the loop above are kept. Receipts built from orders have already added
+            // each pass's log in the loop, so it is not added twice.
+            if (evLog != null && !d.ReceiptsfromOrders)
             {
                 if (oZam.evLog != null)
                 {
                     if (oZam.evLog.Count > 0)
                     {
-                        evLog = oZam.evLog;
+                        evLog.AddRange(oZam.evLog);
                     }
                 }
             }

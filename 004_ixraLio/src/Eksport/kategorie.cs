@@ -181,15 +181,13 @@ namespace ixraLio.Eksport
                             t.Kolejnosc = int.Parse(nod.Attributes["kolejnosc"].Value.ToString());
                             t.Pobrano = false;
                             int _poziom = 1;
-                            // A missing poziom attribute throws here, so the node is skipped, not
-                            // defaulted. An unparsable value gives 0, since TryParse overwrites
-                            // the initial 1.
-                            if (nod.Attributes["poziom"].Value != null)
+                            // A missing poziom attribute keeps the default 1. An unparsable value
+                            // gives 0, since TryParse overwrites the initial 1.
+                            if (nod.Attributes["poziom"] != null)
                             {
                                 int.TryParse(nod.Attributes["poziom"].Value.ToString(), out _poziom);
-
-                                t.Poziom = _poziom;
                             }
+                            t.Poziom = _poziom;
 
                             // Roots (rodzic 0) and self-parented nodes get just their own name as
                             // path.
@@ -241,7 +239,8 @@ namespace ixraLio.Eksport
         }
         /// <summary>
         /// Walks up the parent chain by id, adding each ancestor's name. A node pointing to itself
-        /// stops the walk, but a longer cycle such as 1→2→1 does not.
+        /// stops the walk; a longer cycle such as 1→2→1 stops once the chain holds as many names
+        /// as there are categories.
         /// </summary>
         private void rekurencja2(int slave, ref ArrayList _nazwa, XmlNodeList nodKategorie)
         {
@@ -258,7 +257,7 @@ namespace ixraLio.Eksport
                         _nazwa.Add(k.Attributes["nazwa"].Value.ToString());
                         int za = 0;
                         int.TryParse(k.Attributes["rodzic"].Value.ToString(), out za);
-                        if (za > 0 && za != slave1)
+                        if (za > 0 && za != slave1 && _nazwa.Count < nodKategorie.Count)
                         {
                             this.rekurencja2(za, ref _nazwa, nodKategorie);
                         }

@@ -27,6 +27,20 @@ namespace ixraLio.Eksport
             {
                 parameter.AddRange(dodane);
             }
+            // Parameters already present in the query of Url are moved into the signed collection.
+            var baseUrl = Url;
+            var queryStart = Url.IndexOf('?');
+            if (queryStart >= 0)
+            {
+                baseUrl = Url.Substring(0, queryStart);
+                foreach (var pair in Url.Substring(queryStart + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var eq = pair.IndexOf('=');
+                    var name = eq >= 0 ? pair.Substring(0, eq) : pair;
+                    var value = eq >= 0 ? pair.Substring(eq + 1) : string.Empty;
+                    parameter.Add(Uri.UnescapeDataString(name.Replace('+', ' ')), Uri.UnescapeDataString(value.Replace('+', ' ')));
+                }
+            }
             parameter.Add("oauth_consumer_key", ConsumerKey);
             parameter.Add("oauth_timestamp", OAuthTools.GetTimestamp());
             parameter.Add("oauth_nonce", OAuthTools.GetNonce());
@@ -36,14 +50,14 @@ namespace ixraLio.Eksport
             // The normalized string becomes the query, and the base string is built from the same
             // collection, so every parameter that is sent is also signed.
             var normalizedParameters = OAuthTools.NormalizeRequestParameters(parameter);
-            var signatureBase = OAuthTools.ConcatenateRequestElements(method, Url, parameter);
+            var signatureBase = OAuthTools.ConcatenateRequestElements(method, baseUrl, parameter);
             // Only the consumer secret is used as the key. No token secret is given, so this signs
             // consumer-key requests only.
             var signature = OAuthTools.GetSignature(OAuthSignatureMethod.HmacSha1, signatureBase, ConsumerSecret);
 
-            // The signature is appended unescaped after the normalized query. If Url already has a
-            // query, a second '?' appears in the result.
-            return Url + "?" + normalizedParameters.ToString() + "&oauth_signature=" + signature;
+            // The signature is appended escaped after the normalized query, which already holds
+            // any parameters from the query of Url.
+            return baseUrl + "?" + normalizedParameters.ToString() + "&oauth_signature=" + Uri.EscapeDataString(signature);
         }
 
         /// <summary>
@@ -79,11 +93,11 @@ namespace ixraLio.Eksport
             // into '&' so the result has a single query string.
             if (Url.Contains('?'))
             {
-                return oauth1Obj.GeneratedUrl.Replace("?oauth_consumer_key=", "&oauth_consumer_key=") + "&oauth_signature=" + oauth1Obj.Signature;
+                return oauth1Obj.GeneratedUrl.Replace("?oauth_consumer_key=", "&oauth_consumer_key=") + "&oauth_signature=" + Uri.EscapeDataString(oauth1Obj.Signature);
             }
-            // The signature is appended unescaped after the generated query, the same way as the
+            // The signature is appended escaped after the generated query, the same way as the
             // overload above.
-            return oauth1Obj.GeneratedUrl + "&oauth_signature=" + oauth1Obj.Signature;
+            return oauth1Obj.GeneratedUrl + "&oauth_signature=" + Uri.EscapeDataString(oauth1Obj.Signature);
         }
     }
 }

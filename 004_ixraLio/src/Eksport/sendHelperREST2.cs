@@ -130,8 +130,9 @@ namespace ixraLio.Eksport
 
                         // GET has no body; the content type argument goes with a null body.
                         bool success2 = web.HttpStr("GET", url, null, "UTF-8", "application/json", r);
-                        // IsSuccess is never set for GET, so callers have to judge the result by
-                        // StatusCode.
+                        // IsSuccess shows whether Chilkat finished the call, not whether the
+                        // status code means success.
+                        rValue.IsSuccess = success2;
                         rValue.RequestHeader = web.LastHeader;
                         rValue.Url = url;
 

@@ -172,11 +172,10 @@ namespace ixraLio.Eksport
 				if (File.Exists(path))
 				{
 					// The temporary file receives thisImage.Save with no format argument, so it is
-					// written in thisImage's own format. Nothing in this method deletes it
-					// afterwards.
+					// written in thisImage's own format. It is deleted right after it is written.
 					string tmpFile = Path.GetTempFileName();
-					Image rootPath = Image.FromFile(path);
 					byte[] imageBytesEnk;
+					using (Image rootPath = Image.FromFile(path))
 					using (MemoryStream ms = new MemoryStream())
 					{
 						rootPath.Save(ms, ImageFormat.Jpeg);
@@ -188,7 +187,14 @@ namespace ixraLio.Eksport
 					MemoryStream imageStreamToEnk = new MemoryStream(imageBytesEnk);
 					Bitmap thisImage = (Bitmap)Image.FromStream(imageStreamToEnk);
 					string originalPic = tmpFile;
-					thisImage.Save(originalPic);
+					try
+					{
+						thisImage.Save(originalPic);
+					}
+					finally
+					{
+						File.Delete(originalPic);
+					}
 					//Określamy info potrzebne do exportu (MD5, nazwa)
 					string md5Hash = FileMD5.GetMD5HashFromByte(imageBytesEnk);
 					string MD5 = md5Hash;

@@ -16,9 +16,9 @@ namespace ixraLio.ExtensionMethods
     {
 
         /// <summary>
-        /// Włącza AutoSize na RadGridView i dopasowuje początkowe szerokości kolumn
-        /// do nagłówków i zawartości komórek. Dodatkowo w razie potrzeby
-        /// rozszerza formularz (MdiParent lub standalone) w poziomie.
+        /// Wyłącza AutoSize na RadGridView (tryb None) i dopasowuje szerokości kolumn
+        /// do nagłówków i zawartości komórek. Dodatkowo, gdy czyZmienicRozmiarOkna jest ustawione,
+        /// w razie potrzeby rozszerza formularz (MdiParent lub standalone) w poziomie.
         /// </summary>
         public static void AutoSizeGridColumns(RadGridView grid, int defaultMinWidth = 30, bool czyZmienicRozmiarOkna = false)
         {
@@ -36,9 +36,9 @@ namespace ixraLio.ExtensionMethods
                 return;
             }
 
-            // 2) Włączamy chwilowo AutoSize kolumn (Telerik przeliczy szerokości kolumn
-            //    zgodnie z domyślnym wyliczeniem na podstawie charakterystyk kolumn i complex template).
-            grid.MasterTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
+            // 2) Ustawiamy tryb None, aby szerokości kolumn wyliczone poniżej
+            //    nie były przeskalowywane do szerokości siatki.
+            grid.MasterTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.None;
 
 
             // Resetting the limits first keeps the widths set below from being clamped by earlier
@@ -122,10 +122,10 @@ namespace ixraLio.ExtensionMethods
             // 3) Zaraz potem sprawdzamy, czy całkowita szerokość siatki jest większa od aktualnej szerokości formularza.
             //    Jeśli tak – rozciągamy formularz w poziomie.
             //
-            //    UWAGA: Nie ruszamy AutoSizeColumnsMode, nadal jest w trybie AutoSize.
+            //    UWAGA: Nie ruszamy AutoSizeColumnsMode, nadal jest w trybie None.
             //
             Form? frm = grid.FindForm();
-            if (frm != null)
+            if (frm != null && czyZmienicRozmiarOkna)
             {
                 // 3.1) Zliczamy łączną szerokość wszystkich widocznych kolumn
                 int totalColumnsWidth = grid.Columns

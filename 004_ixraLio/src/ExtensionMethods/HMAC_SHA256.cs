@@ -586,7 +586,7 @@ namespace ixraLio.ExtensionMethods
 
             if (keySize <= BlockSize)
             {
-                block = key;
+                block = (byte[])key.Clone();
                 Array.Resize(ref block, 64);
             }
             else

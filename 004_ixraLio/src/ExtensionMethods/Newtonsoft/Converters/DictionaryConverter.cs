@@ -28,7 +28,7 @@ namespace ixraLio.ExtensionMethods.Newtonsoft.Converters
             {
                 // Any other token, such as a plain object, is left to the serializer's default
                 // dictionary handling.
-                dictionary = (IDictionary<string, string>)serializer.Deserialize(reader, typeof(IDictionary<string, string>));
+                dictionary = JToken.ReadFrom(reader).ToObject<Dictionary<string, string>>(new JsonSerializer());
             }
 
             return dictionary;

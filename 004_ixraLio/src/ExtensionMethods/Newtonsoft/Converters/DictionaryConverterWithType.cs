@@ -23,7 +23,7 @@ namespace ixraLio.ExtensionMethods.Newtonsoft.Converters
                     var key = x.Path;
                     var value = jObject[key];
 
-                    var valueString = value.ToString();
+                    var valueString = value.ToString(Formatting.None);
                     TValue res;
                     try
                     {

@@ -46,10 +46,9 @@ namespace FedEx.ShipApi.Models
         public VersionInfo Version { get; set; }
 
         /// <summary>
-        /// This converter sits on a List, so Newtonsoft writes each enum element as its name.
+        /// This converter is applied to each List item, so Newtonsoft writes each enum element as its name.
         /// </summary>
-        [JsonProperty("processingOptions")]
-        [JsonConverter(typeof(StringEnumConverter))]
+        [JsonProperty("processingOptions", ItemConverterType = typeof(StringEnumConverter))]
         public List<ProcessingOption> ProcessingOptions { get; set; }
     }
 
@@ -153,8 +152,7 @@ namespace FedEx.ShipApi.Models
         /// This list has StringEnumConverter too, so the rate types are written as names, not
         /// numbers.
         /// </summary>
-        [JsonProperty("rateRequestType")]
-        [JsonConverter(typeof(StringEnumConverter))]
+        [JsonProperty("rateRequestType", ItemConverterType = typeof(StringEnumConverter))]
         public List<RateRequestType> RateRequestType { get; set; }
 
         [JsonProperty("preferredCurrency")]

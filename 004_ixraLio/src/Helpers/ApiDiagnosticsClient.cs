@@ -32,6 +32,22 @@ namespace ixraLio.Helpers
         }
 
         /// <summary>
+        /// Returns null when the connections endpoint cannot be read or gives no body.
+        /// </summary>
+        private static ApiConnectionDiagnostics TryGetConnectionsInfo(string baseUrl)
+        {
+            try
+            {
+                var json = _httpClient.GetStringAsync(BuildUrl(baseUrl, "/api/diagnostics/connections")).GetAwaiter().GetResult();
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<ApiConnectionDiagnostics>(json);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Never throws and never returns null. Network, timeout and JSON failures, and a null
         /// body, all give a freshly constructed ApiMemoryInfo.
         /// </summary>
@@ -179,7 +195,7 @@ namespace ixraLio.Helpers
             
             while (DateTime.UtcNow < deadline)
             {
-                var conn = GetConnectionsInfo(baseUrl);
+                var conn = TryGetConnectionsInfo(baseUrl);
                 
                 if (conn != null && conn.TotalActiveLeases == 0)
                 {

@@ -155,9 +155,11 @@ namespace ixraLio.Helpers
 
             // Try to reuse existing leaf with our CN
             var existing = FindBySubject(StoreName.My, StoreLocation.LocalMachine, $"CN={dnsName}")
-                .FirstOrDefault(c => c.HasPrivateKey && IsServerAuthCertificate(c));
+                .FirstOrDefault(c => c.HasPrivateKey && IsServerAuthCertificate(c)
+                    && string.Equals(c.GetNameInfo(X509NameType.SimpleName, false), dnsName, StringComparison.OrdinalIgnoreCase)
+                    && c.NotAfter > DateTime.Now);
 
-            // A reused certificate is returned as is, even if it has expired.
+            // Only a certificate for exactly this name that has not yet expired is reused.
             if (existing != null)
             {
                 return (existing, NormalizeThumbprint(existing.Thumbprint));

@@ -147,7 +147,8 @@ namespace ixraLio.Helpers
                 XElement xElement = new XElement(xmlDocument.Name.LocalName);
                 xElement.Value = xmlDocument.Value;
                 foreach (XAttribute attribute in xmlDocument.Attributes())
-                    xElement.Add(attribute);
+                    if (!attribute.IsNamespaceDeclaration)
+                        xElement.Add(attribute);
                 return xElement;
             }
             return new XElement(xmlDocument.Name.LocalName, xmlDocument.Elements().Select(el => RemoveAllNamespaces(el)));

@@ -18,13 +18,27 @@ namespace ixraLio.Helpers
                 "drivers\\etc\\hosts");
 
             List<string> lines = File.ReadAllLines(path, Encoding.UTF8).ToList();
-            // Removes every line that contains hostName anywhere, case-insensitively, including
-            // comment lines and longer names that contain it.
-            lines.RemoveAll(l => l.IndexOf(hostName, StringComparison.OrdinalIgnoreCase) >= 0);
+            // Removes hostName where it appears as a whole host name on an entry line, keeping
+            // other aliases on that line; lines left with no names are dropped.
+            lines = lines.Select(l => RemoveHostName(l, hostName)).Where(l => l != null).ToList();
             lines.Add(ip + "\t" + hostName);
 
             // The whole file is rewritten as UTF-8.
             File.WriteAllLines(path, lines, Encoding.UTF8);
+        }
+
+        private static string RemoveHostName(string line, string hostName)
+        {
+            int hash = line.IndexOf('#');
+            string data = hash >= 0 ? line.Substring(0, hash) : line;
+            string[] parts = data.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length < 2 || !parts.Skip(1).Any(p => string.Equals(p, hostName, StringComparison.OrdinalIgnoreCase)))
+                return line;
+            List<string> names = parts.Skip(1).Where(p => !string.Equals(p, hostName, StringComparison.OrdinalIgnoreCase)).ToList();
+            if (names.Count == 0)
+                return null;
+            string rebuilt = parts[0] + "\t" + string.Join(" ", names);
+            return hash >= 0 ? rebuilt + " " + line.Substring(hash) : rebuilt;
         }
     }
 }

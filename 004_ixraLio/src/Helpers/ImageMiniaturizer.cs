@@ -316,7 +316,10 @@ namespace ixraLio.Helpers
                 using (var ms = new MemoryStream(bytes))
                 using (var img = Image.FromStream(ms, useEmbeddedColorManagement: false, validateImageData: true))
                 {
-                    return new Bitmap(img);
+                    var bmp = new Bitmap(img);
+                    if (Array.IndexOf(img.PropertyIdList, 0x0112) >= 0)
+                        bmp.SetPropertyItem(img.GetPropertyItem(0x0112));
+                    return bmp;
                 }
             }
         }

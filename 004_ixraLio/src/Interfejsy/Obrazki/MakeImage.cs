@@ -80,9 +80,19 @@ namespace ixraLio.Interfejsy.Obrazki
                     else
                     {
                         // Image.FromStream needs its stream to stay open for the bitmap's
-                        // lifetime, so the returned bitmap must not outlive the using block that
-                        // disposes s.
-                        zwrot = (Bitmap)Image.FromStream(s);
+                        // lifetime, so the bitmap gets a stream of its own that is not disposed
+                        // here. The caller reads the image type from its RawFormat.
+                        zwrot = (Bitmap)Image.FromStream(new MemoryStream(zrodlo));
+                    }
+
+                    // Graphics.FromImage cannot draw on an indexed image (GIF, palette PNG), so one
+                    // that gets a text or logo is copied into a non-indexed bitmap first.
+                    if ((zwrot.PixelFormat & PixelFormat.Indexed) != 0 && (this.TekstImage != "" || File.Exists(this.FileLogo)))
+                    {
+                        Bitmap indexed = zwrot;
+                        zwrot = new Bitmap(indexed);
+                        zwrot.SetResolution(indexed.HorizontalResolution, indexed.VerticalResolution);
+                        indexed.Dispose();
                     }
 
                     // The hash and Base64 are taken from the original input bytes, not from the

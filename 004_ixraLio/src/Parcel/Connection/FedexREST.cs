@@ -188,6 +188,7 @@ namespace ixraLio.Parcel.Connection
             }
 
             LastStatusCode = result.StatusCode;
+            LastRequestResult = result.StatusCode >= 200 && result.StatusCode < 300;
             OrginalByte = result.OriginalByte;
             // LastResponseBody holds OriginalBody, while the debug record below stores
             // ResponseBody.
@@ -252,7 +253,7 @@ namespace ixraLio.Parcel.Connection
 
                         urlWithPage = urlWithPage.AddGetParameter("page", page.ToString());
 
-                        TOne returnType_with_items = DoRequest<TOne>(urlWithPage, type, null);
+                        TOne returnType_with_items = DoRequest<TOne>(urlWithPage, type, filteringCriteria);
 
                         if (returnType_with_items == null)
                         {

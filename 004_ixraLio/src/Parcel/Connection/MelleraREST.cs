@@ -206,7 +206,7 @@ namespace ixraLio.Parcel.Connection
                         string urlWithPage = endpoint;
                         urlWithPage = urlWithPage.AddGetParameter("page", page.ToString());
 
-                        TOne returnType_with_items = DoRequest<TOne>(urlWithPage, type, null);
+                        TOne returnType_with_items = DoRequest<TOne>(urlWithPage, type, filteringCriteria);
 
                         if (returnType_with_items == null)
                         {

@@ -205,7 +205,7 @@ namespace ixraLio.Parcel.Formatki
                                                     contactPerson = address.Nazwa,
                                                     contactPhone = item.Phone,
                                                     country = !string.IsNullOrEmpty(address.Kraj) ? address.Kraj : "PL",
-                                                    IsCompany = string.IsNullOrEmpty(item.TaxID) ? true : false,
+                                                    IsCompany = string.IsNullOrEmpty(item.TaxID) ? false : true,
                                                     postalCode = address.KodPocztowy,
                                                     street = address.Ulica,
                                                     isPackstation = false,

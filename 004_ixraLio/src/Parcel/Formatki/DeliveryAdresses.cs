@@ -364,6 +364,9 @@ namespace ixraLio.Parcel.Formatki
             {
 
                  evLog.WriteEntry("Błąd podczas zmiany adresu dostawy. Opis: " + ex.Message, EventType.Critical);
+                 var scErr = new StateChanged() { Name = "Adres dostawy", IsSuccess = false, ErrMsg = "Błąd podczas zmiany adresu dostawy. Opis: " + ex.Message };
+                 Orders_cs.ShowOrderQueuedAlert(this, scErr.Name, scErr.ErrMsg, true, "Windows8");
+                 ErrMsg.Add(scErr);
             }
         }
 
@@ -417,7 +420,8 @@ namespace ixraLio.Parcel.Formatki
 
         /// <summary>
         /// Only the first new row is used. Both flags are reset and then recomputed against the
-        /// first prepared address. A row with identical cells leaves isChangedAddress false.
+        /// first prepared address and the DeliveryPoint passed in. A row with identical cells
+        /// leaves isChangedAddress false.
         /// </summary>
         private void dGVTemplate_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
 
@@ -437,6 +441,11 @@ namespace ixraLio.Parcel.Formatki
                     {
                         isChangedAddress = false;
                         isChangedDeliveryPoint = false;
+
+                        if (nowyWiersz.Cells["DeliveryPoint"].Value?.ToString() != DeliveryPoint)
+                        {
+                            isChangedDeliveryPoint = true;
+                        }
 
                         if (nowyWiersz.Cells["KodPocztowy"].Value?.ToString() != prepared.KodPocztowy)
                         {
@@ -552,6 +561,7 @@ namespace ixraLio.Parcel.Formatki
             // This snapshot is the baseline for the change flags in ButSave_Click. Phone and
             // DeliveryPoint come from the dialog properties, not from the prepared address.
             orginalAddress.Kraj = prepared.Kraj;
+            orginalAddress.Nazwa = prepared.Nazwa;
             orginalAddress.Miasto = prepared.Miejscowosc;
             orginalAddress.Ulica = prepared.Ulica;
             orginalAddress.KodPocztowy = prepared.KodPocztowy;

@@ -119,6 +119,7 @@ namespace ixraLio.Parcel.Formatki
             // ints show as names as soon as the rows appear.
             dGVShipping.DataSource = lShippings;
             dGVShipping.BestFitColumns();
+            dGVShipping.ContextMenuOpening -= new ContextMenuOpeningEventHandler(FormVisibilityColumns.ContextMenuOpening);
             dGVShipping.ContextMenuOpening += new ContextMenuOpeningEventHandler(FormVisibilityColumns.ContextMenuOpening);
             // The saved column layout is restored after binding, from a file named after the form,
             // for example "MyShipping.xml". FormClosed saves to the same file and Ctrl+F8 removes
@@ -193,6 +194,9 @@ namespace ixraLio.Parcel.Formatki
                 {
                     if (evLog != null)
                         evLog.WriteEntry("Błąd przy zmianie spedytorów dla modułu Paczka. Opis: " + error.Message, System.Diagnostics.EventLogEntryType.Error);
+                    MessageBox.Show("Nie udało się zapisać zmian spedytora. Opis: " + error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Reloads the grid from the database after the current change event has finished.
+                    BeginInvoke(new Action(() => { if (!bWload.IsBusy) { radWaitingBar1.StartWaiting(); bWload.RunWorkerAsync(); } }));
                 }
             }
         }

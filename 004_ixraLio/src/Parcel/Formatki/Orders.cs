@@ -186,7 +186,7 @@ namespace ixraLio.Parcel.Formatki
                     }
 
                     //Dodanie nowych sposobów dostawy, które pojawiły się w bazie ERP
-                    List<UniversalControl.Order> forsDeliver = lOrders.Where(a => a.DeliveryMethod.StartsWith("ERP-")).ToList();
+                    List<UniversalControl.Order> forsDeliver = lOrders.Where(a => a.DeliveryMethod != null && a.DeliveryMethod.StartsWith("ERP-")).ToList();
                     if (forsDeliver.Count > 0)
                     {
                         List<String> forDeliver = forsDeliver.GroupBy(a => a.DeliveryMethod).Select(a => a.Key).ToList();
@@ -395,9 +395,13 @@ namespace ixraLio.Parcel.Formatki
                                 }
 
                                 var deliveryType = output.lShippings.Where(a => a.Id == checkDeliver.delivery_Template.Value).FirstOrDefault();
+                                // A template id missing from lShippings drops only this order.
+                                if (deliveryType == null)
+                                {
+                                    lClosedOrders.Add(order);
+                                    continue;
+                                }
                                 order.DeliveryID = checkDeliver.delivery_Id;
-                                // deliveryType is not checked for null. A template id missing from
-                                // lShippings throws here and aborts the whole load.
                                 order.TemplateID = deliveryType.Id;
                                 order.Label = checkDeliver.delivery_Label;
                                 // A TypePrinter of -1 marks the printer as unresolved. The steps
@@ -558,9 +562,9 @@ namespace ixraLio.Parcel.Formatki
                     if (lClosedOrders.Count > 0)
                     {
                         // When every order was dropped, an error is set, but the loop still runs.
-                        // Orders restored from drafts are also counted as dropped here, so a load
-                        // made up only of drafts reports this error as well.
-                        if (lOrders.Count == lClosedOrders.Count)
+                        // Orders restored from drafts are also counted as dropped here, so the
+                        // error is set only when no draft was restored.
+                        if (lOrders.Count == lClosedOrders.Count && lClosedOrdersAdd.Count == 0)
                         {
                             List<String> forDeliver = lOrders.GroupBy(a => a.DeliveryMethod).Select(a => a.Key).ToList();
                             output.Error = true;

@@ -25,9 +25,9 @@ namespace ixraLio.Parcel.Formatki
     {
         private static Image ByteArrayToImage(byte[] byteArray)
         {
-            // The stream is disposed on return, while GDI+ may still read from it when the image
+            // The stream is left open on return, since GDI+ may still read from it when the image
             // is used later.
-            using var ms = new MemoryStream(byteArray);
+            var ms = new MemoryStream(byteArray);
             return Image.FromStream(ms);
         }
         public static Image CreateThumbnail(byte[] byteArray, int maxSize = 100)
@@ -149,7 +149,7 @@ namespace ixraLio.Parcel.Formatki
                 // The check is skipped whenever NrDomu is already set; when it is empty, the
                 // street must be non-null here, and an empty parsed NrDomu makes Contains return
                 // true, so no number is copied in.
-                if (string.IsNullOrEmpty(item.NrDomu) && !item.Ulica.Contains(result.NrDomu))
+                if (string.IsNullOrEmpty(item.NrDomu) && !item.Ulica.Contains(result.NrDomu ?? string.Empty))
                 {
                     item.NrDomu = result.NrDomu;
                 }
@@ -384,8 +384,12 @@ namespace ixraLio.Parcel.Formatki
                 rButMake.Visible = false;
                 rButMake.Enabled = false;
             }
-            // Errors are signalled only by errMsg; an exception thrown in DoWork would reach
-            // e.Error and go unreported here.
+            // Errors are signalled by errMsg; an exception thrown in DoWork reaches e.Error and
+            // is copied into errMsg here.
+            if (e.Error != null)
+            {
+                errMsg = e.Error.Message;
+            }
             if (errMsg == string.Empty)
             {
                 Text += string.Format(" - {0} zamówień do wysłania", lOrders.Count);
@@ -597,7 +601,7 @@ namespace ixraLio.Parcel.Formatki
                         }
                         if (!string.IsNullOrWhiteSpace(r.KodPocztowy) && string.IsNullOrEmpty(r.Miejscowosc))
                         {
-                            r.Miejscowosc = deliveryAddress.Linia3.Replace(r.KodPocztowy, string.Empty).Replace(deliveryAddress.Kraj, string.Empty).Trim();
+                            r.Miejscowosc = RemoveIfAny(deliveryAddress.Linia3.Replace(r.KodPocztowy, string.Empty), deliveryAddress.Kraj).Trim();
                         }
                     }
                 }
@@ -609,7 +613,7 @@ namespace ixraLio.Parcel.Formatki
                         r.KodPocztowy = linia2Czesci[0];
                         if (!string.IsNullOrEmpty(r.KodPocztowy))
                         {
-                            r.Miejscowosc = deliveryAddress.Linia2.Replace(r.KodPocztowy, string.Empty).Replace(deliveryAddress.Kraj, string.Empty).Trim();
+                            r.Miejscowosc = RemoveIfAny(deliveryAddress.Linia2.Replace(r.KodPocztowy, string.Empty), deliveryAddress.Kraj).Trim();
                         }
                     }
                 }
@@ -692,6 +696,11 @@ namespace ixraLio.Parcel.Formatki
                 }
             }
             return r;
+        }
+
+        private static string RemoveIfAny(string text, string oldValue)
+        {
+            return string.IsNullOrEmpty(oldValue) ? text : text.Replace(oldValue, string.Empty);
         }
 
         private static string RemoveDuplicateTailNumber(string s)

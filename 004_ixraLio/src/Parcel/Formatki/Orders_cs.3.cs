@@ -271,7 +271,7 @@ namespace ixraLio.Parcel.Formatki
                 var page = doc.Pages.AddPage();
 
                 // Rozmiar A4 (210 x 297 mm)
-                page.Size = new System.Windows.Size(595.2755905511812, 841.8897637795276);
+                page.Size = new System.Windows.Size(210 / 25.4 * 96, 297 / 25.4 * 96);
 
                 var editor = new FixedContentEditor(page, false);
                 double left = 10;

@@ -211,7 +211,7 @@ namespace ixraLio.Parcel.Formatki {
                                                 contactPerson = PreparedAddress.Nazwa,
                                                 contactPhone = item.Phone,
                                                 country = !string.IsNullOrEmpty(PreparedAddress.Kraj) ? PreparedAddress.Kraj : "PL",
-                                                IsCompany = string.IsNullOrEmpty(item.TaxID) ? true : false,
+                                                IsCompany = string.IsNullOrEmpty(item.TaxID) ? false : true,
                                                 postalCode = PreparedAddress.KodPocztowy,
                                                 street = PreparedAddress.Ulica,
                                                 isPackstation = false,

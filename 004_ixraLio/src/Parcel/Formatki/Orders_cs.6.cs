@@ -328,9 +328,8 @@ namespace ixraLio.Parcel.Formatki
                                     dGVOrders.Refresh();
                                     row.ErrorText = string.Empty;
 
-                                    // OrderAsync is one shared field that bwAsync_DoWork reads.
-                                    // RunWorkerAsync throws if the worker is still busy; the catch
-                                    // below then logs that as a size selection error.
+                                    // Each save gets its own record as the worker argument; when
+                                    // bwAsync is still busy, a separate worker runs this save.
                                     OrderAsync = new waybill_prepare();
                                     OrderAsync.OrderId = OrderId;
                                     OrderAsync.DeliveryJSON = JsonConvert.SerializeObject(rekord);
@@ -345,7 +344,17 @@ namespace ixraLio.Parcel.Formatki
                                     OrderAsync.AddDate = DateTime.Now;
                                     OrderAsync.ItemsJSON = JsonConvert.SerializeObject(lItems.Where(a => a.OrderID == OrderId).ToList());
 
-                                    bwAsync.RunWorkerAsync();
+                                    waybill_prepare preparedAsync = OrderAsync;
+                                    if (bwAsync.IsBusy)
+                                    {
+                                        BackgroundWorker bwNext = new BackgroundWorker();
+                                        bwNext.DoWork += bwAsync_DoWork;
+                                        bwNext.RunWorkerAsync(preparedAsync);
+                                    }
+                                    else
+                                    {
+                                        bwAsync.RunWorkerAsync(preparedAsync);
+                                    }
                                 }
                                 else
                                 {
@@ -570,9 +579,14 @@ namespace ixraLio.Parcel.Formatki
         {
             if (dGVOrders.CurrentRow != null)
             {
-                // Unlike the menu actions above, this handler uses CurrentRow. A null PaymentName
-                // cell throws here, because Value.ToString() is called without a check.
-                string payments = dGVOrders.CurrentRow.Cells["PaymentName"].Value.ToString();
+                // Unlike the menu actions above, this handler uses CurrentRow. A row without a
+                // PaymentName only shows a message.
+                string payments = dGVOrders.CurrentRow.Cells["PaymentName"].Value?.ToString();
+                if (string.IsNullOrWhiteSpace(payments))
+                {
+                    MessageBox.Show("Brak formy płatności w zaznaczonym wierszu", "Płatność", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // Names are compared after trimming and with exact case, so "Cash" and "cash"
                 // count as two payment methods.
                 if (uDeliveryMain.CODPayments.Where(a => a == payments.Trim()).Count() == 0)
@@ -631,26 +645,29 @@ namespace ixraLio.Parcel.Formatki
             {
                 // When NoSavePackage is set, prepared parcels live in memory only and are lost
                 // when the window closes.
-                if (OrderAsync != null && !uDeliveryMain.NoSavePackage)
+                waybill_prepare orderAsync = e.Argument as waybill_prepare ?? OrderAsync;
+                // Saves run one at a time, so two saves of one order cannot both insert a record.
+                lock (bwAsync)
+                if (orderAsync != null && !uDeliveryMain.NoSavePackage)
                 {
                     using (ModelPackage context = new ModelPackage(ConnStrEmo))
                     {
                         // There is at most one prepared record per order: an existing one is
                         // overwritten with the new JSON, package and date. ItemsJSON is not copied
                         // on update, so only a new insert stores it.
-                        waybill_prepare waybill = context.Waybill_prepares.Where(a => a.OrderId == OrderAsync.OrderId).FirstOrDefault();
+                        waybill_prepare waybill = context.Waybill_prepares.Where(a => a.OrderId == orderAsync.OrderId).FirstOrDefault();
                         if (waybill != null)
                         {
-                            waybill.DeliveryJSON = OrderAsync.DeliveryJSON;
-                            waybill.PackageJSON = OrderAsync.PackageJSON;
+                            waybill.DeliveryJSON = orderAsync.DeliveryJSON;
+                            waybill.PackageJSON = orderAsync.PackageJSON;
                             waybill.AddDate = DateTime.Now;
-                            waybill.PackageId = OrderAsync.PackageId;
-                            waybill.Package = OrderAsync.Package;
+                            waybill.PackageId = orderAsync.PackageId;
+                            waybill.Package = orderAsync.Package;
                             context.SingleUpdate(waybill);
                         }
                         else
                         {
-                            context.SingleInsert(OrderAsync);
+                            context.SingleInsert(orderAsync);
                         }
                     }
                 }

@@ -130,6 +130,12 @@ namespace ixraLio.Parcel.Formatki
             {
                 if (ManyPackages.Count > 0)
                 {
+                    // Only an amount the user typed replaces Amount; the box shows it rounded.
+                    decimal editedAmount;
+                    if (IsCOD && txtCOD.Modified && decimal.TryParse(txtCOD.Text, out editedAmount))
+                        Amount = editedAmount;
+                    else if (IsInsurance && txtInsurance.Modified && decimal.TryParse(txtInsurance.Text, out editedAmount))
+                        Amount = editedAmount;
                     foreach (Shipping.PackagePack pp in ManyPackages)
                     {
                         pp.Amount = Amount;
@@ -479,11 +485,12 @@ namespace ixraLio.Parcel.Formatki
                 var item = lPackages.Where(a => a.Name.ToUpper() == tb.Text.ToUpper()).FirstOrDefault();
                 if (item != null)
                 {
-                    // DialogResult is left as it is here. Because WithOutConfirm is set in this
-                    // mode, FormClosing does not prompt.
+                    // DialogResult is set to OK here, as for a size button. Because WithOutConfirm
+                    // is set in this mode, FormClosing does not prompt.
                     this.IdPackage = item.Id;
                     this.SKUPackage = item.SKU;
                     System.Media.SystemSounds.Beep.Play();
+                    DialogResult = DialogResult.OK;
                     Close();
                 }
                 else
@@ -908,7 +915,6 @@ namespace ixraLio.Parcel.Formatki
                             pack.Amount = Amount;
                         }
                     }
-                    else
                     if (ManyPackages.Count == 0 && LoadManyPackages.Count == 0)
                     {
                         SizePack sizePack = GetSizePack();

@@ -31,6 +31,7 @@ namespace ixraLio.Parcel.Formatki
         private static string DocName = string.Empty;
         private static string ImageTempName = string.Empty;
         private static EventLogHelper printLog;
+        private static RadPrintDocument ViewerPrintDocument;
 
         /// <summary>
         /// Renders every PDF page through RadPdfViewer at 203 DPI and sends each page as one ZPL
@@ -100,6 +101,7 @@ namespace ixraLio.Parcel.Formatki
                         using (var pdfViewer = new RadPdfViewerEmo())
                         {
                             pdfViewer.PrintPdfAsZpl(content, printerName, evLog);
+                            WaitForDocumentLoad(pdfViewer);
                         }
                         break;
                     case 2: // RAW (ZPL tekstowy)
@@ -126,6 +128,7 @@ namespace ixraLio.Parcel.Formatki
                         using (var pdfViewer = new RadPdfViewerEmo())
                         {
                             pdfViewer.PrintPdfDirect(content, printerName, evLog, "Dokument PDF", 1);
+                            WaitForDocumentLoad(pdfViewer);
                         }
                         break;
                 }                 
@@ -134,6 +137,17 @@ namespace ixraLio.Parcel.Formatki
             {
                 if (evLog != null)
                     evLog.WriteEntry($"Błąd podczas drukowania na drukarkę (main). Opis: {ex.Message}", EventType.ERROR);
+            }
+        }
+
+        private static void WaitForDocumentLoad(RadPdfViewer viewer)
+        {
+            var element = viewer.PdfViewerElement;
+            var field = element.GetType().GetField("documentLoader", BindingFlags.NonPublic | BindingFlags.Instance);
+            var loader = field?.GetValue(element) as BackgroundWorker;
+            while (loader != null && loader.IsBusy)
+            {
+                System.Windows.Forms.Application.DoEvents();
             }
         }
 
@@ -174,6 +188,7 @@ namespace ixraLio.Parcel.Formatki
 
                         PrinterName = printerName;
                         DocName = new FileInfo(filename).Name;
+                        ViewerPrintDocument = null;
 
                         RadPdfViewer radPdfViewer = new RadPdfViewer();
                         radPdfViewer.DocumentLoaded += RViewer_DocumentLoaded;
@@ -193,9 +208,12 @@ namespace ixraLio.Parcel.Formatki
                         }
                         radPdfViewer.Refresh();
                         radPdfViewer.Invalidate();
-                        // Print is called after the handler has set print scaling on the viewer
-                        // element.
-                        radPdfViewer.Print();
+                        // The print document built by the handler is printed; the viewer's own
+                        // Print is used only when the handler built none.
+                        if (ViewerPrintDocument != null)
+                            ViewerPrintDocument.Print();
+                        else
+                            radPdfViewer.Print();
 
                         // The file is deleted 2 seconds later on a pool thread, not right away. If
                         // evLog is null, an error while deleting throws inside the task and is not
@@ -246,7 +264,7 @@ namespace ixraLio.Parcel.Formatki
                 // The score adds both side differences. For example, against a 100×150 mm page, a
                 // 101.6×152.4 mm (4×6") paper scores 1.6 + 2.4 = 4.0. On a tie, the first size
                 // listed wins.
-                double score = Math.Abs(minI - wMm) + Math.Abs(maxI - hMm);
+                double score = Math.Abs(minI - Math.Min(wMm, hMm)) + Math.Abs(maxI - Math.Max(wMm, hMm));
                 if (score < bestScore)
                 {
                     bestScore = score;
@@ -302,7 +320,7 @@ namespace ixraLio.Parcel.Formatki
         /// <summary>
         /// Runs when the viewer finishes loading, for the default path of PrintFile. It sets the
         /// print options on the viewer element before the caller's Print() call. The
-        /// RadPrintDocument built here is not used again after this method returns.
+        /// RadPrintDocument built here is kept in ViewerPrintDocument for that call.
         /// </summary>
         private static void RViewer_DocumentLoaded(object sender, EventArgs e)
         {
@@ -357,6 +375,7 @@ namespace ixraLio.Parcel.Formatki
 
                 doc.AssociatedObject = viewer;
                 doc.PrintController = new StandardPrintController();
+                ViewerPrintDocument = doc;
             }
             catch (Exception ex)
             {
@@ -660,8 +679,9 @@ namespace ixraLio.Parcel.Formatki
                         System.Drawing.Imaging.ImageFormat.Png))
                     {
                         // The PNG goes through a temp file so the file-path ConvertImageToZPL can
-                        // be reused. Path.GetTempFileName also leaves an empty .tmp file behind.
-                        string tempPath = Path.ChangeExtension(Path.GetTempFileName(), ".png");
+                        // be reused. The empty .tmp file made by Path.GetTempFileName is deleted too.
+                        string tempTmpPath = Path.GetTempFileName();
+                        string tempPath = Path.ChangeExtension(tempTmpPath, ".png");
                         image.Save(tempPath);
 
                         string zpl = ConvertImageToZPL(tempPath);
@@ -678,6 +698,8 @@ namespace ixraLio.Parcel.Formatki
                         {
                             if (File.Exists(tempPath))
                                 File.Delete(tempPath);
+                            if (File.Exists(tempTmpPath))
+                                File.Delete(tempTmpPath);
                         }
                         catch (Exception ex)
                         {

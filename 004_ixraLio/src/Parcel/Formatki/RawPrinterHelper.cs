@@ -46,8 +46,8 @@ namespace ixraLio.Parcel.Formatki
         private static extern uint GetLastError();
 
         /// <summary>
-        /// Overload that takes the structure by value. SendBytesToPrinter uses this one, while
-        /// SendStringToPrinter uses the ref version above.
+        /// Overload that takes the structure by value. SendBytesToPrinter and SendStringToPrinter
+        /// both use the ref version above.
         /// </summary>
         [DllImport("winspool.Drv", EntryPoint = "StartDocPrinterA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
         public static extern bool StartDocPrinter(IntPtr hPrinter, Int32 level, [In] DOCINFOA di);
@@ -121,7 +121,7 @@ namespace ixraLio.Parcel.Formatki
             if (OpenPrinter(szPrinterName.Normalize(), out hPrinter, IntPtr.Zero))
             {
                 // Start a document.
-                if (StartDocPrinter(hPrinter, 1, di))
+                if (StartDocPrinter(hPrinter, 1, ref di))
                 {
                     // Start a page.
                     if (StartPagePrinter(hPrinter))

@@ -201,7 +201,9 @@ namespace ixraLio.Parcel.Formatki
                             a.wayds_Code.Trim().ToLower() == item.Code.Trim().ToLower()
                         ).FirstOrDefault();
 
-                        if (checkRecord == null)
+                        if (checkRecord == null && !lremoveState.Any(a =>
+                            a.wayds_Carrier == item.Carrier &&
+                            a.wayds_Code.ToLower() == item.Code.Trim().ToLower()))
                         {
                             var isertRec = new waybill_dict_state()
                             {

@@ -1257,6 +1257,9 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
                 {
                     // This branch depends on the shared connection being open. It does not set
                     // UrlAPI on the orders object, unlike the branch that opens a connection.
+                    if (input.AppConfig.IsNavireo)
+                        input.IdProgramu = 6;
+
                     using var xZam = lormeVan.Set.Fabryka.GetZamowienia(input.IdProgramu);
                     xZam.Conn = StaticConn.Dane.Conn;
                     xZam.Trans = null;
@@ -2051,6 +2054,15 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
                         break;
                     case Action.Remove:
                     errMsg = "Błąd przy usuwaniu do pliku. Opis : " + ex.Message;
+                        break;
+                    case Action.CheckAll:
+                    errMsg = "Błąd przy sprawdzaniu listów. Opis : " + ex.Message;
+                        break;
+                    case Action.SendToErp:
+                    errMsg = "Błąd przy wysyłaniu do ERP. Opis : " + ex.Message;
+                        break;
+                    case Action.Return:
+                    errMsg = "Błąd przy generowaniu etykiety zwrotnej. Opis : " + ex.Message;
                         break;
                     default:
                         break;

@@ -350,6 +350,7 @@ namespace ixraLio.Parcel.Formatki
             catch (Exception ex)
             {
                 evLog.WriteEntry($"Błąd przy ładowaniu konfiguracji paczek. Opis {ex.Message}", bralaVik.Helpers.New.EventType.Error);
+                e.Cancel = true;
             }
         }
 
@@ -388,7 +389,8 @@ namespace ixraLio.Parcel.Formatki
         private void bWLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread after the worker ends. It also runs after a failed load, so
-            // the lists may be empty or stale here.
+            // the lists may be empty or stale here, so saving is disabled until a load succeeds.
+            butSave.Enabled = !e.Cancelled;
             lTypeLabels = Shipping.GetLabelsWithCurriers();
             #region Przypisanie do kotrolek danych
             this.cbFlagError.DataSource = lFlags;
@@ -804,7 +806,7 @@ namespace ixraLio.Parcel.Formatki
                         int Id = rowInfo.Cells["Id"].Value == null ? 0 : (int)rowInfo.Cells["Id"].Value;
                         using (ixraLio.Parcel.model.ModelPackage db_lormeVan = new ixraLio.Parcel.model.ModelPackage(ConnStrEmo))
                         {
-                            if (e.Action == NotifyCollectionChangedAction.Add)
+                            if (e.Action == NotifyCollectionChangedAction.Add || (e.Action != NotifyCollectionChangedAction.Remove && Id == 0))
                             {
                                 // Sprawdza, czy na danej drukarce może zostać dodany ten TypeLabel.
                                 var lPrintLabels = db_lormeVan.Printer_Labels.Where(a => a.PrintId == PrinterId).ToList();
@@ -827,7 +829,8 @@ namespace ixraLio.Parcel.Formatki
                                 if (lOwnComponent.Contains((int)labelCurrier.Currier))
                                 {
                                     // When the label is rejected, the row stays in the grid with
-                                    // an error, but nothing is inserted.
+                                    // an error, but nothing is inserted. An edit of such a row
+                                    // runs this check again.
                                     rowInfo.ErrorText = "Nie można dodać tego typu etykiety dla tego kuriera.";
                                     MessageBox.Show("Dla drukarki można dodać tylko jeden typ etykiety dla jednego kuriera.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
@@ -842,6 +845,7 @@ namespace ixraLio.Parcel.Formatki
                                     // The generated Id goes back into the cell, so later edits and
                                     // deletes of this row find it.
                                     rowInfo.Cells["Id"].Value = P.Id;
+                                    rowInfo.ErrorText = string.Empty;
                                 }
                             }
                             else if (e.Action == NotifyCollectionChangedAction.Remove)
@@ -852,8 +856,8 @@ namespace ixraLio.Parcel.Formatki
                             else
                             {
                                 ixraLio.Parcel.model.Printer_Label P = db_lormeVan.Printer_Labels.Where(a => a.Id == Id).FirstOrDefault();
-                                // If no row matches Id (for example, a rejected row with Id 0), P
-                                // is null and this throws. The catch only logs it.
+                                // If no row matches Id, P is null and this throws. The catch only
+                                // logs it.
                                 P.TypeLabel = rowInfo.Cells["TypeLabel"].Value == null ? 0 : (int)rowInfo.Cells["TypeLabel"].Value;
                                 db_lormeVan.SingleUpdate(P);
                             }

@@ -195,6 +195,7 @@ namespace ixraLio.Parcel.Formatki
 
         private void drukujTSMI_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             //zaznaczone wiersze
             GridViewSelectedRowsCollection selectedRows = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)
@@ -207,8 +208,8 @@ namespace ixraLio.Parcel.Formatki
                 ShipmentId = (long)selectedRows.FirstOrDefault().Cells[0].Value;
                 radWaitingBar1.AssociatedControl = dGVWaybill;
                 radWaitingBar1.StartWaiting();
-                // RunWorkerAsync throws if bwExport is still busy. ActionId and ShipmentId are
-                // form fields, so they are set before the worker starts, which then reads them.
+                // The handler returns early while bwExport is still busy. ActionId and ShipmentId
+                // are form fields, so they are set before the worker starts, which then reads them.
                 bwExport.RunWorkerAsync();
             }
             else
@@ -219,6 +220,7 @@ namespace ixraLio.Parcel.Formatki
 
         private void removeTSMI_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             GridViewSelectedRowsCollection selectedRows = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)
             {
@@ -433,6 +435,7 @@ namespace ixraLio.Parcel.Formatki
 
         private void sprawdToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             //zaznaczone wiersze
             GridViewSelectedRowsCollection selectedRows = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)

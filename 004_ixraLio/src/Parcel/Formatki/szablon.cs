@@ -319,10 +319,10 @@ namespace ixraLio.Parcel.Formatki {
                                     Checkeds = xTemplate.delivery_AddServices.Split(';');
                                     for (int i = 0; i < Checkeds.Length; i++) {
                                         string addService = Checkeds[i];
-                                        // Each stored entry is looked up by service name and this
+                                        // Each stored entry is looked up by service SKU and this
                                         // template's carrier. Entries with no match are skipped
                                         // silently.
-                                        Shipping.DeliveryType additionalService = Shipping.GetAdditionalServices().Where(a => a.Name == addService && a.Currier == checkService.Currier).FirstOrDefault();
+                                        Shipping.DeliveryType additionalService = Shipping.GetAdditionalServices().Where(a => a.SKU == addService && a.Currier == checkService.Currier).FirstOrDefault();
                                         if (additionalService != null) {
                                             lDeliveryType.Add(additionalService);
                                         }

@@ -220,16 +220,14 @@ namespace ixraLio.Parcel.Formatki
 
         private void bwCheck_DoWork(object sender, DoWorkEventArgs e)
         {
-            // errState is not reset here. A send that returns Result false sets neither field, so
-            // errMsg stays empty and no message box is shown.
+            // errState is not reset here; each outcome below sets it together with errMsg.
             errMsg = String.Empty;
             try
             {
                 using (ModelPackage data = new ModelPackage(ConnStrEmo))
                 {
                     // pobranie wybranego rekordu
-                    var xTemplate = data.Deliveries.Where(a => a.delivery_Id == CheckId
-                    && a.delivery_Setting == IdUstawienia).FirstOrDefault();
+                    var xTemplate = data.Deliveries.Where(a => a.delivery_Id == CheckId).FirstOrDefault();
                     if (xTemplate != null)
                     {
                         if (xTemplate.delivery_Shipping > 0)
@@ -389,6 +387,11 @@ namespace ixraLio.Parcel.Formatki
                                     // instead.
                                     ShippingId = ShippingList;
                                 }
+                                else
+                                {
+                                    errState = true;
+                                    errMsg = "Błąd przy nadaniu przesyłki. Opis: " + sendParcel.Message;
+                                }
 
                                 #endregion
                             }
@@ -416,9 +419,9 @@ namespace ixraLio.Parcel.Formatki
             }
             catch (Exception ww)
             {
-                // errMsg stays empty on an exception, so the completion handler shows nothing and
-                // the failure appears only in the event log.
+                // The exception message is shown to the user and written to the event log.
                 errState = true;
+                errMsg = "Błąd przy testowaniu szablonu przesyłki. Opis: " + ww.Message;
                 //error
                 evLog?.WriteEntry("Błąd przy testowaniu szablonu przesyłki. Opis: " + ww.Message, EventLogEntryType.Error);
             }
@@ -426,8 +429,7 @@ namespace ixraLio.Parcel.Formatki
 
         private void bwCheck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // An empty errMsg means there is nothing to report, as in the exception and Result
-            // false cases.
+            // An empty errMsg means there is nothing to report.
             if (!String.IsNullOrEmpty(errMsg))
             {
                 if (errState)

@@ -243,7 +243,7 @@ namespace ixraLio.Parcel.Interface
                             // OrderByDescending is a stable sort.
                             var doc = shipments[0].events.OrderByDescending(a => a.date).ToList();
 
-                            if (doc != null)
+                            if (doc.Count > 0)
                             {
                                 output.Status = doc.FirstOrDefault().description;
                             }
@@ -281,10 +281,9 @@ namespace ixraLio.Parcel.Interface
                         if (res.success)
                         {
                             // The live branch iterates the events after the sorts, so Created ends
-                            // as the time of the last event in that ordering. The second OrderBy
-                            // replaces the first as the primary key, which means this loop is
-                            // ordered by time.
-                            foreach (calbetro.WSDL.WebCyvano.Event zd in shipments[0].events.OrderBy(a =>  a.date).OrderBy(a => a.time))
+                            // as the time of the last event in that ordering. The loop is ordered
+                            // by date and then by time.
+                            foreach (calbetro.WSDL.WebCyvano.Event zd in shipments[0].events.OrderBy(a =>  a.date).ThenBy(a => a.time))
                             {
                                 DateTime dhhh;
                                 if (DateTime.TryParseExact(string.Format("{0} {1}", zd.date.ToString("yyyy-MM-dd"), zd.time.ToString("HH:mm:ss")), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dhhh))
@@ -302,7 +301,7 @@ namespace ixraLio.Parcel.Interface
                             // The latest date is chosen the same way as in the sandbox branch.
                             var doc = shipments[0].events.OrderByDescending(a => a.date).ToList();
 
-                            if (doc != null)
+                            if (doc.Count > 0)
                             {
                                 output.Status = doc.FirstOrDefault().description;
                             }

@@ -504,7 +504,7 @@ namespace ixraLio.Parcel.Interface
                         break;
                 }
 
-                // The time of day is kept here, but only the short date string is sent.
+                // The time of day is kept here, but only the date part is sent.
                 // Output.Created also gets this value.
                 DateTime planDate = DateTime.Now.AddDays(addDays);
 
@@ -544,7 +544,7 @@ namespace ixraLio.Parcel.Interface
                                 paymentMethod = "BANK_TRANSFER",
                                 costsCenter = string.Empty
                             },
-                            shipmentDate = planDate.ToShortDateString(),
+                            shipmentDate = planDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
                             receiver = new SandboxDHL.ReceiverAddressData
                             {
                                 country = input.Receiver.country,
@@ -721,7 +721,7 @@ namespace ixraLio.Parcel.Interface
                                 paymentMethod = "BANK_TRANSFER",
                                 costsCenter = string.Empty
                             },
-                            shipmentDate = planDate.ToShortDateString(),
+                            shipmentDate = planDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
                             receiver = new WebDHL.ReceiverAddressData
                             {
                                 country = input.Receiver.country,

@@ -907,13 +907,15 @@ namespace ixraLio.Parcel.Interface
         }
 
         /// <summary>
-        /// Maps sandbox currency codes. The match is exact and case-sensitive, and any other value,
-        /// null included, falls to the default member.
+        /// Maps sandbox currency codes. The match is exact and case-sensitive. No currency (null or
+        /// empty) means PLN, the default of InputParcel; any other value throws an ArgumentException.
         /// </summary>
         WSDL.SandboxDPD.serviceCurrencyEnum GetCurrency2(string currency)
         {
             switch (currency)
             {
+                case null:
+                case "":
                 case "PLN":
                     return WSDL.SandboxDPD.serviceCurrencyEnum.PLN;
                 case "EUR":
@@ -923,18 +925,20 @@ namespace ixraLio.Parcel.Interface
                 case "RON":
                     return WSDL.SandboxDPD.serviceCurrencyEnum.RON;
                 default:
-                    return WSDL.SandboxDPD.serviceCurrencyEnum.NIS;
+                    throw new ArgumentException("Nieobsługiwana waluta: " + currency);
             }
         }
 
         /// <summary>
-        /// Maps live currency codes. The match is exact and case-sensitive, and any other value,
-        /// null included, falls to the default member.
+        /// Maps live currency codes. The match is exact and case-sensitive. No currency (null or
+        /// empty) means PLN, the default of InputParcel; any other value throws an ArgumentException.
         /// </summary>
         WSDL.WebDPD.serviceCurrencyEnum GetCurrency(string currency)
         {
             switch (currency)
             {
+                case null:
+                case "":
                 case "PLN":
                     return WSDL.WebDPD.serviceCurrencyEnum.PLN;
                 case "EUR":
@@ -944,7 +948,7 @@ namespace ixraLio.Parcel.Interface
                 case "RON":
                     return WSDL.WebDPD.serviceCurrencyEnum.RON;
                 default:
-                    return WSDL.WebDPD.serviceCurrencyEnum.NIS;
+                    throw new ArgumentException("Nieobsługiwana waluta: " + currency);
             }
         }
 

@@ -388,18 +388,18 @@ namespace ixraLio.Parcel.Interface
                                 if (zamowienia != null)
                                 {
 
-                                    // Result is true whenever the service answers, even when the
-                                    // status is not OK. In that case the error code and text are
-                                    // carried only in Message.
+                                    // Result is true only when the status is OK. Otherwise the
+                                    // error code and text are carried in Message.
                                     if (zamowienia.Status == calbetro.WSDL.WebGEIS.ResponseStatus.OK)
                                     {
                                         output.Message = "OK";
+                                        output.Result = true;
                                     }
                                     else
                                     {
                                         output.Message = string.Format("Kod:{0}. Błąd: {1}", zamowienia.ErrorCode, zamowienia.ErrorMessage);
+                                        output.Result = false;
                                     }
-                                    output.Result = true;
                                 }
                                 else
                                 {

@@ -206,8 +206,8 @@ namespace ixraLio.Parcel.Interface
                         int B = (int)parcel.SizeX;
                         int C = (int)parcel.SizeX;
 
-                        // The cast drops the fraction: 2.7 becomes 2, which is then sent as 2000
-                        // in masa.
+                        // The cast drops the fraction: 2.7 becomes 2; masa is computed from
+                        // parcel.Weight itself, so 2.7 is sent as 2700.
                         int Weight = (int)parcel.Weight;
 
                         // A service type other than the three named here adds nothing to
@@ -239,9 +239,9 @@ namespace ixraLio.Parcel.Interface
                                 }
 
                                 shipment.formatSpecified = true;
-                                // masa is sent as Weight * 1000, so a Weight of 3 goes out as
-                                // 3000.
-                                shipment.masa = Weight * 1000;
+                                // masa is sent as parcel.Weight * 1000, rounded, so a weight of 3
+                                // goes out as 3000.
+                                shipment.masa = (int)Math.Round(parcel.Weight * 1000);
                                 shipment.masaSpecified = true;
 
                                 shipment.guid = Guid.NewGuid().ToString();
@@ -270,7 +270,7 @@ namespace ixraLio.Parcel.Interface
                             case "ekonomiczna":
                             case "priorytetowa":
 					            paczkaPocztowaType shipment2 = new paczkaPocztowaType();
-					            shipment2.masa = Weight * 1000;
+					            shipment2.masa = (int)Math.Round(parcel.Weight * 1000);
 					            shipment2.masaSpecified = true;
 
 					            shipment2.nadawca = new adresType { email = input.Shipper.contactEmail, kodPocztowy = input.Shipper.postalCode.Replace("-", string.Empty), kraj = input.Shipper.country, miejscowosc = input.Shipper.city, mobile = input.Shipper.contactPhone, nazwa = input.Shipper.name, nip = input.Shipper.TaxID, numerDomu = input.Shipper.houseNumber, numerLokalu = input.Shipper.apartmentNumber, osobaKontaktowa = input.Shipper.contactPerson, ulica = input.Shipper.street };
@@ -340,7 +340,7 @@ namespace ixraLio.Parcel.Interface
                     // cleared at 175, so each parcel in input.PackSizes becomes its own shipment
                     // with its own guid.
                     var responseList = labsService.addShipment(shipmentList.ToArray(), 0, false);
-                    // Each item is handled on its own: Result ends as whatever the last item set,
+                    // Each item is handled on its own: Result is true only if no item has errors,
                     // and error texts from failed items pile up in Message, separated by spaces.
                     foreach (var item in responseList)
                     {
@@ -364,7 +364,7 @@ namespace ixraLio.Parcel.Interface
                             }
 
                             response.Created = DateTime.Now;
-                            response.Result = true;
+                            response.Result = !responseList.Any(i => i.error != null);
 
                             errorType[] Errors;
                             // The label is fetched by guid with envelope id 0, before sendEnvelope

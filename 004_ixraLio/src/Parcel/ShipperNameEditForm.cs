@@ -78,8 +78,9 @@ namespace ixraLio.Parcel
                 if (shippingId > 0)
                 {
                     ddlShipping.SelectedValue = shippingId;
-                    ddlTemplate.SelectedValue = templateId;
                 }
+                if (shippingId > 0 || templateId > 0)
+                    ddlTemplate.SelectedValue = templateId;
             };
         }
 

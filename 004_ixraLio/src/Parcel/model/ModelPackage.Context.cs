@@ -69,7 +69,7 @@ namespace ixraLio.Parcel.model
             // Notes neither cascade from shops nor from their dictionary entry, so those rows must
             // be cleared first.
             modelBuilder.Entity<uwagi>().HasOptional<sklepy>(s => s.sklepy).WithMany().WillCascadeOnDelete(false);
-            modelBuilder.Entity<uwagi>().HasOptional<sl_uwagi>(s => s.sl_uwagi).WithMany().WillCascadeOnDelete(false);
+            modelBuilder.Entity<uwagi>().HasOptional<sl_uwagi>(s => s.sl_uwagi).WithMany(s => s.uwagi).WillCascadeOnDelete(false);
         }
     }
 }

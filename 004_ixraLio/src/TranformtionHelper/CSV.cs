@@ -174,13 +174,14 @@ namespace ixraLio.TranformtionHelper
                     // ToList reads every row while the reader is still open. A lazy sequence would
                     // be enumerated after the using block has disposed it.
                     List<object> records = csvReader.GetRecords(itemType).ToList();
-                    // On success Content is empty and the records are in XMLObject.
+                    // Content is empty and the records are in XMLObject. Problem rows, if any, are
+                    // listed in Message; they do not stop the import, so Error stays false.
                     return new ReturnObject
                     {
                         Content = string.Empty,
                         XMLObject = records,
                         Error = false,
-                        Message = string.Empty,
+                        Message = string.Join(Environment.NewLine, bad),
                         StackTrace = string.Empty
                     };
                 }

@@ -27,9 +27,9 @@ public sealed class WooDecimalConverter : JsonConverter
             if (string.IsNullOrEmpty(s)) return null;
             // Invariant culture is tried first, so "10.72" parses the same way everywhere.
             // CurrentCulture and the comma-to-dot fallback come into play only when that fails.
-            if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out var v))
+            if (decimal.TryParse(s, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var v))
                 return v;
-            if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out v))
+            if (decimal.TryParse(s, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out v))
                 return v;
             // fallback: usuń spacje i zamień przecinek dziesiętny na kropkę
             if (decimal.TryParse(s.Replace(" ", "").Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out v))

@@ -160,10 +160,10 @@ namespace ixraLio.formatki
                 node.ParentNode.RemoveChild(node);
             }
 
-            // XmlWriter over a StringWriter declares UTF-16 in the XML header, while
-            // File.WriteAllText writes UTF-8; the load must tolerate that mismatch.
+            // The XML header is omitted, so the UTF-8 text written by File.WriteAllText is not
+            // declared as UTF-16 when the file is loaded.
             using (var stringWriter = new StringWriter())
-            using (var xmlTextWriter = XmlWriter.Create(stringWriter))
+            using (var xmlTextWriter = XmlWriter.Create(stringWriter, new XmlWriterSettings { OmitXmlDeclaration = true }))
             {
                 doc.WriteTo(xmlTextWriter);
                 xmlTextWriter.Flush();

@@ -1605,7 +1605,7 @@ namespace ixraLio.formatki.ListaPlikow
                                     // Passing a bare file path to explorer.exe opens the file
                                     // itself. Opening its folder with the file selected needs the
                                     // /select, switch.
-                                    System.Diagnostics.Process.Start("explorer.exe", patch);
+                                    System.Diagnostics.Process.Start("explorer.exe", string.Format("/select,\"{0}\"", patch));
                                 }
                                 else
                                 {

@@ -78,12 +78,20 @@ namespace ixraLio.formatki
         {
             try
             {
+                try
+                {
                 using (ModelPackage ctx = new ModelPackage(ConnStr))
                 {
                     // QueryFlag is run as raw SQL against ConnStr, not ConnStrEmo; its columns
                     // must map onto Flag. If it throws, lFlags keeps its default single entry with
                     // Id 0.
                     lFlags = ctx.Database.SqlQuery<Flag>(QueryFlag).ToList();
+                }
+                }
+                catch (Exception ex)
+                {
+                    if (evLog != null)
+                        evLog.WriteEntry($"Błąd przy ładowaniu danych użytkownika. Opis : {ex.Message}", EventType.ERROR);
                 }
 
                 using (ModelPackage ctx = new ModelPackage(ConnStrEmo))
@@ -110,17 +118,20 @@ namespace ixraLio.formatki
             cbPrinter.ValueMember = "SKU";
             // Matching is by SKU, since that is the value member; a printer not installed here
             // leaves nothing selected.
-            cbPrinter.SelectedValue = EmoUser.Printer;
+            if (EmoUser != null)
+                cbPrinter.SelectedValue = EmoUser.Printer;
 
             cbPrinterType.DataSource = PrinterHelper.TypePrinters;
             cbPrinterType.DisplayMember = "Name";
             cbPrinterType.ValueMember = "Id";
-            cbPrinterType.SelectedValue = EmoUser.TypePrinter;
+            if (EmoUser != null)
+                cbPrinterType.SelectedValue = EmoUser.TypePrinter;
 
             cbFlag.DataSource = lFlags.OrderBy(a => a.Name).ToList();
             cbFlag.DisplayMember = "Name";
             cbFlag.ValueMember = "Id";
-            cbFlag.SelectedValue = EmoUser.FlagID;
+            if (EmoUser != null)
+                cbFlag.SelectedValue = EmoUser.FlagID;
 
             radWaitingBar1.StopWaiting();
         }

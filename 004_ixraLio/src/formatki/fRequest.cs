@@ -106,11 +106,14 @@ namespace ixraLio.formatki
             // while bWdel is busy, or the wrong completion branch runs.
             if (this.ActionId == 0)
             {
-                // After a delete, the list is reloaded so the grid stops showing removed rows. The
-                // delete worker has already finished here, so the delete and the reload never
-                // overlap.
-                this.bWLoad.RunWorkerAsync();
-                this.radWaitingBar1.StartWaiting();
+                // After a delete, the list is reloaded so the grid stops showing removed rows,
+                // unless a load is already running. The delete worker has already finished here,
+                // so the delete and the reload never overlap.
+                if (!this.bWLoad.IsBusy)
+                {
+                    this.bWLoad.RunWorkerAsync();
+                    this.radWaitingBar1.StartWaiting();
+                }
             }
             else if (this.ActionId == 1)
             {

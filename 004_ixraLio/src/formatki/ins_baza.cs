@@ -208,7 +208,8 @@ namespace ixraLio.formatki
                                 GetPrestaConfig(fileContent);
                                 break;
                             case "PrestaShop 1.6":
-                                GetPrestaConfig(fileContent);
+                            case "Presta 1.6.x":
+                                GetPresta16Config(fileContent);
                                 break;
                             case "shopGold":
                                 GetshopGoldConfig(fileContent);
@@ -281,6 +282,20 @@ namespace ixraLio.formatki
         }
 
         /// <summary>
+        /// PrestaShop 1.6 keeps its database settings in settings.inc.php as define('_DB_SERVER_',
+        /// 'value') lines, not in the 'key' => 'value' form of the newer parameters.php.
+        /// </summary>
+        private void GetPresta16Config(string configContent)
+        {
+            daneHost = ExtractPhpDefine(configContent, "_DB_SERVER_");
+            danePort = 3306;
+            daneUser = ExtractPhpDefine(configContent, "_DB_USER_");
+            danePwd = ExtractPhpDefine(configContent, "_DB_PASSWD_");
+            daneBaza = ExtractPhpDefine(configContent, "_DB_NAME_");
+            danePrefiks = ExtractPhpDefine(configContent, "_DB_PREFIX_");
+        }
+
+        /// <summary>
         /// Only five values are set here. The prefix and key keep whatever an earlier parse left in
         /// the fields, which start as empty strings.
         /// </summary>
@@ -313,6 +328,7 @@ namespace ixraLio.formatki
                 case "PrestaShop 8.x":
                     result = "/app/config/parameters.php";
                     break;
+                case "PrestaShop 1.6":
                 case "Presta 1.6.x":
                     result = "/config/settings.inc.php";
                     break;

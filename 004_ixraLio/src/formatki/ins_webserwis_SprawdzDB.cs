@@ -81,6 +81,7 @@ namespace ixraLio.formatki
             // Navigating up happens on double-click.
             if (name == "..")
             {
+                _selectedPath = null;
                 lblPath.Text = "Aktualna sciezka: " + _currentPath;
                 return;
             }
@@ -98,6 +99,7 @@ namespace ixraLio.formatki
                 return;
             }
 
+            string previousPath = _currentPath;
             string name = lstDirs.SelectedItem.Text;
             if (name == "..")
             {
@@ -115,6 +117,17 @@ namespace ixraLio.formatki
             }
 
             _selectedPath = null;
+            if (!ftp.ChangeRemoteDir(_currentPath))
+            {
+                MessageBox.Show(
+                    "Blad zmiany katalogu:\n" + ftp.LastErrorText,
+                    "Blad FTP",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+                _currentPath = previousPath;
+                lblPath.Text = "Aktualna sciezka: " + _currentPath;
+                return;
+            }
             LoadDirectories();
         }
 

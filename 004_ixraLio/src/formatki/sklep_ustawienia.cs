@@ -346,8 +346,8 @@ namespace ixraLio.formatki
                             lbDostepnosc.Visible = true;
 
                             // The custom-field queries come from app.config, and ToString() throws
-                            // if the key is missing. This branch's empty catch swallows that
-                            // error, so the remaining controls are simply left unset.
+                            // if the key is missing. This branch's catch shows that error in a
+                            // message, and the remaining controls are left unset.
                             query = System.Configuration.ConfigurationManager.AppSettings["polaWlasneSubiekt"].ToString();
 
                             if (elem.Aplikacja == 2)
@@ -496,8 +496,9 @@ namespace ixraLio.formatki
                             chkWithOutSfera.Checked = uUstawienia.WithOutSfera;
                             chkEANinplaceofSymbol.Checked = uUstawienia.SKUinplaceofSKUDistributor;
                         }
-                        catch (Exception)
+                        catch (Exception err)
                         {
+                            MessageBox.Show(this, "Opis:" + err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             
                         }
                     }

@@ -113,8 +113,6 @@ namespace ixraLio.formatki
 
                 // Nesting depends on matching Symbol in the parent row to ParentSymbol in the
                 // child row, and both names must match the column names above.
-                dGListaProduktow.Relations.AddSelfReference(gv, "Symbol", "ParentSymbol");
-
                 GridViewRelation relation = new GridViewRelation(dGListaProduktow.MasterTemplate, gv);
                 relation.ParentColumnNames.Add("Symbol");
                 relation.ChildColumnNames.Add("ParentSymbol");

@@ -133,6 +133,8 @@ namespace ixraLio.formatki
             // slownik_wykluczenia
             // 
             this.ClientSize = new System.Drawing.Size(292, 266);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.statusStrip1);
             this.Name = "slownik_wykluczenia";
             
             this.statusStrip1.ResumeLayout(false);

@@ -184,6 +184,8 @@ namespace ixraLio.formatki
             DataGridView dw = (DataGridView)sender;
             try
             {
+                if (dw.Rows[e.RowIndex].IsNewRow)
+                    return;
                 // Cancelling keeps focus on the row until the word passes.
                 if (dw.Rows[e.RowIndex].Cells[0].Value == null || !reg.IsMatch(dw.Rows[e.RowIndex].Cells[0].Value.ToString()) || dw.Rows[e.RowIndex].Cells[0].Value.ToString() == string.Empty)
                 {

@@ -108,7 +108,7 @@ namespace ixraLio.formatki
                 // Commas are stripped before the digit-only match, so a derived value such as
                 // 100,01 still passes. The three fill-in calls below always return true; they are
                 // in the condition only for their side effect of filling empty cells.
-                if (dataGrid.Rows[e.RowIndex].Cells[0].Value != null && dataGrid.Rows[e.RowIndex].Cells[0].Value != null && dataGrid.Rows[e.RowIndex].Cells[0].Value != null && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(",", "")) && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[1].Value.ToString().Replace(",", "")) && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[2].Value.ToString().Replace(",", "")) && UstalWartoscOd(dataGrid.Rows[e.RowIndex].Cells[0]) && UstalWartoscDo(dataGrid.Rows[e.RowIndex].Cells[1]) && MarzaDefault(dataGrid.Rows[e.RowIndex].Cells[2]) && Convert.ToDecimal(dataGrid.Rows[e.RowIndex].Cells[1].Value.ToString()) > Convert.ToDecimal(dataGrid.Rows[e.RowIndex].Cells[0].Value.ToString()))
+                if (UstalWartoscOd(dataGrid.Rows[e.RowIndex].Cells[0]) && UstalWartoscDo(dataGrid.Rows[e.RowIndex].Cells[1]) && MarzaDefault(dataGrid.Rows[e.RowIndex].Cells[2]) && dataGrid.Rows[e.RowIndex].Cells[0].Value != null && dataGrid.Rows[e.RowIndex].Cells[1].Value != null && dataGrid.Rows[e.RowIndex].Cells[2].Value != null && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[0].Value.ToString().Replace(",", "")) && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[1].Value.ToString().Replace(",", "")) && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[2].Value.ToString().Replace(",", "")) && Convert.ToDecimal(dataGrid.Rows[e.RowIndex].Cells[1].Value.ToString()) > Convert.ToDecimal(dataGrid.Rows[e.RowIndex].Cells[0].Value.ToString()))
                 {
                     e.Cancel = false;
                 }
@@ -150,7 +150,7 @@ namespace ixraLio.formatki
                 else
                 {
                     // blokowanie wpisania większej wartości od poprzedniej:
-                    if (e.ColumnIndex == 1 && e.RowIndex + 1 < dataGrid.Rows.Count - 2 && dataGrid.Rows[e.RowIndex + 1].Cells[0].Value != null && r.IsMatch(e.FormattedValue.ToString().Replace(".",",")) && Convert.ToDecimal(e.FormattedValue.ToString().Replace(".", ",")) > Convert.ToDecimal(dataGrid.Rows[e.RowIndex + 1].Cells[0].Value.ToString()))
+                    if (e.ColumnIndex == 1 && e.RowIndex + 1 < dataGrid.Rows.Count - 1 && dataGrid.Rows[e.RowIndex + 1].Cells[0].Value != null && r.IsMatch(e.FormattedValue.ToString().Replace(".",",")) && Convert.ToDecimal(e.FormattedValue.ToString().Replace(".", ",")) > Convert.ToDecimal(dataGrid.Rows[e.RowIndex + 1].Cells[0].Value.ToString()))
                     {
                         // This shows the start of the next band as the upper limit for the current
                         // end.
@@ -160,8 +160,8 @@ namespace ixraLio.formatki
                     }
 
                     // blokowanie wpisywania tekstu:
-                    else if (e.ColumnIndex == 2 && r.IsMatch(dataGrid.Rows[e.RowIndex].Cells[2].Value.ToString()))
-                    { tSSLabel.Text = "Marża musi być liczbą."; tSSLabel.ForeColor = Color.Red; e.Cancel = false; }
+                    else if (e.ColumnIndex == 2 && e.FormattedValue.ToString().Length > 0 && !r.IsMatch(e.FormattedValue.ToString()))
+                    { tSSLabel.Text = "Marża musi być liczbą."; tSSLabel.ForeColor = Color.Red; e.Cancel = true; }
 
                     /// blokowanie wpisania mniejszej wartości od poczatkowej:
                     else if (e.ColumnIndex == 1 & r.IsMatch(e.FormattedValue.ToString().Replace(".", ",")) && Convert.ToDecimal(e.FormattedValue.ToString().Replace(".", ",")) < Convert.ToDecimal(dataGrid.Rows[e.RowIndex].Cells[0].Value.ToString()))

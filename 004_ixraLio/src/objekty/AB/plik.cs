@@ -117,9 +117,9 @@ namespace ixraLio.objekty.AB
 						start++;
 					}
 
-					if (autoDetectColumnType && rows.Count > 0) {
-						// The row right after the headers decides the column types; it is read
-						// only for types, because the loop below starts one row later.
+					if (autoDetectColumnType && rows.Count > start) {
+						// The row right after the headers decides the column types; the loop
+						// below stores it as well.
 						XmlNodeList cells = rows[start].SelectNodes("ss:Cell", man);
 
 						i = 0;
@@ -130,6 +130,10 @@ namespace ixraLio.objekty.AB
 							ColumnType ct = getType(cell.SelectSingleNode("ss:Data", man));
 
 							if (i >= dt.Columns.Count) {
+								for (int k = dt.Columns.Count; k < i; k++) {
+									dt.Columns.Add(@"Column" + k, typeof(string));
+									columnTypes.Add(getDefaultType());
+								}
 								dt.Columns.Add(@"Column" + i, ct.type);
 								columnTypes.Add(ct);
 							} else {
@@ -141,9 +145,9 @@ namespace ixraLio.objekty.AB
 						}
 					}
 
-					// Starting at start + 1 skips the sample row too; without headers, row 0 is
-					// never stored.
-					for (i = start + 1; i < rows.Count; i++) {
+					// Starting at start stores every row after the headers, the sample row
+					// included.
+					for (i = start; i < rows.Count; i++) {
 						DataRow row = dt.NewRow();
 						XmlNodeList cells = rows[i].SelectNodes("ss:Cell", man);
 
@@ -158,19 +162,18 @@ namespace ixraLio.objekty.AB
 							// first.
 							if (startIndex >= dt.Columns.Count) {
 								for (int k = dt.Columns.Count; k < startIndex; k++) {
-									// Throws when the cell has no ss:Data, because data is null
-									// here.
-									dt.Columns.Add(data.InnerText, typeof(string));
+									// Gap columns get generated names.
+									dt.Columns.Add(@"Column" + k, typeof(string));
 									columnTypes.Add(getDefaultType());
 								}
 								ColumnType ct = getType(cell.SelectSingleNode("ss:Data", man));
-								dt.Columns.Add(data.InnerText, typeof(string));
-								columnTypes.Add(ct);
+								dt.Columns.Add(@"Column" + startIndex, typeof(string));
+								columnTypes.Add(getDefaultType());
 							}
 
 							// Cells with no data stay DBNull.
 							if (data != null)
-								row[startIndex] = data.InnerText.Replace(@"&nbsp;",string.Empty).Replace(@"&lt;",string.Empty).Replace(@"&gt;",string.Empty);
+								row[startIndex] = columnTypes[startIndex].ParseString(data.InnerText.Replace(@"&nbsp;",string.Empty).Replace(@"&lt;",string.Empty).Replace(@"&gt;",string.Empty));
 
 							startIndex++;
 						}
@@ -283,7 +286,7 @@ namespace ixraLio.objekty.AB
 							}
 
 							//Dodanie normalnego pola
-							else
+							else if (i < dtCennik.Columns.Count)
 							{
 								dr[i] = m.Groups["text"].Value.ToString().Trim();
 							}

@@ -33,8 +33,8 @@ namespace ixraLio.objekty.Action
 		public ArrayList PodGrupy
 		{
 			get{return this.podGrupy;}
-			// The setter appends the assigned value to the existing list instead of replacing it.
-			set{this.podGrupy.Add(value);}
+			// The setter replaces the existing list with the assigned value.
+			set{this.podGrupy = value;}
 		}
 	}
 }

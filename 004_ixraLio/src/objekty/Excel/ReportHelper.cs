@@ -76,8 +76,8 @@ namespace ixraLio.objekty.Excel
                 workbookPart.Workbook.Save();
             }
 
-            // Any exception while filling cells is caught and only its message kept, so the sheet
-            // is still saved with whatever rows were appended before the failure.
+            // Any exception while filling cells has its message kept and is passed on to the
+            // caller.
             using (SpreadsheetDocument wbUpdate = SpreadsheetDocument.Open(filepath, true))
             {
                 string replacementString = string.Empty;
@@ -138,9 +138,8 @@ namespace ixraLio.objekty.Excel
                                 CellReference = string.Format("{1}{0}", licznik, ch.ToString())
                             };
 
-                            // A null property value throws here, which aborts the remaining rows
-                            // through the catch below.
-                            var value = item.GetValue(rekord).ToString();
+                            // A null property value is written as an empty text cell.
+                            var value = Convert.ToString(item.GetValue(rekord));
                             // Type names are compared in lower case, so "Int32" becomes "int32"
                             // and never equals "int"; integers therefore fall into the string
                             // branch.
@@ -151,7 +150,7 @@ namespace ixraLio.objekty.Excel
                             {
                                 asText = "decimal";
                             }
-                            if (asText == "decimal" || asText == "int")
+                            if ((asText == "decimal" || asText == "int") && item.GetValue(rekord) != null)
                             {
                                 // The unboxing cast only works for a boxed decimal or
                                 // Nullable<decimal> with a value; any other boxed type throws
@@ -178,6 +177,7 @@ namespace ixraLio.objekty.Excel
                 catch (Exception err)
                 {
                     replacementString = err.Message;
+                    throw;
                 }
                 wbUpdate.WorkbookPart.WorksheetParts.First().Worksheet.Save();
             }
@@ -264,7 +264,7 @@ namespace ixraLio.objekty.Excel
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return listaImport;

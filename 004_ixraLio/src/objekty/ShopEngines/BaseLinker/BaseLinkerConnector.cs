@@ -203,9 +203,9 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker
       }
       catch (JsonReaderException exrd)
       {
-        // This message has no placeholder, so the NewLine argument is not used and the response
+        // This message does not use the NewLine argument, and the response
         // body is not included.
-        ErrorMsg = string.Format("Błąd podczas deserializacji odpowiedzi BaseLinker: " + exrd.Message, Environment.NewLine);
+        ErrorMsg = string.Format("Błąd podczas deserializacji odpowiedzi BaseLinker: {1}", Environment.NewLine, exrd.Message);
       }
       return result;
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Delete;
 using ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get;
@@ -12,10 +13,16 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker
   {
     public const string BaseLinkerStorageName = "Magazyn BaseLinker";
     /// <summary>
-    /// Cached once for the whole process under the sentinel "-1"; later connectors, whatever their
-    /// token, reuse the first id found.
+    /// Cached per connector; this field keeps the id last loaded, "-1" until the first lookup succeeds.
     /// </summary>
     private static string baseLinkerStorageId = "-1";
+    private static readonly ConditionalWeakTable<BaseLinkerConnector, string> connectorStorageIds = new ConditionalWeakTable<BaseLinkerConnector, string>();
+
+    private static string GetStorageIdFor(BaseLinkerConnector baseLinkerConnector)
+    {
+      string storageId;
+      return connectorStorageIds.TryGetValue(baseLinkerConnector, out storageId) ? storageId : baseLinkerStorageId;
+    }
 
     public static string BaseLinkerStorageId
     {
@@ -24,9 +31,10 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker
 
     public static void LoadBaseLinkerStorageId(BaseLinkerConnector baseLinkerConnector)
     {
-      if (baseLinkerStorageId == "-1")
+      string loadedStorageId;
+      if (!connectorStorageIds.TryGetValue(baseLinkerConnector, out loadedStorageId))
       {
-        // Any failure leaves the sentinel in place, so the next connector tries the lookup again.
+        // Any failure leaves nothing cached for this connector, so the next call tries the lookup again.
         var storages = baseLinkerConnector.SendRequest(new GetStoragesList());
         if (storages == null)
         {
@@ -43,6 +51,7 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker
           throw new Exception("Nie odnaleziono podstawowego magazynu BaseLinkera.");
         }
 
+        connectorStorageIds.Add(baseLinkerConnector, baseLinkerStorage.storage_id);
         baseLinkerStorageId = baseLinkerStorage.storage_id;
       }
     }
@@ -99,7 +108,7 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker
             {
               DeleteProduct deleteProduct = new DeleteProduct();
               deleteProduct.product_id = item.product_id;
-              deleteProduct.storage_id = baseLinkerStorageId;
+              deleteProduct.storage_id = GetStorageIdFor(baseLinkerConnector);
               var resultFromBaseLinker = baseLinkerConnector.SendRequest(deleteProduct);
               if (resultFromBaseLinker != null)
               {

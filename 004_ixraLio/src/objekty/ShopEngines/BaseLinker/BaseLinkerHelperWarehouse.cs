@@ -93,7 +93,7 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker
                     }
                     else
                     {
-                        productsIds.Add(new ProductIdInfo(symbol.SKU, 0, string.Empty, ProductIdInfo.SearchStatus.SKU_DOES_NOT_EXISTS, baseLinkerConnector.ErrorMsg));
+                        productsIds.Add(new ProductIdInfo(symbol.SKU, 0, string.Empty, ProductIdInfo.SearchStatus.SEARCH_ERROR, baseLinkerConnector.ErrorMsg));
                     }
 
                     continue;

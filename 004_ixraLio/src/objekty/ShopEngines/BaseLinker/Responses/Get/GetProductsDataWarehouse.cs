@@ -86,12 +86,10 @@ namespace ixraLio.objekty.ShopEngines.BaseLinker.Responses.Get
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            // Only an empty array is expected here. After one Read the list is returned empty
-            // without reading further elements.
+            // An array is read whole, so every URL it holds is kept.
             if (reader.TokenType == Newtonsoft.Json.JsonToken.StartArray)
             {
-                reader.Read();
-                return new List<string>();
+                return serializer.Deserialize<List<string>>(reader);
             }
             else if (reader.TokenType == Newtonsoft.Json.JsonToken.Null)
             {

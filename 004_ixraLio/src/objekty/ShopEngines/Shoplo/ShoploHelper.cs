@@ -44,9 +44,8 @@ namespace ixraLio.objekty.ShopEngines.Shoplo
             }
 
             int iResourceCount = -1;
-            // The request path is the resource name plus "/"; parametersString is built above but
-            // not added to it.
-            Count countResponse = shoploConnector.ShoploGetRequest<Count>(resourceName + "/", false);
+            // The request path is the resource name plus "/", followed by parametersString.
+            Count countResponse = shoploConnector.ShoploGetRequest<Count>(resourceName + "/" + parametersString, false);
             if (countResponse != null)
             {
                 iResourceCount = countResponse.count;

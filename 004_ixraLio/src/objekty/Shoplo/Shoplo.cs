@@ -27,8 +27,8 @@ namespace ixraLio.objekty.Shoplo
                 if (produkty.Count > 0)
                 {
                     // Only the first product in the collection is used when several share the SKU;
-                    // an "id" that is not a string gives null.
-                    productID = ((Dictionary<string, object>)produkty[0])["id"] as string;
+                    // a missing "id" gives null.
+                    productID = ((Dictionary<string, object>)produkty[0])["id"]?.ToString();
                 }
             }
 
@@ -77,13 +77,13 @@ namespace ixraLio.objekty.Shoplo
 
             if (produktyDict != null && !produktyDict.ContainsKey("errors"))
             {
-                foreach (Dictionary<string, object> variant in ((ArrayList)produktyDict["collection"]))
+                foreach (Dictionary<string, object> variant in ((ArrayList)(((Dictionary<string, object>)produktyDict["collection"])["variants"])))
                 {
                     if (variant["sku"].ToString().Equals(p_PN))
                     {
                         // When several variants share the SKU the last match wins; an ID that is
-                        // not a string or not numeric leaves 0, which also means not found.
-                        int.TryParse(variant["id"] as string, out variantId);
+                        // not numeric leaves 0, which also means not found.
+                        int.TryParse(variant["id"]?.ToString(), out variantId);
                     }
 
                 }

@@ -144,17 +144,21 @@ namespace ixraLio.objekty.baza
                             List<produkty_Parametr> xProductsParameters = new List<produkty_Parametr>();
                             List<parametry_Wartosci> xParametersValues = new List<parametry_Wartosci>();
                             List<Data.ELRALIN.parametry> xParameters = new List<Data.ELRALIN.parametry>();
-                            // This runs one query per product in the batch. The parameter links,
-                            // their values and the parameter definitions reached through
-                            // navigation are all collected for deletion.
+                            // This runs one query per product in the batch for the parameter links.
+                            // Values and parameter definitions are collected only when no product
+                            // outside the batch still uses them.
+                            var xBatchIds = paczka.Select(p => (long?)p.p_Id).ToList();
                             paczka.ForEach(a =>
                             {
                                 List<produkty_Parametr> pro = dc.produkty_Parametr.AsNoTracking().Where(b => b.pp_Produkt == a.p_Id).ToList();
                                 xProductsParameters.AddRange(pro);
-                                List<parametry_Wartosci> val = pro.Select(b => b.parametry_Wartosci).ToList();
-                                xParametersValues.AddRange(val);
-                                xParameters.AddRange(val.Select(b => b.parametry).ToList());
                             });
+                            xParametersValues.AddRange(dc.produkty_Parametr.Where(b => xBatchIds.Contains(b.pp_Produkt)).Select(b => b.parametry_Wartosci)
+                                .Where(v => !dc.produkty_Parametr.Any(c => c.parametry_Wartosci == v && !xBatchIds.Contains(c.pp_Produkt)))
+                                .ToList().Distinct());
+                            xParameters.AddRange(dc.produkty_Parametr.Where(b => xBatchIds.Contains(b.pp_Produkt)).Select(b => b.parametry_Wartosci.parametry)
+                                .Where(p => !dc.produkty_Parametr.Any(c => c.parametry_Wartosci.parametry == p && !xBatchIds.Contains(c.pp_Produkt)))
+                                .ToList().Distinct());
 
                             // sklep
                             List<produkty_sklep> xShopsDelete = (from s in paczka
@@ -253,14 +257,18 @@ namespace ixraLio.objekty.baza
                             List<produkty_Parametr> xProductsParameters = new List<produkty_Parametr>();
                             List<parametry_Wartosci> xParametersValues = new List<parametry_Wartosci>();
                             List<Data.ELRALIN.parametry> xParameters = new List<Data.ELRALIN.parametry>();
+                            var xBatchIds = paczka.Select(p => (long?)p.p_Id).ToList();
                             paczka.ForEach(a =>
                             {
                                 List<produkty_Parametr> pro = dc.produkty_Parametr.Where(b => b.pp_Produkt == a.p_Id).ToList();
                                 xProductsParameters.AddRange(pro);
-                                List<parametry_Wartosci> val = pro.Select(b => b.parametry_Wartosci).ToList();
-                                xParametersValues.AddRange(val);
-                                xParameters.AddRange(val.Select(b => b.parametry).ToList());
                             });
+                            xParametersValues.AddRange(dc.produkty_Parametr.Where(b => xBatchIds.Contains(b.pp_Produkt)).Select(b => b.parametry_Wartosci)
+                                .Where(v => !dc.produkty_Parametr.Any(c => c.parametry_Wartosci == v && !xBatchIds.Contains(c.pp_Produkt)))
+                                .ToList().Distinct());
+                            xParameters.AddRange(dc.produkty_Parametr.Where(b => xBatchIds.Contains(b.pp_Produkt)).Select(b => b.parametry_Wartosci.parametry)
+                                .Where(p => !dc.produkty_Parametr.Any(c => c.parametry_Wartosci.parametry == p && !xBatchIds.Contains(c.pp_Produkt)))
+                                .ToList().Distinct());
 
                             // sklep
                             List<produkty_sklep> xShopsDelete = (from s in paczka

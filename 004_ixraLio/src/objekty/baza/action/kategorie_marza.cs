@@ -99,9 +99,9 @@ namespace ixraLio.objekty.baza.action
                 success = true;
 
 
-                // This command is not given the transaction, unlike the insert. If the scalar text
+                // This command is given the transaction, like the insert. If the scalar text
                 // does not parse as an int, TryParse writes 0 into katm_id.
-                int.TryParse(new SqlCommand("Select @@IDENTITY", Conn).ExecuteScalar().ToString(), out katm_id);
+                int.TryParse(new SqlCommand("Select @@IDENTITY", Conn, transaction).ExecuteScalar().ToString(), out katm_id);
 
             }
             catch (Exception ex)
@@ -138,9 +138,9 @@ namespace ixraLio.objekty.baza.action
                 success = true;
 
 
-                // Reads the key back the same way as in Dodaj, outside the transaction, with 0 on
+                // Reads the key back the same way as in Dodaj, inside the transaction, with 0 on
                 // a value that does not parse.
-                int.TryParse(new SqlCommand("Select @@IDENTITY", Conn).ExecuteScalar().ToString(), out katm_id);
+                int.TryParse(new SqlCommand("Select @@IDENTITY", Conn, transaction).ExecuteScalar().ToString(), out katm_id);
 
             }
             catch (Exception ex)

@@ -118,7 +118,7 @@ namespace ixraLio.objekty.baza.action
             {
                 // The exception is caught here. The caller can read its message from ErrMsg.
                 errMsg = ex.Message;
-                success = true;
+                success = false;
             }
             return success;
         }

@@ -2,6 +2,7 @@ namespace ixraLio.objekty.baza.action
 {
     using System;
     using System.Data.SqlClient;
+    using System.Globalization;
 
     public class producenci
     {
@@ -62,10 +63,10 @@ namespace ixraLio.objekty.baza.action
             // Builds one exec line for a batch script; it replaces Queries rather than appending
             // to it, and ends with a newline so lines can be joined. The argument order is shop,
             // symbol, name, export, added, modified. Quotes are doubled to keep each value inside
-            // its T-SQL literal, so symbol O'Neil becomes 'O''Neil'. Dates use the current
-            // culture's short date plus long time, so the text the server parses depends on the
-            // machine's culture.
-            this.queries = string.Format("exec [proc_dodaj_producenta] {0}, '{1}', '{2}', '{3}', '{4}', '{5}';{6}", new object[] { this.pro_sklep, this.pro_symbol.Replace("'", "''"), this.pro_nazwa.Replace("'", "''"), this.pro_eksport ? "1" : "0", string.Format("{0} {1}", this.pro_dodano.ToShortDateString(), this.pro_dodano.ToLongTimeString()), string.Format("{0} {1}", this.pro_modyfikacja.ToShortDateString(), this.pro_modyfikacja.ToLongTimeString()), Environment.NewLine });
+            // its T-SQL literal, so symbol O'Neil becomes 'O''Neil'. Dates use the ISO 8601
+            // form yyyy-MM-ddTHH:mm:ss, which the server parses the same way whatever the
+            // machine's culture or the server's date settings.
+            this.queries = string.Format("exec [proc_dodaj_producenta] {0}, '{1}', '{2}', '{3}', '{4}', '{5}';{6}", new object[] { this.pro_sklep, this.pro_symbol.Replace("'", "''"), this.pro_nazwa.Replace("'", "''"), this.pro_eksport ? "1" : "0", this.pro_dodano.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), this.pro_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), Environment.NewLine });
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace ixraLio.objekty.baza.action
 {
@@ -55,9 +56,9 @@ namespace ixraLio.objekty.baza.action
 
         public void Make()
         {
-            // The date is written with ToShortDateString, so its text follows the current culture
+            // The date is written as yyyyMMdd, so its text does not depend on the current culture,
             // and the time of day is dropped.
-            queries = string.Format("exec proc_dodaj_produkt_zdjecie @IdProdukt, {0}, '{1}', '{2}', '{3}', {5};{4}", ( pz_domyslne ? "1" : "0" ), pz_data.ToShortDateString(), SqlText(pz_plik), SqlText(pz_sk), Environment.NewLine, pz_dystrybutor);
+            queries = string.Format("exec proc_dodaj_produkt_zdjecie @IdProdukt, {0}, '{1}', '{2}', '{3}', {5};{4}", ( pz_domyslne ? "1" : "0" ), pz_data.ToString("yyyyMMdd", CultureInfo.InvariantCulture), SqlText(pz_plik), SqlText(pz_sk), Environment.NewLine, pz_dystrybutor);
         }
 
         public void UsunZdjecia()
@@ -79,8 +80,8 @@ namespace ixraLio.objekty.baza.action
             addCmd.Parameters.Add("@pz_domyslne", SqlDbType.Bit);
             addCmd.Parameters.Add("@pz_data", SqlDbType.DateTime);
             addCmd.Parameters.Add("@pz_plik", SqlDbType.NVarChar, 100);
-            // pz_sk is a string but is sent as Int here, so it must hold digits when Dodaj runs.
-            addCmd.Parameters.Add("@pz_sk", SqlDbType.Int);
+            // pz_sk is a string and is sent as Char(32), as the stored procedure takes it.
+            addCmd.Parameters.Add("@pz_sk", SqlDbType.Char, 32);
             addCmd.Parameters.Add("@pz_dystrybutor", SqlDbType.Int);
             addCmd.Prepare();
             
@@ -100,8 +101,7 @@ namespace ixraLio.objekty.baza.action
             addCmd2.Parameters.Add("@pz_data", SqlDbType.DateTime );
             addCmd2.Parameters["@pz_data"].Direction = ParameterDirection.Input;
 
-            // Here the same pz_sk value goes as Char(32), unlike the Int used by the insert and
-            // update commands.
+            // Here the same pz_sk value goes as Char(32), as in the insert and update commands.
             addCmd2.Parameters.Add("@pz_sk", SqlDbType.Char, 32 );
             addCmd2.Parameters["@pz_sk"].Direction = ParameterDirection.Input;
 
@@ -148,7 +148,7 @@ namespace ixraLio.objekty.baza.action
             updCmd.Parameters.Add("@pz_plik", SqlDbType.NVarChar, 100);
             // This value is overwritten in Zmien before each run, so what is set here has no
             // lasting effect.
-            updCmd.Parameters.Add("@pz_sk", SqlDbType.Int).Value = this.pz_sk;
+            updCmd.Parameters.Add("@pz_sk", SqlDbType.Char, 32).Value = this.pz_sk;
             updCmd.Parameters.Add("@pz_dystrybutor", SqlDbType.Int);
             updCmd.Prepare();
 

@@ -163,8 +163,8 @@ namespace ixraLio.objekty.baza.action
             return result;
         }
         /// <summary>
-        /// Changes only the word. The parameter is fixed-length NChar(255), so shorter words are
-        /// padded with spaces.
+        /// Changes only the word. The parameter is variable-length NVarChar(255), so shorter words
+        /// are stored without padding.
         /// </summary>
         public static bool ZmienSlowo(int _id, String _slowo, SqlConnection _conn)
         {
@@ -175,7 +175,7 @@ namespace ixraLio.objekty.baza.action
                 // @id parameter added below.
                 SqlCommand cmd1 = new SqlCommand("Update wykluczenia  set wyk_Slowo=@slowo Where wyk_Id=@Id", _conn);
                 cmd1.Parameters.Add("@id", SqlDbType.Int).Value = _id;
-                cmd1.Parameters.Add("@slowo", SqlDbType.NChar, 255).Value = _slowo;
+                cmd1.Parameters.Add("@slowo", SqlDbType.NVarChar, 255).Value = _slowo;
                 cmd1.ExecuteNonQuery();
                 result = true;
             }

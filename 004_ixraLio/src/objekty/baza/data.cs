@@ -146,7 +146,7 @@ namespace ixraLio.objekty.baza
             {
                 using (var dbM = new DataNew.ModelERP(ConnStrMaster))
                 {
-                    using (TransactionScope transM = new TransactionScope(TransactionScopeOption.Required,
+                    using (TransactionScope transM = new TransactionScope(TransactionScopeOption.Suppress,
                     new TransactionOptions() { IsolationLevel = IsolationLevel.ReadCommitted }))
                     {
                         dbM.Database.Connection.Open();
@@ -178,10 +178,10 @@ namespace ixraLio.objekty.baza
                         {
                             foreach (var queryString in queries)
                             {
-                                dbM.Database.ExecuteSqlCommand(queryString);
+                                dbM.Database.ExecuteSqlCommand(System.Data.Entity.TransactionalBehavior.DoNotEnsureTransaction, queryString);
                             }
-                            // Only when every batch ran is the scope completed; otherwise
-                            // disposing it rolls back the enlisted work.
+                            // Only when every batch ran is the install marked done and the
+                            // scope completed.
                             FirstInstall = true;
                             transM.Complete();
                         }
@@ -194,6 +194,8 @@ namespace ixraLio.objekty.baza
             }
             catch (Exception ex)
             {
+                FirstInstall = false;
+                ErrMsg = ex.Message;
                 //Zapis do eventLoga
                 try
                 {

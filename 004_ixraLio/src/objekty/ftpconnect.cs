@@ -385,7 +385,7 @@ namespace ixraLio.objekty
             {
                 var sftp = this.CreateSftp();
 
-                if (!sftp.UploadMin(fileName, fileUpload))
+                if (!sftp.UploadAvg(fileName, fileUpload))
                 {
                     this.error = sftp.Error;
                     return;

@@ -527,8 +527,8 @@ namespace ixraLio.objekty.online
                         {
                             // Unlike the other connectors, no user agent is set here, so the
                             // library default is sent.
-                            http.ConnectTimeout = 0;
-                            http.ReadTimeout = 0;
+                            http.ConnectTimeout = 30;
+                            http.ReadTimeout = 30;
                             if (http.Download(_link, _file))
                             {
                                 return true;

@@ -151,14 +151,14 @@ namespace ixraLio.objekty.online.ABC
                 msg = webserwis.GET(url);
 
                 // Unlike the download methods, this compares with String.Empty and not
-                // IsNullOrEmpty, and the body is loaded without the encoding rewrite.
+                // IsNullOrEmpty.
                 if (webserwis.Error != String.Empty)
                 {
                     errMsg = webserwis.Error;
                     _GetCheck = false;
                 }
                 else
-                    xmldoc.LoadXml(msg);
+                    xmldoc.LoadXml(msg.Replace("encoding=\"UTF8\"", "encoding=\"UTF-8\""));
             }
             catch (Exception ex)
             {

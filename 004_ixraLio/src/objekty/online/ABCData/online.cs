@@ -295,11 +295,12 @@ namespace ixraLio.objekty.online.ABCData
             ixraLio.pl.abcdata.resource.Resources serwis;
             XmlDocument document;
             DataSet ds = new DataSet();
+            string temp = null;
             try
             {
 
                 document = new XmlDocument();
-                string temp = Path.GetTempFileName();
+                temp = Path.GetTempFileName();
                 serwis = new ixraLio.pl.abcdata.resource.Resources();
                 NetworkCredential wiadomosc = new NetworkCredential(login, pwd);
                 serwis.Credentials = wiadomosc;
@@ -330,6 +331,8 @@ namespace ixraLio.objekty.online.ABCData
             }
             finally
             {
+                if (temp != null && File.Exists(temp))
+                    File.Delete(temp);
                 // This runs even after an error, so the output file can hold some of the pictures
                 // while the method returns false.
                 ds.WriteXml(_fileOut);
@@ -366,9 +369,10 @@ namespace ixraLio.objekty.online.ABCData
         {
             DateTime start = DateTime.Now;
             TimeSpan czas = DateTime.Now - start;
+            SqlTransaction Transakcja = null;
             try
             {
-                SqlTransaction Transakcja = Conn.BeginTransaction();
+                Transakcja = Conn.BeginTransaction();
                 String query = String.Empty;
                 if (tylkoPuste)
                     query = "proc_PobierzDystrybutora2";
@@ -465,9 +469,10 @@ namespace ixraLio.objekty.online.ABCData
                                     catch (Exception ex)
                                     {
                                       // A failure for one product is logged and the loop goes on.
-                                      // Any statements queued in pro before the failure stay
-                                      // queued until the next Reset, and the open transaction
+                                      // Any statements queued in pro before the failure are
+                                      // dropped, and the open transaction
                                       // carries on.
+                                      pro.Reset();
                                       new EventLog(ConnStr) { Source = "Action2osCommerce" }.WriteEntry(
                                      String.Format("Błąd podczas zapisywania opisów ABC Data. Dotyczy kodu: {0}. Błąd: {1}", row["Indeks"].ToString(), ex.Message), EventLogEntryType.Error);
                                     }
@@ -487,11 +492,17 @@ namespace ixraLio.objekty.online.ABCData
                         }
                     }
                 }
+                Transakcja.Commit();
                 errMsg = String.Empty;
             }
             catch (Exception ex)
             {
                 errMsg = ex.Message;
+            }
+            finally
+            {
+                if (Transakcja != null)
+                    Transakcja.Dispose();
             }
 
             // Success means errMsg is empty. Per-product errors only go to the event log, so they

@@ -85,7 +85,15 @@ namespace ixraLio.objekty.online.AGDGalicja
         public bool GetCheck() 
         {
             string tmpFile = Path.GetTempFileName();
-            return GetFile(tmpFile);
+            try
+            {
+                return GetFile(tmpFile);
+            }
+            finally
+            {
+                try { File.Delete(tmpFile); }
+                catch (IOException) { }
+            }
         }
     }
 }

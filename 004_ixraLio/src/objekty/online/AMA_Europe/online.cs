@@ -182,9 +182,14 @@ namespace ixraLio.objekty.online.AMA_Europe
                     }
 
                 }
+                else
+                {
+                    success = false;
+                }
             }
             catch
             {
+                success = false;
             }
 
             return success;

@@ -13,11 +13,11 @@ namespace ixraLio.objekty.online.API
 
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
-            // The credentials are put into the query string without URL encoding, so special
-            // characters in them change the request.
+            // The credentials are URL encoded before they are put into the query string, so special
+            // characters in them do not change the request.
             baseLink = string.Format("https://pricelist.api.de/pricelist/?shop=API&cid={0}&cpw={1}&action=FULL&format=xml&attachmentFilename=pricelist_api.xml",
-                rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "APILogin", true, Conn),
-                rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "APIPwd", true, Conn));
+                Uri.EscapeDataString(rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "APILogin", true, Conn) + ""),
+                Uri.EscapeDataString(rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "APIPwd", true, Conn) + ""));
         }
 
         public bool GetDuzyXML(string fileOut)

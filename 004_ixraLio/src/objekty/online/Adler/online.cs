@@ -17,10 +17,10 @@ namespace ixraLio.objekty.online.Adler
         public online(string _registry_Logowanie, string app, string Conn, string idUstawienia)
         {
             // The login and password are read from stored settings and placed in the query string.
-            // Both are inserted into the URL without escaping.
+            // Both are escaped before being inserted into the URL.
             baseLink = string.Format(@"https://www.adler.info/PL/pl/B2B_Server/?login={0}&password={1}&alternative=1",
-                rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AdlerLogin", true, Conn),
-                rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AdlerPwd", true, Conn));
+                Uri.EscapeDataString(rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AdlerLogin", true, Conn) ?? ""),
+                Uri.EscapeDataString(rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AdlerPwd", true, Conn) ?? ""));
             lang = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "AdlerLang", true, Conn);
         }
         /// <summary>

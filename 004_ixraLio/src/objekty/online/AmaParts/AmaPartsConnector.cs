@@ -12,8 +12,8 @@ namespace ixraLio.objekty.online.AmaParts
     internal class AmaPartsConnector
     {
         /// <summary>
-        /// Reads the product CSV; any failure, including a missing file or a bad row, yields an
-        /// empty list, so the caller cannot tell an error from an empty feed.
+        /// Reads the product CSV; any failure, including a missing file or a bad row, is passed
+        /// on to the caller, so an error is not mistaken for an empty feed.
         /// </summary>
         public List<Produkty> PrzetworzDuzyCSV(string _file)
         {
@@ -39,7 +39,7 @@ namespace ixraLio.objekty.online.AmaParts
             }
             catch
             {
-                return new List<Produkty>();
+                throw;
             }
         }
 
@@ -68,7 +68,7 @@ namespace ixraLio.objekty.online.AmaParts
             }
             catch (Exception)
             {
-                return new List<Parametry>();
+                throw;
 
             }
 

@@ -95,7 +95,14 @@ namespace ixraLio.objekty.online.Amio
             if (!string.IsNullOrWhiteSpace(this.DuzyXML))
             {
                 string _file = System.IO.Path.GetTempFileName();
-                success = GetFile(_file, this.DuzyXML);
+                try
+                {
+                    success = GetFile(_file, this.DuzyXML);
+                }
+                finally
+                {
+                    System.IO.File.Delete(_file);
+                }
             }
             return success;
         }

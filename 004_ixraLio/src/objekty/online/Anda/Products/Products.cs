@@ -253,7 +253,7 @@ namespace ixraLio.objekty.online.Anda.Products
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable = false)]
+        [System.Xml.Serialization.XmlElementAttribute()]
         public categorypathProductsProductCategoryPath categorypath
         {
             get

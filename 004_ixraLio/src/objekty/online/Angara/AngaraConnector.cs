@@ -22,10 +22,11 @@ namespace ixraLio.objekty.online.Angara {
             ).product.ToList();
         }
         public List<objekty.online.Angara.MalyXML.productsProduct> PrzetworzMalyXML(string file) {
-            // Removes only the offer tags and the namespace declaration. Unlike the large feed,
-            // any "iaiext:" prefixes stay in the text.
+            // Removes the offer tags, the namespace declaration and, as for the large feed,
+            // any "iaiext:" prefixes in the text.
             return ConversionHelper.XMLStringToObject<objekty.online.Angara.MalyXML.products>(Regex.Replace(File.ReadAllText(file), @"<offer\b[^>]*>", string.Empty)
                 .Replace("xmlns:iaiext=\"http://www.iai-shop.com/developers/iof/extensions.phtml\"", string.Empty)
+                .Replace("iaiext:", string.Empty)
                 .Replace("</offer>", string.Empty)
             ).product.ToList();
         }

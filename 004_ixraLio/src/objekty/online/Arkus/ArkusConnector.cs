@@ -47,7 +47,7 @@ namespace ixraLio.objekty.online.Arkus
         public List<CenyPozycja> PrzetworzMalyXML(string file)
         {
             var wynik = ConversionHelper.XMLToObject<CenyXML.Ceny>(file);
-            return wynik.CenyPozycja.ToList();
+            return wynik.CenyPozycja?.ToList() ?? new List<CenyPozycja>();
         }
     }
 }

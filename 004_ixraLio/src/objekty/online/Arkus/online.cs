@@ -228,8 +228,8 @@ namespace ixraLio.objekty.online.Arkus
         }
 
         /// <summary>
-        /// Starts from true, so a failed Connect returns true with no error message; only a failed
-        /// download or an exception reports false.
+        /// Starts from true; a failed Connect, a failed download or an exception reports false
+        /// with an error message.
         /// </summary>
         public bool GetFile(string _file, string url)
         {
@@ -255,6 +255,11 @@ namespace ixraLio.objekty.online.Arkus
                         result = false;
                         errMsg = "Błąd podczas pobierania pliku z serwera FTP. Opis: " + ftp.LastErrorHtml;
                     }
+                }
+                else
+                {
+                    result = false;
+                    errMsg = "Błąd podczas połączenia do serwera FTP. Opis: " + ftp.LastErrorText;
                 }
             }
             catch (Exception exc)

@@ -33,9 +33,9 @@ namespace ixraLio.objekty.online.Asbis
                 wyslij = new webserwis();
                 wyslij.Kodowanie = Encoding.GetEncoding("UTF-8");
 
-                // Credentials go in the query string, so they must not contain characters that
-                // break the URL.
-                string url = $"https://services.it4profit.com/product/pl/773/PriceAvail.xml?USERNAME={login}&PASSWORD={pwd}";
+                // Credentials go in the query string, so they are escaped before being added to
+                // the URL.
+                string url = $"https://services.it4profit.com/product/pl/773/PriceAvail.xml?USERNAME={Uri.EscapeDataString(login ?? string.Empty)}&PASSWORD={Uri.EscapeDataString(pwd ?? string.Empty)}";
 
                 string d = wyslij.GET(url);
                 if (wyslij.Error != string.Empty)
@@ -78,7 +78,7 @@ namespace ixraLio.objekty.online.Asbis
 
                 // Differs from GetFile only in the company code in the path and the redirect and
                 // cookie settings.
-                string url = $"https://services.it4profit.com/product/pl/703/PriceAvail.xml?USERNAME={login}&PASSWORD={pwd}";
+                string url = $"https://services.it4profit.com/product/pl/703/PriceAvail.xml?USERNAME={Uri.EscapeDataString(login ?? string.Empty)}&PASSWORD={Uri.EscapeDataString(pwd ?? string.Empty)}";
                 string d = wyslij.GET(url);
                 if (wyslij.Error != string.Empty)
                 {
@@ -122,7 +122,7 @@ namespace ixraLio.objekty.online.Asbis
 
                 // The REFPAGE value is already URL-encoded and points the login at the price
                 // generator page for company code 703.
-                string parametry = $"USERNAME={login}&PASSWORD={pwd}&REFPAGE=%2Fecatalog%2Futils%2FPriceGenerator.jsp%3FLANG%3Dpl%26COMP_CODE%3D703";
+                string parametry = $"USERNAME={Uri.EscapeDataString(login ?? string.Empty)}&PASSWORD={Uri.EscapeDataString(pwd ?? string.Empty)}&REFPAGE=%2Fecatalog%2Futils%2FPriceGenerator.jsp%3FLANG%3Dpl%26COMP_CODE%3D703";
 
                 
                 wyslij.Redirect = true;

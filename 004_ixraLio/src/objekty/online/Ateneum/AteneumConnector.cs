@@ -63,7 +63,14 @@ namespace ixraLio.objekty.online.Ateneum
             else
             {
 
-                PutInFile(PobierzCenyOrazStany(), _file);
+                string cenyOrazStany = PobierzCenyOrazStany();
+
+                if (string.IsNullOrWhiteSpace(cenyOrazStany))
+                {
+                    return false;
+                }
+
+                PutInFile(cenyOrazStany, _file);
 
                 if (File.Exists(_file))
                 {
@@ -195,7 +202,7 @@ namespace ixraLio.objekty.online.Ateneum
             }
             catch
             {
-                return list;
+                throw;
             }
 
             return list;

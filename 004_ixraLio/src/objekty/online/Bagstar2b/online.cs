@@ -31,7 +31,7 @@ namespace ixraLio.objekty.online.Bagstar2b
                         http.UserAgent = webserwisy.UserAgent;
 
                         string html = http.QuickGetStr(PathFile);
-                        if ((http.LastStatus != 200) && html == null)
+                        if ((http.LastStatus != 200) || html == null)
                         {
                             retval = false;
                             ErrMsg = "Błąd pobierania. Opis: " + sftp.ErrorXml("QuickGetStr", http.LastErrorXml, "/ChilkatLog/QuickGetStr/httpRequestStr/a_quickReq/quickHttpRequest/statusText");

@@ -34,7 +34,7 @@ namespace ixraLio.objekty.online.BelvoVo
                         VAT = 23
                     });
             }
-            catch { return result; }
+            catch { throw; }
             return result;
         }
 

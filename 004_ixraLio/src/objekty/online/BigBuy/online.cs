@@ -119,6 +119,7 @@ namespace ixraLio.objekty.online.BigBuy
                         // pageSize must stay equal to the 10000 compared in the loop condition, or
                         // paging stops after the first page or reads past the end.
                         req.Path = string.Format("rest/catalog/products.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                        howManyProducts = 0;
                         // The host is fixed to api.bigbuy.eu on port 443 over TLS; only the path
                         // changes between endpoints.
                         resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
@@ -161,10 +162,11 @@ namespace ixraLio.objekty.online.BigBuy
                         }
                         else
                         {
-                            // This branch leaves page and howManyProducts unchanged, so the loop
-                            // condition sees the value from the previous page.
+                            // This branch ends the download and reports failure without writing
+                            // the file.
                             result = false;
                             ErrMsg = "Błędne dane logowania";
+                            return false;
                         }
                     } while (howManyProducts == 10000);
                     // The collected list is written even when it is empty, and result becomes true
@@ -1061,9 +1063,9 @@ namespace ixraLio.objekty.online.BigBuy
             }
             catch (System.Exception ex)
             {
-                // The connection string is passed as the EventLog log name, and the source must be
+                // The entry goes to the log the source is registered with, and the source must be
                 // registered for WriteEntry to succeed.
-                EventLog eventLog = new EventLog(Conn.ConnectionString);
+                EventLog eventLog = new EventLog();
                 eventLog.Source = "Action2osCommerce";
                 eventLog.WriteEntry(string.Format("Błąd podczas pobierania zdjęcia od dystrybutora BigBuy. Opis błędu:{0}", ex.Message), EventLogEntryType.Error);
             }
@@ -1986,6 +1988,7 @@ namespace ixraLio.objekty.online.BigBuy
                         // The handling-days endpoint gives several stock entries per sku, which
                         // GetStocks sums into one quantity.
                         req.Path = string.Format("rest/catalog/productsstockbyhandlingdays.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                        howManyProducts = 0;
                         resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                         if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                         {
@@ -2076,6 +2079,7 @@ namespace ixraLio.objekty.online.BigBuy
                         req.AddHeader("Content-type", "application/json");
                         req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                         req.Path = string.Format("rest/catalog/productsvariationsstockbyhandlingdays.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                        howManyProducts = 0;
                         resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                         if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                         {

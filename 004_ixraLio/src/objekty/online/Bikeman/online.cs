@@ -58,12 +58,12 @@ namespace ixraLio.objekty.online.Bikeman
             try
             {
                 var temp = HttpHelpers.GetBikemanAuthHttp(login, password, "-");
-                // When authentication fails rt becomes false, but the code below still runs and
-                // can overwrite ErrMsg and rt.
+                // When authentication fails the supplier's error is kept and nothing below runs.
                 if(!temp.Wynik)
                 {
                     ErrMsg = temp.ErrMsg;
                     rt = false;
+                    return rt;
                 }
                 else
                 {

@@ -144,12 +144,19 @@ namespace ixraLio.objekty.online.ButyNaCzasie
         }
 
         /// <summary>
-        /// The temporary file is not deleted here and stays on disk after the check.
+        /// The temporary file is deleted after the check.
         /// </summary>
         public bool GetCheck()
         {
             var tmpfile = Path.GetTempFileName();
-            return GetFile(tmpfile);
+            try
+            {
+                return GetFile(tmpfile);
+            }
+            finally
+            {
+                File.Delete(tmpfile);
+            }
         }
     }
 }

@@ -125,16 +125,16 @@ namespace ixraLio.objekty.online.CylaZo
                             }
                             else
                             {
-                                // A non-200 or empty reply leaves returned at its last value;
-                                // after a full page the same page is requested again in the next
-                                // pass.
+                                // A non-200 or empty reply stops the download before any file is
+                                // written.
                                 result = false;
                                 this.ErrMsg = "Błędne dane logowania";
+                                return false;
                             }
 
                         } while (returned == ilosc);
 
-                        // The file is written even when the last page failed; what was collected
+                        // The file is written once every page was received; what was collected
                         // is saved and true returned.
                         try
                         {

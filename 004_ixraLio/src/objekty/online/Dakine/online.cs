@@ -92,6 +92,8 @@ namespace ixraLio.objekty.online.Dakine
                     return chilkatHttp.Download(this.LinkDoPliku, _file);
 
                 }
+                flag = false;
+                ErrMsg = "Nie udało się odblokować komponentu HTTP.";
             }
             catch (Exception ex)
             {

@@ -18,7 +18,7 @@ namespace ixraLio.objekty.online.Dedra
 
             // A null result from the helper gives an empty list instead of null, so callers can
             // always enumerate.
-            if (factoty != null)
+            if (factoty != null && factoty.product != null)
             {
                 return factoty.product.ToList();
             }

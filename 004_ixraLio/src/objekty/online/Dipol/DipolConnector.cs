@@ -35,7 +35,7 @@ namespace ixraLio.objekty.online.Dipol
                     c.CenaNetto = (decimal)row.Field<double>("Cena netto (PLN)");
                     // VAT percent is derived from the gross to net ratio, e.g. 123.00 / 100.00 =
                     // 1.23, so (1.23 - 1) * 100 = 23. A zero net price gives infinity or NaN here.
-                    c.Vat = (int)((Math.Round(row.Field<double>("Cena z VAT (PLN)") / row.Field<double>("Cena netto (PLN)"), 2) - 1) * 100);
+                    c.Vat = (int)Math.Round((Math.Round(row.Field<double>("Cena z VAT (PLN)") / row.Field<double>("Cena netto (PLN)"), 2) - 1) * 100);
                     c.Rabat = (decimal)row.Field<double>("Rabat (%)");
                     _cennik.Add(c);
                 }

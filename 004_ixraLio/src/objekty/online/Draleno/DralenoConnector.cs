@@ -23,8 +23,8 @@ namespace ixraLio.objekty.online.Draleno
 		public List<listProduct> PrzetworzDuzyXML(string file)
 		{
 			var converted = ConversionHelper.XMLToObject<list>(file);
-            // Throws if the file has no product elements, because product is null then.
-            var asList = converted.product.ToList();
+            // product is null when the file has no product elements; an empty list is returned then.
+            var asList = converted.product?.ToList() ?? new List<listProduct>();
 			return asList;
 		}
 	}

@@ -104,9 +104,9 @@ namespace ixraLio.objekty.online.Figl {
                     Redirect = true
                 };
                 webserwis.POST(loginUrl, string.Format(loginParams, login, pwd));
-                // Login success is set from whether webserwis.Error is non-null, so a change to
+                // Login success is set from whether webserwis.Error is empty, so a change to
                 // how webserwis fills Error changes this result.
-                check = (webserwis.Error != null) ? true : false;
+                check = (webserwis.Error == string.Empty) ? true : false;
             } else {
                 // In plain mode the check is a full download into a temp file; that file is not
                 // deleted here.

@@ -449,6 +449,11 @@ namespace ixraLio.objekty.online.Gaska
 
                                 Thread.Sleep(5000);
                             }
+
+                            if (failedPullouts.Count == pulloutRetry.Count)
+                            {
+                                break;
+                            }
                         }
                     }
 

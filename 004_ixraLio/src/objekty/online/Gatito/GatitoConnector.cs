@@ -37,14 +37,14 @@ namespace ixraLio.objekty.online.Gatito {
 
                     XDocument x1 = XDocument.Load(_file);
                     XDocument x2 = XDocument.Load(_file2);
-                    // Union merges the offers roots of both files. Element equality is by
+                    // Union merges the offer elements under the offers roots of both files. Element equality is by
                     // reference, so offers present in both files are not deduplicated.
-                    var result = x1.Descendants("offers").Union(x2.Descendants("offers"));
+                    var result = x1.Descendants("offers").Elements().Union(x2.Descendants("offers").Elements()).ToList();
                     // RemoveNodes clears the root of x1 before the merged set is added. Result is
-                    // materialised lazily, so x1's own offers must already have been enumerated by
-                    // Union's deferred query. Reordering these steps can change what gets saved.
-                    x1.RemoveNodes();
-                    x1.Add(result);
+                    // materialised before that, so x1's own offers are kept in the merged set.
+                    // Reordering these steps can change what gets saved.
+                    x1.Root.RemoveNodes();
+                    x1.Root.Add(result);
                     x1.Save(_file);
 
                     try {

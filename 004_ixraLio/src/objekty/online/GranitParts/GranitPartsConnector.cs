@@ -16,8 +16,8 @@ namespace ixraLio.objekty.online.GranitParts
     {
         public List<DuzyCSV.ProductItem> PrzetworzDuzyCSV(string file)
         {
-            // Any failure while reading or mapping the file yields an empty list, so a caller
-            // cannot tell a missing or unreadable file from one with no rows.
+            // Any failure while reading or mapping the file is passed on to the caller, so a
+            // missing or unreadable file is not mistaken for one with no rows.
             try
             {
 
@@ -29,8 +29,8 @@ namespace ixraLio.objekty.online.GranitParts
                 temp.DefineFirstRowHeader(true);
                 temp.DefineDelimiter(";");
                 // The namespace tells the transformer which ProductItem type to build. It must
-                // match the type in the Cast below, otherwise the cast throws and the catch
-                // returns an empty list.
+                // match the type in the Cast below, otherwise the cast throws and the error
+                // reaches the caller.
                 temp.DefineNamespace("ixraLio.objekty.online.GranitParts.DuzyCSV");
 
                 var tempx = temp.GetTransformatedObject(File.ReadAllText(file));
@@ -41,9 +41,7 @@ namespace ixraLio.objekty.online.GranitParts
             }
             catch
             {
-                List<DuzyCSV.ProductItem> _returnList = new List<DuzyCSV.ProductItem>();
-
-                return _returnList;
+                throw;
             }
            
         }
@@ -72,9 +70,7 @@ namespace ixraLio.objekty.online.GranitParts
             }
             catch
             {
-                List<AttributesCSV.ProductItem> _returnList = new List<AttributesCSV.ProductItem>();
-
-                return _returnList;
+                throw;
             }
           
         }

@@ -328,7 +328,7 @@ namespace ixraLio.objekty.online.GranitParts
                             // to the batch size.
                             parameters.Add( string.Format("Itemcode_{0}={1}&Quantity_{2}=400",
                                 _iteratorInd,
-                                itemin,
+                                Uri.EscapeDataString(itemin),
                                 _iteratorInd
                                 ));
 
@@ -337,7 +337,7 @@ namespace ixraLio.objekty.online.GranitParts
 
                         // The credentials and all codes of the batch go in the query string of a
                         // single GET.
-                        string result = SendHelperREST.GET("https://www.granit-parts.pl/productremotedetails?Ver=1.0&User=" + User + "&Password=" + Password + "&" + string.Join("&", parameters), false, false, string.Empty, 100);
+                        string result = SendHelperREST.GET("https://www.granit-parts.pl/productremotedetails?Ver=1.0&User=" + Uri.EscapeDataString(User) + "&Password=" + Uri.EscapeDataString(Password) + "&" + string.Join("&", parameters), false, false, string.Empty, 100);
 
                         // A batch with no response or a status other than 200 is skipped without a
                         // message. Later batches still run.

@@ -8,8 +8,8 @@ namespace ixraLio.objekty.online.Handlopex {
     class HandlopexConnector {
         /// <summary>
         /// Reads a semicolon-separated CSV in ISO-8859-2 with a header row, and column names must
-        /// match exactly. Any error stops parsing and returns the rows read so far, so a bad row
-        /// silently truncates the list.
+        /// match exactly. Any error stops parsing and is passed on to the caller, so a bad row
+        /// does not silently truncate the list.
         /// </summary>
         public List<HandlopexProduktyCSVDefinicja> PrzetworzProduktyDuzy(string _file) {
             List<HandlopexProduktyCSVDefinicja> result_list = new List<HandlopexProduktyCSVDefinicja>();
@@ -40,7 +40,7 @@ namespace ixraLio.objekty.online.Handlopex {
                     });
                 }
             } catch {
-                return result_list;
+                throw;
             }
             return result_list;
         }

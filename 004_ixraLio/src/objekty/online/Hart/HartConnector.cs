@@ -173,9 +173,11 @@ namespace ixraLio.objekty.online.Hart
             try
             {
                 var provider = new XlsxFormatProvider();
-                // The stream opened here is never closed, so the file stays locked until the
-                // stream is finalised.
-                var worksheet = GetBook(File.OpenRead(aFileName)).Worksheets.FirstOrDefault();
+                // The stream opened here is closed as soon as the workbook has been read.
+                Workbook book;
+                using (var stream = File.OpenRead(aFileName))
+                    book = GetBook(stream);
+                var worksheet = book.Worksheets.FirstOrDefault();
 
                 if (worksheet != null)
                 {

@@ -264,6 +264,64 @@ namespace wapro2sklep.tests.Eksport004
         }
 
         [Fact]
+        public void SellysUpdateOfAnExistingVariant_SendsOnlyTheEnabledFields_NotZeroPricesAndVat()
+        {
+            try
+            {
+                using (var shop = new LocalHttpServer(r => r.Path.EndsWith("/auth/access_token")
+                    ? new LocalHttpServer.Answer { Body = "{\"access_token\":\"tok-1\",\"token_type\":\"Bearer\",\"expires_in\":3600}" }
+                    : r.Method == "GET" && r.Path == "/api/products"
+                        ? new LocalHttpServer.Answer { Body = "{\"__metadata\":{\"page\":1,\"per_page\":50,\"page_count\":1,\"total_count\":1},\"data\":[{\"product_id\":5}]}" }
+                        : new LocalHttpServer.Answer { Status = 204 }))
+                {
+                    var (type, handler, wejscie) = Handler("SellyAPI", shop.Url + "subiekt/");
+                    wejscie.Opcje.CzyAktualizowac = new CzyAktualizowac { Cena = false, VAT = false, Stan = false };
+                    var product = Product();
+                    var variant = Product();
+                    variant.Wlasciwosci.p_AtrybutId = 7;
+                    variant.Wlasciwosci.p_PNcecha = "KUB-1-R";
+                    variant.Wlasciwosci.p_kodkreskowy = "5900000000017";
+                    product.PowiazaneAtrybutyProduktowe.Add(variant);
+                    wejscie.Produkt = product;
+
+                    Assert.True((bool)type.GetMethod("Dokladna").Invoke(handler, null));
+
+                    var update = JObject.Parse(shop.Requests.Single(r => r.Method == "PUT" && r.Path == "/api/products/variants/7").Body);
+                    Assert.Equal("5900000000017", (string)update["ean"]);
+                    foreach (string unset in new[] { "price", "price_discount_group_1", "price_discount_group_2", "price_discount_group_3", "vat", "default", "position" })
+                        Assert.Null(update[unset]);
+                }
+            }
+            finally
+            {
+                // The Selly token is static: it is let expire so other tests authorise again.
+                typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Shops.SellyAPI", true).GetProperty("TokenExpireTime").SetValue(null, System.DateTime.Now);
+            }
+        }
+
+        [Fact]
+        public void ShopwaresImport_ReadsAnArticleWhosePseudoPriceHasCents()
+        {
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Path == "/api/articles" ? "{\"data\":[{\"id\":11}]}"
+                    : r.Path == "/api/articles/11" ? "{\"success\":true,\"data\":{\"id\":11,\"name\":\"Kubek\",\"categories\":[],"
+                        + "\"tax\":{\"id\":1,\"tax\":23},\"mainDetail\":{\"id\":3,\"number\":\"KUB-1\",\"inStock\":4,"
+                        + "\"prices\":[{\"id\":9,\"customerGroupKey\":\"EK\",\"price\":123,\"pseudoPrice\":149.99}]}}}"
+                    : "{}"
+            }))
+            {
+                var (type, handler, wejscie) = Handler("ShopWareREST", shop.Url);
+
+                var ds = (System.Data.DataSet)type.GetMethod("PobierzProdukty").Invoke(handler, null);
+
+                var row = ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("KUB-1", (string)row["Symbol"]);
+                Assert.Equal(100m, System.Convert.ToDecimal(row["Cena netto"]));
+            }
+        }
+
+        [Fact]
         public void WooCommercesImport_ReadsDotDecimalPricesAndWeights()
         {
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -963,11 +963,18 @@ namespace ixraLio.Eksport.Shops
             }
             else
             {
-                // If the error body is not JSON or is empty, deserialisation can throw or return
-                // null, and the next line then fails on error_description; the exception
-                // propagates to the caller of DoRequest.
-                this.LastErrorOccurred = JsonConvert.DeserializeObject<Definitions.SellyAPI.Error>(response);
-                this.ErrMsg = this.LastErrorOccurred.error_description;
+                // If the error body is not JSON or is empty, LastErrorOccurred stays null and
+                // ErrMsg holds the raw response.
+                try
+                {
+                    this.LastErrorOccurred = JsonConvert.DeserializeObject<Definitions.SellyAPI.Error>(response);
+                }
+                catch (Exception)
+                {
+                    this.LastErrorOccurred = null;
+                }
+
+                this.ErrMsg = this.LastErrorOccurred?.error_description ?? response;
                 SellyAPI.isAuthorized = false;
                 return false;
             }

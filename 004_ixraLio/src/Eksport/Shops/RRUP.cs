@@ -162,10 +162,10 @@ namespace ixraLio.Eksport.Shops
                 return default(T);
             }
 
-            // Zero connect and read timeouts; with Chilkat this means the call can wait without
-            // limit.
-            http.ConnectTimeout = 0;
-            http.ReadTimeout = 0;
+            // Connect and read timeouts, in seconds, so an unresponsive server cannot block this
+            // thread indefinitely.
+            http.ConnectTimeout = 30;
+            http.ReadTimeout = 60;
             http.UrlDecode("utf-8");
             http.FollowRedirects = true;
             http.BasicAuth = true;

@@ -202,7 +202,7 @@ namespace ixraLio.Eksport.Shops
                 temp.CompareRequest = true;
                 ERPBOX.SaveRequest(temp, dane.Ustawienia);
 
-                if (response == null || !response.LastMethodSuccess)
+                if (response == null || !response.LastMethodSuccess || response.StatusCode >= 400)
                 {
                     if (response == null)
                     {
@@ -212,7 +212,7 @@ namespace ixraLio.Eksport.Shops
                     }
                     else
                     {
-                        Message.HTTP_Message = response.LastErrorText;
+                        Message.HTTP_Message = response.LastMethodSuccess ? response.BodyStr : response.LastErrorText;
                         Message.HTTP_Success = false;
                         Message.HTTT_Code = response.StatusCode;
                     }

@@ -234,7 +234,7 @@ namespace ixraLio.Eksport.Shops
                             // Runs before the success check, so failed calls are logged too.
                             ERPBOX.SaveRequest(input, dane.Ustawienia);
 
-                            if (resp == null || !resp.LastMethodSuccess)
+                            if (resp == null || !resp.LastMethodSuccess || resp.StatusCode >= 400)
                             {
                                 if (resp == null)
                                 {
@@ -244,7 +244,7 @@ namespace ixraLio.Eksport.Shops
                                 }
                                 else
                                 {
-                                    Message.HTTP_Message = resp.LastErrorText;
+                                    Message.HTTP_Message = resp.LastMethodSuccess ? resp.BodyStr : resp.LastErrorText;
                                     Message.HTTP_Success = false;
                                     Message.HTTT_Code = resp.StatusCode;
                                 }

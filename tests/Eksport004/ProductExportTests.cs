@@ -232,6 +232,35 @@ namespace wapro2sklep.tests.Eksport004
             }
         }
 
+        [Fact]
+        public void PrestaShopsFeatureLookup_ByANameHoldingLimit_ReadsTheListOnce()
+        {
+            int featurePages = 0;
+            using (var shop = new LocalHttpServer(r =>
+            {
+                // The feature is answered three times at most, so that a loop that asks again
+                // still ends.
+                if (r.Path == "/api/product_features" && ++featurePages <= 3)
+                    return new LocalHttpServer.Answer { Body = "{\"product_features\":[{\"id\":3}]}" };
+                return new LocalHttpServer.Answer { Body = r.Path == "/api/product_features" ? "{\"product_features\":[]}" : "[]" };
+            }))
+            {
+                PrestaShop(shop, out _, out _);
+                var rest = typeof(ixraLio.Eksport.SendHelperREST).Assembly.GetType("ixraLio.Eksport.Shops.PrestaShopREST", true);
+                var wrapper = rest.Assembly.GetType("ixraLio.Eksport.Shops.Definitions.PrestaShopREST.ProductFeatures.prestashop", true);
+                var feature = rest.Assembly.GetType("ixraLio.Eksport.Shops.Definitions.PrestaShopREST.ProductFeatures.prestashopProduct_feature", true);
+
+                // As the parameter export asks for a feature named "Edycja limitowana".
+                var features = (System.Collections.IList)rest.GetMethod("DoCollectionRequest").MakeGenericMethod(wrapper, feature).Invoke(null, new object[]
+                {
+                    951, "product_features?filter[name]=%5BEdycja%20limitowana%5D&display=full", "product_features", SendHelperREST.TypeREST.GET, null, false
+                });
+
+                Assert.Equal(1, features.Count);
+                Assert.Single(shop.Requests, r => r.Path == "/api/product_features");
+            }
+        }
+
         static (System.Type, object, ixraLio.Eksport.Interface.input) Handler(string name, string url)
         {
             var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt." + name, true);

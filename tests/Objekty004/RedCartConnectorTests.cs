@@ -64,5 +64,43 @@ namespace wapro2sklep.tests.Objekty004
                 }
             }
         }
+
+        [Fact]
+        public void SelectAll_AFullPageThenFailingPages_StopsAtTheFirstFailure_AndKeepsThePageRead()
+        {
+            FieldInfo url = RedCart.GetField("Url", BindingFlags.Static | BindingFlags.NonPublic);
+            object shopUrl = url.GetValue(null);
+            using (var server = new LocalHttpServer(req =>
+            {
+                // Offsets 100 to 300 fail; 400 answers a short page only so that a loop that goes
+                // on past a failure still ends.
+                int offset = int.Parse(HttpUtility.ParseQueryString(req.Body)["options[offset]"]);
+                if (offset == 0)
+                    return new LocalHttpServer.Answer { Body = "{\"count\":100,\"products_templates\":[{\"id\":1,\"name\":\"Kolor\"}]}" };
+                if (offset < 400)
+                    return new LocalHttpServer.Answer { Status = 503, Body = string.Empty };
+                return new LocalHttpServer.Answer { Body = "{\"count\":1,\"products_templates\":[{\"id\":9,\"name\":\"Waga\"}]}" };
+            }))
+            {
+                try
+                {
+                    url.SetValue(null, server.Url.TrimEnd('/'));
+                    object rc = Activator.CreateInstance(RedCart, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { string.Empty, 7 }, null);
+                    RedCart.GetMethod("SetAuthorizationParams").Invoke(rc, new object[] { "KLUCZ" });
+
+                    var list = (List<Products_Templates>)RedCart.GetMethod("DoSelectAllRequest")
+                        .MakeGenericMethod(typeof(Collection), typeof(Products_Templates))
+                        .Invoke(rc, new object[] { "productsTemplates", "products_templates", null, null, false });
+
+                    Assert.Equal(new[] { "Kolor" }, list.Select(a => a.name));
+                    Assert.Equal(2, server.Requests.Count);
+                    Assert.False(string.IsNullOrEmpty((string)RedCart.GetProperty("ErrMsg").GetValue(rc)));
+                }
+                finally
+                {
+                    url.SetValue(null, shopUrl);
+                }
+            }
+        }
     }
 }

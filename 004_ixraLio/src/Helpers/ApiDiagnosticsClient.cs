@@ -111,10 +111,10 @@ namespace ixraLio.Helpers
             }
             
             // Check if there are active connections
-            var connectionInfo = GetConnectionsInfo(baseUrl);
+            var connectionInfo = TryGetConnectionsInfo(baseUrl);
             // Memory is checked first, so the connections endpoint is polled only when memory is
-            // high. Each call makes fresh requests.
-            if (connectionInfo.TotalConnections > 0)
+            // high. Each call makes fresh requests. A failed read is not taken as no connections.
+            if (connectionInfo == null || connectionInfo.TotalConnections > 0)
             {
                 return false; // Don't restart - connections still active
             }

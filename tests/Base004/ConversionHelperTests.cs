@@ -80,6 +80,16 @@ namespace wapro2sklep.tests.Base004
         }
 
         [Fact]
+        public void XMLStringToObjectWithNameSpace_ReadsAFieldThatDeclaresItsOwnNamespace()
+        {
+            string xml = "<products><product><id>5</id><name xmlns=\"urn:names\">Kubek</name></product></products>";
+
+            var feed = ConversionHelper.XMLStringToObjectWithNameSpace<Feed>(xml);
+
+            Assert.Equal("Kubek", Assert.Single(feed.Products).Name);
+        }
+
+        [Fact]
         public void ConvertToXMLString_WritesRequestsThatReadBack_WithoutByteOrderMark()
         {
             var feed = new Feed { Products = new[] { new Item { Id = 3, Name = "Łyżka" } } };

@@ -64,6 +64,7 @@ namespace wapro2sklep.tests.Base004
         [InlineData("\"10.72\"", "10.72")]
         [InlineData("\"-0.50\"", "-0.50")]
         [InlineData("\"1 234\"", "1234")]
+        [InlineData("\"10,72\"", "10.72")]
         [InlineData("12", "12")]
         public void WooDecimalConverter_ReadsWooCommerceAmounts(string json, string expected)
         {

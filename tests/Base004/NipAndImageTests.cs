@@ -65,5 +65,30 @@ namespace wapro2sklep.tests.Base004
             Assert.Empty(ImageThumbnail.Resize(new byte[] { 1, 2, 3 }, 100, 1, false));
             Assert.Empty(ImageThumbnail.Resize(null, 100, 1, false));
         }
+
+        // MakeImage.Make: the product picture export (w_produkty) puts the shop's text on each
+        // picture and reads the picture's type from the returned bitmap.
+        [Fact]
+        public void MakeImage_PutsTheTextOnAGif_AndAPngStaysAPng()
+        {
+            byte[] gif;
+            using (var ms = new MemoryStream())
+            using (var png = new MemoryStream(Png(120, 80)))
+            using (var img = Image.FromStream(png))
+            {
+                img.Save(ms, ImageFormat.Gif);
+                gif = ms.ToArray();
+            }
+            var make = new ixraLio.Interfejsy.Obrazki.MakeImage { TekstImage = "Sklep" };
+            bool webp = false;
+
+            using (Bitmap marked = make.Make(gif, ref webp))
+            {
+                Assert.True(marked != null, make.ErrMsg);
+                Assert.Equal(new Size(120, 80), marked.Size);
+            }
+            using (Bitmap marked = make.Make(Png(120, 80), ref webp))
+                Assert.Equal(ImageFormat.Png.Guid, marked.RawFormat.Guid);
+        }
     }
 }

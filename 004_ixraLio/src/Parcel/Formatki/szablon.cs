@@ -263,7 +263,7 @@ namespace ixraLio.Parcel.Formatki {
 
         /// <summary>
         /// Sends a real test shipment with the saved template. It reads the record back from the
-        /// database, filtered by both delivery and setting, so butCheck_Click has to save first. On
+        /// database by its id, so butCheck_Click has to save first. On
         /// success, errMsg is set to "OK" and errState to false, which the completion handler reads
         /// as success.
         /// </summary>
@@ -271,7 +271,7 @@ namespace ixraLio.Parcel.Formatki {
             this.errMsg = string.Empty;
             try {
                 using (ModelPackage db = new ModelPackage(this.ConnStrEmo)) {
-                    model.Delivery xTemplate = db.Deliveries.Where(a => a.delivery_Id == this.DeliveryID && a.delivery_Setting == this.IdUstawienia).FirstOrDefault();
+                    model.Delivery xTemplate = db.Deliveries.Where(a => a.delivery_Id == this.DeliveryID).FirstOrDefault();
                     if (xTemplate != null) {
                         // A null or zero shipping means no carrier was chosen.
                         if (xTemplate.delivery_Shipping > 0) {

@@ -178,6 +178,8 @@ namespace ixraLio.Parcel.Formatki
                         {
                             File.Delete(tempPdfPath);
                         }
+                        // The empty .tmp file made by Path.GetTempFileName is deleted too.
+                        File.Delete(Path.ChangeExtension(tempPdfPath, ".tmp"));
                         break;
                     // Domyślny (PDF i na drukark laserową)
                     case 0: 
@@ -225,6 +227,7 @@ namespace ixraLio.Parcel.Formatki
                                 try
                                 {
                                     File.Delete(filename);
+                                    File.Delete(Path.ChangeExtension(filename, ".tmp"));
                                 }
                                 catch (Exception ex)
                                 {

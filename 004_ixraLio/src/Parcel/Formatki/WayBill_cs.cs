@@ -1017,6 +1017,7 @@ namespace ixraLio.Parcel.Formatki
 /// </summary>
 private void tsmiCheckAll_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             var page = new RadTaskDialogPage
             {
                 Caption = "Sprawdzanie listów",
@@ -1081,6 +1082,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
         /// </summary>
         private void Printer_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             try
             {
                 var item = (WayBillToolStripItem)sender;
@@ -1113,6 +1115,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
 
         private void cancelTSMI_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             var selected = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)
             {
@@ -1134,6 +1137,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
         /// </summary>
         private void saveTSMI_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             var selected = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)
             {
@@ -1475,6 +1479,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
         /// </summary>
         private void tsmiSendToERP_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             ActionId = Action.SendToErp;
             radWaitingBar1.AssociatedControl = panelMain;
             radWaitingBar1.StartWaiting();
@@ -2125,6 +2130,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
         }
         private void sprawdToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             var selected = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)
             {
@@ -2151,6 +2157,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
 
         private void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             var selected = dGVWaybill.SelectedRows;
             if (dGVWaybill.SelectedRows.Count > 0)
             {
@@ -2182,6 +2189,7 @@ private void tsmiCheckAll_Click(object sender, EventArgs e)
         /// </summary>
         private void wydrukujZwrotToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwExport.IsBusy) return;
             var selected = dGVWaybill.SelectedRows;
             decryptReturn = null;
             if (dGVWaybill.SelectedRows.Count > 0)

@@ -1034,7 +1034,7 @@ namespace wapro2sklep.Formatki.Wapro
                                         contactPerson = string.Empty,
                                         contactPhone = job.Phone,
                                         country = address.Kraj,
-                                        IsCompany = string.IsNullOrEmpty(job.TaxID),
+                                        IsCompany = !string.IsNullOrEmpty(job.TaxID),
                                         postalCode = preparedAddress.KodPocztowy,
                                         street = preparedAddress.Ulica,
                                         isPackstation = false,

@@ -728,7 +728,7 @@ namespace ixraLio.formatki
             if (web)
             {
                 baza = SprawdzBaza();
-                if (web)
+                if (baza)
                 {
                     Instaluj();
                     if (!error)
@@ -1002,6 +1002,7 @@ namespace ixraLio.formatki
                 _ftp.Username = uFTP.User;
                 _ftp.Passive = uFTP.Pasive;
                 _ftp.Port = uFTP.Port == 0? 21 : uFTP.Port;
+                _ftp.AuthTls = uFTP.Type == "FTPS";
                 _ftp.ConnectTimeout = 20;
                 _ftp.ReadTimeout = 20;
 
@@ -1192,6 +1193,7 @@ namespace ixraLio.formatki
                     _ftp.Username = uFTP.User;
                     _ftp.Passive = uFTP.Pasive;
                     _ftp.Port = uFTP.Port == 0 ? 21 : uFTP.Port;
+                    _ftp.AuthTls = uFTP.Type == "FTPS";
                     _ftp.ConnectTimeout = 20;
                     _ftp.ReadTimeout = 20;
 
@@ -1259,6 +1261,7 @@ namespace ixraLio.formatki
                 ftp.Username = txtUser.Text;
                 ftp.Passive = chkPasive.Checked;
                 ftp.Port = int.Parse(txtPort.Text) == 0 ? 21 : int.Parse(txtPort.Text);
+                ftp.AuthTls = _type == "FTPS";
                 ftp.ConnectTimeout = 20;
                 ftp.ReadTimeout = 20;
 
@@ -1362,6 +1365,10 @@ namespace ixraLio.formatki
                                     sklepDb.Database == webserwisDb.Database)
                                 {
                                     MessageBox.Show(this, "Połączenie do bazy danych webserwisu jest poprawne i zgadza się z danymi sklepu.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                }
+                                else if (string.IsNullOrWhiteSpace(sklepDb.Host) || string.IsNullOrWhiteSpace(sklepDb.User) || string.IsNullOrWhiteSpace(sklepDb.Database))
+                                {
+                                    MessageBox.Show(this, "Nie udało się odczytać danych bazy danych z konfiguracji sklepu.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 else
                                 {

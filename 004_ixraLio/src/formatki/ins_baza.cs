@@ -181,6 +181,7 @@ namespace ixraLio.formatki
                 // A port of 0 means none was configured and falls back to the standard FTP port
                 // 21.
                 ftp.Port = uFTP.Port == 0 ? 21 : uFTP.Port;
+                ftp.AuthTls = uFTP.Type == "FTPS";
                 // Chilkat takes these timeouts in seconds.
                 ftp.ConnectTimeout = 20;
                 ftp.ReadTimeout = 20;

@@ -148,6 +148,7 @@ namespace ixraLio.Parcel.Connection
             }
 
             LastStatusCode = result.StatusCode;
+            LastRequestResult = result.StatusCode >= 200 && result.StatusCode < 300;
             OrginalByte = result.OriginalByte;
             // LastResponseBody stores ResponseBody here, but the method deserializes OriginalBody
             // below.

@@ -103,5 +103,33 @@ namespace wapro2sklep.tests.Parcel004
                 Assert.DoesNotContain(server.Calls, c => Op(c) == "sendEnvelope");
             }
         }
+
+        [Fact]
+        public void SendTheParcel_SendsEachWeightInGramsAndFailsWhenOneOfTheParcelsIsRefused()
+        {
+            var service = Service("<retval><e:guid>{0}</e:guid><e:numerNadania>PX00001</e:numerNadania></retval>");
+            using (var server = new CourierServer(c =>
+            {
+                if (Op(c) != "addShipment" || string.IsNullOrEmpty(c.Headers["Authorization"])) return service(c);
+                var guids = Regex.Matches(c.Body, "guid=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                return (200, "text/xml; charset=utf-8", Answer("addShipment",
+                    $"<retval><e:guid>{guids[0]}</e:guid><e:error><e:errorNumber>12</e:errorNumber><e:errorDesc>Błędny kod pocztowy</e:errorDesc></e:error></retval>" +
+                    $"<retval><e:guid>{guids[1]}</e:guid><e:numerNadania>PX00002</e:numerNadania></retval>"));
+            }))
+            {
+                CourierServer.PointSetting("Parcel_PocztaPolskaUrl", server.Url + "websrv/labs.php");
+                InputParcel input = Parcel();
+                input.PackSizes = new List<Sizes> { new Sizes { Weight = 2.7m }, new Sizes { Weight = 1.25m } };
+
+                OutputParcel output = Poczta().SendTheParcel(input, new ConfigParcel());
+
+                string shipments = server.Calls.Single(c => Op(c) == "addShipment" && c.Headers["Authorization"] != null).Body;
+                Assert.Contains("masa=\"2700\"", shipments);
+                Assert.Contains("masa=\"1250\"", shipments);
+                Assert.False(output.Result);
+                Assert.Contains("Błędny kod pocztowy", output.Message);
+                Assert.Equal("PX00002", output.WallBils.Single().TrackingNumber);
+            }
+        }
     }
 }

@@ -522,7 +522,7 @@ namespace ixraLio.objekty.online.ABCData
 
             DateTime start = DateTime.Now;
             TimeSpan czas = DateTime.Now - start;
-            SqlTransaction Transakcja;
+            SqlTransaction Transakcja = null;
             DataSet ds, dsABC;
 
             try
@@ -612,6 +612,7 @@ namespace ixraLio.objekty.online.ABCData
                         }
                         catch (Exception ex)
                         {
+                            pro.Reset();
                             new EventLog(ConnStr) { Source = "Action2osCommerce" }.WriteEntry(
                                      String.Format("Błąd podczas zapisywania opisów ABC Data. Dotyczy kodu: {0}. Błąd: {1}", row["Indeks"].ToString(), ex.Message), EventLogEntryType.Error);
                         }
@@ -627,6 +628,7 @@ namespace ixraLio.objekty.online.ABCData
                         File.Delete(file);
 
                 }
+                Transakcja.Commit();
                 errMsg = String.Empty;
             }
             catch (Exception ex)
@@ -635,6 +637,8 @@ namespace ixraLio.objekty.online.ABCData
             }
             finally
             {
+                if (Transakcja != null)
+                    Transakcja.Dispose();
                 Transakcja = null;
                 ds = null;
                 // ds and dsABC are not assigned on every path, so this finally block assigns them
@@ -657,11 +661,12 @@ namespace ixraLio.objekty.online.ABCData
         {
             DateTime start = DateTime.Now;
             TimeSpan czas = DateTime.Now - start;
+            SqlTransaction Transakcja = null;
            
             try
             {
 
-                SqlTransaction Transakcja = Conn.BeginTransaction();
+                Transakcja = Conn.BeginTransaction();
 
                 String query = String.Empty;
 
@@ -801,11 +806,17 @@ namespace ixraLio.objekty.online.ABCData
                     }
                 }
 
+                Transakcja.Commit();
                 errMsg = String.Empty;
             }
             catch (Exception ex)
             {
                 errMsg = ex.Message;
+            }
+            finally
+            {
+                if (Transakcja != null)
+                    Transakcja.Dispose();
             }
             if (errMsg == String.Empty)
                 return true;

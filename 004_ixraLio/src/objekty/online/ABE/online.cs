@@ -124,12 +124,14 @@ namespace ixraLio.objekty.online.ABE
         }
 
         /// <summary>
-        /// The temporary file is not deleted and stays on disk after the check.
+        /// The temporary file is deleted after the check.
         /// </summary>
         public bool GetCheck()
         {
             var tmpfile = System.IO.Path.GetTempFileName();
-            return GetFile(tmpfile);
+            bool retVal = GetFile(tmpfile);
+            System.IO.File.Delete(tmpfile);
+            return retVal;
         }
 
         /// <summary>

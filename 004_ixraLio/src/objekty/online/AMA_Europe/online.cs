@@ -116,6 +116,7 @@ namespace ixraLio.objekty.online.AMA_Europe
             {
                 errMsg = "Nie podano ściezki do pliku Ceny." + Environment.NewLine + "Metoda sprawdzająca nie powiodła się. ";
             }
+            System.IO.File.Delete(_file);
             return success;
         }
 

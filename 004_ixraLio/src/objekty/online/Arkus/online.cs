@@ -276,7 +276,7 @@ namespace ixraLio.objekty.online.Arkus
         }
 
         /// <summary>
-        /// A connectivity check that downloads the price file to a temp file, which is never
+        /// A connectivity check that downloads the price file to a temp file, which is then
         /// deleted.
         /// </summary>
         public bool GetCheck()
@@ -287,6 +287,7 @@ namespace ixraLio.objekty.online.Arkus
             if (!string.IsNullOrWhiteSpace(ArkusCeny)) result = GetFile(file, ArkusCeny);
             else errMsg = "Nie podano ściezki do pliku Ceny." + Environment.NewLine + "Metoda sprawdzająca nie powiodła się. ";
 
+            File.Delete(file);
             return result;
         }
     }

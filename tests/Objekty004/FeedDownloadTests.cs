@@ -13,7 +13,8 @@ namespace wapro2sklep.tests.Objekty004
     /// Feed readers made as the file list screen (ac_pliki) makes them, by type name with settings id 0 (no stored
     /// settings): the test puts in the link or FTP login their settings would hold, then calls the download method
     /// the screen names. Numoco's feeds are XML, Dusedo's file is copied as served, Helukabel takes the newest file
-    /// of an FTP folder, Sferis cleans stray control characters out of its feed.
+    /// of an FTP folder, Sferis cleans stray control characters out of its feed, Arkus fails its FTP price file on a
+    /// refused login.
     /// </summary>
     public class FeedDownloadTests : IDisposable
     {
@@ -103,6 +104,22 @@ namespace wapro2sklep.tests.Objekty004
 
                 object refused = Reader("Helukabel", ("host", "127.0.0.1"), ("login", "hurt"), ("password", "zle"), ("passive", true), ("filePath", "/dzienne/"));
                 Assert.False(Call(refused, "DownloadXml", file));
+                Assert.False(string.IsNullOrEmpty(ErrMsg(refused)));
+            }
+        }
+
+        [Fact]
+        public void ArkusFtpPriceFile_IsFetched_AndARefusedLoginFailsTheDownload()
+        {
+            var files = new Dictionary<string, byte[]> { { "/ceny.xml", Encoding.UTF8.GetBytes("<Ceny />") } };
+            using (var server = new LocalFtpServer("hurt", "tajne", files))
+            {
+                object reader = Reader("Arkus", ("adresFTP", "127.0.0.1"), ("loginFTP", "hurt"), ("hasloFTP", "tajne"), ("trybFTP", true), ("ArkusCeny", "ceny.xml"));
+                Assert.True(Call(reader, "GetStany", file), ErrMsg(reader));
+                Assert.Equal("<Ceny />", File.ReadAllText(file));
+
+                object refused = Reader("Arkus", ("adresFTP", "127.0.0.1"), ("loginFTP", "hurt"), ("hasloFTP", "zle"), ("trybFTP", true), ("ArkusCeny", "ceny.xml"));
+                Assert.False(Call(refused, "GetStany", file));
                 Assert.False(string.IsNullOrEmpty(ErrMsg(refused)));
             }
         }

@@ -1122,6 +1122,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Content-type", "application/json");
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             req.Path = string.Format("rest/catalog/productsimages.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
 
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
@@ -1212,6 +1213,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             // Product information is requested with Polish texts.
                             req.Path = string.Format("rest/catalog/productsinformation.json?isoCode=pl&pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                             {
@@ -1302,6 +1304,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Content-type", "application/json");
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             req.Path = string.Format("rest/catalog/productsvariations.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
 
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
@@ -1389,6 +1392,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Content-type", "application/json");
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             req.Path = string.Format("rest/catalog/productsvariationsstock.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                             {
@@ -1476,6 +1480,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Content-type", "application/json");
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             req.Path = string.Format("rest/catalog/variations.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                             {
@@ -1564,6 +1569,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Content-type", "application/json");
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             req.Path = string.Format("rest/catalog/productsstock.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                             {
@@ -1861,6 +1867,7 @@ namespace ixraLio.objekty.online.BigBuy
                             req.AddHeader("Content-type", "application/json");
                             req.AddHeader("Authorization", string.Format("Bearer {0}", token));
                             req.Path = string.Format("rest/catalog/productsstockavailable.json?pageSize={0}&page={1}&_format=json", pageSize, page);
+                            howManyProducts = 0;
                             resp = http.SynchronousRequest("api.bigbuy.eu", 443, true, req);
                             if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                             {

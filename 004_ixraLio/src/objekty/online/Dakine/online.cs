@@ -52,6 +52,11 @@ namespace ixraLio.objekty.online.Dakine
 
 
                 }
+                else
+                {
+                    flag = false;
+                    ErrMsg = "Nie udało się odblokować komponentu HTTP.";
+                }
 
                 return flag;
             }

@@ -56,6 +56,33 @@ namespace wapro2sklep.tests.Objekty004
             }
         }
 
+        [Fact]
+        public void CsvPriceListWithABadRow_IsReportedInsteadOfCutShort()
+        {
+            // The second of three rows has no number in "ilosc"; the reader must not hand on the
+            // first row alone as if it were the whole list.
+            File.WriteAllText(file,
+                "kod producenta;symbol handlopex;producent;nazwa;szerokosc;profil;srednica;indeks pr.;indeks nosn.;ilosc;cena det.;cena hurt netto;ean;opor toczenia;przyczepnosc;halas;dot\r\n" +
+                "KP-1;H-100;Dębica;Opona zimowa;205;55;16;H;91;4;399.99;289.50;5901234123457;C;B;71;2023\r\n" +
+                "KP-2;H-200;Sava;Opona letnia;195;65;15;T;91;brak;250.00;180.00;;E;C;70;2022\r\n" +
+                "KP-3;H-300;Sava;Opona całoroczna;195;65;15;T;91;2;260.00;190.00;;E;C;70;2022\r\n",
+                Encoding.GetEncoding("iso-8859-2"));
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Type type = typeof(przetwarzanie).Assembly.GetType("ixraLio.objekty.online.Handlopex.HandlopexConnector", true);
+                object connector = Activator.CreateInstance(type, true);
+                var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => type.GetMethod("PrzetworzProduktyDuzy").Invoke(connector, new object[] { file }));
+                Assert.IsType<FormatException>(error.InnerException);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         private static object Get(object item, string name)
         {
             var property = item.GetType().GetProperty(name);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using ixraLio.objekty;
 using System.Data.SqlClient;
 
@@ -114,11 +115,11 @@ namespace ixraLio.objekty.baza.action
 
         /// <summary>
         /// Numbers are written with a dot whatever the culture, so 12,5 becomes '12.5'. Dates are
-        /// the short date and long time of the current culture, so the server must be able to parse
-        /// that format.
+        /// written as yyyy-MM-ddTHH:mm:ss, which the server parses the same way whatever the
+        /// culture.
         /// </summary>
         public void Make()
-        { queries = string.Format("exec proc_dodaj_produkt_rozmiary2 @IdProdukt, '{0}', '{1}', '{2}', '{3}', '{4}', {5};{6}",pr_kolor.Replace("'","''"),pr_rozmiar.Replace("'","''"),pr_ilosc.ToString().Replace(",","."), string.Format("{0} {1}", pr_dodanie.ToShortDateString(), pr_dodanie.ToLongTimeString()), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString()), pr_dystrybutor, Environment.NewLine); }
+        { queries = string.Format("exec proc_dodaj_produkt_rozmiary2 @IdProdukt, '{0}', '{1}', '{2}', '{3}', '{4}', {5};{6}",pr_kolor.Replace("'","''"),pr_rozmiar.Replace("'","''"),pr_ilosc.ToString().Replace(",","."), pr_dodanie.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_dystrybutor, Environment.NewLine); }
         /// <summary>
         /// Returns its line rather than storing it in Queries, so it can be placed ahead of the add
         /// lines in the same batch.
@@ -131,14 +132,14 @@ namespace ixraLio.objekty.baza.action
         /// </summary>
         public void Make2()
         { queries = string.Format("exec proc_dodaj_produkt_rozmiary3 @IdProdukt, '{0}', '{1}', '{2}', '{3}', '{4}', {5}, '{6}', '{7}', '{8}'; {9}"
-            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_dodanie.ToShortDateString(), pr_dodanie.ToLongTimeString()), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString()), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''"), pr_cena.ToString().Replace(",", "."), Environment.NewLine); }
+            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), pr_dodanie.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''"), pr_cena.ToString().Replace(",", "."), Environment.NewLine); }
 
         public void Make3()
         {
             // Placeholder {9} is the line break and {10} is the distributor id, so the id is sent
             // as the tenth procedure argument.
             queries = string.Format("exec proc_dodaj_produkt_rozmiary4 @IdProdukt, '{0}', '{1}', '{2}', '{3}', '{4}', {5}, '{6}', '{7}', '{8}', '{10}'; {9}"
-            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_dodanie.ToShortDateString(), pr_dodanie.ToLongTimeString()), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString()), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''"), pr_cena.ToString().Replace(",", "."), Environment.NewLine, Escape(pr_IdDystrybutora));
+            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), pr_dodanie.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''"), pr_cena.ToString().Replace(",", "."), Environment.NewLine, Escape(pr_IdDystrybutora));
         }
 
         public void Make4()
@@ -146,8 +147,8 @@ namespace ixraLio.objekty.baza.action
             // {10} to {12} are the distributor id, second id and EAN, while {9} stays the trailing
             // line break.
             queries = string.Format("exec proc_dodaj_produkt_rozmiary5 @IdProdukt, '{0}', '{1}', '{2}', '{3}', '{4}', {5}, '{6}', '{7}', '{8}', '{10}', '{11}', '{12}'; {9}"
-            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_dodanie.ToShortDateString(), pr_dodanie.ToLongTimeString())
-            , string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString()), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''")
+            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), pr_dodanie.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)
+            , pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''")
             , pr_cena.ToString().Replace(",", "."), Environment.NewLine, Escape(pr_IdDystrybutora), Escape(pr_IdDystrybutora2), Escape(pr_EAN));
         }
 
@@ -156,8 +157,8 @@ namespace ixraLio.objekty.baza.action
             // The last argument is a hash of the distributor id and file name joined by an
             // underscore. The same pair always gives the same value.
             queries = string.Format("exec proc_dodaj_produkt_rozmiary5_zdjecie @IdProdukt, '{0}', '{1}', '{2}', '{3}', '{4}', {5}, '{6}', '{7}', '{8}', '{10}', '{11}', '{12}', '{13}', '{14}'; {9}"
-            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_dodanie.ToShortDateString(), pr_dodanie.ToLongTimeString())
-            , string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString()), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''")
+            , pr_kolor.Replace("'", "''"), pr_rozmiar.Replace("'", "''"), pr_ilosc.ToString().Replace(",", "."), pr_dodanie.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)
+            , pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_dystrybutor, nazwa1.Replace("'", "''"), nazwa2.Replace("'", "''")
             , pr_cena.ToString().Replace(",", "."), Environment.NewLine, Escape(pr_IdDystrybutora), Escape(pr_IdDystrybutora2), Escape(pr_EAN), Escape(zdjeciePlik), objekty.AB.plik.HashString(pr_IdDystrybutora+"_"+zdjeciePlik));
         }
 
@@ -166,7 +167,7 @@ namespace ixraLio.objekty.baza.action
             // The procedure takes distributor, id, modification time and quantity, in that order;
             // the format indexes reorder the arguments to match.
             queries = string.Format("exec proc_RozmiaryUpdateIdDystrybutora  @IdProdukt, {2}, '{4}', '{1}', '{0}' ; {3}"
-            , pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString())
+            , pr_ilosc.ToString().Replace(",", "."), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)
             , pr_dystrybutor, Environment.NewLine, Escape(pr_IdDystrybutora));
         }
         public void UpdateIdDystrybutora2()
@@ -174,7 +175,7 @@ namespace ixraLio.objekty.baza.action
             // This call does not use @IdProdukt. It passes the shop number as its last argument,
             // so the procedure works from the distributor id and shop alone.
             queries = string.Format("exec proc_RozmiaryUpdateIdDystrybutora2 {2}, '{4}', '{1}', '{0}', {5} ; {3}"
-            , pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString())
+            , pr_ilosc.ToString().Replace(",", "."), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)
             , pr_dystrybutor, Environment.NewLine, Escape(pr_IdDystrybutora), Sklep);
         }
 
@@ -185,7 +186,7 @@ namespace ixraLio.objekty.baza.action
         public void UpdateId_IAI()
         {
             queries = string.Format("exec proc_RozmiaryUpdateId_IAI  {2}, '{4}', '{1}', '{0}', '{5}' ; {3}"
-            , pr_ilosc.ToString().Replace(",", "."), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString())
+            , pr_ilosc.ToString().Replace(",", "."), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture)
             , pr_dystrybutor, Environment.NewLine, Escape(pr_IdDystrybutora), pr_cena.ToString().Replace(",", "."));
         }
 
@@ -194,7 +195,7 @@ namespace ixraLio.objekty.baza.action
             // Quantity and price are sent unquoted, so each must print as a plain number with a
             // dot; for example 3,50 becomes 3.50.
             queries = string.Format("exec proc_RozmiaryUpdateCenaStan  @IdProdukt, {1}, '{2}', '{3}', {4}, {5};{0}"
-            , Environment.NewLine, pr_dystrybutor, Escape(pr_IdDystrybutora), string.Format("{0} {1}", pr_modyfikacja.ToShortDateString(), pr_modyfikacja.ToLongTimeString()), pr_ilosc.ToString().Replace(",", "."), pr_cena.ToString().Replace(",", "."));
+            , Environment.NewLine, pr_dystrybutor, Escape(pr_IdDystrybutora), pr_modyfikacja.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture), pr_ilosc.ToString().Replace(",", "."), pr_cena.ToString().Replace(",", "."));
         }
 
         /// <summary>

@@ -18,11 +18,10 @@ namespace ixraLio.Eksport.Shops.Definitions.Baselinker.Output
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            // Expects an empty array. The single Read only moves the reader onto the closing ']'.
+            // An array is read whole, so every URL it holds is kept.
             if (reader.TokenType == JsonToken.StartArray)
             {
-                reader.Read(); // Przejdź do ']'
-                return new List<string>();
+                return serializer.Deserialize<List<string>>(reader);
             }
             if (reader.TokenType == JsonToken.Null)
             {

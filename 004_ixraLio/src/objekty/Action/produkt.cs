@@ -216,14 +216,14 @@ namespace ixraLio.objekty.Action
 		public ArrayList Zdjecia
 		{
 			get{return this.zdjecia;}
-			set{this.zdjecia.Add(value);}
+			set{this.zdjecia = value;}
 		}
 
 		[XmlArray("technika"),XmlArrayItem("parametr",typeof(parametr))]
 		public ArrayList Technika
 		{
 			get{return this.technika;}
-			set{this.technika.Add(value);}
+			set{this.technika = value;}
 		}
 
 		/// <summary>

@@ -23,8 +23,7 @@ namespace ixraLio.objekty.Action
 		public ArrayList Producenci
 		{
 			get{return this.producenci;}
-			// Assigning to this property adds the value as one item to the current list.
-			set{this.producenci.Add(value);}
+			set{this.producenci = value;}
 		}
 
 		//Produkty
@@ -32,7 +31,7 @@ namespace ixraLio.objekty.Action
 		public ArrayList Produkty
 		{
 			get{return this.produkty;}
-			set{this.produkty.Add(value);}
+			set{this.produkty = value;}
 		}
 
 		//Grupy
@@ -40,7 +39,7 @@ namespace ixraLio.objekty.Action
 		public ArrayList GrupyTowarowe
 		{
 			get{return this.grupyTowarowe;}
-			set{this.grupyTowarowe.Add(value);}
+			set{this.grupyTowarowe = value;}
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace wapro2sklep.tests.Objekty004
     /// <summary>
     /// BaseLinker's answers read as the connector reads them (Json.NET into the answer class,
     /// the status through the answers' own converter): an order with its lines, an error answer,
-    /// and the answers whose status the callers compare as text.
+    /// the answers whose status the callers compare as text, and a product's images sent as a list.
     /// </summary>
     public class BaseLinkerAnswersTests
     {
@@ -43,6 +43,21 @@ namespace wapro2sklep.tests.Objekty004
             var added = JsonConvert.DeserializeObject<ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddOrder>("{\"status\":\"SUCCESS\",\"order_id\":1630999}");
             Assert.True(added.status == ixraLio.objekty.ShopEngines.BaseLinker.Responses.Add.AddOrder.Status.success);
             Assert.Equal(1630999, added.order_id);
+        }
+
+        [Fact]
+        public void ProductsData_KeepImagesSentAsAnArray()
+        {
+            string answer = "{\"status\":\"SUCCESS\",\"products\":{\"4021\":{\"sku\":\"KUB-1\",\"images\":[\"https://img.example/1.jpg\",\"https://img.example/2.jpg\"]," +
+                "\"variants\":{\"77\":{\"variant_id\":77,\"sku\":\"KUB-1-R\"}}}}}";
+
+            var product = JsonConvert.DeserializeObject<GetProductsDataWarehouse>(answer).products["4021"];
+            Assert.Equal(new[] { "https://img.example/1.jpg", "https://img.example/2.jpg" }, product.images);
+            Assert.Equal("KUB-1-R", product.variants[77].sku);
+
+            var exported = JsonConvert.DeserializeObject<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetProductsDataWarehouse>(answer).products["4021"];
+            Assert.Equal(new[] { "https://img.example/1.jpg", "https://img.example/2.jpg" }, exported.images);
+            Assert.Equal("KUB-1-R", exported.variants[77].sku);
         }
     }
 }

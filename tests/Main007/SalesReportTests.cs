@@ -71,6 +71,21 @@ namespace wapro2sklep.tests.Main007
             }
         }
 
+        // The report saved to a file for the FTP upload keeps a row without EAN or quantity, and the rows after it.
+        [Fact]
+        public void ReportSavedToAFileKeepsARowWithEmptyFields()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                var rows = new List<w_raport_sprzedazy_cs.SaleRaport> { new w_raport_sprzedazy_cs.SaleRaport { SKU = "P-1" }, new w_raport_sprzedazy_cs.SaleRaport { SKU = "P-2", EAN = "590", Qty = 2m } };
+                ixraLio.objekty.Excel.ReportHelper.SaveRaport<w_raport_sprzedazy_cs.SaleRaport>(file, "Raport sprzedaży", rows, typeof(w_raport_sprzedazy_cs.SaleRaport));
+                using (var doc = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+                    Assert.Equal(3, doc.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Row>().Count());
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
         // Whether a remote call, as the SQL Server stand-in keeps its text, sends the int parameter name with value.
         internal static bool SendsInt(string request, string name, int value)
         {

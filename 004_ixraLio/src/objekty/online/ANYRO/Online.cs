@@ -225,7 +225,15 @@ namespace ixraLio.objekty.online.ANYRO
         public bool GetCheck()
         {
             string _file = Path.GetTempFileName();
-            return GetFile(_file);
+            try
+            {
+                return GetFile(_file);
+            }
+            finally
+            {
+                try { File.Delete(_file); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -61,12 +61,20 @@ namespace ixraLio.objekty.online.AllToSport
         }
 
         /// <summary>
-        /// The temporary file is not deleted here and stays on disk.
+        /// The temporary file is deleted after the check.
         /// </summary>
         public bool GetCheck()
         {
             var tmpfile = System.IO.Path.GetTempFileName();
-            return GetFile(tmpfile);
+            try
+            {
+                return GetFile(tmpfile);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tmpfile); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -68,9 +68,17 @@ namespace ixraLio.objekty.online.Aptel
 
         public bool GetCheck()
         {
-            // The check downloads into a new temporary file, which is left on disk afterwards.
+            // The check downloads into a new temporary file, which is deleted afterwards.
             string _file = Path.GetTempFileName();
-            return GetFile(_file);
+            try
+            {
+                return GetFile(_file);
+            }
+            finally
+            {
+                try { File.Delete(_file); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -50,7 +50,15 @@ namespace ixraLio.objekty.online.Bellona
 		public bool GetCheck()
 		{
 			string temp = System.IO.Path.GetTempFileName();
-			return GetFile(temp);
+			try
+			{
+				return GetFile(temp);
+			}
+			finally
+			{
+				try { File.Delete(temp); }
+				catch (IOException) { }
+			}
 		}
 	}
 }

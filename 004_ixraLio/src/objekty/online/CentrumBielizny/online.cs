@@ -128,7 +128,15 @@ namespace ixraLio.objekty.online.CentrumBielizny
 		public bool GetCheck()
 		{
 			string temp = System.IO.Path.GetTempFileName();
-			return GetXMLshort(temp);
+			try
+			{
+				return GetXMLshort(temp);
+			}
+			finally
+			{
+				try { File.Delete(temp); }
+				catch (IOException) { }
+			}
 		}
 	}
 }

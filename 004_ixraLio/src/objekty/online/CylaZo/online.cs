@@ -314,9 +314,15 @@ namespace ixraLio.objekty.online.CylaZo
             }
 
             string tempFile = Path.GetTempFileName();
-            // The temporary file is not deleted afterwards.
-            bool result = GetDuzyXML(tempFile);
-            return result;
+            try
+            {
+                return GetDuzyXML(tempFile);
+            }
+            finally
+            {
+                try { File.Delete(tempFile); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -69,13 +69,21 @@ namespace ixraLio.objekty.online.Distri
         }
 
         /// <summary>
-        /// Downloads the small feed to a fresh temp file as a reachability test; the file is left
-        /// on disk.
+        /// Downloads the small feed to a fresh temp file as a reachability test; the file is then
+        /// deleted.
         /// </summary>
         public bool GetCheck()
         {
             string file = System.IO.Path.GetTempFileName();
-            return GetMalyXML(file);
+            try
+            {
+                return GetMalyXML(file);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(file); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -93,10 +93,18 @@ namespace ixraLio.objekty.online.Draleno
 				return false; 
 			 }
 
-			// The check downloads the whole file into a temp file and leaves it in place.
+			// The check downloads the whole file into a temp file and then deletes it.
 			var temp = Path.GetTempFileName();
 
-			return GetFile(temp, urlDuzy);
+			try
+			{
+				return GetFile(temp, urlDuzy);
+			}
+			finally
+			{
+				try { File.Delete(temp); }
+				catch (IOException) { }
+			}
            
         }
 

@@ -49,12 +49,20 @@ namespace ixraLio.objekty.online.EroPlace
             return flaga;
         }
         /// <summary>
-        /// The check downloads the full feed into a temp file that is left in place.
+        /// The check downloads the full feed into a temp file that is then deleted.
         /// </summary>
         public bool GetCheck()
         {
             string folder = Path.GetTempFileName();
-            return GetFileXML(folder);
+            try
+            {
+                return GetFileXML(folder);
+            }
+            finally
+            {
+                try { File.Delete(folder); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -125,7 +125,15 @@ namespace ixraLio.objekty.online.Fen
         public bool GetCheck()
         {
             string tempLocalFile = System.IO.Path.GetTempFileName();
-            return GetFile(tempLocalFile);
+            try
+            {
+                return GetFile(tempLocalFile);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tempLocalFile); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -108,10 +108,15 @@ namespace ixraLio.objekty.online.Figl {
                 // how webserwis fills Error changes this result.
                 check = (webserwis.Error == string.Empty) ? true : false;
             } else {
-                // In plain mode the check is a full download into a temp file; that file is not
-                // deleted here.
+                // In plain mode the check is a full download into a temp file, which is then
+                // deleted.
                 string file = Path.GetTempFileName();
-                check = GetFileXML(file);
+                try {
+                    check = GetFileXML(file);
+                } finally {
+                    try { File.Delete(file); }
+                    catch (IOException) { }
+                }
             }
 
             return check;

@@ -69,9 +69,16 @@ namespace ixraLio.objekty.online.GoMarket
 
         public bool GetCheck()
         {
-            // The temporary file is left behind after the check.
             string fileOut = Path.GetTempFileName();
-            return GetFile(fileOut);
+            try
+            {
+                return GetFile(fileOut);
+            }
+            finally
+            {
+                try { File.Delete(fileOut); }
+                catch (IOException) { }
+            }
         }
     }
 }

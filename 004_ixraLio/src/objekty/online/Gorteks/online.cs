@@ -148,9 +148,16 @@ namespace ixraLio.objekty.online.Gorteks
         public bool GetCheck()
         {
             string tempPath = Path.GetTempFileName();
-            // Only the main feed is checked; the stock and sizes URLs are not tested, and the
-            // temporary file remains.
-            return GetFile(tempPath);
+            // Only the main feed is checked; the stock and sizes URLs are not tested.
+            try
+            {
+                return GetFile(tempPath);
+            }
+            finally
+            {
+                try { File.Delete(tempPath); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -60,7 +60,15 @@ namespace ixraLio.objekty.online.GreenCell
         public bool GetCheck()
         {
             string path = Path.GetTempFileName();
-            return GetProductsXML(path);
+            try
+            {
+                return GetProductsXML(path);
+            }
+            finally
+            {
+                try { File.Delete(path); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -79,7 +79,15 @@ namespace ixraLio.objekty.online.Guardo
         public bool GetCheck()
         {
             string path = Path.GetTempFileName();
-            return GetExcel(path);
+            try
+            {
+                return GetExcel(path);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(path); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -168,7 +168,7 @@ namespace ixraLio.objekty.online.Hart
         }
 
         /// <summary>
-        /// Test connection that downloads the price file into a temp file. The temp file is not
+        /// Test connection that downloads the price file into a temp file. The temp file is then
         /// deleted.
         /// </summary>
         public bool GetCheck() //to do sprawdzniae czy można pobrać plik - CENYX2 - PrcenyX2.csv
@@ -181,6 +181,8 @@ namespace ixraLio.objekty.online.Hart
             else
                 errMsg = $@"Nie podano ściezki do paczki FTP lub nazwy pliku Ceny.{Environment.NewLine}Metoda sprawdzająca nie powiodła się ";
 
+            try { File.Delete(temp); }
+            catch (IOException) { }
             return kod;
         }
 

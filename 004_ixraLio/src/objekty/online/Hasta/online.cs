@@ -106,12 +106,20 @@ namespace ixraLio.objekty.online.Hasta
         }
         /// <summary>
         /// Tests the connection by downloading the configured file to a new temp file. The temp
-        /// file is left on disk afterwards.
+        /// file is deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
             string plikSzablonu = System.IO.Path.GetTempFileName();
-            return GetFileFirst(plikSzablonu);
+            try
+            {
+                return GetFileFirst(plikSzablonu);
+            }
+            finally
+            {
+                try { File.Delete(plikSzablonu); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -113,12 +113,20 @@ namespace ixraLio.objekty.online.Helkra
         }
 
         /// <summary>
-        /// Downloads the full feed to a temp file that is never deleted.
+        /// Downloads the full feed to a temp file that is then deleted.
         /// </summary>
         public bool GetCheck()
         {
             string _file = Path.GetTempFileName();
-            return GetProduktyXML(_file);
+            try
+            {
+                return GetProduktyXML(_file);
+            }
+            finally
+            {
+                try { File.Delete(_file); }
+                catch (IOException) { }
+            }
         }
 
         public bool GetMalyXMLH2(string _file)

@@ -76,7 +76,15 @@ namespace ixraLio.objekty.online.HurtPol
         public bool GetCheck()
         {
             string tempPath = System.IO.Path.GetTempFileName();
-            return GetXML(tempPath);
+            try
+            {
+                return GetXML(tempPath);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tempPath); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -63,7 +63,15 @@ namespace ixraLio.objekty.online.HurtowniaOlenka
         public bool GetCheck()
         {           
             string _file = Path.GetTempFileName();
-            return GetFile(_file);
+            try
+            {
+                return GetFile(_file);
+            }
+            finally
+            {
+                try { File.Delete(_file); }
+                catch (IOException) { }
+            }
         }
 
         private bool __GetCheck()

@@ -49,7 +49,7 @@ namespace ixraLio.objekty.online.HurtowniaZegarki
         }
 
         /// <summary>
-        /// Connection test: downloads the whole feed into a fresh temp file, which is never deleted
+        /// Connection test: downloads the whole feed into a fresh temp file, which is deleted
         /// afterwards.
         /// </summary>
         public bool GetCheck()
@@ -79,6 +79,8 @@ namespace ixraLio.objekty.online.HurtowniaZegarki
                 }
             }
 
+            try { File.Delete(_file); }
+            catch (IOException) { }
             return flag;
         }
     }

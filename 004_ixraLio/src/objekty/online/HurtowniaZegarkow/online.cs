@@ -56,7 +56,15 @@ namespace ixraLio.objekty.online.HurtowniaZegarkow
         public bool GetCheck()
         {
             string _file = Path.GetTempFileName();
-            return GetFile(_file);
+            try
+            {
+                return GetFile(_file);
+            }
+            finally
+            {
+                try { File.Delete(_file); }
+                catch (IOException) { }
+            }
         }
     }
 }

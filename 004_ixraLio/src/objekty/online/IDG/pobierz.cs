@@ -24,8 +24,15 @@ namespace ixraLio.objekty.online.IDG
         public bool GetCheck()
         {
             string tempPath = System.IO.Path.GetTempFileName();
-            // The temporary file is never deleted after the check.
-            return GetFile(tempPath);
+            try
+            {
+                return GetFile(tempPath);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tempPath); }
+                catch (System.IO.IOException) { }
+            }
         }
         public bool GetFile(string _fileOut)
         {

@@ -71,7 +71,15 @@ namespace ixraLio.objekty.online.ImpulsOficyna
         public bool GetCheck()
         {
             string tempPath = System.IO.Path.GetTempFileName();
-            return GetFile(tempPath);
+            try
+            {
+                return GetFile(tempPath);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tempPath); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

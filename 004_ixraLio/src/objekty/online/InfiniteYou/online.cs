@@ -67,7 +67,15 @@ namespace ixraLio.objekty.online.InfiniteYou
         public bool GetCheck()
         {
             string tempPath = System.IO.Path.GetTempFileName();
-            return GetFile(tempPath);
+            try
+            {
+                return GetFile(tempPath);
+            }
+            finally
+            {
+                try { File.Delete(tempPath); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -173,7 +173,7 @@ namespace ixraLio.objekty.online.JS
         }
 
         /// <summary>
-        /// Checks only the feed selected by NowyJS, using a temp file that is left behind
+        /// Checks only the feed selected by NowyJS, using a temp file that is deleted
         /// afterwards.
         /// </summary>
         public bool GetCheck()
@@ -188,6 +188,8 @@ namespace ixraLio.objekty.online.JS
             {
                 result = GetMalyXML(path);
             }
+            try { File.Delete(path); }
+            catch (IOException) { }
             return result;
 
         }

@@ -77,7 +77,15 @@ namespace ixraLio.objekty.online.Jubiler
         public bool GetCheck()
         {
             string plik = Path.GetTempFileName();
-            return GetFile(plik);
+            try
+            {
+                return GetFile(plik);
+            }
+            finally
+            {
+                try { File.Delete(plik); }
+                catch (IOException) { }
+            }
         }
     }
 }

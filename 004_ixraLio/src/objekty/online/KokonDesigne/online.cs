@@ -53,14 +53,19 @@ namespace ixraLio.objekty.online.KokonDesigne  {
             return success;
         }
         /// <summary>
-        /// Connection test that downloads the stock file into a new temporary file, which is not
+        /// Connection test that downloads the stock file into a new temporary file, which is then
         /// deleted.
         /// </summary>
         public Boolean GetCheck() {
             string WorkFolder = System.IO.Path.GetTempFileName();
 
-            Boolean Result = GetFile(WorkFolder);
-            return Result;
+            try {
+                return GetFile(WorkFolder);
+            }
+            finally {
+                try { File.Delete(WorkFolder); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -66,14 +66,19 @@ namespace ixraLio.objekty.online.Koliber  {
             return Tmp;
         }
         /// <summary>
-        /// Downloads the feed to a new temporary file as a connection test; the file is left on
-        /// disk afterwards.
+        /// Downloads the feed to a new temporary file as a connection test; the file is deleted
+        /// afterwards.
         /// </summary>
         public Boolean GetCheck() {
             string WorkFolder = System.IO.Path.GetTempFileName();
 
-            Boolean Result = GetDuzyXML(WorkFolder);
-            return Result;
+            try {
+                return GetDuzyXML(WorkFolder);
+            }
+            finally {
+                try { File.Delete(WorkFolder); }
+                catch (IOException) { }
+            }
         }
     }
 }

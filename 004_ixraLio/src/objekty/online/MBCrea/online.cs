@@ -137,7 +137,15 @@ namespace ixraLio.objekty.online.MBCrea
         public bool GetCheck()
         {
             string tmpFile = System.IO.Path.GetTempFileName();
-            return GetFileXML(tmpFile);
+            try
+            {
+                return GetFileXML(tmpFile);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tmpFile); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -137,14 +137,21 @@ namespace ixraLio.objekty.online.Merkury
         }
 
         /// <summary>
-        /// Connectivity test: a real download into a new temp file. The temp file is never deleted,
-        /// so each call leaves one behind.
+        /// Connectivity test: a real download into a new temp file, which is then deleted.
         /// </summary>
         public Boolean GetCheck()
         {
             string str = System.IO.Path.GetTempFileName();
 
-            return this.GetFile(str);
+            try
+            {
+                return this.GetFile(str);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(str); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

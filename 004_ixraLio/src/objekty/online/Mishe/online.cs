@@ -152,7 +152,15 @@ namespace ixraLio.objekty.online.Mishe
         public bool GetCheck()
         {
             string tmpFile = System.IO.Path.GetTempFileName();
-            return GetFile(tmpFile);
+            try
+            {
+                return GetFile(tmpFile);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tmpFile); }
+                catch (System.IO.IOException) { }
+            }
         }
 
 

@@ -56,12 +56,20 @@ namespace ixraLio.objekty.online.Nefere
         }
 
         /// <summary>
-        /// The temporary file created by the check stays on disk.
+        /// The temporary file created by the check is deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
             string temp = System.IO.Path.GetTempFileName();
-            return GetFile(temp);
+            try
+            {
+                return GetFile(temp);
+            }
+            finally
+            {
+                try { File.Delete(temp); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -147,8 +147,8 @@ namespace ixraLio.objekty.online.Nordevik
         }
 
         /// <summary>
-        /// Tests connectivity by downloading the category file to a new temp file; the temp file is
-        /// not deleted here.
+        /// Tests connectivity by downloading the category file to a new temp file, which is then
+        /// deleted.
         /// </summary>
         public bool GetCheck()
         {
@@ -159,7 +159,15 @@ namespace ixraLio.objekty.online.Nordevik
             }
 
             string _fileTMP = Path.GetTempFileName();
-            return GetFile(_fileTMP, hrefKategorie);
+            try
+            {
+                return GetFile(_fileTMP, hrefKategorie);
+            }
+            finally
+            {
+                try { File.Delete(_fileTMP); }
+                catch (IOException) { }
+            }
         }
     }
 }

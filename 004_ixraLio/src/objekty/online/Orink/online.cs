@@ -77,10 +77,17 @@ namespace ixraLio.objekty.online.Orink
 
         public bool GetCheck()
         {
-            // The temp file is left on disk after the check.
             string TmpPlik = Path.GetTempFileName();
 
-            return GetFileXML(TmpPlik);
+            try
+            {
+                return GetFileXML(TmpPlik);
+            }
+            finally
+            {
+                try { File.Delete(TmpPlik); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -102,12 +102,20 @@ namespace ixraLio.objekty.online.PBS
 
         /// <summary>
         /// The check performs a full download into a temporary file, so it takes as long as a real
-        /// fetch, and that file is not deleted afterwards.
+        /// fetch, and that file is deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
             string tmpfile = System.IO.Path.GetTempFileName();
-            return GetProduktyXML(tmpfile);
+            try
+            {
+                return GetProduktyXML(tmpfile);
+            }
+            finally
+            {
+                try { File.Delete(tmpfile); }
+                catch (IOException) { }
+            }
         }
     }
 }

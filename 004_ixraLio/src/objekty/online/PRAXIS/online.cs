@@ -96,7 +96,15 @@ namespace ixraLio.objekty.online.PRAXIS
         public bool GetCheck()
         {
             string temp = System.IO.Path.GetTempFileName();
-            return GetFile(temp);
+            try
+            {
+                return GetFile(temp);
+            }
+            finally
+            {
+                try { File.Delete(temp); }
+                catch (IOException) { }
+            }
         }
 
         /// <summary>

@@ -79,12 +79,20 @@ namespace ixraLio.objekty.online.Pierrot
             return result;
         }
         /// <summary>
-        /// The temporary file created by the check stays on disk.
+        /// The temporary file created by the check is deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
             string temp = System.IO.Path.GetTempFileName();
-            return GetFileXML(temp);
+            try
+            {
+                return GetFileXML(temp);
+            }
+            finally
+            {
+                try { File.Delete(temp); }
+                catch (IOException) { }
+            }
         }
     }
 }

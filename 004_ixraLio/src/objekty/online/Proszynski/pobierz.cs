@@ -57,12 +57,20 @@ namespace ixraLio.objekty.online.Proszynski
         }
 
         /// <summary>
-        /// Performs a full download into a temp file, and that file is not deleted.
+        /// Performs a full download into a temp file, and that file is then deleted.
         /// </summary>
         public bool GetCheck()
         {
             string file = Path.GetTempFileName();
-            return GetFile(file);
+            try
+            {
+                return GetFile(file);
+            }
+            finally
+            {
+                try { File.Delete(file); }
+                catch (IOException) { }
+            }
         }
     }
 }

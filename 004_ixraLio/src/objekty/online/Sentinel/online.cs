@@ -136,13 +136,21 @@ namespace ixraLio.objekty.online.Sentinel
         }
 
         /// <summary>
-        /// Tests the connection by downloading the main feed to a temporary file, which is left on
-        /// disk.
+        /// Tests the connection by downloading the main feed to a temporary file, which is then
+        /// deleted.
         /// </summary>
         public bool GetCheck()
         {
             string temp = System.IO.Path.GetTempFileName();
-            return GetFile(temp);
+            try
+            {
+                return GetFile(temp);
+            }
+            finally
+            {
+                try { File.Delete(temp); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -98,13 +98,21 @@ namespace ixraLio.objekty.online.Silver
         }
 
         /// <summary>
-        /// Only the main offer link is checked, not the stock link, and the temp file is not
+        /// Only the main offer link is checked, not the stock link, and the temp file is then
         /// deleted.
         /// </summary>
         public bool GetCheck()
         {
             string _temp = System.IO.Path.GetTempFileName();
-            return GetFile(_temp);
+            try
+            {
+                return GetFile(_temp);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(_temp); }
+                catch (System.IO.IOException) { }
+            }
         }
 
     }

@@ -64,12 +64,20 @@ namespace ixraLio.objekty.online.SwiatKolorow
         }
 
         /// <summary>
-        /// The check downloads the whole feed into a temp file that is left on disk.
+        /// The check downloads the whole feed into a temp file that is then deleted.
         /// </summary>
         public bool GetCheck()
         {
             string _temp = Path.GetTempFileName();
-            return GetFile(_temp);
+            try
+            {
+                return GetFile(_temp);
+            }
+            finally
+            {
+                try { File.Delete(_temp); }
+                catch (IOException) { }
+            }
         }
 
     }

@@ -130,12 +130,20 @@ namespace ixraLio.objekty.online.Tabu
         }
 
         /// <summary>
-        /// The connection check uses the photo feed. The temp file it writes is not deleted here.
+        /// The connection check uses the photo feed. The temp file it writes is deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
             string trp = Path.GetTempFileName();
-            return GetZdjecia(trp);
+            try
+            {
+                return GetZdjecia(trp);
+            }
+            finally
+            {
+                try { File.Delete(trp); }
+                catch (IOException) { }
+            }
         }
 
     }

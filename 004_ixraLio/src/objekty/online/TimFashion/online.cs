@@ -136,7 +136,15 @@ public class online
     public bool GetCheck()
     {
         string tempFile = Path.GetTempFileName();
-        return GetFileRozmiaryXML(tempFile);
+        try
+        {
+            return GetFileRozmiaryXML(tempFile);
+        }
+        finally
+        {
+            try { File.Delete(tempFile); }
+            catch (IOException) { }
+        }
     }
 
 

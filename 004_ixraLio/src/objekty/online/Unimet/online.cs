@@ -83,7 +83,7 @@ namespace ixraLio.objekty.online.Unimet
     }
 
     /// <summary>
-    /// Checks only the stock link, by downloading it to a temporary file that is not deleted. An
+    /// Checks only the stock link, by downloading it to a temporary file that is then deleted. An
     /// empty link returns false and leaves ErrMsg unchanged.
     /// </summary>
     public bool GetCheck()
@@ -92,7 +92,15 @@ namespace ixraLio.objekty.online.Unimet
       if (!string.IsNullOrWhiteSpace(this.MalyXML))
       {
         string ImportTmpFile = System.IO.Path.GetTempFileName();
-        ok = GetFile(ImportTmpFile, this.MalyXML);
+        try
+        {
+          ok = GetFile(ImportTmpFile, this.MalyXML);
+        }
+        finally
+        {
+          try { File.Delete(ImportTmpFile); }
+          catch (IOException) { }
+        }
       }
       return ok;
     }

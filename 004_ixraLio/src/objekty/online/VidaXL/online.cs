@@ -88,13 +88,21 @@ namespace ixraLio.objekty.online.VidaXL
         }
 
         /// <summary>
-        /// Reachability check done by a full download into a new temporary file; that file is not
-        /// deleted here.
+        /// Reachability check done by a full download into a new temporary file, which is then
+        /// deleted.
         /// </summary>
         public bool GetCheck()
         {
             string ImportTmpFile = System.IO.Path.GetTempFileName();
-            return GetDuzyXML(ImportTmpFile);
+            try
+            {
+                return GetDuzyXML(ImportTmpFile);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(ImportTmpFile); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -134,7 +134,15 @@ namespace ixraLio.objekty.online.WyspaRoz
         public bool GetCheck()
         {
             string fileOut = System.IO.Path.GetTempFileName();
-            return GetFileXML(fileOut);
+            try
+            {
+                return GetFileXML(fileOut);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(fileOut); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

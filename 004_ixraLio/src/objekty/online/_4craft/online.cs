@@ -48,8 +48,16 @@ namespace ixraLio.objekty.online._4craft
         public bool GetCheck()
         {
             string tempPath = System.IO.Path.GetTempFileName();
-            // The check downloads the whole feed and leaves the temporary file in place.
-            return GetFileXML(tempPath);
+            // The check downloads the whole feed and then deletes the temporary file.
+            try
+            {
+                return GetFileXML(tempPath);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tempPath); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

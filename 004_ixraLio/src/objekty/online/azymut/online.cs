@@ -335,8 +335,15 @@ namespace ixraLio.objekty.online.azymut
         public bool GetCheck()
         {
             string tempFile = Path.GetTempFileName();
-            bool retval = GetCeny(tempFile);
-            return retval;
+            try
+            {
+                return GetCeny(tempFile);
+            }
+            finally
+            {
+                try { File.Delete(tempFile); }
+                catch (IOException) { }
+            }
         }
     }
 

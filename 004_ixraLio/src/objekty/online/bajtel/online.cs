@@ -329,9 +329,17 @@ namespace ixraLio.objekty.online.bajtel
         public bool GetCheck()
         {
             // The connection test downloads the whole product file into a fresh temp file. That
-            // temp file is not deleted here.
+            // temp file is deleted afterwards.
             string fileOut = System.IO.Path.GetTempFileName();
-            return GetFile(fileOut);
+            try
+            {
+                return GetFile(fileOut);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(fileOut); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

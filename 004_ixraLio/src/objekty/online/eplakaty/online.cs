@@ -46,9 +46,15 @@ namespace ixraLio.objekty.online.eplakaty
         public bool GetCheck()
         {
             string tempPath = System.IO.Path.GetTempFileName();
-            // The temporary file is not deleted here, so each check leaves a file in the temp
-            // folder.
-            return GetFileXML(tempPath);
+            try
+            {
+                return GetFileXML(tempPath);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(tempPath); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -26,7 +26,15 @@ namespace ixraLio.objekty.online.extrememem
 		public bool GetCheck()
 		{
 			string _fileOut = System.IO.Path.GetTempFileName();
-			return GetCeny(_fileOut);
+			try
+			{
+				return GetCeny(_fileOut);
+			}
+			finally
+			{
+				try { File.Delete(_fileOut); }
+				catch (IOException) { }
+			}
 		}
 
 		/// <summary>

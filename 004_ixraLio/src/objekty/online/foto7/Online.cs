@@ -49,12 +49,20 @@ namespace ixraLio.objekty.online.foto7
             return flaga;
         }
         /// <summary>
-        /// The check downloads the whole feed into a temp file that stays on disk.
+        /// The check downloads the whole feed into a temp file that is then deleted.
         /// </summary>
         public bool GetCheck()
         {
             string folder = Path.GetTempFileName();
-            return GetFileXML(folder);
+            try
+            {
+                return GetFileXML(folder);
+            }
+            finally
+            {
+                try { File.Delete(folder); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -157,7 +157,15 @@ namespace ixraLio.objekty.online.gimmik
         public bool GetCheck()
         {
             string folder = Path.GetTempFileName();
-            return GetFile(folder, hrefKategorie);
+            try
+            {
+                return GetFile(folder, hrefKategorie);
+            }
+            finally
+            {
+                try { File.Delete(folder); }
+                catch (IOException) { }
+            }
         }
     }
 

@@ -44,7 +44,7 @@ namespace ixraLio.objekty.online.inSPORTline
 
         /// <summary>
         /// A blank URL fails at once with a message; otherwise the whole feed is downloaded into a
-        /// temp file that is left behind afterwards.
+        /// temp file that is deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
@@ -74,6 +74,8 @@ namespace ixraLio.objekty.online.inSPORTline
                     ErrMsg = ex.Message;
                 }
             }
+            try { File.Delete(path); }
+            catch (IOException) { }
             return result;
         }
     }

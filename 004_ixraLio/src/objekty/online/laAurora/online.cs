@@ -156,7 +156,15 @@ namespace ixraLio.objekty.online.laAurora
         public bool GetCheck()
         {
             string tmpFile = System.IO.Path.GetTempFileName();
-            return GetFile(tmpFile);
+            try
+            {
+                return GetFile(tmpFile);
+            }
+            finally
+            {
+                try { File.Delete(tmpFile); }
+                catch (IOException) { }
+            }
         }
 
 

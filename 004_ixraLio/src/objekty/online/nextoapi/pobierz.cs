@@ -74,10 +74,18 @@ namespace ixraLio.objekty.online.nextoapi
 
         public bool GetCheck()
         { 
-            // Checks by downloading the category tree into a temporary file, which this method
-            // does not delete.
+            // Checks by downloading the category tree into a temporary file, which is then
+            // deleted.
             string fileOut = System.IO.Path.GetTempFileName();
-            return GetKat(fileOut);
+            try
+            {
+                return GetKat(fileOut);
+            }
+            finally
+            {
+                try { System.IO.File.Delete(fileOut); }
+                catch (System.IO.IOException) { }
+            }
         }
     }
 }

@@ -93,7 +93,15 @@ namespace ixraLio.objekty.online.onepress
         public bool GetCheck()
         {
             string file = Path.GetTempFileName();
-            return GetFile(file);
+            try
+            {
+                return GetFile(file);
+            }
+            finally
+            {
+                try { File.Delete(file); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -114,12 +114,20 @@ namespace ixraLio.objekty.online.perfumesco
         }
 
         /// <summary>
-        /// The check downloads the full XML into a temp file that is not deleted.
+        /// The check downloads the full XML into a temp file that is then deleted.
         /// </summary>
         public bool GetCheck()
         {
             string file = Path.GetTempFileName();
-            return GetFileXML(file);
+            try
+            {
+                return GetFileXML(file);
+            }
+            finally
+            {
+                try { File.Delete(file); }
+                catch (IOException) { }
+            }
         }
     }
 }

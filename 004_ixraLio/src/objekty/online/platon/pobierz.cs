@@ -30,9 +30,17 @@ namespace ixraLio.objekty.online.platon
 
         public bool GetCheck()
         {
-            // The check downloads the smaller stock list, and the temporary file is not deleted.
+            // The check downloads the smaller stock list, and the temporary file is then deleted.
             var _fileOut = Path.GetTempFileName();
-            return Download(stanyXML, _fileOut);
+            try
+            {
+                return Download(stanyXML, _fileOut);
+            }
+            finally
+            {
+                try { File.Delete(_fileOut); }
+                catch (IOException) { }
+            }
         }
 
 

@@ -79,13 +79,21 @@ namespace ixraLio.objekty.online.sonia
             return flaga;
         }
         /// <summary>
-        /// The check is a real download of the full product feed into a new temp file, which is not
+        /// The check is a real download of the full product feed into a new temp file, which is
         /// deleted afterwards.
         /// </summary>
         public bool GetCheck()
         {
             string folder = Path.GetTempFileName();
-            return GetFileXML(folder);
+            try
+            {
+                return GetFileXML(folder);
+            }
+            finally
+            {
+                try { File.Delete(folder); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -68,12 +68,20 @@ namespace ixraLio.objekty.online.xPartner
         }
 
         /// <summary>
-        /// The temporary file is left on disk after the check.
+        /// The temporary file is deleted after the check.
         /// </summary>
         public bool GetCheck()
         {
             string temp = Path.GetTempFileName();
-            return GetFile(temp);
+            try
+            {
+                return GetFile(temp);
+            }
+            finally
+            {
+                try { File.Delete(temp); }
+                catch (IOException) { }
+            }
         }
     }
 }

@@ -139,7 +139,8 @@ namespace ixraLio.objekty.Excel
                             };
 
                             // A null property value is written as an empty text cell.
-                            var value = Convert.ToString(item.GetValue(rekord));
+                            var raw = item.GetValue(rekord);
+                            var value = Convert.ToString(raw);
                             // Type names are compared in lower case, so "Int32" becomes "int32"
                             // and never equals "int"; integers therefore fall into the string
                             // branch.
@@ -150,12 +151,12 @@ namespace ixraLio.objekty.Excel
                             {
                                 asText = "decimal";
                             }
-                            if ((asText == "decimal" || asText == "int") && item.GetValue(rekord) != null)
+                            if ((asText == "decimal" || asText == "int") && raw != null)
                             {
                                 // The unboxing cast only works for a boxed decimal or
                                 // Nullable<decimal> with a value; any other boxed type throws
                                 // InvalidCastException.
-                                cell1.CellValue = new CellValue((decimal)item.GetValue(rekord));
+                                cell1.CellValue = new CellValue((decimal)raw);
                                 cell1.DataType = new EnumValue<CellValues>(CellValues.Number);
                             }
                             else

@@ -269,7 +269,7 @@ namespace ixraLio.objekty.online.Hermon
                                             List<Class1> stany = JsonConvert.DeserializeObject<List<Class1>>(retu);
                                             if (stany != null && stany.Count() > 0)
                                             {
-                                                List<Tuple<string, string>> tupleList = stany.Where(y => y.error == null).Select(y => new Tuple<string, string>(y.id, y.branchesAvailability != null ? y.branchesAvailability.LastOrDefault().quantity : "0")).ToList();
+                                                List<Tuple<string, string>> tupleList = stany.Where(y => y.error == null).Select(y => new Tuple<string, string>(y.id, y.branchesAvailability != null && y.branchesAvailability.Any() ? y.branchesAvailability.LastOrDefault().quantity : "0")).ToList();
                                                 if (tupleList != null && tupleList.Count() > 0)
                                                 {
                                                     foreach (Tuple<string, string> tuple in tupleList)
@@ -289,8 +289,11 @@ namespace ixraLio.objekty.online.Hermon
                                         }
                                     }
                                 }
-                                catch (System.Exception)
+                                catch (System.Exception ex)
                                 {
+                                    errMsg = ex.Message;
+                                    File.Delete(ftpPath);
+                                    return false;
                                 }
                                 if (Articles.Count() > 0)
                                 {

@@ -20,7 +20,8 @@ namespace ixraLio.objekty.online.Hjc
 
         /// <summary>
         /// Merges every CSV in the remote folder into fileOut, keeping only the header of the first
-        /// file that contributed lines. It always returns an empty string.
+        /// file that contributed lines. It returns an empty string on success, or the FTP error of
+        /// the first file that fails to download.
         /// </summary>
         public string DownloadFile(ftpconnect ftp, string fileOut)
         {
@@ -38,7 +39,12 @@ namespace ixraLio.objekty.online.Hjc
             foreach (var file in files)
             {
                 ftp.Download(file, tempfile);
-                // A file whose download reports an error is skipped silently and the loop goes on.
+                // A file whose download reports an error stops the merge and the error is returned.
+                if (ftp.Error != string.Empty)
+                {
+                    File.Delete(tempfile);
+                    return ftp.Error;
+                }
                 if (ftp.Error == string.Empty)
                 {
                     IEnumerable<string> lines;

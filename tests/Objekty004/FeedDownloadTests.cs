@@ -134,5 +134,18 @@ namespace wapro2sklep.tests.Objekty004
             }
             Assert.Equal("Kubek", XDocument.Load(file).Root.Element("product").Element("name").Value);
         }
+
+        [Fact]
+        public void FeedWithoutXmlDeclaration_IsSavedInTheOffersLayout()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "<dobreprodukty><product><category>7</category></product></dobreprodukty>" }))
+            {
+                object reader = Reader("ImpulsOficyna", ("link", server.Url + "feed.xml"));
+                Assert.True(Call(reader, "GetFile", file), ErrMsg(reader));
+            }
+            XDocument saved = XDocument.Load(file);
+            Assert.Equal("offers", saved.Root.Name.LocalName);
+            Assert.Equal("7", saved.Root.Element("product").Element("categoryId").Value);
+        }
     }
 }

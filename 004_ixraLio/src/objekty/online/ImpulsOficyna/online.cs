@@ -50,11 +50,12 @@ namespace ixraLio.objekty.online.ImpulsOficyna
                 {
                     webData = string.Empty;
 
-                    client.Kodowanie = System.Text.Encoding.GetEncoding(x.Declaration.Encoding.ToString());
+                    string enc = (x.Declaration != null && !string.IsNullOrEmpty(x.Declaration.Encoding)) ? x.Declaration.Encoding : "UTF-8";
+                    client.Kodowanie = System.Text.Encoding.GetEncoding(enc);
                     webData = client.GET(link);
                     // Tag renames are plain text replacements, for example <category> to
                     // <categoryId>; tags with attributes are not matched.
-                    System.IO.File.WriteAllText(_file, zleZnaki.XmlString(webData.Replace("<dobreprodukty>", "<offers>").Replace("</dobreprodukty>", "</offers>").Replace("<category>", "<categoryId>").Replace("</category>", "</categoryId>")), System.Text.Encoding.GetEncoding(x.Declaration.Encoding.ToString()));
+                    System.IO.File.WriteAllText(_file, zleZnaki.XmlString(webData.Replace("<dobreprodukty>", "<offers>").Replace("</dobreprodukty>", "</offers>").Replace("<category>", "<categoryId>").Replace("</category>", "</categoryId>")), System.Text.Encoding.GetEncoding(enc));
                 }
             }
             catch (System.Exception ex)

@@ -67,11 +67,13 @@ namespace ixraLio.objekty.online.Ingram
         }
         /// <summary>
         /// Unlike the CSV methods, this has no catch. A bad file throws, and a document with no
-        /// product elements throws on ToList of a null array.
+        /// product elements gives an empty list.
         /// </summary>
         public List<DuzyXML3.ArrayOfProductDetailsResponseProductProductDetailsResponseProduct> PrzetworzDuzyXML(string _file)
         {
             var model = ConversionHelper.XMLToObject<DuzyXML3.ArrayOfProductDetailsResponseProduct>(_file);
+            if (model.ProductDetailsResponseProduct == null)
+                return new List<DuzyXML3.ArrayOfProductDetailsResponseProductProductDetailsResponseProduct>();
             return model.ProductDetailsResponseProduct.ToList();
         }
 

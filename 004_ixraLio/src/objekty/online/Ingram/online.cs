@@ -115,8 +115,8 @@ namespace ixraLio.objekty.online.Ingram
         }
 
         /// <summary>
-        /// Returns null only on a 429 reply, after waiting 60 s. Other failures return a list that
-        /// is empty or partial, with ErrMsg set.
+        /// Returns null only on a 429 reply, after waiting 60 s. An empty reply returns an empty
+        /// list; a reply that cannot be parsed throws, with ErrMsg set.
         /// </summary>
         private List<ProductDetailsResponseProduct> GetPackage(StringBuilder builder)
         {
@@ -146,6 +146,7 @@ namespace ixraLio.objekty.online.Ingram
                 catch (Exception ex)
                 {
                     this.ErrMsg = ex.Message;
+                    throw;
                 }
             }
             return result;
@@ -198,14 +199,18 @@ namespace ixraLio.objekty.online.Ingram
             return result;
         }
         /// <summary>
-        /// Downloads, parses into batches of 400 and deletes the temp file. A failed download is
-        /// not checked and leads to a null or empty result.
+        /// Downloads, parses into batches of 400 and deletes the temp file. A failed download
+        /// throws with the message from ErrMsg.
         /// </summary>
         public List<List<ixraLio.objekty.online.Ingram.DuzyCSV.Item>> IngramGetCsv()
         {
             IngramConnector ic = new IngramConnector();
             var temp = Path.GetTempFileName();
-            GetDuzyCSV(temp);
+            if (!GetDuzyCSV(temp))
+            {
+                File.Delete(temp);
+                throw new InvalidOperationException(ErrMsg);
+            }
             var list = ic.PrzetworzDuzyCSV(temp, 400);
             File.Delete(temp);
             return list;

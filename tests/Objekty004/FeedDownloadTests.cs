@@ -147,5 +147,15 @@ namespace wapro2sklep.tests.Objekty004
             Assert.Equal("offers", saved.Root.Name.LocalName);
             Assert.Equal("7", saved.Root.Element("product").Element("categoryId").Value);
         }
+
+        [Fact]
+        public void InterholdWithoutFtpLogin_FailsItsDownloadsAndCheck()
+        {
+            object reader = Reader("Interhold", ("host", "127.0.0.1"));
+            Assert.False(Call(reader, "GetCsv", file));
+            Assert.False(string.IsNullOrEmpty(ErrMsg(reader)));
+            Assert.False(Call(reader, "GetWagi", file));
+            Assert.False((bool)reader.GetType().GetMethod("GetCheck").Invoke(reader, null));
+        }
     }
 }

@@ -53,9 +53,9 @@ namespace ixraLio.objekty.online.Interhold
             bool result = true;
             try
             {
-                // When settings are missing, SprawdzDaneFtp sets ErrMsg but result stays true, so
-                // the caller sees success with an error message.
-                if (SprawdzDaneFtp())
+                // When settings are missing, SprawdzDaneFtp sets ErrMsg and the call returns false.
+                result = SprawdzDaneFtp();
+                if (result)
                 {
 
                     // Each GetTempFileName creates a file; temp2 is deleted only after a
@@ -112,8 +112,9 @@ namespace ixraLio.objekty.online.Interhold
             bool result = true;
             try
             {
-                // As in GetCsv, missing settings give true together with a filled ErrMsg.
-                if (SprawdzDaneFtp())
+                // As in GetCsv, missing settings give false together with a filled ErrMsg.
+                result = SprawdzDaneFtp();
+                if (result)
                 {
                     var f = new ftpconnect()
                      {
@@ -144,8 +145,9 @@ namespace ixraLio.objekty.online.Interhold
             var result = true;
             try
             {
-                // Missing settings again return true, with only ErrMsg showing the problem.
-                if (SprawdzDaneFtp())
+                // As in GetCsv, missing settings give false together with a filled ErrMsg.
+                result = SprawdzDaneFtp();
+                if (result)
                 {
                     var f = new ftpconnect()
                     {

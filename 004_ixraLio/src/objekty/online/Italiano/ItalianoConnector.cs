@@ -14,8 +14,7 @@ namespace ixraLio.objekty.online.Italiano
     {
         /// <summary>
         /// Parses the product feed, whose first row holds the column names that ProduktyMap
-        /// matches. A read or parse failure returns an empty list, so it cannot be told apart from
-        /// an empty feed.
+        /// matches. A read or parse failure is passed on to the caller.
         /// </summary>
         public List<Produkty> PrzetworzDuzyCSV(string _file)
         {
@@ -44,14 +43,14 @@ namespace ixraLio.objekty.online.Italiano
             }
             catch
             {
-                return new List<Produkty>();
+                throw;
 
             }
         }
 
         /// <summary>
         /// Parses the parameter feed, with one row per product and parameter pair. Like the product
-        /// parse, any failure yields an empty list.
+        /// parse, any failure is passed on to the caller.
         /// </summary>
         public List<Parametry> PrzetworzParametryCSV(string _file)
         {
@@ -76,7 +75,7 @@ namespace ixraLio.objekty.online.Italiano
             }
             catch (Exception)
             {
-                return new List<Parametry>();
+                throw;
 
             }
 

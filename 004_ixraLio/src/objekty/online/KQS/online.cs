@@ -56,7 +56,7 @@ namespace ixraLio.objekty.online.KQS
                         if (resultMessage == null) return false;
 
                         // Zwraca XDocument z deklaracją
-                        XDocument xDocument = XDocument.Parse(resultMessage);
+                        XDocument xDocument = XDocument.Parse(zleZnaki.RemoveInvalidXmlChars(resultMessage));
 
                         // Kodowanie z deklaracji XML, domyślnie UTF-8
                         Encoding xmlEncoding = xDocument.Declaration != null && !string.IsNullOrWhiteSpace(xDocument.Declaration.Encoding)

@@ -53,10 +53,10 @@ namespace ixraLio.objekty.online.Koff
                         http.CookieDir = "memory";
                         http.SendCookies = true;
                         http.SaveCookies = true;
-                        // Zero disables the connect and read timeouts, so a stalled server can
-                        // block this call indefinitely.
-                        http.ConnectTimeout = 0;
-                        http.ReadTimeout = 0;
+                        // Connect and read timeouts, in seconds, keep a stalled server from
+                        // blocking this call indefinitely.
+                        http.ConnectTimeout = 30;
+                        http.ReadTimeout = 30;
                         // The token is sent as a Bearer header on every request made through this
                         // method.
                         http.SetRequestHeader("Authorization", $"Bearer {authKey}");

@@ -77,6 +77,12 @@ namespace ixraLio.objekty.online.KtmBikes
                         {
 
                             string textCsv = System.IO.File.ReadAllText(_file);
+                            // Without a session the shop returns its login form instead of the report.
+                            if (textCsv.Contains("login[password]"))
+                            {
+                                ErrMsg = "Błędne logowanie";
+                                return false;
+                            }
                             // Removes script blocks that the shop injects into the file, so only
                             // the CSV rows remain for parsing.
                             textCsv = Regex.Replace(textCsv, @"<script[^>]*>[\s\S]*?</script>", string.Empty);

@@ -83,5 +83,20 @@ namespace wapro2sklep.tests.Objekty004
             Assert.Equal("15", Get(data.GetValue(0), "quantity"));
             Assert.Equal(1, Get(Get(stany, "pagination"), "totalPages"));
         }
+
+        [Fact]
+        public void KwTradeCategoryPath_LeavesOutTheLastLevel_AndIsEmptyForOneCategory()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><products>" +
+                "<product><category><item>Dom</item></category><category><item>Kuchnia</item></category><category><item>Kubki</item></category></product>" +
+                "<product><category><item>Dom</item></category></product></products>");
+
+            var products = ((IEnumerable)Call("ixraLio.objekty.online.KwTrade.KwTradeConnector", "PrzetworzProduktyDuzyXML", file)).Cast<object>().ToList();
+            MethodInfo parser = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType("ixraLio.objekty.online.KwTrade.KwTradeConnector", true).GetMethod("KwTradeCategoryParser");
+
+            Assert.Equal("Dom/Kuchnia", parser.Invoke(null, new[] { products[0] }));
+            Assert.Equal("", parser.Invoke(null, new[] { products[1] }));
+        }
     }
 }

@@ -41,7 +41,7 @@ namespace ixraLio.objekty.online.KwTrade
                 {
                     // Comparison is by reference, so each element is matched to its own position
                     // and not to another element with equal text.
-                    if (category == item.category[item.category.Length - 2])
+                    if (item.category.Length > 1 && category == item.category[item.category.Length - 2])
                     {
                         convertedCategory += category.item;
                     }

@@ -24,8 +24,9 @@ namespace ixraLio.objekty.online.LiviaCorsetti
             // Opened only for reading, yet with the default sharing mode. The stream is closed
             // before returning, even on a deserialization error.
             using (FileStream fs = new FileStream(_file, FileMode.Open)){
-                // An empty root leaves produkt null, so ToList throws.
-                return ((produkty)ser.Deserialize(fs)).produkt.ToList();
+                // An empty root leaves produkt null, so an empty list is returned.
+                var produkt = ((produkty)ser.Deserialize(fs)).produkt;
+                return produkt == null ? new List<produktyProdukt>() : produkt.ToList();
             }
         }
     }

@@ -35,7 +35,7 @@ namespace ixraLio.objekty.online.MIP
 
 				strona_MIP.Kodowanie = System.Text.Encoding.GetEncoding("ISO-8859-2");
 
-				string postParams = String.Format("p_Link={0}", link);
+				string postParams = String.Format("p_Link={0}", Uri.EscapeDataString(link));
 
 				strona = strona_MIP.POST("http://mip-proxy.example/mip.php", postParams);
 
@@ -75,7 +75,7 @@ namespace ixraLio.objekty.online.MIP
 
 				strona_MIP.Kodowanie = System.Text.Encoding.GetEncoding("ISO-8859-2");
 
-				string postParams = String.Format("p_Link={0}", link);
+				string postParams = String.Format("p_Link={0}", Uri.EscapeDataString(link));
 
 				strona = strona_MIP.POST("http://mip-proxy.example/mip.php", postParams);
 

@@ -61,13 +61,13 @@ namespace ixraLio.objekty.online.MarkiHurt
 
             try
             {
-                // This callback is also process-wide. It accepts a certificate only if its hash
-                // matches the stored value, which affects every later HTTPS call in the
-                // application.
+                // This callback is also process-wide. It accepts a certificate that passes the
+                // standard checks or whose hash matches the stored value, which affects every
+                // later HTTPS call in the application.
                 ServicePointManager.ServerCertificateValidationCallback = delegate(Object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
                 {
                     string certHash = certificate.GetCertHashString();
-                    return certHash != null && certHash.ToLower() == "dec2b525ddeemma8ccfaa8df174455d6e38248c5"; //thumbprint of SSL cert"
+                    return errors == SslPolicyErrors.None || (certHash != null && certHash.ToLower() == "dec2b525ddeemma8ccfaa8df174455d6e38248c5"); //thumbprint of SSL cert"
                 };
 
                 using (WebClient client = new WebClient())

@@ -20,7 +20,7 @@ namespace ixraLio.objekty.online.Maxim
             // Stworzenie XMLSerializer
             XmlSerializer serializer = new XmlSerializer(typeof(products));
 
-            using (FileStream reader = new FileStream(_file, FileMode.Open))
+            using (FileStream reader = new FileStream(_file, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 // Próba konwersji pliku XML
                 products przetworzony = (products)serializer.Deserialize(reader);

@@ -195,7 +195,7 @@ namespace ixraLio.objekty.online.Maxim
                     try
                     {
 
-                        actResult = true;
+                        actResult = resp.BodyStr != string.Empty;
                     }
                     catch (Exception ex)
                     {

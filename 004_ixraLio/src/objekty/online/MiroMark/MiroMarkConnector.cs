@@ -11,8 +11,8 @@ namespace ixraLio.objekty.online.MiroMark
     class MiroMarkConnector
     {
         /// <summary>
-        /// Returns an empty list on any failure, so a missing or malformed file looks the same as a
-        /// file with no products.
+        /// Passes any failure on to the caller, so a missing, unreadable or malformed file is not
+        /// taken for a file with no products.
         /// </summary>
         public List<Definicje.Produkty> PrzetworzProdukty(string _file)
         {
@@ -35,7 +35,7 @@ namespace ixraLio.objekty.online.MiroMark
             }
             catch
             {
-                return new List<Definicje.Produkty>();
+                throw;
             }
         }
 

@@ -51,19 +51,17 @@ namespace ixraLio.objekty.online.Mix
 
 				string strona = stronaMix.GET(loginUrl);
 
-				Regex validationRegex = new Regex(@"<input type=""hidden"" name=""__EVENTVALIDATION"" id=""__EVENTVALIDATION"" value=""(?<wartosc>(.*))"" />", RegexOptions.Singleline);
+				Regex validationRegex = new Regex(@"<input type=""hidden"" name=""__EVENTVALIDATION"" id=""__EVENTVALIDATION"" value=""(?<wartosc>(.*?))"" />", RegexOptions.Singleline);
 
-				// The result of this match is discarded.
-				validationRegex.Match(strona);
+				// The value of the event validation field is posted back with the form.
+				eventValidation = validationRegex.Match(strona).Groups["wartosc"].Value.ToString();
 
 				Regex viewStateRegex = new Regex(@"<input type=""hidden"" name=""__VIEWSTATE"" id=""__VIEWSTATE"" value=""(?<wartosc>(.*[^""]))"" />", RegexOptions.Multiline);
-				// The value taken here comes from the viewstate field, and viewState itself stays
-				// empty when posted.
-				eventValidation = viewStateRegex.Match(strona).Groups["wartosc"].Value.ToString();
+				// The value taken here comes from the viewstate field.
+				viewState = viewStateRegex.Match(strona).Groups["wartosc"].Value.ToString();
 
-				// Login and password go into the form body as they are, without URL encoding, so
-				// characters such as & or + in them change the posted fields.
-				string postData = String.Format("__EVENTTARGET=&__EVENTARGUMENT=&WebUserControlLogowanie1$Login$LoginButton=Loguj&WebUserControlLogowanie1$Login$UserName={0}&WebUserControlLogowanie1$Login$Password={1}&WebUserControlLogowanie1$Login$RememberMe=on&__EVENTVALIDATION={2}&__VIEWSTATE={3}", this.login, this.pwd, eventValidation, viewState);
+				// Login, password and the hidden field values are URL encoded in the form body.
+				string postData = String.Format("__EVENTTARGET=&__EVENTARGUMENT=&WebUserControlLogowanie1$Login$LoginButton=Loguj&WebUserControlLogowanie1$Login$UserName={0}&WebUserControlLogowanie1$Login$Password={1}&WebUserControlLogowanie1$Login$RememberMe=on&__EVENTVALIDATION={2}&__VIEWSTATE={3}", Uri.EscapeDataString(this.login), Uri.EscapeDataString(this.pwd), Uri.EscapeDataString(eventValidation), Uri.EscapeDataString(viewState));
 
 				strona = stronaMix.POST(loginUrl, postData);
 

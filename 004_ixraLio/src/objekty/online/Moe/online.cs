@@ -179,6 +179,7 @@ namespace ixraLio.objekty.online.Moe
                 request.Timeout = 20000;
 
                 request.Headers.Add("Accept-Encoding", "gzip, deflate");
+                request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
                 request.Headers.Add("Accept-Language", "pl,en-US;q=0.7,en;q=0.3");
 
                 // Trimmed so leading whitespace does not break XDocument.Parse later.

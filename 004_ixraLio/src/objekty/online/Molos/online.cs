@@ -41,9 +41,9 @@ namespace ixraLio.objekty.online.Molos
 
         public Boolean GetFile(string _file, string url)
         {
-            // Credentials are appended without URL-encoding, so characters such as & or # in them
-            // break the query.
-            string link = url + String.Format(@"?login={0}&pass={1}", login, haslo);
+            // Credentials are URL-encoded, so characters such as & or # in them
+            // do not break the query.
+            string link = url + String.Format(@"?login={0}&pass={1}", Uri.EscapeDataString(login ?? String.Empty), Uri.EscapeDataString(haslo ?? String.Empty));
             // Cleared first so a stale message does not survive a successful call.
             this.errMsg = String.Empty;
 

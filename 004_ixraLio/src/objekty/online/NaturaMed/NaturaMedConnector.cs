@@ -15,7 +15,7 @@ namespace ixraLio.objekty.online.NaturaMed
 
 				// Returns the products in feed order. The elments count on the root is not
 				// compared with the array length.
-				return result.product.ToList();
+				return result.product == null ? new List<DuzyXML.productsProduct>() : result.product.ToList();
 			}
         }
     }

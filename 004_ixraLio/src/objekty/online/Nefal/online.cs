@@ -53,6 +53,11 @@ namespace ixraLio.objekty.online.Nefal
 							ok = false;
 						}
 					}
+					else
+					{
+						ok = false;
+						this.ErrMsg = "Nie udało się zainicjować komponentu HTTP.";
+					}
 				}
 				catch (Exception ex)
 				{
@@ -91,6 +96,11 @@ namespace ixraLio.objekty.online.Nefal
 						// Returns the Chilkat download result directly, and ErrMsg is not set when
 						// it is false.
 						return bc.Download(this.LinkDoPliku, _file);
+					}
+					else
+					{
+						ok = false;
+						ErrMsg = "Nie udało się zainicjować komponentu HTTP.";
 					}
 				}
 				catch (Exception ex)

@@ -59,10 +59,10 @@ namespace ixraLio.objekty.online.ParfumCompany
                     http.CookieDir = "memory";
                     http.SendCookies = true;
                     http.SaveCookies = true;
-                    // Zero disables the connect and read timeouts, so a stalled server can block
-                    // this call indefinitely.
-                    http.ConnectTimeout = 0;
-                    http.ReadTimeout = 0;
+                    // Limits in seconds for connecting and for waiting on data, so a stalled
+                    // server cannot block this call indefinitely.
+                    http.ConnectTimeout = 30;
+                    http.ReadTimeout = 60;
                     http.UseIEProxy = true;
 
 

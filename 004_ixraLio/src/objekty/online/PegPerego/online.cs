@@ -80,9 +80,9 @@ namespace ixraLio.objekty.online.PegPerego
                     {
                         _return = false;
                         ErrMsg = "Błędne dane logowania";
+                        return _return;
                     }
-                    // Runs even after an empty response, so the file is then overwritten with "[]"
-                    // and the method still returns true.
+                    // Reached only when the response body was not empty.
                     try
                     {
                         System.IO.File.WriteAllText(_fileOut, JsonConvert.SerializeObject(products));

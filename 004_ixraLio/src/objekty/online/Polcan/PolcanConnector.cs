@@ -17,7 +17,7 @@ namespace ixraLio.objekty.online.Polcan
         {
             XmlSerializer serializer = new XmlSerializer(typeof(ixraLio.objekty.online.Polcan.ProductsXML.polcan));
 
-            using (FileStream inputStream = new FileStream(_file, FileMode.Open))
+            using (FileStream inputStream = new FileStream(_file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 var products = (ixraLio.objekty.online.Polcan.ProductsXML.polcan)serializer.Deserialize(inputStream);
                 return products.oferta.ToList();
@@ -28,7 +28,7 @@ namespace ixraLio.objekty.online.Polcan
         {
             XmlSerializer serializer = new XmlSerializer(typeof(ixraLio.objekty.online.Polcan.ProductsAlternativeXML.oferta));
 
-            using (FileStream inputStream = new FileStream(_file, FileMode.Open))
+            using (FileStream inputStream = new FileStream(_file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 var products = (ixraLio.objekty.online.Polcan.ProductsAlternativeXML.oferta)serializer.Deserialize(inputStream);
                 return products.Produkt.ToList();

@@ -96,10 +96,10 @@ namespace ixraLio.objekty.online.Polcan
                     http.CookieDir = "memory";
                     http.SendCookies = true;
                     http.SaveCookies = true;
-                    // Zero means no time limit here, so a stalled server can hold this call
-                    // indefinitely.
-                    http.ConnectTimeout = 0;
-                    http.ReadTimeout = 0;
+                    // Limits in seconds for connecting and for waiting on data, so a stalled
+                    // server cannot hold this call indefinitely.
+                    http.ConnectTimeout = 30;
+                    http.ReadTimeout = 60;
                     http.UseIEProxy = true;
 
                     Boolean dostalismy = http.Download(url, _file);

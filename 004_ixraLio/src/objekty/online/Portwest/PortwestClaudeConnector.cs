@@ -10,9 +10,9 @@ using Telerik.WinControls.UI;
 namespace ixraLio.objekty.online.Portwest
 {
     /// <summary>
-    /// Reads the supplier's CSV exports into typed records. Every reader catches any exception and
-    /// returns an empty list, so a missing file, a bad header and an empty file all look the same
-    /// to the caller.
+    /// Reads the supplier's CSV exports into typed records. Every reader except the stock-on-hand
+    /// one catches any exception and returns an empty list, so a missing file, a bad header and an
+    /// empty file all look the same to the caller.
     /// </summary>
     class PortwestClaudeConnector
     {
@@ -41,7 +41,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<Definicje.Produkty>();
+                throw;
             }
         }
 

@@ -51,6 +51,14 @@ namespace wapro2sklep.tests.Objekty004
         }
 
         [Fact]
+        public void StockFeedWithoutProducts_YieldsNoProducts()
+        {
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><produkty></produkty>");
+
+            Assert.Empty((IEnumerable)Call("ixraLio.objekty.online.Primavera.PrimaveraConnector", "SerializeStocksXML", file));
+        }
+
+        [Fact]
         public void CsvFeed_YieldsRowsByColumnCaption_AndABrokenFileYieldsNone()
         {
             File.WriteAllText(file,

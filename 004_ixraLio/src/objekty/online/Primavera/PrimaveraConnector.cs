@@ -9,16 +9,16 @@ namespace ixraLio.objekty.online.Primavera
     {
         /// <summary>
         /// Reads a stock file in the produkty/produkt layout into a list. If the file has no
-        /// produkt element, the array is null and ToList throws.
+        /// produkt element, an empty list is returned.
         /// </summary>
         public List<StanyXML.produktyProdukt> SerializeStocksXML(string file)
         {
-            return ConversionHelper.XMLToObject<StanyXML.produkty>(file).produkt.ToList();
+            return (ConversionHelper.XMLToObject<StanyXML.produkty>(file).produkt ?? Enumerable.Empty<StanyXML.produktyProdukt>()).ToList();
         }
 
         /// <summary>
         /// Reads the large product file in the products/product layout; a file without product
-        /// elements makes ToList throw in the same way.
+        /// elements leaves the array null and makes ToList throw.
         /// </summary>
         public List<DuzyXML.productsProduct> SerializeProductsXML(string file)
         {

@@ -14,8 +14,8 @@ namespace ixraLio.objekty.online.Primavera.StanyXML
     public class produkty {
         
         /// <summary>
-        /// Stays null when the document has no produkt element; the connector calls ToList on it
-        /// without checking.
+        /// Stays null when the document has no produkt element; the connector then returns an
+        /// empty list.
         /// </summary>
         private produktyProdukt[] produktField;
         

@@ -83,6 +83,23 @@ namespace wapro2sklep.tests.Objekty004
         }
 
         [Fact]
+        public void CatalogueFeed_IsFetchedAfterAnEarlierFailedDownload()
+        {
+            int status = 500;
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Status = status, Body = "<katalog />" }))
+            {
+                Type type = typeof(ixraLio.objekty.ftpconnect).Assembly.GetType("ixraLio.objekty.online.Proszynski.pobierz", true);
+                object reader = Activator.CreateInstance(type, null, null, null, "0");
+                type.GetField("link", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(reader, server.Url + "proszynski.xml");
+                Assert.False(Call(reader, "GetFile", file));
+
+                status = 200;
+                Assert.True(Call(reader, "GetFile", file), ErrMsg(reader));
+                Assert.Equal("<katalog />", File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
         public void FtpFeed_NewestFileOfTheFolderIsFetched_AndARefusedLoginIsReported()
         {
             var files = new Dictionary<string, byte[]>

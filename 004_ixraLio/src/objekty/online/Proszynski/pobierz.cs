@@ -34,13 +34,14 @@ namespace ixraLio.objekty.online.Proszynski
         public bool GetFile(string _fileOut)
         {
             bool check = true;
+            this.errMsg = string.Empty;
             try
             {
                 WebClient client = new WebClient();
                 client.DownloadFile(this.link, _fileOut);
 
-                // Any ErrMsg left over from an earlier call makes this call fail too, because it
-                // is never cleared.
+                // ErrMsg is cleared at the start of each call, so only an error from this call
+                // makes it fail.
                 if (string.IsNullOrWhiteSpace(errMsg) == false)
                     check = false;
             }

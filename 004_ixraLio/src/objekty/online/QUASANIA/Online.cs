@@ -233,6 +233,7 @@ namespace ixraLio.objekty.online.QUASANIA
                         // below still replaces _file with an empty array.
                         if (!string.IsNullOrWhiteSpace(authentication.token))
                         {
+                            result = true;
                             do
                             {
                                 #region  JSONOTWMOFFER
@@ -287,11 +288,11 @@ namespace ixraLio.objekty.online.QUASANIA
                                 }
                                 else
                                 {
-                                    // ilosc is not reset on this path, so after a full page an
-                                    // error repeats the request indefinitely; before any page it
-                                    // is 0 and the loop ends.
+                                    // ilosc is reset on this path, so an error ends the paging
+                                    // loop.
                                     errMsg ="Błąd podczas pobierania oferty od QUASANIA. Opis: " +resp2.LastErrorText+" Kod błędu: "+ resp2.StatusCode; 
                                     result = false;
+                                    ilosc = 0;
                                 }
                                 #endregion
                             } while (ilosc == 50);
@@ -306,8 +307,9 @@ namespace ixraLio.objekty.online.QUASANIA
                         errMsg = "Błąd podczas autoryzacji do serwisu QUASANIA. Opis: " + resp.StatusText + " Kod błędu: " + resp.StatusCode;
                         result = false;
                     }
-                    // Runs after both success and authentication failure, and a successful write
-                    // sets result to true, overriding the earlier false.
+                    // Runs only when authentication and every page request succeeded; a failed
+                    // write sets result to false.
+                    if (result)
                     try
                     {
                         System.IO.File.WriteAllText(_file, JsonConvert.SerializeObject(dane));

@@ -14,7 +14,7 @@ namespace ixraLio.objekty.online.Rebel {
             _transformation.DefineDelimiter(",");
             _transformation.DefineFirstRowHeader(true);
             _transformation.DefineNamespace("ixraLio.objekty.online.Rebel.Duzy");
-            return _transformation.GetTransformatedObject(File.ReadAllText(_file)).XMLObject.Cast<ixraLio.objekty.online.Rebel.Duzy.Item>().ToList();
+            return _transformation.GetTransformatedObject(File.ReadAllText(_file, System.Text.Encoding.GetEncoding("ISO-8859-2"))).XMLObject.Cast<ixraLio.objekty.online.Rebel.Duzy.Item>().ToList();
         }
 
         public List<ixraLio.objekty.online.Rebel.Kategoria.Item> PrzetworzKategorie(string _file) {

@@ -57,7 +57,7 @@ namespace ixraLio.objekty.online.RoyalDesign
             {
                 if (!Regex.IsMatch(link, @"(http|https):\/\/www"))
                 {
-                    link = Regex.Replace(link, @"(http|https):\/\/", "http://www.");
+                    link = Regex.Replace(link, @"(http|https):\/\/", "$1://www.");
                 }
 
 

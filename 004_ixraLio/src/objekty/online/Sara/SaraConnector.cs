@@ -27,8 +27,7 @@ namespace ixraLio.objekty.online.Sara
 
         /// <summary>
         /// Reads the first worksheet into one ImportProduct per row, mapping columns 0 to 67 by
-        /// position. Any exception yields the rows collected so far, so a partial list and an empty
-        /// list look the same to the caller.
+        /// position. Any exception is passed on to the caller.
         /// </summary>
         public List<ImportProduct> ImportData(string aFileName, bool _header)
         {
@@ -159,7 +158,7 @@ namespace ixraLio.objekty.online.Sara
             }
             catch (Exception)
             {
-
+                throw;
             }
                 
             return ret;
@@ -176,8 +175,7 @@ namespace ixraLio.objekty.online.Sara
         }
 
         /// <summary>
-        /// Parses the stock CSV into ProductItem rows. Any failure returns an empty list, so a
-        /// missing file and an empty file look the same.
+        /// Parses the stock CSV into ProductItem rows. Any failure is passed on to the caller.
         /// </summary>
         public List<ProductItem> PrzetworzStanyCSV(string file)
         {
@@ -201,7 +199,7 @@ namespace ixraLio.objekty.online.Sara
             }
             catch
             {
-                return new List<ProductItem>();
+                throw;
             }
         }
     }

@@ -39,11 +39,12 @@ namespace ixraLio.objekty.online.Sara
             return result;
         }
         /// <summary>
-        /// The parameter has the same name as the field and hides it, so the link must be passed
-        /// in; with the default empty value the method returns false.
+        /// The parameter has the same name as the field and hides it; when it is left empty the
+        /// configured link is used.
         /// </summary>
         public bool GetOpisyZdjecia(string _fileOut, string urlOpisyZdjecia = "")
         {
+            if (string.IsNullOrWhiteSpace(urlOpisyZdjecia)) urlOpisyZdjecia = this.urlOpisyZdjecia;
             if (string.IsNullOrWhiteSpace(urlOpisyZdjecia))
             {
                 ErrMsg = "Link do opisów i zdjęć nie jest nieuzupełniony. Uzupełnij w celu weryfikacji";
@@ -52,10 +53,11 @@ namespace ixraLio.objekty.online.Sara
             return GetFile(_fileOut, urlOpisyZdjecia, "Opisy i Zdjęcia");
         }
         /// <summary>
-        /// Same shadowing as above: the stock link has to be supplied by the caller.
+        /// Same shadowing as above: when no stock link is supplied the configured one is used.
         /// </summary>
         public bool GetStanyJSON(string _fileOut, string urlStany = "")
         {
+            if (string.IsNullOrWhiteSpace(urlStany)) urlStany = this.urlStany;
             if (string.IsNullOrWhiteSpace(urlStany))
             {
                 ErrMsg = "Link do stanów nie jest nieuzupełniony. Uzupełnij w celu weryfikacji";

@@ -108,7 +108,7 @@ namespace ixraLio.objekty.online.ScorpioPolska
 				}
 				else
 				{
-					errorPrompt = true;
+					errorPrompt = false;
 					errMsg = string.Empty;
 
 					// Po pobraniu pliku wypakowywuje

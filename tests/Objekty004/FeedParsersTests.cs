@@ -59,6 +59,20 @@ namespace wapro2sklep.tests.Objekty004
         }
 
         [Fact]
+        public void OfferFeed_YieldsItsOffers()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><offers version=\"1\">" +
+                "<o id=\"101\" url=\"http://127.0.0.1/p/101\" price=\"19.99\" avail=\"1\" stock=\"5\"><cat>Baterie</cat><name>Bateria AA</name></o></offers>");
+
+            var offers = ((IEnumerable)Call("ixraLio.objekty.online.SwiatBaterii.SwiatBateriiConnector", "PrzetworzProduktyDuzy", file)).Cast<object>().ToList();
+
+            Assert.Single(offers);
+            Assert.Equal("Bateria AA", Get(offers[0], "name"));
+            Assert.Equal(19.99m, Get(offers[0], "price"));
+        }
+
+        [Fact]
         public void CsvFeed_YieldsRowsByColumnCaption_AndABrokenFileYieldsNone()
         {
             File.WriteAllText(file,

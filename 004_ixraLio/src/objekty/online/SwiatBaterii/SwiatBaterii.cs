@@ -92,9 +92,9 @@ namespace ixraLio.objekty.online.SwiatBaterii
             using (FileStream fs = new FileStream(_file, FileMode.Open))
             {
                 var result = (SwiatBaterii.DuzyXML.offers)xml.Deserialize(fs);
-                // The offers array is converted to a string and compared with "list"; when it does
-                // not match, the exception below is thrown.
-                if (result.o.ToString() == "list")
+                // The file must contain a list of offers; when it does not, the exception below is
+                // thrown.
+                if (result.o != null)
                 {
                     return result.o.ToList();
                 }

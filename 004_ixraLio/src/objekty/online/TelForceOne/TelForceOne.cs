@@ -269,15 +269,16 @@ namespace ixraLio.objekty.online.TelForceOne
                         }
                         catch (Exception e_)
                         {
-                            // An error in one batch is only recorded and the loop goes on, so the
-                            // file may be written with products missing while GetFile still
-                            // returns true.
+                            // An error in one batch is recorded and ends the loop, so no file is
+                            // written and GetFile returns false.
                             this.errMsg = e_.Message;
+                            result = false;
+                            ex = true;
                         }
                     }
 
                     var res2 = Newtonsoft.Json.JsonConvert.SerializeObject(file);
-                    System.IO.File.WriteAllText(_file, res2);
+                    if (result) System.IO.File.WriteAllText(_file, res2);
                     api.doLogout(res.SessionKey);
 
                 }

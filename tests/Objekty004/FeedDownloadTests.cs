@@ -100,6 +100,30 @@ namespace wapro2sklep.tests.Objekty004
         }
 
         [Fact]
+        public void TimStock_AnErrorAnswerFailsTheDownload()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Body.Contains("login(") ? "{\"data\":{\"login\":{\"token\":\"T1\"}}}" : "{\"data\":null,\"errors\":[{\"message\":\"Brak danych\"}]}"
+            }))
+            {
+                string endpoint = ixraLio.objekty.online.Tim.online.Endpoint;
+                ixraLio.objekty.online.Tim.online.Endpoint = server.Url + "graphql";
+                try
+                {
+                    object reader = Reader("Tim");
+                    File.WriteAllText(file, "old");
+                    Assert.False((bool)reader.GetType().GetMethod("GetStany").Invoke(reader, new object[] { new System.ComponentModel.BackgroundWorker(), file }));
+                    Assert.Equal("old", File.ReadAllText(file));
+                }
+                finally
+                {
+                    ixraLio.objekty.online.Tim.online.Endpoint = endpoint;
+                }
+            }
+        }
+
+        [Fact]
         public void FtpFeed_NewestFileOfTheFolderIsFetched_AndARefusedLoginIsReported()
         {
             var files = new Dictionary<string, byte[]>

@@ -43,10 +43,12 @@ namespace ixraLio.objekty.online.Tim
 
         /// <summary>
         /// The token cache is static and keyed by SklepId, so every instance for the same shop
-        /// shares one entry. The List is not synchronised, and GetProduct calls GetToken from
-        /// parallel loops.
+        /// shares one entry. GetToken synchronises access to the List through tokenLock, since
+        /// GetProduct calls it from parallel loops.
         /// </summary>
         public static List<online.CheckToken> currentToken = new List<online.CheckToken>();
+
+        private static readonly object tokenLock = new object();
 
         public string ErrMsg { get; private set; }
 
@@ -60,6 +62,8 @@ namespace ixraLio.objekty.online.Tim
             string result = string.Empty;
 
 
+            lock (tokenLock)
+            {
             if (currentToken == null)
                 currentToken = new List<CheckToken>();
 
@@ -93,6 +97,7 @@ namespace ixraLio.objekty.online.Tim
                 }
                 else
                     return string.Empty;
+            }
             }
 
             
@@ -347,7 +352,7 @@ namespace ixraLio.objekty.online.Tim
             }
             catch (Exception ex)
             {
-                result = true;
+                result = false;
                 ErrMsg = ex.Message;
             }
 
@@ -375,7 +380,7 @@ namespace ixraLio.objekty.online.Tim
 
                     var converted = JsonConvert.DeserializeObject<objekty.online.Tim.Response.PriceList.Rootobject>(rs);
 
-                    if (converted != null && converted.data.pricelist != null && converted.data.pricelist.link != "Brak uprawnień")
+                    if (converted != null && converted.data != null && converted.data.pricelist != null && converted.data.pricelist.link != "Brak uprawnień")
                     {
                         Eksport.SendHelper.ExtendWaitingTime = true;
 
@@ -433,10 +438,13 @@ namespace ixraLio.objekty.online.Tim
                     rq.query = "{  categoryProducts(id: " + category.ToString() + ", pageSize: _100, currentPage: "+id.ToString()+") {  products { _id name sku }  total pages } }";
                     rq.variables = null;
 
-                    Eksport.SendHelperREST.ClearHeaders();
-                    Eksport.SendHelperREST.SetHeader("X-Api-Token", GetToken());
+                    lock (tokenLock)
+                    {
+                        Eksport.SendHelperREST.ClearHeaders();
+                        Eksport.SendHelperREST.SetHeader("X-Api-Token", GetToken());
 
-                    product = Eksport.SendHelperREST.POST(Endpoint, Eksport.SendHelperREST.Type.JSON, JsonConvert.SerializeObject(rq), "utf-8", true, true, "", 0);
+                        product = Eksport.SendHelperREST.POST(Endpoint, Eksport.SendHelperREST.Type.JSON, JsonConvert.SerializeObject(rq), "utf-8", true, true, "", 0);
+                    }
 
                     System.Threading.Thread.Sleep(Sleep);
 
@@ -468,7 +476,13 @@ namespace ixraLio.objekty.online.Tim
                                         " attributes_block{ label  value }  shipping { type, time } }   } ";
                                     rq2.variables = null;
 
-                                    var product2 = Eksport.SendHelperREST.POST(Endpoint, Eksport.SendHelperREST.Type.JSON, JsonConvert.SerializeObject(rq2), "utf-8", true, true, "", 0);
+                                    string product2;
+                                    lock (tokenLock)
+                                    {
+                                        Eksport.SendHelperREST.ClearHeaders();
+                                        Eksport.SendHelperREST.SetHeader("X-Api-Token", GetToken());
+                                        product2 = Eksport.SendHelperREST.POST(Endpoint, Eksport.SendHelperREST.Type.JSON, JsonConvert.SerializeObject(rq2), "utf-8", true, true, "", 0);
+                                    }
 
                                     System.Threading.Thread.Sleep(Sleep);
 
@@ -648,6 +662,9 @@ namespace ixraLio.objekty.online.Tim
                                             "}   } ";
                                         rqparams.variables = null;
 
+                                        Eksport.SendHelperREST.ClearHeaders();
+                                        Eksport.SendHelperREST.SetHeader("X-Api-Token", GetToken());
+
                                         var rsparams = Eksport.SendHelperREST.POST(Endpoint, Eksport.SendHelperREST.Type.JSON, JsonConvert.SerializeObject(rqparams), "utf-8", true, true, "", 0);
 
                                         if (rsparams != null && Eksport.SendHelperREST.LastStatusCode == 200)
@@ -720,12 +737,10 @@ namespace ixraLio.objekty.online.Tim
         /// </summary>
         public bool GetProdukty(BackgroundWorker backgroundWorker, string _file)
         {
-            // With the new method on, the feed download result is ignored and true is always
-            // returned.
+            // With the new method on, the feed download result is returned.
             if(NowaMetoda)
             {
-                GetProduktyNowaMetoda(backgroundWorker, _file);
-                return true;
+                return GetProduktyNowaMetoda(backgroundWorker, _file);
             }
 
             var rq = new objekty.online.Tim.Request.Input();
@@ -762,7 +777,7 @@ namespace ixraLio.objekty.online.Tim
                     lCategory = emo.ExecuteQuery<online.Category>(string.Format("Select TOP {0} * from kategorie Where kat_Dystrybutor={1} and kat_Sklep=@p0 and kat_Eksport=1 Order by kat_Modyfikacja",limit2, 239), sklep).ToList();
                 }
 
-                if (cat != null)
+                if (cat != null && cat.data != null)
                 {
                     foreach (var c in cat.data.category)
                     {
@@ -914,7 +929,7 @@ namespace ixraLio.objekty.online.Tim
 
                 var converted = JsonConvert.DeserializeObject<objekty.online.Tim.Response.ImageList.Rootobject>(rs);
 
-                if (converted != null && converted.data.availablePhotos != null && converted.data.availablePhotos.file_url!= "Brak uprawnień")
+                if (converted != null && converted.data != null && converted.data.availablePhotos != null && converted.data.availablePhotos.file_url!= "Brak uprawnień")
                 {
                     Eksport.SendHelper.ExtendWaitingTime = true;
 

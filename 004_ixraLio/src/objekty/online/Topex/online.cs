@@ -140,16 +140,19 @@ namespace ixraLio.objekty.online.Topex
                 //ustawienie HTTP requesta
                 Chilkat.HttpRequest req = new Chilkat.HttpRequest();
                 req.HttpVerb = "POST";
-                req.Path = "/api/send";
+                var sandboxUri = this.SandBox ? new Uri(this.ApiEndPoint) : null;
+                req.Path = sandboxUri != null ? sandboxUri.AbsolutePath : "/api/send";
                 // decode=1 goes as a query parameter, while the XML travels as the POST body.
                 req.AddParam("decode", "1");
                 req.LoadBodyFromString(this.xmlBody, "utf-8");
                 req.ContentType = "application/xml";
 
-                var resp = http1.SynchronousRequest("esb.gtx-group.com", 443, true, req);
+                var resp = sandboxUri != null
+                    ? http1.SynchronousRequest(sandboxUri.Host, sandboxUri.Port, sandboxUri.Scheme == Uri.UriSchemeHttps, req)
+                    : http1.SynchronousRequest("esb.gtx-group.com", 443, true, req);
                 // A file is written only when the call succeeded and the body is non-blank.
                 // Otherwise any existing _fileOut is left untouched.
-                if (http1.LastMethodSuccess && resp != null && !string.IsNullOrWhiteSpace(resp.BodyStr))
+                if (http1.LastMethodSuccess && resp != null && resp.StatusCode >= 200 && resp.StatusCode < 300 && !string.IsNullOrWhiteSpace(resp.BodyStr))
                 {
 
                     // Overwrites _fileOut with the response text.

@@ -55,8 +55,8 @@ namespace ixraLio.objekty.online.TransferMultisortElektronik
         }
 
         /// <summary>
-        /// Reads the price and stock XML with the same flattening and error handling as
-        /// PrzetworzParametryXML.
+        /// Reads the price and stock XML with the same flattening as PrzetworzParametryXML.
+        /// Failures are not swallowed; they reach the caller.
         /// </summary>
         public List<TMECenyStanyProductListProduct> PrzetworzMalyXML(string file)
         {
@@ -77,7 +77,7 @@ namespace ixraLio.objekty.online.TransferMultisortElektronik
             }
             catch (Exception e)
             {
-
+                throw;
             }
 
 

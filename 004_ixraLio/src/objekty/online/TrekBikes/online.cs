@@ -65,7 +65,7 @@ namespace ixraLio.objekty.online.TrekBikes
                 // Posts the form to the site root over HTTPS on port 443.
                 Chilkat.HttpResponse resp = http.SynchronousRequest("epos.trekbikes.com", 443, true, req);
                 // Success is decided from the XML reply body, not the HTTP status.
-                if (CheckResponse(resp.BodyStr))
+                if (resp != null && CheckResponse(resp.BodyStr))
                 {
                     if(http.Download(_url, _file))
                         return true;

@@ -233,6 +233,11 @@ public class pobierz
                         }
                         catch (Exception _ex)
                         {
+                            produkt.Reset();
+                            if (transaction.Connection != null)
+                                transaction.Rollback();
+                            transaction = conn.BeginTransaction();
+                            produkt.Transaction = transaction;
                             EventLog log = new EventLog(ConnStr) { Source = "Action2osCommerce" };
                             log.WriteEntry(string.Format("Błąd podczas zapisywania parametrów Veracomp. Dotyczy kodu: {0}. Błąd: {1}",
                                 row["Indeks"].ToString(), _ex.Message), EventLogEntryType.Error);
@@ -254,6 +259,7 @@ public class pobierz
         catch (Exception ex)
         {
             errMsg = ex.Message;
+            return false;
         }
         finally
         {

@@ -69,10 +69,9 @@ namespace ixraLio.objekty.online.VidaXL
                 }
                 else
                 {
-                    // When the unlock fails, the method still reports success with an empty
-                    // message, so a true result here does not prove a file was written.
-                    ok = true;
-                    errMsg = string.Empty;
+                    // When the unlock fails, nothing is downloaded and the method reports failure.
+                    ok = false;
+                    errMsg = "Chilkat component unlock failed.";
                 }
             }
             catch (Exception e)

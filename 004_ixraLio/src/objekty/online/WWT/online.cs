@@ -172,9 +172,8 @@ namespace ixraLio.objekty.online.WWT
                         }
                         else
                         {
-                            // Clearing the parameter only changes the local copy; the caller's
-                            // path and text already appended stay as they are.
-                            tempProdukty = string.Empty;
+                            // The path is kept so later brands still append; text already
+                            // appended stays as it is.
                             success = false;
                             ErrMsg = "Błędne dane logowania";
                         }
@@ -220,17 +219,21 @@ namespace ixraLio.objekty.online.WWT
                     r.HttpVerb = "POST";
                     r.Charset = "UTF-8";
                     r.AddHeader("Content-Type", "application/x-www-form-urlencoded");
-                    // Here the data parameter is a URL-encoded key=value string, not the JSON used
-                    // by the other requests.
-                    r.AddParam("data", HttpUtility.UrlEncode(string.Format("uid={0}&pid={1}&lid={2}&key={3}&api_version={4}&request={5}&id_product={6}", _userId, _portalId, _languageId, _apiKey, _apiVersion, _request, itemId)));
+                    // The data parameter carries the request as JSON, like the other requests.
+                    int uid = 0;
+                    int pid = 0;
+                    int lid = 0;
+                    int idProduct = 0;
+                    int.TryParse(_userId, out uid);
+                    int.TryParse(_portalId, out pid);
+                    int.TryParse(_languageId, out lid);
+                    int.TryParse(itemId, out idProduct);
+                    r.AddParam("data", JsonConvert.SerializeObject(new { uid = uid, pid = pid, lid = lid, key = _apiKey, api_version = _apiVersion, request = _request, id_product = idProduct }));
                     r.Path = "/api/";
                     Chilkat.HttpResponse resp = req.SynchronousRequest("dropshippingb2b.com", 443, true, r);
                     if (resp.BodyStr != string.Empty)
                     {
-                        // On every non-empty answer the method calls itself with id "0" and
-                        // ignores that result; if that answer is non-empty too, the recursion
-                        // keeps going until the stack overflows.
-                        GetItem("0");
+                        // Any non-empty answer counts as success.
                         success = true;
                     }
                     else

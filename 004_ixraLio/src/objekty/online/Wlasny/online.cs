@@ -202,8 +202,9 @@ namespace ixraLio.objekty.online.Wlasny
 					if (respOne != null)
 					{
 						// The DOCTYPE is removed so the saved XML does not point to an external
-						// DTD, and the file is written in the charset the response reports.
-						File.WriteAllText(_file, zleZnaki.XmlString(respOne.BodyStr.Replace("<!DOCTYPE pasaz:Envelope SYSTEM \"loadOffers.dtd\">", string.Empty)), Encoding.GetEncoding(respOne.Charset));
+						// DTD, and the file is written in the charset the response reports, or in
+						// UTF-8 when none is reported.
+						File.WriteAllText(_file, zleZnaki.XmlString(respOne.BodyStr.Replace("<!DOCTYPE pasaz:Envelope SYSTEM \"loadOffers.dtd\">", string.Empty)), string.IsNullOrWhiteSpace(respOne.Charset) ? Encoding.UTF8 : Encoding.GetEncoding(respOne.Charset));
 						errMsg = string.Empty;
 						wynik = true;
 					}
@@ -271,7 +272,7 @@ namespace ixraLio.objekty.online.Wlasny
 						// Parsing is only used to validate the body and read the declared
 						// encoding; the file keeps the raw text with DOCTYPEs stripped and invalid
 						// XML characters removed.
-						System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Parse(xmlCennik);
+						System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Parse(zleZnaki.RemoveInvalidXmlChars(xmlCennik));
 						// Without a declaration or with an empty encoding, UTF-8 is used.
 						Encoding encoding = doc.Declaration != null && !string.IsNullOrWhiteSpace(doc.Declaration.Encoding) ? Encoding.GetEncoding(doc.Declaration.Encoding) : Encoding.UTF8;
 						File.WriteAllText(_file, zleZnaki.RemoveInvalidXmlChars(xmlCennik.Replace("<!DOCTYPE pasaz:Envelope SYSTEM \"loadOffers.dtd\">", string.Empty).Replace("<!DOCTYPE Envelope SYSTEM \"loadOffers.dtd\">", string.Empty)), encoding);

@@ -46,6 +46,7 @@ namespace ixraLio.objekty.online.ZaldaVik.DuzyXML
         /// </summary>
         private List<offersOfferCecha> cechaField;
 
+        [System.Xml.Serialization.XmlElementAttribute("id")]
         public string Id
         {
             get

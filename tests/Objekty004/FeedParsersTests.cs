@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -89,6 +90,24 @@ namespace wapro2sklep.tests.Objekty004
 
             File.Delete(file);
             Assert.Empty((IEnumerable)Call("ixraLio.objekty.online.TZPoland.TZPolandConnector", "PrzetworzSmall", file));
+        }
+
+        [Fact]
+        public void BajtelXmlFeed_AProductWithoutFullDescriptionOrLargeImage_IsStillRead()
+        {
+            File.WriteAllText(file,
+                "<produkty><produkt><id>7</id><nr_kat>PN-7</nr_kat><nazwa>Kubek</nazwa><kategoria>Kuchnia</kategoria><marka>Acme</marka>" +
+                "<waluta>PLN</waluta><cena_dealera>10.50</cena_dealera><cena_detaliczna>12.92</cena_detaliczna><stan_magazynowy>5</stan_magazynowy>" +
+                "<opis>Kubek 300 ml</opis></produkt></produkty>");
+
+            Type type = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType("ixraLio.objekty.online.bajtel.online", true);
+            object reader = Activator.CreateInstance(type, null, null, null, "0");
+            var produkty = ((DataSet)type.GetMethod("ds").Invoke(reader, new object[] { file })).Tables["Produkty"];
+
+            Assert.NotNull(produkty);
+            Assert.Equal("PN-7", produkty.Rows[0]["PN"]);
+            Assert.Equal("10,50", produkty.Rows[0]["Cena netto"]);
+            Assert.Equal(string.Empty, produkty.Rows[0]["Opis"]);
         }
 
         [Fact]

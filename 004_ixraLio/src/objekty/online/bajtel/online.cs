@@ -52,8 +52,9 @@ namespace ixraLio.objekty.online.bajtel
             DataTable dtProdukty = new DataTable("Produkty");
             DataColumn dc;
 
-            // Every column is a string with AllowDBNull false. A product node missing any mapped
-            // child leaves that cell null, so adding its row throws and the whole import falls
+            // Every column is a string with AllowDBNull false. The optional description and image
+            // columns default to an empty string; a product node missing any other mapped child
+            // leaves that cell null, so adding its row throws and the whole import falls
             // into the catch.
             dc = new DataColumn("Id", System.Type.GetType("System.String"));
             dc.AllowDBNull = false;
@@ -93,14 +94,17 @@ namespace ixraLio.objekty.online.bajtel
 
             dc = new DataColumn("Skrocony", System.Type.GetType("System.String"));
             dc.AllowDBNull = false;
+            dc.DefaultValue = string.Empty;
             dtProdukty.Columns.Add(dc);
 
             dc = new DataColumn("Opis", System.Type.GetType("System.String"));
             dc.AllowDBNull = false;
+            dc.DefaultValue = string.Empty;
             dtProdukty.Columns.Add(dc);
 
             dc = new DataColumn("Zdjecie", System.Type.GetType("System.String"));
             dc.AllowDBNull = false;
+            dc.DefaultValue = string.Empty;
             dtProdukty.Columns.Add(dc);
             
             // Techniczne

@@ -20,9 +20,9 @@ namespace ixraLio.objekty.online.eHurtowniaSportowa
         {
             Url = url;
             cats = Kategorie;
-            // Categories are fetched here only when Kategorie is false; when true, Categories
+            // Categories are fetched here only when Kategorie is true; when false, Categories
             // stays null.
-            if (!Kategorie)
+            if (Kategorie)
             {
                 Categories = GetCategories();
             }

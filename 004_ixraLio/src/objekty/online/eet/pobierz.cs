@@ -25,7 +25,8 @@ namespace ixraLio.objekty.online.eet
 			tryb = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "TrybEET", true, Conn) == "True" ? true : false;
 			sftp = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "SFTPEET", true, Conn) == "True" ? true : false;
 			sciezka = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "LinkPlikEET", true, Conn);
-			int.TryParse(rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PortEET", true, Conn), out port);
+			int portTemp;
+			if (int.TryParse(rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "PortEET", true, Conn), out portTemp)) port = portTemp;
 		}
 
 		public bool GetCheck()

@@ -124,6 +124,19 @@ namespace wapro2sklep.tests.Objekty004
         }
 
         [Fact]
+        public void EplakatyFeed_AnErrorReplyIsNotSaved()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Status = 404, Body = "no" }))
+            {
+                File.WriteAllText(file, "old");
+                object reader = Reader("eplakaty", ("link", server.Url + "plakaty.xml"));
+                Assert.False(Call(reader, "GetFileXML", file));
+                Assert.Contains("404", ErrMsg(reader));
+                Assert.Equal("old", File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
         public void FtpFeed_NewestFileOfTheFolderIsFetched_AndARefusedLoginIsReported()
         {
             var files = new Dictionary<string, byte[]>

@@ -32,8 +32,13 @@ namespace ixraLio.objekty.online.eplakaty
             try
             {
                 string webData = client.GET(link);
-                // Written with the default UTF-8 encoding of File.WriteAllText, while client.Error
-                // is never checked.
+                if (!string.IsNullOrEmpty(client.Error))
+                {
+                    errMsg = client.Error;
+                    return false;
+                }
+                // Written with the default UTF-8 encoding of File.WriteAllText, once client.Error
+                // is checked.
                 System.IO.File.WriteAllText(_fileOut, webData);
             }
             catch (System.Exception ex)

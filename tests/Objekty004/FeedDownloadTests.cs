@@ -14,7 +14,7 @@ namespace wapro2sklep.tests.Objekty004
     /// settings): the test puts in the link or FTP login their settings would hold, then calls the download method
     /// the screen names. Numoco's feeds are XML, Dusedo's file is copied as served, Helukabel takes the newest file
     /// of an FTP folder, Sferis cleans stray control characters out of its feed, Arkus fails its FTP price file on a
-    /// refused login.
+    /// refused login, Hama fails its FTP stock file when the server has none.
     /// </summary>
     public class FeedDownloadTests : IDisposable
     {
@@ -27,7 +27,7 @@ namespace wapro2sklep.tests.Objekty004
 
         private static object Reader(string name, params (string Field, object Value)[] settings)
         {
-            Type type = typeof(ixraLio.objekty.ftpconnect).Assembly.GetType("ixraLio.objekty.online." + name + ".online", true);
+            Type type = typeof(ixraLio.objekty.ftpconnect).Assembly.GetType("ixraLio.objekty.online." + (name.Contains(".") ? name : name + ".online"), true);
             object reader = Activator.CreateInstance(type, null, null, null, "0");
             foreach (var s in settings)
             {
@@ -175,6 +175,22 @@ namespace wapro2sklep.tests.Objekty004
                 object refused = Reader("Arkus", ("adresFTP", "127.0.0.1"), ("loginFTP", "hurt"), ("hasloFTP", "zle"), ("trybFTP", true), ("ArkusCeny", "ceny.xml"));
                 Assert.False(Call(refused, "GetStany", file));
                 Assert.False(string.IsNullOrEmpty(ErrMsg(refused)));
+            }
+        }
+
+        [Fact]
+        public void HamaStockFile_IsFetched_AndAMissingFileFailsTheDownload()
+        {
+            var files = new Dictionary<string, byte[]> { { "/out/123_hama_av_codes.txt", Encoding.UTF8.GetBytes("00012345;7") } };
+            using (var server = new LocalFtpServer("hurt", "tajne", files))
+            {
+                object reader = Reader("hama.pobierz", ("host", "127.0.0.1"), ("login", "hurt"), ("pwd", "tajne"), ("id", "123"), ("tryb", true));
+                Assert.True(Call(reader, "GetDostepnosc", file), ErrMsg(reader));
+                Assert.Equal("00012345;7", File.ReadAllText(file));
+
+                object missing = Reader("hama.pobierz", ("host", "127.0.0.1"), ("login", "hurt"), ("pwd", "tajne"), ("id", "999"), ("tryb", true));
+                Assert.False(Call(missing, "GetDostepnosc", file));
+                Assert.False(string.IsNullOrEmpty(ErrMsg(missing)));
             }
         }
 

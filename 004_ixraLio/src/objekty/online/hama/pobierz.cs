@@ -175,6 +175,8 @@ namespace ixraLio.objekty.online.hama
                     
 
                     ftp.Download(pathPlik, _fileOut);
+                    if (ftp.Error == string.Empty) Wynik = true;
+                    else { errMsg = ftp.Error; Wynik = false; }
                 }
             }
             catch (Exception ex)
@@ -428,6 +430,7 @@ namespace ixraLio.objekty.online.hama
                     _client.UseDefaultCredentials = true;
                     _client.Credentials = credentials;
                     _client.DownloadFile(imgLink, _hddFile);
+                    Wynik = true;
                 }
             }
             catch (Exception ex)

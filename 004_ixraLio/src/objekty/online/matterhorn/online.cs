@@ -172,6 +172,15 @@ namespace ixraLio.objekty.online.matterhorn
             return _state;
         }
 
+        private static string EscapeFormValue(string value)
+        {
+            if (value == null)
+            {
+                return value;
+            }
+            return value.Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
+        }
+
         public bool MakeOrder()
         {
             bool _state = true;
@@ -186,10 +195,11 @@ namespace ixraLio.objekty.online.matterhorn
                 _wser.TimeOut = 60000;
                 // The checksum hashes the password followed by the session id. The test note {13}
                 // is appended directly after info. Linie {14} goes last, so it must already be
-                // name=value pairs joined with '&'. Values are inserted as they are, without URL
-                // encoding. A null Kraj throws here and ends up in ErrMsg.
+                // name=value pairs joined with '&'. In customer values '%', '&', '=' and '+' are
+                // percent-escaped, other characters are left as they are. A null Kraj throws here
+                // and ends up in ErrMsg.
                 var args = string.Format("shopId={0}&sessionId={1}&checksum={2}&fdata={3}&sdata={4}&ulica={5}&nr_domu={6}&nr_lokalu={7}&miasto={8}&kod={9}&telefon={10}&email={11}&info={12}{13}&kraj={15}&id_przesylki=81&{14}",
-                    this.login, this.SessionId, plik.HashString(this.pwd + this.SessionId), this.Imie, this.Nazwisko, this.Ulica, this.Nr_domu, this.Nr_lokalu, this.Miasto, this.Kod, this.Telefon, this.Email, this.Info, test ? "Zamówienie testowe proszę nie realizować" : string.Empty, this.Linie, this.Kraj.ToLower());
+                    this.login, this.SessionId, plik.HashString(this.pwd + this.SessionId), EscapeFormValue(this.Imie), EscapeFormValue(this.Nazwisko), EscapeFormValue(this.Ulica), EscapeFormValue(this.Nr_domu), EscapeFormValue(this.Nr_lokalu), EscapeFormValue(this.Miasto), EscapeFormValue(this.Kod), EscapeFormValue(this.Telefon), EscapeFormValue(this.Email), EscapeFormValue(this.Info), test ? "Zamówienie testowe proszę nie realizować" : string.Empty, this.Linie, EscapeFormValue(this.Kraj.ToLower()));
                 output = _wser.POST("http://www.intymnie.com/api/makepartnerorder.php", args);
                 if (_wser.Error != string.Empty)
                 {

@@ -27,9 +27,8 @@ namespace ixraLio.objekty.online.nextoapi
 
             try
             {
-                // Login and password are put into the form body without URL encoding, so
-                // characters such as "&" or "=" in them would break the request.
-                xml = new webserwis() { Kodowanie = Encoding.Default }.POST("https://www.nextoapi.pl/apinexto/download_xml.req", string.Format("api_id={0}&pass={1}&xmlType=CATEGORIES_TREE", login, pwd));
+                // Login and password are URL encoded, in the body's encoding, before going into the form body.
+                xml = new webserwis() { Kodowanie = Encoding.Default }.POST("https://www.nextoapi.pl/apinexto/download_xml.req", string.Format("api_id={0}&pass={1}&xmlType=CATEGORIES_TREE", System.Web.HttpUtility.UrlEncode(login, Encoding.Default), System.Web.HttpUtility.UrlEncode(pwd, Encoding.Default)));
 
                 // Whatever text the service returns is written out, including an error reply, so a
                 // true result means only that the call did not throw.
@@ -55,7 +54,7 @@ namespace ixraLio.objekty.online.nextoapi
 
             try
             {
-                xml = new webserwis() { Kodowanie = Encoding.Default }.POST("https://www.nextoapi.pl/apinexto/download_xml.req", string.Format("api_id={0}&pass={1}&xmlType=PRODUCTS_LIST", login, pwd));
+                xml = new webserwis() { Kodowanie = Encoding.Default }.POST("https://www.nextoapi.pl/apinexto/download_xml.req", string.Format("api_id={0}&pass={1}&xmlType=PRODUCTS_LIST", System.Web.HttpUtility.UrlEncode(login, Encoding.Default), System.Web.HttpUtility.UrlEncode(pwd, Encoding.Default)));
 
                 System.IO.File.WriteAllText(_fileOut, xml, Encoding.Default);
             }

@@ -8,6 +8,7 @@ namespace ixraLio.objekty.online.norreLia
     using System.Web.Services;
     using System.Xml.Schema;
     using System.Web.Script.Serialization;
+    using System.Security;
 
     public partial class pobierz
     {
@@ -283,21 +284,21 @@ namespace ixraLio.objekty.online.norreLia
 
                                     // Name, description and producer go inside CDATA so that
                                     // markup characters in them do not break the document. Other
-                                    // fields are inserted raw, so LoadXml below fails if they hold
-                                    // characters like < or &.
+                                    // fields are escaped, so characters like < or & in them do not
+                                    // make LoadXml below fail.
                                     szXMLProdStatus += string.Format("<produkt><id>{0}</id><kod>{1}</kod><ilosc>{2}</ilosc><cenaSRP>{3}</cenaSRP><cena>{4}</cena><modyfikacja>{5}</modyfikacja><nazwa><![CDATA[{6}]]></nazwa><opis><![CDATA[{7}]]></opis><kategoria>{8}</kategoria><producent><![CDATA[{9}]]></producent><waga>{10}</waga><vat>{11}</vat></produkt>",
-                                        jsonResults.products[i]["products_id"].ToString(),
-                                        jsonResults.products[i]["products_model"].ToString(),
+                                        SecurityElement.Escape(jsonResults.products[i]["products_id"].ToString()),
+                                        SecurityElement.Escape(jsonResults.products[i]["products_model"].ToString()),
                                         ilosc > 50 ? "50" : ilosc.ToString(),
                                         sPriceSrp,
                                         sPrice,
                                         timeModyf,
                                         jsonResults.products[i]["products_name"].ToString().Replace("&amp;quot;", "\"").Replace("'", "'''"),
                                         jsonResults.products[i]["products_description"].ToString(),
-                                        kategoria,
+                                        SecurityElement.Escape(kategoria),
                                         szProducerName,
-                                        jsonResults.products[i]["weight"].ToString().Replace(".", ","),
-                                        jsonResults.products[i]["tax_value"].ToString().Replace("1.0", string.Empty).Replace("1.", string.Empty));
+                                        SecurityElement.Escape(jsonResults.products[i]["weight"].ToString().Replace(".", ",")),
+                                        SecurityElement.Escape(jsonResults.products[i]["tax_value"].ToString().Replace("1.0", string.Empty).Replace("1.", string.Empty)));
                                 }
 
                             }
@@ -400,10 +401,10 @@ namespace ixraLio.objekty.online.norreLia
                                 // was found in options2.
                                 if (((textOption != null) && (textOption != string.Empty)) || ((textOption2 != null) && (textOption2 != string.Empty)))
                                 {
-                                    // Attribute values are inserted without escaping, so a quote
-                                    // or & in an option name makes LoadXml fail.
+                                    // Attribute values are escaped, so a quote or & in an option
+                                    // name does not make LoadXml fail.
                                     szXmlProdRozmiar += string.Format("<rozmiar prefix=\"\" cecha=\"{0}\" wartosc=\"{1}\" cena=\"0\" typ=\"1\" wartoscId=\"0\" prefix2=\"\" cecha2=\"{2}\" wartosc2=\"{3}\" cena2=\"0\" typ2=\"2\" wartoscId2=\"0\" ilosc=\"{4}\" stock=\"{5}\" />",
-                                        nameOption, textOption, nameOption2, textOption2, ilosc > 50 ? "50" : ilosc.ToString(), szstock);
+                                        SecurityElement.Escape(nameOption), SecurityElement.Escape(textOption), SecurityElement.Escape(nameOption2), SecurityElement.Escape(textOption2), ilosc > 50 ? "50" : ilosc.ToString(), SecurityElement.Escape(szstock));
                                 }
 
                                 szXmlProdRozmiar += "</rozmiary>";

@@ -76,6 +76,7 @@ namespace ixraLio.objekty.online.norreLia
 						catch (Exception ex)
 						{
 							errMsg = ex.Message;
+							flag = false;
 						}
 						num += 100;
 					}

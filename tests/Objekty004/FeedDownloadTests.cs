@@ -14,7 +14,7 @@ namespace wapro2sklep.tests.Objekty004
     /// settings): the test puts in the link or FTP login their settings would hold, then calls the download method
     /// the screen names. Numoco's feeds are XML, Dusedo's file is copied as served, Helukabel takes the newest file
     /// of an FTP folder, Sferis cleans stray control characters out of its feed, Arkus fails its FTP price file on a
-    /// refused login, Hama fails its FTP stock file when the server has none.
+    /// refused login, Hama and Oleksiuk fail their FTP stock file when the server has none.
     /// </summary>
     public class FeedDownloadTests : IDisposable
     {
@@ -226,6 +226,22 @@ namespace wapro2sklep.tests.Objekty004
             Assert.False(string.IsNullOrEmpty(ErrMsg(reader)));
             Assert.False(Call(reader, "GetWagi", file));
             Assert.False((bool)reader.GetType().GetMethod("GetCheck").Invoke(reader, null));
+        }
+
+        [Fact]
+        public void OleksiukStockFile_IsWrittenAsXml_AndAMissingFileFailsTheDownload()
+        {
+            var files = new Dictionary<string, byte[]> { { "/produkty_dostepne.csv", Encoding.UTF8.GetBytes("kod;stan\r\nA-1;7\r\n") } };
+            using (var server = new LocalFtpServer("hurt", "tajne", files))
+            {
+                object reader = Reader("oleksiuk.pobierz", ("host", "127.0.0.1"), ("login", "hurt"), ("pwd", "tajne"), ("tryb", true));
+                Assert.True(Call(reader, "GetDostepnosc", file), ErrMsg(reader));
+                Assert.Equal("7", XDocument.Load(file).Root.Element("stan").Element("stan").Value);
+
+                files.Clear();
+                Assert.False(Call(reader, "GetDostepnosc", file));
+                Assert.False(string.IsNullOrEmpty(ErrMsg(reader)));
+            }
         }
     }
 }

@@ -119,8 +119,7 @@ namespace ixraLio.objekty.online.oleksiuk
                                 foreach (var akt in pola)
                                 {
                                     // A repeated header name makes Columns.Add throw, and the
-                                    // catch then returns the table holding only the columns added
-                                    // so far.
+                                    // catch then logs the error and passes it on to the caller.
                                     _column = new DataColumn(akt, typeof(System.String));
                                     _column.DefaultValue = string.Empty;
                                     _dt.Columns.Add(_column);
@@ -162,6 +161,7 @@ namespace ixraLio.objekty.online.oleksiuk
             {
                 EventLog eventLog1 = new EventLog(ConnStrEmo) { Source = "Action2osCommerce" };
                 eventLog1.WriteEntry("Błąd przy przetwarzania pliku tesktowego do DataSet (DSFile). Opis: " + _err.Message, System.Diagnostics.EventLogEntryType.Error);
+                throw;
             }
             finally
             {
@@ -205,6 +205,7 @@ namespace ixraLio.objekty.online.oleksiuk
                     string fileName = System.IO.Path.GetTempFileName();
                     string SERVERfile = "/wydawcy.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     // Files are read in the system default ANSI code page, so the server files
                     // must use that encoding for Polish letters to survive.
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "wydawca"));
@@ -213,42 +214,49 @@ namespace ixraLio.objekty.online.oleksiuk
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/dzialy.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "dzialy"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/j_miary.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "jm"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/oprawy.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "oprawy"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/dodatki.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "dodatki"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/formaty.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "formaty"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/serie.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "serie"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 
                     fileName = System.IO.Path.GetTempFileName();
                     SERVERfile = "/ole1.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     // The product table is named "produkty" although it comes from ole1.csv; the
                     // XML element names follow these table names, not the server file names.
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "produkty"));
@@ -307,6 +315,7 @@ namespace ixraLio.objekty.online.oleksiuk
                     string fileName = System.IO.Path.GetTempFileName();
                     string SERVERfile = "/produkty_dostepne.csv";
                     O.Download(SERVERfile, fileName);
+                    if (!string.IsNullOrEmpty(O.Error)) throw new Exception(O.Error);
                     ds.Tables.Add(DTfile(fileName, Convert.ToChar(";"), System.Text.Encoding.Default, string.Empty, "stan"));
                     if (System.IO.File.Exists(fileName)) System.IO.File.Delete(fileName);
 

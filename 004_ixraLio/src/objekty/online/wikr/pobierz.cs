@@ -43,7 +43,7 @@ namespace ixraLio.objekty.online.wikr
 
             try
             {
-                string result = wsd.POST(url, string.Format("method=login&login={0}&password={1}", login, pwd));
+                string result = wsd.POST(url, string.Format("method=login&login={0}&password={1}", Uri.EscapeDataString(login ?? string.Empty), Uri.EscapeDataString(pwd ?? string.Empty)));
 
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
                 serializer.RegisterConverters(new[] { new DynamicJsonConverter() });
@@ -165,12 +165,14 @@ namespace ixraLio.objekty.online.wikr
 
                         foreach (XElement item in resultXml)
                             xml.WriteNode(item.CreateReader(), false);
+
+                        getdata = true;
                     }
                     catch (Exception)
                     {
                     }
 
-                    if (count_pobrane != 0)
+                    if (getdata)
                     {
                         error = 0;
                         getdata = true;

@@ -100,9 +100,9 @@ namespace ixraLio.objekty.online.xPartner
             }
             catch (Exception)
             {
-                // On any error the rows read so far are returned, so a bad row silently cuts the
-                // list short at that point.
-                return Produkty;
+                // On any error the exception is passed on to the caller instead of returning a
+                // partial list.
+                throw;
             }
             return Produkty;
         }

@@ -188,6 +188,7 @@ namespace ixraLio.objekty
                      };
                      db.SingleInsert(set);
                   }
+                  apiResult = true;
                }
                catch (Exception err)
                {

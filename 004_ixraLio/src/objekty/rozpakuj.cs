@@ -75,6 +75,7 @@ namespace ixraLio.objekty
          catch (Exception err)
          {
             string errorMsg = err.Message;
+            throw;
          }
          return rootDestReal;
       }
@@ -134,6 +135,7 @@ namespace ixraLio.objekty
          catch (Exception err)
          {
             string errorMsg = err.Message;
+            throw;
          }
       }
    }

@@ -432,7 +432,7 @@ namespace ixraLio.objekty
                 if (success != true)
                     error = sftp.LastErrorText;
 
-                string[] arrDir = dir.Split(Convert.ToChar("/"));
+                string[] arrDir = dir.Split(Convert.ToChar("/"), Convert.ToChar("\\"));
                 string dirPath = string.Empty;
                 foreach (string _katalog in arrDir)
                 {

@@ -386,7 +386,7 @@ namespace ixraLio.pl.platformaopon {
             }
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("http://platformaopon.pl/webApi/myOrders", RequestNamespace="http://platformaopon.pl/webApi/", ResponseNamespace="http://platformaopon.pl/webApi/")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("http://platformaopon.pl/webApi/getOrder", RequestNamespace="http://platformaopon.pl/webApi/", ResponseNamespace="http://platformaopon.pl/webApi/")]
         [return: System.Xml.Serialization.SoapElementAttribute("responseStatus")]
         public ResponseStatusObject getOrder(AuthorizationObject authorization, OrderSearch searchData, out Order[] orders) {
             object[] results = this.Invoke("getOrder", new object[] {

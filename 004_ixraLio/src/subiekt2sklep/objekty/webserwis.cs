@@ -55,6 +55,7 @@ namespace subiekt2sklep.objekty
                 HttpWebRequest pytanie = (HttpWebRequest)WebRequest.Create(uri);
                 pytanie.UserAgent = webserwisy.UserAgent;
                 pytanie.Method = "POST";
+                pytanie.Credentials = auth;
                 pytanie.PreAuthenticate = true;
                 pytanie.ContentType = "application/x-www-form-urlencoded";
                 if (use_cookies) { pytanie.CookieContainer = ciastko; }

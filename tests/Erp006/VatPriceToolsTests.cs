@@ -1,5 +1,7 @@
+using System.Data;
 using System.Data.SqlClient;
 using erp_api.wapro;
+using SqlServerStandIn;
 using Xunit;
 
 namespace wapro2sklep.tests.Erp006
@@ -40,6 +42,30 @@ namespace wapro2sklep.tests.Erp006
             Assert.False(zamowienie.Dodaj());
             Assert.False(string.IsNullOrEmpty(zamowienie.ErrMsgWF));
             Assert.Equal("1", zamowienie.Dok_oblWgCen);
+        }
+
+        static DataTable Row(string column, object value)
+        {
+            var t = new DataTable();
+            t.Columns.Add(column, value.GetType());
+            t.Rows.Add(value);
+            return t;
+        }
+
+        [Fact]
+        public void AProductRateWithoutAnActiveVatCodeKeepsTheStandardRate()
+        {
+            using (var sql = new TdsLoginServer
+            {
+                Results = text =>
+                    text.Contains("select cecha_stawka_vat from ARTYKUL8") ? Row("cecha_stawka_vat", "5") :
+                    text.Contains("COUNT(*)") && text.Contains("[STAWKA_VAT]") ? Row("value", 0) : null
+            })
+            using (var conn = new SqlConnection(sql.ConnStr))
+            {
+                conn.Open();
+                Assert.Equal(23m, sys.znajdzVATProduktu(5, conn, null));
+            }
         }
     }
 }

@@ -98,9 +98,13 @@ namespace erp_api.wapro
                     }
                     
 
-                    // TryParse sets result to 0 when vatLetter is empty or not numeric. An unknown
-                    // rate therefore yields 0 here, not the default 23.
-                    decimal.TryParse(vatLetter, out result);
+                    // result keeps the default 23 when no active code was found. A letter code
+                    // such as "zw" gives the rate it was found by.
+                    decimal parsedVat;
+                    if (decimal.TryParse(vatLetter, out parsedVat))
+                        result = parsedVat;
+                    else if (!string.IsNullOrEmpty(vatLetter))
+                        result = specialVat;
 
                 }
                     return result;

@@ -97,9 +97,8 @@ namespace erp_api.wapro
                     List<TaxNumber> names = (from k in wapro.ExecuteQuery<TaxNumber>("Select ID_KONTRAHENTA, NAZWA, NIP from KONTRAHENT Where (ID_FIRMY = {0}) and Nazwa = {1}", _firmaId, _nazwa) select k).ToList();
                     if (names != null)
                     {
-                        // A row whose NIP is null makes Replace throw, and the catch below turns
-                        // that into -1.
-                        TaxNumber name = names.Where(n => string.Equals(n.NIP.Replace("-", string.Empty).Replace(" ", string.Empty).Trim(), (_symbol.Replace("-", string.Empty).Replace(" ", string.Empty).Trim()), StringComparison.Ordinal)).FirstOrDefault();
+                        // A row whose NIP is null is skipped and cannot match.
+                        TaxNumber name = names.Where(n => n.NIP != null && string.Equals(n.NIP.Replace("-", string.Empty).Replace(" ", string.Empty).Trim(), (_symbol.Replace("-", string.Empty).Replace(" ", string.Empty).Trim()), StringComparison.Ordinal)).FirstOrDefault();
                         return (name != null) ? name.ID_KONTRAHENTA : 0;
                     }
                     return 0;

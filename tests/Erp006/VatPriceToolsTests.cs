@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 using erp_api.wapro;
@@ -65,6 +66,24 @@ namespace wapro2sklep.tests.Erp006
             {
                 conn.Open();
                 Assert.Equal(23m, sys.znajdzVATProduktu(5, conn, null));
+            }
+        }
+
+        [Fact]
+        public void AForeignCurrencyOrderWithoutAQuotedRateIsNotApproved()
+        {
+            using (var sql = new TdsLoginServer
+            {
+                Results = text => text.Contains("[TYP_DOKUMENTU_MAGAZYNOWEGO]") ? Row("value", 3) : null
+            })
+            using (var conn = new SqlConnection(sql.ConnStr))
+            {
+                conn.Open();
+                var zamowienie = new erp_api.wapro.dokumenty.zamowienia.dokument(conn, null) { Dok_Id = 900, Dok_Waluta = "EUR", Dok_DataWyst = new DateTime(2026, 12, 10), Dok_Sygnatura = "ZO" };
+
+                Assert.False(zamowienie.ZatwierdzZam());
+                Assert.False(string.IsNullOrEmpty(zamowienie.ErrMsgWF));
+                Assert.DoesNotContain(sql.Requests, q => q.Contains("RM_ZatwierdzZamowienie"));
             }
         }
     }

@@ -310,7 +310,7 @@ namespace erp_api.wapro.dokumenty.zamowienia
                     dc.RM_ZatwierdzZamowienie(this.Dok_Id, this.Dok_OdbiorcaId, symbol, "", format.Trim(),
                         sposobNum, 1, 2, 0, this.dok_FirmaId, this.Dok_MagId,
                         dataWyst, dataWyst, 0, 2, 1, this.Dok_NrPelnyOryg, 1, this.Dok_PersonelId, 
-                        Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? 1 : (kursy.FirstOrDefault() ?? 1.0m), 
+                        Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? 1 : kursy.First().Value, 
                         Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? 0 : dataWyst - 1, 
                         Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? string.Empty : Dok_Waluta,
                         Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? (byte)0:(byte)1, 1, 0, 0, 0, Dok_Uwagi,

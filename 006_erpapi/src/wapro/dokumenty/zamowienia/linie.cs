@@ -120,10 +120,10 @@ namespace erp_api.wapro.dokumenty.zamowienia
                         }
                     }
 
-                    // An empty symbol is treated the same as PLN. Only these two values skip
+                    // An empty or unset symbol is treated the same as PLN. Only these values skip
                     // conversion, so any other text, even lower-case "pln", takes the currency
                     // path.
-                    if (this.WalutaSymbol == String.Empty || this.WalutaSymbol == "PLN")
+                    if (String.IsNullOrEmpty(this.WalutaSymbol) || this.WalutaSymbol == "PLN")
                     {
                         // Databases reporting version 25.861 or higher get the newer procedure,
                         // which takes the transaction type as an extra last argument. Older

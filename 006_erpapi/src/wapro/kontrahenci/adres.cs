@@ -172,7 +172,7 @@ namespace erp_api.wapro.kontrahenci
                                 ADRESY_KONTRAHENTA entity = new ADRESY_KONTRAHENTA
                                 {
                                     ID_KONTRAHENTA = base.Adr_Id,
-                                    DATA_OD = Convert.ToInt32(DateTime.Now.ToOADate()) + 36163,
+                                    DATA_OD = Convert.ToInt32(DateTime.Now.Date.ToOADate()) + 36163,
                                     MIEJSCOWOSC = base.Adr_Miejscowosc,
                                     SYM_KRAJU = Adr_KrajSybmol,
                                     KOD_POCZTOWY = base.Adr_Kod,
@@ -238,7 +238,7 @@ namespace erp_api.wapro.kontrahenci
                                 FIRMA = fIRMA,
                                 TYP_ADRESU = (!string.IsNullOrEmpty(DeliveryPoint) ? 1 : 0),
                                 TEL = base.Adr_Telefon,
-                                ODBIORCA = fIRMA
+                                ODBIORCA = base.Adr_Osoba
                             };
                             waproDataContext.MIEJSCE_DOSTAWies.InsertOnSubmit(mIEJSCE_DOSTAWY2);
                             waproDataContext.SubmitChanges();

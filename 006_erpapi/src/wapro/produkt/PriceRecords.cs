@@ -281,9 +281,9 @@ namespace erp_api.wapro.produkt
                 cmd.Transaction = _trans;
                 cmd.Parameters.Add("@id", SqlDbType.Int).Value = _id;
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
-                da.Fill(zestaw, "st");
+                da.Fill(zestaw, "cena");
                 Type _t = typeof(PriceRecords);
-                foreach (DataRow row in zestaw.Tables["cena_pole"].Rows)
+                foreach (DataRow row in zestaw.Tables["cena"].Rows)
                 {
                     foreach (DataColumn item in zestaw.Tables["cena"].Columns)
                     {
@@ -356,6 +356,10 @@ namespace erp_api.wapro.produkt
             catch (Exception ex)
             {
                 _ErrMsg = ex.Message;
+                if (_cena != null)
+                {
+                    _cena.ErrMsg = ex.Message;
+                }
                 return;
             }
             finally

@@ -158,7 +158,7 @@ namespace erp_api.wapro.produkt
                                                   where zdj.INDEKS_KATALOGOWY == zd_Symbol
                                                   select zdj))
                     {
-                        if (Enumerable.SequenceEqual(zdj.ZDJECIE.ToArray(),Zd_zdjecie))
+                        if (zdj.ZDJECIE != null && Enumerable.SequenceEqual(zdj.ZDJECIE.ToArray(),Zd_zdjecie))
                         {
                             value = 1;
                             break;
@@ -202,6 +202,7 @@ namespace erp_api.wapro.produkt
                                                   where zdj.INDEKS_KATALOGOWY == zd_Symbol
                                                   select zdj).ToList())
                     {
+                        if (zdj.ZDJECIE == null) continue;
                         zdjDaVc = zdj.ZDJECIE.ToArray();
                         // There is no break, so when several pictures are equal the last one's ID
                         // wins.

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace erp_api.wapro.produkt
 {
@@ -67,9 +68,9 @@ namespace erp_api.wapro.produkt
                         _sNazwa = _nazwaProduktu;
                     }
 
-                    // NAZWA2 is only overwritten when there is an overflow, so a short new name
-                    // keeps the old second line.
-                    _produkt.NAZWA = _sNazwa; if (_sNazwa2 != string.Empty) { _produkt.NAZWA2 = _sNazwa2; }
+                    // NAZWA2 is always overwritten, so a short new name clears the old second
+                    // line.
+                    _produkt.NAZWA = _sNazwa; _produkt.NAZWA2 = _sNazwa2;
 
                     db.SubmitChanges();
 
@@ -148,7 +149,7 @@ namespace erp_api.wapro.produkt
 
                     // The placeholders are out of order: {2} is the product and {1} is the
                     // warehouse.
-                    sql = string.Format(@"update ARTYKUL_OPIS set MCECHANIKA_STAN_WIRTUALNY = {0} where ID_ARTYKULU = {2} and ID_MAGAZYNU = {1}", (double)_stan, _magazynID, _IdProduktu);
+                    sql = string.Format(CultureInfo.InvariantCulture, @"update ARTYKUL_OPIS set MCECHANIKA_STAN_WIRTUALNY = {0} where ID_ARTYKULU = {2} and ID_MAGAZYNU = {1}", (double)_stan, _magazynID, _IdProduktu);
 
                     // Zero affected rows, meaning no matching product and warehouse row, is
                     // reported as a failure with its own message.
@@ -202,7 +203,6 @@ namespace erp_api.wapro.produkt
                     }
 
                     db.ExecuteCommand("use Dane_Firma_DK_2025");
-                    _bResult = true;
                 }
             }
             catch (Exception w)

@@ -40,6 +40,8 @@ namespace erp_api.wapro.produkt
                     // Constraints on ARTYKUL9 are switched off for the inserts below and switched
                     // back on after the copies are made.
                     dc.ExecuteCommand("ALTER TABLE ARTYKUL9 NOCHECK CONSTRAINT ALL");
+                    try
+                    {
                     string s1 = string.Empty;
                     string s2 = string.Empty;
 
@@ -263,6 +265,10 @@ namespace erp_api.wapro.produkt
                                 // not made.
                                 try
                                 {
+                                    foreach (var p in dc.GetChangeSet().Inserts.OfType<ARTYKUL8>())
+                                    {
+                                        dc.ARTYKUL8s.DeleteOnSubmit(p);
+                                    }
                                     if (dc.ARTYKULs.Where(@t => @t.INDEKS_KATALOGOWY == Tw_symbol && @t.ID_MAGAZYNU == a.ID_MAGAZYNU).Count() == 0)
                                     {
 
@@ -349,7 +355,11 @@ namespace erp_api.wapro.produkt
                         }
                     }
 
-                    dc.ExecuteCommand("ALTER TABLE ARTYKUL9 CHECK CONSTRAINT ALL");
+                    }
+                    finally
+                    {
+                        dc.ExecuteCommand("ALTER TABLE ARTYKUL9 CHECK CONSTRAINT ALL");
+                    }
                 }
 
                 // Also reached when a copy to the second warehouse failed, since those failures

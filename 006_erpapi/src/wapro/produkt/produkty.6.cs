@@ -77,13 +77,19 @@ namespace erp_api.wapro.produkt
                     // The raw update runs between CDN.OFF_TRIGGERS and CDN.ON_TRIGGERS on the same
                     // transaction.
                     dc.ExecuteCommand("EXEC CDN.OFF_TRIGGERS");
-                    var sqlc =
-                        "update cdn.artykul8 set ID_KATEGORII = {0} where id_artykulu = {1} and id_magazynu = {2}";
-                    // LINQ to SQL turns the {0}..{2} placeholders into command parameters, so the
-                    // values are not spliced into the SQL text.
-                    dc.ExecuteCommand(sqlc, _kategoria, _ID_ARTYKULU_PROD, _magazynID);
-                    dc.SubmitChanges();
-                    dc.ExecuteCommand("EXEC CDN.[ON_TRIGGERS]");
+                    try
+                    {
+                        var sqlc =
+                            "update cdn.artykul8 set ID_KATEGORII = {0} where id_artykulu = {1} and id_magazynu = {2}";
+                        // LINQ to SQL turns the {0}..{2} placeholders into command parameters, so the
+                        // values are not spliced into the SQL text.
+                        dc.ExecuteCommand(sqlc, _kategoria, _ID_ARTYKULU_PROD, _magazynID);
+                        dc.SubmitChanges();
+                    }
+                    finally
+                    {
+                        dc.ExecuteCommand("EXEC CDN.[ON_TRIGGERS]");
+                    }
                     btrc = true;
                 }
             }
@@ -172,11 +178,17 @@ namespace erp_api.wapro.produkt
                 {
                     dc.Transaction = trans;
                     dc.ExecuteCommand("EXEC CDN.OFF_TRIGGERS");
-                    string sqlc = "UPDATE CDN.ARTYKUL SET OPIS=@px1  WHERE ID_ARTYKULU_PROD=@px2 AND ID_MAGAZYNU=@px3";
-                    dc.ExecuteCommand(sqlc, _opis, _ID_ARTYKULU_PROD, _magazynID);
-                    dc.SubmitChanges();
-                    btrc = true;
-                    dc.ExecuteCommand("EXEC CDN.[ON_TRIGGERS]");
+                    try
+                    {
+                        string sqlc = "UPDATE CDN.ARTYKUL SET OPIS={0}  WHERE ID_ARTYKULU_PROD={1} AND ID_MAGAZYNU={2}";
+                        dc.ExecuteCommand(sqlc, _opis, _ID_ARTYKULU_PROD, _magazynID);
+                        dc.SubmitChanges();
+                        btrc = true;
+                    }
+                    finally
+                    {
+                        dc.ExecuteCommand("EXEC CDN.[ON_TRIGGERS]");
+                    }
                 }
             }
             catch (Exception ex)

@@ -17,8 +17,10 @@ namespace erp_api.wapro.produkt
                 {
                     db.Transaction = trans; 
                     // Triggers on ARTYKUL are disabled for the ARTYKUL8 update and enabled again
-                    // only after SubmitChanges has succeeded.
+                    // once the update has finished, whether or not it succeeded.
                     db.ExecuteCommand("ALTER TABLE ARTYKUL DISABLE TRIGGER ALL");
+                    try
+                    {
 
                     // && binds tighter than ||, so this matches rows of Tw_id in either of the two
                     // warehouses, plus every row whose ID_ARTYKULU_PROD equals
@@ -73,7 +75,11 @@ namespace erp_api.wapro.produkt
                     }
                     db.SubmitChanges();
                     retError = true;        //ok        
-                    db.ExecuteCommand("ALTER TABLE ARTYKUL ENABLE TRIGGER ALL"); 
+                    }
+                    finally
+                    {
+                        db.ExecuteCommand("ALTER TABLE ARTYKUL ENABLE TRIGGER ALL");
+                    }
                 }
             }
             catch (Exception)
@@ -167,7 +173,7 @@ namespace erp_api.wapro.produkt
                     if (tabela.Contains("DOKUMENT_ZEW_VAT"))
                     {
                         DateTime data = DateTime.Now;
-                        Int32 currentDate = (Convert.ToInt32(data.ToOADate()) + 36161);
+                        Int32 currentDate = ((Int32)Math.Floor(data.ToOADate()) + 36161);
                         // {{1}} becomes the placeholder {1}, which ExecuteCommand binds to the
                         // trimmed wartosc, so the value itself is sent as a parameter. The date
                         // stamp is the whole-number OLE date plus 36161, written into the SQL as a

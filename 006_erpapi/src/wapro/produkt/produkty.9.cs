@@ -341,11 +341,12 @@ namespace erp_api.wapro.produkt
                             // parameter is left unchanged.
                             if (db.ARTYKUL8s.Where(p => p.INDEKS_KATALOGOWY == this.Tw_symbol && p.ID_MAGAZYNU == _MagazynGlownyId).Count() == 0)
                             {
+                                int _idMagazynGlowny = VatPriceTools.A2sGTZwrocNowyId(conn, trans);
                                 ARTYKUL8 dodawanyArtykulDrugi = new ARTYKUL8
                                 {
-                                    ID_ARTYKULU = (decimal)(Tw_id + 1),
+                                    ID_ARTYKULU = (decimal)_idMagazynGlowny,
                                     ID_MAGAZYNU = _MagazynGlownyId,
-                                    ID_ARTYKULU_PROD = (decimal)(Tw_id + 1),
+                                    ID_ARTYKULU_PROD = (decimal)_idMagazynGlowny,
                                     ID_KATEGORII = tw_IdKategorii,
                                     ID_KATEGORII_TREE = Tw_IdKategoriiTree,
                                     ID_CENY_DOM = tw_IdCenyDom,

@@ -588,7 +588,7 @@ namespace erp_api.wapro.produkt
                     // Constraints are switched back on only after SubmitChanges has succeeded. If
                     // any earlier step throws, this line is never reached. The NOCHECK then stays
                     // part of the open transaction until the caller commits or rolls it back.
-                    dataContext.ExecuteCommand(@" ALTER TABLE TOWAR8 CHECK CONSTRAINT ALL  ALTER TABLE TOW_CENY8 CHECK CONSTRAINT ALL   ALTER TABLE TOWAR CHECK CONSTRAINT ALL");
+                    dataContext.ExecuteCommand(@" IF COL_LENGTH('TOWAR8', 'ID_TOWARU') IS NOT NULL ALTER TABLE TOWAR8 CHECK CONSTRAINT ALL  IF COL_LENGTH('TOW_CENY8', 'TC_TW_ID') IS NOT NULL ALTER TABLE TOW_CENY8 CHECK CONSTRAINT ALL   IF COL_LENGTH('TOWAR', 'ID_TOWARU') IS NOT NULL ALTER TABLE TOWAR CHECK CONSTRAINT ALL");
                 }
 
             }

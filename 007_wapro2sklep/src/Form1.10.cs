@@ -107,11 +107,17 @@ namespace wapro2sklep
             catch (Exception e)
             {
                 // Writing to the System log needs an event source; if WriteEntry fails here, that
-                // exception leaves this method, since it is thrown outside the try.
-                using (EventLog eventLog = new EventLog())
+                // failure is ignored so the list is still returned.
+                try
                 {
-                    eventLog.Log = "System";
-                    eventLog.WriteEntry(string.Format("GetAllSettings : {0}", e.Message), EventLogEntryType.Error);
+                    using (EventLog eventLog = new EventLog())
+                    {
+                        eventLog.Log = "System";
+                        eventLog.WriteEntry(string.Format("GetAllSettings : {0}", e.Message), EventLogEntryType.Error);
+                    }
+                }
+                catch (Exception)
+                {
                 }
             }
             return lista;
@@ -235,10 +241,21 @@ namespace wapro2sklep
             if (GetConnStr(10) != actLink)
             {
                 // Only reached when the ERP connection string read after the dialog differs from
-                // the one read before it. IsConnection is set to false right before the test, so
-                // the branch that reloads the settings never runs: any change of connection shows
-                // the stop message and closes the main window.
+                // the one read before it. The new connection is opened as a test; the settings
+                // reload only when it succeeds, otherwise the stop message is shown and the main
+                // window closes.
                 IsConnection = false;
+                try
+                {
+                    using (SqlConnection testCon = new SqlConnection(GetConnStr(10)))
+                    {
+                        testCon.Open();
+                        IsConnection = testCon.State == ConnectionState.Open;
+                    }
+                }
+                catch (Exception)
+                {
+                }
 
                 if (IsConnection == false)
                 {

@@ -289,12 +289,12 @@ Poproszę popraw to w programie Wapro2Sklep przechodząc do Formy dostaw / płat
                             else
                             {
                                 parametryLiniiPolecen.Numbers = new List<string>();
-                                // Convert.ToInt32 throws FormatException on any non-numeric entry,
-                                // including blanks left by a trailing separator, e.g. "12,". Zero
+                                // Non-numeric entries, including blanks left by a trailing
+                                // separator, e.g. "12,", are skipped. Zero
                                 // and negative IDs are dropped, so "5,0,-3" gives [5]. Numbers is
                                 // cleared so the orders window takes the ID path only.
                                 parametryLiniiPolecen.OneOrderIDs = (from x in inputItems
-                                                                          select Convert.ToInt32(x) into x
+                                                                          select ParseOrderId(x) into x
                                                                           where x > 0
                                                                           select x).ToList<int>();
                             }
@@ -309,7 +309,7 @@ Poproszę popraw to w programie Wapro2Sklep przechodząc do Formy dostaw / płat
                             {
                                 parametryLiniiPolecen.Numbers = new List<string>();
                                 parametryLiniiPolecen.OneOrderIDs = (from x in inputItems
-                                                                          select Convert.ToInt32(x) into x
+                                                                          select ParseOrderId(x) into x
                                                                           where x > 0
                                                                           select x).ToList<int>();
                             }
@@ -339,6 +339,12 @@ Poproszę popraw to w programie Wapro2Sklep przechodząc do Formy dostaw / płat
                     }
                 }
             }
+        }
+
+        private static int ParseOrderId(string value)
+        {
+            int id;
+            return int.TryParse(value, out id) ? id : 0;
         }
 
         private void kategoriaToolStripMenuItem_Click(object sender, EventArgs e)

@@ -60,11 +60,10 @@ namespace wapro2sklep
 
             bool isEncrypt = false;
             // This must be a separate pass because decryption runs only after every login value
-            // has been read. Contains matches "-e" anywhere in an argument, so any argument
-            // holding that text turns decryption on.
+            // has been read. Only an argument that starts with "-e" turns decryption on.
             foreach (string item in arg)
             {
-                if (item.Contains("-e"))
+                if (item.StartsWith("-e", StringComparison.Ordinal))
                 {
                     isEncrypt = true;
                 }

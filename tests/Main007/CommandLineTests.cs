@@ -148,5 +148,13 @@ namespace wapro2sklep.tests.Main007
             Assert.False(P.Exit);
             Assert.Equal(P.Polecenia.Produkty, P.Polecenie);
         }
+
+        [Fact]
+        public void ADatabaseNameHoldingHyphenELogsInWithItsPlainValues()
+        {
+            Start("-i:=127.0.0.1," + sql.Port, "-m:=Firma-eu", "-a:=False");
+
+            Assert.True(Form1.IsConnection);
+        }
     }
 }

@@ -61,9 +61,6 @@ namespace wapro2sklep{
                         // For example, minutes = 30 keeps only entries dated within the last half
                         // hour.
                         DateTime rDate = DateTime.Now.AddMinutes(-1 * minutes);
-                        // Runs after the order bulk update, so entries just closed there are
-                        // excluded; grouping yields each OrderID once.
-                        queues = context.Queues.Where(x => x.Setting == ustawienieId && x.Block == false && x.DocType == typeDoc && x.State == state && x.Date > rDate && (x.Ended == null || x.Ended == false)).GroupBy(x => x.OrderID.Value).Select(x => x.Key).ToList();
                         if (queueUpdateDoc.Count > 0) {
                             List<queue> update = new List<queue>();
                             foreach (var item in queueUpdateDoc) {
@@ -73,6 +70,10 @@ namespace wapro2sklep{
                             }
                             context.BulkUpdate(update);
                         }
+                        // Runs after both bulk updates, so entries just closed there are
+                        // excluded; grouping yields each OrderID once.
+                        queues = context.Queues.Where(x => x.Setting == ustawienieId && x.Block == false && x.DocType == typeDoc && x.State == state && x.Date > rDate && (x.Ended == null || x.Ended == false)).GroupBy(x => x.OrderID.Value).Select(x => x.Key).ToList();
+                        scope.Complete();
                     }
                     // ReadUncommitted lets the processing check also see rows other writers have
                     // not committed yet.

@@ -50,12 +50,14 @@ namespace wapro2sklep
                                 join z in context.zamowienia.Where(x => x.lz_Sklep == data.IdUstawienia
                                     && x.lz_Data > rDate) on r.ZwSklep equals z.lz_Sklep.ToString()
                                 select new BSWDoc() { documentID = r.documentID })
+                                .GroupBy(d => d.documentID).Select(g => g.First())
                                 .ToList();
                     else if (data.typeDoc == 2 || data.typeDoc == 3)
                         rret = (from r in input
                                 join z in context.Documents.Where(x => x.doc_SklepId == data.IdUstawienia
                                     && x.dok_Date > rDate) on r.ZwSklep equals z.doc_SklepId.ToString()
                                 select new BSWDoc() { documentID = r.documentID })
+                                .GroupBy(d => d.documentID).Select(g => g.First())
                                 .ToList();
 
 

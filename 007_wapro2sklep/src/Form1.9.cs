@@ -110,6 +110,7 @@ namespace wapro2sklep
                     zgodaNaInstalacje = true;
 
                     Close();
+                    return;
                 }
 
                 if (!parametryLiniiPolecen.Exit && nowaInstalacja && MessageBox.Show(this, "Wykryto nowa instalację. Czy chcescie zaimportować klientów, faktury i zamówienia w serwisie?", "Nowa instalcja", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -117,6 +118,7 @@ namespace wapro2sklep
                     zgodaNaInstalacje = true;
 
                     Close();
+                    return;
                 }
                 else if (!parametryLiniiPolecen.Exit)
                 {
@@ -413,7 +415,7 @@ namespace wapro2sklep
                     {
                         foreach (var str in SQL)
                         {
-                            if (!string.IsNullOrWhiteSpace(str))
+                            if (!string.IsNullOrWhiteSpace(str) && !str.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase))
                             {
                                 sql = str;
                                 dbEntities.Database.CommandTimeout = 180;

@@ -106,6 +106,15 @@ namespace wapro2sklep.tests.Main007
         }
 
         [Fact]
+        public void ProductTaskOfTheSchedulerWithAnEncodedConnectionKeepsItsSwitches()
+        {
+            Start(Login().Concat(SchedulerArgs(sql, "rBProducts", "rBUpdateIncremential", "cBEncodeSQLConn")).ToArray());
+
+            Assert.True(P.Exit);
+            Assert.Equal(P.Metody.Przyrostowa, P.Metoda);
+        }
+
+        [Fact]
         public void OrderUpdateTaskOfTheSchedulerStartsTheOrderUpdateOverItsDaysInItsMode()
         {
             Start(Login().Concat(SchedulerArgs(sql, "rBOrders", "cBUpdateOrders", "cBUpdateOrdersOnlyFlag")).ToArray());

@@ -137,9 +137,8 @@ namespace wapro2sklep.Formatki.Harmonogram
             }
             else if (!cBAddSQLConn.Checked && configParameters.IsWindowsAuthentication)
             {
-                // Here only the database name fills {0} as Data Source; the server argument is
-                // passed but unused by the format, and no Initial Catalog is written.
-                parametry += String.Format(" -cstr=\"Data Source={0};Integrated Security=SSPI\"", dataBaseName, configParameters.Server);
+                // The server fills Data Source and the database name fills Initial Catalog.
+                parametry += String.Format(" -cstr=\"Data Source={1};Initial Catalog={0};Integrated Security=SSPI\"", dataBaseName, configParameters.Server);
             }
 
             if (cBEncodeSQLConn.Checked)
@@ -150,17 +149,16 @@ namespace wapro2sklep.Formatki.Harmonogram
                 // followed by ';'.
                 parametry = parametry.Replace("User ID=" + CryptoDES.Decrypt(configParameters.UserName, KluczSzyfrowania) + ";", "User ID=" + configParameters.UserName + ";");
                 parametry = parametry.Replace("Password=" + CryptoDES.Decrypt(configParameters.Password, KluczSzyfrowania) + ";", "Password=" + configParameters.Password + ";");
-                // Matches on DatabaseName, but the string was built with dataBaseName, which is
-                // SecondDatabaseName when that is set; in that case the text "Catalog=...;" built
-                // above is not found and the catalog stays unencrypted.
-                parametry = parametry.Replace("Catalog=" + configParameters.DatabaseName + ";", "Catalog=" + CryptoDES.Encrypt(dataBaseName, KluczSzyfrowania) + ";");
+                // Matches on dataBaseName, which is the name the string was built with
+                // (SecondDatabaseName when that is set).
+                parametry = parametry.Replace("Catalog=" + dataBaseName + ";", "Catalog=" + CryptoDES.Encrypt(dataBaseName, KluczSzyfrowania) + ";");
                 // Only matches when "Source=<server>;" ends with ';'. The Windows-authentication
                 // strings put Data Source before other keys, so this depends on which branch above
                 // built the string.
                 parametry = parametry.Replace("Source=" + configParameters.Server + ";", "Source=" + CryptoDES.Encrypt(configParameters.Server, KluczSzyfrowania) + ";");
-                // Appends a closing quote and -b after the encoding replacements; -b is added
+                // Appends -b after the encoding replacements; -b is added
                 // whenever the encode box is checked, even if no -cstr was added above.
-                parametry += "\" -b";
+                parametry += " -b";
             }
             configParameters = null;
 

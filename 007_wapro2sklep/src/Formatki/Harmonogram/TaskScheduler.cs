@@ -222,7 +222,7 @@ namespace wapro2sklep.Formatki.Harmonogram
         /// </summary>
         private void bWload_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            cBTimeUnit.SelectedText = Strings.DzienArray;
+            cBTimeUnit.Invoke((MethodInvoker)(() => cBTimeUnit.SelectedText = Strings.DzienArray));
         }
 
         /// <summary>

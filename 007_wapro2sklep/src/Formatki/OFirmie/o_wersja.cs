@@ -34,10 +34,10 @@ namespace wapro2sklep.Formatki.OFirmie
             txtMsSQL.Text = GetMsSQLversion();
             lblDataWebserwisInstalacja.Text = GetWebserviceDateInstallation();
             lblDataWebserwisInstalacja.Text = GetWebserviceDateInstallation();
-            lblCompLevelTextW2S.Text = GetSQLVersion("emo").FirstOrDefault().Name;
+            lblCompLevelTextW2S.Text = GetSQLVersion("emo").FirstOrDefault()?.Name;
             // Keep this call after line 41: each successful GetSQLVersion overwrites the field
             // result, and the size checks at lines 49–50 read it.
-            lblCompLevelTextERP.Text = GetSQLVersion(erpDatabase).FirstOrDefault().Name;
+            lblCompLevelTextERP.Text = GetSQLVersion(erpDatabase).FirstOrDefault()?.Name;
             // The link covers characters 0–40 of the label text and carries Form1.domena as
             // LinkData, which the click handler passes to Process.Start.
             linkLabel1.Links.Add(0, 40, Form1.domena);
@@ -49,8 +49,8 @@ namespace wapro2sklep.Formatki.OFirmie
             // At this point the field result holds the rows from the last GetSQLVersion call (the
             // ERP database, line 42), so the compatibility level passed here is the ERP
             // database's, not the emo database's.
-            SprawdzLimitSqlExpressDlaBazy(this.SQLProductEdition, result.FirstOrDefault().Value.ToString(), "emo", txtRozmiarBazyEMO.Text, true);
-            SprawdzLimitSqlExpressDlaBazy(this.SQLProductEdition, result.FirstOrDefault().Value.ToString(), Form1.GetERPDatabase(), txtRozmiarBazyWapro.Text, false);
+            SprawdzLimitSqlExpressDlaBazy(this.SQLProductEdition, result.FirstOrDefault()?.Value.ToString(), "emo", txtRozmiarBazyEMO.Text, true);
+            SprawdzLimitSqlExpressDlaBazy(this.SQLProductEdition, result.FirstOrDefault()?.Value.ToString(), Form1.GetERPDatabase(), txtRozmiarBazyWapro.Text, false);
         }
 
         /// <summary>
@@ -62,16 +62,17 @@ namespace wapro2sklep.Formatki.OFirmie
             if (string.IsNullOrWhiteSpace(text))
                 return 0;
 
-            text = text.Replace("MB", "").Replace("GB", "GB").Trim();
+            bool isMB = text.Contains("MB");
+            text = text.Replace("MB", "").Replace("GB", "").Replace(',', '.').Trim();
 
-            // The invariant culture makes '.' the decimal separator regardless of the Windows
-            // regional settings, e.g. "9.35 MB" gives 9.35.
+            // A decimal comma of the current culture is turned into '.' above, and the invariant
+            // culture reads '.' as the decimal separator, e.g. "9,35" and "9.35" give 9.35.
             double.TryParse(text,
                 System.Globalization.NumberStyles.Any,
                 System.Globalization.CultureInfo.InvariantCulture,
                 out double value);
 
-            return value;
+            return isMB ? value / 1024.0 : value;
         }
 
         /// <summary>

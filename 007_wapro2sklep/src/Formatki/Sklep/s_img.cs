@@ -268,11 +268,11 @@ namespace wapro2sklep.Formatki.Sklep
             chkDelete.Checked = uObrazki.Delete;
             chkAktualizuj.Checked = uObrazki.Aktualizuj;
 
-            // All three lists share the same ImagesType source, and each Format is matched to
-            // stored settings by Id.
+            // Max and Min are bound to their own copies of ImagesType, so the three lists keep
+            // separate selections, and each Format is matched to stored settings by Id.
             this.cbImgAvg.DataSource =  bralaVik.Rejestry.Helpers.Obrazki.ImagesType;
-            this.cbImgMax.DataSource = bralaVik.Rejestry.Helpers.Obrazki.ImagesType;
-            this.cbImgMin.DataSource = bralaVik.Rejestry.Helpers.Obrazki.ImagesType;
+            this.cbImgMax.DataSource = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.ToList<bralaVik.Rejestry.Helpers.Obrazki.Format>();
+            this.cbImgMin.DataSource = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.ToList<bralaVik.Rejestry.Helpers.Obrazki.Format>();
             
             this.cbImgMin.DataMember = "Id";
             this.cbImgMax.DataMember = "Id";

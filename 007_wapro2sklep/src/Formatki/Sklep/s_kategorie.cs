@@ -201,6 +201,7 @@ namespace wapro2sklep.Formatki.Sklep
                 this.butPrzerwa.Enabled = true;
                 this.butExport.Enabled = false;
 
+                this.errMsg = string.Empty;
                 this.bWexport.RunWorkerAsync();
             }
             else
@@ -445,9 +446,14 @@ namespace wapro2sklep.Formatki.Sklep
                 this.tSSLabel.Text = "Przerwano!";
                 this.tSPBar.Value = 0;
             }
+            else if (e.Error != null)
+            {
+                MessageBox.Show(this, "Nie udało się wys\u0142ać danych!" + System.Environment.NewLine + e.Error.Message, "Bład!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.tSSLabel.Text = "";
+            }
             else if (this.errMsg != string.Empty)
             {
-                // errMsg is never cleared between runs, so a previous error can reappear here.
+                // errMsg is cleared when an export starts, so only this run's error appears here.
                 MessageBox.Show(this, "Nie udało się wys\u0142ać danych!" + System.Environment.NewLine + this.errMsg, "Bład!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.tSSLabel.Text = "";
             }

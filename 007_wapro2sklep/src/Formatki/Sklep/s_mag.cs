@@ -194,6 +194,7 @@ namespace wapro2sklep.Formatki.Sklep
               if (magazynyKolejnosc != null)
                 magazynyKolejnosc.mag_NazwaMagazynu = zmieniony.mag_NazwaMagazynu.Length <= (int) byte.MaxValue ? zmieniony.mag_NazwaMagazynu : zmieniony.mag_NazwaMagazynu.Substring(0, (int) byte.MaxValue);
             }
+            emow2s.SaveChanges();
           }
           // Reread after the insert so the grid shows every warehouse for this shop, including the
           // new rows.

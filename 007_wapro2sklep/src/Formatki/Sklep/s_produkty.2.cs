@@ -216,7 +216,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 {
                                     if (!aktBezCenyZakupu && c.CenaZakup > 0)
                                     {
-                                        var zakupBrutto = c.CenaZakup * ((Convert.ToDecimal("1.00") + c.StawkaVAT) / 100);
+                                        var zakupBrutto = c.CenaZakup * (1.00m + c.StawkaVAT / 100m);
                                         lBulkCenyZakupu.Add(new ARTYKUL()
                                         {
                                             ID_ARTYKULU = produktID,
@@ -237,7 +237,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     }
                                     if (zNetto == 0 && zBrutto > 0)
                                     {
-                                        zNetto = zBrutto / ((Convert.ToDecimal("1,00") + c.StawkaVAT) / 100);
+                                        zNetto = zBrutto / (1.00m + c.StawkaVAT / 100m);
                                     }
                                     Boolean cenaPoprawna = false;
                                     if (zNetto > 0 && zBrutto > 0)
@@ -261,6 +261,14 @@ namespace wapro2sklep.Formatki.Sklep
                                         else
                                         {
                                             var newCena = dcWapro.CENA_ARTYKULU.Max(C => C.ID_CENA_ARTYKULU) + 1;
+                                            if (lBulkInsertCenyDodatkowe.Count > 0)
+                                            {
+                                                var nastepnaCena = lBulkInsertCenyDodatkowe.Max(C => C.ID_CENA_ARTYKULU) + 1;
+                                                if (nastepnaCena > newCena)
+                                                {
+                                                    newCena = nastepnaCena;
+                                                }
+                                            }
                                             lBulkInsertCenyDodatkowe.Add(new CENA_ARTYKULU()
                                             {
                                                 ID_CENA_ARTYKULU = newCena,
@@ -459,7 +467,7 @@ namespace wapro2sklep.Formatki.Sklep
                                             emo_dbActive = smConn.Database;
                                             var dcEmow2s = new emow2s(Form1.GetConnStr(emo_db, 10));
                                             List<sklepy> lSklePy = dcEmow2s.sklepy.ToList();
-                                            foreach (var pr in products2)
+                                            foreach (var pr in new List<Produkty> { c })
                                             {
                                                 using (SqlTransaction smTran = smConn.BeginTransaction())
                                                 {
@@ -607,7 +615,10 @@ namespace wapro2sklep.Formatki.Sklep
                                                                             }
                                                                             else
                                                                             {
-                                                                                changePo = false;
+                                                                                if (evLog != null)
+                                                                                {
+                                                                                    evLog.WriteEntry(string.Format("Nie można ustawić kategori produktu {0}, błąd {1}", pr.Symbol, produkty.ErrMsg), EventType.Warning);
+                                                                                }
                                                                             }
                                                                         }
                                                                     }
@@ -1063,7 +1074,7 @@ namespace wapro2sklep.Formatki.Sklep
                 if (((!uProdukty.DodajAktualizujOpisyAlternatywne && lBulkUpdateOpisyW2S.Count > 0)))
                 {
                     query = "Opisy-1";
-                    dcEmo.BulkInsert(lBulkUpdateOpisyW2S, e => e.ColumnPrimaryKeyExpression = opis => new { opis.o_Id });
+                    dcEmo.BulkUpdate(lBulkUpdateOpisyW2S, e => e.ColumnPrimaryKeyExpression = opis => new { opis.o_Id });
                     lBulkUpdateOpisyW2S = new List<opis>();
                 }
                 if ((!uProdukty.DodajAktualizujOpisyAlternatywne && lBulkInsertOpisyW2S.Count > 0))
@@ -1142,11 +1153,11 @@ namespace wapro2sklep.Formatki.Sklep
                 if (lBulkInsertCenyDodatkowe.Count > 0)
                 {
                     query = "InsertCenyDodatk";
-                    dcWapro.BulkUpdate(lBulkInsertCenyDodatkowe, e =>
+                    dcWapro.BulkInsert(lBulkInsertCenyDodatkowe, e =>
                     {
                         e.ColumnPrimaryKeyExpression = dcWapro => new { dcWapro.ID_CENA_ARTYKULU, dcWapro.ID_ARTYKULU };
                     });
-                    lBulkUpdateCenyDodatkowe = new List<CENA_ARTYKULU>();
+                    lBulkInsertCenyDodatkowe = new List<CENA_ARTYKULU>();
                 }
                 if ((uProdukty.DodajAktualizujOpisyAlternatywne && lBulkQuery.Count > 0))
                 {

@@ -69,7 +69,7 @@ namespace wapro2sklep.Formatki.Sklep
                 // The serializer is always built for Raport, so pObject has to be a Raport; any
                 // other type throws and the method returns null.
                 System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(Raport));
-                System.Xml.XmlTextWriter xmlTextWriter = new System.Xml.XmlTextWriter(memoryStream, System.Text.Encoding.UTF8);
+                System.Xml.XmlTextWriter xmlTextWriter = new System.Xml.XmlTextWriter(memoryStream, new System.Text.UTF8Encoding(false));
                 xs.Serialize(xmlTextWriter, pObject);
                 // The writer's base stream is the memoryStream created above; the XML written so
                 // far is read from it.
@@ -131,6 +131,7 @@ namespace wapro2sklep.Formatki.Sklep
                 grafika.InterpolationMode = InterpolationMode.High;
                 Rectangle obszar = new Rectangle(0, 0, rozmiar[0], rozmiar[1]);
                 grafika.DrawImage(obraz, obszar, 0, 0, obraz.Width, obraz.Height, GraphicsUnit.Pixel);
+                odpowiedz.Close();
                 // The thumbnail is written to _tmpPath and read back, so the bytes returned are
                 // JPEG-encoded and the file stays on disk.
                 miniatura.Save(_tmpPath, ImageFormat.Jpeg);
@@ -176,7 +177,7 @@ namespace wapro2sklep.Formatki.Sklep
                         grafika.CompositingQuality = CompositingQuality.HighQuality;
                         grafika.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         grafika.DrawImage(image: zrodlo, destRect: new Rectangle(0, 0, rozmiar[0], rozmiar[1]), srcRect: new Rectangle(0, 0, zrodlo.Width, zrodlo.Height), srcUnit: GraphicsUnit.Pixel);
-                        string plikWebp = System.IO.Path.ChangeExtension(_plik, "webp");
+                        string plikWebp = _plik + ".webp";
                         // Saved at quality 90 next to the source with a .webp extension; this
                         // overwrites an existing file of that name, and the file is deleted after
                         // reading.

@@ -194,7 +194,8 @@ namespace wapro2sklep.Formatki.Sklep
                     if (symbol.Length >= 20)
                     {
                         int start = symbol.Length;
-                        int.TryParse(symbol.Substring(0, (start - 1)), out nr);
+                        int.TryParse(symbol.Substring(start - 1), out nr);
+                        nr = (nr + 1) % 10;
                         symbol = symbol.Substring(0, (start - 1)) + nr.ToString();
                     }
                     else
@@ -242,8 +243,6 @@ namespace wapro2sklep.Formatki.Sklep
             prod.Tw_IdCenyDom = poziomCeny;
             prod.Tw_Wyroznki = ExtTw;
             prod.Tw_ProducentNazwa = dr.Producent;
-
-            prod.Tw_IdCenyDom = idGrupy;
 
             decimal masa = dr.Waga;
             prod.Tw_masa = masa;

@@ -31,7 +31,7 @@ namespace wapro2sklep.Formatki.Sklep
         #region "zaznaczanie produktów"
 
         /// <summary>
-        /// Runs on a worker thread while it writes grid cells directly. It sets the Eksport flag on
+        /// Runs on a worker thread; grid cells are read and written on the UI thread. It sets the Eksport flag on
         /// the selected rows only, to true or false depending on the argument.
         /// </summary>
         private void bwZaznaczRekordy_DoWork(object sender, DoWorkEventArgs e)
@@ -58,9 +58,9 @@ namespace wapro2sklep.Formatki.Sklep
             // The argument is always a bool, so a is never left null.
             if (a != null)
             {
-                foreach (GridViewRowInfo r in dgProdukty.SelectedRows)
+                foreach (GridViewRowInfo r in (GridViewRowInfo[])dgProdukty.Invoke((Func<GridViewRowInfo[]>)(() => dgProdukty.SelectedRows.ToArray())))
                 {
-                    r.Cells["Eksport"].Value = a;
+                    dgProdukty.Invoke((MethodInvoker)(() => r.Cells["Eksport"].Value = a));
 
                     bwZaznaczRekordy.ReportProgress(value, string.Format("e_trwa_zaznaczanie".Tlumacz(), sss, value, count));
                     value++;
@@ -280,6 +280,7 @@ namespace wapro2sklep.Formatki.Sklep
         {
             try
             {
+                trans.Save("ZmienCenyProduktu");
                 Produkt p = new Produkt();
                 decimal vat = sys.znajdzVAT(dr.StawkaVAT, Conn, trans);
                 int idtowar = sys.znajdzTowar(symbolProduktu, dr.Symbol, idMagazynu, Conn, trans, false);
@@ -304,6 +305,7 @@ namespace wapro2sklep.Formatki.Sklep
             }
             catch (Exception)
             {
+                trans?.Rollback("ZmienCenyProduktu");
             }
         }
 

@@ -414,6 +414,7 @@ public partial class s_produkty : RadForm
 
     private void butExport_Click(object sender, EventArgs e)
     {
+        if (bWexport.IsBusy) return;
         radWaitingBar1.AssociatedControl = panel;
         radWaitingBar1.Text = "Przenoszenie produktów do sklepu …";
         radWaitingBar1.StartWaiting();

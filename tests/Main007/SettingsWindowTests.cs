@@ -38,14 +38,14 @@ namespace wapro2sklep.tests.Main007
         static T Control<T>(s_ustawienia form, string name) =>
             (T)typeof(s_ustawienia).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
-        // Runs the window's message loop until done() holds; a message box it shows is noted and answered Yes.
-        void Pump(Func<bool> done)
+        // Runs the window's message loop until done() holds; a message box it shows is noted and answered Yes (or as given).
+        void Pump(Func<bool> done, DialogResult answer = DialogResult.Yes)
         {
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(box.Text); box.DialogResult = DialogResult.Yes; }
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(box.Text); box.DialogResult = answer; }
                 };
                 timer.Start();
                 var watch = Stopwatch.StartNew();
@@ -163,6 +163,26 @@ namespace wapro2sklep.tests.Main007
                 Assert.Equal("8", ((wapro2sklep.model.tax_map)map.Rows[0].DataBoundItem).tax_NewVatId);
                 // The grid can still show each cell of the row once the loading and saving contexts are gone.
                 foreach (var column in map.Columns) Assert.Null(Record.Exception(() => map.Rows[0].Cells[column.Name].Value));
+            }
+        }
+
+        // "Dodaj Nowe Ustawienia" (the settings list's menu): the new-setting dialog left with "Anuluj" adds nothing, so
+        // the window stays open and the main window's title keeps the current setting.
+        [Fact]
+        public void CancellingTheNewSettingDialogLeavesTheWindowAndTitleAsTheyWere()
+        {
+            using (var parent = new Form { IsMdiContainer = true, Text = "Wapro2Sklep - Sklep 1 - Firma" })
+            using (var form = Open(Stored()))
+            {
+                form.MdiParent = parent;
+                messages.Clear();
+                var item = Control<ToolStripMenuItem>(form, "dodajNoweUstawieniaToolStripMenuItem");
+                form.BeginInvoke(new Action(item.PerformClick));
+                Pump(() => messages.Count >= 1, DialogResult.Cancel);
+
+                Assert.Equal(new[] { "Nowe ustawienie" }, messages);
+                Assert.Equal("Wapro2Sklep - Sklep 1 - Firma", parent.Text);
+                Assert.False(form.IsDisposed);
             }
         }
 

@@ -171,7 +171,8 @@ namespace wapro2sklep.Formatki.Sklep
         private void dodajNoweUstawieniaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             sklep_ust ust = new sklep_ust(Form1.GetConnStr(10), Form1.GetConnStr("", 10));
-            ust.ShowDialog();
+            if (ust.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
             // The parent title is split on '-', and okno[2] is read, so the title must have at
             // least two '-' characters or indexing throws. Index 0 is trimmed and kept, index 2 is
             // kept untrimmed, and index 1 is replaced.

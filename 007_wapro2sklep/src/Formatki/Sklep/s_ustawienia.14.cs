@@ -117,7 +117,7 @@ namespace wapro2sklep.Formatki.Sklep
                 lFiltrProducerItems = emow2s.Database.SqlQuery<Filtr>(query, new SqlParameter("@sklep", IdUstawienia), new SqlParameter("@firma", FirmaId)).ToList();
 
                 query = String.Format(sql,
-                    "select f.fl_Filtr, f.fl_Firma, f.fl_Sklep, d.dostnazwa as Nazwa, f.fl_Typ, false as fl_Flag from [[dost] d left outer join Filtr f on f.fl_Filtr=d.nrdost",
+                    "select f.fl_Filtr, f.fl_Firma, f.fl_Sklep, d.dostnazwa as Nazwa, f.fl_Typ, false as fl_Flag from [dost] d left outer join Filtr f on f.fl_Filtr=d.nrdost",
                     "@sklep",
                     "@firma",
                     2

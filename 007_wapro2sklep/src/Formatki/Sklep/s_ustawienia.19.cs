@@ -81,7 +81,7 @@ namespace wapro2sklep.Formatki.Sklep
                             {
                                 // When the action is not Remove, an existing payment is updated
                                 // from the row. A null payment_Name value throws here, and the
-                                // catch below swallows it.
+                                // catch below logs or shows it.
                                 if (entry != null)
                                 {
                                     entry.payment_Name = row.Cells["payment_Name"].Value.ToString();
@@ -115,10 +115,12 @@ namespace wapro2sklep.Formatki.Sklep
                 }
                 catch (Exception ex)
                 {
-                    // Errors are written to the event log only when evLog is set. Otherwise the
-                    // failure is silent and the grid keeps values that were not saved.
+                    // Errors are written to the event log when evLog is set. Otherwise the
+                    // error is shown to the user.
                     if (evLog != null)
                         evLog.WriteEntry("Błąd : " + ex.Message, EventLogEntryType.Error);
+                    else
+                        MessageBox.Show(this, "Błąd : " + ex.Message, "Wapro],Sklep", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -174,13 +176,14 @@ namespace wapro2sklep.Formatki.Sklep
                                 }
                                 else
                                 {
-                                    // An update changes only the paid flag and the shop status.
-                                    // Edits to the program status or type in an existing row are
-                                    // not saved.
+                                    // An update saves the paid flag, the shop status, the program
+                                    // status and the type.
                                     if (entry != null)
                                     {
                                         entry.status_Zaplacone = zaplacone;
                                         entry.statm_StatusSklep = ssklep;
+                                        entry.statm_StatusProgram = sprogram;
+                                        entry.statm_Typ = typ;
                                         conn.SaveChanges();
                                     }
                                     else

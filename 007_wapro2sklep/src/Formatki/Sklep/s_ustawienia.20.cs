@@ -27,7 +27,7 @@ void dGVuwagi_RowsChanged(Object sender, Telerik.WinControls.UI.GridViewCollecti
             if (newRow != null) {
                 using (emow2s connWapro2sklep = new emow2s(ConnEmoStr)) {
                     int id = (int)newRow.Cells["Id"].Value;
-                    int order = (int)newRow.Cells["Kolejnosc"].Value;
+                    int order = newRow.Cells["Kolejnosc"].Value == null ? 0 : (int)newRow.Cells["Kolejnosc"].Value;
                     uwagi oldUwagi = connWapro2sklep.uwagi.Where(q => (q.u_Id == id) && (q.u_Sklep == IdUstawienia)).FirstOrDefault();
                     // A different note of this shop that already uses the requested order means a
                     // clash. The two notes then swap places, so every order stays unique within

@@ -137,8 +137,7 @@ namespace wapro2sklep.Formatki.Sklep
         /// <summary>
         /// Keeps PaymentMaps in step with the grid. A Remove deletes the record, a known pmap_Id
         /// updates it, and an unknown one inserts a new record tied to IdUstawienia. Only the first
-        /// changed row is handled, and every exception is swallowed, so a failed save leaves no
-        /// trace.
+        /// changed row is handled, and any exception is shown to the user in an error box.
         /// </summary>
         private void dgvPlatnosciSubiekta_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
         {
@@ -153,7 +152,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                         using (var db = new emow2s(ConnEmoStr))
                         {
-                            // The cast throws on an empty pmap_Id, and the catch below hides it. A
+                            // The cast throws on an empty pmap_Id, and the catch below reports it. A
                             // brand-new row therefore has to carry some non-null id for the insert
                             // branch to run.
                             var id = (int)rowView.Cells["pmap_Id"].Value;
@@ -214,7 +213,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 db.SaveChanges();
 
                             }
-                            else
+                            else if (e.Action != NotifyCollectionChangedAction.Remove)
                             {
                                 // The field defaults here must stay the same as in the update
                                 // branch above, or a row would save differently depending on
@@ -276,9 +275,10 @@ namespace wapro2sklep.Formatki.Sklep
 
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(this, "Błąd: " + ex.Message, "Błąd",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }

@@ -147,8 +147,8 @@ namespace wapro2sklep.Formatki.Sklep
                         bool bAktywna = false;
                         bool bAtrubut = false;
                         int.TryParse(wiersz.Cells["tb_Id"].Value.ToString(), out tabela);
-                        bool.TryParse(wiersz.Cells["Atrybut"].Value.ToString(), out bAktywna);
-                        bool.TryParse(wiersz.Cells["Aktywna"].Value.ToString(), out bAtrubut);
+                        bool.TryParse(wiersz.Cells["Aktywna"].Value.ToString(), out bAktywna);
+                        bool.TryParse(wiersz.Cells["Atrybut"].Value.ToString(), out bAtrubut);
 
                         ZmianaCechy(tabela, bAktywna, bAtrubut);
                     }

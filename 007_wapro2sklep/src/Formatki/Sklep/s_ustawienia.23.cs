@@ -144,7 +144,7 @@ namespace wapro2sklep.Formatki.Sklep
                         // name, and SELECT INTO fails if a table of that name already exists, so
                         // the restore stops before anything is merged.
                         db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, $"SELECT * INTO " +
-                                                                                               $"{db.Database.Connection.Database}.dbo.{Nazwisko} FROM " +
+                                                                                               $"[{db.Database.Connection.Database}].dbo.[{Nazwisko}] FROM " +
                                                                                                $"vppx_Config_Data_WWW2_JSON" , new object[] { });
 
                         // The restore below runs only once this backup statement has returned
@@ -164,12 +164,11 @@ namespace wapro2sklep.Formatki.Sklep
                             // ends the handler in the catch before any merge.
                             List<ZaznaczoneOpcje> objekty =
                                 JsonConvert.DeserializeObject<List<ZaznaczoneOpcje>>(File.ReadAllText(textBox.Text));
-                            // The list starts with every entry whose name holds "PaymentSettings"
-                            // before any question is asked, and a Yes to the payment question adds
-                            // those same entries again, because "PaymentSettings" also contains
-                            // "PaymentSetting". Groups are never de-duplicated, so an entry
-                            // matching several chosen words appears once per match.
-                            List<ZaznaczoneOpcje> _lista = objekty.Where(w => w.Nazwa.Contains("PaymentSettings")).ToList();
+                            // The list starts empty, and a Yes to the payment question adds every
+                            // entry whose name holds "PaymentSetting". Groups are never
+                            // de-duplicated, so an entry matching several chosen words appears
+                            // once per match.
+                            List<ZaznaczoneOpcje> _lista = new List<ZaznaczoneOpcje>();
                             if (MessageBox.Show("Przywrócić ustawienia dla metod płatności?", "Pytanie", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
                                 _lista.AddRange(objekty.Where(w => w.Nazwa.Contains("PaymentSetting")).ToList());
@@ -229,25 +228,24 @@ namespace wapro2sklep.Formatki.Sklep
                             var lisst = _lista;
 
 
-                            // A left join against the target shop's rows: for each chosen entry
-                            // from the file it yields the matching saved row, or null when that
-                            // shop has no row with the same path and name. The file's Wartosc is
-                            // never read here, so what is merged is the target's current rows, not
-                            // the values from the file.
+                            // A join against the target shop's rows: for each chosen entry from
+                            // the file it yields the matching saved row; entries for which that
+                            // shop has no row with the same path and name are skipped. The file's
+                            // Wartosc is written into each found row before the merge.
                             var data = from x in lisst
                                        join O in db.sklepy_ustawienia.Where(w => w.su_Sklep == shopID)
                                        on new { Sciezka = x.Sciezka, Nazwa = x.Nazwa } equals new { Sciezka = O.su_Path, Nazwa = O.su_Name }
                                        into joinData
-                                       from r in joinData.DefaultIfEmpty()
-                                       select r;
+                                       from r in joinData
+                                       select new { r, x.Wartosc };
 
                             var toUpdate = data.ToList();
+                            toUpdate.ForEach(u => u.r.su_Value = u.Wartosc);
 
-                            // Rows go in keyed on su_Path alone, so su_Name and su_Sklep take no
-                            // part in matching; two rows with the same path are treated as one.
-                            db.BulkMerge(toUpdate,
+                            // Rows go in keyed on su_Sklep, su_Path and su_Name together.
+                            db.BulkMerge(toUpdate.Select(u => u.r).Distinct().ToList(),
                                 operation => operation.ColumnPrimaryKeyExpression =
-                                    x => new { x.su_Path });
+                                    x => new { x.su_Sklep, x.su_Path, x.su_Name });
                         }
                         MessageBox.Show(this,
                             "Żądana operacja została wykonana. Ponowny odczyt powinien zaktualizować wyświetlane dane.",

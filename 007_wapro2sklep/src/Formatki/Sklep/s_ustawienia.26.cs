@@ -16,7 +16,7 @@ namespace wapro2sklep.Formatki.Sklep
         /// <summary>
         /// Persists a change to the order-source grid straight to the database for the shop in
         /// IdUstawienia, opening a fresh context per event. Errors are caught and written to evLog
-        /// when one is set, and the grid row is left as it is.
+        /// when one is set, and the grid row is flagged with the error text.
         /// </summary>
         private void rGVSource_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
         {
@@ -114,6 +114,11 @@ namespace wapro2sklep.Formatki.Sklep
                     if (this.evLog != null)
                     {
                         this.evLog.WriteEntry($"Aktualizacja parametrów nie powiodła się:{ex.Message}", EventLogEntryType.Error);
+                    }
+                    GridViewDataRowInfo failedRow = e.NewItems[0] as GridViewDataRowInfo;
+                    if (failedRow != null)
+                    {
+                        failedRow.ErrorText = ex.Message;
                     }
                 }
             }

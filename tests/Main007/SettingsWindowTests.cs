@@ -186,6 +186,34 @@ namespace wapro2sklep.tests.Main007
             }
         }
 
+        // The B2B tab (ShowB2B, as choosing its database runs it): the price levels and warehouses read from that
+        // database fill their combos under their names.
+        [Fact]
+        public void TheB2BPriceAndWarehouseCombosShowTheListsLoadedFromTheB2BDatabase()
+        {
+            sql.Results = text =>
+            {
+                var t = new System.Data.DataTable();
+                t.Columns.Add("ID", typeof(int)); t.Columns.Add("NAME"); t.Columns.Add("REFERENCE", typeof(int));
+                if (text.Contains("pt_618435lvecitsirp")) t.Rows.Add(7, "Hurtowa", 7);
+                else if (text.Contains("FROM MAGAZYN")) t.Rows.Add(3, "Glowny", 3);
+                else return null;
+                return t;
+            };
+            var stored = Stored();
+            stored.MagazynB2B = 3;
+            using (var form = Open(stored))
+            {
+                form.ShowB2B("obvinia", true);
+
+                var prices = Control<ComboBox>(form, "cbCennikB2B");
+                var warehouses = Control<ComboBox>(form, "cbMagazynB2B");
+                Assert.Equal(new[] { "Hurtowa" }, prices.Items.Cast<object>().Select(prices.GetItemText));
+                Assert.Equal(new[] { "Glowny" }, warehouses.Items.Cast<object>().Select(warehouses.GetItemText));
+                Assert.Equal(3, warehouses.SelectedValue);
+            }
+        }
+
         // The printer test (the fiscal tab's button): the ERP's fiscal device list and the program's FiscalDevice row
         // come from the database; the Posnet printer answers on this machine at the row's host and channel.
         [Fact]

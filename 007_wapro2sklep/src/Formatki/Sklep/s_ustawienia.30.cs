@@ -49,20 +49,20 @@ namespace wapro2sklep.Formatki.Sklep {
 
         List<ListaDanych> lDanych=new List<ListaDanych>();
 
-        lDanych.Add(new ListaDanych { Kontrolka=cbCennikB2B,DataTable=string.Empty,lRecord=lCeny,DisplayMember="Nazwa",ValueMember="Id",SelectedValue=uProdukty.CennikB2B });
-        lDanych.Add(new ListaDanych { Kontrolka=cbMagazynB2B,DataTable=string.Empty,lRecord=lMagazyny,DisplayMember="Nazwa",ValueMember="Id",SelectedValue=uProdukty.MagazynB2B });
+        lDanych.Add(new ListaDanych { Kontrolka=cbCennikB2B,DataTable=string.Empty,lRecord=lCeny,DisplayMember="Name",ValueMember="Id",SelectedValue=uProdukty.CennikB2B });
+        lDanych.Add(new ListaDanych { Kontrolka=cbMagazynB2B,DataTable=string.Empty,lRecord=lMagazyny,DisplayMember="Name",ValueMember="Id",SelectedValue=uProdukty.MagazynB2B });
         lDanych.Add(new ListaDanych { Kontrolka=cbB2BPaymentReseller,DataTable="Formy_platnosci",DisplayMember="Nazwa",ValueMember="Id",SelectedValue=uProdukty.B2BPaymentReseller });
         lDanych.Add(new ListaDanych { Kontrolka=cbB2BPaymentCustomer,DataTable="FormyPlatnosci",DisplayMember="Nazwa",ValueMember="Id",SelectedValue=uProdukty.B2BPaymentCustomer });
 
         foreach(ListaDanych element in lDanych) {
           try {
-            // The price and warehouse entries have an empty DataTable name. If ExistsTable is
-            // false for that name, those combos are never bound here, and their lRecord lists go
-            // unused in this loop.
-            if(ExistsTable(element.DataTable)) {
+            // The price and warehouse entries have an empty DataTable name. When no table exists
+            // for that name, those combos are bound to their lRecord lists instead.
+            if(ExistsTable(element.DataTable) || element.lRecord!=null) {
+              object source=ExistsTable(element.DataTable) ? (object)DSA.Tables[element.DataTable].DefaultView : element.lRecord;
               if(element.Kontrolka is ComboBox) {
                 ComboBox cb=(ComboBox)element.Kontrolka;
-                BindingSource bs=new BindingSource(DSA.Tables[element.DataTable].DefaultView,null);
+                BindingSource bs=new BindingSource(source,null);
                 if(!string.IsNullOrEmpty(element.sort))
                   bs.Sort=element.sort;
 
@@ -75,7 +75,7 @@ namespace wapro2sklep.Formatki.Sklep {
                   cb.SelectedValue=element.SelectedValue;
               } else if(element.Kontrolka is RadCheckedDropDownList) {
                 RadCheckedDropDownList cb=(RadCheckedDropDownList)element.Kontrolka;
-                BindingSource bs=new BindingSource(DSA.Tables[element.DataTable].DefaultView,null);
+                BindingSource bs=new BindingSource(source,null);
                 if(!string.IsNullOrEmpty(element.sort))
                   bs.Sort=element.sort;
 

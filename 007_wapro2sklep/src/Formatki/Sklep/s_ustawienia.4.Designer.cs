@@ -137,7 +137,10 @@ namespace wapro2sklep.Formatki.Sklep
                     }
 
                     if (lStDelete.Count > 0)
+                    {
                         ctx.BulkDelete(lStDelete);
+                        lStatusesProgram = lStatusesProgram.Where(x => !lStDelete.Contains(x)).ToList();
+                    }
 
                     foreach (var stat in lStatusesProgram)
                     {

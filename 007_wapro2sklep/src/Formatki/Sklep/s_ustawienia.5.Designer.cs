@@ -153,6 +153,7 @@ namespace wapro2sklep.Formatki.Sklep
 
         private void butUsunCzasDostepnosci_Click(object sender, EventArgs e)
         {
+            if (bWUsunCzasRealizacji.IsBusy) return;
             this.usunRealizacje = removeTime.KonfiguracjaCzasuRealizacji;
             butUsunCzasRealizacji.Enabled = false;
             rWBMain.StartWaiting();

@@ -3,8 +3,8 @@ using System.Data.Entity;
 namespace wapro2sklep.model
 {
     /// <summary>
-    /// Runs a statement that SQL Server refuses inside a transaction (ALTER DATABASE, DROP
-    /// SERVER), as the version window and the linked servers' settings call it on
+    /// Runs a statement that SQL Server refuses inside a transaction (ALTER DATABASE,
+    /// sp_addlinkedserver), as the version window and the linked servers' settings call it on
     /// emow2s.Database.
     /// </summary>
     public static class DatabaseExtensions

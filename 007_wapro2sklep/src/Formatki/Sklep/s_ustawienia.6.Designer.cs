@@ -33,9 +33,8 @@ namespace wapro2sklep.Formatki.Sklep
                         {
                             if (e.Action == Telerik.WinControls.Data.NotifyCollectionChangedAction.Remove)
                             {
+                                context.Database.ExecuteSqlCommand(System.Data.Entity.TransactionalBehavior.DoNotEnsureTransaction, "EXEC sp_dropserver @server, 'droplogins';", new SqlParameter("@server", idLink));
                                 context.BulkDelete(context.linked_servers.Where(x => x.linked_Setting == IdUstawienia && x.linked_SQL == serverId));
-                                var sqlQuery = string.Format("DROP SERVER {0};", "[" + idLink.Replace("]", "]]") + "]");
-                                context.Database.ExecuteNonQuery(sqlQuery);
                             }
                         }
                     }

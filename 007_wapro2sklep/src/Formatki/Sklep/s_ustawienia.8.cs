@@ -280,7 +280,7 @@ namespace wapro2sklep.Formatki.Sklep
                     // Export is fixed to false in SQL and set afterwards from the saved settings;
                     // @id is filled from FirmaId.
                     string lSql = "Select ID_GRUPY,ID_FIRMY,NAZWA, cast(0 as bit) as [Export] FROM  STA_GRUPA_KONTRAHENT where ID_FIRMY = @id";
-                    City = db.Database.SqlQuery<grupy_kontrahentow>(lSql, FirmaId).ToList();
+                    City = db.Database.SqlQuery<grupy_kontrahentow>(lSql, new SqlParameter("@id", FirmaId)).ToList();
                     // ExportCustomersDiscount holds group ids each wrapped in brackets, e.g.
                     // "[3][12]", and the brackets stop id 1 from matching inside [12]. A null
                     // value throws, so no group is loaded.

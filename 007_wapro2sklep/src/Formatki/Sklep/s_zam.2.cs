@@ -695,6 +695,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                 }
                                             }
                                         }
+                                        linkedConnection.Dispose();
                                     }
                                 }
                             }
@@ -943,6 +944,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                     });
                                                 }
                                             }
+                                            databaseConnection.Close();
                                         }
                                     }
                                     else
@@ -952,6 +954,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // the whole order.
                                         noteOrder.Uwaga += global::System.Environment.NewLine + SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(91070705 >> 1 ^ 45326872);
                                     }
+                                    mainConnection.Close();
                                 }
                                 catch (global::System.Exception ex)
                                 {

@@ -156,5 +156,141 @@ namespace wapro2sklep.tests.Main007
                 }
             }
         }
+
+        [Fact]
+        public void AnOrderWithoutItsOwnDatabaseAfterOneWithItGoesIntoTheDefaultDatabase()
+        {
+            // Two WAPRO MAG databases answering alike: the stored login's (the default) and another one that
+            // the first order names as its own (dok.ConnString). The second order names none.
+            Func<string, DataTable> wapro = text =>
+            {
+                if (text.Contains("SELECT NUMER FROM ZAMOWIENIE"))
+                {
+                    var n = new DataTable();
+                    n.Columns.Add("NUMER", typeof(string));
+                    n.Rows.Add("ZO 900/2026");
+                    return n;
+                }
+                int value = text.Contains("FROM KONTRAHENT WHERE NAZWA") ? 77 : text.Contains("[ZAMOWIENIE]") && text.Contains("DESC") ? 900
+                    : text.Contains("[TYP_DOKUMENTU_MAGAZYNOWEGO]") ? 12 : 0;
+                if (value == 0) return null;
+                var t = new DataTable();
+                t.Columns.Add("value", typeof(int));
+                t.Rows.Add(value);
+                return t;
+            };
+            using (var shop = new Eksport004.LocalHttpServer(r => new Eksport004.LocalHttpServer.Answer { Body = "{}" }))
+            using (var sql = new TdsLoginServer { Results = wapro })
+            using (var other = new TdsLoginServer { Results = wapro })
+            using (new StoredLogin(sql))
+            using (var w = new s_zamWindow(sql.ConnStr))
+            {
+                Formatki.Sklep.s_zam_rap report = null;
+                try
+                {
+                    w.Form.uProdukty = new Produkty(sql.ConnStr, "Produkty", 1) { StatusPrzyjecia = 1, SubMagazyn = 1, PustyNipDetal = true, SymbolWymuszonegoKontrahenta = "DETAL" };
+                    w.Form.uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1) { typWebserwisu = "WooCommerce", Serwis = shop.Url, Login = "ck_demo", Pwd = "cs_demo" };
+                    var orders = new List<dok>();
+                    foreach (var (id, connString) in new[] { (501, other.ConnStr), (502, string.Empty) })
+                    {
+                        var order = new dok { Id = id, Numer = id.ToString(), Data = "2026-12-10", Waluta = "PLN", F_Nazwa = "Jan Kowalski", F_NIP = "", Suma = 135.30m, ConnString = connString };
+                        order.Linie.Add(new dok_line { ERP_ID = 5, Symbol = "KUB-1", Ilosc = 1, CenaNetto = 110m, CenaBrutto = 135.30m, VatS = "23", VatW = 0.23m });
+                        orders.Add(order);
+                        w.Form.showOrder.Add(new OrderViewModel { Id = id, Import = true, Number = id.ToString(), Customer = "Jan Kowalski" });
+                    }
+                    typeof(Formatki.Sklep.s_zam).GetField("lOrders", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w.Form, orders);
+
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close();
+                    };
+                    timer.Start();
+                    typeof(Formatki.Sklep.s_zam).GetMethod("butExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w.Form, new object[] { null, EventArgs.Empty });
+                    for (var end = DateTime.Now.AddSeconds(60); report == null && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    {
+                        Application.DoEvents();
+                        report = Application.OpenForms.OfType<Formatki.Sklep.s_zam_rap>().FirstOrDefault();
+                    }
+                    timer.Dispose();
+
+                    Assert.NotNull(report);
+                    Assert.Single(other.Requests, r => r.Contains("[RM_DodajZamowienie]"));
+                    Assert.Single(sql.Requests, r => r.Contains("[RM_DodajZamowienie]"));
+                }
+                finally
+                {
+                    report?.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void TwoOrdersNamingTheSameOwnDatabaseBothGoIntoIt()
+        {
+            // Two WAPRO MAG databases answering alike: the stored login's (the default) and another one that
+            // the first two orders name as their own (dok.ConnString). The third order names none.
+            Func<string, DataTable> wapro = text =>
+            {
+                if (text.Contains("SELECT NUMER FROM ZAMOWIENIE"))
+                {
+                    var n = new DataTable();
+                    n.Columns.Add("NUMER", typeof(string));
+                    n.Rows.Add("ZO 900/2026");
+                    return n;
+                }
+                int value = text.Contains("FROM KONTRAHENT WHERE NAZWA") ? 77 : text.Contains("[ZAMOWIENIE]") && text.Contains("DESC") ? 900
+                    : text.Contains("[TYP_DOKUMENTU_MAGAZYNOWEGO]") ? 12 : 0;
+                if (value == 0) return null;
+                var t = new DataTable();
+                t.Columns.Add("value", typeof(int));
+                t.Rows.Add(value);
+                return t;
+            };
+            using (var shop = new Eksport004.LocalHttpServer(r => new Eksport004.LocalHttpServer.Answer { Body = "{}" }))
+            using (var sql = new TdsLoginServer { Results = wapro })
+            using (var other = new TdsLoginServer { Results = wapro })
+            using (new StoredLogin(sql))
+            using (var w = new s_zamWindow(sql.ConnStr))
+            {
+                Formatki.Sklep.s_zam_rap report = null;
+                try
+                {
+                    w.Form.uProdukty = new Produkty(sql.ConnStr, "Produkty", 1) { StatusPrzyjecia = 1, SubMagazyn = 1, PustyNipDetal = true, SymbolWymuszonegoKontrahenta = "DETAL" };
+                    w.Form.uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1) { typWebserwisu = "WooCommerce", Serwis = shop.Url, Login = "ck_demo", Pwd = "cs_demo" };
+                    var orders = new List<dok>();
+                    foreach (var (id, connString) in new[] { (501, other.ConnStr), (502, other.ConnStr), (503, string.Empty) })
+                    {
+                        var order = new dok { Id = id, Numer = id.ToString(), Data = "2026-12-10", Waluta = "PLN", F_Nazwa = "Jan Kowalski", F_NIP = "", Suma = 135.30m, ConnString = connString };
+                        order.Linie.Add(new dok_line { ERP_ID = 5, Symbol = "KUB-1", Ilosc = 1, CenaNetto = 110m, CenaBrutto = 135.30m, VatS = "23", VatW = 0.23m });
+                        orders.Add(order);
+                        w.Form.showOrder.Add(new OrderViewModel { Id = id, Import = true, Number = id.ToString(), Customer = "Jan Kowalski" });
+                    }
+                    typeof(Formatki.Sklep.s_zam).GetField("lOrders", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w.Form, orders);
+
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close();
+                    };
+                    timer.Start();
+                    typeof(Formatki.Sklep.s_zam).GetMethod("butExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w.Form, new object[] { null, EventArgs.Empty });
+                    for (var end = DateTime.Now.AddSeconds(60); report == null && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    {
+                        Application.DoEvents();
+                        report = Application.OpenForms.OfType<Formatki.Sklep.s_zam_rap>().FirstOrDefault();
+                    }
+                    timer.Dispose();
+
+                    Assert.NotNull(report);
+                    Assert.Equal(2, other.Requests.Count(r => r.Contains("[RM_DodajZamowienie]")));
+                    Assert.Single(sql.Requests, r => r.Contains("[RM_DodajZamowienie]"));
+                }
+                finally
+                {
+                    report?.Dispose();
+                }
+            }
+        }
     }
 }

@@ -152,7 +152,7 @@ namespace wapro2sklep.Formatki.Sklep
                 CzyNIPUE = false,
                 IdProgramu = param.idProgramu,
                 IdUstawienia = param.IdUstawienia,
-                EmoBaza = "ixraLio.Helpers.GetEmoDBname()",
+                EmoBaza = Form1.GetEmoDatabase(),
                 PolePlatnosc = false,
                 ZamBezPlatnosci = param.uProdukty.ZamBezPlatnosci,
                 UslugaJednorazowaJezeliNieMa = param.uProdukty.UslugaJednorazowaJezeliNieMa,
@@ -306,6 +306,9 @@ namespace wapro2sklep.Formatki.Sklep
                     }
 
                     connString = connect.ConnStr;
+                    // lastconnString holds the database string the connection currently uses,
+                    // across orders.
+                    string lastconnString = connString;
 
                     // Orders are processed in the string order of their Id, so an Id of 10 is
                     // handled before an Id of 9.
@@ -325,10 +328,6 @@ namespace wapro2sklep.Formatki.Sklep
                         bool status = true;
                         bool CzyAnulowany = false;
                         bool CzyErrMsg = false;
-                        // lastconnString starts from the default connection string for every
-                        // order, so the comparison below only detects an order with its own
-                        // database string.
-                        string lastconnString = connString;
                         string symbolToCompare = string.Empty;
                         bool IstniejeWSklepie = false;
                         bool erp = false;
@@ -378,10 +377,11 @@ namespace wapro2sklep.Formatki.Sklep
                                         errorReportDB.Komunikat = "Błąd łączenia z bazą";
                                         errorReportDB.Shop = ixraLio.Helpers.ConversionHelper.JsonSerializator.SerializeObject(zDok);
                                         errResult.showReport.Add(errorReportDB);
+                                        lastconnString = null;
                                         continue;
                                     }
                                 }
-                                else
+                                else if (string.IsNullOrEmpty(zDok.ConnString))
                                 {
                                     // Nie zmienia bazy, ale może otworzyć bazę
                                     if (lastconnString != connString)
@@ -601,12 +601,12 @@ namespace wapro2sklep.Formatki.Sklep
 
                                     input.PoCzymSzykacProduktuZapasowy = zrDoc == null ? string.Empty : zrDoc.source_ZapasowySymbol ?? string.Empty;
 
-                                    // Addresses with Id 2 and Id 1 have their country set to
+                                    // Addresses with Id 2 and Id 1 that have no country get
                                     // "Polska" here. The VIES step further down then compares Kraj
-                                    // against "Polska" and uses it to trim the tax number.
+                                    // against "Polska" or "PL" and uses it to trim the tax number.
                                     if (zDok.Adresy.Cast<adres>().Where(a => a.Id == 2).Count() > 0)
                                     {
-                                        foreach (adres item in zDok.Adresy.Cast<adres>().Where(a => a.Id == 2))
+                                        foreach (adres item in zDok.Adresy.Cast<adres>().Where(a => a.Id == 2 && string.IsNullOrEmpty(a.Kraj)))
                                         {
                                             item.Kraj = "Polska";
                                         }
@@ -619,7 +619,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                     if (zDok.Adresy.Cast<adres>().Where(a => a.Id == 1).Count() > 0)
                                     {
-                                        foreach (adres item in zDok.Adresy.Cast<adres>().Where(a => a.Id == 1))
+                                        foreach (adres item in zDok.Adresy.Cast<adres>().Where(a => a.Id == 1 && string.IsNullOrEmpty(a.Kraj)))
                                         {
                                             item.Kraj = "Polska";
                                         }
@@ -724,10 +724,8 @@ namespace wapro2sklep.Formatki.Sklep
                                                 if (param.uProdukty.ErrorLogCmd)
                                                 {
                                                     // If the lookup returned no response object at all,
-                                                    // this log line fails on gusData.Message, and the
-                                                    // error is then handled by the outer catch for the
-                                                    // order.
-                                                    param.evLog.WriteEntry(string.Format("Numer {0}. Zamówienie jako firma. Pobranie z GUS danych dot. {1} nie udało się.{2}{3}.{4}", zDok.Numer, zDok.F_NIP, gusData.Message, Environment.NewLine, gusData.Response), bralaVik.Helpers.New.EventType.Critical);
+                                                    // the message and response are logged empty.
+                                                    param.evLog.WriteEntry(string.Format("Numer {0}. Zamówienie jako firma. Pobranie z GUS danych dot. {1} nie udało się.{2}{3}.{4}", zDok.Numer, zDok.F_NIP, gusData?.Message, Environment.NewLine, gusData?.Response), bralaVik.Helpers.New.EventType.Critical);
                                                 }
                                             }
                                         }
@@ -739,7 +737,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     zDok.VIESDeliverytoPoland = null;
                                     if (_BWSTaxVIES || input.VatMaps.Count > 0)
                                     {
-                                        adres isPoland = zDok.Adresy.Cast<adres>().Where(a => a.Id == 2 && a.Kraj == "Polska").FirstOrDefault();
+                                        adres isPoland = zDok.Adresy.Cast<adres>().Where(a => a.Id == 2 && (a.Kraj == "Polska" || a.Kraj == "PL")).FirstOrDefault();
                                         adres fristAdres = zDok.Adresy.Cast<adres>().Where(a => a.Id == 2).FirstOrDefault();
                                         if (!string.IsNullOrEmpty(zDok.F_NIP) && !string.IsNullOrEmpty(zDok.F_NIP.Replace("PL", String.Empty).Trim()))
                                         {
@@ -806,8 +804,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                                 // When the VIES service throws, the order is
                                                 // reported, queued again for the next run, and
-                                                // skipped. Its open transaction is left as it is and
-                                                // is only reset on a later Open or Rollback.
+                                                // skipped. Its open transaction is rolled back.
                                                 if (taxEU.Exception == true)
                                                 {
                                                     
@@ -835,6 +832,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                         Webserwis = param.uWebserwis.typWebserwisu
                                                     });
                                                     Form1.SetQueue(Form1.TypeDoc_Orders, showOrderID2, param.IdUstawienia, Form1.StateBSW);
+                                                    connect.Rollback();
                                                     continue;
                                                 }
                                                 else if (!taxEU.Result)
@@ -992,17 +990,9 @@ namespace wapro2sklep.Formatki.Sklep
                                         }
 
                                         // For the maps found, the status is replaced by
-                                        // ssm_StateIn whether or not it matched ssm_StateOut.
-                                        // status_ is local to each call, so the else branch always
-                                        // applies.
+                                        // ssm_StateIn only when it matches ssm_StateOut.
                                         shopStateMaps.Where(w => w.ssm_Setting == zDok.Status).ToList().ForEach(a => {
-                                            bool status_ = false;
                                             if (zDok.Status == a.ssm_StateOut)
-                                            {
-                                                zDok.Status = a.ssm_StateIn;
-                                                status_ = true;
-                                            }
-                                            else if(status_ == false && zDok.Status != a.ssm_StateIn)
                                             {
                                                 zDok.Status = a.ssm_StateIn;
                                             }
@@ -1527,6 +1517,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         if ((connect.Dane.Conn as System.Data.SqlClient.SqlConnection).State == System.Data.ConnectionState.Closed)
                                         {
                                             connect.Open(null);
+                                            lastconnString = connString;
                                         }
                                         else
                                         {
@@ -1661,6 +1652,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // Any exception rolls back the current order's ERP transaction.
                                 // Zamowienie "-7" marks these rows in the report.
                                 connect.Rollback();
+                                CzyAnulowany = true;
                                 string msgError = string.Format("{0}{1} {2} {3} {4}", Environment.NewLine, zDok.Id.ToString(), zDok.Numer, errResult.errMsg, e.Message);
                                 if (param.evLog != null)
                                 {

@@ -22,9 +22,9 @@ namespace wapro2sklep.Formatki.Sklep
             {
                 using (emow2s db = new emow2s(ConnStrEmo))
                 {
-                    // Updates every local order with this store id in a single query, across all
-                    // store settings.
-                    db.zamowienia.Where(k => k.lz_IdSklepu == dok_Id).UpdateFromQuery(k => new zamowienia { lz_Zaplacono = zaplacono });
+                    // Updates every local order with this store id in a single query, within the
+                    // given store setting.
+                    db.zamowienia.Where(k => k.lz_Sklep == IdUstawienia && k.lz_IdSklepu == dok_Id).UpdateFromQuery(k => new zamowienia { lz_Zaplacono = zaplacono });
 
                     db.SingleInsert(new wyslane() { log_Data = DateTime.Now, log_Dokument = OrderERP, log_Sklep = IdUstawienia, log_Typ = 10, log_Msg = string.Format("Zaplacono = {0}", zaplacono) });
                 }

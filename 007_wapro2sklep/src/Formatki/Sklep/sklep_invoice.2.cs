@@ -21,7 +21,7 @@ namespace wapro2sklep.Formatki.Sklep
 
         List<long> GetInvoices(DateTime dateOrder)
         {
-            // Stays empty if the query throws, so callers cannot tell a failure from no matches.
+            // Filled by the query below; if the query throws, the exception reaches the caller.
             List<long> invoices = new List<long>();
             try
             {
@@ -37,7 +37,7 @@ namespace wapro2sklep.Formatki.Sklep
                             : emow2s.Documents.Where(a => (a.doc_TypeId == 2 || a.doc_TypeId == 7) && a.doc_SklepId == IdUstawienia && a.dok_Date >= dateOrder).Select(a => a.dok_NumberId).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             return invoices;
         }

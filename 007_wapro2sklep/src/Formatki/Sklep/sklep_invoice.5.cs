@@ -207,10 +207,12 @@ namespace wapro2sklep.Formatki.Sklep
                             // messages do not leak into the next report row.
                             errMsg = string.Empty;
 
-                            // Printers are reset every iteration, so a state-based override
-                            // applies to one invoice only.
+                            // Printers, the fiscal device and the brand are reset every iteration,
+                            // so a state-based override applies to one invoice only.
                             InvoicePrinter = uProdukty.InvoicePrinter;
                             InvoiceWZPrinter = uProdukty.InvoiceWZPrinter;
+                            UrzadzenieFiskalne = uProdukty.InvoiceUrzadzenieFiskalne;
+                            Brand = uProdukty.InvoiceFiskalBrand;
                             #endregion
                             Viewer v1 = xViewer.Where(a => a.Id == z_dok.invoice_id).FirstOrDefault();
                             if (v1 != null && v1.Import)
@@ -848,7 +850,7 @@ namespace wapro2sklep.Formatki.Sklep
 
                                             /// usluga z wymienia 
 
-                                            if (l.Symbol.ToLower() == "usługa" || string.IsNullOrEmpty(l.Symbol))
+                                            if (string.IsNullOrEmpty(l.Symbol) || l.Symbol.ToLower() == "usługa")
                                             {
 
                                                 Set.Produkty.iProdukty prod = lormeVan.Set.Fabryka.GetProdukt(IdProgramu);
@@ -958,10 +960,8 @@ namespace wapro2sklep.Formatki.Sklep
                                             // The mapping row for the order's end state can
                                             // override the fiscal device, the brand, both printers
                                             // and the status set on the shop after the invoice.
-                                            // Because the overrides go into the shared variables,
-                                            // the device and brand carry over to later invoices,
-                                            // while the printers are reset at the top of each
-                                            // iteration.
+                                            // The device, brand and printers are reset at the top
+                                            // of each iteration.
                                             wapro2sklep.model.statusy checkCurrentOrderState = xMapaPrinters.Where(a => a.st_SklepId == z_dok.EndState).FirstOrDefault();
 
                                             if (checkCurrentOrderState != null)
@@ -1760,7 +1760,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 }
                                 #endregion
 
-                                if (crmInstalled)
+                                if (crmInstalled && z_dok.OrderEmo != null)
                                 {
                                     string WhatNumber = s_zam.getOrderID(new s_zam.WhatNumber()
                                     {
@@ -1770,8 +1770,8 @@ namespace wapro2sklep.Formatki.Sklep
                                         Webserwis = uWebserwis.typWebserwisu
                                     });
 
-                                    // With the CRM queue present, every processed invoice is
-                                    // either confirmed or moved to
+                                    // With the CRM queue present, every processed invoice with a
+                                    // linked order is either confirmed or moved to
                                     // "Upload_err_erp_post_docs_invoice". sprzedaz is true after a
                                     // rollback or an exception, and false only on the commit path.
                                     if (sprzedaz)

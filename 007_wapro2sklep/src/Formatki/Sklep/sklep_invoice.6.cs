@@ -33,9 +33,8 @@ namespace wapro2sklep.Formatki.Sklep
 
             uMail.Subject = "Faktura nr " + faktura;
             uMail.isHTML = false;
-            // The "C" format formats the amount with the current culture's currency symbol, and
-            // the currency code is appended after it.
-            uMail.Body = string.Format("Dziękujemy za zakupy!\r\n\r\nFaktura VAT o nr: {0}, na kwotę: {1} {2} znajduje się w załączniku.\r\nProsimy o dokonanie płatności tak szybko jak jest to możliwe.", faktura, sum.ToString("C"), waluta);
+            // The amount is formatted as a plain number, and the currency code is appended after it.
+            uMail.Body = string.Format("Dziękujemy za zakupy!\r\n\r\nFaktura VAT o nr: {0}, na kwotę: {1} {2} znajduje się w załączniku.\r\nProsimy o dokonanie płatności tak szybko jak jest to możliwe.", faktura, sum.ToString("N2"), waluta);
             if (!string.IsNullOrEmpty(uSMTP.Signature))
             {
                 uMail.Body += System.Environment.NewLine;

@@ -207,8 +207,8 @@ select
 	DOK.dok_Id as ID
 	, OBINK.obi_NazwaPelna AS Kontrahent
 	, OBINK.obi_Miasto AS MIEJSCOWOSC
-	, OBINK.obi_NrDomu + COALESCE('/' + OBINK.obi_NrLokalu, '') AS ULICA
-	, '' as KOD
+	, COALESCE(OBINK.obi_Ulica + ' ', '') + OBINK.obi_NrDomu + COALESCE('/' + OBINK.obi_NrLokalu, '') AS ULICA
+	, OBINK.obi_KodPocztowy as KOD
 	, OBINK.obi_NIP as NIP
 	, KK.kon_KodObcy AS KRAJ
 	, OBINK.obi_EMail as EMAIL
@@ -222,15 +222,15 @@ select
 	, KF.form_Nazwa AS FORMA_PLATNOSCI
 from CDN.Dokumenty as DOK
 	left JOIN CDN.Kontrahenci as KON on DOK.dok_PodmiotId  = KON.kon_Id
-	left join CDN.KodyKrajow as KK on OBINK.obi_KrajKod = KK.kon_KodObcy
-	left JOIN CDN.KodyKrajow as KS on OBSSM.obi_KrajKod = KS.kon_KodObcy
 	left JOIN CDN.FormyPlatnosci as KF ON DOK.dok_Plp = KF.form_FormaId
 	left JOIN CDN.Waluty as WAL ON DOK.dok_WalId = WAL.wal_WalId
 	LEFT JOIN CDN.ObiektySlownik as OBINK ON OBINK.obi_TypObiektu = 0 AND DOK.dok_PodmiotId = OBINK.obi_ObiNumer AND DOK.dok_PodmiotTyp = OBINK.obi_TrnTyp
 	LEFT JOIN CDN.ObiektySlownik as OBSSM ON OBSSM.obi_TypObiektu = 1 AND DOK.dok_PodmiotId = OBSSM.obi_ObiNumer AND DOK.dok_PodmiotTyp = OBSSM.obi_TrnTyp
+	left join CDN.KodyKrajow as KK on OBINK.obi_KrajKod = KK.kon_KodObcy
+	left JOIN CDN.KodyKrajow as KS on OBSSM.obi_KrajKod = KS.kon_KodObcy
 where
 	dok_TrnRodzaj = 2
-	and GETDATE() BETWEEN DATEADD(day, {-1 * days}, DOK.dok_DataWyst) AND DOK.dok_DataWyst
+	and DOK.dok_DataWyst BETWEEN DATEADD(day, {-1 * days}, GETDATE()) AND GETDATE()
 	and (((LEN(OBINK.obi_NIP)>0) or ((LEN(KON.Kon_Nip)>0))))
 	{prefix}
 AND DOK.dok_Id NOT IN (

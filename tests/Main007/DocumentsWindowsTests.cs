@@ -131,6 +131,42 @@ namespace wapro2sklep.tests.Main007
             }
         }
 
+        // "Eksportuj" pressed again after the report opened: the posted receipt is no longer ticked, so nothing
+        // is posted a second time and the window says that nothing is chosen.
+        [Fact]
+        public void ReceiptExportPressedAgainAfterTheReportPostsNothing()
+        {
+            using (var form = new sklep_receipt(sql.ConnStr, sql.ConnStr)
+            {
+                IdUstawienia = 1, IdFirma = 1, IdProgramu = 2,
+                uProdukty = new Produkty(sql.ConnStr, "Produkty", 1), uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1)
+            })
+            {
+                form.xInvoice.Add(new Order { receipt_id = 21, order_id = 501, receipt_full_nr = "PA 21", invoice_fullname = "Jan Kowalski" });
+                Field<List<sklep_receipt.Viewer>>(form, "xViewer").Add(new sklep_receipt.Viewer { Id = 21, Import = true });
+                try
+                {
+                    Assert.Single(ExportAndReport(form).Rows);
+                    CloseReports();
+
+                    bool pressed = false;
+                    Pump(() =>
+                    {
+                        if (!pressed)
+                        {
+                            pressed = true;
+                            form.GetType().GetMethod("butExport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        }
+                        return messages.Count > 0 || Application.OpenForms.OfType<s_zam_rap>().Any();
+                    });
+
+                    Assert.Equal(new[] { "Informacja" }, messages);
+                    Assert.Empty(Application.OpenForms.OfType<s_zam_rap>());
+                }
+                finally { CloseReports(); }
+            }
+        }
+
         // Historia Faktur as its menu item opens it: the shop's Document rows in the window's own columns, each
         // cell readable after the loading context is gone; "Usuń rekord" deletes the selected row's document.
         [Fact]

@@ -850,13 +850,12 @@ namespace wapro2sklep.Formatki.Sklep
                                     int paymentId = sklep_invoice.GetPaymentId(conn.GetSQLConn(), (SqlTransaction)conn.Dane.Trans, IdUstawienia, platnoscParagon, "Przelew", doInfoOrderPayment, 3);
 
                                     // wymuszenie symbolu kontrahenta
+                                    wejscieZamowieniaEmo.SymbolWymuszonegoKontrahenta = null;
                                     if ((czyWymusicSymbolKontrahenta && string.IsNullOrEmpty(zDok.invoice_nip)) || (czyWymusicSymbolKontrahenta && !string.IsNullOrEmpty(zDok.invoice_nip) && !czyWymusicSymbolBezNip))
                                     {
                                         // A per-payment company symbol, matched case-insensitively
-                                        // on the payment name, beats the global forced symbol. The
-                                        // result stays on the shared wejscieZamowieniaEmo, so a
-                                        // receipt that skips this block keeps the value set for an
-                                        // earlier one.
+                                        // on the payment name, beats the global forced symbol. A
+                                        // receipt that skips this block gets no forced symbol.
                                         var pay = MapaPayments.Where(a => a.payment_Name.ToLower() == platnoscParagon.ToLower()).FirstOrDefault();
                                         if (pay != null && !string.IsNullOrEmpty(pay.payment_CompanyName))
                                         {
@@ -986,9 +985,11 @@ namespace wapro2sklep.Formatki.Sklep
                                     if (result.Result)
                                     {
                                         // A status-specific printer entry overrides device, brand
-                                        // and the status sent back to the shop. The overrides sit
-                                        // in variables declared outside the loop, so they stay in
-                                        // force for later receipts in the run.
+                                        // and the status sent back to the shop. Each receipt
+                                        // starts from the configured values.
+                                        sklepUrzadzenieFiskalne = uProdukty.ReceiptUrzadzenieFiskalne;
+                                        sklepUrzadzenieFiskalneMarka = uProdukty.ReceiptFiscalBrand;
+                                        statusOrderChangeId = uProdukty.ReceiptChangeStatus;
                                         statusy checkPrinter = printers.Where(a => a.st_SklepId == zDok.OrderEmo.Status).FirstOrDefault();
 
                                         if (checkPrinter != null)
@@ -1423,6 +1424,7 @@ namespace wapro2sklep.Formatki.Sklep
                 fReport.Show();
                 dGVzam.DataSource = null;
                 dGVzam.Rows.Clear();
+                foreach (Viewer x in xViewer) { x.Import = false; }
             }
             butExport.Enabled = true;
             butPrzerwa.Enabled = false;

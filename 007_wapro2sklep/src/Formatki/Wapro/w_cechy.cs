@@ -421,9 +421,9 @@ namespace wapro2sklep.Formatki.Wapro
                             FileInfo file_ = new FileInfo(p.Value);
                             string saveTO = $"/{p.Symbol}_{file_.Name}".Replace("//", "/");
                             if (HTTPpath.Length > 0 && HTTPpath.Substring(0, 1) == "/") { HTTPpath = HTTPpath.Substring(1, HTTPpath.Length - 1); }
-                            // The HTTP name order here is "{filename}_{symbol}", while the FTP
-                            // target is "{symbol}_{filename}".
-                            fileHttp = $"{HTTPpath}/{file_.Name}_{p.Symbol}".Replace("//", "/");
+                            // The HTTP name order here matches the FTP target,
+                            // "{symbol}_{filename}".
+                            fileHttp = $"{HTTPpath}/{p.Symbol}_{file_.Name}".Replace("//", "/");
                             file = file_.Name;
                             //wyślij z ftp
                             ftpconnect FTP = new ftpconnect(uFTP, saveTO);
@@ -566,6 +566,7 @@ namespace wapro2sklep.Formatki.Wapro
         private void butExport_Click(object sender, EventArgs e)
         {
             przerwij = false;
+            errMsg = string.Empty;
             radWaitingBar1.Text = "Eksport...";
             radWaitingBar1.AssociatedControl = radPanel1;
             this.radWaitingBar1.StartWaiting();

@@ -405,22 +405,23 @@ namespace wapro2sklep.Formatki.Wapro
             try
             {
                 TextBox tb_szukaj = this.txtSzukaj;
-                // Searches the EMO table, not the Wapro table that the grid shows after loading,
-                // and filters on KOD. If EMO was never filled, the lookup throws and the catch
+                // Searches the Wapro table that the grid shows after loading, and filters on the
+                // feature name. If the data was never loaded, the lookup throws and the catch
                 // shows the message.
-                DataView dv = ds.Tables["EMO"].DefaultView;
+                DataView dv = ds.Tables["Wapro"].DefaultView;
 
                 if (tb_szukaj.Text == string.Empty)
                 {
+                    dv.RowFilter = string.Empty;
                     dGProdukty.DataSource = null;
-                    dGProdukty.DataSource = ds.Tables["EMO"].DefaultView;
+                    dGProdukty.DataSource = ds.Tables["Wapro"].DefaultView;
                 }
                 else
                 {
                     // Single quotes in the search text are doubled so the text stays inside the
                     // RowFilter literal. The LIKE wildcards in the filter match the text anywhere
-                    // in KOD.
-                    dv.RowFilter = string.Format("KOD like '%{0}%'", tb_szukaj.Text.Replace("'", "''"));
+                    // in the feature name.
+                    dv.RowFilter = string.Format("[Nazwa Cechy] like '%{0}%'", tb_szukaj.Text.Replace("'", "''"));
                     dGProdukty.DataSource = dv;
                 }
             }

@@ -98,14 +98,14 @@ namespace wapro2sklep.Formatki.Wapro
 
         private void dgvEV_KeyDown(object sender, KeyEventArgs e)
         {
-            // While a delete is running, every key in the grid only shows the warning. F5 is also
-            // ignored while a load is already running, because RunWorkerAsync throws on a busy
-            // worker.
+            // While a delete is running, every key in the grid only shows the warning. F5 and F8 are
+            // also ignored while a load is already running, because RunWorkerAsync throws on a busy
+            // worker and both workers share errMsg and Errors.
             if (!bWdel.IsBusy)
             {
                 // Ctrl+F8 must be tested before plain F8, because a plain F8 check would also
                 // match Ctrl+F8.
-                if (e.KeyCode == Keys.F8 && e.Control)
+                if (e.KeyCode == Keys.F8 && e.Control && !bWLoad.IsBusy)
                 {
                     radWaitingBar1.Text = "Usuwanie wszystkich...";
 
@@ -116,7 +116,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                     bWdel.RunWorkerAsync();
                 }
-                else if (e.KeyCode == Keys.F8)
+                else if (e.KeyCode == Keys.F8 && !bWLoad.IsBusy)
                 {
                     radWaitingBar1.Text = "Usuwanie...";
 

@@ -310,9 +310,9 @@ namespace wapro2sklep.Formatki.Wapro
                     }
                 }
                 // This runs last, so documents tagged [CHECK] still go through status mapping and
-                // delivery lookups before they are removed. A null dok_Uwagi here throws, and the
-                // catch then records the error.
-                lDocuments = lDocuments.Where(x => !x.dok_Uwagi.Contains("[CHECK]")).ToList();
+                // delivery lookups before they are removed. A document with a null dok_Uwagi is
+                // kept.
+                lDocuments = lDocuments.Where(x => x.dok_Uwagi == null || !x.dok_Uwagi.Contains("[CHECK]")).ToList();
             }
             catch (Exception ex)
             {

@@ -445,11 +445,10 @@ namespace wapro2sklep.Formatki.Wapro {
 
                                         #region Wysyłanie JSON - FTP
                                         else if (Webserwis == "Shoper" || Webserwis == "iShoper" || Webserwis.ToLower() == "GoodSoftware".ToLower()) {
-                                            if (raportPdf != null && raportPdf.Result) {
+                                            if (raportPdf != null && raportPdf.Result && raportPdf.ContentFile != null) {
                                                 // The PDF goes in as Base64 only when printing
                                                 // succeeded. A no-print Message has null
-                                                // ContentFile, and Convert.ToBase64String then
-                                                // throws into the catch at line 427.
+                                                // ContentFile, and then no PDF is attached.
                                                 eksport.PDF_Base64 = Convert.ToBase64String(raportPdf.ContentFile, 0, raportPdf.ContentFile.Length);
                                             }
                                             try {
@@ -651,7 +650,7 @@ namespace wapro2sklep.Formatki.Wapro {
                                                             date = _doc.dok_DataWyst,
                                                             OrderStatus = ss,
                                                             order_id = orderId.Value,
-                                                            receipt_id = (int)_doc.InvoiceId.Value,
+                                                            receipt_id = (int)_doc.InvoiceId.GetValueOrDefault(),
                                                             receipt_nr = _doc.dok_NrPelny,
                                                             printer_error = false,
                                                             ContentFile = raportPdf.ContentFile != null ? raportPdf.ContentFile : new byte[0],

@@ -58,7 +58,7 @@ namespace wapro2sklep.Formatki.Wapro
             // Only the top level is filtered up front; deeper levels scan the whole DS on every
             // call, so building the tree costs rows times nodes.
             if (_poziom==1) 
-                lista= DS.Where(c=>c.POZIOM==1).ToList();
+                lista= DS.Where(c=>(c.POZIOM ?? 1)==1).ToList();
             try
             {
                 foreach (var elem in lista)

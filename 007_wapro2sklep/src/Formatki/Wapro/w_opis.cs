@@ -141,6 +141,7 @@ namespace wapro2sklep.Formatki.Wapro
         {
             // opis is updated before saving so that, after a successful save, closing the form
             // sees no difference and asks nothing.
+            string poprzedniOpis = this.opis;
             this.opis = this.wFHEditor.BodyHtml;
             if (OpisSave())
             {
@@ -148,6 +149,10 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     this.Close();
                 }
+            }
+            else
+            {
+                this.opis = poprzedniOpis;
             }
         }
 

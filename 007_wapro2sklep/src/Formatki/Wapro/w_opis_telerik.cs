@@ -73,7 +73,7 @@ namespace wapro2sklep.Formatki.Wapro
             string documentStr = System.Text.Encoding.UTF8.GetString(a);            
             // Export may emit a UTF-8 byte order mark, which GetString keeps as a leading U+FEFF
             // character; strip it so the stored HTML starts with markup.
-            if (documentStr.StartsWith(Encoding.UTF8.GetString(Encoding.UTF8.GetPreamble())))
+            if (documentStr.StartsWith(Encoding.UTF8.GetString(Encoding.UTF8.GetPreamble()), StringComparison.Ordinal))
             {
                 documentStr = documentStr.Remove(0, Encoding.UTF8.GetString(Encoding.UTF8.GetPreamble()).Length);
             }

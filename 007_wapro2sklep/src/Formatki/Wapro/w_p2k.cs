@@ -189,11 +189,18 @@ namespace wapro2sklep.Formatki.Wapro
         private void bWload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             tVkat.Nodes.Clear();
-            tVkat.Nodes.Add(nodkat);
-            // Taken from the root after it is added to the tree; the search box resets every node
-            // to this colour, so it must be read before any highlighting happens.
-            originalNodeColor = tVkat.Nodes[0].BackColor;
+            if (nodkat != null)
+            {
+                tVkat.Nodes.Add(nodkat);
+                // Taken from the root after it is added to the tree; the search box resets every node
+                // to this colour, so it must be read before any highlighting happens.
+                originalNodeColor = tVkat.Nodes[0].BackColor;
+            }
             radWaitingBar1.StopWaiting();
+            if (errMsg != string.Empty)
+            {
+                MessageBox.Show(this, errMsg, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -344,7 +351,7 @@ namespace wapro2sklep.Formatki.Wapro
                             // Translates the shop category id into the local kat_Id. If it is not
                             // found, kategoriaEmoId becomes 0 and the product query below runs
                             // with 0.
-                            var dr = dataDb.kategorie.Where(x => x.kat_SklepId == kategoriaShopId).FirstOrDefault();
+                            var dr = dataDb.kategorie.Where(x => x.kat_SklepId == kategoriaShopId && x.kat_Sklep == IdUstawienia).FirstOrDefault();
 
                             if (dr != null)
                             {
@@ -468,13 +475,13 @@ namespace wapro2sklep.Formatki.Wapro
         {
             // Row values are read before either branch, so both paths work on the clicked row's ID
             // and its current tick states.
-            if(dgvProdukty.Columns[e.ColumnIndex].Name == "ModifyCategory" || dgvProdukty.Columns[e.ColumnIndex].Name == "ModifyShop")
+            if(dgvProdukty.Columns[e.ColumnIndex].Name == "Kategoria" || dgvProdukty.Columns[e.ColumnIndex].Name == "Sklep")
             {
                 produktErpId = (int)e.Row.Cells["ID"].Value;
                 isShop = (bool)e.Row.Cells["Sklep"].Value;
                 isCategory = (bool)e.Row.Cells["Kategoria"].Value;
 
-                if (dgvProdukty.Columns[e.ColumnIndex].Name == "ModifyCategory")
+                if (dgvProdukty.Columns[e.ColumnIndex].Name == "Kategoria")
                 {
                     using (emow2s dataDb = new emow2s(ConnStrEmo))
                     {
@@ -748,7 +755,7 @@ namespace wapro2sklep.Formatki.Wapro
             gridViewCheckBoxColumn1.Width = 125;
             gridViewCheckBoxColumn2.CheckFilteredRows = false;
             gridViewCheckBoxColumn2.EnableHeaderCheckBox = true;
-            gridViewCheckBoxColumn2.FieldName = "Kategoria";
+            gridViewCheckBoxColumn2.FieldName = "Zaznacz";
             gridViewCheckBoxColumn2.HeaderText = "Kategoria";
             gridViewCheckBoxColumn2.Name = "Kategoria";
             gridViewCheckBoxColumn2.Width = 150;

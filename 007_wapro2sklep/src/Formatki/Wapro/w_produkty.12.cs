@@ -16,6 +16,8 @@ namespace wapro2sklep.Formatki.Wapro
         {
             // Type 5 tells the shared import/export worker to write product descriptions to the
             // chosen file.
+            if (bWimport.IsBusy)
+                return;
             typImportu = 5;
             SaveFileDialog fdialog = new SaveFileDialog()
             {

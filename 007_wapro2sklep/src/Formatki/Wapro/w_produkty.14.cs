@@ -251,12 +251,12 @@ public partial class w_produkty : RadForm
                 productModelView.Zapowiedz = scope.dr.Zapowiedz;
                 productModelView.Lokalizacja = scope.dr.Lokalizacja;
                 productModelView.Opis = !string.IsNullOrEmpty(scope.dr.Opis) ? scope.dr.Opis : string.Empty;
-                // Only Windows-style line breaks are converted to a bare "\n"; text that already
+                // Only Windows-style line breaks are converted to break markup; text that already
                 // uses "\n" is left unchanged.
                 if (nl2br && productModelView.Opis.Contains(Environment.NewLine))
                 {
                     productModelView.Opis =
-                        productModelView.Opis.Replace(Environment.NewLine, "\n");
+                        productModelView.Opis.Replace(Environment.NewLine, "<br />");
                 }
 
                 productModelView.Grupa = scope.dr.Grupa.GetValueOrDefault().ToString();

@@ -115,5 +115,47 @@ namespace wapro2sklep.tests.Main007
                 Assert.Equal(new[] { (1, 3m), (2, 5m) }, stany.Select(s => (s.Magazyn, s.Stan.Value)));
             }
         }
+
+        [Fact]
+        public void StockLoad_AsksAnExtraDatabaseForItsOwnWarehouseId()
+        {
+            // With stock from several databases, database "DB2" keeps its warehouse 5 in the shop's list as 5 plus its id block
+            // (GetNumber("DB2") * 100000, as s_mag loads it); its pass asks it for warehouse 5.
+            int block = Formatki.Sklep.s_mag.GetNumber("DB2") * 100000;
+            using (var sql = new TdsLoginServer
+            {
+                Results = text =>
+                {
+                    var t = new DataTable();
+                    if (text.Contains("COUNT(1)") && text.Contains("[czas_realizacji]")) { t.Columns.Add("C1", typeof(int)); t.Rows.Add(0); }
+                    else if (text.Contains("[magazyny_kolejnosc]"))
+                    {
+                        foreach (var c in new[] { "mag_SklepId", "mag_MagazynId", "mag_Order", "mkt_Typ", "mkt_WFMag", "mkt_TypTowaruVp" }) t.Columns.Add(c, typeof(int));
+                        t.Columns.Add("mag_NazwaMagazynu");
+                        foreach (var c in new[] { "mag_Orders", "mag_Eskport", "mag_Reservation", "mag_Substract" }) t.Columns.Add(c, typeof(bool));
+                        t.Rows.Add(1, block + 5, 1, 0, 1, 0, "MAG5 (DB2)", false, true, false, false);
+                    }
+                    else if (text.Contains("su_Value FROM sklepy_ustawienia")) { t.Columns.Add("su_Value"); t.Rows.Add("SELECT Id, Magazyn, Stan FROM STANY WHERE Magazyn IN ({0})"); }
+                    else return null;
+                    return t;
+                }
+            })
+            using (new StoredLogin(sql))
+            using (var conn = new SqlConnection(sql.ConnStr))
+            using (var window = new w_produkty(sql.ConnStr, conn)
+            {
+                IdUstawienia = 1,
+                uProdukty = new Produkty(sql.ConnStr, "Produkty", 1) { Stan = (block + 5).ToString(), CzyStanWieleBaz = true, StanWieleBaz = "DB2" },
+                uWebserwis = new Webserwis(sql.ConnStr, "Webserwis", 1),
+                uObrazki = new Obrazki(sql.ConnStr, "Obrazki", 1),
+                evLog = new EventLogHelper(),
+            })
+            {
+                window.GetParametry();
+                window.ZaladujStany();
+
+                Assert.Contains(sql.Requests, r => r.Contains("WHERE Magazyn IN (5)"));
+            }
+        }
     }
 }

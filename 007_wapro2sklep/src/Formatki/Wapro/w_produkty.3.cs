@@ -119,10 +119,9 @@ namespace wapro2sklep.Formatki.Wapro
                             {
                                 if (magDef != null)
                                 {
-                                    // Integer division. For example, 200005 / 200000 = 1. If
-                                    // GetNumber returns 0, idBaza is 0 and this throws, which ends
-                                    // only this database's pass.
-                                    magId = magId / idBaza;
+                                    // Removes the database's block base. For example,
+                                    // 200005 - 200000 = 5.
+                                    magId = magId - idBaza;
                                     wstawienie += $"{magId},";
                                 }
                             }
@@ -188,7 +187,7 @@ namespace wapro2sklep.Formatki.Wapro
                                         .ToDictionary(g => g.Key, g => g.First().slcz_CzasRealizacjiId);
 
                                     query =
-                                        $"select stas_ID, stas_Rodzaj, stas_Nazwa, case when stas_Sklep = {IdUstawienia} then 1 else 0 end stas_Sklep, stas_IdWapro, stas_Magazyn, stas_From, stas_To, stas_Untill, case when stas_Notify = 1 then 1 else 0 end stas_Notify, case when stas_Electronic = 1 then 1 else 0 end stas_Electronic, s.stas_Physical from Statusy";
+                                        $"select stas_ID, stas_Rodzaj, stas_Nazwa, case when stas_Sklep = {IdUstawienia} then 1 else 0 end stas_Sklep, stas_IdWapro, stas_Magazyn, stas_From, stas_To, stas_Untill, case when stas_Notify = 1 then 1 else 0 end stas_Notify, case when stas_Electronic = 1 then 1 else 0 end stas_Electronic, stas_Physical from Statusy";
 
                                     lFields = ctx.Database.SqlQuery<w_statusy.Field>(query).ToList();
                                 }

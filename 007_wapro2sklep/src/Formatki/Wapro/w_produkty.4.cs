@@ -231,10 +231,10 @@ namespace wapro2sklep.Formatki.Wapro
                         else if (types.Contains(2))
                         {
                             t1 = DateTime.Now;
-                            // Only products with no delivery-time IDs are kept. Each appears
-                            // twice, once for the odCzasora == 0 join and once for the == 1 join.
-                            // Products that already had IDs are dropped from lProdukty here.
-                            lGetTimeRealiz = lProdukty.Where(x => x.IdCzasJest == 0 && x.IdCzasNieMa == 0)
+                            // Every product is taken once by the odCzasora == 0 join; products with
+                            // no delivery-time IDs are added again for the == 1 join. Only the
+                            // first entries, one per product, are kept in lProdukty.
+                            lGetTimeRealiz = lProdukty
                                 .GroupJoin(lStanyCzas.Where(x => x.odCzasora == 0), s => s.Symbol, l => l.Symbol.Trim().ToLower(), (pr, lstan) => new { pr, lstan }).Select(s => s.pr).ToList();
                             lGetTimeRealiz.AddRange(lProdukty.Where(x => x.IdCzasJest == 0 && x.IdCzasNieMa == 0)
                                 .GroupJoin(lStanyCzas.Where(x => x.odCzasora == 1), s => s.Symbol, l => l.Symbol.Trim().ToLower(), (pr, lstan) => new { pr, lstan }).Select(s => s.pr).ToList());
@@ -253,7 +253,7 @@ namespace wapro2sklep.Formatki.Wapro
                                 item.CzasWartoscDostepny = czasRealizacjaWyslij.CzasWartoscDostepny;
                                 item.CzasWartoscNiedostepny = czasRealizacjaWyslij.CzasWartoscNiedostepny;
                             }
-                            lProdukty = lGetTimeRealiz;
+                            lProdukty = lGetTimeRealiz.Take(lProdukty.Count()).ToList();
                             var ty2 = (DateTime.Now - t1);
                         }
                     }

@@ -123,7 +123,7 @@ namespace wapro2sklep.Formatki.Wapro
                         }
                         else if (metodaAktualizacji == 2
                                  && przysylajTylkoStan == false && przysylajTylkoStanSzybka == false && przysylajTylkoCenaSzybka == true
-                                 && dr.CenaAktualizacji == (isGrossI ? dr.Brutto : dr.Netto))
+                                 && dr.CenaAktualizacji != (isGrossI ? dr.Brutto : dr.Netto))
                         {
                             bool vrua = data.Where(p => p.Identyfikator == dr.Identyfikator && p.Visible == true).Count() > 0;
                             if (vrua)

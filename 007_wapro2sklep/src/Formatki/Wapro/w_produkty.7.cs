@@ -89,7 +89,7 @@ namespace wapro2sklep.Formatki.Wapro
                 xmlKomplet = "<zestaw>";
                 if (dr.Typ == "K")
                 {
-                    xmlKomplet = "<zestaw><!--[CDATA[";
+                    xmlKomplet = "<zestaw><![CDATA[";
                     try
                     {
 
@@ -120,11 +120,13 @@ namespace wapro2sklep.Formatki.Wapro
                                         SKU = row.tw_Symbol,
                                         Price = wRow == null ? (decimal?)null : wRow.Brutto
                                     });
+                                    // The symbol's own CDATA end is split, so it does not close the
+                                    // kit's outer CDATA section.
                                     xmlKomplet += string.Format(@"<produkt>
                                     <symbol><![CDATA[{0}]]></symbol>
                                     <ilosc>{1}</ilosc>
                                     <id>{2}</id>
-                                    </produkt>", HttpUtility.HtmlEncode(row.tw_Symbol), row.kpl_Liczba, sklepId);
+                                    </produkt>", HttpUtility.HtmlEncode(row.tw_Symbol), row.kpl_Liczba, sklepId).Replace("]]>", "]]]]><![CDATA[>");
                                 }
                             }
 

@@ -374,7 +374,7 @@ namespace wapro2sklep.Formatki.Wapro
 
                         // The view models are built in parallel into wKlient.xProdukty, a
                         // BlockingCollection, which keeps concurrent adds consistent. Exceptions
-                        // from a single product are swallowed, so that product is simply absent
+                        // from a single product are logged, so that product is absent
                         // from xProdukty and later steps never see it.
                         Parallel.ForEach(lProd, dr =>
                         {
@@ -382,7 +382,11 @@ namespace wapro2sklep.Formatki.Wapro
                             {
                                 wKlient.AddProduct(dr);
                             }
-                            catch (Exception ex) { }
+                            catch (Exception ex)
+                            {
+                                if (evLog != null)
+                                    evLog.WriteEntry(string.Format("Problem z przygotowaniem produktu, ex.Message: {0}", ex.Message), EventLogEntryType.Error);
+                            }
                         });
 
                         // withoutPrice starts false and any of the rules below can only switch it
@@ -465,7 +469,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     }
                                     else
                                     {
-                                        var prRow = EksportProduktPrzetworz(aProd, connWapro, znacznikID, caDos, caNie, caDosI, caNieI, mapkaKatAsort, suffix, textWy, iZamienionaCenaFi, groupPrices, out typAktualizacji);
+                                        var prRow = EksportProduktPrzetworz(aProd, connWapro, znacznikID, caDos, caNie, caDosI, caNieI, mapkaKatAsort, suffix, textWy, iZamienionaCenaFi, groupPrices, out produkt.TypAktualizacji typAktualizacjiAtrybutu);
                                         // Each variant keeps a reference to its parent input so
                                         // the sender can link it to the parent product.
                                         prRow.RodzicAtrybutu = produktInput;

@@ -123,6 +123,7 @@ namespace wapro2sklep.Formatki.Wapro
             }
             catch (Exception ex)
             {
+                errMsg = ex.Message;
                 if(evLog != null)
 				evLog.WriteEntry("Błąd ImportData: " + ex.Message, EventLogEntryType.Error);
             }
@@ -217,8 +218,8 @@ namespace wapro2sklep.Formatki.Wapro
                 List<ImportProduct> dd =  ImportData(plikImportu, true);
 
               
-                // errMsg was cleared by DoWork, and ImportData logs its errors instead of setting
-                // it, so a bad file yields an empty list here rather than an error message.
+                // errMsg was cleared by DoWork, and ImportData sets it when the file cannot be
+                // read, so a bad file stops the import here and its error message is shown.
                 if (errMsg == string.Empty)
                 {                  
                     context = new wapro2sklep.model.emow2s(ConnEmo.ConnectionString);

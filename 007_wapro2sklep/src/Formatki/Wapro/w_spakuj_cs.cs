@@ -214,6 +214,12 @@ namespace wapro2sklep.Formatki.Wapro
 
 
             radWaitingBar1.StopWaiting();
+
+            if (!String.IsNullOrEmpty(errMsg))
+            {
+                MessageBox.Show(errMsg, "Dane", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                errMsg = String.Empty;
+            }
         }
 
         private void butSpakuj_Click(object sender, EventArgs e)

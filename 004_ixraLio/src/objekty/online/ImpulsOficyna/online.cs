@@ -37,9 +37,9 @@ namespace ixraLio.objekty.online.ImpulsOficyna
                 client.TimeOut = 600000;
                 client.Redirect = true;
                 string webData = client.GET(link);
-                // Parsed without cleanup, so a feed with invalid characters fails before the error
-                // check.
-                System.Xml.Linq.XDocument x = System.Xml.Linq.XDocument.Parse(webData);
+                // Parsed after the same cleanup as the saved file, so stray control characters do
+                // not fail it; a failed download still fails here, before the error check.
+                System.Xml.Linq.XDocument x = System.Xml.Linq.XDocument.Parse(zleZnaki.XmlString(webData));
 
                 if (client.Error != string.Empty)
                 {

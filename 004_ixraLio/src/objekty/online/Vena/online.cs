@@ -78,7 +78,7 @@ namespace ixraLio.objekty.online.Vena
                         // Parsing the whole response first means malformed XML throws here, before
                         // any file is written. The document is only used to read the declared
                         // encoding.
-                        XDocument document = XDocument.Parse(hresponse);
+                        XDocument document = XDocument.Parse(zleZnaki.RemoveInvalidXmlChars(hresponse));
                         // The file is written in the encoding named in the XML declaration, so the
                         // declaration stays true after saving; without one, UTF-8 is used.
                         Encoding fileEncoding = document.Declaration != null && !string.IsNullOrWhiteSpace(document.Declaration.Encoding)

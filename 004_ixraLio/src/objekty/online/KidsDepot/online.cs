@@ -100,7 +100,7 @@ namespace ixraLio.objekty.online.KidsDepot
                     {
                         // The text is parsed only to read the declared encoding. A body that is
                         // not valid XML throws here and is reported through errMsg.
-                        XDocument xDoc = XDocument.Parse(xmlPostHttp);
+                        XDocument xDoc = XDocument.Parse(zleZnaki.RemoveInvalidXmlChars(xmlPostHttp));
                         // The file is written in the encoding named in the XML declaration, so the
                         // header and the bytes agree. UTF-8 is used when no encoding is declared.
                         var encoding = xDoc.Declaration != null && !string.IsNullOrWhiteSpace(xDoc.Declaration.Encoding) ?

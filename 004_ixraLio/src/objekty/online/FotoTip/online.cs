@@ -53,13 +53,14 @@ namespace ixraLio.objekty.online.FotoTip
                 {
                     webData = string.Empty;
 
-                    // A document without a declaration makes Declaration null and throws here,
-                    // which is caught and reported.
-                    client.Kodowanie = System.Text.Encoding.GetEncoding(x.Declaration.Encoding.ToString());
+                    // A document without a declaration, or without an encoding in it, is read as
+                    // UTF-8.
+                    string enc = (x.Declaration != null && !string.IsNullOrEmpty(x.Declaration.Encoding)) ? x.Declaration.Encoding : "UTF-8";
+                    client.Kodowanie = System.Text.Encoding.GetEncoding(enc);
                     // Second request for the same URL, decoded in the declared encoding, so each
                     // run downloads the feed twice.
                     webData = client.GET(link);
-                    System.IO.File.WriteAllText(_fileOut, zleZnaki.RemoveInvalidXmlChars(webData), System.Text.Encoding.GetEncoding(x.Declaration.Encoding.ToString()));
+                    System.IO.File.WriteAllText(_fileOut, zleZnaki.RemoveInvalidXmlChars(webData), System.Text.Encoding.GetEncoding(enc));
                 }
             }
             catch (System.Exception ex)

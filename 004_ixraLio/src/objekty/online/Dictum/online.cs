@@ -30,7 +30,7 @@ namespace ixraLio.objekty.online.Dictum
 			{
 				klient = new webserwis();
 				klient.Kodowanie = System.Text.Encoding.GetEncoding("UTF-8");
-				string _http = string.Format("http://www.dictum.pl/books/dane.xml?login={0}&password={1}", login, pwd);
+				string _http = string.Format("http://www.dictum.pl/books/dane.xml?login={0}&password={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
 				klient.Redirect = true;
 				string wyn = klient.GET(_http);
 				if (klient.Error != string.Empty)
@@ -70,7 +70,7 @@ namespace ixraLio.objekty.online.Dictum
 			{
 				klient = new webserwis();
 				klient.Kodowanie = System.Text.Encoding.GetEncoding("UTF-8");
-				string _http = string.Format("http://www.dictum.pl/books/stany.xml?login={0}&password={1}", login, pwd);
+				string _http = string.Format("http://www.dictum.pl/books/stany.xml?login={0}&password={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
 				klient.Redirect = true;
 				string wyn = klient.GET(_http);
 				if (klient.Error != string.Empty)
@@ -111,7 +111,7 @@ namespace ixraLio.objekty.online.Dictum
 				klient = new webserwis();
 				klient.Kodowanie = System.Text.Encoding.GetEncoding("UTF-8");
 				
-				string _http = string.Format("http://www.dictum.pl/books/stany.xml?login={0}&password={1}", login, pwd);
+				string _http = string.Format("http://www.dictum.pl/books/stany.xml?login={0}&password={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
 				klient.Redirect = true;
 				string wyn = klient.GET(_http);
 				if (klient.Error != string.Empty)

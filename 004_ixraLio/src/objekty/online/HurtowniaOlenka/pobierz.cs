@@ -85,7 +85,7 @@ namespace ixraLio.objekty.online.HurtowniaOlenka
                 webserwis ws = new webserwis();
                 ws.Kodowanie = Encoding.UTF8;
 
-                string query = string.Format("user={0}&pwd={1}", login, pwd);
+                string query = string.Format("user={0}&pwd={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
                 _result = ws.POST(url + "wymiana.php?action=check", query);
                 _xml.LoadXml(_result);
 
@@ -122,7 +122,7 @@ namespace ixraLio.objekty.online.HurtowniaOlenka
                 webserwis ws = new webserwis();
                 ws.Kodowanie = Encoding.UTF8;
 
-                string query = string.Format("user={0}&pwd={1}", login, pwd);
+                string query = string.Format("user={0}&pwd={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
                 _result = ws.POST(url +"wymiana.php?action=getIle", query);
                 _xml.LoadXml(_result);
 
@@ -197,7 +197,7 @@ namespace ixraLio.objekty.online.HurtowniaOlenka
                 webserwis ws = new webserwis();
                 ws.Kodowanie = Encoding.UTF8;
 
-                string query = string.Format("user={0}&pwd={1}", login, pwd);
+                string query = string.Format("user={0}&pwd={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
                 _result = ws.POST(url + "wymiana.php?action=small", query);
                 _xml.LoadXml(_result);
 

@@ -49,7 +49,7 @@ namespace ixraLio.objekty.online.extrememem
 			webserwis klient;
 			try
 			{
-				string _post = string.Format("login={0}&pwd={1}", login, pwd);
+				string _post = string.Format("login={0}&pwd={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(pwd));
 				klient = new webserwis();
 				string wyn = klient.POST("http://www.extrememem.com/SSE/cennik.aspx?type=csv", _post);
 				File.WriteAllText(_fileOut, wyn);

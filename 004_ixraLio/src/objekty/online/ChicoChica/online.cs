@@ -28,7 +28,7 @@ namespace ixraLio.objekty.online.ChicoChica
 			bool wynik = true;
 			string warTemp = string.Empty;
 			string _http = string.Format("http://www.chicochica.pl/Integracje/Chicochica.aspx?pass={0}"
-										, pwd.Trim());
+										, Uri.EscapeDataString(pwd.Trim()));
 			try
 			{
 				XmlDocument doc = new XmlDocument();
@@ -60,7 +60,7 @@ namespace ixraLio.objekty.online.ChicoChica
 			bool wynik = true;
 			string warTemp = string.Empty;
 			string _http = string.Format("http://www.chicochica.pl/Integracje/Chicochica.aspx?pass={0}"
-										, pwd.Trim());
+										, Uri.EscapeDataString(pwd.Trim()));
 			try
 			{
 				XmlDocument doc = new XmlDocument();

@@ -29,7 +29,7 @@ namespace ixraLio.objekty.online.BeautyFragrance
 			{
 				klient = new webserwis();
 				klient.Kodowanie = System.Text.Encoding.GetEncoding("UTF-8");
-				string _http = string.Format("http://beauty-fragrance.pl/components/com_esklep/integracja.php?type=ceneo&pass={0}", pwd);
+				string _http = string.Format("http://beauty-fragrance.pl/components/com_esklep/integracja.php?type=ceneo&pass={0}", Uri.EscapeDataString(pwd));
 				klient.Redirect = true;
 				string wyn = klient.GET(_http);
 				if (klient.Error != string.Empty)
@@ -71,7 +71,7 @@ namespace ixraLio.objekty.online.BeautyFragrance
 				klient = new webserwis();
 				klient.Kodowanie = System.Text.Encoding.GetEncoding("UTF-8");
 
-				string _http = string.Format("http://beauty-fragrance.pl/components/com_esklep/integracja.php?type=ceneo&pass={0}", pwd);
+				string _http = string.Format("http://beauty-fragrance.pl/components/com_esklep/integracja.php?type=ceneo&pass={0}", Uri.EscapeDataString(pwd));
 				klient.Redirect = true;
 				string wyn = klient.GET(_http);
 				if (klient.Error != string.Empty)

@@ -50,7 +50,7 @@ namespace ixraLio.objekty.online.perfumesco
                 // The service answers in ISO-8859-2, and the file is written in the same encoding
                 // so Polish characters survive.
                 web.Kodowanie = Encoding.GetEncoding("ISO-8859-2");
-                string url = string.Format("http://perfumesco.pl/cennik.php?csv=1&login={0}&api_key={1}", login, klucz);
+                string url = string.Format("http://perfumesco.pl/cennik.php?csv=1&login={0}&api_key={1}", Uri.EscapeDataString(login), Uri.EscapeDataString(klucz));
                 string txt = web.GET(url);
 
                 // Any non-empty Error from the web helper means failure, and nothing is written.
@@ -86,7 +86,7 @@ namespace ixraLio.objekty.online.perfumesco
             {
                 web = new webserwis();
                 web.Kodowanie = Encoding.GetEncoding("ISO-8859-2");
-                string url = string.Format("http://www.perfumesco.pl/cennik.php?login={0}&&api_key={1}&xml=true", login, klucz);
+                string url = string.Format("http://www.perfumesco.pl/cennik.php?login={0}&&api_key={1}&xml=true", Uri.EscapeDataString(login), Uri.EscapeDataString(klucz));
                 string txt = web.GET(url);
 
                 if (web.Error != string.Empty)

@@ -143,8 +143,8 @@ namespace ixraLio.objekty.online.Profisell
                             {
                                 return new ProfisellDescription()
                                 {
-                                    Description = this.HtmlDescriptionBuilder(rootobjPD.shortDescription, rootobjPD.attributes.ToList(), disableParamsInDesc),
-                                    Parameters = rootobjPD.attributes.ToList(),
+                                    Description = this.HtmlDescriptionBuilder(rootobjPD.shortDescription, rootobjPD.attributes != null ? rootobjPD.attributes.ToList() : new List<ProductInfo.Attribute>(), disableParamsInDesc),
+                                    Parameters = rootobjPD.attributes != null ? rootobjPD.attributes.ToList() : new List<ProductInfo.Attribute>(),
                                     DisableParamsInDesc = disableParamsInDesc
                                 };
                             }

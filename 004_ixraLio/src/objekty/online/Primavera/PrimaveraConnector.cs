@@ -18,11 +18,11 @@ namespace ixraLio.objekty.online.Primavera
 
         /// <summary>
         /// Reads the large product file in the products/product layout; a file without product
-        /// elements leaves the array null and makes ToList throw.
+        /// elements gives an empty list in the same way.
         /// </summary>
         public List<DuzyXML.productsProduct> SerializeProductsXML(string file)
         {
-            return ConversionHelper.XMLToObject<DuzyXML.products>(file).product.ToList();
+            return (ConversionHelper.XMLToObject<DuzyXML.products>(file).product ?? Enumerable.Empty<DuzyXML.productsProduct>()).ToList();
         }
     }
 }

@@ -83,8 +83,8 @@ namespace ixraLio.objekty.online.ScorpioPolska
 			{
 				Chilkat.Http http = new Chilkat.Http();
 				bool success = ChilkatUnlock.UnlockComponent("CHILKAT_UNLOCK_CODE");
-				// If unlock fails, this returns true with no file written, so callers see success.
-				if (success != true) { errMsg = string.Empty; return true; }
+				// If unlock fails, nothing is downloaded and the failure is reported.
+				if (success != true) { errMsg = "Błąd komponentu Chilkat."; return false; }
 
 				
 				string tempfile = System.IO.Path.GetTempFileName();

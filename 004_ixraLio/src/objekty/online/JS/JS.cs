@@ -103,10 +103,9 @@ namespace ixraLio.objekty.online.JS
                 }
                 else
                 {
-                    // If the unlock fails, the method still returns true with an empty message and
-                    // writes no file.
-                    result = true;
-                    errMsg = string.Empty;
+                    // If the unlock fails, nothing is written and the method reports failure.
+                    result = false;
+                    errMsg = "Błąd komponentu Chilkat.";
                 }
             }
             catch (System.Exception ex)
@@ -156,8 +155,8 @@ namespace ixraLio.objekty.online.JS
                 }
                 else
                 {
-                    result = true;
-                    errMsg = string.Empty;
+                    result = false;
+                    errMsg = "Błąd komponentu Chilkat.";
                 }
             }
             catch (System.Exception ex)

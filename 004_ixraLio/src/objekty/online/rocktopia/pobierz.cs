@@ -35,7 +35,7 @@ namespace ixraLio.objekty.online.rocktopia
             {
                 webserwis w = new webserwis();
                 w.Kodowanie = System.Text.Encoding.UTF8;
-                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=2", string.Format("auth_user={0}&auth_pwd={1}", this.login, this.pwd));
+                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=2", string.Format("auth_user={0}&auth_pwd={1}", Uri.EscapeDataString(this.login), Uri.EscapeDataString(this.pwd)));
                 //
                 XmlDocument x = new XmlDocument();
                 x.LoadXml(response);
@@ -83,7 +83,7 @@ namespace ixraLio.objekty.online.rocktopia
             {
                 webserwis w = new webserwis();
                 w.Kodowanie = System.Text.Encoding.UTF8;
-                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=1", string.Format("auth_user={0}&auth_pwd={1}", this.login, this.pwd));
+                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=1", string.Format("auth_user={0}&auth_pwd={1}", Uri.EscapeDataString(this.login), Uri.EscapeDataString(this.pwd)));
                 //
                 XmlDocument x = new XmlDocument();
                 x.LoadXml(response);
@@ -127,7 +127,7 @@ namespace ixraLio.objekty.online.rocktopia
             {
                 webserwis w = new webserwis();
                 w.Kodowanie = System.Text.Encoding.UTF8;
-                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=1&action=opis", string.Format("auth_user={0}&auth_pwd={1}", this.login, this.pwd));
+                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=1&action=opis", string.Format("auth_user={0}&auth_pwd={1}", Uri.EscapeDataString(this.login), Uri.EscapeDataString(this.pwd)));
                 //
                 XmlDocument x = new XmlDocument();
                 x.LoadXml(response);
@@ -171,7 +171,7 @@ namespace ixraLio.objekty.online.rocktopia
             {
                 webserwis w = new webserwis();
                 w.Kodowanie = System.Text.Encoding.UTF8;
-                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=16", string.Format("auth_user={0}&auth_pwd={1}", this.login, this.pwd));
+                response = w.POST("https://www.rocktopia.pl/wymiana/?plik=16", string.Format("auth_user={0}&auth_pwd={1}", Uri.EscapeDataString(this.login), Uri.EscapeDataString(this.pwd)));
                 //
                 XmlDocument x = new XmlDocument();
                 x.LoadXml(response);
@@ -215,7 +215,7 @@ namespace ixraLio.objekty.online.rocktopia
             {
                 webserwis w = new webserwis();
                 w.Kodowanie = System.Text.Encoding.GetEncoding("UTF-8");
-                response = w.POST("https://www.rocktopia.pl/wymiana/", string.Format("auth_user={0}&auth_pwd={1}", this.login, this.pwd));
+                response = w.POST("https://www.rocktopia.pl/wymiana/", string.Format("auth_user={0}&auth_pwd={1}", Uri.EscapeDataString(this.login), Uri.EscapeDataString(this.pwd)));
                 //
                 XmlDocument x = new XmlDocument();
                 x.LoadXml(response);

@@ -103,7 +103,7 @@ namespace ixraLio.objekty.online.Figl {
                     Use_cookies = true,
                     Redirect = true
                 };
-                webserwis.POST(loginUrl, string.Format(loginParams, login, pwd));
+                webserwis.POST(loginUrl, string.Format(loginParams, Uri.EscapeDataString(login), Uri.EscapeDataString(pwd)));
                 // Login success is set from whether webserwis.Error is empty, so a change to
                 // how webserwis fills Error changes this result.
                 check = (webserwis.Error == string.Empty) ? true : false;

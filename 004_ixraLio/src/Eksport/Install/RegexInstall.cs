@@ -24,8 +24,8 @@ namespace ixraLio.Eksport.Install
         public const string conf_Login = "index.php";
 
         /// <summary>
-        /// Format templates whose {0} takes the value. The value is inserted as-is, so a quote in
-        /// it ends the PHP string early.
+        /// Format templates whose {0} takes the value. Stworz escapes backslashes and quotes in
+        /// the value first, so it stays one PHP string.
         /// </summary>
         public const string new_User = "$user='{0}';";
         public const string new_Pwd = "$haslo='{0}';";
@@ -83,6 +83,10 @@ namespace ixraLio.Eksport.Install
 
         }
 
+        private static string DlaPhp(string s)
+        {
+            return s == null ? s : s.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
 
         /// <summary>
         /// Call this only after the Ustaw_ properties are set. The values are read when each
@@ -96,7 +100,7 @@ namespace ixraLio.Eksport.Install
             // the part up to "=", so whatever followed it in the file remains unless the caller
             // handles it.
             kod.Regex = @"(public \$host=)|(public \$host =)";
-            kod.Replace = string.Format( "public $host='{0}';", ustaw_dbHost);
+            kod.Replace = string.Format( "public $host='{0}';", DlaPhp(ustaw_dbHost));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
    
@@ -104,19 +108,19 @@ namespace ixraLio.Eksport.Install
             // Rewrites both private and public declarations as private, so the visibility in the
             // file can change.
             kod.Regex = @"(private \$haslo=)|(private \$haslo =)|(public \$haslo=)|(public \$haslo =)";
-            kod.Replace = string.Format("private $haslo='{0}';", ustaw_dbPwd?.Replace("\\", "\\\\").Replace("'", "\\'") );
+            kod.Replace = string.Format("private $haslo='{0}';", DlaPhp(ustaw_dbPwd) );
             kod.Plik = "db.php";
             kolekcja.Add(kod);
  
             kod = new zamiana();
             kod.Regex = @"(public \$schema=)|(public \$schema =)";
-            kod.Replace = string.Format("public $schema='{0}';", ustaw_dbSchema);
+            kod.Replace = string.Format("public $schema='{0}';", DlaPhp(ustaw_dbSchema));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
 
             kod = new zamiana();
             kod.Regex = @"(private \$user=)|(private \$user =)|(public \$user =)|(public \$user=)";
-            kod.Replace = string.Format("private $user='{0}';", ustaw_dbUser );
+            kod.Replace = string.Format("private $user='{0}';", DlaPhp(ustaw_dbUser) );
             kod.Plik = "db.php";
             kolekcja.Add(kod);
       
@@ -124,37 +128,37 @@ namespace ixraLio.Eksport.Install
             // for $prefiks, with the same prefix value.
             kod = new zamiana();
             kod.Regex = @"(public \$prefix=)|(public \$prefix =)";
-            kod.Replace = string.Format("public $prefix='{0}';", ustaw_dbPrefiks);
+            kod.Replace = string.Format("public $prefix='{0}';", DlaPhp(ustaw_dbPrefiks));
             kod.Plik = "db.php";
 
             kod = new zamiana();
             kod.Regex = @"(public \$prefiks=)|(public \$prefiks =)";
-            kod.Replace = string.Format("public $prefiks='{0}';", ustaw_dbPrefiks);
+            kod.Replace = string.Format("public $prefiks='{0}';", DlaPhp(ustaw_dbPrefiks));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
 
             kod = new zamiana();
             kod.Regex = @"(public \$port=)|(public \$port =)";
-            kod.Replace = string.Format("public $port='{0}';", ustaw_dbPort);
+            kod.Replace = string.Format("public $port='{0}';", DlaPhp(ustaw_dbPort));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
 
 
             kod = new zamiana();
             kod.Regex = @"(\$tajny_user=)|(\$tajny_user =)";
-            kod.Replace = string.Format(new_TajnyUser, ustaw_webUser);
+            kod.Replace = string.Format(new_TajnyUser, DlaPhp(ustaw_webUser));
             kod.Plik = conf_Login;
             kolekcja.Add(kod);
     
             kod = new zamiana();
             kod.Regex = @"(\$tajne_haslo=)|(\$tajne_haslo =)";
-            kod.Replace = string.Format(new_TajnyHaslo, ustaw_webPwd);
+            kod.Replace = string.Format(new_TajnyHaslo, DlaPhp(ustaw_webPwd));
             kod.Plik = conf_Login;
             kolekcja.Add(kod);
      
             kod = new zamiana();
             kod.Regex = @"(\$klucz_sote =)|(\$klucz_sote=)";
-            kod.Replace = string.Format("$klucz_sote='{0}';", ustaw_webSote);
+            kod.Replace = string.Format("$klucz_sote='{0}';", DlaPhp(ustaw_webSote));
             kod.Plik = conf_Login;
             kolekcja.Add(kod);
 

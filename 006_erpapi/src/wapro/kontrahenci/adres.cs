@@ -188,7 +188,7 @@ namespace erp_api.wapro.kontrahenci
                             ADRESY_KONTRAHENTA entity2 = new ADRESY_KONTRAHENTA
                             {
                                 ID_KONTRAHENTA = base.Adr_Id,
-                                DATA_OD = Convert.ToInt32(DateTime.Now.ToOADate()) + 36163,
+                                DATA_OD = Convert.ToInt32(DateTime.Now.Date.ToOADate()) + 36163,
                                 MIEJSCOWOSC = base.Adr_Miejscowosc,
                                 SYM_KRAJU = Adr_KrajSybmol,
                                 KOD_POCZTOWY = base.Adr_Kod,
@@ -470,7 +470,7 @@ namespace erp_api.wapro.kontrahenci
                                 ADRESY_KONTRAHENTA entity = new ADRESY_KONTRAHENTA
                                 {
                                     ID_KONTRAHENTA = base.Adr_Id,
-                                    DATA_OD = Convert.ToInt32(DateTime.Now.ToOADate()) + 36163,
+                                    DATA_OD = Convert.ToInt32(DateTime.Now.Date.ToOADate()) + 36163,
                                     MIEJSCOWOSC = base.Adr_Miejscowosc,
                                     SYM_KRAJU = Adr_KrajSybmol,
                                     KOD_POCZTOWY = base.Adr_Kod,
@@ -486,7 +486,7 @@ namespace erp_api.wapro.kontrahenci
                             ADRESY_KONTRAHENTA entity2 = new ADRESY_KONTRAHENTA
                             {
                                 ID_KONTRAHENTA = base.Adr_Id,
-                                DATA_OD = Convert.ToInt32(DateTime.Now.ToOADate()) + 36163,
+                                DATA_OD = Convert.ToInt32(DateTime.Now.Date.ToOADate()) + 36163,
                                 MIEJSCOWOSC = base.Adr_Miejscowosc,
                                 SYM_KRAJU = Adr_KrajSybmol,
                                 KOD_POCZTOWY = base.Adr_Kod,
@@ -520,7 +520,7 @@ namespace erp_api.wapro.kontrahenci
                             ADRESY_KONTRAHENTA entity3 = new ADRESY_KONTRAHENTA
                             {
                                 ID_KONTRAHENTA = base.Adr_Id,
-                                DATA_OD = Convert.ToInt32(DateTime.Now.ToOADate()) + 36163,
+                                DATA_OD = Convert.ToInt32(DateTime.Now.Date.ToOADate()) + 36163,
                                 MIEJSCOWOSC = base.Adr_Miejscowosc,
                                 SYM_KRAJU = Adr_KrajSybmol,
                                 KOD_POCZTOWY = base.Adr_Kod,

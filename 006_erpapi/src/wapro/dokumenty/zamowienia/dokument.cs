@@ -310,10 +310,10 @@ namespace erp_api.wapro.dokumenty.zamowienia
                     dc.RM_ZatwierdzZamowienie(this.Dok_Id, this.Dok_OdbiorcaId, symbol, "", format.Trim(),
                         sposobNum, 1, 2, 0, this.dok_FirmaId, this.Dok_MagId,
                         dataWyst, dataWyst, 0, 2, 1, this.Dok_NrPelnyOryg, 1, this.Dok_PersonelId, 
-                        Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? 1 : kursy.First().Value, 
-                        Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? 0 : dataWyst - 1, 
-                        Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? string.Empty : Dok_Waluta,
-                        Dok_Waluta == "PLN" || Dok_Waluta == string.Empty ? (byte)0:(byte)1, 1, 0, 0, 0, Dok_Uwagi,
+                        Dok_Waluta == "PLN" || String.IsNullOrEmpty(Dok_Waluta) ? 1 : kursy.First().Value, 
+                        Dok_Waluta == "PLN" || String.IsNullOrEmpty(Dok_Waluta) ? 0 : dataWyst - 1, 
+                        Dok_Waluta == "PLN" || String.IsNullOrEmpty(Dok_Waluta) ? string.Empty : Dok_Waluta,
+                        Dok_Waluta == "PLN" || String.IsNullOrEmpty(Dok_Waluta) ? (byte)0:(byte)1, 1, 0, 0, 0, Dok_Uwagi,
                         0, null, null, null, null, null, null, null, null);
                     dc.SubmitChanges();
                 }

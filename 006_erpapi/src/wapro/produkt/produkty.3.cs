@@ -179,12 +179,11 @@ namespace erp_api.wapro.produkt
                                 // not duplicate the copy there.
                                 if (dc.ARTYKUL8s.Where(@t => @t.INDEKS_KATALOGOWY == Tw_symbol && @t.ID_MAGAZYNU == a.ID_MAGAZYNU).Count() == 0)
                                 {
-                                    // The copy's key is the main row's id plus one, so 500 in the
-                                    // main warehouse gives 501 in the second. It reuses s1 and s2
-                                    // and gets its own GUID.
+                                    // The copy's key is a new id from the article id generator.
+                                    // It reuses s1 and s2 and gets its own GUID.
                                     var art82 = new ARTYKUL8()
                                     {
-                                        ID_ARTYKULU = base.Tw_id + 1,
+                                        ID_ARTYKULU = VatPriceTools.A2sGTZwrocNowyId(conn, trans),
                                         ID_MAGAZYNU = a.ID_MAGAZYNU,
                                         ID_ARTYKULU_PROD = this.tw_IdProd,
                                         ID_KATEGORII = tw_IdKategorii,
@@ -276,7 +275,7 @@ namespace erp_api.wapro.produkt
                                         // and PRG_LOJAL are not set.
                                         var art = new ARTYKUL()
                                         {
-                                            ID_ARTYKULU = base.Tw_id + 1,
+                                            ID_ARTYKULU = VatPriceTools.A2sGTZwrocNowyId(conn, trans),
                                             ID_MAGAZYNU = a.ID_MAGAZYNU,
                                             ID_ARTYKULU_PROD = this.tw_IdProd,
                                             ID_KATEGORII = tw_IdKategorii,

@@ -183,12 +183,12 @@ namespace erp_api.wapro.produkt
                                                 && x.ID_MAGAZYNU == magId
                                             ).Count() == 0)
                                 {
-                                    // The copy takes Tw_id + 1 as its article id. Every other
-                                    // field matches the main row except ID_MAGAZYNU and
-                                    // GUID_ARTYKUL.
+                                    // The copy takes a new id from the article id generator.
+                                    // Every other field matches the main row except ID_MAGAZYNU
+                                    // and GUID_ARTYKUL.
                                     ARTYKUL84 artykul = new ARTYKUL84
                                     {
-                                        ID_ARTYKULU = Tw_id + 1,
+                                        ID_ARTYKULU = VatPriceTools.A2sGTZwrocNowyId(conn, trans),
                                         ID_MAGAZYNU = item.ID_MAGAZYNU,
                                         ID_ARTYKULU_PROD = tw_IdProd,
                                         ID_KATEGORII = tw_IdKategorii,
@@ -357,11 +357,11 @@ namespace erp_api.wapro.produkt
                                                 && x.ID_MAGAZYNU == magId
                                             ).Count() == 0)
                                 {
-                                    // As in the other branch, the id is Tw_id + 1 and the GUID is
-                                    // new.
+                                    // As in the other branch, the id is a new one from the
+                                    // article id generator and the GUID is new.
                                     ARTYKUL artykul2 = new ARTYKUL
                                     {
-                                        ID_ARTYKULU = Tw_id + 1,
+                                        ID_ARTYKULU = VatPriceTools.A2sGTZwrocNowyId(conn, trans),
                                         ID_MAGAZYNU = item.ID_MAGAZYNU,
                                         ID_ARTYKULU_PROD = tw_IdProd,
                                         ID_KATEGORII = tw_IdKategorii,

@@ -147,9 +147,13 @@ namespace erp_api.wapro
                     }
 
 
-                    // The default 23 is overwritten: an empty or non-numeric KOD_VAT gives 0. A
-                    // code such as "23" gives 23.
-                    decimal.TryParse(vatLetter, out result);
+                    // An empty KOD_VAT keeps the default 23. A code such as "23" gives 23, and a
+                    // letter code such as "zw" gives the rate it was found by.
+                    decimal parsedVat;
+                    if (decimal.TryParse(vatLetter, out parsedVat))
+                        result = parsedVat;
+                    else if (!string.IsNullOrEmpty(vatLetter))
+                        result = _stawka;
 
                 }
                 return result;

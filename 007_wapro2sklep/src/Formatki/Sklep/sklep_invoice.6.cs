@@ -157,6 +157,10 @@ namespace wapro2sklep.Formatki.Sklep
 
                 dGVzam.DataSource = null;
                 dGVzam.Rows.Clear();
+                foreach (Viewer xaxa in xViewer)
+                {
+                    xaxa.Import = false;
+                }
             }
 
             butExport.Enabled = true;

@@ -639,6 +639,13 @@ namespace wapro2sklep.Formatki.Wapro
                                 xTemplate = _wapro.Deliveries.Where(w => w.delivery_Id == uDeliveryMain.DefaultTemplate).FirstOrDefault();
                             }
                         }
+                        if (xTemplate == null)
+                        {
+                            job.Type = JobType.ERPOff;
+                            job.OrderNumber = order.lz_NumerERP;
+                            Jobs.Add(job);
+                            continue;
+                        }
 
                         // Without a shipping row, Flag and ChangeShippingERP stay 0, which turns
                         // off the later flag and carrier updates for this order.
@@ -902,7 +909,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     // is neither 2 nor equal to the label type. Any unknown value
                                     // gives 0.
                                     int typePrint = 0;
-                                    switch (job.PrintType.TypePrint)
+                                    switch (job.PrintType != null ? job.PrintType.TypePrint : 0)
                                     {
                                         case 1:
                                             typePrint = 1;
@@ -922,6 +929,14 @@ namespace wapro2sklep.Formatki.Wapro
                                             break;
                                     }
 
+                                    if (parcel == null)
+                                    {
+                                        checkService = lTemplates.Where(a => a.Id == wayBill.Shipment.GetValueOrDefault()).FirstOrDefault();
+                                        parcel = ixraLio.Parcel.Fabryka.WybierzSpedytora(checkService.Id, ConnStrEmo);
+                                        currierName = ixraLio.Parcel.Shipping.GetCurrierName(checkService.Currier);
+                                        prefix = ixraLio.Parcel.Shipping.ChooseCurrier(currierName);
+                                        auth = new bralaVik.Rejestry.Helpers.Delivery(ConnStrEmo, "ListaDelivery", IdUstawienia, job.ShippingID).SetObject<AuthParcel>(prefix.Prefix);
+                                    }
                                     InputLabel inputLabel = new InputLabel { Authorization = auth };
                                     inputLabel.LabelType = job.PrintType == null ? wayBill.Label.GetValueOrDefault(1) : job.PrintType.TypeLabel;
                                     inputLabel.ShipmentId = wayBill.Shipment.GetValueOrDefault().ToString();
@@ -1101,7 +1116,7 @@ namespace wapro2sklep.Formatki.Wapro
                                         {
                                             Carrier = (int)checkService.Currier,
                                             Date = sent.Created,
-                                            DocumentId = null,
+                                            DocumentId = job.OrderID,
                                             Number = wayBill.ShipmentId,
                                             CurrierOrder = sent.OrderId,
                                             Setting = IdUstawienia,

@@ -400,6 +400,8 @@ namespace wapro2sklep.Formatki.Wapro
 
         private void opisToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bWimport.IsBusy)
+                return;
             typImportu = 2;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "Plik excel (*.xlsx)|*.xlsx";
@@ -418,6 +420,8 @@ namespace wapro2sklep.Formatki.Wapro
 
         private void exportToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bWimport.IsBusy)
+                return;
             typImportu = 3;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "Plik excel (*.xlsx)|*.xlsx";
@@ -434,6 +438,8 @@ namespace wapro2sklep.Formatki.Wapro
 
         private void eksportNaZamówienieToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bWimport.IsBusy)
+                return;
             typImportu = 4;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "Plik excel (*.xlsx)|*.xlsx";

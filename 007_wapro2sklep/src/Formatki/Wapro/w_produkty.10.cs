@@ -300,6 +300,8 @@ namespace wapro2sklep.Formatki.Wapro
         /// </summary>
         private void dodajDaneZPlikuToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bWimport.IsBusy)
+                return;
             typImportu = 1;
             butExport.Enabled = false;
             OpenFileDialog ofd = new OpenFileDialog();

@@ -867,10 +867,9 @@ namespace wapro2sklep.Formatki.Sklep
                                             s_zam.pr databaseScope = new s_zam.pr();
                                             databaseScope.dbName = databaseEntry.Trim();
                                             global::System.Data.SqlClient.SqlConnection databaseConnection = Form1.GetConnERP(databaseEntry.Trim());
-                                            // Same scaling as for linked servers: the warehouse
-                                            // ids kept for another database are multiples of its
-                                            // number times 100000, and dividing later yields the
-                                            // id inside that database.
+                                            // The warehouse ids kept for another database are
+                                            // offset by its number times 100000, and subtracting
+                                            // it later yields the id inside that database.
                                             global::System.Int32 databaseFactor = s_mag.GetNumber(databaseScope.dbName) * factorBase;
                                             global::System.Collections.Generic.List<wapro2sklep.model.magazyny_kolejnosc> databaseWarehouses = allWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(databaseScope.eqb)).ToList();
                                             global::System.String[] warehouseIds = stockSetting.Split(new global::System.Char[] { ',' });
@@ -888,7 +887,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                         // Only databases other than the main ERP one use
                                                         // scaled ids. For the main database the parsed id is
                                                         // kept as it stands.
-                                                        databaseScope.magId = databaseScope.magId / databaseFactor;
+                                                        databaseScope.magId = databaseScope.magId - databaseFactor;
                                                         warehouseLabel = matchingWarehouse.mag_NazwaMagazynu;
                                                         global::System.Int32 labelBracketIndex = warehouseLabel.IndexOf('[');
                                                         if (labelBracketIndex >= 0)

@@ -50,8 +50,9 @@ namespace wapro2sklep.Formatki.Sklep
         {
             if (e.KeyCode == Keys.F8)
             {
-                // Only one delete may run at a time. A second F8 press only shows a message.
-                if (bWdel.IsBusy != true)
+                // A delete starts only while no delete or load runs, because both workers share
+                // errMsg and lErrors. Otherwise F8 only shows a message.
+                if (bWdel.IsBusy != true && bWLoad.IsBusy != true)
                 {
                     bWdel.RunWorkerAsync();
                     radWaitingBar1.Text = "Usuwanie danych...";

@@ -134,10 +134,6 @@ namespace ixraLio.regex
         {
         }
 
-        private static string DlaPhp(string s)
-        {
-            return s == null ? s : s.Replace("\\", "\\\\").Replace("'", "\\'");
-        }
 
         /// <summary>
         /// Appends rules; _soft is not read. Calling this twice adds every rule again, so
@@ -152,7 +148,7 @@ namespace ixraLio.regex
             // Host, schema and port keep "public" in the replacement whatever the matched form
             // was.
             z.Regex = "(public \\$host=)|(public \\$host =)"; ;
-            z.Replace = string.Format("public $host='{0}';", DlaPhp(ustaw_dbHost));
+            z.Replace = string.Format("public $host='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbHost));
             z.Plik = "db.php";
 
             kolekcja.Add(z);
@@ -160,21 +156,21 @@ namespace ixraLio.regex
             z = new zamiana();
             // Either visibility is matched, but the replacement always writes "private".
             z.Regex = "(private \\$haslo=)|(private \\$haslo =)|(public \\$haslo=)|(public \\$haslo =)";
-            z.Replace = string.Format("private $haslo='{0}';", DlaPhp(ustaw_dbPwd));
+            z.Replace = string.Format("private $haslo='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbPwd));
             z.Plik = "db.php";
 
             kolekcja.Add(z);
 
             z = new zamiana();
             z.Regex = "(public \\$schema=)|(public \\$schema =)";
-            z.Replace = string.Format("public $schema='{0}';", DlaPhp(ustaw_dbSchema));
+            z.Replace = string.Format("public $schema='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbSchema));
             z.Plik = "db.php";
 
             kolekcja.Add(z);
 
             z = new zamiana();
             z.Regex = "(private \\$user=)|(private \\$user =)|(public \\$user =)|(public \\$user=)";
-            z.Replace = string.Format("private $user='{0}';", DlaPhp(ustaw_dbUser));
+            z.Replace = string.Format("private $user='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbUser));
             z.Plik = "db.php";
 
             kolekcja.Add(z);
@@ -183,14 +179,14 @@ namespace ixraLio.regex
             // overwrites z.
             z = new zamiana();
             z.Regex = "(public \\$prefix=)|(public \\$prefix =)";
-            z.Replace = string.Format("public $prefix='{0}';", DlaPhp(ustaw_dbPrefiks));
+            z.Replace = string.Format("public $prefix='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbPrefiks));
             z.Plik = "db.php";
 
             // PT
             z = new zamiana();
             // Matches the spelling "prefiks" and takes the same value as the rule above.
             z.Regex = "(public \\$prefiks=)|(public \\$prefiks =)";
-            z.Replace = string.Format("public $prefiks='{0}';", DlaPhp(ustaw_dbPrefiks));
+            z.Replace = string.Format("public $prefiks='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbPrefiks));
             z.Plik = "db.php";
             kolekcja.Add(z);
 
@@ -199,28 +195,28 @@ namespace ixraLio.regex
             z.Regex = "(public \\$port=)|(public \\$port =)";
             // ustaw_dbPort is written inside quotes, so it becomes a PHP string, e.g. public
             // $port='3306';.
-            z.Replace = string.Format("public $port='{0}';", DlaPhp(ustaw_dbPort));
+            z.Replace = string.Format("public $port='{0}';", Eksport.Install.Install.PhpQuote(ustaw_dbPort));
             z.Plik = "db.php";
 
             kolekcja.Add(z);
 
             z = new zamiana();
             z.Regex = old_TajnyUser;
-            z.Replace = string.Format(new_TajnyUser, DlaPhp(ustaw_webUser));
+            z.Replace = string.Format(new_TajnyUser, Eksport.Install.Install.PhpQuote(ustaw_webUser));
             z.Plik = "index.php";
 
             kolekcja.Add(z);
 
             z = new zamiana();
             z.Regex = old_TajnyHaslo;
-            z.Replace = string.Format(new_TajnyHaslo, DlaPhp(ustaw_webPwd));
+            z.Replace = string.Format(new_TajnyHaslo, Eksport.Install.Install.PhpQuote(ustaw_webPwd));
             z.Plik = "index.php";
 
             kolekcja.Add(z);
 
             z = new zamiana();
             z.Regex = @"(\$klucz_sote =)|(\$klucz_sote=)";
-            z.Replace = string.Format(@"$klucz_sote='{0}';", DlaPhp(ustaw_webSote)); ;
+            z.Replace = string.Format(@"$klucz_sote='{0}';", Eksport.Install.Install.PhpQuote(ustaw_webSote)); ;
             z.Plik = "index.php";
 
             kolekcja.Add(z);

@@ -185,7 +185,7 @@ namespace ixraLio.Eksport.Install
             return result;
         }
 
-        private static string PhpQuote(string value)
+        internal static string PhpQuote(string value)
         {
             if (value == null)
             {

@@ -83,10 +83,6 @@ namespace ixraLio.Eksport.Install
 
         }
 
-        private static string DlaPhp(string s)
-        {
-            return s == null ? s : s.Replace("\\", "\\\\").Replace("'", "\\'");
-        }
 
         /// <summary>
         /// Call this only after the Ustaw_ properties are set. The values are read when each
@@ -100,7 +96,7 @@ namespace ixraLio.Eksport.Install
             // the part up to "=", so whatever followed it in the file remains unless the caller
             // handles it.
             kod.Regex = @"(public \$host=)|(public \$host =)";
-            kod.Replace = string.Format( "public $host='{0}';", DlaPhp(ustaw_dbHost));
+            kod.Replace = string.Format( "public $host='{0}';", Install.PhpQuote(ustaw_dbHost));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
    
@@ -108,19 +104,19 @@ namespace ixraLio.Eksport.Install
             // Rewrites both private and public declarations as private, so the visibility in the
             // file can change.
             kod.Regex = @"(private \$haslo=)|(private \$haslo =)|(public \$haslo=)|(public \$haslo =)";
-            kod.Replace = string.Format("private $haslo='{0}';", DlaPhp(ustaw_dbPwd) );
+            kod.Replace = string.Format("private $haslo='{0}';", Install.PhpQuote(ustaw_dbPwd) );
             kod.Plik = "db.php";
             kolekcja.Add(kod);
  
             kod = new zamiana();
             kod.Regex = @"(public \$schema=)|(public \$schema =)";
-            kod.Replace = string.Format("public $schema='{0}';", DlaPhp(ustaw_dbSchema));
+            kod.Replace = string.Format("public $schema='{0}';", Install.PhpQuote(ustaw_dbSchema));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
 
             kod = new zamiana();
             kod.Regex = @"(private \$user=)|(private \$user =)|(public \$user =)|(public \$user=)";
-            kod.Replace = string.Format("private $user='{0}';", DlaPhp(ustaw_dbUser) );
+            kod.Replace = string.Format("private $user='{0}';", Install.PhpQuote(ustaw_dbUser) );
             kod.Plik = "db.php";
             kolekcja.Add(kod);
       
@@ -128,37 +124,37 @@ namespace ixraLio.Eksport.Install
             // for $prefiks, with the same prefix value.
             kod = new zamiana();
             kod.Regex = @"(public \$prefix=)|(public \$prefix =)";
-            kod.Replace = string.Format("public $prefix='{0}';", DlaPhp(ustaw_dbPrefiks));
+            kod.Replace = string.Format("public $prefix='{0}';", Install.PhpQuote(ustaw_dbPrefiks));
             kod.Plik = "db.php";
 
             kod = new zamiana();
             kod.Regex = @"(public \$prefiks=)|(public \$prefiks =)";
-            kod.Replace = string.Format("public $prefiks='{0}';", DlaPhp(ustaw_dbPrefiks));
+            kod.Replace = string.Format("public $prefiks='{0}';", Install.PhpQuote(ustaw_dbPrefiks));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
 
             kod = new zamiana();
             kod.Regex = @"(public \$port=)|(public \$port =)";
-            kod.Replace = string.Format("public $port='{0}';", DlaPhp(ustaw_dbPort));
+            kod.Replace = string.Format("public $port='{0}';", Install.PhpQuote(ustaw_dbPort));
             kod.Plik = "db.php";
             kolekcja.Add(kod);
 
 
             kod = new zamiana();
             kod.Regex = @"(\$tajny_user=)|(\$tajny_user =)";
-            kod.Replace = string.Format(new_TajnyUser, DlaPhp(ustaw_webUser));
+            kod.Replace = string.Format(new_TajnyUser, Install.PhpQuote(ustaw_webUser));
             kod.Plik = conf_Login;
             kolekcja.Add(kod);
     
             kod = new zamiana();
             kod.Regex = @"(\$tajne_haslo=)|(\$tajne_haslo =)";
-            kod.Replace = string.Format(new_TajnyHaslo, DlaPhp(ustaw_webPwd));
+            kod.Replace = string.Format(new_TajnyHaslo, Install.PhpQuote(ustaw_webPwd));
             kod.Plik = conf_Login;
             kolekcja.Add(kod);
      
             kod = new zamiana();
             kod.Regex = @"(\$klucz_sote =)|(\$klucz_sote=)";
-            kod.Replace = string.Format("$klucz_sote='{0}';", DlaPhp(ustaw_webSote));
+            kod.Replace = string.Format("$klucz_sote='{0}';", Install.PhpQuote(ustaw_webSote));
             kod.Plik = conf_Login;
             kolekcja.Add(kod);
 

@@ -244,18 +244,8 @@ namespace wapro2sklep
                 // the one read before it. The new connection is opened as a test; the settings
                 // reload only when it succeeds, otherwise the stop message is shown and the main
                 // window closes.
-                IsConnection = false;
-                try
-                {
-                    using (SqlConnection testCon = new SqlConnection(GetConnStr(10)))
-                    {
-                        testCon.Open();
-                        IsConnection = testCon.State == ConnectionState.Open;
-                    }
-                }
-                catch (Exception)
-                {
-                }
+                string errMsg;
+                IsConnection = calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(GetConnStr(10), out errMsg);
 
                 if (IsConnection == false)
                 {

@@ -45,7 +45,8 @@ namespace wapro2sklep.Helpers
                 variables = evLog.GetVariables();
 
                 // Zapisanie Byte[] do TMP file
-                string ZamTmpFile = Path.ChangeExtension(Path.GetTempFileName(), CloneCurrentClass.Enkrypt.StringEnkrypt.DeCode(6128264928502153379 ^ 6128302556437887215));
+                string TmpBaseFile = Path.GetTempFileName();
+                string ZamTmpFile = Path.ChangeExtension(TmpBaseFile, CloneCurrentClass.Enkrypt.StringEnkrypt.DeCode(6128264928502153379 ^ 6128302556437887215));
                 File.WriteAllBytes(ZamTmpFile, content);
 
                 // Parametry globalne niższej bibliotee - DocumentLoaded
@@ -81,6 +82,10 @@ namespace wapro2sklep.Helpers
                     // Deleted only after the worker finishes; deleting earlier could remove the
                     // file while it is still being read.
                     File.Delete(ZamTmpFile);
+                }
+                if (File.Exists(TmpBaseFile))
+                {
+                    File.Delete(TmpBaseFile);
                 }
             }
             catch (Exception ex)

@@ -5,6 +5,7 @@ using lormeVan.Get.Produkty;
 using ixraLio.objekty;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace wapro2sklep
@@ -76,9 +77,8 @@ namespace wapro2sklep
             {
                 string text = string.Empty;
 
-                // If a product throws, the rows already appended stay in place and the worksheet
-                // is still saved below. The export is then silently shorter, with no error
-                // returned to the caller.
+                // If a product throws, the exception is passed on to the caller, so an
+                // incomplete export does not go unnoticed.
                 try
                 {
 
@@ -206,6 +206,7 @@ namespace wapro2sklep
                 catch (Exception ex)
                 {
                     text = ex.Message;
+                    throw;
                 }
                 // Save the worksheet.
                 spreadsheetDocument.WorkbookPart.WorksheetParts.First().Worksheet.Save();
@@ -374,21 +375,21 @@ namespace wapro2sklep
                             cell.DataType = new EnumValue<CellValues>(CellValues.String);
                             row.AppendChild(cell);
                             cell = new Cell() { CellReference = $"I{line}" };
-                            cell.CellValue = new CellValue(ixraLio.objekty.zleZnaki.XmlString(product.Netto == null ? string.Empty : product.Netto.ToString()));
+                            cell.CellValue = new CellValue(ixraLio.objekty.zleZnaki.XmlString(product.Netto == null ? string.Empty : Convert.ToString(product.Netto, CultureInfo.InvariantCulture)));
                             cell.DataType = new EnumValue<CellValues>(CellValues.Number);
                             row.AppendChild(cell);
                             cell = new Cell() { CellReference = $"J{line}" };
-                            cell.CellValue = new CellValue(ixraLio.objekty.zleZnaki.XmlString(product.CenaZakupu == null ? string.Empty : product.CenaZakupu.ToString()));
+                            cell.CellValue = new CellValue(ixraLio.objekty.zleZnaki.XmlString(product.CenaZakupu == null ? string.Empty : Convert.ToString(product.CenaZakupu, CultureInfo.InvariantCulture)));
                             cell.DataType = new EnumValue<CellValues>(CellValues.Number);
                             row.AppendChild(cell);
 
                             cell = new Cell() { CellReference = $"K{line}" };
                             cell.CellValue = new CellValue(ixraLio.objekty.zleZnaki.XmlString(product.Symbol.ToString()));
-                            cell.DataType = new EnumValue<CellValues>(CellValues.Number);
+                            cell.DataType = new EnumValue<CellValues>(CellValues.String);
                             row.AppendChild(cell);
                             cell = new Cell() { CellReference = $"M{line}" };
                             cell.CellValue = new CellValue(ixraLio.objekty.zleZnaki.XmlString(product.Nazwa == null ? string.Empty : product.Nazwa.ToString()));
-                            cell.DataType = new EnumValue<CellValues>(CellValues.Number);
+                            cell.DataType = new EnumValue<CellValues>(CellValues.String);
                             row.AppendChild(cell);
 
 

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Threading;
 using System.Data;
 using System.ComponentModel;
 using System.Data.SqlClient;
@@ -7,6 +10,9 @@ using System.Reflection;
 using System.Xml.Linq;
 using bralaVik.Helpers.New;
 using bralaVik.Rejestry.Helpers;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using lormeVan.Get.Produkty;
 using SqlServerStandIn;
 using wapro2sklep.Formatki.Wapro;
 using wapro2sklep.tests.Parcel004;
@@ -155,6 +161,33 @@ namespace wapro2sklep.tests.Main007
                 window.ZaladujStany();
 
                 Assert.Contains(sql.Requests, r => r.Contains("WHERE Magazyn IN (5)"));
+            }
+        }
+
+        [Fact]
+        public void StockFile_HoldsPricesAsNumbersAndTheNameAsTextUnderADecimalCommaLocale()
+        {
+            // The products window's "new stock file" (ExportPlikuStany): the workbook, then its rows.
+            string file = Path.Combine(Path.GetTempPath(), "stany" + System.Guid.NewGuid().ToString("N") + ".xlsx");
+            var products = new List<ProductViewModel> { new ProductViewModel { Symbol = "KUB-1", Nazwa = "Kubek", Stan = 3m, Netto = 12.5m, CenaZakupu = 7.25m } };
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                excel.CreateSpreadsheetWorkbook(file, "Stany", products);
+                excel.SaveStany(file, products, true, out string errMsg);
+                Assert.Equal(string.Empty, errMsg);
+                using (var doc = SpreadsheetDocument.Open(file, false))
+                {
+                    var cells = doc.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<Cell>().ToDictionary(c => c.CellReference.Value);
+                    Assert.Equal(new[] { "12.5", "7.25" }, new[] { cells["I2"].CellValue.Text, cells["J2"].CellValue.Text });
+                    Assert.Equal(CellValues.String, cells["M2"].DataType.Value);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
             }
         }
     }

@@ -207,10 +207,10 @@ namespace wapro2sklep.model
         /// Shop and document together form a unique index, so each shop holds at most one export
         /// state per document.
         /// </summary>
-        [Index(IsUnique = true, Order = 1)]
+        [Index("IX_documents_export_1", 1, IsUnique = true)]
         [ForeignKey("sklepy")]
         public int? doce_Sklep { get; set; }
-        [Index(IsUnique = true, Order = 2)]
+        [Index("IX_documents_export_1", 2, IsUnique = true)]
         public int? doce_Document { get; set; }
         public bool? doce_Export { get; set; }
         public bool? doce_Email { get; set; }

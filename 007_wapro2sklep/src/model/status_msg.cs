@@ -30,7 +30,7 @@ namespace wapro2sklep.model
         /// Together with msgs_Message this forms one unique index ordered (msgs_Message,
         /// msgs_Sklep), so a message may appear once per shop.
         /// </summary>
-        [Index(IsUnique = true, Order = 2)]
+        [Index("IX_msgs_Message_Sklep", 2, IsUnique = true)]
         [ForeignKey("sklepy")]
         public int? msgs_Sklep
         {
@@ -58,7 +58,7 @@ namespace wapro2sklep.model
         /// First column of the shared unique index; its nullability lets rows with no message
         /// exist, subject to how the database treats NULLs in unique indexes.
         /// </summary>
-        [Index(IsUnique = true, Order = 1)]
+        [Index("IX_msgs_Message_Sklep", 1, IsUnique = true)]
         public int? msgs_Message
         {
             get

@@ -115,8 +115,8 @@ namespace calbetro.Nexo.Documents
 
                         // For --filename=ABC, documents are read from ABC.json and results are
                         // written to ABC_in.json.
-                        fileName = string.Format(@"{0}\LormeVan\OfflineDocument\{1}_in.json", path, s[1]);
-                        fileNameResult = string.Format(@"{0}\LormeVan\OfflineDocument\{1}.json", path, s[1]);
+                        fileName = string.Format(@"{0}\{1}_in.json", path, s[1]);
+                        fileNameResult = string.Format(@"{0}\{1}.json", path, s[1]);
                     }
                     else if (arg.Contains("--drukuj"))
                     {
@@ -277,9 +277,8 @@ namespace calbetro.Nexo.Documents
                                     {
                                         Message printedReceipt = receipt.PrintReceipt(new ReceiptPrintInput() { DokId = msgReceipt.Id, Printer = i.FiscalDevice, Time = i.TimeReceipt, PrintName = i.ReceiptPrinter, ReceiptType = i.ReceiptType, WybranyWzorzec = i.WzorceReceipt });
 
-                                        // ResultPrinter copies the result of adding the receipt,
-                                        // not the result of printing it.
-                                        msgReceipt.ResultPrinter = msgReceipt.Result;
+                                        // ResultPrinter holds the result of printing the receipt.
+                                        msgReceipt.ResultPrinter = printedReceipt.Result;
                                         // ContentFile is set only when printing succeeded and
                                         // produced content.
                                         if (printedReceipt.Result && printedReceipt.ContentFile != null)

@@ -15,7 +15,7 @@ namespace wapro2sklep.tests.Erp009
         private static JArray Run(string name, params string[] args)
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "lormeVan", "LormeVan", "OfflineDocument");
-            string file = string.Format(@"{0}\LormeVan\OfflineDocument\{1}_in.json", dir, name);
+            string file = string.Format(@"{0}\{1}_in.json", dir, name);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.Delete(file);
             Assembly program = Assembly.Load("nexo-documents");

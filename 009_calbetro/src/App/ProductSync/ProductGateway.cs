@@ -161,7 +161,7 @@ internal class ProductGateway : iProdukty
 		{
 			try
 			{
-				using SqlCommand sqlCommand = new SqlCommand(string.Format(SqlTextLookup.SZ068USNDK(45788), name, symbol, id), (SqlConnection)Conn);
+				using SqlCommand sqlCommand = new SqlCommand(string.Format(SqlTextLookup.SZ068USNDK(45788), name?.Replace("'", "''"), symbol?.Replace("'", "''"), id), (SqlConnection)Conn);
 				sqlCommand.Transaction = (SqlTransaction)Trans;
 				flag = sqlCommand.ExecuteScalar().ToString() == SqlTextLookup.SZ068USNDK(8780);
 			}

@@ -120,6 +120,7 @@ namespace DropShippingPz
                         "GBP",
                         "AUD",
                         "CAN",
+                        "CAD",
                         "NZD",
                         "MXN",
                         "RUB",
@@ -352,7 +353,7 @@ namespace DropShippingPz
                         {
                             var key = enumerator.Current;
                             List<DropShippingOrder> list2 = (from _ in orders
-                                                             where _.OrderNumber == key.OrderNumber && _.Distributor == key.Distributor && _.Warehouse == key.Warehouse && _.Waluta == key.Waluta
+                                                             where _.OrderNumber == key.OrderNumber && _.Distributor == key.Distributor && _.Warehouse == key.Warehouse && _.Waluta == key.Waluta && _.ShopId == key.ShopId && _.DistributoraTaxID == key.DistributoraTaxID && _.DistributorId == key.DistributorId && _.SkutekMagazynowy == key.SkutekMagazynowy && _.Cennik == key.Cennik && _.CenyNetto == key.CenyNetto
                                                              select _).ToList<DropShippingOrder>();
                             lormeVan.Set.PZ.Message item = this.CreatePz(list2, key.OrderNumber, key.ShopId, string.Format("{0}_{1}", key.OrderNumber, key.Distributor), key.DistributoraTaxID, key.DistributorId, key.Warehouse, key.CenyNetto, key.Cennik, key.SkutekMagazynowy, key.Waluta);
                             list.Add(item);
@@ -370,7 +371,7 @@ namespace DropShippingPz
                         {
                             var key = enumerator2.Current;
                             List<DropShippingOrder> list3 = (from o in orders
-                                                             where o.Distributor == key.Distributor && o.Warehouse == key.Warehouse && o.Waluta == key.Waluta
+                                                             where o.Distributor == key.Distributor && o.Warehouse == key.Warehouse && o.Waluta == key.Waluta && o.DistributoraTaxID == key.DistributoraTaxID && o.DistributorId == key.DistributorId && o.SkutekMagazynowy == key.SkutekMagazynowy && o.Cennik == key.Cennik && o.CenyNetto == key.CenyNetto
                                                              select o).ToList<DropShippingOrder>();
                             DropShippingOrder first = list3.FirstOrDefault<DropShippingOrder>();
                             // The whole group's document takes its external number and ShopId from
@@ -426,7 +427,8 @@ namespace DropShippingPz
                         // a saved PZ, and each one is removed again.
                         using (IEnumerator<lormeVan.Set.PZ.Message> enumerator3 = (from _ in list
                                                                                  where _.Id > 0
-                                                                                 select _).GetEnumerator())
+                                                                                 group _ by _.Id into g
+                                                                                 select g.First()).GetEnumerator())
                         {
                             while (enumerator3.MoveNext())
                             {
@@ -437,13 +439,15 @@ namespace DropShippingPz
                                 przyjeciaZewnetrzne.Znajdz(dokumentPZ).Usun();
                             }
                         }
+                        list.Add(mmResult);
                     }
                 }
                 else
                 {
                     using (IEnumerator<lormeVan.Set.PZ.Message> enumerator4 = (from _ in list
                                                                              where _.Id > 0
-                                                                             select _).GetEnumerator())
+                                                                             group _ by _.Id into g
+                                                                             select g.First()).GetEnumerator())
                     {
                         while (enumerator4.MoveNext())
                         {
@@ -559,6 +563,7 @@ namespace DropShippingPz
                                 }
                                 result.Msg = text;
                                 result.DocumentType = 4;
+                                break;
                             }
                             else
                             {

@@ -142,12 +142,27 @@ namespace wapro2sklep.tests.Erp009
                 var calls = device.Calls;
                 Assert.Equal(new[] { "CommunicationInit2", "ReadVAT", "pFillPayment", "ReceiptBegin", "pReceiptItemEx", "pReceiptItemEx", "pReceiptItemEx", "OpenDrawer", "ReceiptEnd", "CommunicationEnd" },
                     calls.Select(c => c.Name).ToArray());
-                // 2.50 x 1.23 + 4.00 + 30.00 = 37.075, sent in grosze cut to 3707.
-                Assert.Equal("1\tGotowka\t3707\t0", calls[2].Arguments);
+                // 2.50 x 1.23 = 3.075 is rounded to 3.08 as the printer does: 3.08 + 4.00 + 30.00 = 3708 grosze.
+                Assert.Equal("1\tGotowka\t3708\t0", calls[2].Arguments);
                 // Register 1 holds 23%, register 2 8%, register 4 0%; quantity 1.234 goes as 123 with 2 decimals.
                 Assert.Equal("1\tKawa\t1\t0\t123\t2\tkg\t250", calls[4].Arguments);
                 Assert.Equal("1\tChleb\t2\t0\t100\t2\tszt\t400", calls[5].Arguments);
                 Assert.Equal("1\tKsiazka\t4\t0\t100\t2\tszt\t3000", calls[6].Arguments);
+            }
+        }
+
+        [Fact]
+        public void Elzab_connection_check_ends_the_communication()
+        {
+            using (var device = new FiscalDevice(c => c.Name == "ReadVAT" ? "0\t3\t2300\t800\t500" : "0"))
+            {
+                Parametr parametr = Network(device);
+                parametr.TestVAT = true;
+
+                Message result = Fabryka.MakeReceipt(3).CheckConnection(parametr);
+
+                Assert.False(result.Error, result.Msg);
+                Assert.Equal(new[] { "CommunicationInit2", "ReadVAT", "CommunicationEnd" }, device.Calls.Select(c => c.Name).ToArray());
             }
         }
     }

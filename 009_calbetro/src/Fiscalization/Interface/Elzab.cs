@@ -156,12 +156,11 @@ namespace lormeVan.Fiscalization.Interface
                         {
                             // The payment total uses the same two-decimal quantity that is sent
                             // per item, so the two sums agree. For example, price 2.50 and qty
-                            // 1.234 give 2.50 × 1.23 = 3.075.
-                            sum += item.Price * Math.Round(item.Qty, 2);
+                            // 1.234 give 2.50 × 1.23 = 3.075, rounded to 3.08.
+                            sum += Math.Round(item.Price * Math.Round(item.Qty, 2), 2, MidpointRounding.AwayFromZero);
                         }
 
-                        // The total is sent in grosze, truncated by the int cast: 3.075 × 100 =
-                        // 307.5, which is sent as 307.
+                        // The total is sent in grosze: 3.08 × 100 = 308.
                         if ((retValue = Tools.Elzab.pFillPayment(1, param.PaymentName, (int)(sum * 100), 0)) == 0)
                         {
                             if ((retValue = Tools.Elzab.ReceiptBegin()) == 0)
@@ -390,6 +389,7 @@ namespace lormeVan.Fiscalization.Interface
                             break;
                     }
                 }
+                Tools.Elzab.CommunicationEnd();
             }
             else
             {

@@ -454,12 +454,12 @@ namespace lormeVan.Fiscalization.Interface
 			}
 			catch (Exception ex)
 			{
-				// An exception here is reported with Error=false, so the caller goes on with
-				// whatever is in stawkiVAT.
+				// An exception here is reported with Error=true, so the caller does not go on
+				// with whatever is in stawkiVAT.
 				message = new Message
 				{
-					Error = false,
-					Msg = "Sprawdzanie stanowisk VAT powiodło się.\r\n" + ex.Message + Environment.NewLine + "===== Inner Exception ====" + Environment.NewLine + ex.StackTrace
+					Error = true,
+					Msg = "Sprawdzanie stanowisk VAT nie powiodło się.\r\n" + ex.Message + Environment.NewLine + "===== Inner Exception ====" + Environment.NewLine + ex.StackTrace
 				};
 			}
 			return message;

@@ -467,8 +467,14 @@ namespace Integration.Subiekt
                     {
                         var groupOrders = orders.Where(a =>
                         a.OrderNumber == item.OrderNumber &&
+                        a.ShopId == item.ShopId &&
                         a.Distributor == item.Distributor &&
+                        a.DistributoraTaxID == item.DistributoraTaxID &&
+                        a.DistributorId == item.DistributorId &&
                         a.Warehouse == item.Warehouse &&
+                        a.SkutekMagazynowy == item.SkutekMagazynowy &&
+                        a.Cennik == item.Cennik &&
+                        a.CenyNetto == item.CenyNetto &&
                         a.Waluta == item.Waluta).ToList();
                         // The FS customer is the source company's own tax id. The FZ below uses
                         // the distributor's tax id.
@@ -505,7 +511,12 @@ namespace Integration.Subiekt
                     {
                         var groupOrders = orders.Where(a =>
                         a.Distributor == item.Distributor &&
+                        a.DistributoraTaxID == item.DistributoraTaxID &&
+                        a.DistributorId == item.DistributorId &&
                         a.Warehouse == item.Warehouse &&
+                        a.SkutekMagazynowy == item.SkutekMagazynowy &&
+                        a.Cennik == item.Cennik &&
+                        a.CenyNetto == item.CenyNetto &&
                         a.Waluta == item.Waluta).ToList();
 
                         // Lines with the same SKU become one line whose quantity is the sum. Price

@@ -154,8 +154,8 @@ namespace InvoiceCustomerSync
             else
             {
                 // The first match is a person whose primary contact equals the e-mail. An empty
-                // e-mail can still match a person whose primary contact is empty.
-                var podmiotFizycznyEmail = podmioty.Dane.Wszystkie().Where(x => (int)x.Typ == 1 && x.Kontakty.Contains(x.Kontakty.FirstOrDefault(y => y.Wartosc == customer.Email && y.Podstawowy == true))).FirstOrDefault();
+                // e-mail matches no one.
+                var podmiotFizycznyEmail = string.IsNullOrEmpty(customer.Email) ? null : podmioty.Dane.Wszystkie().Where(x => (int)x.Typ == 1 && x.Kontakty.Contains(x.Kontakty.FirstOrDefault(y => y.Wartosc == customer.Email && y.Podstawowy == true))).FirstOrDefault();
                 // The phone fallback is only used for marketplace relay addresses containing
                 // "@marketplace.amazon", since such an e-mail alone does not identify the buyer
                 // across orders.
@@ -255,9 +255,8 @@ namespace InvoiceCustomerSync
                                 result.Result = true;
                                 result.Msg = "Kontrahent poprawnie Dodany || ID_kontrahenta";
                                 result.Id = podmiot.Dane.Id;
-                                // This is always 0, because the matched person is null in this
-                                // branch; the new person's country is not returned.
-                                result.Kraj = podmiotFizycznyEmail?.AdresPodstawowy?.Panstwo?.Id ?? 0;
+                                // The country comes from the new person's address.
+                                result.Kraj = adresPodmiotu?.Panstwo?.Id ?? 0;
                             }
                             else
                             {
@@ -271,8 +270,15 @@ namespace InvoiceCustomerSync
                 {
                     result.Result = true;
                     result.Msg = "Kontrahent poprawnie Dodany || ID_kontrahenta";
-                    // A matched person is returned without setting Kraj, so it stays 0.
+                    // A matched person without a primary address or country yields 0 here, so
+                    // the country is resolved from the invoice instead.
                     result.Id = podmiotFizycznyEmail.Id;
+                    result.Kraj = podmiotFizycznyEmail.AdresPodstawowy?.Panstwo?.Id ?? 0;
+                    if (result.Kraj==0)
+                    {
+                        var country = lormeVan.Set.Zamowienia.Nexo.getKraj(customer.Country, (InsERT.Moria.Sfera.Uchwyt)Conn);
+                        result.Kraj = country.Id;
+                    }
                 }
             }
             }

@@ -43,10 +43,9 @@ namespace InvoiceCustomerSync
             try
             {
                 currencies = ((InsERT.Moria.Sfera.Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Waluty.IWaluty>();
-                // The list check is case-sensitive, so "EUR" is not in the list and resolves to
-                // PLN while "Eur" is looked up. The lookup upper-cases the code, so "Eur" finds
-                // the "EUR" symbol.
-                if (codes.Contains(a))
+                // The list check ignores case, so both "EUR" and "Eur" are looked up. The lookup
+                // upper-cases the code, so "Eur" finds the "EUR" symbol.
+                if (codes.Contains(a, StringComparer.OrdinalIgnoreCase))
                     currency = currencies.Dane.Wszystkie().Where(w => w.Symbol == a.ToUpper()).FirstOrDefault();
                 else
                     currency = currencies.DaneDomyslne.PLN;

@@ -219,14 +219,14 @@ namespace InvoicePrinting
 			    string lastName = customer.LastName;
 			    if (String.IsNullOrEmpty(customer.FirstName))
 			    {
-				// Only the first two space-separated words are used, so "Anna Maria Nowak" gives
-				// "Anna" and "Maria". A single word leaves the names empty, and the person is not
-				// created.
-				var fn = customer.FullName.Split(' ');
+				// The last space-separated word is the surname and the words before it are the first
+				// name, so "Anna Maria Nowak" gives "Anna Maria" and "Nowak". A single word leaves the
+				// names empty, and the person is not created.
+				var fn = customer.FullName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 				if (fn.Length >= 2)
 				{
-				    firstName = fn[0].Trim();
-				    lastName = fn[1].Trim();
+				    firstName = string.Join(" ", fn.Take(fn.Length - 1)).Trim();
+				    lastName = fn[fn.Length - 1].Trim();
 				}
 			    }
 

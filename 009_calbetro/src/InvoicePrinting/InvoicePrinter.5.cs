@@ -39,7 +39,7 @@ namespace InvoicePrinting
             }
             else if (paymentCurrency.Id == baseCurrency.Id)
             {
-                target.KwotaPlatnosci = decimal.Round(target.KwotaDokumentu * target.KursWalutyDokumentu.ZnormalizujKurs(), (int)paymentCurrency.Precyzja, MidpointRounding.AwayFromZero);
+                target.KwotaPlatnosci = decimal.Round(target.KwotaDokumentu * target.Dokument.KursWalutyDokumentu.ZnormalizujKurs(), (int)paymentCurrency.Precyzja, MidpointRounding.AwayFromZero);
             }
             else
             {

@@ -361,7 +361,7 @@ namespace PosnetDriver
             {
                 msg = new Message()
                 {
-                    Error = false,
+                    Error = true,
                     Msg = "Bd podczas pobierania stawek VAT: " + err.Message + Environment.NewLine + "Trace: " + Environment.NewLine + err.StackTrace
                 };
             }
@@ -396,7 +396,16 @@ namespace PosnetDriver
                 // uchwyt urzdzenia
                 hHandle = ToolPosnet.POS_CreateDeviceHandle(type);
                 ToolPosnet.POS_SetDebugLevel(hHandle, 0xFFFFFFFE);
-                ToolPosnet.POS_SetDeviceParam(hHandle, ParamConfigString, nConfig);
+                if (Kasa.TypeConnection == Connection.NETWORK)
+                {
+                    string[] split = Kasa.Name.Split(':');
+                    if (split.Length == 2)
+                    {
+                        ToolPosnet.POS_SetDeviceParam(hHandle, ParamNetAddress, split[0].Trim());
+                        ToolPosnet.POS_SetDeviceParam(hHandle, ParamNetPort, split[1].Trim());
+                    }
+                }
+                else { ToolPosnet.POS_SetDeviceParam(hHandle, ParamConfigString, nConfig); }
                 //Otwieramy port co kasy
                 IntPtr hDevice = ToolPosnet.POS_OpenDevice(hHandle);
                 if (hDevice == IntPtr.Zero)

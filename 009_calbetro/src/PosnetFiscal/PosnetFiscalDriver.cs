@@ -354,7 +354,7 @@ namespace PosnetFiscal
 			catch (Exception ex)
 			{
 				Message message2 = new Message();
-				message2.Error = false;
+				message2.Error = true;
 				message2.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(693969390 ^ 693003148) + ex.Message + Environment.NewLine + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(-47588252 - 1531739703) ^ -1580327855) + Environment.NewLine + ex.StackTrace;
 				message = message2;
 			}
@@ -389,12 +389,21 @@ namespace PosnetFiscal
 					num = 1;
 					break;
 				}
-				// Every connection type, network included, uses parameter 131073 with text built
-				// from Name and Speed.
+				// A network name with exactly one colon sets parameters 131077 and 131078 as in
+				// AddReceipt. Every other case uses parameter 131073 with text built from Name and Speed.
 				string text = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(839847788 ^ 972480599 ^ 199938651), param.Name, param.Speed);
 				intPtr = ToolPosnet.POS_CreateDeviceHandle(num);
 				ToolPosnet.POS_SetDebugLevel(intPtr, 4294967294u);
-				ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+				if (param.TypeConnection == Connection.NETWORK && param.Name.Split(':').Length == 2)
+				{
+					string[] array = param.Name.Split(':');
+					ToolPosnet.POS_SetDeviceParam(intPtr, 131077u, array[0].Trim());
+					ToolPosnet.POS_SetDeviceParam(intPtr, 131078u, array[1].Trim());
+				}
+				else
+				{
+					ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+				}
 				IntPtr intPtr2 = ToolPosnet.POS_OpenDevice(intPtr);
 				if (intPtr2 == IntPtr.Zero)
 				{

@@ -313,10 +313,10 @@ namespace Products.Export
 				}
 				else if (wlasciwosci.ProduktRoznica)
 				{
-					checkAktualizowane = $"AND (MAX(emoIntegracje_ProdOstZmiana) > '{wlasciwosci.DataOstatniegoUruchomienia}' OR ";
+					checkAktualizowane = $"AND (MAX(emoIntegracje_ProdOstZmiana) > '{wlasciwosci.DataOstatniegoUruchomienia}'";
 					if (wlasciwosci.ProduktyRoznicaCzas > 0)
 					{
-						checkAktualizowane += $"  MAX(emoIntegracje_ProdOstZmiana) > DATEADD({wlasciwosci.ProduktyRoznicaCzas},{Pomoc.WybierzCzas(wlasciwosci.ProduktRoznicaJednostka)}, GETDATE()))";
+						checkAktualizowane += $" OR MAX(emoIntegracje_ProdOstZmiana) > DATEADD({Pomoc.WybierzCzas(wlasciwosci.ProduktRoznicaJednostka)},{-1 * wlasciwosci.ProduktyRoznicaCzas}, GETDATE())";
 					}
 					checkAktualizowane += ")";
 				}
@@ -333,10 +333,10 @@ namespace Products.Export
 							{
 								dostepnoscSql += string.Format(@" LEFT JOIN
 								(SELECT  pm.[emoIntegracje_ProdMagProdID] PROD_ID, ROUND((ISNULL(pm.[burMAG_Stan],
-								0)) {1} ) ,3) [ProduktStan{0}] 
+								0)) {1} ,3) [ProduktStan{0}] 
 
 								  FROM [dbo].[emoIntegracje_ProduktMagazyn] pm where pm.[emoIntegracje_ProdMagBaza] = '{0}' ) ProduktStan{0}
-								  ON ProduktStan{0}.PROD_ID = Prod.[emoIntegracje_ProduktID]", baza, (wlasciwosci.stanBezRezerwacji == true ? string.Empty : "- ISNULL((SELECT SUM([ibBZR_IlRez]) FROM [{0}].[dbo].[ibtPozycjeRezerwacji] INNER JOIN [{0}].[dbo].[ibtBlokadyZasobow] ON [ibBZR_IdBlokadyZasobow]=[ibBZ_IdBlokadyZasobow] WHERE [ibBZ_Status] = -1 AND [ibBZ_Status_MAG] = -1 AND [ibBZR_IdProduktu] = pm.[emoIntegracje_ProdMagProdID] AND [ibBZ_Mag_Id] = {1}),0)"), wlasciwosci.jakieMagazyny);
+								  ON ProduktStan{0}.PROD_ID = Prod.[emoIntegracje_ProduktID]", baza, (wlasciwosci.stanBezRezerwacji == true ? string.Empty : string.Format("- ISNULL((SELECT SUM([ibBZR_IlRez]) FROM [{0}].[dbo].[ibtPozycjeRezerwacji] INNER JOIN [{0}].[dbo].[ibtBlokadyZasobow] ON [ibBZR_IdBlokadyZasobow]=[ibBZ_IdBlokadyZasobow] WHERE [ibBZ_Status] = -1 AND [ibBZ_Status_MAG] = -1 AND [ibBZR_IdProduktu] = pm.[emoIntegracje_ProdMagProdID] AND [ibBZ_Mag_Id] = {1}),0)", baza, wlasciwosci.jakieMagazyny)), wlasciwosci.jakieMagazyny);
 
 							}
 						}

@@ -58,7 +58,7 @@ namespace calbetro.SharedCode.Helpers
                 if (!string.IsNullOrWhiteSpace(connStr)
                     && !Regex.IsMatch(connStr, @"TrustServerCertificate\s*=", RegexOptions.IgnoreCase))
                 {
-                    connStr = connStr.TrimEnd(';') + ";TrustServerCertificate=True";
+                    connStr = connStr.TrimEnd(';') + ";TrustServerCertificate=False";
                 }
 
                 return !string.IsNullOrWhiteSpace(connStr);
@@ -88,7 +88,7 @@ namespace calbetro.SharedCode.Helpers
 
                 if (!Regex.IsMatch(connStr, @"TrustServerCertificate\s*=", RegexOptions.IgnoreCase))
                 {
-                    connStr = connStr.TrimEnd(';') + ";TrustServerCertificate=True";
+                    connStr = connStr.TrimEnd(';') + ";TrustServerCertificate=False";
                 }
             }
             catch { }

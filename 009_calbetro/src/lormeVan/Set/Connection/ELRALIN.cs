@@ -49,7 +49,7 @@ namespace lormeVan.Set.Connection
                 this.ConnStr = CollectionHelper.BuildConnectionString(0);
 
                 string err = string.Empty;
-                // On a failed pre-check result stays false and ErrMsg is left unchanged.
+                // On a failed pre-check result stays false and ErrMsg takes the error text of the check.
                 if (calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(ConnStr, out err))
                 {
                     SqlConnection conn = new SqlConnection(ConnStr);
@@ -64,6 +64,10 @@ namespace lormeVan.Set.Connection
                         this.ErrMsg = "Brak połączenia z bazą danych:" + dbConfig.DatabaseName;
                         result = false;                        
                     }
+                }
+                else
+                {
+                    this.ErrMsg = err;
                 }
             }
             catch (Exception ex)

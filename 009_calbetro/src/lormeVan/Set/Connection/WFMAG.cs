@@ -117,13 +117,16 @@ namespace lormeVan.Set.Connection
         }
         #region Dispose
         /// <summary>
-        /// Throws if Dane.Conn is null. connOrginal is not cleared and still refers to the disposed
+        /// Skips closing when Dane.Conn is null. connOrginal is not cleared and still refers to the disposed
         /// connection.
         /// </summary>
         public void Dispose()
         {
-            ((System.Data.SqlClient.SqlConnection)Dane.Conn).Close();
-            ((System.Data.SqlClient.SqlConnection)Dane.Conn).Dispose();
+            if (Dane.Conn != null)
+            {
+                ((System.Data.SqlClient.SqlConnection)Dane.Conn).Close();
+                ((System.Data.SqlClient.SqlConnection)Dane.Conn).Dispose();
+            }
             Dane.Conn = null;
             Dane.Trans = null;
             System.GC.SuppressFinalize(this);

@@ -284,6 +284,7 @@ namespace lormeVan.Set.Faktury
 
                 using (var proc = Process.Start(args))
                 {
+                    proc.BeginOutputReadLine();
                     proc.WaitForExit(timeout);
                 }
 

@@ -33,9 +33,9 @@ namespace lormeVan.Set.Faktury {
 
                 if (!string.IsNullOrEmpty(d.TAXID)) {
                     // Matches only companies whose NIPUE equals the space-free TAXID, or whose
-                    // space-free NIP does.
+                    // space-free NIP equals the space-free TAXID without "PL"/"pl".
                     var klient = pp.Dane.Wszystkie().Where(x => x.Typ == (int)InsERT.Moria.ModelDanych.TypPodmiotu.Firma && (x.NIPUE == d.TAXID.Replace(" ", string.Empty).Replace(" ", string.Empty)
-                        || x.NIP.Replace(" ", string.Empty).Replace(" ", string.Empty) == d.TAXID.Replace(" ", string.Empty).Replace(" ", string.Empty))).FirstOrDefault();
+                        || x.NIP.Replace(" ", string.Empty).Replace(" ", string.Empty) == d.TAXID.Replace(" ", string.Empty).Replace(" ", string.Empty).Replace("PL", string.Empty).Replace("pl", string.Empty))).FirstOrDefault();
 
                     if (klient != null) {
                         Msg.Result = true;
@@ -279,7 +279,7 @@ namespace lormeVan.Set.Faktury {
                                     Msg.Result = true;
                                     Msg.Msg = "";
                                     Msg.Id = firma.Dane.Id;
-                                    Msg.Kraj = kl?.AdresPodstawowy?.Panstwo?.Id ?? 0;
+                                    Msg.Kraj = kl?.AdresPodstawowy?.Panstwo?.Id ?? pa.Panstwo?.Id ?? 0;
 
                                 }
                                 #endregion
@@ -291,7 +291,7 @@ namespace lormeVan.Set.Faktury {
                         }
                         #endregion
                     } else {
-                        Msg = new Message() { Msg = "", Result = true, StackTrace = "", Id = kl.Id };
+                        Msg = new Message() { Msg = "", Result = true, StackTrace = "", Id = kl.Id, Kraj = kl.AdresPodstawowy?.Panstwo?.Id ?? lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn).Id };
                     }
 
                 }

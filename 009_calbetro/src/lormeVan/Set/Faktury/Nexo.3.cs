@@ -203,11 +203,12 @@ namespace lormeVan.Set.Faktury
                                     msg.Msg = korekta.Dane.NumerWewnetrzny.PelnaSygnatura;
                                     msg.DocumentDate = korekta.Dane.DataWystawienia();
                                 }
-                                // Custom fields are filled after the save attempt. Input names
-                                // with no matching defined field are ignored.
+                                // Custom fields are filled after the save attempt and saved by a
+                                // second save when the first one succeeded. Input names with no
+                                // matching defined field are ignored.
                                 if (doc.PolaWlasne != null && doc.PolaWlasne.Count > 0)
                                 {
-                                    if (((Uchwyt)Conn).PodajObiektTypu<IZaawansowanePolaWlasne>().SprobujPobracZaawansowanePolaWlasne<DokumentRW>(out var polaWlasneZdefiniowane))
+                                    if (((Uchwyt)Conn).PodajObiektTypu<IZaawansowanePolaWlasne>().SprobujPobracZaawansowanePolaWlasne<DokumentDS>(out var polaWlasneZdefiniowane))
                                     {
                                         foreach (var p in doc.PolaWlasne)
                                         {
@@ -255,6 +256,10 @@ namespace lormeVan.Set.Faktury
                                                         break;
                                                 }
                                             }
+                                        }
+                                        if (msg.Result)
+                                        {
+                                            korekta.Zapisz();
                                         }
                                     }
                                 }

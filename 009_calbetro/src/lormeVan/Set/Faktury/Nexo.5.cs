@@ -91,14 +91,17 @@ namespace lormeVan.Set.Faktury
                                 // removing from Pozycje while enumerating it would break the
                                 // foreach.
                                 List<PozycjaDokumentu> toDel = new List<PozycjaDokumentu>();
+                                List<Lines> used = new List<Lines>();
                                 bool sv = false;
 
                                 foreach (var pos in dh.Dokument.Pozycje)
                                 {
-                                    // Here codes are compared exactly, without trimming, and the
-                                    // first invoice line with that code wins. A note position with
-                                    // no such line is removed.
-                                    var f = doc.Lines.Where(x => x.SKU == pos.Towar.Kod).FirstOrDefault();
+                                    // Here codes are compared as in the first pass, and each invoice
+                                    // line is taken by one position only, preferring equal quantity.
+                                    // A note position with no such line is removed.
+                                    var f = doc.Lines.Where(x => !used.Contains(x) && (x.SKU == pos.Towar.Kod || x.SKU?.Trim() == pos.Towar.Kod)).OrderBy(x => x.Qty == pos.Ilosc ? 0 : 1).FirstOrDefault();
+                                    if (f != null)
+                                        used.Add(f);
                                     if (f == null)
                                     {
                                         toDel.Add(pos);

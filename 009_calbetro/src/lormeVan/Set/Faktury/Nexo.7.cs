@@ -147,9 +147,11 @@ namespace lormeVan.Set.Faktury
                     foreach (var lmm in doc.Lines)
                     {
                         // Lines are matched by SKU against the item symbol. A line whose SKU
-                        // matches no item leaves asortyment null, and the next line then throws,
-                        // which ends the whole document in the catch below.
+                        // matches no item throws with that SKU in the message, which ends the
+                        // whole document in the catch below.
                         Asortyment asortyment = (from a in ((IAsortymentyDane)ias.Dane).Wszystkie() where a.Symbol == lmm.SKU select a).FirstOrDefault();
+                        if (asortyment == null)
+                            throw new InvalidOperationException(string.Format("Nie znaleziono asortymentu o symbolu: {0}", lmm.SKU));
                         // Services have no stock to move, so their lines are dropped without any
                         // error.
                         if (!asortyment.Rodzaj.CzyUsluga())

@@ -193,6 +193,7 @@ namespace lormeVan.Set.Faktury
                                         // custom fields follow the activity parameters. The
                                         // currency is set after the copy so that the shop currency
                                         // overrides the order's.
+                                        receipt.Dane.Magazyn = mag;
                                         receipt.WypelnijNaPodstawieZK(zkDocument.Pozycje, zkDocument, parameters);
                                         AddLogMessage(string.Format("Przeliczam pozycje dokumentu {0}", zkDocument.NumerWewnetrzny.PelnaSygnatura), Dane.evLog, Dane.ErrorLogCmd);
                                         receipt.Dane.Waluta = getWaluta(doc.Currency);
@@ -477,10 +478,12 @@ namespace lormeVan.Set.Faktury
                                         }
                                         else
                                         {
-                                            // This replaces the result built at the start, so the
+                                            // This reuses the result built at the start, so the
                                             // shop fields filled there (ShopId, totals, customer,
-                                            // OrderERP) are not returned on this path.
-                                            result = new Message { Result = false, Msg = xProduct.Msg, StackTrace = string.Empty };
+                                            // OrderERP) are returned on this path too.
+                                            result.Result = false;
+                                            result.Msg = xProduct.Msg;
+                                            result.StackTrace = string.Empty;
                                             return result;
                                         }
                                     }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Threading.Tasks;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Dokumenty.Logistyka;
@@ -51,10 +53,38 @@ namespace wapro2sklep.tests.Erp009
             });
         }
 
+        private sealed class Sales : IDokumentySprzedazy, IDokumentySprzedazyDane
+        {
+            public IDokumentySprzedazyDane Dane => this;
+            public IDokumentSprzedazy Utworz(InsERT.Moria.ModelDanych.Konfiguracja konfiguracja) => throw new NotSupportedException();
+            public IQueryable<InsERT.Moria.ModelDanych.DokumentDS> Wszystkie(params string[] dolaczanieSciezki) => new[] { new InsERT.Moria.ModelDanych.DokumentDS { Id = 125 } }.AsQueryable();
+            public IQueryable<InsERT.Moria.ModelDanych.DokumentDS> Wszystkie(Expression<Func<InsERT.Moria.ModelDanych.DokumentDS, bool>> warunek) => throw new NotSupportedException();
+            public IQueryable<InsERT.Moria.ModelDanych.DokumentDS> WszystkieFirmy() => throw new NotSupportedException();
+            public InsERT.Moria.ModelDanych.DokumentDS Pierwszy(Expression<Func<InsERT.Moria.ModelDanych.DokumentDS, bool>> warunek) => throw new NotSupportedException();
+        }
+
+        /// <summary>nexo's export: it writes &lt;SciezkaEksportu&gt;/&lt;NazwaDokumentuUzytkownika&gt;.pdf.</summary>
+        private sealed class Printout : IWydruki, IWydruk, IParametryDrukowania
+        {
+            public static readonly byte[] Pdf = { 37, 80, 68, 70 };
+            public IWydruk Utworz(InsERT.Moria.Wydruki.Enums.TypWzorcaWydruku typWzorca) => this;
+            public object ObiektDoWydruku { get; set; }
+            public IParametryDrukowania ParametryDrukowania => this;
+            public IEnumerable<InsERT.Moria.ModelDanych.WzorzecWydruku> DostepneWzorce => new InsERT.Moria.ModelDanych.WzorzecWydruku[0];
+            public InsERT.Moria.ModelDanych.WzorzecWydruku WybranyWzorzec { get; set; }
+            public string FormatEksportu { get; set; }
+            public string SciezkaEksportu { get; set; }
+            public string NazwaDokumentuUzytkownika { get; set; }
+            public void Eksport() => File.WriteAllBytes(Path.Combine(SciezkaEksportu, NazwaDokumentuUzytkownika + ".pdf"), Pdf);
+            public IEnumerable<string> PobierzListeBledow() => new string[0];
+            public void Dispose() { }
+        }
+
         private sealed class Session : Uchwyt
         {
             public readonly Device Device = new Device();
-            public override T PodajObiektTypu<T>() => Device is T device ? device : default(T);
+            public readonly List<object> Services = new List<object>();
+            public override T PodajObiektTypu<T>() => Device is T device ? device : Services.OfType<T>().FirstOrDefault();
             public override bool ZalogujOperatora(string login, string haslo) => throw new NotSupportedException();
             public override IAsortymenty Asortymenty() => throw new NotSupportedException();
             public override IKorektyDokumentowSprzedazy KorektyDokumentowSprzedazy() => throw new NotSupportedException();
@@ -95,6 +125,21 @@ namespace wapro2sklep.tests.Erp009
             Message result = Print(session);
 
             Assert.Equal("Drukarka zablokowana", result.Msg);
+        }
+
+        [Fact]
+        public void Receipt_printout_returns_the_exported_pdf()
+        {
+            Session session = new Session();
+            session.Services.Add(new Sales());
+            session.Services.Add(new Printout());
+            IFaktura receipt = Fabryka.GetInvoice(2);
+            receipt.Conn = session;
+
+            Message result = receipt.PrintReceipt(new ReceiptPrintInput { DokId = 125, Printer = 0, PrintName = "Drukarka", ReceiptType = 0 });
+
+            Assert.True(result.Result, result.Msg);
+            Assert.Equal(Printout.Pdf, result.ContentFile);
         }
     }
 }

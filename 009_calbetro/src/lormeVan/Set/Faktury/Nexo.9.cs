@@ -122,7 +122,7 @@ namespace lormeVan.Set.Faktury
                                 wydruk.ParametryDrukowania.WybranyWzorzec = wzorceDoWydruku.FirstOrDefault();
                             }
                             wydruk.ParametryDrukowania.FormatEksportu = "PDF";
-                            wydruk.ParametryDrukowania.NazwaDokumentuUzytkownika = input.DokId.ToString();
+                            wydruk.ParametryDrukowania.NazwaDokumentuUzytkownika = Path.GetFileNameWithoutExtension(name);
                             wydruk.ParametryDrukowania.SciezkaEksportu = fileName;
                             wydruk.Eksport();
 

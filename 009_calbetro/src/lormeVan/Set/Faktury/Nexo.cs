@@ -15,7 +15,6 @@ using InsERT.Moria.Waluty;
 using Newtonsoft.Json.Linq;
 using InsERT.Moria.Flagi;
 using bralaVik;
-using emo.API.Results;
 using Newtonsoft.Json.Converters;
 using HtmlAgilityPack;
 
@@ -72,15 +71,16 @@ namespace lormeVan.Set.Faktury
                             // zamówienie od klienta i faktura sprzedaży
                             case 16:
                                 flagiws.NadajFlage(flag.Id, typeof(DokumentZK), input.DocumentId);
-                                // Success is reported as DescriptiveBoolean.False.Value; with an
-                                // unknown type or a missing flag Result stays false and Msg keeps
-                                // the initial text.
-                                ret.Result = DescriptiveBoolean.False.Value;
+                                // Success is reported as true; with an unknown type or a missing
+                                // flag Result stays false and Msg keeps the initial text.
+                                ret.Result = true;
+                                ret.Msg = "Nadano flagę.";
                                 break;
                             case 2:
                             case 21:
                                 flagiws.NadajFlage(flag.Id, typeof(DokumentDS), input.DocumentId);
-                                ret.Result = DescriptiveBoolean.False.Value;
+                                ret.Result = true;
+                                ret.Msg = "Nadano flagę.";
                                 break;
                             default:
                                 break;
@@ -138,10 +138,9 @@ namespace lormeVan.Set.Faktury
                     wTab = ("PLN;USD;EUR;GBP;DKK;CHF;SEK;NOK;JPY;CZK;RUB;RON;BGN;UAH;BYN;INR;BRL;XDR").Split(';');
                 }
                 wal = ((Uchwyt)Conn).PodajObiektTypu<IWaluty>();
-                // Contains is case-sensitive while the lookup below compares against ToUpper, so
-                // "usd" falls through to PLN rather than USD; a null argument also ends in PLN
-                // through the catch.
-                if (wTab.Contains(waluta))
+                // Both the list check and the lookup below compare against ToUpper, so "usd"
+                // matches USD; a null argument ends in PLN through the catch.
+                if (wTab.Contains(waluta.ToUpper()))
                 {
                     // A symbol on the list but absent from the database gives null here, not PLN.
                     ret = wal.Dane.Wszystkie().FirstOrDefault(x => x.Symbol == waluta.ToUpper());

@@ -96,33 +96,6 @@ namespace lormeVan.Set.Faktury
                     // this fallback has to run before them.
                     if (dokumentId <= 0 && fAZal != null) dokumentId = (int)fAZal.Value;
 
-                    #region dbm.JL_SumujDokumentHandlowy_Server(dokumentId ....)
-
-                    sWartoscPrzychodow = 0;
-                    sWartoscPrzychodowWal = 0;
-                    sWartoscRozchodow = 0;
-                    sWartoscRozchodowWal = 0;
-
-                    dbm.JL_SumujDokumentHandlowy_Server
-                        (
-                        dokumentId : dokumentId,
-                        jakieKwoty: 's',
-                        bruttoNetto: wF_WAL_NAZWA,
-                        waluta: (byte)4,
-                        wartoscPrzychodow: ref sWartoscPrzychodow,
-                        WARTOSC_PRZYCHODOW_WAL: ref sWartoscPrzychodowWal,
-                        WARTOSC_ROZCHODOW: ref sWartoscRozchodow,
-                        WARTOSC_ROZCHODOW_WAL: ref sWartoscRozchodowWal
-                        );
-
-                    //Korekty muszą mieć znak '-'	
-                    sWartoscPrzychodow = sWartoscPrzychodow * znakPozycji;
-                    sWartoscPrzychodowWal = sWartoscPrzychodowWal * znakPozycji;
-                    sWartoscRozchodow = sWartoscRozchodow * znakPozycji;
-                    sWartoscRozchodowWal = sWartoscRozchodowWal * znakPozycji;
-
-                    #endregion
-
                     // This is the warehouse document linked to the corrected invoice. It is
                     // dereferenced inside the loop without a null check, so any line reaching that
                     // step needs this document to exist.
@@ -206,6 +179,7 @@ namespace lormeVan.Set.Faktury
                                 .Select(a => a.ID_POZ_DOK_MAG)
                                 .FirstOrDefault();
 
+                        error = string.Empty;
                         #region JL_ZatwierdzZmianePozycji(JLZmienPozParams parametry, ref string msg)
                         // Each line is registered as an "Upd" change to the copied original
                         // position. The unit, conversion factor, VAT code, prices and discount are
@@ -253,14 +227,45 @@ namespace lormeVan.Set.Faktury
                             , ref error
                         );
                         #endregion
+                        if (!string.IsNullOrWhiteSpace(error))
+                        {
+                            ErrMsg = ErrMsg + error + " " + Environment.NewLine;
+                            return new Message { Id = (int)dokumentId.Value, Result = false, Msg = this.ErrMsg, StackTrace = string.Empty, KrajISO = krajISO, OrderERP = doc.ErpId.GetValueOrDefault() };
+                        }
                     }
 
-                    // The error from the position updates is appended only if the same text is not
-                    // already in ErrMsg. The error set after creating the document therefore
-                    // appears once.
+                    // An error from a position update has already returned above. The error set
+                    // after creating the document is already in ErrMsg, so it appears once.
                     if (!string.IsNullOrWhiteSpace(error) && !ErrMsg.Contains(error))
                         ErrMsg = ErrMsg + error + " " + Environment.NewLine;
                     dbm.SubmitChanges();
+
+                    #region dbm.JL_SumujDokumentHandlowy_Server(dokumentId ....)
+
+                    sWartoscPrzychodow = 0;
+                    sWartoscPrzychodowWal = 0;
+                    sWartoscRozchodow = 0;
+                    sWartoscRozchodowWal = 0;
+
+                    dbm.JL_SumujDokumentHandlowy_Server
+                        (
+                        dokumentId : dokumentId,
+                        jakieKwoty: 's',
+                        bruttoNetto: wF_WAL_NAZWA,
+                        waluta: (byte)4,
+                        wartoscPrzychodow: ref sWartoscPrzychodow,
+                        WARTOSC_PRZYCHODOW_WAL: ref sWartoscPrzychodowWal,
+                        WARTOSC_ROZCHODOW: ref sWartoscRozchodow,
+                        WARTOSC_ROZCHODOW_WAL: ref sWartoscRozchodowWal
+                        );
+
+                    //Korekty muszą mieć znak '-'	
+                    sWartoscPrzychodow = sWartoscPrzychodow * znakPozycji;
+                    sWartoscPrzychodowWal = sWartoscPrzychodowWal * znakPozycji;
+                    sWartoscRozchodow = sWartoscRozchodow * znakPozycji;
+                    sWartoscRozchodowWal = sWartoscRozchodowWal * znakPozycji;
+
+                    #endregion
 
                     string wYROZNIK_NUMER = string.Empty;
                     byte? pmNUMER_AUTOMATYCZNY = null;

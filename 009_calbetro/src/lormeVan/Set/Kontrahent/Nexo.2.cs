@@ -106,7 +106,7 @@ namespace lormeVan.Set.Kontrahent
                             // query returned.
                             if (kontrahent == null && pre1.Count > 0 && input.SearchAll)
                             {
-                                kontrahent = pre1.FirstOrDefault(j => j.NIPUE.Replace("pl", String.Empty).Replace("PL", String.Empty) 
+                                kontrahent = pre1.FirstOrDefault(j => j.NIPUE != null && j.NIPUE.Replace("pl", String.Empty).Replace("PL", String.Empty) 
                                     == input.Nip.Replace("pl", String.Empty).Replace("PL", String.Empty));
                             }
 

@@ -38,7 +38,8 @@ namespace lormeVan.Set.Kontrahent
                         adres.Nazwa = kontr.Dane.NazwaSkrocona;
                         adres.NazwaPelna = kontr.Dane.NazwaSkrocona;
                         adres.NIP = kontr.Dane.NIP;
-                        adres.KrajISO = kontr.Dane.AdresPodstawowy.Panstwo.KodPanstwaUE;
+                        if (kontr.Dane.AdresPodstawowy.Panstwo != null)
+                            adres.KrajISO = kontr.Dane.AdresPodstawowy.Panstwo.KodPanstwaUE;
                         adres.Miejscowosc = kontr.Dane.AdresPodstawowy.Szczegoly.Miejscowosc;
                         adres.NrLokalu = kontr.Dane.AdresPodstawowy.Szczegoly.NrLokalu;
                         adres.NrDomu = kontr.Dane.AdresPodstawowy.Szczegoly.NrDomu;

@@ -71,20 +71,20 @@ namespace lormeVan.Set.Kontrahent
                         if ((IsEUCountry) && (!d.NIP.Contains(iPanstwo.KodPanstwaUE)))
                         {
                           
-                            r.Dane.NIPUE = String.Format("{0}{1}", iPanstwo.KodPanstwaUE, d.NIP.Replace(iPanstwo.KodPanstwaUE, string.Empty).Replace(iPanstwo.KodPanstwaUE.ToUpper(), string.Empty).Trim());
+                            r.Dane.NIPUE = String.Format("{0}{1}", iPanstwo.KodPanstwaUE, d.NIP.Replace(iPanstwo.KodPanstwaUE, string.Empty).Replace(iPanstwo.KodPanstwaUE.ToLower(), string.Empty).Trim());
                         }
                         else
                         {
                             // Outside the EU, or when the number already contains the code, the
                             // code is stripped rather than added.
-                            r.Dane.NIPUE = d.NIP.Replace(iPanstwo.KodPanstwaUE, string.Empty).Replace(iPanstwo.KodPanstwaUE.ToUpper(), string.Empty).Trim();
+                            r.Dane.NIPUE = d.NIP.Replace(iPanstwo.KodPanstwaUE, string.Empty).Replace(iPanstwo.KodPanstwaUE.ToLower(), string.Empty).Trim();
                         }
                         r.Dane.PodatnikUE = IsEUCountry;
                         r.Dane.PanstwoRejestracji = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Kraj, (Uchwyt)this.Conn);
                         // The plain NIP is the input with the registration country's EU code
                         // removed in both cases. getKraj is called twice here, once for each
                         // Replace.
-                        r.Dane.NIP = d.NIP.Replace(lormeVan.Set.Zamowienia.Nexo.getKraj(d.Kraj, (Uchwyt)this.Conn).KodPanstwaUE, string.Empty).Replace(lormeVan.Set.Zamowienia.Nexo.getKraj(d.Kraj, (Uchwyt)this.Conn).KodPanstwaUE.ToUpper(), string.Empty).Trim();
+                        r.Dane.NIP = d.NIP.Replace(lormeVan.Set.Zamowienia.Nexo.getKraj(d.Kraj, (Uchwyt)this.Conn).KodPanstwaUE, string.Empty).Replace(lormeVan.Set.Zamowienia.Nexo.getKraj(d.Kraj, (Uchwyt)this.Conn).KodPanstwaUE.ToLower(), string.Empty).Trim();
                         r.Dane.Telefon = d.Telefon;
 
 

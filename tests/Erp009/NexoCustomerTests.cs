@@ -124,6 +124,14 @@ namespace wapro2sklep.tests.Erp009
             return klient;
         }
 
+        private static Podmiot Company(Session session)
+        {
+            var podmiot = new Podmiot { Id = 8, Typ = 2, Aktywny = true, Firma = new DanePodmiotuFirma { Nazwa = "Kowalski Sp. z o.o." }, NIP = "5250001009", Sygnatura = new Sygnatura { PelnaSygnatura = "KOWALSKI" } };
+            podmiot.Kontakty.Add(new Kontakt { Rodzaj = session.Kinds.Email, Wartosc = "biuro@kowalski.pl", Podstawowy = true });
+            session.Customers.Rows.List.Add(podmiot);
+            return podmiot;
+        }
+
         [Fact]
         public void A_German_company_whose_tax_number_starts_with_a_lowercase_code_is_stored_with_one_code()
         {
@@ -138,6 +146,19 @@ namespace wapro2sklep.tests.Erp009
             Podmiot stored = session.Customers.Rows.List.Single();
             Assert.Equal("DE123456789", stored.NIPUE);
             Assert.Equal("123456789", stored.NIP);
+        }
+
+        [Fact]
+        public void A_company_gets_its_new_email_without_a_usage_place_of_contacts()
+        {
+            var session = new Session();
+            Podmiot podmiot = Company(session);
+            iKontrahent klient = Klient(session);
+
+            bool changed = klient.ZmienKontrahenta(8, new Dane { CzyFirma = true, Firma = "Kowalski Sp. z o.o.", Kraj = "PL", NIP = "5250001009", ChangeEmail = true, Mail = "sklep@kowalski.pl" });
+
+            Assert.True(changed, klient.ErrMsg);
+            Assert.Equal("sklep@kowalski.pl", podmiot.Kontakty.Single(k => k.Podstawowy).Wartosc);
         }
     }
 }

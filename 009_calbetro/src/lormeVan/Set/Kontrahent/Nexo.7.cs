@@ -100,13 +100,17 @@ namespace lormeVan.Set.Kontrahent
                     var IsEUCountry = lormeVan.Set.Zamowienia.Nexo.IsEUCountry(d.Kraj, (Uchwyt)Conn);
                     var kod = this.getPanstwo(d.Kraj);
 
-                    // The VAT number is rewritten only when the country is in the EU and d.NIP
-                    // does not already contain the EU country code. A country code of "DE" with
-                    // NIP "PL 123" gives "DE123": "PL" and "pl" are stripped and the rest is
-                    // trimmed. A null d.NIP throws here.
+                    // The VAT number is rewritten only when the country is in the EU; the EU
+                    // country code is prefixed when d.NIP does not already contain it. A country
+                    // code of "DE" with NIP "PL 123" or "de123" gives "DE123": "PL", "pl" and the
+                    // lowercase code are stripped and the rest is trimmed. A null d.NIP throws here.
                     if (IsEUCountry && !d.NIP.Contains(kod.KodPanstwaUE))
                     {
-                        podmiot.Dane.NIPUE = string.Format("{0}{1}", kod.KodPanstwaUE, d.NIP.Replace("PL", string.Empty).Replace("pl", string.Empty).Trim());
+                        podmiot.Dane.NIPUE = string.Format("{0}{1}", kod.KodPanstwaUE, d.NIP.Replace("PL", string.Empty).Replace("pl", string.Empty).Replace(kod.KodPanstwaUE.ToLower(), string.Empty).Trim());
+                    }
+                    else if (IsEUCountry)
+                    {
+                        podmiot.Dane.NIPUE = d.NIP.Trim();
                     }
 
 
@@ -119,9 +123,9 @@ namespace lormeVan.Set.Kontrahent
                         bool bFind = false;
                         InsERT.Moria.ModelDanych.Kontakt kontaktPodstawowy = null;
                         InsERT.Moria.ModelDanych.Kontakt kontaktOk = null;
-                        // The usage place is looked up once, before the loop, so that every
+                        // When used, the usage place is looked up once, before the loop, so that every
                         // contact is compared against the same Id.
-                        var miejsceUzycia = ((Uchwyt)Conn).MiejscaUzyciaKontaktu().Znajdz("2. Sprzedaż internetowa").Dane;
+                        var miejsceUzycia = d.UzyjMiejsceUzyciaKontaktu ? ((Uchwyt)Conn).MiejscaUzyciaKontaktu().Znajdz("2. Sprzedaż internetowa").Dane : null;
                         foreach (var kontakt in kontakty)
                         {
                             if (d.UzyjMiejsceUzyciaKontaktu)
@@ -150,11 +154,18 @@ namespace lormeVan.Set.Kontrahent
                                     //Znale¿liœmy ten adres
                                     bFind = true;
                                     kontaktOk = kontakt;
-                                    // Setting this contact as main does not clear the flag on any
-                                    // earlier main e-mail, so two e-mail contacts can end up
+                                    // Setting this contact as main clears the flag on every
+                                    // other main e-mail, so only one e-mail contact stays
                                     // marked main.
                                     if (d.ChangeEmailAsDefualtToContact)
                                     {
+                                        foreach (var inny in kontakty)
+                                        {
+                                            if (inny != kontakt && inny.Podstawowy && inny.Rodzaj.Id == rodzajeKontakt.DaneDomyslne.Email.Id)
+                                            {
+                                                inny.Podstawowy = false;
+                                            }
+                                        }
                                         kontakt.Podstawowy = true;
                                     }
                                 }
@@ -386,9 +397,16 @@ namespace lormeVan.Set.Kontrahent
                         }
 
                         // With AktualizujTelefonZawszeJakoPodstawowy set, a matching existing
-                        // number becomes main. Any other main phone keeps its flag too.
+                        // number becomes main. Any other main phone loses its flag.
                         if (AktualizujTelefonZawszeJakoPodstawowy && kontakt.Wartosc.Replace(" ", string.Empty) == t.Numer.Replace(" ", string.Empty))
                         {
+                            foreach (var inny in kontakty)
+                            {
+                                if (inny != kontakt && inny.Podstawowy && inny.Rodzaj.Id == rodzajeKontakt.DaneDomyslne.Telefon.Id)
+                                {
+                                    inny.Podstawowy = false;
+                                }
+                            }
                             kontaktPodstawowy = kontakt;
                             kontakt.Podstawowy = true;
                         }

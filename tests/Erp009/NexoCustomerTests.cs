@@ -160,5 +160,18 @@ namespace wapro2sklep.tests.Erp009
             Assert.True(changed, klient.ErrMsg);
             Assert.Equal("sklep@kowalski.pl", podmiot.Kontakty.Single(k => k.Podstawowy).Wartosc);
         }
+
+        [Fact]
+        public void An_address_without_a_street_and_with_a_long_house_number_is_added()
+        {
+            var session = new Session();
+            Podmiot podmiot = Company(session);
+            iKontrahent klient = Klient(session);
+
+            bool added = klient.DodajAdres(8, new Adres { Nazwa = "Kowalski Sp. z o.o.", Kraj = "PL", Ulica = "", NrDomu = "Zalesie 124a", KodPocztowy = "05-500", Miasto = "Piaseczno" }, lormeVan.Set.Kontrahent.TypAdresu.Glowny);
+
+            Assert.True(added, klient.ErrMsg);
+            Assert.Equal("05-500 Piaseczno", podmiot.AdresPodstawowy.Linia2);
+        }
     }
 }

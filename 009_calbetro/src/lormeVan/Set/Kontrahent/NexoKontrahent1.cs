@@ -47,7 +47,7 @@ namespace lormeVan.Set.Kontrahent
 			obj.Panstwo = Zamowienia.Nexo.getKraj(adr.Kraj, (Uchwyt)Conn);
 			// A house number over 10 characters has the street text removed from it, for the case
 			// where the street was repeated in that field.
-			if (adr.NrDomu.Length > 10)
+			if (adr.NrDomu.Length > 10 && !string.IsNullOrEmpty(adr.Ulica))
 				adr.NrDomu = adr.NrDomu.Replace(adr.Ulica, string.Empty);
 
 			// When the street is over 64 characters or the house number is still over 10, the
@@ -158,7 +158,7 @@ namespace lormeVan.Set.Kontrahent
 					// Unlike AddNewAdress, the name is not cut to 128 characters here.
 					emoObjAdr.Nazwa = adr.Nazwa;
 					emoObjAdr.Panstwo = Zamowienia.Nexo.getKraj(adr.Kraj, (Uchwyt)Conn);
-					if (adr.NrDomu.Length > 10)
+					if (adr.NrDomu.Length > 10 && !string.IsNullOrEmpty(adr.Ulica))
 						adr.NrDomu = adr.NrDomu.Replace(adr.Ulica, string.Empty);
 
 					if (adr.Ulica.Length > 64 || adr.NrDomu.Length > 10)

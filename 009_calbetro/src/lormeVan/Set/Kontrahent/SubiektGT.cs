@@ -638,7 +638,7 @@ namespace lormeVan.Set.Kontrahent
             telefon.Tel_rodzaj = t.RodzajTelefonu;
             if (!telefon.Dodaj())
             {
-                result = true;
+                result = false;
                 ErrMsg = "Adres telefon: " + telefon.ErrMsg;
             }
             return result;
@@ -830,7 +830,10 @@ namespace lormeVan.Set.Kontrahent
                 }
             }
             if (!doSubiekt.Zmien())
+            {
+                result = false;
                 ErrMsg = "Błąd przy zmianie kontrahenta:" + doSubiekt.ErrMsg;
+            }
 
             // Ustaw email jako domyślny adres dla wysyłki dokumentów, jeśli zaznaczono i EMail nie jest pusty
             if (d.UstawAdresEmailJakoDomyslnyDlaWysylkiDokumentow && d.Mail != string.Empty)

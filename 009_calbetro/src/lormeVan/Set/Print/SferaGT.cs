@@ -19,9 +19,10 @@ namespace lormeVan.Set.Print
             // Starts as a failure so any exit before the final step reports Error true with an
             // empty PDF.
             var result = new PdfMessage {ErrMsg = String.Empty , Error = true , PDF_Base64 =  string.Empty};
+            string tmpFileName = null;
             try
             {
-                var tmpFileName = System.IO.Path.GetTempFileName();
+                tmpFileName = System.IO.Path.GetTempFileName();
                 // Conn must hold an InsERT.Subiekt instance; any other type throws
                 // InvalidCastException, caught below.
                 var dok = ((InsERT.Subiekt)Conn).SuDokumentyManager.WczytajDokument(dokument);
@@ -36,6 +37,19 @@ namespace lormeVan.Set.Print
                 ErrMsg = ex.Message;
                 result.ErrMsg = ex.Message;
                 result.Error = true;
+            }
+            finally
+            {
+                if (tmpFileName != null)
+                {
+                    try
+                    {
+                        System.IO.File.Delete(tmpFileName);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
 
             return result;

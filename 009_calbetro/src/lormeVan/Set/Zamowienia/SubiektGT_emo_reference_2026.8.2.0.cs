@@ -208,8 +208,8 @@ namespace lormeVan.Set.Zamowienia
                                     }
                                 }
                             }
-                            // The COM object is released only on the success path. If an exception
-                            // is thrown, this line is not reached.
+                            // The COM object is released here on the success path. If an exception
+                            // is thrown, the catch block releases it instead.
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(subiektGT);
                         }
                         else
@@ -224,6 +224,8 @@ namespace lormeVan.Set.Zamowienia
                         // Any exception inside the thread is turned into a failed Message rather
                         // than thrown. This guarantees that SetResult runs.
                         msg.Msg = lormeVan.Set.Connection.SferaGT.GetError(ex.Message);
+                        if (subiektGT != null)
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(subiektGT);
                     }
 
                     tcs.SetResult(msg);

@@ -193,7 +193,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                             decimal.TryParse(row["vat_Stawka"].ToString(), out vat_Stawka);
                             // Stawka is used here as a fraction, while VAT below is stored as a
                             // percentage by multiplying by 100.
-                            if (tc_CenaBrutto0 == 0) tc_CenaBrutto0 = Math.Round(tc_CenaNetto0 * (1 + (vat_Stawka / 100)), 2);
+                            if (tc_CenaBrutto0 == 0) tc_CenaBrutto0 = Math.Round(tc_CenaNetto0 * (1 + vat_Stawka), 2);
 
                             komponenty.Add(new bralaVik.web.ZestawProdukt()
                             {

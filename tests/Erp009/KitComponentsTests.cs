@@ -48,5 +48,38 @@ namespace wapro2sklep.tests.Erp009
                 }
             }
         }
+
+        [Fact]
+        public void Nexo_kit_reads_the_brand_flags_inside_the_callers_transaction()
+        {
+            using (var sql = new TdsLoginServer
+            {
+                Results = text =>
+                {
+                    if (!text.Contains("opencart_lokalizacja1")) return null;
+                    var t = new DataTable();
+                    t.Columns.Add("lokalizacja_nowe", typeof(int));
+                    t.Rows.Add(1);
+                    return t;
+                }
+            })
+            using (var conn = new SqlConnection(sql.ConnStr))
+            {
+                conn.Open();
+                using (var trans = conn.BeginTransaction())
+                {
+                    var zestaw = Fabryka.GetZestaw(2);
+                    zestaw.Conn = conn;
+                    zestaw.Trans = trans;
+                    zestaw.PoleLokalizacja = "t.TW_Lokalizacja";
+
+                    Assert.Empty(zestaw.GetComponent("tw_Symbol", 5));
+
+                    string query;
+                    lock (sql.Requests) query = sql.Requests.Last(r => r.Contains("with csh as"));
+                    Assert.Contains("MarkiId in (33, 34, 35)", query);
+                }
+            }
+        }
     }
 }

@@ -92,8 +92,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                 }
                 
                 // A kit price is kept only when the configurator's Cennik value is exactly 100. In
-                // every other case, including when no cenaKompletu was passed, @SZUKANIE is bound
-                // as 0.
+                // every other case, including when no cenaKompletu was passed, it is cleared.
                 if (cenaWG != 100)
                 {
                     cenaKompletu = null;
@@ -141,17 +140,16 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                 // must satisfy both IN lists.
                 dodJoin = "";
                 if (isNowe)
-                    dodJoin = " and tw.MarkiId in (33, 34, 35) ";
+                    dodJoin = " and t.MarkiId in (33, 34, 35) ";
                 if (isWW)
-                    dodJoin += " and tw.MarkiId in (70) ";
+                    dodJoin += " and t.MarkiId in (70) ";
 
             }
 
             // Placeholders: {1} is the optional filter-name clause, {2} the brand restrictions and
             // {3} the identifier column expression. {3} is pasted in as raw SQL, so
-            // PoleLokalizacja must be a valid column expression. The price join also requires
-            // 1=@cennik, so rows come back only when Cennik is 1; with the constructor default of
-            // 100000 the list is empty.
+            // PoleLokalizacja must be a valid column expression. The price join matches on the
+            // price list given in Cennik.
             queryZestaw = string.Format(@"
 
                                 with csh as (
@@ -164,10 +162,10 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                                 Ssc.CENA_NETTO+((v.STAWKA/10000)*Ssc.CENA_NETTO) CenaBrutto
                                 from CDN.Towary t with(nolock) 
                                 inner join dbo.[ERP_ZestawKonfigurator] z with(nolock) on z.IDGrupa=t.TW_IdGrupa AND z.ID=@zestaw
-                                inner join dbo.[ERP_ZestawKonfiguratorProduktyCeny] Ssc with(nolock) on Ssc.ID_ZestawKonf= z.ID and Ssc.ID_Cennik=@cennik and Ssc.ID_Towar=t.TW_IdTowar and 1=@cennik
+                                inner join dbo.[ERP_ZestawKonfiguratorProduktyCeny] Ssc with(nolock) on Ssc.ID_ZestawKonf= z.ID and Ssc.ID_Cennik=@cennik and Ssc.ID_Towar=t.TW_IdTowar
 	                            inner join CDN.Stawki v with(nolock) ON t.TW_IdSDPodatekVAT=v.VA_Id
                                 left join cdn.TwrKarty tk with(nolock) on tk.Twr_GIDNumer=t.TW_GIDNumer
-                                left JOIN ERP_ZestawKonfiguratorProdukty p (nolock) ON p.ID_ZestawKonf=z.ID
+                                left JOIN ERP_ZestawKonfiguratorProdukty p (nolock) ON p.ID_ZestawKonf=z.ID and p.ID_Towar=t.TW_IdTowar
                                 left join CDN.Filtry f with(nolock) on f.FIL_OpcID = t.tw_id and f.FIL_Typ = 32 and f.FIL_GIDTyp = t.tw_gidtyp
 
                                 left JOIN CDN.TwrKody E with(nolock) ON E.TwK_TwrId = t.TW_Id AND E.TwK_Typ = 2 AND E.TwK_JmZ = t.TW_JmZ
@@ -178,7 +176,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                                 select Identyfikator, PrcIlosc as Ilosc, PrcNetto, CenaBrutto, VatStawka as VAT, VatNazwa, NazwaJm as JM, KodKres as EAN, TW_Nazwa as Nazwa, TW_Symbol as Symbol, 
                                 TW_Lokalizacja as lokalizacja,
                                 null Symbol2, null Nazwa2, NULL Dodatkowy1, NULL Dodatkowy2, NULL Dodatkowy3, NULL Dodatkowy4, NULL Dodatkowy5
-                                from csh where TW_Nazwa like '%'+ @SZUKANIE +'%' and (1=1 or w_Nazwa like '%'+ @SZUKANIE +'%' or TW_Symbol like '%'+ @SZUKANIE +'%')
+                                from csh where TW_Nazwa like '%'+ @SZUKANIE +'%' and (1=1 or TW_Nazwa2 like '%'+ @SZUKANIE +'%' or TW_Symbol like '%'+ @SZUKANIE +'%')
                                 order by TW_Nazwa"
                 , poCzymSzukacProduktu, cennok, dodJoin, locPole);
 
@@ -194,7 +192,9 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                     command.Parameters.Add("@FiltrNazwa", SqlDbType.NVarChar, 255).Value = CennikText.ToString();
                 }
                 command.Parameters.Add("@zestaw", SqlDbType.Int).Value = zestaw;
-                command.Parameters.Add("@SZUKANIE", SqlDbType.Decimal).Value = cenaKompletu.HasValue ? cenaKompletu.Value : 0;
+                // poCzymSzukacProduktu names a column (tw_Symbol, ...), not a text to look for, so the
+                // search is bound empty and matches every component of the kit.
+                command.Parameters.Add("@SZUKANIE", SqlDbType.NVarChar, 255).Value = string.Empty;
                 command.Parameters.Add("@KodProduktu", SqlDbType.Decimal).Value = testCenaKompletu;
                 command.Parameters.Add("@Netto", SqlDbType.Decimal).Value = Netto;
                 command.Parameters.Add("@Brutto", SqlDbType.Decimal).Value = Brutto;
@@ -249,7 +249,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
         /// <summary>
         /// Returns an empty table (named after dataTable) when the query fails, because every
         /// exception is swallowed. Callers therefore treat a failure like "no rows". The command is
-        /// not given Trans.
+        /// given Trans.
         /// </summary>
         private DataTable FillDT(string dataTable, string query, List<SqlParameter> par = null, CommandType ct = CommandType.Text)
         {
@@ -258,6 +258,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
             {
                 using (var command = new SqlCommand(query, Conn as SqlConnection))
                 {
+                    command.Transaction = Trans as SqlTransaction;
                     command.CommandType = ct;
                     if (par != null && par.Count > 0)
                     {

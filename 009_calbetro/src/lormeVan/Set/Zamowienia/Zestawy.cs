@@ -131,6 +131,13 @@ namespace lormeVan.Set.Zamowienia
             return idTowaru;
         }
 
+        private static decimal CenaBruttoSkladnika(ZestawProdukt col)
+        {
+            if (col.CenaBrutto == 0)
+                return Math.Round(col.CenaNetto * (1 + (col.VAT / 100)), 2);
+            return col.CenaBrutto;
+        }
+
  
         /// <summary>
         /// Returns a new list. Service lines and non-kit lines are passed through unchanged. Each
@@ -256,13 +263,15 @@ namespace lormeVan.Set.Zamowienia
                         foreach (ZestawProdukt col in skladowe)
                         {
                             var ilosc1 = col.Ilosc * itm.Ilosc;
-                            if (czySprawdzaKursIstnieje2)
+                            if (ilosc1 == 0)
+                                skladnikWartosci[idx] = 0;
+                            else if (czySprawdzaKursIstnieje2)
                             {
-                                var sumaCenBrutto = skladowe.Sum(a => (a.Ilosc * a.CenaBrutto));
+                                var sumaCenBrutto = skladowe.Sum(a => (a.Ilosc * CenaBruttoSkladnika(a)));
                                 // Share of one component in the kit's gross price list. Example:
                                 // 30 and 50 → 0.375 and 0.625. The sum is taken over skladowe
                                 // inside the loop, so it is the same for every component.
-                                var procentowyUdzial = col.CenaBrutto * col.Ilosc / sumaCenBrutto;
+                                var procentowyUdzial = CenaBruttoSkladnika(col) * col.Ilosc / sumaCenBrutto;
                                 skladnikWartosci[idx] = Math.Round(cenaPozycji / ilosc1 * procentowyUdzial, 2);
                             }
                             else
@@ -388,10 +397,19 @@ namespace lormeVan.Set.Zamowienia
                             }
 
                             // With no quantity-1 line, one unit is split off the first component
-                            // into a separate line that takes the difference. This assumes sklTemp
-                            // is not empty and that the first line has quantity above 1.
+                            // into a separate line that takes the difference. This assumes the
+                            // first line has quantity above 1; a kit without component lines is
+                            // kept whole.
                             var skladowa = sklTemp.FirstOrDefault();
+                            if (skladowa == null)
+                            {
+                                itm.Pomin = false;
+                                itm.CzyKomplet = false;
+                                temp.Add(itm);
+                                continue;
+                            }
                             skladowa.Ilosc -= 1;
+                            skladowa.Wartosc = Math.Round(skladowa.CenaNetto * skladowa.Ilosc, 4);
 
                             Linia sklTempTemp = new Linia
                             {
@@ -401,7 +419,7 @@ namespace lormeVan.Set.Zamowienia
                                 Atrybut = skladowa.Atrybut,
                                 AktualnyStanMagazynowy = skladowa.AktualnyStanMagazynowy,
                                 Aukcja = skladowa.Aukcja,
-                                CenaNetto = skladowa.CenaNetto,
+                                CenaNetto = Math.Round((skladowa.CenaBrutto + (reszta - sumaBrutto)) / (1 + skladowa.VatW), 2),
                                 CenaZakupu = skladowa.CenaZakupu,
                                 Company = skladowa.Company,
                                 CzyUsluga = skladowa.CzyUsluga,
@@ -423,7 +441,7 @@ namespace lormeVan.Set.Zamowienia
                                 VatS = skladowa.VatS,
                                 VatW = skladowa.VatW,
                                 Warehouse = skladowa.Warehouse,
-                                Wartosc = skladowa.CenaBrutto + (reszta - sumaBrutto),
+                                Wartosc = Math.Round((skladowa.CenaBrutto + (reszta - sumaBrutto)) / (1 + skladowa.VatW), 2),
                                 WspolczynnikRotacji = skladowa.WspolczynnikRotacji,
                                 Zestaw = skladowa.Zestaw
                             };

@@ -72,6 +72,20 @@ namespace wapro2sklep.tests.Erp009
         }
 
         [Fact]
+        public void Posnet_pays_a_line_value_with_half_a_grosz_rounded_as_the_printer_does()
+        {
+            using (var device = new FiscalDevice(PosnetAnswer))
+            {
+                var lines = new List<Line> { new Line { Name = "Kawa", Price = 2.50m, Qty = 1.23m, VAT = "23" } };
+
+                Fabryka.MakeReceipt(1).AddReceipt(Network(device), lines);
+
+                // 250 x 1.23 = 307.5 grosze, which the printer rounds to 308.
+                Assert.Equal("Kwota=308&CRC=&Nazwisko=&NIP=&Odes=NIE", device.Calls.First(c => c.Name == "207").Arguments);
+            }
+        }
+
+        [Fact]
         public void Posnet_stops_at_a_refused_line_and_closes_the_open_document()
         {
             using (var device = new FiscalDevice(c => c.Name == "108" ? "5" : PosnetAnswer(c)))

@@ -236,9 +236,10 @@ namespace lormeVan.Fiscalization.Interface
 						// amount above int range throws.
 						int num3 = (int)(line.Price * 100m);
 						int vATId = getVATId(line.VAT);
-						// For a fractional quantity the product can be fractional; it is truncated
-						// only when cast to int in the payment and closing requests.
-						num2 += (decimal)num3 * line.Qty;
+						// For a fractional quantity the product can be fractional; it is rounded to
+						// whole grosze as the printer rounds the line value, e.g. 250 × 1.23 = 307.5
+						// adds 308.
+						num2 += Math.Round((decimal)num3 * line.Qty, MidpointRounding.AwayFromZero);
 						// The text is encoded with the system default code page and then decoded
 						// as Cp852 before it is sent.
 						string @string = Encoding.GetEncoding("Cp852").GetString(Encoding.Default.GetBytes(string.Format("{0}							{1}&&{2}&{3}&&PTU{3}&0", line.Name, line.Qty, num3, vATId)));

@@ -210,10 +210,10 @@ namespace PosnetFiscal
 							// remainder. For example, 12.345 becomes 1234.
 							int num = (int)(line2.Price * new decimal(100));
 							int num2 = this.GetVatOrder(line2.VAT);
-							// Adds up the total in hundredths from the truncated prices. For
-							// example, 250 × 1.5 adds 375. The payment and closing requests send
-							// this sum cast to int.
-							d += (decimal)num * line2.Qty;
+							// Adds up the total in hundredths from the truncated prices, each line
+							// rounded to whole hundredths as the printer rounds it. For example,
+							// 250 × 1.5 adds 375 and 250 × 1.23 adds 308.
+							d += Math.Round((decimal)num * line2.Qty, MidpointRounding.AwayFromZero);
 							string s = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(231208940 ^ 232048838), new object[]
 							{
 								line2.Name,

@@ -217,7 +217,7 @@ namespace PosnetDriver
                             // The running total uses the same hundredths as the item lines, so two
                             // items at 12.50 add 1250 * 2 = 2500. The payment steps below send
                             // this total.
-                            sumTotal = sumTotal + (TaxPrice * pozdoc.Qty);
+                            sumTotal = sumTotal + Math.Round(TaxPrice * pozdoc.Qty, MidpointRounding.AwayFromZero);
 
                             string line = string.Format("{0};{1};{2};{3};", pozdoc.Name, (pozdoc.Qty).ToString(), TaxPrice, TaxRate);
                             // The line's bytes in the system default code page are re-read as code

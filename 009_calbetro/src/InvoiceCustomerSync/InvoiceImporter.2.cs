@@ -179,15 +179,16 @@ namespace InvoiceCustomerSync
 
                             if (string.IsNullOrEmpty(customer.FirstName))
                             {
-                                // Only the first two space-separated words are used; a single-word
-                                // FullName leaves lastName as given, which may be empty and lead
-                                // to rejection below. A null FullName throws here and is reported
-                                // through the catch.
-                                var _Name = customer.FullName.Split(' ');
+                                // The last space-separated word is the surname and the words
+                                // before it are the first name; a single-word FullName leaves
+                                // lastName as given, which may be empty and lead to rejection
+                                // below. A null FullName throws here and is reported through the
+                                // catch.
+                                var _Name = customer.FullName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 if (_Name.Length >= 2)
                                 {
-                                    firstName = _Name[0].Trim();
-                                    lastName = _Name[1].Trim();
+                                    firstName = string.Join(" ", _Name.Take(_Name.Length - 1)).Trim();
+                                    lastName = _Name[_Name.Length - 1].Trim();
                                 }
                             }
                             if (!string.IsNullOrEmpty(firstName) && !string.IsNullOrEmpty(lastName))

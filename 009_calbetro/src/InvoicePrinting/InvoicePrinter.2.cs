@@ -178,8 +178,9 @@ namespace InvoicePrinting
 		else
 		{
 		    // A person is matched by primary e-mail contact first, then by primary phone, then by
-		    // signature. In this branch the signature is always the "kw" form.
-		    podmiot = podmioty.Dane.Wszystkie().Where(a => a.Typ == (int)InsERT.Moria.ModelDanych.TypPodmiotu.Kontrahent)
+		    // signature. In this branch the signature is always the "kw" form. An empty e-mail
+		    // matches no one.
+		    podmiot = String.IsNullOrEmpty(customer.Email) ? null : podmioty.Dane.Wszystkie().Where(a => a.Typ == (int)InsERT.Moria.ModelDanych.TypPodmiotu.Kontrahent)
 			       .Where(w => w.Kontakty.Contains(w.Kontakty.Where(a => (a.Wartosc == customer.Email) && (a.Podstawowy == true)).FirstOrDefault()))
 			       .FirstOrDefault();
 
@@ -335,7 +336,7 @@ namespace InvoicePrinting
 				mssg.Result = true;
 				mssg.Msg = "Sukces rozpoznany klient";
 				mssg.Id = osoba.Dane.Id;
-				mssg.Kraj = podmiot?.AdresPodstawowy?.Panstwo?.Id ?? 0;
+				mssg.Kraj = osoba.Dane.AdresPodstawowy?.Panstwo?.Id ?? 0;
 			    }
 			    else
 			    {
@@ -353,10 +354,15 @@ namespace InvoicePrinting
 		    else
 		    {
 
-			// Kraj stays 0 for a person found by lookup.
 			mssg.Result = true;
 			mssg.Msg = "Sukces rozpoznany klient";
 			mssg.Id = podmiot.Id;
+			mssg.Kraj = podmiot.AdresPodstawowy?.Panstwo?.Id ?? 0;
+			if (mssg.Kraj == 0)
+			{
+			    var panstwoC = lormeVan.Set.Zamowienia.Nexo.getKraj(customer.Country, Conn);
+			    mssg.Kraj = panstwoC.Id;
+			}
 		    }
 
 		}

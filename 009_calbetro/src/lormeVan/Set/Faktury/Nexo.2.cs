@@ -175,7 +175,8 @@ namespace lormeVan.Set.Faktury {
 
                     }
                 } else {
-                    var kl = pp.Dane.Wszystkie().Where(x => (x.Typ == (int)InsERT.Moria.ModelDanych.TypPodmiotu.Osoba && x.Kontakty.Contains(x.Kontakty.Where(kt => kt.Wartosc == d.Email && kt.Podstawowy == true).FirstOrDefault()))).FirstOrDefault();
+                    // An empty e-mail matches no one.
+                    var kl = string.IsNullOrEmpty(d.Email) ? null : pp.Dane.Wszystkie().Where(x => (x.Typ == (int)InsERT.Moria.ModelDanych.TypPodmiotu.Osoba && x.Kontakty.Contains(x.Kontakty.Where(kt => kt.Wartosc == d.Email && kt.Podstawowy == true).FirstOrDefault()))).FirstOrDefault();
 
                     // The phone lookup runs only for e-mails containing the listed domains, and
                     // only when both e-mail and phone are present.
@@ -196,14 +197,15 @@ namespace lormeVan.Set.Faktury {
                             var fName = d.FirstName;
                             var lName = d.LastName;
 
-                            // Only the first two space-separated words of FullName are used. "Jan
-                            // Maria Kowalski" gives "Jan" and "Maria". Fewer than two words leave
-                            // the names empty and lead to ERR/ENOVALIDDATA.
+                            // The last space-separated word of FullName is the surname and the
+                            // words before it are the first name. "Jan Maria Kowalski" gives "Jan
+                            // Maria" and "Kowalski". Fewer than two words leave the names empty
+                            // and lead to ERR/ENOVALIDDATA.
                             if (string.IsNullOrEmpty(d.FirstName)) {
-                                var name = d.FullName.Split(' ');
+                                var name = d.FullName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 if (name.Length >= 2) {
-                                    fName = name[0].Trim();
-                                    lName = name[1].Trim();
+                                    fName = string.Join(" ", name.Take(name.Length - 1)).Trim();
+                                    lName = name[name.Length - 1].Trim();
                                 }
                             }
 

@@ -52,7 +52,7 @@ namespace lormeVan.Set.Faktury
             }
             else if (walutaDocelowa.Id == walutaSystemowa.Id)
             {
-                platnoscDocelowa.KwotaPlatnosci = Math.Round(platnoscDocelowa.KwotaDokumentu * platnoscDocelowa.KursWalutyDokumentu.ZnormalizujKurs(), walutaDocelowa.Precyzja, MidpointRounding.AwayFromZero);
+                platnoscDocelowa.KwotaPlatnosci = Math.Round(platnoscDocelowa.KwotaDokumentu * platnoscDocelowa.Dokument.KursWalutyDokumentu.ZnormalizujKurs(), walutaDocelowa.Precyzja, MidpointRounding.AwayFromZero);
             }
             else
             {

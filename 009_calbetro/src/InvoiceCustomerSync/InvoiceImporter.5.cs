@@ -43,7 +43,7 @@ namespace InvoiceCustomerSync
 			}
 			else if (paymentCurrency.Id == baseCurrency.Id)
 			{
-				target.KwotaPlatnosci = Decimal.Round(target.KwotaDokumentu * target.KursWalutyDokumentu.ZnormalizujKurs(), (Int32)paymentCurrency.Precyzja, MidpointRounding.AwayFromZero);
+				target.KwotaPlatnosci = Decimal.Round(target.KwotaDokumentu * target.Dokument.KursWalutyDokumentu.ZnormalizujKurs(), (Int32)paymentCurrency.Precyzja, MidpointRounding.AwayFromZero);
 			}
 			else
 			{

@@ -37,5 +37,19 @@ namespace wapro2sklep.tests.Erp009
                 }
             }
         }
+
+        [Fact]
+        public void Open_WithTheServerDown_GivesTheReasonAndDisposesWithoutAConnection()
+        {
+            int port;
+            using (var sql = new TdsLoginServer())
+                port = sql.Port;
+            iConnection conn = lormeVan.Set.Fabryka.GetConn(3);
+            conn.Dane = new Wejcie { IdUstawienia = 1 };
+
+            Assert.False(conn.Open("Data Source=127.0.0.1," + port + ";Initial Catalog=w2s;User ID=sa;Password=x;Connect Timeout=1"));
+            Assert.False(string.IsNullOrEmpty(conn.ErrMsg));
+            conn.Dispose();
+        }
     }
 }

@@ -38,7 +38,7 @@ namespace lormeVan.Set.Connection
             try
             {
                 string err = string.Empty;
-                // On a failed pre-check it returns false without setting ErrMsg.
+                // On a failed pre-check it returns false with the check's error text in ErrMsg.
                 if (calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(connString, out err))
                 {
                     ConnStr = connString;
@@ -49,6 +49,10 @@ namespace lormeVan.Set.Connection
                         Dane.Conn = conn;
                         result = true;
                     }
+                }
+                else
+                {
+                    this.ErrMsg = err;
                 }
             }
             catch (Exception ex)
@@ -91,6 +95,10 @@ namespace lormeVan.Set.Connection
                         Dane.Conn = conn;
                         result = true;
                     }
+                }
+                else
+                {
+                    this.ErrMsg = err;
                 }
             }
             catch (Exception ex)

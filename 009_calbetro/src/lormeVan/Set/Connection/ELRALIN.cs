@@ -91,12 +91,13 @@ namespace lormeVan.Set.Connection
             if (Dane.Trans != null && Dane.Trans is System.Data.SqlClient.SqlTransaction) { ((System.Data.SqlClient.SqlTransaction)Dane.Trans).Rollback(); Dane.Trans = null; }
         }
         /// <summary>
-        /// Only closes the connection, without Dispose. It throws if Dane.Conn is already null, so
-        /// a second Dispose fails.
+        /// Only closes the connection, without Dispose. It skips closing when Dane.Conn is already
+        /// null, so a second Dispose does nothing.
         /// </summary>
         public void Dispose()
         {
-            ((System.Data.SqlClient.SqlConnection)Dane.Conn).Close();            
+            if (Dane.Conn != null)
+                ((System.Data.SqlClient.SqlConnection)Dane.Conn).Close();            
             Dane.Conn = null;
             Dane.Trans = null;
         }

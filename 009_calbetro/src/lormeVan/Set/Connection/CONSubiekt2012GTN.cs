@@ -61,8 +61,8 @@ namespace lormeVan.Set.Connection
                 this.ConnStr = CollectionHelper.BuildConnectionString(0);
 
                 string err = string.Empty;
-                // When the pre-check fails, result stays false and ErrMsg is not set, so callers
-                // may see a stale or null message.
+                // When the pre-check fails, result stays false and ErrMsg takes the check's error
+                // text.
                 if (calbetro.Connection.Connection.Helpers.ConnectionHelper.CheckConnection(this.ConnStr, out err))
                 {
                     SqlConnection conn = new SqlConnection(this.ConnStr);
@@ -79,6 +79,10 @@ namespace lormeVan.Set.Connection
                         this.ErrMsg = "Brak połączenia z bazą danych:" + dbConfig.DatabaseName;
                         result = false;
                     }
+                }
+                else
+                {
+                    this.ErrMsg = err;
                 }
             }
             catch (Exception ex)
@@ -107,13 +111,16 @@ namespace lormeVan.Set.Connection
         #endregion
         #region Dispose
         /// <summary>
-        /// Throws if Dane.Conn is null or not a SqlConnection, so call it only after a successful
-        /// Open and only once.
+        /// Skips closing when Dane.Conn is null, as after a failed Open or a second Dispose; throws
+        /// if it is not a SqlConnection.
         /// </summary>
         public void Dispose()
         {
-            ((System.Data.SqlClient.SqlConnection)Dane.Conn).Close();
-            ((System.Data.SqlClient.SqlConnection)Dane.Conn).Dispose();
+            if (Dane.Conn != null)
+            {
+                ((System.Data.SqlClient.SqlConnection)Dane.Conn).Close();
+                ((System.Data.SqlClient.SqlConnection)Dane.Conn).Dispose();
+            }
             Dane.Conn = null;
             Dane.Trans = null;
             System.GC.SuppressFinalize(this);

@@ -101,6 +101,7 @@ namespace lormeVan.Set.Faktury
                                     grouping.PrzeniesNatychmiastowe = PrzenoszeniePlatnosciNatychmiastowych.Przenies;
                                     grouping.PrzeniesPrzedplaty = PrzenoszeniePrzedplat.Przenies;
                                     grouping.OperacjePrzeliczaniaDokumentu = dok.OperacjePrzeliczaniaDokumentu;
+                                    docRW.Dane.Magazyn = mag;
                                     docRW.WypelnijNaPodstawieZK(dok.Pozycje, dok, grouping);
 
                                     // Remarks are replaced only by a non-empty message. Otherwise

@@ -97,6 +97,7 @@ namespace lormeVan.Set.Faktury
                                             PrzeniesPrzedplaty = PrzenoszeniePrzedplat.PrzenoszAutomatycznie,
                                             OperacjePrzeliczaniaDokumentu = docWZ.OperacjePrzeliczaniaDokumentu
                                         };
+                                        wzInv.Dane.Magazyn = mag;
                                         wzInv.WypelnijNaPodstawieZK(docWZ.Pozycje, docWZ, ps);
                                         // Only a non-empty message replaces the remarks copied
                                         // from the order.

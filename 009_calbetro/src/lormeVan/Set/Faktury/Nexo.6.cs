@@ -472,6 +472,7 @@ namespace lormeVan.Set.Faktury
                                 parametry.PrzeniesPrzedplaty = PrzenoszeniePrzedplat.Przenies;                                
                                 parametry.OperacjePrzeliczaniaDokumentu = zamowienie.OperacjePrzeliczaniaDokumentu;
 
+                                txt.Dane.Magazyn = mag;
                                 // It fills from the order unless a sales document was found. The
                                 // exception is the final advance invoice, which still fills from
                                 // the order even when xorder is set.

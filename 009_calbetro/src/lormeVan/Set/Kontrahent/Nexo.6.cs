@@ -100,7 +100,7 @@ namespace lormeVan.Set.Kontrahent
                         // in it. Removing the street text first may bring it under the limit, so
                         // this must run before the length test below. Ulica and NrDomu must not be
                         // null here.
-                        if (adr.NrDomu.Length > 10)
+                        if (adr.NrDomu.Length > 10 && !string.IsNullOrEmpty(adr.Ulica))
                             // skasowanie ulicy z nr domu gdy za długi
                             adr.NrDomu = adr.NrDomu.Replace(adr.Ulica, string.Empty);
 

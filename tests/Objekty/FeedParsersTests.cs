@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace wapro2sklep.tests.Objekty
+{
+    /// <summary>
+    /// The feed parsers (the readers' connectors) on small hand-made feeds of each kind: what
+    /// products, prices and stocks they yield.
+    /// </summary>
+    public class FeedParsersTests : IDisposable
+    {
+        private readonly string file = Path.GetTempFileName();
+
+        public void Dispose()
+        {
+            File.Delete(file);
+        }
+
+        // The connectors are internal to the program, which reaches its readers by type name.
+        private static object Call(string connector, string method, string argument)
+        {
+            Type type = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType(connector, true);
+            object instance = Activator.CreateInstance(type, true);
+            return type.GetMethod(method).Invoke(instance, new object[] { argument });
+        }
+
+        private static object Get(object item, string property) => item.GetType().GetProperty(property).GetValue(item);
+
+        [Fact]
+        public void XmlFeed_YieldsProductsWithPricesAndStock()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><offer>" +
+                "<product><symbol>S-1</symbol><name>Kubek</name><stock>12</stock><ean>5901234123457</ean>" +
+                "<nettoPrice>10.50</nettoPrice><bruttoPrice>12.92</bruttoPrice>" +
+                "<images><image id=\"1\">http://127.0.0.1/1.jpg</image></images></product>" +
+                "<product><symbol>S-2</symbol><name>Talerz</name><stock>0</stock><nettoPrice>3</nettoPrice></product></offer>");
+
+            var products = ((IEnumerable)Call("ixraLio.objekty.online.Satya.SatyaConnector", "PrzetworzProduktyDuzyXML", file)).Cast<object>().ToList();
+
+            Assert.Equal(2, products.Count);
+            Assert.Equal("S-1", Get(products[0], "symbol"));
+            Assert.Equal(10.50m, Get(products[0], "nettoPrice"));
+            Assert.Equal("12", Get(products[0], "stock"));
+            Assert.Equal("http://127.0.0.1/1.jpg", Get(((Array)Get(products[0], "images")).GetValue(0), "Value"));
+            Assert.Equal(3m, Get(products[1], "nettoPrice"));
+        }
+
+        [Fact]
+        public void StockFeedWithoutProducts_YieldsNoProducts()
+        {
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><produkty></produkty>");
+
+            Assert.Empty((IEnumerable)Call("ixraLio.objekty.online.Primavera.PrimaveraConnector", "SerializeStocksXML", file));
+        }
+
+        [Fact]
+        public void OfferFeed_YieldsItsOffers()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><offers version=\"1\">" +
+                "<o id=\"101\" url=\"http://127.0.0.1/p/101\" price=\"19.99\" avail=\"1\" stock=\"5\"><cat>Baterie</cat><name>Bateria AA</name></o></offers>");
+
+            var offers = ((IEnumerable)Call("ixraLio.objekty.online.SwiatBaterii.SwiatBateriiConnector", "PrzetworzProduktyDuzy", file)).Cast<object>().ToList();
+
+            Assert.Single(offers);
+            Assert.Equal("Bateria AA", Get(offers[0], "name"));
+            Assert.Equal(19.99m, Get(offers[0], "price"));
+        }
+
+        [Fact]
+        public void CsvFeed_YieldsRowsByColumnCaption_AndABrokenFileYieldsNone()
+        {
+            File.WriteAllText(file,
+                "Product ID;Wholesale gross price;Wholesale net price;Promotion;Discount;Distinguished;Special;Availability\r\n" +
+                "101;12.30;10.00;n;n;n;n;5\r\n" +
+                "102;24.60;20.00;y;n;n;n;0\r\n");
+
+            var rows = ((IEnumerable)Call("ixraLio.objekty.online.TZPoland.TZPolandConnector", "PrzetworzSmall", file)).Cast<object>().ToList();
+
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("101", Get(rows[0], "ProductID"));
+            Assert.Equal(10.00m, Get(rows[0], "WholesaleNetPrice"));
+            Assert.Equal("0", Get(rows[1], "Availability"));
+
+            File.Delete(file);
+            Assert.Empty((IEnumerable)Call("ixraLio.objekty.online.TZPoland.TZPolandConnector", "PrzetworzSmall", file));
+        }
+
+        [Fact]
+        public void BajtelXmlFeed_AProductWithoutFullDescriptionOrLargeImage_IsStillRead()
+        {
+            File.WriteAllText(file,
+                "<produkty><produkt><id>7</id><nr_kat>PN-7</nr_kat><nazwa>Kubek</nazwa><kategoria>Kuchnia</kategoria><marka>Acme</marka>" +
+                "<waluta>PLN</waluta><cena_dealera>10.50</cena_dealera><cena_detaliczna>12.92</cena_detaliczna><stan_magazynowy>5</stan_magazynowy>" +
+                "<opis>Kubek 300 ml</opis></produkt></produkty>");
+
+            Type type = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType("ixraLio.objekty.online.bajtel.online", true);
+            object reader = Activator.CreateInstance(type, null, null, null, "0");
+            var produkty = ((DataSet)type.GetMethod("ds").Invoke(reader, new object[] { file })).Tables["Produkty"];
+
+            Assert.NotNull(produkty);
+            Assert.Equal("PN-7", produkty.Rows[0]["PN"]);
+            Assert.Equal("10,50", produkty.Rows[0]["Cena netto"]);
+            Assert.Equal(string.Empty, produkty.Rows[0]["Opis"]);
+        }
+
+        [Fact]
+        public void JsonFeed_YieldsStockPerSku()
+        {
+            string json = "{\"data\":[{\"productSKU\":\"AP-1\",\"quantity\":\"15\"},{\"productSKU\":\"AP-2\",\"quantity\":\"0\"}]," +
+                          "\"pagination\":{\"totalRecords\":2,\"currentPage\":1,\"totalPages\":1}}";
+
+            object stany = Call("ixraLio.objekty.online.AODACi.AODACiConnector", "PrzetworzStanyJSON", json);
+
+            var data = (Array)Get(stany, "data");
+            Assert.Equal(2, data.Length);
+            Assert.Equal("AP-1", Get(data.GetValue(0), "productSKU"));
+            Assert.Equal("15", Get(data.GetValue(0), "quantity"));
+            Assert.Equal(1, Get(Get(stany, "pagination"), "totalPages"));
+        }
+
+        [Fact]
+        public void KwTradeCategoryPath_LeavesOutTheLastLevel_AndIsEmptyForOneCategory()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><products>" +
+                "<product><category><item>Dom</item></category><category><item>Kuchnia</item></category><category><item>Kubki</item></category></product>" +
+                "<product><category><item>Dom</item></category></product></products>");
+
+            var products = ((IEnumerable)Call("ixraLio.objekty.online.KwTrade.KwTradeConnector", "PrzetworzProduktyDuzyXML", file)).Cast<object>().ToList();
+            MethodInfo parser = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType("ixraLio.objekty.online.KwTrade.KwTradeConnector", true).GetMethod("KwTradeCategoryParser");
+
+            Assert.Equal("Dom/Kuchnia", parser.Invoke(null, new[] { products[0] }));
+            Assert.Equal("", parser.Invoke(null, new[] { products[1] }));
+        }
+    }
+}

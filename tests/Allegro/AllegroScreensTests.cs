@@ -81,7 +81,7 @@ namespace wapro2sklep.tests.Allegro
         {
             using (var sql = new TdsLoginServer())
             {
-                // AllegroGrupyTree is empty in the first commit: the tree is read by AllegroGrupy.
+                // AllegroGrupyTree is empty: the tree is read by AllegroGrupy.
                 Answer(sql, "902494", () => Table(new[] { "ID", "NAZWA" }, new[] { typeof(int), typeof(string) }, new object[] { 5, "Telefony" }));
                 Answer(sql, "INSERT [dbo].[allegro_kategorie_mapa]", () => Changed(1));
                 var allegro = (bralaVik.Rejestry.Helpers.Allegro)FormatterServices.GetUninitializedObject(typeof(bralaVik.Rejestry.Helpers.Allegro));

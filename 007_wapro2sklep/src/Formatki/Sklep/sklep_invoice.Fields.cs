@@ -1,7 +1,7 @@
 namespace wapro2sklep.Formatki.Sklep
 {
     /// <summary>
-    /// The controls that InitializeComponent (sklep_invoice.7.cs) creates and the other pieces use.
+    /// The controls that InitializeComponent (sklep_invoice.InitializeComponent.cs) creates and the other pieces use.
     /// </summary>
     public partial class sklep_invoice
     {

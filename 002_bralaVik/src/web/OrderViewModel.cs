@@ -36,7 +36,7 @@ namespace bralaVik.web
         public int? MarketPlace { get; set; }
         public string Magazyn { get; set; }
 
-        // The orders grid's columns (s_zam.2.Designer.cs) are bound to these names.
+        // The orders grid's columns (s_zam.InitializeComponent.Designer.cs) are bound to these names.
         public bool wybrane { get => Import; set => Import = value; }
         public long IdZam => Id;
         public string SourceOrderId => Number;

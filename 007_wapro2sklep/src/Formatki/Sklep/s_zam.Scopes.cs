@@ -7,7 +7,7 @@ using wapro2sklep.model;
 
 namespace wapro2sklep.Formatki.Sklep
 {
-    // The scopes and filters that Zaladunek (s_zam.2.cs) reads its state and lambdas from.
+    // The scopes and filters that Zaladunek (s_zam.LoadOrders.cs) reads its state and lambdas from.
     public partial class s_zam
     {
         // A group of fetched orders with the stored rows that carry the same key.
@@ -103,7 +103,7 @@ namespace wapro2sklep.Formatki.Sklep
             internal bool eqg(Source s) { return s.source_ShopId == zamowienie.ZrodloDokumentuId; }
             internal bool eqh(Source s) { return s.source_Name == zamowienie.ZrodloDokumentu; }
             // Status maps of type 3 give the ERP status of an order, those of type 1 the one of
-            // an order under completion (as GetMapaStatusERP in s_zam.9.cs reads them).
+            // an order under completion (as GetMapaStatusERP in s_zam.ExportParameters.cs reads them).
             internal bool eqi(status_mapa m) { return m.statm_StatusSklep == zamowienie.Status && m.statm_Typ == 3; }
             internal bool eqj(status_mapa m) { return m.statm_StatusSklep == zamowienie.Status && m.statm_Typ == 1; }
             internal bool eqk(int status) { return status == zamowienie.Status; }

@@ -82,7 +82,7 @@ namespace wapro2sklep.tests.Main
             ProduktyRoznicaJednostka = "HOUR"
         };
 
-        // Zapisz (s_ustawienia.5.cs), the save step that takes these settings back from the controls.
+        // Zapisz (s_ustawienia.Save.cs), the save step that takes these settings back from the controls.
         static void Save(s_ustawienia form) =>
             typeof(s_ustawienia).GetMethod("Zapisz", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
 

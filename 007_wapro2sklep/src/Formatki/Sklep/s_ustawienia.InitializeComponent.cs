@@ -7,8 +7,8 @@ namespace wapro2sklep.Formatki.Sklep
     partial class s_ustawienia
     {
         /// <summary>
-        /// The first commit holds the fields of this form (s_ustawienia.Designer.cs) but not the
-        /// method that builds them. This one creates every control the code does not create
+        /// The fields of this form are declared in s_ustawienia.Designer.cs; this method builds
+        /// them. It creates every control the code does not create
         /// itself, nests each in the tab, panel or table declared before it, docks grids, tables
         /// and tabs to fill and stacks the rest (tables in two columns), takes captions from the
         /// control names, gives each context menu to the grid declared before it, adds to each

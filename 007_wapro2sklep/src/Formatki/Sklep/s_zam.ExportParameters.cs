@@ -779,7 +779,7 @@ namespace wapro2sklep.Formatki.Sklep
         public partial class ResultMessageParam
         {
             private bool returnValue;
-            private string outChoice;
+            private string errorMessage;
         }
     }
 }

@@ -26,8 +26,8 @@ namespace wapro2sklep.Formatki.Sklep
         public partial class ResultMessageParam
         {
             /// <summary>
-            /// Result and errMsg only pass values through to eky and ekz, so whatever those fields
-            /// hold before assignment is what callers read.
+            /// Result and errMsg only pass values through to returnValue and errorMessage, so
+            /// whatever those fields hold before assignment is what callers read.
             /// </summary>
             public bool Result
             {
@@ -37,8 +37,8 @@ namespace wapro2sklep.Formatki.Sklep
 
             public string errMsg
             {
-                get => outChoice;
-                set => outChoice = value;
+                get => errorMessage;
+                set => errorMessage = value;
             }
         }
 

@@ -88,10 +88,10 @@ namespace wapro2sklep.Formatki.Sklep
 
     public static int GetNumber(string dbName)
     {
-      int num = 0;
+      int codeSum = 0;
       foreach (char ch in dbName.ToCharArray())
-        num += Convert.ToInt32(ch);
-      return num;
+        codeSum += Convert.ToInt32(ch);
+      return codeSum;
     }
 
     private void WczytajMagazyny(string ConnStr)
@@ -100,9 +100,9 @@ namespace wapro2sklep.Formatki.Sklep
       {
         // QueryMagazyn is formatted with the firm id, but when CzyStanWieleFirm is set it is
         // replaced by QueryWielefirmyMagazyn, which takes no firm id.
-        string str1 = string.Format(ConfigurationManager.AppSettings["QueryMagazyn"].ToString(), (object) this.FirmaId.ToString());
+        string query = string.Format(ConfigurationManager.AppSettings["QueryMagazyn"].ToString(), (object) this.FirmaId.ToString());
         if (this.uProdukty.CzyStanWieleFirm)
-          str1 = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
+          query = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
         using (emow2s emow2s = new emow2s(ConnStr))
         {
           object[] objArray = new object[1]
@@ -111,7 +111,7 @@ namespace wapro2sklep.Formatki.Sklep
           };
           // This replaces the list, so the per-database warehouses below are appended to the main
           // database's warehouses.
-          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(str1, objArray)).ToList<s_mag.Magazyny>();
+          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, objArray)).ToList<s_mag.Magazyny>();
         }
         // Entries are used as given, so a space after a comma becomes part of the database name,
         // the connection and the id offset.
@@ -126,10 +126,10 @@ namespace wapro2sklep.Formatki.Sklep
             // range; "AB" sums to 131, so 13100000. Names with the same letters in any order get
             // the same offset, and a code sum above 21474 overflows int.
             int number = s_mag.GetNumber(dbName) * 100000;
-            string str2 = string.Format(ConfigurationManager.AppSettings["QueryWielebaz"].ToString(), (object) dbName, (object) number);
+            string dbQuery = string.Format(ConfigurationManager.AppSettings["QueryWielebaz"].ToString(), (object) dbName, (object) number);
             // The query text carries an "@symbol" token that becomes "dbName.." so its tables are
             // read from that database.
-            string sql = str2.Replace("@symbol", string.Format("{0}..", (object) dbName));
+            string sql = dbQuery.Replace("@symbol", string.Format("{0}..", (object) dbName));
             using (emow2s emow2s = new emow2s(Form1.GetConnStr(dbName, 10)))
             {
               object[] objArray = new object[1]
@@ -150,13 +150,13 @@ namespace wapro2sklep.Formatki.Sklep
       }
       else
       {
-        string str = string.Format(ConfigurationManager.AppSettings["QueryMagazynMono"].ToString(), (object) this.FirmaId.ToString());
+        string query = string.Format(ConfigurationManager.AppSettings["QueryMagazynMono"].ToString(), (object) this.FirmaId.ToString());
         if (this.uProdukty.CzyStanWieleFirm)
-          str = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
+          query = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
         using (emow2s emow2s = new emow2s(ConnStr))
         {
           object[] objArray = new object[1]{ (object) "COURIER_SKLEP" };
-          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(str, objArray)).ToList<s_mag.Magazyny>();
+          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, objArray)).ToList<s_mag.Magazyny>();
         }
       }
     }
@@ -235,16 +235,16 @@ namespace wapro2sklep.Formatki.Sklep
     /// </summary>
     private bool sprMagazyn(string _mag)
     {
-      bool flag = false;
+      bool found = false;
       foreach (string strB in this.Magazyn.Split(','))
       {
         if (strB == _mag)
         {
-          flag = true;
+          found = true;
           break;
         }
       }
-      return flag;
+      return found;
     }
 
     /// <summary>
@@ -322,18 +322,18 @@ namespace wapro2sklep.Formatki.Sklep
         {
           // The casts throw on a null cell, and the catch below drops the change without a
           // message.
-          int obj1 = (int) gridViewDataRowInfo.Cells["mag_Order"].Value;
+          int order = (int) gridViewDataRowInfo.Cells["mag_Order"].Value;
           int magazynId = (int) gridViewDataRowInfo.Cells["mag_MagazynId"].Value;
-          bool obj2 = (bool) gridViewDataRowInfo.Cells["mag_Eskport"].Value;
-          bool obj3 = (bool) gridViewDataRowInfo.Cells["mag_Orders"].Value;
-          int num = (bool) gridViewDataRowInfo.Cells["mag_Substract"].Value ? 1 : 0;
+          bool eksport = (bool) gridViewDataRowInfo.Cells["mag_Eskport"].Value;
+          bool orders = (bool) gridViewDataRowInfo.Cells["mag_Orders"].Value;
+          int substract = (bool) gridViewDataRowInfo.Cells["mag_Substract"].Value ? 1 : 0;
           magazyny_kolejnosc entity = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia && s.mag_MagazynId == magazynId)).FirstOrDefault<magazyny_kolejnosc>();
           if (entity != null)
           {
-            entity.mag_Orders = obj3;
-            entity.mag_Eskport = obj2;
-            entity.mag_Order = obj1;
-            entity.mag_Substract = num != 0;
+            entity.mag_Orders = orders;
+            entity.mag_Eskport = eksport;
+            entity.mag_Order = order;
+            entity.mag_Substract = substract != 0;
             // Reservation is always reset to false; this form has no column for it.
             entity.mag_Reservation = false;
             emow2s.SingleUpdate<magazyny_kolejnosc>(entity);

@@ -13,9 +13,9 @@ namespace wapro2sklep.Formatki.Sklep
 				List<int> list = new List<int>();
 				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem in this.cbUpdateOrderOnlyWithStatus.CheckedItems)
 				{
-					int num = 0;
-					int.TryParse(radCheckedListDataItem.Value.ToString(), out num);
-					list.Add(num);
+					int statusId = 0;
+					int.TryParse(radCheckedListDataItem.Value.ToString(), out statusId);
+					list.Add(statusId);
 				}
 				this.uProdukty.UpdateOrderOnlyWithStatus = list;
 				this.uProdukty.BSWBlockInvoice = this.chkBSWBlokInvoice.Checked;
@@ -60,11 +60,11 @@ namespace wapro2sklep.Formatki.Sklep
 				List<int> list3 = new List<int>();
 				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem3 in this.cbStatusRemove.CheckedItems)
 				{
-					int num2 = 0;
+					int statusId = 0;
 					if (radCheckedListDataItem3.Value != null)
 					{
-						int.TryParse(radCheckedListDataItem3.Value.ToString(), out num2);
-						list3.Add(num2);
+						int.TryParse(radCheckedListDataItem3.Value.ToString(), out statusId);
+						list3.Add(statusId);
 					}
 				}
 				this.uProdukty.StatusRemove = list3;
@@ -74,17 +74,17 @@ namespace wapro2sklep.Formatki.Sklep
 				list3 = new List<int>();
 				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem4 in this.cBStatusDownload.CheckedItems)
 				{
-					int num3 = 0;
-					int.TryParse(radCheckedListDataItem4.Value.ToString(), out num3);
-					list3.Add(num3);
+					int statusId = 0;
+					int.TryParse(radCheckedListDataItem4.Value.ToString(), out statusId);
+					list3.Add(statusId);
 				}
 				this.uProdukty.StatusPobrania = list3;
 				list3 = new List<int>();
 				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem5 in this.cbWithOutOrderUpdate.CheckedItems)
 				{
-					int num4 = 0;
-					int.TryParse(radCheckedListDataItem5.Value.ToString(), out num4);
-					list3.Add(num4);
+					int statusId = 0;
+					int.TryParse(radCheckedListDataItem5.Value.ToString(), out statusId);
+					list3.Add(statusId);
 				}
 				this.uProdukty.StatusAktualizacji = list3;
 				list2 = new List<string>();

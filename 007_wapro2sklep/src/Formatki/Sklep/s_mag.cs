@@ -100,14 +100,14 @@ namespace wapro2sklep.Formatki.Sklep
       {
         // QueryMagazyn is formatted with the firm id, but when CzyStanWieleFirm is set it is
         // replaced by QueryWielefirmyMagazyn, which takes no firm id.
-        string query = string.Format(ConfigurationManager.AppSettings["QueryMagazyn"].ToString(), (object) this.FirmaId.ToString());
+        string query = string.Format(ConfigurationManager.AppSettings["QueryMagazyn"].ToString(), this.FirmaId.ToString());
         if (this.uProdukty.CzyStanWieleFirm)
           query = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
         using (emow2s emow2s = new emow2s(ConnStr))
         {
           object[] objArray = new object[1]
           {
-            (object) "COURIER_SKLEP"
+            "COURIER_SKLEP"
           };
           // This replaces the list, so the per-database warehouses below are appended to the main
           // database's warehouses.
@@ -126,15 +126,15 @@ namespace wapro2sklep.Formatki.Sklep
             // range; "AB" sums to 131, so 13100000. Names with the same letters in any order get
             // the same offset, and a code sum above 21474 overflows int.
             int number = s_mag.GetNumber(dbName) * 100000;
-            string dbQuery = string.Format(ConfigurationManager.AppSettings["QueryWielebaz"].ToString(), (object) dbName, (object) number);
+            string dbQuery = string.Format(ConfigurationManager.AppSettings["QueryWielebaz"].ToString(), dbName, number);
             // The query text carries an "@symbol" token that becomes "dbName.." so its tables are
             // read from that database.
-            string sql = dbQuery.Replace("@symbol", string.Format("{0}..", (object) dbName));
+            string sql = dbQuery.Replace("@symbol", string.Format("{0}..", dbName));
             using (emow2s emow2s = new emow2s(Form1.GetConnStr(dbName, 10)))
             {
               object[] objArray = new object[1]
               {
-                (object) "COURIER_SKLEP"
+                "COURIER_SKLEP"
               };
               List<s_mag.Magazyny> list = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(sql, objArray)).ToList<s_mag.Magazyny>();
               if (list != null && list.Count > 0)
@@ -150,12 +150,12 @@ namespace wapro2sklep.Formatki.Sklep
       }
       else
       {
-        string query = string.Format(ConfigurationManager.AppSettings["QueryMagazynMono"].ToString(), (object) this.FirmaId.ToString());
+        string query = string.Format(ConfigurationManager.AppSettings["QueryMagazynMono"].ToString(), this.FirmaId.ToString());
         if (this.uProdukty.CzyStanWieleFirm)
           query = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
         using (emow2s emow2s = new emow2s(ConnStr))
         {
-          object[] objArray = new object[1]{ (object) "COURIER_SKLEP" };
+          object[] objArray = new object[1]{ "COURIER_SKLEP" };
           this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, objArray)).ToList<s_mag.Magazyny>();
         }
       }
@@ -280,7 +280,7 @@ namespace wapro2sklep.Formatki.Sklep
     private void bwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       // Runs on the UI thread, so the grid is bound here and not inside DoWork.
-      this.dgvMagazyny.DataSource = (object) this.lWareHouse;
+      this.dgvMagazyny.DataSource = this.lWareHouse;
       this.radWaitingBar1.StopWaiting();
       this.radWaitingBar1.ResetWaiting();
     }

@@ -58,26 +58,26 @@ namespace wapro2sklep.Formatki.Sklep
       this.ZaladujGridaShopStateMap();
       this.ZaladujModul2Sklep();
       this.ZaladujSMS();
-      this.cbTagsInStock.DataSource = (object) new BindingSource((object) this.lShopTags, (string) null);
+      this.cbTagsInStock.DataSource = new BindingSource(this.lShopTags, (string) null);
       this.cbTagsInStock.DisplayMember = "Display";
       this.cbTagsInStock.ValueMember = "Value";
-      this.cbTagsInStock.SelectedValue = (object) this.uProdukty.TagInStock;
-      this.cbTagsOutOfStock.DataSource = (object) new BindingSource((object) this.lShopTags, (string) null);
+      this.cbTagsInStock.SelectedValue = this.uProdukty.TagInStock;
+      this.cbTagsOutOfStock.DataSource = new BindingSource(this.lShopTags, (string) null);
       this.cbTagsOutOfStock.DisplayMember = "Display";
       this.cbTagsOutOfStock.ValueMember = "Value";
-      this.cbTagsOutOfStock.SelectedValue = (object) this.uProdukty.TagOutOfStock;
-      this.cbTagNewCompany.DataSource = (object) new BindingSource((object) this.lShopTags, (string) null);
+      this.cbTagsOutOfStock.SelectedValue = this.uProdukty.TagOutOfStock;
+      this.cbTagNewCompany.DataSource = new BindingSource(this.lShopTags, (string) null);
       this.cbTagNewCompany.DisplayMember = "Display";
       this.cbTagNewCompany.ValueMember = "Value";
-      this.cbTagNewCompany.SelectedValue = (object) this.uProdukty.TagCompany;
-      this.cbTagNewCustomer.DataSource = (object) new BindingSource((object) this.lShopTags, (string) null);
+      this.cbTagNewCompany.SelectedValue = this.uProdukty.TagCompany;
+      this.cbTagNewCustomer.DataSource = new BindingSource(this.lShopTags, (string) null);
       this.cbTagNewCustomer.DisplayMember = "Display";
       this.cbTagNewCustomer.ValueMember = "Value";
-      this.cbTagNewCustomer.SelectedValue = (object) this.uProdukty.TagCustomer;
-      this.cbInvoiceType.DataSource = (object) this.lDocType;
+      this.cbTagNewCustomer.SelectedValue = this.uProdukty.TagCustomer;
+      this.cbInvoiceType.DataSource = this.lDocType;
       this.cbInvoiceType.DisplayMember = "Display";
       this.cbInvoiceType.ValueMember = "Value";
-      this.cbInvoiceType.SelectedValue = (object) this.uProdukty.InvoiceType;
+      this.cbInvoiceType.SelectedValue = this.uProdukty.InvoiceType;
     }
 
     private void ZaladujError()
@@ -176,10 +176,10 @@ namespace wapro2sklep.Formatki.Sklep
           Name = "NIE DODAWAJ"
         });
         GridViewComboBoxColumn column = this.dgKomuniakty.Columns["Oddzial"] as GridViewComboBoxColumn;
-        column.DataSource = (object) erpOddzialList;
+        column.DataSource = erpOddzialList;
         column.DisplayMember = "Name";
         column.ValueMember = "Id";
-        this.dgKomuniakty.DataSource = (object) this.lStatuses;
+        this.dgKomuniakty.DataSource = this.lStatuses;
       }
       catch (Exception ex)
       {
@@ -193,12 +193,12 @@ namespace wapro2sklep.Formatki.Sklep
     {
       try
       {
-        this.dGVustawienia.DataSource = (object) this.lShops;
-        this.cb2SklepSource.DataSource = (object) Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.s_Nazwa)));
+        this.dGVustawienia.DataSource = this.lShops;
+        this.cb2SklepSource.DataSource = Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.s_Nazwa)));
         this.cb2SklepSource.DisplayMember = "s_Nazwa";
         this.cb2SklepSource.ValueMember = "s_Id";
-        this.cb2SklepSource.SelectedValue = (object) this.uProdukty.Sklep_Source;
-        this.cbForeignKey.DataSource = (object) Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.kanalsprzedazy)));
+        this.cb2SklepSource.SelectedValue = this.uProdukty.Sklep_Source;
+        this.cbForeignKey.DataSource = Enumerable.ToList<wapro2sklep.model.sklepy>((IEnumerable<wapro2sklep.model.sklepy>) Enumerable.OrderBy<wapro2sklep.model.sklepy, string>((IEnumerable<wapro2sklep.model.sklepy>) this.lShops, (Func<wapro2sklep.model.sklepy, string>) (x => x.kanalsprzedazy)));
         this.cbForeignKey.DisplayMember = "kanalsprzedazy";
         this.cbForeignKey.ValueMember = "id";
         foreach (RadCheckedListDataItem checkedListDataItem in (RadListDataItemCollection) this.cbForeignKey.Items)
@@ -216,7 +216,7 @@ namespace wapro2sklep.Formatki.Sklep
       {
         EventLogHelper evLog = this.evLog;
         if (evLog != null)
-          evLog.WriteEntry(string.Format("Ustawienia - zly rodzaj sklepu {0}", (object) ex.Message), EventLogEntryType.Error);
+          evLog.WriteEntry(string.Format("Ustawienia - zly rodzaj sklepu {0}", ex.Message), EventLogEntryType.Error);
       }
     }
 
@@ -299,7 +299,7 @@ namespace wapro2sklep.Formatki.Sklep
       this.txtWymusSymbolKontrahenta.Text = this.uProdukty.SymbolWymuszonegoKontrahenta;
       this.txtSelectedOrderSource.Text = this.uProdukty.SelectedOrderSource;
       string str = this.uProdukty.KategoriaDomyslna.ToString();
-      this.cbKategoriaDomyslna.SelectedValue = (object) (str == string.Empty ? "b9b000ae-541f-44c1-a402-2ecef71a5e67" : str);
+      this.cbKategoriaDomyslna.SelectedValue = (str == string.Empty ? "b9b000ae-541f-44c1-a402-2ecef71a5e67" : str);
       this.chkGUS.Checked = this.uProdukty.GUSCheckNIP;
       this.chkExceededSymbol.Checked = this.uProdukty.ExceededSymbol;
       if (this.chkWymusSymbolKontrahenta.Checked)

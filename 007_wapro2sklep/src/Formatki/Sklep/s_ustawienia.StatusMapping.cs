@@ -147,8 +147,7 @@ namespace wapro2sklep.Formatki.Sklep
 			{
 				DataTable dataTable = (DataTable)obj;
 				string tableName = dataTable.TableName;
-				string x = _nazwa;
-				if (tableName == x)
+				if (tableName == _nazwa)
 				{
 					result = true;
 					break;

@@ -207,12 +207,12 @@ namespace wapro2sklep.Formatki.Sklep
         /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var obj = sender as TabControl;
+            var tabControl = sender as TabControl;
             var result = MessageBox.Show(this,
                 $"Zatwierdza edytowane dane z zakładki " +
-                $"{(obj.SelectedTab.Name != "tPsklep" ? "Allegro" : "Wapro")} gdy tak to zostaną one odczytane z pliku??", 
+                $"{(tabControl.SelectedTab.Name != "tPsklep" ? "Allegro" : "Wapro")} gdy tak to zostaną one odczytane z pliku??", 
                 "Zapisać ?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (obj.SelectedTab.Name == "tPsklep")
+            if (tabControl.SelectedTab.Name == "tPsklep")
             {
                 if (result == DialogResult.Yes)
                 {

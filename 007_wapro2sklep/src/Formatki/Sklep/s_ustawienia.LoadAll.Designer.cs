@@ -298,8 +298,8 @@ namespace wapro2sklep.Formatki.Sklep
       this.chkWysylajPowiadomieniaKSEFEmail.Checked = this.uProdukty.WysylajPowiadomieniaKSEFEmail;
       this.txtWymusSymbolKontrahenta.Text = this.uProdukty.SymbolWymuszonegoKontrahenta;
       this.txtSelectedOrderSource.Text = this.uProdukty.SelectedOrderSource;
-      string str = this.uProdukty.KategoriaDomyslna.ToString();
-      this.cbKategoriaDomyslna.SelectedValue = (str == string.Empty ? "b9b000ae-541f-44c1-a402-2ecef71a5e67" : str);
+      string defaultCategory = this.uProdukty.KategoriaDomyslna.ToString();
+      this.cbKategoriaDomyslna.SelectedValue = (defaultCategory == string.Empty ? "b9b000ae-541f-44c1-a402-2ecef71a5e67" : defaultCategory);
       this.chkGUS.Checked = this.uProdukty.GUSCheckNIP;
       this.chkExceededSymbol.Checked = this.uProdukty.ExceededSymbol;
       if (this.chkWymusSymbolKontrahenta.Checked)

@@ -24,7 +24,7 @@ namespace wapro2sklep
 
         /// <summary>
         /// The web address the version window's "WWW" link opens: the service address the
-        /// messages of Form1.10 name.
+        /// messages of Form1.WaproAndSettingsMenus.cs name.
         /// </summary>
         public static string domena = "https://bezpieczna-nazwa-sklepu.pl";
 

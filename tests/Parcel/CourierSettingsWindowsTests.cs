@@ -90,7 +90,7 @@ namespace wapro2sklep.tests.Parcel
                 sql.Results = q => q.Contains("sklepy_ustawienia") ? SettingRows(@"ListaDelivery\Delivery\3",
                     ("Furgonetka_UserName", HelpersRejestry.Encode("client-7", true, false, "string")), ("Furgonetka_Pwd", HelpersRejestry.Encode("secret-7", true, false, "string"))) : null;
 
-                // As Form1 opens a courier account of its Przesyłki list (Form1.13.cs, ChildrenShipping_Click).
+                // As Form1 opens a courier account of its Przesyłki list (Form1.MarketPlaceAndShippingMenus.cs, ChildrenShipping_Click).
                 using (var form = new spedytorzy_cs(sql.ConnStr) { Key = (int)ixraLio.Parcel.Shipping.Curriers.Furgonetka, uDelivery = new Delivery(sql.ConnStr, "ListaDelivery", 1, 3), evLog = new bralaVik.Helpers.New.EventLogHelper() })
                 {
                     form.Show();

@@ -7,7 +7,7 @@ using wapro2sklep.model;
 namespace wapro2sklep
 {
     /// <summary>
-    /// Members the other pieces of Form1 use and do not hold.
+    /// Constants, statics and helpers that the other pieces of Form1 and the screens use.
     /// </summary>
     public partial class Form1 : Form
     {

@@ -9,8 +9,10 @@ using wapro2sklep.Formatki.Wapro;
 namespace wapro2sklep
 {
     /// <summary>
-    /// The menu items of InitializeComponent whose handlers the other pieces do not hold: each
-    /// opens its screen the way the neighbouring items do, or tells the user why it cannot.
+    /// Handlers of menu items that InitializeComponent wires (invoices, receipts, attribute
+    /// grouping, products in category, compacting, the invoice and receipt module, Allegro
+    /// listing modes, eBay, descriptions) and of the command-line workers: each opens its
+    /// screen the way the neighbouring items do, or tells the user why it cannot.
     /// </summary>
     public partial class Form1 : Form
     {
@@ -227,9 +229,8 @@ namespace wapro2sklep
         }
 
         /// <summary>
-        /// The first commit wires the eBay items (their menu is hidden), "Opisy Propozycja" and
-        /// "ponowienie?" and holds no handler for them; nothing says what they do, so they do
-        /// nothing.
+        /// InitializeComponent wires the eBay items (their menu is hidden), "Opisy Propozycja" and
+        /// "ponowienie?" to these handlers; nothing says what they do, so they do nothing.
         /// </summary>
         private void eBaymapowanieMenu_Click(object sender, EventArgs e)
         {

@@ -7,9 +7,9 @@ using Telerik.WinControls.UI;
 namespace wapro2sklep.Formatki.Harmonogram
 {
     /// <summary>
-    /// The handlers InitializeComponent wires and the other pieces do not hold: the Windows task
-    /// this window describes (its name, description, program with GetArguments, start time and
-    /// repetition) is exported (butZapisz: command line and task XML, through TaskExportContext)
+    /// Handlers of the save and generate buttons and of the products-configuration box: the
+    /// Windows task this window describes (its name, description, program with GetArguments,
+    /// start time and repetition) is exported (butZapisz: command line and task XML, through TaskExportContext)
     /// or registered in the Windows Task Scheduler and started (butGeneruj).
     /// </summary>
     public partial class TaskScheduler : RadForm

@@ -47,33 +47,33 @@ namespace wapro2sklep.Formatki.Wapro
                 }
 
 
-                string str = string.Empty;
+                string paymentFilter = string.Empty;
                 List<string> list = uProdukty.SendInvoicePayment;
                 // Payment filtering applies only when methods are chosen and the no-method value
                 // is not among them; otherwise every payment method passes.
                 if (list.Count > 0 && !list.Contains(lormeVan.Get.Consts.Consts.SPPNON))
                 {
-                    str = string.Format(" AND (d.dok_PlatterId IN ({0})) ", string.Join(", ", list));
+                    paymentFilter = string.Format(" AND (d.dok_PlatterId IN ({0})) ", string.Join(", ", list));
                 }
 
                 // The placeholders in the stored query template follow this array order, so the
                 // two must change together.
-                string str2 = string.Format(ConfigurationManager.GetWartosc(this.IdProgramu, bralaVik.Consts.Consts.kPodgladDok), new object[]
+                string query = string.Format(ConfigurationManager.GetWartosc(this.IdProgramu, bralaVik.Consts.Consts.kPodgladDok), new object[]
                 {
                     IdUstawienia,
                     string.Empty,
                     InvoicesFromBefore,
-                    str,
+                    paymentFilter,
                     IdFirma
                 });
 
-                str2 += lormeVan.Get.Consts.Consts.PrzedpSerwisStd;
+                query += lormeVan.Get.Consts.Consts.PrzedpSerwisStd;
 
                 using (var wdb = new emow2s(Form1.GetConnStr(10)))
                 {
                     // A timeout of 0 lets the document query run with no time limit.
                     wdb.Database.CommandTimeout = 0;
-                    List<Documents> tmp = wdb.Database.SqlQuery<Documents>(str2).ToList();
+                    List<Documents> tmp = wdb.Database.SqlQuery<Documents>(query).ToList();
                     List<Documents> listFV = new List<Documents>();
                     List<Documents> listRP = new List<Documents>();
 
@@ -209,23 +209,23 @@ namespace wapro2sklep.Formatki.Wapro
                     {
                         // When several documents share an Email value, all but the first in list
                         // order are removed. For three documents with Email 5, two are dropped.
-                        List<Documents> list3 = this.lDocuments.Where(x => x.Email == key.Email).ToList();
-                        if (list3.Count > 1)
+                        List<Documents> sameEmail = this.lDocuments.Where(x => x.Email == key.Email).ToList();
+                        if (sameEmail.Count > 1)
                         {
-                            bool flag4 = true;
+                            bool isFirst = true;
                             // A duplicate group is found again by each of its members, so the same
                             // document can go into lTmp more than once. Remove then just returns
                             // false for the extra copies.
-                            using (List<Documents>.Enumerator enumerator2 = list3.GetEnumerator())
+                            using (List<Documents>.Enumerator enumerator2 = sameEmail.GetEnumerator())
                             {
                                 while (enumerator2.MoveNext())
                                 {
                                     Documents item = enumerator2.Current;
-                                    if (!flag4)
+                                    if (!isFirst)
                                     {
                                         lTmp.Add(item);
                                     }
-                                    flag4 = false;
+                                    isFirst = false;
                                 }
                                 // Group members skip the receipt check below.
                                 continue;
@@ -267,8 +267,8 @@ namespace wapro2sklep.Formatki.Wapro
                     List<Documents> ownList = lDocuments.Where(x => x.MagId == null).ToList();
                     if (ownList.Count > 0)
                     {
-                        str2 = string.Format(ConfigurationManager.GetWartosc(0, bralaVik.Consts.Consts.kZapytanieTemplate), string.Join(", ", ownList.Select(x => x.dok_Id)));
-                        lAdresyDostawy = wdb.Database.SqlQuery<AdresDostawy>(str2, new object[] { 1 }).ToList();
+                        query = string.Format(ConfigurationManager.GetWartosc(0, bralaVik.Consts.Consts.kZapytanieTemplate), string.Join(", ", ownList.Select(x => x.dok_Id)));
+                        lAdresyDostawy = wdb.Database.SqlQuery<AdresDostawy>(query, new object[] { 1 }).ToList();
 
                         foreach (Documents doc in ownList)
                         {
@@ -293,8 +293,8 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     // Delivery costs use the shop connection rather than the ERP one, and they are
                     // loaded even when no documents remain.
-                    str2 = string.Format(ConfigurationManager.GetWartosc(0, "kaKosztyDostaway"), IdUstawienia);
-                    lKosztyDostawy = wdb.Database.SqlQuery<KosztyDostawy>(str2, new object[] { 1 }).ToList();
+                    query = string.Format(ConfigurationManager.GetWartosc(0, "kaKosztyDostaway"), IdUstawienia);
+                    lKosztyDostawy = wdb.Database.SqlQuery<KosztyDostawy>(query, new object[] { 1 }).ToList();
                 }
 
                 if (EnableModuleInvoice)

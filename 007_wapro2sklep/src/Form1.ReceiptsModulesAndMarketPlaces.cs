@@ -195,12 +195,12 @@ namespace wapro2sklep
         /// </summary>
         private void tSMIHistoryDoc_Click(object sender, EventArgs e)
         {
-            int num = this.uProdukty.InvoiceDownload;
-            if (num < this.uProdukty.ReceiptDownload)
+            int days = this.uProdukty.InvoiceDownload;
+            if (days < this.uProdukty.ReceiptDownload)
             {
-                num = this.uProdukty.ReceiptDownload;
+                days = this.uProdukty.ReceiptDownload;
             }
-            DocumentHistory documentHistory = new DocumentHistory(GetConnStr("Wapro2Sklep", 10), Form1.SklepId, num);
+            DocumentHistory documentHistory = new DocumentHistory(GetConnStr("Wapro2Sklep", 10), Form1.SklepId, days);
             documentHistory.MdiParent = this;
             documentHistory.Show();
         }

@@ -282,20 +282,20 @@ namespace wapro2sklep
 
     private bool CheckEnabledUser()
     {
-      bool flag = false;
+      bool hasUsers = false;
       try
       {
         using (emow2s emow2s = new emow2s(Form1.GetConnStr(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1377316944 ^ 1377313456), 10)))
         {
           if (emow2s.AppUsers.Count<AppUser>() > 0)
-            flag = true;
+            hasUsers = true;
         }
       }
       catch (Exception ex)
       {
         this.evLog().WriteEntry("Błąd pobierania użytkowników: " + ex.Message, bralaVik.Helpers.New.EventType.Error);
       }
-      return flag;
+      return hasUsers;
     }
 
     private AppUser GetLogin(string user, string pwd)

@@ -137,25 +137,25 @@ namespace wapro2sklep.Formatki.Wapro
                 using (emow2s emow2s = new emow2s(ConnStr))
                 {
                     emow2s.Database.CommandTimeout = 0;
-                    bool flag = uProdukty.WlaczMapowanieStatusow;
+                    bool statusMappingOn = uProdukty.WlaczMapowanieStatusow;
                     string cmdText = string.Empty;
                     bool wyslij = uProdukty.wysylajTylkozeSklepZamoCheckBox;
                     // Passed to the query as a negative day count, and a setting of 0 falls back
                     // to 7. A setting of 14 gives -14, and 0 gives -7.
-                    int num = -(uProdukty.InvoicesFromBefore == 0 ? 7 : uProdukty.InvoicesFromBefore);
-                    if (flag)
+                    int daysBack = -(uProdukty.InvoicesFromBefore == 0 ? 7 : uProdukty.InvoicesFromBefore);
+                    if (statusMappingOn)
                     {
                         // The placeholders are {0} the settings id, {1} the SubMagazyn text
                         // spliced into the FROM clause, {2} the negative day count and {3} "1" or
                         // "9" for @archiWFMAG. Column aliases must match the SendStatus property
                         // names so that SqlQuery can map them.
-                        cmdText = string.Format("declare @archiWFMAG BIT = {3}; select distinct wofMag as Magazyn, wofSymbol as 'Number', wofPlatnosc as 'Status', case isnull(xlzWaproEmail, 0) when 0 then 1 else xlzWaproEmail end as TypeStatus, wofID as Identyfikator, wofBaseSymbol as 'NumberBase', case when wofExternalNumber <> '' then wofExternalNumber else wofSymbol end as SklepNumer, sm_SklepID as SklepID, sm_Status as SklepIDStatus, case @archiWFMAG when 1 then isnull(w.[xlzPole1], '') else isnull(w2.[xlzPole1], '') end as Pole1, case @archiWFMAG when 1 then isnull(w.[xlzPole2], '') else isnull(w2.[xlzPole2], '') end as Pole2, case @archiWFMAG when 1 then isnull(w.[xlzPole3], '') else isnull(w2.[xlzPole3], '') end as Pole3, case @archiWFMAG when 1 then isnull(w.[xlzPole4], '') else isnull(w2.[xlzPole4], '') end as Pole4, case @archiWFMAG when 1 then isnull(w.[xlzPole5], '') else isnull(w2.[xlzPole5], '') end as Pole5, case @archiWFMAG when 1 then isnull(w.[xlzPole6], '') else isnull(w2.[xlzPole6], '') end as Pole6, case @archiWFMAG when 1 then isnull(w.[xlzPole7], '') else isnull(w2.[xlzPole7], '') end as Pole7, case @archiWFMAG when 1 then isnull(w.[xlzPole8], '') else isnull(w2.[xlzPole8], '') end as Pole8, case @archiWFMAG when 1 then isnull(w.[xlzPole9], '') else isnull(w2.[xlzPole9], '') end as Pole9, case @archiWFMAG when 1 then isnull(w.[xlzPole10], '') else isnull(w2.[xlzPole10], '') end as Pole10, case @archiWFMAG when 1 then w.wofData else w2.wofData end as DataWystawienia, case @archiWFMAG when 1 then isnull(w.wofNumerListu, '') else isnull(w2.wofNumerListu, '') end as [NumerListu] from dokumentMag {1} left join xlzWaproEmail on (xlzWaproEmail.xlzStatusWFMAG = wofPlatnosc and xlzIdUstawienia = {0}) and wofBlokujEmail = 0 and DATEDIFF(day, wofData, GETDATE()) >= {2}", IdUstawienia.ToString(), uProdukty.SubMagazyn, num, wyslij ? "1" : "9");
+                        cmdText = string.Format("declare @archiWFMAG BIT = {3}; select distinct wofMag as Magazyn, wofSymbol as 'Number', wofPlatnosc as 'Status', case isnull(xlzWaproEmail, 0) when 0 then 1 else xlzWaproEmail end as TypeStatus, wofID as Identyfikator, wofBaseSymbol as 'NumberBase', case when wofExternalNumber <> '' then wofExternalNumber else wofSymbol end as SklepNumer, sm_SklepID as SklepID, sm_Status as SklepIDStatus, case @archiWFMAG when 1 then isnull(w.[xlzPole1], '') else isnull(w2.[xlzPole1], '') end as Pole1, case @archiWFMAG when 1 then isnull(w.[xlzPole2], '') else isnull(w2.[xlzPole2], '') end as Pole2, case @archiWFMAG when 1 then isnull(w.[xlzPole3], '') else isnull(w2.[xlzPole3], '') end as Pole3, case @archiWFMAG when 1 then isnull(w.[xlzPole4], '') else isnull(w2.[xlzPole4], '') end as Pole4, case @archiWFMAG when 1 then isnull(w.[xlzPole5], '') else isnull(w2.[xlzPole5], '') end as Pole5, case @archiWFMAG when 1 then isnull(w.[xlzPole6], '') else isnull(w2.[xlzPole6], '') end as Pole6, case @archiWFMAG when 1 then isnull(w.[xlzPole7], '') else isnull(w2.[xlzPole7], '') end as Pole7, case @archiWFMAG when 1 then isnull(w.[xlzPole8], '') else isnull(w2.[xlzPole8], '') end as Pole8, case @archiWFMAG when 1 then isnull(w.[xlzPole9], '') else isnull(w2.[xlzPole9], '') end as Pole9, case @archiWFMAG when 1 then isnull(w.[xlzPole10], '') else isnull(w2.[xlzPole10], '') end as Pole10, case @archiWFMAG when 1 then w.wofData else w2.wofData end as DataWystawienia, case @archiWFMAG when 1 then isnull(w.wofNumerListu, '') else isnull(w2.wofNumerListu, '') end as [NumerListu] from dokumentMag {1} left join xlzWaproEmail on (xlzWaproEmail.xlzStatusWFMAG = wofPlatnosc and xlzIdUstawienia = {0}) and wofBlokujEmail = 0 and DATEDIFF(day, wofData, GETDATE()) >= {2}", IdUstawienia.ToString(), uProdukty.SubMagazyn, daysBack, wyslij ? "1" : "9");
                     }
                     else
                     {
                         // The template from configuration gets the same four arguments in the same
                         // order as the built-in query, so it must use the same placeholders.
-                        cmdText = string.Format(ConfigurationManager.AppSettings["statuswZakonczeniu"].ToString(), IdUstawienia.ToString(), uProdukty.SubMagazyn, num, wyslij ? "1" : "9");
+                        cmdText = string.Format(ConfigurationManager.AppSettings["statuswZakonczeniu"].ToString(), IdUstawienia.ToString(), uProdukty.SubMagazyn, daysBack, wyslij ? "1" : "9");
                     }
                     // Rows without a positive shop order id are dropped before any other
                     // processing.
@@ -165,13 +165,13 @@ namespace wapro2sklep.Formatki.Wapro
                     {
                         // The status type expected for this row: 4 while the order is incomplete,
                         // 2 once the completeness check reports it complete.
-                        int num2 = 4;
+                        int expectedType = 4;
                         // One completeness check runs per row, so load time grows with the number
                         // of rows.
                         WFMAG.CompleteOrder val = WFMAG.KompletacjaZamowienia(lStatuse.Identyfikator, 1, false, false, lStatuse.Magazyn, string.Empty, lStatuse.Magazyn, new List<WFMAG.CheckTowar>(), null, null, ConnStr);
                         if (val != null && val.Complete)
                         {
-                            num2 = 2;
+                            expectedType = 2;
                             lStatuse.IsCompleted = true;
                         }
                         // A rejected order is marked finished, and Export then skips the status
@@ -181,11 +181,10 @@ namespace wapro2sklep.Formatki.Wapro
                             lStatuse.IsFinished = true;
                         }
                         int? typeStatus = lStatuse.TypeStatus;
-                        int num3 = num2;
                         // A row is queued for removal when its TypeStatus is null or differs from
                         // the expected type, unless its status is "ANULOWANO", which is always
                         // kept.
-                        if (!(typeStatus.GetValueOrDefault() == num3 & typeStatus.HasValue) && lStatuse.Status.ToUpper() != "ANULOWANO")
+                        if (!(typeStatus.GetValueOrDefault() == expectedType & typeStatus.HasValue) && lStatuse.Status.ToUpper() != "ANULOWANO")
                         {
                             list.Add(lStatuse);
                         }
@@ -288,10 +287,10 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     dGVzam.DataSource = lStatuses;
                     // The grid column name must stay "SKLEPIDSTATUS" or this cast yields null.
-                    GridViewComboBoxColumn obj = dGVzam.Columns["SKLEPIDSTATUS"] as GridViewComboBoxColumn;
-                    obj.DataSource = lShopStatus;
-                    obj.DisplayMember = "Name";
-                    obj.ValueMember = "Id";
+                    GridViewComboBoxColumn statusColumn = dGVzam.Columns["SKLEPIDSTATUS"] as GridViewComboBoxColumn;
+                    statusColumn.DataSource = lShopStatus;
+                    statusColumn.DisplayMember = "Name";
+                    statusColumn.ValueMember = "Id";
                     foreach (GridViewDataColumn column in dGVzam.Columns)
                     {
                         // Filters apply 1000 ms after typing stops.
@@ -391,7 +390,7 @@ namespace wapro2sklep.Formatki.Wapro
         {
             lReport = new List<w_raport.Report>();
             int count = lStatuses.Count;
-            int num = 1;
+            int itemNumber = 1;
             int statusZakonczenia = uProdukty.StatusZakonczenia;
             ixraLio.ERP.raporty.status.Raport raport = new ixraLio.ERP.raporty.status.Raport();
             ixraLio.ERP.raporty.status.Status status = new ixraLio.ERP.raporty.status.Status();
@@ -428,11 +427,11 @@ namespace wapro2sklep.Formatki.Wapro
                         long sklepID = item.SklepId;
                         int identyfikator = item.Identyfikator;
                         string eMailKontrahentaWfMag = ixraLio.ERP.baza.statusy.GetEmailKontrahentaWfMag(identyfikator, ConnStr);
-                        bool flag = false;
+                        bool isCompleted = false;
                         int typeStatusProgram = 4;
                         if (item.IsCompleted)
                         {
-                            flag = true;
+                            isCompleted = true;
                             typeStatusProgram = 2;
                         }
                         // The mapping is chosen by settings id, completion type (2 or 4) and
@@ -450,7 +449,7 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             sendShopStatus = statusZakonczenia;
                         }
-                        string text = string.Empty;
+                        string remark = string.Empty;
                         if (uProdukty.UwagiNaWyjsciu.Count > 0)
                         {
                             // Picks the PoleN properties whose number is listed in UwagiNaWyjsciu.
@@ -459,15 +458,15 @@ namespace wapro2sklep.Formatki.Wapro
                                                             where p.Name.StartsWith("Pole") && uProdukty.UwagiNaWyjsciu.Contains(p.Name.Substring("Pole".Length))
                                                             select p).ToList())
                             {
-                                string text2 = item2.GetValue(item, null).ToString();
+                                string fieldValue = item2.GetValue(item, null).ToString();
                                 // The label is matched case-insensitively by SKU against the
                                 // property name, as in "pole3" and "Pole3".
                                 Field field = lFields.Where((Field a) => a.SKU.ToLower() == item2.Name.ToLower()).FirstOrDefault();
-                                if (field != null && !string.IsNullOrEmpty(text2))
+                                if (field != null && !string.IsNullOrEmpty(fieldValue))
                                 {
                                     // Each non-empty field adds "Label: value;" to the remark sent
                                     // with the status.
-                                    text += $"{field.Name}: {text2};";
+                                    remark += $"{field.Name}: {fieldValue};";
                                 }
                             }
                         }
@@ -478,15 +477,15 @@ namespace wapro2sklep.Formatki.Wapro
                             OrderNumer = item.SklepNumer,
                             DokumentSubiekt = identyfikator,
                             DokumnetSubiektNumer = item.Numer,
-                            TagID = (flag ? uProdukty.TagInStock : uProdukty.TagOutOfStock),
+                            TagID = (isCompleted ? uProdukty.TagInStock : uProdukty.TagOutOfStock),
                             EnableURLEncode = uProdukty.EnableUrlEncode
                         };
                         ixraLio.ERP.baza.Message message = new ixraLio.ERP.baza.Message();
                         message.zmNrSubiekt = item.Numer;
                         bool sendMail = uProdukty.SendMail;
-                        if (!string.IsNullOrEmpty(text))
+                        if (!string.IsNullOrEmpty(remark))
                         {
-                            statusy.Input.Komunikat = text;
+                            statusy.Input.Komunikat = remark;
                         }
                         else
                         {
@@ -495,7 +494,7 @@ namespace wapro2sklep.Formatki.Wapro
                             statusy.Input.Komunikat = message.Komunikat == string.Empty ? ConfigurationManager.AppSettings["statuswWysylka"].ToString() : message.Komunikat;
                         }
                         int idDokumentSubiekt = item.Identyfikator;
-                        bool flag2 = false;
+                        bool sendSms = false;
                         string numerSklepu = zamowienia.GetNumerSklepu(identyfikator, IdUstawienia, ConnStr);
                         znajdzNumerPelnyZam(identyfikator, ConnStr);
                         string numerFaktury = znajdzNumerPelnyZam(identyfikator, ConnStr);
@@ -513,7 +512,7 @@ namespace wapro2sklep.Formatki.Wapro
                         if (item.SklepId.ToString() == string.Empty || statusy.Wyslij())
                         {
                             string waproMail = ixraLio.ERP.SMS.GetWaproMail(idDokumentSubiekt, ConnStrEmo);
-                            if (flag2 && uSMS.On && waproMail != string.Empty)
+                            if (sendSms && uSMS.On && waproMail != string.Empty)
                             {
                                 ixraLio.ERP.SMS sMS = new ixraLio.ERP.SMS(uSMS, IdUstawienia);
                                 if (!sMS.Send(waproMail, message.msgSMS) && evLog != null)
@@ -605,10 +604,8 @@ namespace wapro2sklep.Formatki.Wapro
                     }
                     // Passes the item counter, not a percentage; bWexport_ProgressChanged converts
                     // it.
-                    int progressPercentage = num;
-                    object obj = $"{num.ToString()}/{count.ToString()}";
-                    bw.ReportProgress(progressPercentage, obj);
-                    num++;
+                    bw.ReportProgress(itemNumber, $"{itemNumber.ToString()}/{count.ToString()}");
+                    itemNumber++;
                 }
             }
         }

@@ -312,7 +312,7 @@ namespace wapro2sklep
       }
       catch (Exception ex)
       {
-        this.evLog().WriteEntry(string.Format("Błąd sprawdzania loginu: {0}", (object) ex.Message), bralaVik.Helpers.New.EventType.Error);
+        this.evLog().WriteEntry(string.Format("Błąd sprawdzania loginu: {0}", ex.Message), bralaVik.Helpers.New.EventType.Error);
       }
       return appUser;
     }

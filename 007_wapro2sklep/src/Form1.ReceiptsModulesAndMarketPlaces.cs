@@ -366,17 +366,17 @@ namespace wapro2sklep
                     list = emow2s.MarketPlaces.Where(m => m.Settings == (int?)settings && m.Active == true).ToList<MarketPlace>();
                     foreach (MarketPlace marketPlace in list)
                     {
-                        string text = string.Empty;
+                        string typeName = string.Empty;
                         fMarketPlace.TypeMarketPlace typeMarketPlace = fMarketPlace.TypesMarketPlace.Where(t => t.Id == marketPlace.TypeMarketPlace).FirstOrDefault<fMarketPlace.TypeMarketPlace>();
                         // Rows whose type has no matching entry in the known types get no menu
                         // entries at all.
                         if (typeMarketPlace != null)
                         {
-                            text = typeMarketPlace.Name;
+                            typeName = typeMarketPlace.Name;
                             // Each marketplace adds one item to every submenu. All four items
                             // carry the same type data and record id, and differ only in their
                             // click handler and, for the config menu, the label.
-                            Form1.EmoTSMI emoTSMI2 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, text));
+                            Form1.EmoTSMI emoTSMI2 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
                             emoTSMI2.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
                             emoTSMI2.MarketPlace = typeMarketPlace.Name;
                             emoTSMI2.MarketPlaceId = typeMarketPlace.Id;
@@ -385,7 +385,7 @@ namespace wapro2sklep
                             emoTSMI2.RecordId = marketPlace.Id;
                             emoTSMI2.Click += new EventHandler(this.MarketPlaceChildrenConnection_Click);
                             this.tSMIMarketPlaceConnection.DropDownItems.Add(emoTSMI2);
-                            Form1.EmoTSMI emoTSMI3 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, text));
+                            Form1.EmoTSMI emoTSMI3 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
                             emoTSMI3.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
                             emoTSMI3.MarketPlace = typeMarketPlace.Name;
                             emoTSMI3.MarketPlaceId = typeMarketPlace.Id;
@@ -394,7 +394,7 @@ namespace wapro2sklep
                             emoTSMI3.RecordId = marketPlace.Id;
                             emoTSMI3.Click += new EventHandler(this.MarketPlaceChildren_ClickProduct);
                             this.tSMIMarketPlaceProducts.DropDownItems.Add(emoTSMI3);
-                            Form1.EmoTSMI emoTSMI4 = new Form1.EmoTSMI(string.Format("{0} - zestaw {1}", marketPlace.Name, text));
+                            Form1.EmoTSMI emoTSMI4 = new Form1.EmoTSMI(string.Format("{0} - zestaw {1}", marketPlace.Name, typeName));
                             emoTSMI4.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
                             emoTSMI4.MarketPlace = typeMarketPlace.Name;
                             emoTSMI4.MarketPlaceId = typeMarketPlace.Id;
@@ -403,7 +403,7 @@ namespace wapro2sklep
                             emoTSMI4.RecordId = marketPlace.Id;
                             emoTSMI4.Click += new EventHandler(this.MarketPlaceChildren_ClickConfig);
                             this.tSMIMarketPlaceConfig.DropDownItems.Add(emoTSMI4);
-                            Form1.EmoTSMI emoTSMI5 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, text));
+                            Form1.EmoTSMI emoTSMI5 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
                             emoTSMI5.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
                             emoTSMI5.MarketPlace = typeMarketPlace.Name;
                             emoTSMI5.MarketPlaceId = typeMarketPlace.Id;

@@ -372,7 +372,7 @@ namespace wapro2sklep.Formatki.Wapro
                         foreach (Product p in selected.Where(product => product.Symbol == symbol))
                         {
                             if (bgw.CancellationPending == true) { return; }
-                            bool text = p.TypeParametr;
+                            bool isText = p.TypeParametr;
 
                             // The value is treated as a file only when FTP is configured and a
                             // local file exists at that path. Such a file is uploaded as
@@ -398,7 +398,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     }
                                 }
                             }
-                            parametrs.Add(new ParametrHelper { Symbol = p.Symbol, Parametr = p.Name, Wartosc = p.Value, IsText = text });
+                            parametrs.Add(new ParametrHelper { Symbol = p.Symbol, Parametr = p.Name, Wartosc = p.Value, IsText = isText });
                         }
                         param.Wyslij(parametrs, deleteParam);
                         // The counter starts at 1 and grows by the group size, so it runs one

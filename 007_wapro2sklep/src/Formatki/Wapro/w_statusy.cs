@@ -367,10 +367,10 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     // Takes the earliest non-cancelled document linked to _dokId, preferring the
                     // web invoice number over wofSymbol when it is not empty.
-                    string text = emow2s.Database.SqlQuery<string>("select top 1 case isnull(s.wsi_Number,'') when '' then a.wofSymbol else s.wsi_Number end wofSymbol		from wynikiMix" + Environment.NewLine + "left join dokumentmag a on a.wofID = dok_Id" + Environment.NewLine + "left join web_seller_invoice s on s.wsi_ElementID = a.wofID" + Environment.NewLine + "where syn_Symbol = wofSymbol and syn_ElementID = @p0 and a.wofAnulowany = 0 order by wofdata", _dokId).FirstOrDefault();
-                    if (text != null)
+                    string fullNumber = emow2s.Database.SqlQuery<string>("select top 1 case isnull(s.wsi_Number,'') when '' then a.wofSymbol else s.wsi_Number end wofSymbol		from wynikiMix" + Environment.NewLine + "left join dokumentmag a on a.wofID = dok_Id" + Environment.NewLine + "left join web_seller_invoice s on s.wsi_ElementID = a.wofID" + Environment.NewLine + "where syn_Symbol = wofSymbol and syn_ElementID = @p0 and a.wofAnulowany = 0 order by wofdata", _dokId).FirstOrDefault();
+                    if (fullNumber != null)
                     {
-                        result = Convert.ToString(text);
+                        result = Convert.ToString(fullNumber);
                     }
                     return result;
                 }

@@ -1,6 +1,0 @@
-namespace ixraLio.objekty.online.norreLia
-{
-    public partial class pobierz
-    {
-    }
-}

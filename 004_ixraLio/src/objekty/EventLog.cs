@@ -6,7 +6,7 @@ using bralaVik.Helpers.New;
 namespace ixraLio.objekty
 {
     /// <summary>
-    /// The program's own event log, written where the first commit wrote to the system's log: an
+    /// The program's own event log, written in place of the system's event log: an
     /// entry goes to the EventLog table of the program's database named by the connection, else
     /// (no connection given, or the database can't be reached) to the program's log file named
     /// after Source. Handed on to EventLogHelper, which writes both.

@@ -349,7 +349,6 @@ namespace ixraLio.objekty.online.ABCData
         /// </summary>
         /// <param name="_bw"></param>
         /// <returns></returns>
-        /// <remarks>bug #17317</remarks>
         public bool GetOpisyAll(BackgroundWorker _bw, int sklep)
         {
             return ABCDataOpisy(_bw, false, sklep);

@@ -18,11 +18,11 @@ namespace ixraLio.objekty.online.norreLia
 		/// </summary>
 		public bool GetZdjecia(string _fileOut)
 		{
-			bool b = true;
+			bool result = true;
 			XmlDocument oXml;
-			string str9 = string.Empty;
+			string postData = string.Empty;
 			webserwis oWeb;
-			Dictionary<string, string> dictionary;
+			Dictionary<string, string> seenProducts;
 			try
 			{
 				oXml = new XmlDocument();
@@ -31,16 +31,16 @@ namespace ixraLio.objekty.online.norreLia
 				// made.
 				if (pwd == plik.HashString(login + key))
 				{
-					string str = "<?xml version=\"1.0\" standalone=\"yes\"?><zdjecia>";
-					bool flag = true;
-					int num = 0;
-					dictionary = new Dictionary<string, string>();
-					string str2 = string.Empty;
-					while (flag)
+					string xml = "<?xml version=\"1.0\" standalone=\"yes\"?><zdjecia>";
+					bool hasNextPage = true;
+					int offset = 0;
+					seenProducts = new Dictionary<string, string>();
+					string photosXml = string.Empty;
+					while (hasNextPage)
 					{
-						str9 = string.Format("key={0}&viewType=json&module=gallery&method=select&options[offset]={1}&options[limit]=100", key, num);
+						postData = string.Format("key={0}&viewType=json&module=gallery&method=select&options[offset]={1}&options[limit]=100", key, offset);
 						string oDanePob = "";
-						oDanePob = oWeb.POST("https://api2.redcart.pl", str9);
+						oDanePob = oWeb.POST("https://api2.redcart.pl", postData);
 						licznikOperacji.Dodaj();
 						JavaScriptSerializer serializer = new JavaScriptSerializer();
 						serializer.RegisterConverters(new JavaScriptConverter[]
@@ -56,33 +56,33 @@ namespace ixraLio.objekty.online.norreLia
 							// that is an exact multiple of 100 costs one extra, empty request.
 							if (itemCount < 100)
 							{
-								flag = false;
+								hasNextPage = false;
 							}
 							for (int i = 0; itemCount > i; i++)
 							{
-								string str3 = string.Empty;
-								string text = deserializedObj.gallery[i]["products_id"].ToString();
+								string knownId = string.Empty;
+								string productId = deserializedObj.gallery[i]["products_id"].ToString();
 								bool isNew = false;
 								// The first photo seen for a product is marked default ("1");
 								// later photos of the same product get "0".
-								if (!dictionary.TryGetValue(text, out str3))
+								if (!seenProducts.TryGetValue(productId, out knownId))
 								{
 									isNew = true;
-									dictionary.Add(text, deserializedObj.gallery[i]["products_id"].ToString());
+									seenProducts.Add(productId, deserializedObj.gallery[i]["products_id"].ToString());
 								}
-								str2 += string.Format("<zdjecie produkt=\"{0}\" url=\"http://photos05.redcart.pl/templates/images/thumb/409/0/0/pl/0/templates/images/products/409/{1}\" domyslne=\"{2}\" />", text, deserializedObj.gallery[i]["image"].ToString(), isNew ? "1" : "0");
+								photosXml += string.Format("<zdjecie produkt=\"{0}\" url=\"http://photos05.redcart.pl/templates/images/thumb/409/0/0/pl/0/templates/images/products/409/{1}\" domyslne=\"{2}\" />", productId, deserializedObj.gallery[i]["image"].ToString(), isNew ? "1" : "0");
 							}
 						}
 						catch (Exception ex)
 						{
 							errMsg = ex.Message;
-							flag = false;
+							hasNextPage = false;
 						}
-						num += 100;
+						offset += 100;
 					}
-					str += str2;
-					str += "</zdjecia>";
-					oXml.LoadXml(str);
+					xml += photosXml;
+					xml += "</zdjecia>";
+					oXml.LoadXml(xml);
 					oXml.Save(_fileOut);
 				}
 				else
@@ -91,19 +91,19 @@ namespace ixraLio.objekty.online.norreLia
 					oXml.Save(_fileOut);
 				}
 			}
-			catch (Exception arg)
+			catch (Exception ex)
 			{
-				errMsg = arg.Message;
-				b = false;
+				errMsg = ex.Message;
+				result = false;
 			}
 			finally
 			{
 				oXml = null;
 				oWeb = null;
-				str9 = string.Empty;
-				dictionary = null;
+				postData = string.Empty;
+				seenProducts = null;
 			}
-			return b;
+			return result;
 		}
 
         

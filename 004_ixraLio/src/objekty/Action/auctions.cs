@@ -215,15 +215,13 @@ namespace ixraLio.objekty.Action
             // 40-character hash gives 48 characters to hash.
             byte[] bytes = Encoding.UTF8.GetBytes(string.Format("{0:yyyyMMdd}", DateTime.Now) + hashedPassword);
 
-            byte[] array = sHA.ComputeHash(bytes);
+            byte[] hash = sHA.ComputeHash(bytes);
 
             string text = string.Empty;
 
-            byte[] array2 = array;
-
             // Each byte becomes two lowercase hex digits ("x2"), so the 20-byte SHA-1 result
             // always yields 40 characters; uppercase digits would produce a different key.
-            foreach (byte value in array2)
+            foreach (byte value in hash)
             {
                 text += string.Format("{0:x2}", value);
             }
@@ -241,13 +239,11 @@ namespace ixraLio.objekty.Action
 
             byte[] bytes = Encoding.UTF8.GetBytes(password);
 
-            byte[] array = sHA.ComputeHash(bytes);
+            byte[] hash = sHA.ComputeHash(bytes);
 
             string text = string.Empty;
 
-            byte[] array2 = array;
-
-            foreach (byte value in array2)
+            foreach (byte value in hash)
             {
                 text += string.Format("{0:x2}", value);
             }

@@ -115,11 +115,11 @@ namespace ixraLio.objekty.baza.action
             {
                 this.sprCmd.Parameters["@pro_symbol"].Value = this.pro_symbol;
                 this.sprCmd.Parameters["@pro_sklep"].Value = this.pro_sklep;
-                object obj2 = this.sprCmd.ExecuteScalar();
-                if (obj2 != null)
+                object scalar = this.sprCmd.ExecuteScalar();
+                if (scalar != null)
                 {
                     // A DBNull or non-integer value leaves result at 0 because TryParse fails.
-                    int.TryParse(obj2.ToString(), out result);
+                    int.TryParse(scalar.ToString(), out result);
                 }
             }
             catch (Exception exception)

@@ -36,7 +36,7 @@ namespace ixraLio.objekty.baza.action
         /// </summary>
         public bool Dodaj()
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 this.addCmd.Parameters["@pro_nazwa"].Value = this.pro_nazwa;
@@ -46,16 +46,16 @@ namespace ixraLio.objekty.baza.action
                 this.addCmd.Parameters["@pro_sklep"].Value = this.pro_sklep;
                 this.addCmd.Parameters["@pro_eksport"].Value = this.pro_eksport;
                 this.addCmd.ExecuteNonQuery();
-                flag = true;
+                success = true;
             }
             catch (Exception exception)
             {
                 // ErrMsg is never cleared on success, so it may hold a message from an earlier
                 // failed call.
                 this.errMsg = exception.Message;
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
 
         public void Make()
@@ -136,7 +136,7 @@ namespace ixraLio.objekty.baza.action
         /// </summary>
         public bool Zmien()
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 this.updCmd.Parameters["@pro_nazwa"].Value = this.pro_nazwa;
@@ -144,14 +144,14 @@ namespace ixraLio.objekty.baza.action
                 this.updCmd.Parameters["@pro_id"].Value = this.pro_id;
                 this.updCmd.Parameters["@pro_eksport"].Value = this.pro_eksport;
                 this.updCmd.ExecuteNonQuery();
-                flag = true;
+                success = true;
             }
             catch (Exception exception)
             {
                 this.errMsg = exception.Message;
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
 
         /// <summary>
@@ -162,28 +162,28 @@ namespace ixraLio.objekty.baza.action
         /// </summary>
         public static bool ZmienEksport(int _id, bool _eksport, SqlConnection _conn)
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 SqlCommand command = new SqlCommand("Update producent set pro_Eksport=@eksport Where pro_Id=@id", _conn);
                 command.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = _id;
                 command.Parameters.Add("@eksport", System.Data.SqlDbType.Bit).Value = _eksport;
                 command.ExecuteNonQuery();
-                flag = true;
+                success = true;
             }
             catch
             {
-                flag = false;
+                success = false;
             }
             finally
             {
             }
-            return flag;
+            return success;
         }
 
         public static bool ZmienMarze(int _id, decimal _marza, SqlConnection _conn)
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 SqlCommand command = new SqlCommand("Update producent set pro_Marza=@marza Where pro_Id=@id", _conn);
@@ -192,21 +192,21 @@ namespace ixraLio.objekty.baza.action
                 // decimal value passed.
                 command.Parameters.Add("@marza", System.Data.SqlDbType.Decimal).Value = _marza;
                 command.ExecuteNonQuery();
-                flag = true;
+                success = true;
             }
             catch
             {
-                flag = false;
+                success = false;
             }
             finally
             {
             }
-            return flag;
+            return success;
         }
 
         public static bool ZmienNazwe(int _id, string _nazwa, SqlConnection _conn)
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 SqlCommand command = new SqlCommand("Update producent set pro_NazwaSklep=@nazwa Where pro_Id=@id", _conn);
@@ -214,16 +214,16 @@ namespace ixraLio.objekty.baza.action
                 // 0xff gives a size of 255 characters.
                 command.Parameters.Add("@nazwa", System.Data.SqlDbType.NVarChar, 0xff).Value = _nazwa;
                 command.ExecuteNonQuery();
-                flag = true;
+                success = true;
             }
             catch
             {
-                flag = false;
+                success = false;
             }
             finally
             {
             }
-            return flag;
+            return success;
         }
 
         /// <summary>

@@ -217,16 +217,16 @@ namespace ixraLio.objekty.Action
 
             byte[] hash = sHA.ComputeHash(bytes);
 
-            string text = string.Empty;
+            string hex = string.Empty;
 
             // Each byte becomes two lowercase hex digits ("x2"), so the 20-byte SHA-1 result
             // always yields 40 characters; uppercase digits would produce a different key.
             foreach (byte value in hash)
             {
-                text += string.Format("{0:x2}", value);
+                hex += string.Format("{0:x2}", value);
             }
 
-            return text;
+            return hex;
         }
 
         /// <summary>
@@ -241,14 +241,14 @@ namespace ixraLio.objekty.Action
 
             byte[] hash = sHA.ComputeHash(bytes);
 
-            string text = string.Empty;
+            string hex = string.Empty;
 
             foreach (byte value in hash)
             {
-                text += string.Format("{0:x2}", value);
+                hex += string.Format("{0:x2}", value);
             }
 
-            return text;
+            return hex;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace ixraLio.objekty.online.Helkra
         /// </summary>
         public bool GetFile(string _fileOut)
         {
-            bool flag = false;
+            bool downloaded = false;
             string responseString = string.Empty;
 
             try
@@ -44,23 +44,23 @@ namespace ixraLio.objekty.online.Helkra
                     Headers = { { "user-agent", webserwisy.UserAgent } }
                 };
                 myWebClient.DownloadFile(link, _fileOut);
-                flag = true;
+                downloaded = true;
             }
             catch (Exception ex)
             {
                 errMsg = ex.Message;
-                flag = false;
+                downloaded = false;
             }
             finally
             {
                 responseString = string.Empty;
             }
-            return flag;
+            return downloaded;
         }
 
         public bool GetFile2(string _fileOut)
         {
-            bool flag = false;
+            bool downloaded = false;
             string responseString = string.Empty;
 
             try
@@ -70,24 +70,24 @@ namespace ixraLio.objekty.online.Helkra
                     Headers = { { "user-agent", webserwisy.UserAgent } }
                 };
                 myWebClient.DownloadFile(link2, _fileOut);
-                flag = true;
+                downloaded = true;
             }
             catch (Exception ex)
             {
                 errMsg = ex.Message;
-                flag = false;
+                downloaded = false;
             }
             finally
             {
                 responseString = string.Empty;
             }
 
-            return flag;
+            return downloaded;
         }
 
         public bool GetProduktyXML(string _fileOut)
         {
-            bool flag = false;
+            bool downloaded = false;
             string responseString = string.Empty;
 
             try
@@ -97,19 +97,19 @@ namespace ixraLio.objekty.online.Helkra
                     Headers = { { "user-agent", webserwisy.UserAgent } }
                 };
                 myWebClient.DownloadFile(linkXML, _fileOut);
-                flag = true;
+                downloaded = true;
             }
             catch (Exception ex)
             {
                 errMsg = ex.Message;
-                flag = false;
+                downloaded = false;
             }
             finally
             {
                 responseString = string.Empty;
             }
 
-            return flag;
+            return downloaded;
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace ixraLio.objekty.online.Helkra
         /// </summary>
         public static bool GetProduktyH2(string _fileOut, string _produkty, out string errMsg)
         {
-            bool flag = false;
+            bool downloaded = false;
             string responseString = string.Empty;
             errMsg = string.Empty;
 
@@ -186,19 +186,19 @@ namespace ixraLio.objekty.online.Helkra
             {
                 WebClient myWebClient = new WebClient();
                 myWebClient.DownloadFile(_produkty, _fileOut);
-                flag = true;
+                downloaded = true;
             }
             catch (Exception ex)
             {
                 errMsg = ex.Message;
-                flag = false;
+                downloaded = false;
             }
             finally
             {
                 responseString = string.Empty;
             }
 
-            return flag;
+            return downloaded;
         }
     }
 }

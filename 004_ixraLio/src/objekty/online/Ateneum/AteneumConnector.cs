@@ -149,12 +149,12 @@ namespace ixraLio.objekty.online.Ateneum
         {
             var newRegex = new System.Text.RegularExpressions.Regex(@"\d+");
             var match = newRegex.Match(stawkaVat);
-            int num = 0;
+            int stawka = 0;
 
             if (match.Success)
             {
-                if (int.TryParse(match.Value, out num))
-                    return num;
+                if (int.TryParse(match.Value, out stawka))
+                    return stawka;
                 else
                     return 0;
             }

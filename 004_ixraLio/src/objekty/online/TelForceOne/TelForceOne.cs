@@ -127,7 +127,7 @@ namespace ixraLio.objekty.online.TelForceOne
                     {
                         SchematyXML.emo.duzyXML.kategoria kat = new SchematyXML.emo.duzyXML.kategoria();
                         kat.Id = r.Id.ToString(); kat.Nazwa = r.Name; kat.Rodzic = r.ParentId.ToString(); kat.Poziom = r.Ordinal.ToString();
-                        file.Kategorie.Add((object)kat);
+                        file.Kategorie.Add(kat);
                     }
 
                     Dictionary<string, string> producenci = new Dictionary<string, string>();
@@ -138,14 +138,14 @@ namespace ixraLio.objekty.online.TelForceOne
                     // The "Brak" placeholder brand is added first so that products with no brand
                     // always point at an existing entry.
                     prod.Id = "Brak"; prod.Nazwa = "Brak";
-                    file.Producenci.Add((object)prod);
+                    file.Producenci.Add(prod);
                     producenci.Add("Brak", "Brak");
                     foreach (pl.telforceone.webapi.rowDeviceBrandList r in pRes.Brands)
                     {
                         producent = string.Empty;
                         prod = new SchematyXML.emo.duzyXML.producent();
                         prod.Id = r.Id.ToString(); prod.Nazwa = r.Name;
-                        file.Producenci.Add((object)prod);
+                        file.Producenci.Add(prod);
                         // The dictionary guards later additions by name only; brand rows from the
                         // service are still all added to the file, even when two share a name.
                         if (!producenci.TryGetValue(r.Name, out producent)) producenci.Add(r.Name, r.Name);
@@ -208,7 +208,7 @@ namespace ixraLio.objekty.online.TelForceOne
                                     {
                                         prod = new SchematyXML.emo.duzyXML.producent();
                                         prod.Id = p.Producent; prod.Nazwa = p.Producent;
-                                        file.Producenci.Add((object)prod);
+                                        file.Producenci.Add(prod);
                                         producenci.Add(p.Producent, p.Producent);
                                     }
                                     p.Vat = item.VatRate.ToString();
@@ -260,7 +260,7 @@ namespace ixraLio.objekty.online.TelForceOne
                                         p.Zdjecia.Add(z);
                                     }
 
-                                    file.Produkt.Add((object)p);
+                                    file.Produkt.Add(p);
                                 }
                                 // Resetting the ids here keeps the next batch from repeating ids
                                 // already sent.

@@ -48,7 +48,7 @@ namespace ixraLio.objekty.online.wikr
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
                 serializer.RegisterConverters(new[] { new DynamicJsonConverter() });
 
-                dynamic jsonResult = (object)serializer.Deserialize(result, typeof(object));
+                dynamic jsonResult = serializer.Deserialize(result, typeof(object));
                 if (jsonResult.success)
                 {
                     success = true;
@@ -121,7 +121,7 @@ namespace ixraLio.objekty.online.wikr
         private void WikrGetKategoria(XmlWriter xml, webserwis web, JavaScriptSerializer jss, string kategoria)
         {
             string result = web.POST(url, string.Format("method=g_www_kategorie&token={0}&node={1}", klucz, kategoria));
-            dynamic jsonResult = (object)jss.Deserialize(result, typeof(object));
+            dynamic jsonResult = jss.Deserialize(result, typeof(object));
 
             if (jsonResult.success)
             {

@@ -2,7 +2,7 @@ namespace lormeVan.Set.Kontrahent
 {
     public partial class Nexo
     {
-        // Set by the constructor (Nexo.7.cs); nothing in the first commit reads them.
+        // Set by the constructor (Nexo.ChangeCustomerAndPhone.cs); nothing reads them.
         private bool gij;
         private bool gik;
         private string gim;

@@ -69,7 +69,7 @@ namespace lormeVan.Set.Zamowienia
                     cechaSymbol = itm.Symbol;
                 }
                 // This does not return here, so both name:value pairs are still collected. The id
-                // found here wins at line 114 ahead of any symbol search.
+                // found here wins ahead of any symbol search (findProduktObjectId is checked first below).
                 if (atrybut.SubiektId > 0 && Produkt.IsExists((int)atrybut.SubiektId, (SqlConnection)Conn, (SqlTransaction)Trans))
                 {
                     findProduktObjectId = (int)atrybut.SubiektId;
@@ -82,7 +82,7 @@ namespace lormeVan.Set.Zamowienia
                     cechaFNazwaPolaWlasnego = atrybut.Nazwa;
                     cechaFWartoscPolaWlasnego = atrybut.Wartosc;
                 }
-                // findIdAtrybut is 2 only when the second pair is set. The branch at line 132 then
+                // findIdAtrybut is 2 only when the second pair is set. The branch for findIdAtrybut == 2 then
                 // searches on both pairs, or on both custom fields.
                 if (atrybut.Nazwa2 != String.Empty && atrybut.Wartosc2 != String.Empty)
                 {

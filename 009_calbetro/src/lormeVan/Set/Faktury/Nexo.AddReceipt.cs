@@ -659,7 +659,7 @@ namespace lormeVan.Set.Faktury
                 AddLogMessage(string.Format("Błąd: {0}", x.Message), Dane.evLog, Dane.ErrorLogCmd);
             }
 
-            // ErrMsg is only filled when Zapisz fails, and line 30 clears it at the start of every
+            // ErrMsg is only filled when Zapisz fails, and the start of the method clears it on every
             // call. EventID 34 is therefore set only when this call's save error contains that
             // text. Exceptions caught below leave ErrMsg empty.
             if (ErrMsg.Contains("Dokument jest juz wpisany"))

@@ -23,28 +23,28 @@ namespace lormeVan.Set.Kontrahent
 		/// </summary>
 		private void AddNewAdress(IPodmiot firma, Adres adr, InsERT.Moria.ModelDanych.TypAdresu typ)
 		{
-			AdresPodmiotu obj = null;
+			AdresPodmiotu adres = null;
 			if (typ.Id == 1)
 			{
 				if (firma.Dane.AdresPodstawowy != null)
-					obj = firma.Dane.AdresPodstawowy;
+					adres = firma.Dane.AdresPodstawowy;
 				else
-					obj = firma.DodajAdres(typ);
+					adres = firma.DodajAdres(typ);
 			}
 			else
 			{
 				if (firma.Dane.DomyslnyAdresDostaw != null)
-					obj = firma.Dane.DomyslnyAdresDostaw;
+					adres = firma.Dane.DomyslnyAdresDostaw;
 				else
-					obj = firma.DodajAdres(typ);
+					adres = firma.DodajAdres(typ);
 			}
 			// The name is cut to its first 128 characters; a shorter name is copied as is.
 			if (adr.Nazwa.Length > 128)
-				obj.Nazwa = adr.Nazwa.Substring(0, 128);
+				adres.Nazwa = adr.Nazwa.Substring(0, 128);
 			else
-				obj.Nazwa = adr.Nazwa;
+				adres.Nazwa = adr.Nazwa;
 
-			obj.Panstwo = Zamowienia.Nexo.getKraj(adr.Kraj, (Uchwyt)Conn);
+			adres.Panstwo = Zamowienia.Nexo.getKraj(adr.Kraj, (Uchwyt)Conn);
 			// A house number over 10 characters has the street text removed from it, for the case
 			// where the street was repeated in that field.
 			if (adr.NrDomu.Length > 10 && !string.IsNullOrEmpty(adr.Ulica))
@@ -58,27 +58,27 @@ namespace lormeVan.Set.Kontrahent
 				// These checks compare against string.Empty, so a null flat or house number falls
 				// into the other branches.
 				if (adr.NrLokalu == string.Empty && adr.NrDomu != string.Empty)
-					obj.Linia1 = string.Format("{0} {1}", adr.Ulica, adr.NrDomu);
+					adres.Linia1 = string.Format("{0} {1}", adr.Ulica, adr.NrDomu);
 				else if (adr.NrLokalu != string.Empty && adr.NrDomu != string.Empty)
-					obj.Linia1 = string.Format("{0} {1}/{2}", adr.Ulica, adr.NrDomu, adr.NrLokalu);
+					adres.Linia1 = string.Format("{0} {1}/{2}", adr.Ulica, adr.NrDomu, adr.NrLokalu);
 				else
-					obj.Linia1 = adr.Ulica;
+					adres.Linia1 = adr.Ulica;
 
-				obj.Linia2 = string.Format("{0} {1}", adr.KodPocztowy, adr.Miasto);
+				adres.Linia2 = string.Format("{0} {1}", adr.KodPocztowy, adr.Miasto);
 			}
 			else
 			{
 				// Details are created only when missing, so existing detail values not set below
 				// are kept.
-				if (obj.Szczegoly == null)
-					obj.Szczegoly = new AdresSzczegoly();
+				if (adres.Szczegoly == null)
+					adres.Szczegoly = new AdresSzczegoly();
 				if (!string.IsNullOrEmpty(adr.Wojewodztwo))
-					obj.Szczegoly.Wojewodztwo = Zamowienia.Nexo.getWojewodztwo(adr.Wojewodztwo, obj.Panstwo, (Uchwyt)Conn);
-				obj.Szczegoly.Miejscowosc = adr.Miasto;
-				obj.Szczegoly.KodPocztowy = adr.KodPocztowy;
-				obj.Szczegoly.NrDomu = adr.NrDomu;
-				obj.Szczegoly.NrLokalu = adr.NrLokalu;
-				obj.Szczegoly.Ulica = adr.Ulica;
+					adres.Szczegoly.Wojewodztwo = Zamowienia.Nexo.getWojewodztwo(adr.Wojewodztwo, adres.Panstwo, (Uchwyt)Conn);
+				adres.Szczegoly.Miejscowosc = adr.Miasto;
+				adres.Szczegoly.KodPocztowy = adr.KodPocztowy;
+				adres.Szczegoly.NrDomu = adr.NrDomu;
+				adres.Szczegoly.NrLokalu = adr.NrLokalu;
+				adres.Szczegoly.Ulica = adr.Ulica;
 			}
 		}
 		/// <summary>

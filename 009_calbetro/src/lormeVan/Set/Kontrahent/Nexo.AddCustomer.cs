@@ -23,7 +23,7 @@ namespace lormeVan.Set.Kontrahent
         {
             System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
             watch.Start();
-            bool flag = true;
+            bool success = true;
             ErrMsg = string.Empty;
 
              InsERT.Moria.Klienci.IPodmioty sferaPodmioty = null;
@@ -194,7 +194,7 @@ namespace lormeVan.Set.Kontrahent
                         if (!r.Zapisz())
                         {
                             this.ErrMsg = string.Format("Nie udało się dodać kontrahenta o symbolu {0} i NIP'ie {1}", d.Symbol, d.NIP);
-                            flag = false;
+                            success = false;
                             using (IEnumerator<ITypedDataErrorInfo> enumerator = r.Bledy.GetEnumerator())
                             {
                                 while (enumerator.MoveNext())
@@ -331,7 +331,7 @@ namespace lormeVan.Set.Kontrahent
                             // For a person no NIP is set, so the short name is put in the NIP slot
                             // of the message.
                             this.ErrMsg = string.Format("Nie udało się dodać kontrahenta o symbolu {0} i NIP'ie {1}", d.Symbol, ap.Dane.NazwaSkrocona);
-                            flag = false;
+                            success = false;
                             using (IEnumerator<ITypedDataErrorInfo> enumerator = ap.Bledy.GetEnumerator())
                             {
                                 while (enumerator.MoveNext())
@@ -360,7 +360,7 @@ namespace lormeVan.Set.Kontrahent
             }
             catch (Exception ex)
             {
-                flag = false;
+                success = false;
                 this.ErrMsg = ex.Message;
                 this.ErrMsg = ex.Message;
                 if (evLog != null && this.ErrorLogCmd)
@@ -383,7 +383,7 @@ namespace lormeVan.Set.Kontrahent
             {
                 evLog.WriteEntry(string.Format("Czas wykonania euworzenia contrahenta: {0} ", watch.Elapsed.TotalSeconds), bralaVik.Helpers.New.EventType.HeaderNote);
             }
-            return flag;
+            return success;
         }
     }
 }

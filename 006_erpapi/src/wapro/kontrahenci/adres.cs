@@ -67,7 +67,7 @@ namespace erp_api.wapro.kontrahenci
 
         private bool CheckTypeDecimal()
         {
-            bool flag = true;
+            bool isDecimal = true;
             try
             {
                 using (WaproDataContext waproDataContext = new WaproDataContext(conn))
@@ -79,7 +79,7 @@ namespace erp_api.wapro.kontrahenci
                     string value = waproDataContext.ExecuteQuery<string>("SELECT DATA_TYPE FROM information_schema.columns WHERE table_schema = 'CDN' AND table_name = 'KONTRAHENCI' AND column_name = 'ID_KONTRAHENTA'").FirstOrDefault();
                     if (value != null && value == "int")
                     {
-                        flag = false;
+                        isDecimal = false;
                     }
                 }
             }
@@ -87,14 +87,14 @@ namespace erp_api.wapro.kontrahenci
             {
                 // If the schema query fails, the decimal mapping is still used, so the failure is
                 // not reported to the caller.
-                flag = true;
+                isDecimal = true;
             }
-            return flag;
+            return isDecimal;
         }
 
         public bool WybierzAkcje(decimal wersja, TrybPracy trybPracy)
         {
-            bool flag = true;
+            bool success = true;
             // Thresholds are compared as decimals and checked from newest to oldest. A version
             // equal to a threshold takes the newer branch, for example 21.8202 goes to the Dodaj3
             // family and 16.7714 goes to Dodaj.
@@ -104,30 +104,30 @@ namespace erp_api.wapro.kontrahenci
                 // returns true, so a true result does not mean that a row was saved.
                 if (CheckTypeDecimal() && (trybPracy == TrybPracy.Dodaj || trybPracy == TrybPracy.Zmien))
                 {
-                    flag = Dodaj3Decimal();
+                    success = Dodaj3Decimal();
                 }
                 else if (trybPracy == TrybPracy.Dodaj || trybPracy == TrybPracy.Zmien)
                 {
-                    flag = Dodaj3();
+                    success = Dodaj3();
                 }
             }
             else if (wersja >= 16.7714m)
             {
                 if (trybPracy == TrybPracy.Dodaj || trybPracy == TrybPracy.Zmien)
                 {
-                    flag = Dodaj();
+                    success = Dodaj();
                 }
             }
             else if (trybPracy == TrybPracy.Dodaj || trybPracy == TrybPracy.Zmien)
             {
-                flag = Dodaj2();
+                success = Dodaj2();
             }
-            return flag;
+            return success;
         }
 
         public override bool Dodaj()
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 using (WaproDataContext waproDataContext = new WaproDataContext(conn))
@@ -254,10 +254,10 @@ namespace erp_api.wapro.kontrahenci
             }
             catch (Exception ex)
             {
-                flag = false;
+                success = false;
                 base.ErrMsg = ex.Message;
             }
-            return flag;
+            return success;
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace erp_api.wapro.kontrahenci
 
         public bool Dodaj3()
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 using (WaproDataContext waproDataContext = new WaproDataContext(conn))
@@ -359,9 +359,9 @@ namespace erp_api.wapro.kontrahenci
             catch (Exception ex)
             {
                 base.ErrMsg = ex.Message;
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
 
         public bool Dodaj3Decimal()
@@ -369,7 +369,7 @@ namespace erp_api.wapro.kontrahenci
             // Unlike the other routines, this one clears ErrMsg first, so an old message from an
             // earlier call does not remain after a success.
             base.ErrMsg = string.Empty;
-            bool flag = true;
+            bool success = true;
             try
             {
                 using (WaproDataContext waproDataContext = new WaproDataContext(conn))
@@ -439,14 +439,14 @@ namespace erp_api.wapro.kontrahenci
             catch (Exception ex)
             {
                 base.ErrMsg = ex.Message;
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
 
         private bool Dodaj2()
         {
-            bool flag = true;
+            bool success = true;
             try
             {
                 using (WaproDataContext waproDataContext = new WaproDataContext(conn))
@@ -536,9 +536,9 @@ namespace erp_api.wapro.kontrahenci
             catch (Exception ex)
             {
                 base.ErrMsg = ex.Message;
-                flag = false;
+                success = false;
             }
-            return flag;
+            return success;
         }
     }
 }

@@ -183,46 +183,46 @@ namespace lormeVan.Fiscalization.Interface
 		/// </summary>
 		private Message setReceipt(IntPtr hLocalDevice, List<Line> lines, string paymentName, int paymentId, string NIP, string numerPA)
 		{
-			StringBuilder stringBuilder = new StringBuilder(250);
+			StringBuilder paramValue = new StringBuilder(250);
 			StringBuilder paramName = new StringBuilder(16);
 			Message message = new Message
 			{
 				Error = false,
 				Msg = "Proces powiódł się"
 			};
-			uint num = 0u;
+			uint status = 0u;
 			// An error here does not stop the start request below, but it skips the line items,
 			// because the else-if branch checks message.Error.
 			if (!string.IsNullOrEmpty(numerPA))
 			{
-				IntPtr intPtr = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "101", $"NrPA={numerPA}");
-				ToolPosnet.POS_PostRequest(intPtr, 0);
-				ToolPosnet.POS_WaitForRequestCompleted(intPtr, 5000u);
-				num = ToolPosnet.POS_GetRequestStatus(intPtr);
-				if (num != 0)
+				IntPtr numberRequest = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "101", $"NrPA={numerPA}");
+				ToolPosnet.POS_PostRequest(numberRequest, 0);
+				ToolPosnet.POS_WaitForRequestCompleted(numberRequest, 5000u);
+				status = ToolPosnet.POS_GetRequestStatus(numberRequest);
+				if (status != 0)
 				{
 					message.Error = true;
-					message.Msg = "Nie można rozpocząć druku dokumentu. " + ToolPosnet.GetError(num);
+					message.Msg = "Nie można rozpocząć druku dokumentu. " + ToolPosnet.GetError(status);
 				}
-				ToolPosnet.POS_DestroyRequest(intPtr);
+				ToolPosnet.POS_DestroyRequest(numberRequest);
 			}
-			IntPtr intPtr2 = ToolPosnet.POS_CreateRequest(hLocalDevice, "1008");
-			ToolPosnet.POS_PushRequestParam(intPtr2, "TryWithoutId", "Tak");
-			ToolPosnet.POS_PostRequest(intPtr2, 0);
-			ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 2000u);
-			num = ToolPosnet.POS_GetRequestStatus(intPtr2);
-			if (num != 0)
+			IntPtr request = ToolPosnet.POS_CreateRequest(hLocalDevice, "1008");
+			ToolPosnet.POS_PushRequestParam(request, "TryWithoutId", "Tak");
+			ToolPosnet.POS_PostRequest(request, 0);
+			ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
+			status = ToolPosnet.POS_GetRequestStatus(request);
+			if (status != 0)
 			{
 				message = new Message
 				{
 					Error = true,
-					Msg = "Nie można rozpocząć druku dokumentu. " + ToolPosnet.GetError(num)
+					Msg = "Nie można rozpocząć druku dokumentu. " + ToolPosnet.GetError(status)
 				};
 			}
 			else if (!message.Error)
 			{
 				// Running total in grosze: each line adds its price in grosze times its quantity.
-				decimal num2 = default(decimal);
+				decimal totalInGrosze = default(decimal);
 				if (lines.Count == 0)
 				{
 					message.Error = true;
@@ -234,60 +234,60 @@ namespace lormeVan.Fiscalization.Interface
 					{
 						// The price is truncated to whole grosze, e.g. 12.345 becomes 1234; an
 						// amount above int range throws.
-						int num3 = (int)(line.Price * 100m);
-						int vATId = getVATId(line.VAT);
+						int priceInGrosze = (int)(line.Price * 100m);
+						int vatId = getVATId(line.VAT);
 						// For a fractional quantity the product can be fractional; it is rounded to
 						// whole grosze as the printer rounds the line value, e.g. 250 × 1.23 = 307.5
 						// adds 308.
-						num2 += Math.Round((decimal)num3 * line.Qty, MidpointRounding.AwayFromZero);
+						totalInGrosze += Math.Round((decimal)priceInGrosze * line.Qty, MidpointRounding.AwayFromZero);
 						// The text is encoded with the system default code page and then decoded
 						// as Cp852 before it is sent.
-						string @string = Encoding.GetEncoding("Cp852").GetString(Encoding.Default.GetBytes(string.Format("{0}							{1}&&{2}&{3}&&PTU{3}&0", line.Name, line.Qty, num3, vATId)));
-						intPtr2 = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "108", @string);
-						ToolPosnet.POS_PostRequest(intPtr2, 0);
-						ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 2000u);
-						num = ToolPosnet.POS_GetRequestStatus(intPtr2);
-						if (num != 0)
+						string lineText = Encoding.GetEncoding("Cp852").GetString(Encoding.Default.GetBytes(string.Format("{0}							{1}&&{2}&{3}&&PTU{3}&0", line.Name, line.Qty, priceInGrosze, vatId)));
+						request = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "108", lineText);
+						ToolPosnet.POS_PostRequest(request, 0);
+						ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
+						status = ToolPosnet.POS_GetRequestStatus(request);
+						if (status != 0)
 						{
 							message.Error = true;
-							message.Msg = string.Format("Nie można dodać pozycji {0} do wydruku. {1}", line.Name, ToolPosnet.GetError(num));
+							message.Msg = string.Format("Nie można dodać pozycji {0} do wydruku. {1}", line.Name, ToolPosnet.GetError(status));
 							// The failed request is not destroyed before the loop is left.
 							break;
 						}
-						ToolPosnet.POS_DestroyRequest(intPtr2);
+						ToolPosnet.POS_DestroyRequest(request);
 					}
 				}
 				if (!message.Error)
 				{
-					intPtr2 = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "206", $"Reszta=NIE&COP=PW&Suma={(int)num2}&Kod={paymentName}{paymentId}");
-					ToolPosnet.POS_PostRequest(intPtr2, 0);
-					ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 5000u);
-					num = ToolPosnet.POS_GetRequestStatus(intPtr2);
-					if (num != 0)
+					request = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "206", $"Reszta=NIE&COP=PW&Suma={(int)totalInGrosze}&Kod={paymentName}{paymentId}");
+					ToolPosnet.POS_PostRequest(request, 0);
+					ToolPosnet.POS_WaitForRequestCompleted(request, 5000u);
+					status = ToolPosnet.POS_GetRequestStatus(request);
+					if (status != 0)
 					{
 						message.Error = true;
-						message.Msg = "Nie można zrealizować płatności. " + ToolPosnet.GetError(num);
+						message.Msg = "Nie można zrealizować płatności. " + ToolPosnet.GetError(status);
 					}
 					else
 					{
-						ToolPosnet.POS_DestroyRequest(intPtr2);
-						intPtr2 = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "207", string.Format("Kwota={0}&CRC=&Nazwisko=&NIP=&Odes=NIE", (int)num2));
-						ToolPosnet.POS_PostRequest(intPtr2, 0);
-						ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 2000u);
-						uint num4 = ToolPosnet.POS_GetRequestStatus(intPtr2);
-						if (num4 != 0)
+						ToolPosnet.POS_DestroyRequest(request);
+						request = ToolPosnet.POS_CreateRequestEx(hLocalDevice, "207", string.Format("Kwota={0}&CRC=&Nazwisko=&NIP=&Odes=NIE", (int)totalInGrosze));
+						ToolPosnet.POS_PostRequest(request, 0);
+						ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
+						uint closeStatus = ToolPosnet.POS_GetRequestStatus(request);
+						if (closeStatus != 0)
 						{
 							// Only status 65540 triggers a new 1008 request, whose "Blad" value is
 							// turned into a terminal message. In that case Error stays false and
 							// PrintError marks that the receipt needs attention.
-							if (num4 == 65540)
+							if (closeStatus == 65540)
 							{
-								ToolPosnet.POS_DestroyRequest(intPtr2);
-								intPtr2 = ToolPosnet.POS_CreateRequest(hLocalDevice, "1008");
-								ToolPosnet.POS_PostRequest(intPtr2, 0);
-								ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 2000u);
-								num = ToolPosnet.POS_GetRequestStatus(intPtr2);
-								if (num != 0)
+								ToolPosnet.POS_DestroyRequest(request);
+								request = ToolPosnet.POS_CreateRequest(hLocalDevice, "1008");
+								ToolPosnet.POS_PostRequest(request, 0);
+								ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
+								status = ToolPosnet.POS_GetRequestStatus(request);
+								if (status != 0)
 								{
 									message.Error = true;
 									message.Msg = "Nie można rozpocząć druku dokumentu.";
@@ -296,11 +296,11 @@ namespace lormeVan.Fiscalization.Interface
 								{
 									// Reads response pairs until the pop call returns nonzero; an
 									// unrecognised "Blad" value leaves the message unchanged.
-									while (ToolPosnet.POS_PopResponseValue(intPtr2, paramName, stringBuilder, 250u) == 0)
+									while (ToolPosnet.POS_PopResponseValue(request, paramName, paramValue, 250u) == 0)
 									{
 										if (paramName.ToString() == "Blad")
 										{
-											switch (stringBuilder.ToString())
+											switch (paramValue.ToString())
 											{
 											case "TerminalNieOdpowiada":
 												message.Msg = "Brak połączenia z terminalem płatności. Proszę spróbować ponownie.";
@@ -354,26 +354,26 @@ namespace lormeVan.Fiscalization.Interface
 							}
 							else
 							{
-								message.Msg = "Nie można wydrukować faktury VAT. " + ToolPosnet.GetError(num4);
+								message.Msg = "Nie można wydrukować faktury VAT. " + ToolPosnet.GetError(closeStatus);
 								message.Error = true;
 							}
 						}
 						else
 						{
-							ToolPosnet.POS_DestroyRequest(intPtr2);
-							intPtr2 = ToolPosnet.POS_CreateRequest(hLocalDevice, "210");
-							ToolPosnet.POS_PostRequest(intPtr2, 0);
-							ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 2000u);
-							num = ToolPosnet.POS_GetRequestStatus(intPtr2);
-							if (num != 0)
+							ToolPosnet.POS_DestroyRequest(request);
+							request = ToolPosnet.POS_CreateRequest(hLocalDevice, "210");
+							ToolPosnet.POS_PostRequest(request, 0);
+							ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
+							status = ToolPosnet.POS_GetRequestStatus(request);
+							if (status != 0)
 							{
 								message.Error = true;
-								message.Msg = "Nie można zakończyć wydruku. " + ToolPosnet.GetError(num);
+								message.Msg = "Nie można zakończyć wydruku. " + ToolPosnet.GetError(status);
 							}
 							else
 							{
 								// Drains the closing response; the values are not used.
-								while (ToolPosnet.POS_PopResponseValue(intPtr2, paramName, stringBuilder, 250u) == 0)
+								while (ToolPosnet.POS_PopResponseValue(request, paramName, paramValue, 250u) == 0)
 								{
 								}
 							}
@@ -389,15 +389,15 @@ namespace lormeVan.Fiscalization.Interface
 			// fails, its message replaces the earlier one.
 			if (message.Error)
 			{
-				intPtr2 = ToolPosnet.POS_CreateRequest(hLocalDevice, "210");
-				ToolPosnet.POS_PostRequest(intPtr2, 0);
-				ToolPosnet.POS_WaitForRequestCompleted(intPtr2, 2000u);
-				num = ToolPosnet.POS_GetRequestStatus(intPtr2);
-				if (num != 0)
+				request = ToolPosnet.POS_CreateRequest(hLocalDevice, "210");
+				ToolPosnet.POS_PostRequest(request, 0);
+				ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
+				status = ToolPosnet.POS_GetRequestStatus(request);
+				if (status != 0)
 				{
-					message.Msg = "Nie można zakończyć wydruku. " + ToolPosnet.GetError(num);
+					message.Msg = "Nie można zakończyć wydruku. " + ToolPosnet.GetError(status);
 				}
-				ToolPosnet.POS_DestroyRequest(intPtr2);
+				ToolPosnet.POS_DestroyRequest(request);
 			}
 			return message;
 		}

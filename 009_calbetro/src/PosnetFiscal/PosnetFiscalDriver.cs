@@ -195,7 +195,7 @@ namespace PosnetFiscal
 				ToolPosnet.POS_DestroyRequest(request);
 				if (!message.Error)
 				{
-					decimal d = default(decimal);
+					decimal totalInHundredths = default(decimal);
 					// An empty line list is an error, so it goes to the failure path below.
 					if (line.Count == 0)
 					{
@@ -204,33 +204,33 @@ namespace PosnetFiscal
 					}
 					else
 					{
-						foreach (Line line2 in line)
+						foreach (Line receiptLine in line)
 						{
 							// Converts the price to hundredths, and the int cast drops the
 							// remainder. For example, 12.345 becomes 1234.
-							int num = (int)(line2.Price * new decimal(100));
-							int num2 = this.GetVatOrder(line2.VAT);
+							int priceInHundredths = (int)(receiptLine.Price * new decimal(100));
+							int vatOrder = this.GetVatOrder(receiptLine.VAT);
 							// Adds up the total in hundredths from the truncated prices, each line
 							// rounded to whole hundredths as the printer rounds it. For example,
 							// 250 × 1.5 adds 375 and 250 × 1.23 adds 308.
-							d += Math.Round((decimal)num * line2.Qty, MidpointRounding.AwayFromZero);
-							string s = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(231208940 ^ 232048838), new object[]
+							totalInHundredths += Math.Round((decimal)priceInHundredths * receiptLine.Qty, MidpointRounding.AwayFromZero);
+							string lineText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(231208940 ^ 232048838), new object[]
 							{
-								line2.Name,
-								line2.Qty,
-								num,
-								num2
+								receiptLine.Name,
+								receiptLine.Qty,
+								priceInHundredths,
+								vatOrder
 							});
 							// The line text is encoded with the system default code page. Those
 							// bytes are then read back in another encoding before the text is
 							// sent.
-							request = unchecked(ToolPosnet.POS_CreateRequestEx(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(730602319 + -237010010 ^ 494444945), Encoding.GetEncoding(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-47588252 - 1531739703 ^ -1580310183)).GetString(Encoding.Default.GetBytes(s))));
+							request = unchecked(ToolPosnet.POS_CreateRequestEx(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(730602319 + -237010010 ^ 494444945), Encoding.GetEncoding(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-47588252 - 1531739703 ^ -1580310183)).GetString(Encoding.Default.GetBytes(lineText))));
 							ToolPosnet.POS_PostRequest(request, 0);
 							ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
 							if (ToolPosnet.POS_GetRequestStatus(request) != 0u)
 							{
 								message.Error = true;
-								message.Msg = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(429982700 ^ 431111292), line2.Name);
+								message.Msg = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(429982700 ^ 431111292), receiptLine.Name);
 								// Stops at the first line that fails, so the remaining lines are
 								// never sent.
 								break;
@@ -242,7 +242,7 @@ namespace PosnetFiscal
 					{
 						request = ToolPosnet.POS_CreateRequestEx(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-736259329 << 1 ^ -1473766856), string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1225822124 ^ -1224978552), new object[]
 						{
-							(int)d,
+							(int)totalInHundredths,
 							PaymentName,
 							PaymentID
 						}));
@@ -258,7 +258,7 @@ namespace PosnetFiscal
 						else
 						{
 							ToolPosnet.POS_DestroyRequest(request);
-							request = ToolPosnet.POS_CreateRequestEx(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1944379528 ^ -1945608406), string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1322745861 << 4 ^ 311738320), (int)d));
+							request = ToolPosnet.POS_CreateRequestEx(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1944379528 ^ -1945608406), string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1322745861 << 4 ^ 311738320), (int)totalInHundredths));
 							ToolPosnet.POS_PostRequest(request, 0);
 							ToolPosnet.POS_WaitForRequestCompleted(request, 2000u);
 							if (ToolPosnet.POS_GetRequestStatus(request) != 0u)

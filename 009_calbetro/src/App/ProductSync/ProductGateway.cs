@@ -155,26 +155,25 @@ internal class ProductGateway : iProdukty
 
 	public bool CzyUsluga(string symbol, string name, int id)
 	{
-		bool flag = false;
-		string text = symbol;
-		if (!(text == SqlTextLookup.SZ068USNDK(6936)) && !(text == SqlTextLookup.SZ068USNDK(6968)) && !(text == SqlTextLookup.SZ068USNDK(7004)) && !(text == SqlTextLookup.SZ068USNDK(7040)) && !(text == SqlTextLookup.SZ068USNDK(7078)) && !(text == SqlTextLookup.SZ068USNDK(7108)) && !(text == SqlTextLookup.SZ068USNDK(7138)) && !(text == SqlTextLookup.SZ068USNDK(7164)))
+		bool isService = false;
+		if (!(symbol == SqlTextLookup.SZ068USNDK(6936)) && !(symbol == SqlTextLookup.SZ068USNDK(6968)) && !(symbol == SqlTextLookup.SZ068USNDK(7004)) && !(symbol == SqlTextLookup.SZ068USNDK(7040)) && !(symbol == SqlTextLookup.SZ068USNDK(7078)) && !(symbol == SqlTextLookup.SZ068USNDK(7108)) && !(symbol == SqlTextLookup.SZ068USNDK(7138)) && !(symbol == SqlTextLookup.SZ068USNDK(7164)))
 		{
 			try
 			{
 				using SqlCommand sqlCommand = new SqlCommand(string.Format(SqlTextLookup.SZ068USNDK(45788), name?.Replace("'", "''"), symbol?.Replace("'", "''"), id), (SqlConnection)Conn);
 				sqlCommand.Transaction = (SqlTransaction)Trans;
-				flag = sqlCommand.ExecuteScalar().ToString() == SqlTextLookup.SZ068USNDK(8780);
+				isService = sqlCommand.ExecuteScalar().ToString() == SqlTextLookup.SZ068USNDK(8780);
 			}
 			catch (Exception ex)
 			{
 				ErrMsg = ex.Message;
-				flag = false;
+				isService = false;
 			}
 		}
 		else
 		{
-			flag = true;
+			isService = true;
 		}
-		return flag;
+		return isService;
 	}
 }

@@ -32,52 +32,52 @@ namespace lormeVan.Fiscalization.Interface
 			};
 			try
 			{
-				IntPtr zero = IntPtr.Zero;
-				int num = 0;
+				IntPtr hDevice = IntPtr.Zero;
+				int handleType = 0;
 				// The device-handle type follows the Connection enum values 1–3; any other value
 				// falls back to serial.
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					num = 1;
+					handleType = 1;
 					break;
 				case Connection.USB:
-					num = 2;
+					handleType = 2;
 					break;
 				case Connection.NETWORK:
-					num = 3;
+					handleType = 3;
 					break;
 				default:
-					num = 1;
+					handleType = 1;
 					break;
 				}
-				zero = ToolPosnet.POS_CreateDeviceHandle(num);
+				hDevice = ToolPosnet.POS_CreateDeviceHandle(handleType);
 				// The debug level is applied before the device is opened so that it covers the
 				// connection attempt.
-				ToolPosnet.POS_SetDebugLevel(zero, 4294967294u);
-				string str = string.Empty;
+				ToolPosnet.POS_SetDebugLevel(hDevice, 4294967294u);
+				string connectionText = string.Empty;
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					str = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(zero, 131073u, str);
+					connectionText = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
+					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
 					break;
 				case Connection.USB:
-					str = string.Format("USB{0}.BR={1}", param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(zero, 131073u, str);
+					connectionText = string.Format("USB{0}.BR={1}", param.Name, param.Speed);
+					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
 					break;
 				case Connection.NETWORK:
 				{
 					// A network Name must be exactly "host:port"; with no colon or with more than
 					// one, the method returns an error before a device is opened.
-					string[] array = param.Name.Split(new char[] { ':' });
-					if (array.Length == 2)
+					string[] hostPort = param.Name.Split(new char[] { ':' });
+					if (hostPort.Length == 2)
 					{
-						// str is only used in the connection-failure message; host and port go to
+						// connectionText is only used in the connection-failure message; host and port go to
 						// the device as separate parameters.
-						str = string.Format("TCP.IP={0}.PORT={1}", array[0].Trim(), array[1].Trim());
-						ToolPosnet.POS_SetDeviceParam(zero, 131077u, array[0].Trim());
-						ToolPosnet.POS_SetDeviceParam(zero, 131078u, array[1].Trim());
+						connectionText = string.Format("TCP.IP={0}.PORT={1}", hostPort[0].Trim(), hostPort[1].Trim());
+						ToolPosnet.POS_SetDeviceParam(hDevice, 131077u, hostPort[0].Trim());
+						ToolPosnet.POS_SetDeviceParam(hDevice, 131078u, hostPort[1].Trim());
 						break;
 					}
 					// This early return skips the close and destroy calls at the end of the
@@ -89,22 +89,22 @@ namespace lormeVan.Fiscalization.Interface
 					};
 				}
 				default:
-					str = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(zero, 131073u, str);
+					connectionText = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
+					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
 					break;
 				}
-				IntPtr intPtr = ToolPosnet.POS_OpenDevice(zero);
-				if (intPtr == IntPtr.Zero)
+				IntPtr hLocalDevice = ToolPosnet.POS_OpenDevice(hDevice);
+				if (hLocalDevice == IntPtr.Zero)
 				{
-					string arg = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(zero), Encoding.GetEncoding("Windows-1250").WebName));
+					string errorText = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(hDevice), Encoding.GetEncoding("Windows-1250").WebName));
 					message.Error = true;
-					message.Msg = string.Format("Nie nawiązano połączenia z kasą. {0}\r\n{1}", str, arg);
+					message.Msg = string.Format("Nie nawiązano połączenia z kasą. {0}\r\n{1}", connectionText, errorText);
 				}
 				else
 				{
 					// VAT rates are reloaded on every receipt, so line items always map against
 					// the rates the device currently reports.
-					Message vat = getVat(intPtr);
+					Message vat = getVat(hLocalDevice);
 					if (vat.Error)
 					{
 						message.Error = true;
@@ -112,7 +112,7 @@ namespace lormeVan.Fiscalization.Interface
 					}
 					else
 					{
-						Message receipt = setReceipt(intPtr, lines, param.PaymentName, param.PaymentId, param.NIP, param.Number);
+						Message receipt = setReceipt(hLocalDevice, lines, param.PaymentName, param.PaymentId, param.NIP, param.Number);
 						if (receipt.Error)
 						{
 							message.Error = true;
@@ -133,8 +133,8 @@ namespace lormeVan.Fiscalization.Interface
 				}
 				// Runs on both the success and failure paths of opening; it is skipped only when
 				// an exception is thrown or the IP check returns early.
-				ToolPosnet.POS_CloseDevice(intPtr);
-				ToolPosnet.POS_DestroyDeviceHandle(zero);
+				ToolPosnet.POS_CloseDevice(hLocalDevice);
+				ToolPosnet.POS_DestroyDeviceHandle(hDevice);
 			}
 			catch (Exception ex)
 			{
@@ -415,43 +415,43 @@ namespace lormeVan.Fiscalization.Interface
 			};
 			try
 			{
-				IntPtr intPtr = ToolPosnet.POS_CreateRequest(hLocalDevice, "108001");
-				ToolPosnet.POS_PostRequest(intPtr, 0);
+				IntPtr request = ToolPosnet.POS_CreateRequest(hLocalDevice, "108001");
+				ToolPosnet.POS_PostRequest(request, 0);
 				// A nonzero result from the wait is treated as a timeout, and the status is not
 				// read.
-				uint num = ToolPosnet.POS_WaitForRequestCompleted(intPtr, 5000u);
-				if (num != 0)
+				uint waitResult = ToolPosnet.POS_WaitForRequestCompleted(request, 5000u);
+				if (waitResult != 0)
 				{
 					message.Error = true;
-					message.Msg = "Nie nawiązano połączenia z drukarką fiskalną w okresie wymaganym.\r\nPrzekroczony czas odpowiedzi drukarki. " + num.ToString() + "\r\n" + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(num, Encoding.GetEncoding("Windows-1250").WebName));
+					message.Msg = "Nie nawiązano połączenia z drukarką fiskalną w okresie wymaganym.\r\nPrzekroczony czas odpowiedzi drukarki. " + waitResult.ToString() + "\r\n" + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(waitResult, Encoding.GetEncoding("Windows-1250").WebName));
 				}
 				else
 				{
-					StringBuilder stringBuilder = new StringBuilder(250);
+					StringBuilder paramValue = new StringBuilder(250);
 					StringBuilder paramName = new StringBuilder(16);
-					uint num2 = ToolPosnet.POS_GetRequestStatus(intPtr);
-					if (num2 != 0)
+					uint status = ToolPosnet.POS_GetRequestStatus(request);
+					if (status != 0)
 					{
 						message.Error = true;
-						message.Msg = "Nie nawiązano połączenia z drukarką fiskalną.\r\n" + num2.ToString() + "\r\n" + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(num2, Encoding.GetEncoding("Windows-1250").WebName));
+						message.Msg = "Nie nawiązano połączenia z drukarką fiskalną.\r\n" + status.ToString() + "\r\n" + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(status, Encoding.GetEncoding("Windows-1250").WebName));
 					}
 					else
 					{
 						stawkiVAT = new List<VAT>();
-						int num3 = 0;
-						while (ToolPosnet.POS_PopResponseValue(intPtr, paramName, stringBuilder, 250u) == 0)
+						int order = 0;
+						while (ToolPosnet.POS_PopResponseValue(request, paramName, paramValue, 250u) == 0)
 						{
 							stawkiVAT.Add(new VAT
 							{
 								Name = paramName.ToString().Trim(),
-								Value = stringBuilder.ToString().Trim(),
-								Order = num3
+								Value = paramValue.ToString().Trim(),
+								Order = order
 							});
-							num3++;
+							order++;
 						}
 					}
 				}
-				ToolPosnet.POS_DestroyRequest(intPtr);
+				ToolPosnet.POS_DestroyRequest(request);
 			}
 			catch (Exception ex)
 			{
@@ -479,43 +479,43 @@ namespace lormeVan.Fiscalization.Interface
 			};
 			try
 			{
-				IntPtr intPtr = IntPtr.Zero;
-				int num = 0;
+				IntPtr hDevice = IntPtr.Zero;
+				int handleType = 0;
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					num = 1;
+					handleType = 1;
 					break;
 				case Connection.USB:
-					num = 2;
+					handleType = 2;
 					break;
 				case Connection.NETWORK:
-					num = 3;
+					handleType = 3;
 					break;
 				default:
-					num = 1;
+					handleType = 1;
 					break;
 				}
-				string text = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
-				intPtr = ToolPosnet.POS_CreateDeviceHandle(num);
-				ToolPosnet.POS_SetDebugLevel(intPtr, 4294967294u);
-				if (num == 3)
+				string connectionText = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
+				hDevice = ToolPosnet.POS_CreateDeviceHandle(handleType);
+				ToolPosnet.POS_SetDebugLevel(hDevice, 4294967294u);
+				if (handleType == 3)
 				{
 					// Unlike AddReceipt, the host:port format is not checked. Without a colon,
 					// First() and Last() both return the whole Name.
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131077u, param.Name.Split(new char[] { ':' }).First());
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131078u, param.Name.Split(new char[] { ':' }).Last());
+					ToolPosnet.POS_SetDeviceParam(hDevice, 131077u, param.Name.Split(new char[] { ':' }).First());
+					ToolPosnet.POS_SetDeviceParam(hDevice, 131078u, param.Name.Split(new char[] { ':' }).Last());
 				}
 				else
 				{
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
 				}
-				IntPtr intPtr2 = ToolPosnet.POS_OpenDevice(intPtr);
-				if (intPtr2 == IntPtr.Zero)
+				IntPtr hLocalDevice = ToolPosnet.POS_OpenDevice(hDevice);
+				if (hLocalDevice == IntPtr.Zero)
 				{
-					string arg = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(intPtr), Encoding.GetEncoding("Windows-1250").WebName));
+					string errorText = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(hDevice), Encoding.GetEncoding("Windows-1250").WebName));
 					message.Error = true;
-					message.Msg = $"Nie nawiązano połączenia z kasą. {text}\r\n{arg}";
+					message.Msg = $"Nie nawiązano połączenia z kasą. {connectionText}\r\n{errorText}";
 				}
 				else
 				{
@@ -528,7 +528,7 @@ namespace lormeVan.Fiscalization.Interface
 				// Runs even when opening failed, so getVat then receives a zero device pointer.
 				if (param.TestVAT)
 				{
-					Message vat = getVat(intPtr2);
+					Message vat = getVat(hLocalDevice);
 					if (vat.Error)
 					{
 						message.Error = true;
@@ -543,8 +543,8 @@ namespace lormeVan.Fiscalization.Interface
 						}
 					}
 				}
-				ToolPosnet.POS_CloseDevice(intPtr2);
-				ToolPosnet.POS_DestroyDeviceHandle(intPtr);
+				ToolPosnet.POS_CloseDevice(hLocalDevice);
+				ToolPosnet.POS_DestroyDeviceHandle(hDevice);
 			}
 			catch (Exception ex)
 			{

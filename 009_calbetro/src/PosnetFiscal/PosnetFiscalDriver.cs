@@ -27,50 +27,50 @@ namespace PosnetFiscal
 			};
 			try
 			{
-				IntPtr intPtr = IntPtr.Zero;
-				int num = 0;
+				IntPtr deviceHandle = IntPtr.Zero;
+				int handleType = 0;
 				// Maps the connection type to the device kind given to the driver. Unknown types
 				// fall back to 1, the same as RS232.
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					num = 1;
+					handleType = 1;
 					break;
 				case Connection.USB:
-					num = 2;
+					handleType = 2;
 					break;
 				case Connection.NETWORK:
-					num = 3;
+					handleType = 3;
 					break;
 				default:
-					num = 1;
+					handleType = 1;
 					break;
 				}
-				intPtr = ToolPosnet.POS_CreateDeviceHandle(num);
-				ToolPosnet.POS_SetDebugLevel(intPtr, 4294967294u);
-				string text = string.Empty;
+				deviceHandle = ToolPosnet.POS_CreateDeviceHandle(handleType);
+				ToolPosnet.POS_SetDebugLevel(deviceHandle, 4294967294u);
+				string connectionText = string.Empty;
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
 				{
-					text = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1485374859 ^ 1486502123), param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+					connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1485374859 ^ 1486502123), param.Name, param.Speed);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
 					break;
 				}
 				case Connection.USB:
-					text = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(2003329477 - 211921050) ^ 1792377931), param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+					connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(2003329477 - 211921050) ^ 1792377931), param.Name, param.Speed);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
 					break;
 				case Connection.NETWORK:
 				{
 					// The network name must contain exactly one colon. The part before it goes to
 					// parameter 131077 and the part after it to 131078, both trimmed. Any other
 					// shape returns an error before the device is opened.
-					string[] array = param.Name.Split(':');
-					if (array.Length == 2)
+					string[] hostPort = param.Name.Split(':');
+					if (hostPort.Length == 2)
 					{
-						ToolPosnet.POS_SetDeviceParam(intPtr, 131077u, array[0].Trim());
-						ToolPosnet.POS_SetDeviceParam(intPtr, 131078u, array[1].Trim());
+						ToolPosnet.POS_SetDeviceParam(deviceHandle, 131077u, hostPort[0].Trim());
+						ToolPosnet.POS_SetDeviceParam(deviceHandle, 131078u, hostPort[1].Trim());
 					}
 					else
 					{
@@ -84,49 +84,49 @@ namespace PosnetFiscal
 				}
 				default:
 				{
-					text = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1683472697 ^ 1725018408 ^ -43339121), param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+					connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1683472697 ^ 1725018408 ^ -43339121), param.Name, param.Speed);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
 					break;
 				}
 				}
-				IntPtr intPtr2 = ToolPosnet.POS_OpenDevice(intPtr);
-				if (intPtr2 == IntPtr.Zero)
+				IntPtr pDevice = ToolPosnet.POS_OpenDevice(deviceHandle);
+				if (pDevice == IntPtr.Zero)
 				{
 					// Builds the error text from the last error recorded on the device handle,
 					// since the open call returned no device.
-					string arg = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(intPtr), PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-325814507 ^ -326677823)));
+					string errorText = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(deviceHandle), PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-325814507 ^ -326677823)));
 					message.Error = true;
-					message.Msg = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1775373236 ^ 1774270056), text, arg);
+					message.Msg = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1775373236 ^ 1774270056), connectionText, errorText);
 				}
 				else
 				{
 					// Tax rates must be loaded before printing, because each line's rate is
 					// resolved against them.
-					Message message2 = ReadVatRates(intPtr2);
-					if (message2.Error)
+					Message vatResult = ReadVatRates(pDevice);
+					if (vatResult.Error)
 					{
 						message.Error = true;
-						message.Msg = message2.Msg;
+						message.Msg = vatResult.Msg;
 					}
 					else
 					{
-						Message message3 = PrintReceipt(intPtr2, line, param.PaymentName, param.PaymentId, param.NIP);
-						if (message3.Error)
+						Message receiptResult = PrintReceipt(pDevice, line, param.PaymentName, param.PaymentId, param.NIP);
+						if (receiptResult.Error)
 						{
 							message.Error = true;
-							message.Msg = message3.Msg;
+							message.Msg = receiptResult.Msg;
 						}
 						else
 						{
 							message.Error = false;
-							message.Msg = message3.Msg;
+							message.Msg = receiptResult.Msg;
 						}
 					}
 				}
 				// The device is closed before its handle is destroyed. This runs after both a
 				// failed and a successful open.
-				ToolPosnet.POS_CloseDevice(intPtr2);
-				ToolPosnet.POS_DestroyDeviceHandle(intPtr);
+				ToolPosnet.POS_CloseDevice(pDevice);
+				ToolPosnet.POS_DestroyDeviceHandle(deviceHandle);
 			}
 			catch (Exception ex)
 			{
@@ -311,52 +311,52 @@ namespace PosnetFiscal
 			};
 			try
 			{
-				IntPtr intPtr = ToolPosnet.POS_CreateRequest(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1495528635 ^ 1496364449));
-				ToolPosnet.POS_PostRequest(intPtr, 0);
+				IntPtr request = ToolPosnet.POS_CreateRequest(pDevice, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1495528635 ^ 1496364449));
+				ToolPosnet.POS_PostRequest(request, 0);
 				// A nonzero wait result and a nonzero request status are reported separately, each
 				// with its numeric code and the driver's text for it.
-				uint num = ToolPosnet.POS_WaitForRequestCompleted(intPtr, 5000u);
-				if (num != 0u)
+				uint waitResult = ToolPosnet.POS_WaitForRequestCompleted(request, 5000u);
+				if (waitResult != 0u)
 				{
 					message.Error = true;
-					message.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(372000072 ^ 373228642) + num.ToString() + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1963722758 ^ 1964984752) + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(num, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(-(1161816282)) ^ -1160566030)));
+					message.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(372000072 ^ 373228642) + waitResult.ToString() + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1963722758 ^ 1964984752) + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(waitResult, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(-(1161816282)) ^ -1160566030)));
 				}
 				else
 				{
-					StringBuilder stringBuilder = new StringBuilder(250);
-					StringBuilder stringBuilder2 = new StringBuilder(16);
-					uint num2 = ToolPosnet.POS_GetRequestStatus(intPtr);
-					if (num2 != 0u)
+					StringBuilder paramValue = new StringBuilder(250);
+					StringBuilder paramName = new StringBuilder(16);
+					uint status = ToolPosnet.POS_GetRequestStatus(request);
+					if (status != 0u)
 					{
 						message.Error = true;
-						message.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1085729033 ^ 1084598469) + num2.ToString() + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1485374859 ^ 1486505021) + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(num2, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1900595467 ^ -1901851871)));
+						message.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1085729033 ^ 1084598469) + status.ToString() + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1485374859 ^ 1486505021) + Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(status, PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1900595467 ^ -1901851871)));
 					}
 					else
 					{
-						int num3 = 0;
+						int order = 0;
 						// Reads name/value pairs until the pop call returns nonzero. The value
 						// buffer holds 250 characters and the name buffer 16. Order records the
 						// position in the response.
-						while (ToolPosnet.POS_PopResponseValue(intPtr, stringBuilder2, stringBuilder, 250u) == 0u)
+						while (ToolPosnet.POS_PopResponseValue(request, paramName, paramValue, 250u) == 0u)
 						{
 							this.vatRates.Add(new VAT
 							{
-								Name = stringBuilder2.ToString().Trim(),
-								Value = stringBuilder.ToString().Trim(),
-								Order = num3
+								Name = paramName.ToString().Trim(),
+								Value = paramValue.ToString().Trim(),
+								Order = order
 							});
-							num3++;
+							order++;
 						}
 					}
 				}
-				ToolPosnet.POS_DestroyRequest(intPtr);
+				ToolPosnet.POS_DestroyRequest(request);
 			}
 			catch (Exception ex)
 			{
-				Message message2 = new Message();
-				message2.Error = true;
-				message2.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(693969390 ^ 693003148) + ex.Message + Environment.NewLine + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(-47588252 - 1531739703) ^ -1580327855) + Environment.NewLine + ex.StackTrace;
-				message = message2;
+				Message failure = new Message();
+				failure.Error = true;
+				failure.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(693969390 ^ 693003148) + ex.Message + Environment.NewLine + PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(-47588252 - 1531739703) ^ -1580327855) + Environment.NewLine + ex.StackTrace;
+				message = failure;
 			}
 			return message;
 		}
@@ -372,44 +372,44 @@ namespace PosnetFiscal
 			};
 			try
 			{
-				IntPtr intPtr = IntPtr.Zero;
-				int num = 0;
+				IntPtr deviceHandle = IntPtr.Zero;
+				int handleType = 0;
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					num = 1;
+					handleType = 1;
 					break;
 				case Connection.USB:
-					num = 2;
+					handleType = 2;
 					break;
 				case Connection.NETWORK:
-					num = 3;
+					handleType = 3;
 					break;
 				default:
-					num = 1;
+					handleType = 1;
 					break;
 				}
 				// A network name with exactly one colon sets parameters 131077 and 131078 as in
 				// AddReceipt. Every other case uses parameter 131073 with text built from Name and Speed.
-				string text = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(839847788 ^ 972480599 ^ 199938651), param.Name, param.Speed);
-				intPtr = ToolPosnet.POS_CreateDeviceHandle(num);
-				ToolPosnet.POS_SetDebugLevel(intPtr, 4294967294u);
+				string connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(839847788 ^ 972480599 ^ 199938651), param.Name, param.Speed);
+				deviceHandle = ToolPosnet.POS_CreateDeviceHandle(handleType);
+				ToolPosnet.POS_SetDebugLevel(deviceHandle, 4294967294u);
 				if (param.TypeConnection == Connection.NETWORK && param.Name.Split(':').Length == 2)
 				{
-					string[] array = param.Name.Split(':');
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131077u, array[0].Trim());
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131078u, array[1].Trim());
+					string[] hostPort = param.Name.Split(':');
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131077u, hostPort[0].Trim());
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131078u, hostPort[1].Trim());
 				}
 				else
 				{
-					ToolPosnet.POS_SetDeviceParam(intPtr, 131073u, text);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
 				}
-				IntPtr intPtr2 = ToolPosnet.POS_OpenDevice(intPtr);
-				if (intPtr2 == IntPtr.Zero)
+				IntPtr pDevice = ToolPosnet.POS_OpenDevice(deviceHandle);
+				if (pDevice == IntPtr.Zero)
 				{
-					string arg = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(intPtr), PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1898386975 ^ 1899244491)));
+					string errorText = Marshal.PtrToStringAnsi(ToolPosnet.POS_GetErrorString(ToolPosnet.POS_GetError(deviceHandle), PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1898386975 ^ 1899244491)));
 					message.Error = true;
-					message.Msg = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1733283424 >> 4 ^ -107462970), text, arg);
+					message.Msg = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1733283424 >> 4 ^ -107462970), connectionText, errorText);
 				}
 				else
 				{
@@ -419,8 +419,8 @@ namespace PosnetFiscal
 						Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-458225379 ^ -458216303)
 					};
 				}
-				ToolPosnet.POS_CloseDevice(intPtr2);
-				ToolPosnet.POS_DestroyDeviceHandle(intPtr);
+				ToolPosnet.POS_CloseDevice(pDevice);
+				ToolPosnet.POS_DestroyDeviceHandle(deviceHandle);
 			}
 			catch (Exception ex)
 			{

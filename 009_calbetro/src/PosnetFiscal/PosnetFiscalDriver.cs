@@ -34,16 +34,16 @@ namespace PosnetFiscal
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				case Connection.USB:
-					handleType = 2;
+					handleType = ToolPosnet.POSNET_INTERFACE_USB;
 					break;
 				case Connection.NETWORK:
-					handleType = 3;
+					handleType = ToolPosnet.POSNET_INTERFACE_ETH;
 					break;
 				default:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				}
 				deviceHandle = ToolPosnet.POS_CreateDeviceHandle(handleType);
@@ -54,12 +54,12 @@ namespace PosnetFiscal
 				case Connection.RS232:
 				{
 					connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(1485374859 ^ 1486502123), param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 					break;
 				}
 				case Connection.USB:
 					connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(unchecked(2003329477 - 211921050) ^ 1792377931), param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 					break;
 				case Connection.NETWORK:
 				{
@@ -69,8 +69,8 @@ namespace PosnetFiscal
 					string[] hostPort = param.Name.Split(':');
 					if (hostPort.Length == 2)
 					{
-						ToolPosnet.POS_SetDeviceParam(deviceHandle, 131077u, hostPort[0].Trim());
-						ToolPosnet.POS_SetDeviceParam(deviceHandle, 131078u, hostPort[1].Trim());
+						ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_IP, hostPort[0].Trim());
+						ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_IPPORT, hostPort[1].Trim());
 					}
 					else
 					{
@@ -85,7 +85,7 @@ namespace PosnetFiscal
 				default:
 				{
 					connectionText = string.Format(PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-1683472697 ^ 1725018408 ^ -43339121), param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 					break;
 				}
 				}
@@ -377,16 +377,16 @@ namespace PosnetFiscal
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				case Connection.USB:
-					handleType = 2;
+					handleType = ToolPosnet.POSNET_INTERFACE_USB;
 					break;
 				case Connection.NETWORK:
-					handleType = 3;
+					handleType = ToolPosnet.POSNET_INTERFACE_ETH;
 					break;
 				default:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				}
 				// A network name with exactly one colon sets parameters 131077 and 131078 as in
@@ -397,12 +397,12 @@ namespace PosnetFiscal
 				if (param.TypeConnection == Connection.NETWORK && param.Name.Split(':').Length == 2)
 				{
 					string[] hostPort = param.Name.Split(':');
-					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131077u, hostPort[0].Trim());
-					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131078u, hostPort[1].Trim());
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_IP, hostPort[0].Trim());
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_IPPORT, hostPort[1].Trim());
 				}
 				else
 				{
-					ToolPosnet.POS_SetDeviceParam(deviceHandle, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(deviceHandle, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 				}
 				IntPtr pDevice = ToolPosnet.POS_OpenDevice(deviceHandle);
 				if (pDevice == IntPtr.Zero)

@@ -39,16 +39,16 @@ namespace lormeVan.Fiscalization.Interface
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				case Connection.USB:
-					handleType = 2;
+					handleType = ToolPosnet.POSNET_INTERFACE_USB;
 					break;
 				case Connection.NETWORK:
-					handleType = 3;
+					handleType = ToolPosnet.POSNET_INTERFACE_ETH;
 					break;
 				default:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				}
 				hDevice = ToolPosnet.POS_CreateDeviceHandle(handleType);
@@ -60,11 +60,11 @@ namespace lormeVan.Fiscalization.Interface
 				{
 				case Connection.RS232:
 					connectionText = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 					break;
 				case Connection.USB:
 					connectionText = string.Format("USB{0}.BR={1}", param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 					break;
 				case Connection.NETWORK:
 				{
@@ -76,8 +76,8 @@ namespace lormeVan.Fiscalization.Interface
 						// connectionText is only used in the connection-failure message; host and port go to
 						// the device as separate parameters.
 						connectionText = string.Format("TCP.IP={0}.PORT={1}", hostPort[0].Trim(), hostPort[1].Trim());
-						ToolPosnet.POS_SetDeviceParam(hDevice, 131077u, hostPort[0].Trim());
-						ToolPosnet.POS_SetDeviceParam(hDevice, 131078u, hostPort[1].Trim());
+						ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_IP, hostPort[0].Trim());
+						ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_IPPORT, hostPort[1].Trim());
 						break;
 					}
 					// This early return skips the close and destroy calls at the end of the
@@ -90,7 +90,7 @@ namespace lormeVan.Fiscalization.Interface
 				}
 				default:
 					connectionText = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
-					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 					break;
 				}
 				IntPtr hLocalDevice = ToolPosnet.POS_OpenDevice(hDevice);
@@ -484,31 +484,31 @@ namespace lormeVan.Fiscalization.Interface
 				switch (param.TypeConnection)
 				{
 				case Connection.RS232:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				case Connection.USB:
-					handleType = 2;
+					handleType = ToolPosnet.POSNET_INTERFACE_USB;
 					break;
 				case Connection.NETWORK:
-					handleType = 3;
+					handleType = ToolPosnet.POSNET_INTERFACE_ETH;
 					break;
 				default:
-					handleType = 1;
+					handleType = ToolPosnet.POSNET_INTERFACE_RS232;
 					break;
 				}
 				string connectionText = string.Format("COM{0}.BR={1}", param.Name, param.Speed);
 				hDevice = ToolPosnet.POS_CreateDeviceHandle(handleType);
 				ToolPosnet.POS_SetDebugLevel(hDevice, 4294967294u);
-				if (handleType == 3)
+				if (handleType == ToolPosnet.POSNET_INTERFACE_ETH)
 				{
 					// Unlike AddReceipt, the host:port format is not checked. Without a colon,
 					// First() and Last() both return the whole Name.
-					ToolPosnet.POS_SetDeviceParam(hDevice, 131077u, param.Name.Split(new char[] { ':' }).First());
-					ToolPosnet.POS_SetDeviceParam(hDevice, 131078u, param.Name.Split(new char[] { ':' }).Last());
+					ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_IP, param.Name.Split(new char[] { ':' }).First());
+					ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_IPPORT, param.Name.Split(new char[] { ':' }).Last());
 				}
 				else
 				{
-					ToolPosnet.POS_SetDeviceParam(hDevice, 131073u, connectionText);
+					ToolPosnet.POS_SetDeviceParam(hDevice, ToolPosnet.POSNET_DEV_PARAM_COMSETTINGS, connectionText);
 				}
 				IntPtr hLocalDevice = ToolPosnet.POS_OpenDevice(hDevice);
 				if (hLocalDevice == IntPtr.Zero)

@@ -169,8 +169,8 @@ namespace lormeVan.Fiscalization.Interface
                                 // Otherwise retValue keeps the zero from ReceiptBegin.
                                 if (!string.IsNullOrEmpty(param.Number))
                                 {
-                                    int num;
-                                    retValue = Tools.Elzab.pFillLines(12, param.Number, &num);
+                                    int printed;
+                                    retValue = Tools.Elzab.pFillLines(12, param.Number, &printed);
                                 }
                                 if (retValue == 0)
                                 {

@@ -14,7 +14,7 @@ namespace wapro2sklep.Formatki.Sklep
         /// </summary>
         public static s_zam.LoadReturnParameters Zaladunek(s_zam.LoadParameters load)
         {
-            s_zam.po loadScope = new s_zam.po();
+            s_zam.LoadScope loadScope = new s_zam.LoadScope();
             loadScope.load = load;
             s_zam.LoadReturnParameters loadReturnParameters = new s_zam.LoadReturnParameters();
             loadReturnParameters.showOrder = new global::System.Collections.Generic.List<global::bralaVik.web.OrderViewModel>();
@@ -24,28 +24,28 @@ namespace wapro2sklep.Formatki.Sklep
                 zamowienia.CzasPostoju = loadScope.load.uProdukty.CzasPostoju;
                 using (global::wapro2sklep.model.emow2s emow2s = new global::wapro2sklep.model.emow2s(loadScope.load.ConnStrEmo))
                 {
-                    s_zam.pp orderScope = new s_zam.pp();
-                    orderScope.epy = loadScope;
+                    s_zam.OrderFetchScope orderScope = new s_zam.OrderFetchScope();
+                    orderScope.loadScope = loadScope;
                     // This keeps a reference to the settings list, so Add and AddRange in the else
                     // branch change that list itself. Only the CurrentStates branch starts from a
                     // new list.
-                    global::System.Collections.Generic.List<global::System.Int32> statuses = orderScope.epy.load.uProdukty.StatusPobrania;
+                    global::System.Collections.Generic.List<global::System.Int32> statuses = orderScope.loadScope.load.uProdukty.StatusPobrania;
                     global::System.Data.Entity.DbSet<wapro2sklep.model.status_mapa> statusMapSet = emow2s.status_mapa;
-                    global::System.Collections.Generic.List<wapro2sklep.model.status_mapa> statusMaps = statusMapSet.Where(status_mapa => status_mapa.statm_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia).ToList();
+                    global::System.Collections.Generic.List<wapro2sklep.model.status_mapa> statusMaps = statusMapSet.Where(status_mapa => status_mapa.statm_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia).ToList();
                     bool oneOrderMode;
                     // States given by name for this run replace the configured status ids. Names
                     // are compared lower-cased and trimmed, and names without a positive shop id
                     // are skipped.
-                    if (orderScope.epy.load.CurrentStates.Count() > 0)
+                    if (orderScope.loadScope.load.CurrentStates.Count() > 0)
                     {
                         statuses = new global::System.Collections.Generic.List<global::System.Int32>();
-                        foreach (global::System.String currentState in orderScope.epy.load.CurrentStates)
+                        foreach (global::System.String currentState in orderScope.loadScope.load.CurrentStates)
                         {
-                            s_zam.ps stateScope = new s_zam.ps();
-                            stateScope.eqd = orderScope;
+                            s_zam.StateScope stateScope = new s_zam.StateScope();
+                            stateScope.fetchScope = orderScope;
                             stateScope.state = currentState;
                             global::System.Data.Entity.DbSet<wapro2sklep.model.statusy> statusSet = emow2s.statusy;
-                            global::wapro2sklep.model.statusy foundStatus = statusSet.Where(status => status.st_Sklep == (global::System.Int32?)stateScope.eqd.epy.load.IdUstawienia && status.st_Nazwa.ToLower().Trim() == stateScope.state).FirstOrDefault<global::wapro2sklep.model.statusy>();
+                            global::wapro2sklep.model.statusy foundStatus = statusSet.Where(status => status.st_Sklep == (global::System.Int32?)stateScope.fetchScope.loadScope.load.IdUstawienia && status.st_Nazwa.ToLower().Trim() == stateScope.state).FirstOrDefault<global::wapro2sklep.model.statusy>();
                             if (foundStatus != null && foundStatus.st_SklepId.HasValue && foundStatus.st_SklepId.Value > 0)
                             {
                                 statuses.Add(foundStatus.st_SklepId.Value);
@@ -58,7 +58,7 @@ namespace wapro2sklep.Formatki.Sklep
                         {
                             // When several statuses are configured and at least one matches this
                             // filter, the list is replaced by the single value 0.
-                            if (statuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.enl)).Count() > 0)
+                            if (statuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.LoadFilters.Instance.IsEveryStatus)).Count() > 0)
                             {
                                 statuses = new global::System.Collections.Generic.List<global::System.Int32> { 0 };
                             }
@@ -66,57 +66,57 @@ namespace wapro2sklep.Formatki.Sklep
                         // Statuses from StatusRemove are added to the fetch only when no
                         // configured status passes the filter, so orders in those states can still
                         // be fetched and dropped later.
-                        if (statuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.enm)).Count() == 0)
+                        if (statuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.LoadFilters.Instance.IsEveryStatusToFetch)).Count() == 0)
                         {
-                            if (orderScope.epy.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.enn)).Count() > 0)
+                            if (orderScope.loadScope.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.LoadFilters.Instance.IsSpecificStatus)).Count() > 0)
                             {
-                                statuses.AddRange(orderScope.epy.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.eno)));
+                                statuses.AddRange(orderScope.loadScope.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.LoadFilters.Instance.IsSpecificStatusToAdd)));
                             }
                         }
                     }
                     orderScope.dane = new global::ixraLio.Eksport.zamowienia.Dane
                     {
-                        SellyPersonalComment = orderScope.epy.load.uProdukty.SellyPersonalComment,
-                        OrderAddShipnameToPaymentIfIsCOD = orderScope.epy.load.uProdukty.OrderAddShipnameToPaymentIfIsCOD,
-                        CzyZamienicNIPNaPusty = orderScope.epy.load.uProdukty.CzyZamienicNIPNaPusty,
-                        OrderSourceId = orderScope.epy.load.uProdukty.OrderSourceId,
-                        EnableUrlEncode = orderScope.epy.load.uProdukty.EnableUrlEncode,
-                        SelectedOrderSource = orderScope.epy.load.uProdukty.SelectedOrderSource,
-                        AlwaysOrderId = orderScope.epy.load.uProdukty.AlwaysOrderId,
-                        ShopNumber = orderScope.epy.load.uProdukty.OrdersOnlyUpdatePackage,
-                        czySymbolFK = orderScope.epy.load.uProdukty.SklepSymbolFK,
-                        Wyroznik = orderScope.epy.load.uProdukty.ZamWyroznik,
+                        SellyPersonalComment = orderScope.loadScope.load.uProdukty.SellyPersonalComment,
+                        OrderAddShipnameToPaymentIfIsCOD = orderScope.loadScope.load.uProdukty.OrderAddShipnameToPaymentIfIsCOD,
+                        CzyZamienicNIPNaPusty = orderScope.loadScope.load.uProdukty.CzyZamienicNIPNaPusty,
+                        OrderSourceId = orderScope.loadScope.load.uProdukty.OrderSourceId,
+                        EnableUrlEncode = orderScope.loadScope.load.uProdukty.EnableUrlEncode,
+                        SelectedOrderSource = orderScope.loadScope.load.uProdukty.SelectedOrderSource,
+                        AlwaysOrderId = orderScope.loadScope.load.uProdukty.AlwaysOrderId,
+                        ShopNumber = orderScope.loadScope.load.uProdukty.OrdersOnlyUpdatePackage,
+                        czySymbolFK = orderScope.loadScope.load.uProdukty.SklepSymbolFK,
+                        Wyroznik = orderScope.loadScope.load.uProdukty.ZamWyroznik,
                         Status = statuses,
-                        Data = ((!orderScope.epy.load.ZamUpdate) ? SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-755038447 ^ -755034919) : ((orderScope.epy.load.ZamUpdateData.Year > 2017) ? orderScope.epy.load.ZamUpdateData.ToShortDateString() : SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-755038447 ^ -755034919))),
-                        SeparatorAtrybutu = orderScope.epy.load.uProdukty.SeparatorAtrybutu,
-                        ExpAtrybuty = orderScope.epy.load.uProdukty.ExpAtrybut,
-                        SymbolToId = orderScope.epy.load.uProdukty.SymbolToId,
-                        ZamowieniaZPrzed = ((orderScope.epy.load.uProdukty.ZamowieniaZPrzed == 0) ? 3 : orderScope.epy.load.uProdukty.ZamowieniaZPrzed),
-                        SzukajPoEAN = orderScope.epy.load.uProdukty.szukajPoKodzieEAN,
-                        VATDostawa = orderScope.epy.load.uProdukty.VATDostawa,
-                        OrderPaymentsHistory = orderScope.epy.load.uProdukty.OrderPaymentsHistory,
-                        OrderAdditionalPaymentFields = orderScope.epy.load.uProdukty.AdditionalPaymentFields,
-                        PaymentAsPaymentWithDeliveryMethod = orderScope.epy.load.uProdukty.Sklep_PaymentAsPaymentWithDeliveryMethod,
-                        VoucherToAdditionalFields = orderScope.epy.load.uProdukty.VoucherToAdditionalFields,
-                        ChangeOrdersDataToEnglishChars = orderScope.epy.load.uProdukty.ChangeOrdersDataToEnglishChars
+                        Data = ((!orderScope.loadScope.load.ZamUpdate) ? SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-755038447 ^ -755034919) : ((orderScope.loadScope.load.ZamUpdateData.Year > 2017) ? orderScope.loadScope.load.ZamUpdateData.ToShortDateString() : SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-755038447 ^ -755034919))),
+                        SeparatorAtrybutu = orderScope.loadScope.load.uProdukty.SeparatorAtrybutu,
+                        ExpAtrybuty = orderScope.loadScope.load.uProdukty.ExpAtrybut,
+                        SymbolToId = orderScope.loadScope.load.uProdukty.SymbolToId,
+                        ZamowieniaZPrzed = ((orderScope.loadScope.load.uProdukty.ZamowieniaZPrzed == 0) ? 3 : orderScope.loadScope.load.uProdukty.ZamowieniaZPrzed),
+                        SzukajPoEAN = orderScope.loadScope.load.uProdukty.szukajPoKodzieEAN,
+                        VATDostawa = orderScope.loadScope.load.uProdukty.VATDostawa,
+                        OrderPaymentsHistory = orderScope.loadScope.load.uProdukty.OrderPaymentsHistory,
+                        OrderAdditionalPaymentFields = orderScope.loadScope.load.uProdukty.AdditionalPaymentFields,
+                        PaymentAsPaymentWithDeliveryMethod = orderScope.loadScope.load.uProdukty.Sklep_PaymentAsPaymentWithDeliveryMethod,
+                        VoucherToAdditionalFields = orderScope.loadScope.load.uProdukty.VoucherToAdditionalFields,
+                        ChangeOrdersDataToEnglishChars = orderScope.loadScope.load.uProdukty.ChangeOrdersDataToEnglishChars
                     };
                     oneOrderMode = false;
                     // Explicit order ids take priority over order numbers, and only ids switch on
                     // single-order mode. That mode later forces ChangeData for every order.
-                    if (orderScope.epy.load.OneOrderIDs.Count > 0)
+                    if (orderScope.loadScope.load.OneOrderIDs.Count > 0)
                     {
-                        orderScope.dane.OneOrderIDs = orderScope.epy.load.OneOrderIDs;
+                        orderScope.dane.OneOrderIDs = orderScope.loadScope.load.OneOrderIDs;
                         oneOrderMode = true;
                     }
-                    else if (orderScope.epy.load.OrderNumbers.Count > 0)
+                    else if (orderScope.loadScope.load.OrderNumbers.Count > 0)
                     {
-                        orderScope.dane.OrderNumbers = orderScope.epy.load.OrderNumbers;
+                        orderScope.dane.OrderNumbers = orderScope.loadScope.load.OrderNumbers;
                     }
                     // Reprocess ids are appended to the one-order list, and the 64-bit ids are
                     // truncated to int.
-                    if (orderScope.epy.load.ReprocessOrderIDs != null && orderScope.epy.load.ReprocessOrderIDs.Count > 0)
+                    if (orderScope.loadScope.load.ReprocessOrderIDs != null && orderScope.loadScope.load.ReprocessOrderIDs.Count > 0)
                     {
-                        foreach (global::System.Int64 reprocessId in orderScope.epy.load.ReprocessOrderIDs)
+                        foreach (global::System.Int64 reprocessId in orderScope.loadScope.load.ReprocessOrderIDs)
                         {
                             orderScope.dane.OneOrderIDs.Add((global::System.Int32)reprocessId);
                         }
@@ -125,14 +125,14 @@ namespace wapro2sklep.Formatki.Sklep
                     // Saved orders are loaded for 5 days more than the fetch window, so the
                     // matching also covers orders older than the window. For example, a setting of
                     // 3 loads orders from the last 8 days.
-                    orderScope.dateOrder = global::System.DateTime.Now.AddDays((global::System.Double)(-1 * (orderScope.epy.load.uProdukty.ZamowieniaZPrzed + 5)));
+                    orderScope.dateOrder = global::System.DateTime.Now.AddDays((global::System.Double)(-1 * (orderScope.loadScope.load.uProdukty.ZamowieniaZPrzed + 5)));
                     global::System.Collections.Generic.List<global::ixraLio.Data.zamowienia> savedOrders = new global::System.Collections.Generic.List<global::ixraLio.Data.zamowienia>();
                     // Saved orders are matched by one id, by an id list, or by date window, in
                     // that order of priority, to match how the fetch was narrowed.
                     if (orderScope.dane.OneOrder)
                     {
                         global::System.Data.Entity.DbSet<wapro2sklep.model.zamowienia> orderSet = emow2s.zamowienia;
-                        foreach (global::wapro2sklep.model.zamowienia dbo_zamowienia in orderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia && order.lz_IdSklepu == orderScope.dane.OneOrderID))
+                        foreach (global::wapro2sklep.model.zamowienia dbo_zamowienia in orderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia && order.lz_IdSklepu == orderScope.dane.OneOrderID))
                         {
                             savedOrders.Add(new global::ixraLio.Data.zamowienia
                             {
@@ -151,10 +151,10 @@ namespace wapro2sklep.Formatki.Sklep
                             });
                         }
                     }
-                    else if (orderScope.epy.load.OneOrderIDs.Count > 0)
+                    else if (orderScope.loadScope.load.OneOrderIDs.Count > 0)
                     {
                         global::System.Data.Entity.DbSet<wapro2sklep.model.zamowienia> orderSet = emow2s.zamowienia;
-                        foreach (global::wapro2sklep.model.zamowienia dbo_zamowienia in orderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia && orderScope.epy.load.OneOrderIDs.Contains((global::System.Int32)order.lz_IdSklepu)))
+                        foreach (global::wapro2sklep.model.zamowienia dbo_zamowienia in orderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia && orderScope.loadScope.load.OneOrderIDs.Contains((global::System.Int32)order.lz_IdSklepu)))
                         {
                             savedOrders.Add(new global::ixraLio.Data.zamowienia
                             {
@@ -176,7 +176,7 @@ namespace wapro2sklep.Formatki.Sklep
                     else
                     {
                         global::System.Data.Entity.DbSet<wapro2sklep.model.zamowienia> orderSet = emow2s.zamowienia;
-                        foreach (global::wapro2sklep.model.zamowienia dbo_zamowienia in orderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia && order.lz_Data >= orderScope.dateOrder))
+                        foreach (global::wapro2sklep.model.zamowienia dbo_zamowienia in orderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia && order.lz_Data >= orderScope.dateOrder))
                         {
                             savedOrders.Add(new global::ixraLio.Data.zamowienia
                             {
@@ -207,9 +207,9 @@ namespace wapro2sklep.Formatki.Sklep
                             {
                                 entryText = entryText + SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-(-115978642)) ^ 116186266) + eventLogHelper.StackTrace;
                             }
-                            if (orderScope.epy.load.evLog != null)
+                            if (orderScope.loadScope.load.evLog != null)
                             {
-                                orderScope.epy.load.evLog.WriteEntry(entryText, global::System.Diagnostics.EventLogEntryType.Error);
+                                orderScope.loadScope.load.evLog.WriteEntry(entryText, global::System.Diagnostics.EventLogEntryType.Error);
                             }
                         }
                         // A non-empty error message is replaced with a fixed text, since the
@@ -222,19 +222,19 @@ namespace wapro2sklep.Formatki.Sklep
                     // Requested ids that the shop did not return are logged. When the queue file
                     // exists they are confirmed in the queue with code 1, so they do not stay
                     // pending.
-                    if (orderScope.epy.load.OneOrderIDs.Count > loadReturnParameters.lOrders.Count)
+                    if (orderScope.loadScope.load.OneOrderIDs.Count > loadReturnParameters.lOrders.Count)
                     {
-                        global::System.Boolean queueFileExists = Form1.CheckFileBWS(orderScope.epy.load.IdUstawienia);
-                        foreach (global::System.Int32 requestedId in orderScope.epy.load.OneOrderIDs)
+                        global::System.Boolean queueFileExists = Form1.CheckFileBWS(orderScope.loadScope.load.IdUstawienia);
+                        foreach (global::System.Int32 requestedId in orderScope.loadScope.load.OneOrderIDs)
                         {
-                            s_zam.pt missingScope = new s_zam.pt();
+                            s_zam.MissingOrderScope missingScope = new s_zam.MissingOrderScope();
                             missingScope.o = requestedId;
-                            if (loadReturnParameters.lOrders.Where(new global::System.Func<global::bralaVik.web.dok, global::System.Boolean>(missingScope.eqe)).FirstOrDefault() == null)
+                            if (loadReturnParameters.lOrders.Where(new global::System.Func<global::bralaVik.web.dok, global::System.Boolean>(missingScope.IsRequestedOrder)).FirstOrDefault() == null)
                             {
-                                orderScope.epy.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1801947316 ^ -1801643384), missingScope.o), global::System.Diagnostics.EventLogEntryType.Error);
+                                orderScope.loadScope.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1801947316 ^ -1801643384), missingScope.o), global::System.Diagnostics.EventLogEntryType.Error);
                                 if (queueFileExists)
                                 {
-                                    Form1.ConfirmQueue(missingScope.o.ToString(), 1, orderScope.epy.load.IdUstawienia);
+                                    Form1.ConfirmQueue(missingScope.o.ToString(), 1, orderScope.loadScope.load.IdUstawienia);
                                 }
                             }
                         }
@@ -245,16 +245,16 @@ namespace wapro2sklep.Formatki.Sklep
                         // fetched orders and outer-joined with the rows already stored for this
                         // setting. Only the groups without a match become new rows, so each value
                         // is stored once.
-                        global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> paymentGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.pl.elc.enp));
+                        global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> paymentGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.LoadFilters.Instance.PaymentNameOfOrder));
                         global::System.Data.Entity.DbSet<wapro2sklep.model.Payment> paymentSet = emow2s.Payments;
-                        global::System.Collections.Generic.List<wapro2sklep.model.Payment> newPayments = paymentGroups.GroupJoin(paymentSet.Where(payment => payment.payment_Setting == (global::System.Int32?)orderScope.epy.load.IdUstawienia), s_zam.pl.elc.enq, s_zam.pl.elc.enr, s_zam.pl.elc.ens).Where(s_zam.pl.elc.enu).Select(orderScope.epy.epu).ToList();
-                        global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> deliveryGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.pl.elc.env));
+                        global::System.Collections.Generic.List<wapro2sklep.model.Payment> newPayments = paymentGroups.GroupJoin(paymentSet.Where(payment => payment.payment_Setting == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia), s_zam.LoadFilters.Instance.PaymentGroupKey, s_zam.LoadFilters.Instance.StoredPaymentName, s_zam.LoadFilters.Instance.PairPaymentGroup).Where(s_zam.LoadFilters.Instance.HasNoStoredPayment).Select(orderScope.loadScope.NewPaymentFromGroup).ToList();
+                        global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> deliveryGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.LoadFilters.Instance.DeliveryNameOfOrder));
                         global::System.Data.Entity.DbSet<wapro2sklep.model.Delivery> deliverySet = emow2s.Deliveries;
-                        global::System.Collections.Generic.List<wapro2sklep.model.Delivery> newDeliveries = deliveryGroups.GroupJoin(deliverySet.Where(delivery => delivery.delivery_Setting == (global::System.Int32?)orderScope.epy.load.IdUstawienia && delivery.delivery_Name != null), s_zam.pl.elc.enw, s_zam.pl.elc.enx, s_zam.pl.elc.eny).Where(s_zam.pl.elc.enz).Select(orderScope.epy.epv).ToList();
-                        global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> sourceGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.pl.elc.eoa));
+                        global::System.Collections.Generic.List<wapro2sklep.model.Delivery> newDeliveries = deliveryGroups.GroupJoin(deliverySet.Where(delivery => delivery.delivery_Setting == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia && delivery.delivery_Name != null), s_zam.LoadFilters.Instance.DeliveryGroupKey, s_zam.LoadFilters.Instance.StoredDeliveryName, s_zam.LoadFilters.Instance.PairDeliveryGroup).Where(s_zam.LoadFilters.Instance.HasNoStoredDelivery).Select(orderScope.loadScope.NewDeliveryFromGroup).ToList();
+                        global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.String, global::bralaVik.web.dok>> sourceGroups = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.String>(s_zam.LoadFilters.Instance.SourceNameOfOrder));
                         global::System.Data.Entity.DbSet<wapro2sklep.model.Source> sourceSet = emow2s.Sources;
-                        global::System.Collections.Generic.List<wapro2sklep.model.Source> newSources = sourceGroups.GroupJoin(sourceSet.Where(source => source.source_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia), s_zam.pl.elc.eob, s_zam.pl.elc.eoc, s_zam.pl.elc.eod).Where(s_zam.pl.elc.eoe).Select(orderScope.epy.epw).ToList();
-                        global::System.Collections.Generic.List<wapro2sklep.model.LoginAllegro> newLogins = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.Int64>(s_zam.pl.elc.eof)).GroupJoin(emow2s.LoginAllegros, s_zam.pl.elc.eog, s_zam.pl.elc.eoh, s_zam.pl.elc.eoi).Where(s_zam.pl.elc.eoj).Select(s_zam.pl.elc.eok).ToList();
+                        global::System.Collections.Generic.List<wapro2sklep.model.Source> newSources = sourceGroups.GroupJoin(sourceSet.Where(source => source.source_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia), s_zam.LoadFilters.Instance.SourceGroupKey, s_zam.LoadFilters.Instance.StoredSourceName, s_zam.LoadFilters.Instance.PairSourceGroup).Where(s_zam.LoadFilters.Instance.HasNoStoredSource).Select(orderScope.loadScope.NewSourceFromGroup).ToList();
+                        global::System.Collections.Generic.List<wapro2sklep.model.LoginAllegro> newLogins = loadReturnParameters.lOrders.GroupBy(new global::System.Func<global::bralaVik.web.dok, global::System.Int64>(s_zam.LoadFilters.Instance.SellerAccountIdOfOrder)).GroupJoin(emow2s.LoginAllegros, s_zam.LoadFilters.Instance.SellerAccountGroupKey, s_zam.LoadFilters.Instance.StoredLoginId, s_zam.LoadFilters.Instance.PairLoginGroup).Where(s_zam.LoadFilters.Instance.HasNoStoredLogin).Select(s_zam.LoadFilters.Instance.NewLoginFromGroup).ToList();
                         if (newPayments.Count > 0)
                         {
                             // The bulk inserts run before the per-order loop, so the shopSources
@@ -273,76 +273,76 @@ namespace wapro2sklep.Formatki.Sklep
                         {
                             emow2s.BulkInsert<wapro2sklep.model.Source>(newSources);
                         }
-                        global::System.Boolean updateOrderOnlyWithStatus = orderScope.epy.load.uProdukty.AktualizujZamowieniaTylkoZeStatusem;
+                        global::System.Boolean updateOrderOnlyWithStatus = orderScope.loadScope.load.uProdukty.AktualizujZamowieniaTylkoZeStatusem;
                         global::System.String allowedStatusNames = global::System.String.Empty;
                         // The allowed status names are only used in the log message when an update
                         // is skipped. The filter itself compares ids.
-                        if (updateOrderOnlyWithStatus && orderScope.epy.load.uProdukty.UpdateOrderOnlyWithStatus.Count > 0)
+                        if (updateOrderOnlyWithStatus && orderScope.loadScope.load.uProdukty.UpdateOrderOnlyWithStatus.Count > 0)
                         {
                             global::System.Data.Entity.DbSet<wapro2sklep.model.statusy> statusSet = emow2s.statusy;
-                            global::System.Collections.Generic.List<global::System.String> statusNames = statusSet.Where(status => status.st_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia && orderScope.epy.load.uProdukty.UpdateOrderOnlyWithStatus.Contains(status.st_SklepId.Value)).Select(status => status.st_Nazwa).ToList<global::System.String>();
+                            global::System.Collections.Generic.List<global::System.String> statusNames = statusSet.Where(status => status.st_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia && orderScope.loadScope.load.uProdukty.UpdateOrderOnlyWithStatus.Contains(status.st_SklepId.Value)).Select(status => status.st_Nazwa).ToList<global::System.String>();
                             if (statusNames != null && statusNames.Count > 0)
                             {
                                 allowedStatusNames = global::System.String.Join(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1413484124 ^ 1413832744), statusNames);
                             }
                         }
-                        global::System.Collections.Generic.List<global::System.Int32> updateOnlyStatuses = orderScope.epy.load.uProdukty.UpdateOrderOnlyWithStatus;
-                        global::System.Collections.Generic.List<global::System.Int32> statusAktualizacji = orderScope.epy.load.uProdukty.StatusAktualizacji;
+                        global::System.Collections.Generic.List<global::System.Int32> updateOnlyStatuses = orderScope.loadScope.load.uProdukty.UpdateOrderOnlyWithStatus;
+                        global::System.Collections.Generic.List<global::System.Int32> statusAktualizacji = orderScope.loadScope.load.uProdukty.StatusAktualizacji;
                         global::System.Collections.Generic.List<global::bralaVik.web.dok> removedOrders = new global::System.Collections.Generic.List<global::bralaVik.web.dok>();
                         global::System.Data.Entity.DbSet<wapro2sklep.model.Source> shopSourceSet = emow2s.Sources;
-                        global::System.Collections.Generic.List<wapro2sklep.model.Source> shopSources = shopSourceSet.Where(source => source.source_Sklep == (global::System.Int32?)orderScope.epy.load.IdUstawienia).ToList();
+                        global::System.Collections.Generic.List<wapro2sklep.model.Source> shopSources = shopSourceSet.Where(source => source.source_Sklep == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia).ToList();
                         global::System.Collections.Generic.List<wapro2sklep.model.permanent_error> permanentErrors = new global::System.Collections.Generic.List<wapro2sklep.model.permanent_error>();
-                        global::System.Collections.Generic.List<global::System.Int32> removeStatuses = orderScope.epy.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.eol)).ToList();
+                        global::System.Collections.Generic.List<global::System.Int32> removeStatuses = orderScope.loadScope.load.uProdukty.StatusRemove.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.LoadFilters.Instance.IsSpecificRemoveStatus)).ToList();
                         global::System.Data.Entity.DbSet<wapro2sklep.model.linked_server> linkedServerSet = emow2s.linked_servers;
-                        global::System.Collections.Generic.List<wapro2sklep.model.linked_server> linkedServers = linkedServerSet.Where(linked_server => linked_server.linked_Setting == (global::System.Int32?)orderScope.epy.load.IdUstawienia).ToList<wapro2sklep.model.linked_server>();
+                        global::System.Collections.Generic.List<wapro2sklep.model.linked_server> linkedServers = linkedServerSet.Where(linked_server => linked_server.linked_Setting == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia).ToList<wapro2sklep.model.linked_server>();
                         global::System.Collections.Generic.List<s_zam.Reservation> reservations = new global::System.Collections.Generic.List<s_zam.Reservation>();
                         global::System.Collections.Generic.List<s_zam.Reservation> linkedReservations = new global::System.Collections.Generic.List<s_zam.Reservation>();
                         global::System.Collections.Generic.List<global::bralaVik.web.dok> splitOrders = new global::System.Collections.Generic.List<global::bralaVik.web.dok>();
                         global::System.Data.Entity.DbSet<wapro2sklep.model.magazyny_kolejnosc> warehouseSet = emow2s.magazyny_kolejnosc;
                         // The ordered list leaves out the default sub-warehouse, which is checked
                         // first and looked up separately below.
-                        global::System.Linq.IQueryable<wapro2sklep.model.magazyny_kolejnosc> warehouseQuery = warehouseSet.Where(magazyn => magazyn.mag_SklepId == orderScope.epy.load.IdUstawienia && magazyn.mag_Orders == true && magazyn.mag_MagazynId != orderScope.epy.load.uProdukty.SubMagazyn);
+                        global::System.Linq.IQueryable<wapro2sklep.model.magazyny_kolejnosc> warehouseQuery = warehouseSet.Where(magazyn => magazyn.mag_SklepId == orderScope.loadScope.load.IdUstawienia && magazyn.mag_Orders == true && magazyn.mag_MagazynId != orderScope.loadScope.load.uProdukty.SubMagazyn);
                         global::System.Collections.Generic.List<wapro2sklep.model.magazyny_kolejnosc> warehouses = warehouseQuery.OrderBy(magazyn => magazyn.mag_Order).ToList();
                         global::System.Data.Entity.DbSet<wapro2sklep.model.magazyny_kolejnosc> defaultWarehouseSet = emow2s.magazyny_kolejnosc;
-                        wapro2sklep.model.magazyny_kolejnosc defaultWarehouse = defaultWarehouseSet.Where(magazyn => magazyn.mag_SklepId == orderScope.epy.load.IdUstawienia && magazyn.mag_MagazynId == orderScope.epy.load.uProdukty.SubMagazyn).FirstOrDefault();
-                        global::System.Boolean queueEnabled = Form1.CheckFileBWS(orderScope.epy.load.IdUstawienia);
+                        wapro2sklep.model.magazyny_kolejnosc defaultWarehouse = defaultWarehouseSet.Where(magazyn => magazyn.mag_SklepId == orderScope.loadScope.load.IdUstawienia && magazyn.mag_MagazynId == orderScope.loadScope.load.uProdukty.SubMagazyn).FirstOrDefault();
+                        global::System.Boolean queueEnabled = Form1.CheckFileBWS(orderScope.loadScope.load.IdUstawienia);
                         // The filters below run in this order: reprocess permission, payment,
                         // excluded source, removal status, stock and warehouse, already-processing
                         // check, then the update rules. Each filter that rejects an order skips
                         // the remaining steps for it.
                         foreach (global::bralaVik.web.dok zamowienie in loadReturnParameters.lOrders)
                         {
-                            s_zam.pu orderItem = new s_zam.pu();
-                            orderItem.eqf = orderScope;
+                            s_zam.OrderItemScope orderItem = new s_zam.OrderItemScope();
+                            orderItem.fetchScope = orderScope;
                             orderItem.zamowienie = zamowienie;
-                            s_zam.pv sourceScope = new s_zam.pv();
+                            s_zam.SourceScope sourceScope = new s_zam.SourceScope();
                             global::System.Boolean isCompleted = false;
                             global::System.String ordersLogMsg = getOrderID(new s_zam.WhatNumber
                             {
                                 GUID = orderItem.zamowienie.GUID,
                                 OrderId = orderItem.zamowienie.Id,
                                 OrderNumber = orderItem.zamowienie.Numer,
-                                Webserwis = orderItem.eqf.epy.load.uWebserwis.typWebserwisu
+                                Webserwis = orderItem.fetchScope.loadScope.load.uWebserwis.typWebserwisu
                             });
-                            orderItem.zamowienie.MarketPlace = orderItem.eqf.epy.load.MarketPlace.GetValueOrDefault();
+                            orderItem.zamowienie.MarketPlace = orderItem.fetchScope.loadScope.load.MarketPlace.GetValueOrDefault();
                             // A reprocess request is honoured only when the order's current shop
                             // status is marked st_AllowReprocess. Otherwise the order is left out
                             // of the results.
-                            if (orderItem.eqf.epy.load.ReprocessOrderIDs != null && orderItem.eqf.epy.load.ReprocessOrderIDs.Contains(orderItem.zamowienie.Id))
+                            if (orderItem.fetchScope.loadScope.load.ReprocessOrderIDs != null && orderItem.fetchScope.loadScope.load.ReprocessOrderIDs.Contains(orderItem.zamowienie.Id))
                             {
                                 global::System.Data.Entity.DbSet<wapro2sklep.model.statusy> reprocessStatusSet = emow2s.statusy;
-                                global::wapro2sklep.model.statusy reprocessStatus = reprocessStatusSet.FirstOrDefault(status => status.st_Sklep == (global::System.Int32?)orderItem.eqf.epy.load.IdUstawienia && status.st_SklepId == (global::System.Int32?)orderItem.zamowienie.Status);
+                                global::wapro2sklep.model.statusy reprocessStatus = reprocessStatusSet.FirstOrDefault(status => status.st_Sklep == (global::System.Int32?)orderItem.fetchScope.loadScope.load.IdUstawienia && status.st_SklepId == (global::System.Int32?)orderItem.zamowienie.Status);
                                 if (reprocessStatus == null || !reprocessStatus.st_AllowReprocess)
                                 {
-                                    orderItem.eqf.epy.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1682037738 ^ -1682224536), orderItem.zamowienie.Id, orderItem.zamowienie.Status), global::bralaVik.Helpers.New.EventType.BussinesIssue);
+                                    orderItem.fetchScope.loadScope.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1682037738 ^ -1682224536), orderItem.zamowienie.Id, orderItem.zamowienie.Status), global::bralaVik.Helpers.New.EventType.BussinesIssue);
                                     continue;
                                 }
                             }
                             // With PaidOrdersOnly set, an order is skipped unless the paid amount
                             // equals the total exactly. A null paid amount never equals the total.
-                            if (!(orderItem.zamowienie.Dok_Zaplacono == (global::System.Decimal?)orderItem.zamowienie.Suma) && orderItem.eqf.epy.load.uProdukty.PaidOrdersOnly)
+                            if (!(orderItem.zamowienie.Dok_Zaplacono == (global::System.Decimal?)orderItem.zamowienie.Suma) && orderItem.fetchScope.loadScope.load.uProdukty.PaidOrdersOnly)
                             {
-                                orderItem.eqf.epy.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(174014495 + -504696413) ^ -330342712), orderItem.zamowienie.Id), global::System.Diagnostics.EventLogEntryType.Error);
+                                orderItem.fetchScope.loadScope.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(174014495 + -504696413) ^ -330342712), orderItem.zamowienie.Id), global::System.Diagnostics.EventLogEntryType.Error);
                                 continue;
                             }
                             // The hash is taken before the number suffix, the removal of the
@@ -354,19 +354,19 @@ namespace wapro2sklep.Formatki.Sklep
                             // another rule. Only the first matching row is used.
                             if (orderItem.zamowienie.ZrodloDokumentuId != global::System.String.Empty)
                             {
-                                sourceScope.checkSource = shopSources.Where(new global::System.Func<global::wapro2sklep.model.Source, global::System.Boolean>(orderItem.eqg)).FirstOrDefault<global::wapro2sklep.model.Source>();
+                                sourceScope.checkSource = shopSources.Where(new global::System.Func<global::wapro2sklep.model.Source, global::System.Boolean>(orderItem.IsSourceOfOrderById)).FirstOrDefault<global::wapro2sklep.model.Source>();
                             }
                             else
                             {
-                                sourceScope.checkSource = shopSources.Where(new global::System.Func<global::wapro2sklep.model.Source, global::System.Boolean>(orderItem.eqh)).FirstOrDefault<global::wapro2sklep.model.Source>();
+                                sourceScope.checkSource = shopSources.Where(new global::System.Func<global::wapro2sklep.model.Source, global::System.Boolean>(orderItem.IsSourceOfOrderByName)).FirstOrDefault<global::wapro2sklep.model.Source>();
                             }
                             global::System.Boolean sourceExcluded = (sourceScope.checkSource != null) ? sourceScope.checkSource.source_Exclude : false;
                             // A non-empty CurrentSources list overrides the stored exclude flag
                             // for known sources. A source not in the list is excluded, and one in
                             // the list is included even if it is flagged.
-                            if (sourceScope.checkSource != null && orderItem.eqf.epy.load.CurrentSources.Count > 0)
+                            if (sourceScope.checkSource != null && orderItem.fetchScope.loadScope.load.CurrentSources.Count > 0)
                             {
-                                if (orderItem.eqf.epy.load.CurrentSources.Where(new global::System.Func<global::System.String, global::System.Boolean>(sourceScope.eqm)).Count() == 0)
+                                if (orderItem.fetchScope.loadScope.load.CurrentSources.Where(new global::System.Func<global::System.String, global::System.Boolean>(sourceScope.IsStoredSourceName)).Count() == 0)
                                 {
                                     sourceExcluded = true;
                                 }
@@ -379,7 +379,7 @@ namespace wapro2sklep.Formatki.Sklep
                             if (sourceScope.checkSource != null && sourceExcluded != false)
                             {
                                 message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(506594583 << 1 ^ 1013015964), orderItem.zamowienie.Id, orderItem.zamowienie.Numer);
-                                orderItem.eqf.epy.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Error);
+                                orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Error);
                                 // Excluded orders are removed from the result and recorded as
                                 // permanent errors with a repeat count of 1.
                                 removedOrders.Add(orderItem.zamowienie);
@@ -388,7 +388,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     pe_Date = global::System.DateTime.Now,
                                     pe_Document = orderItem.zamowienie.Id.ToString(),
                                     pe_Repeat = 1,
-                                    pe_Sklep = orderItem.eqf.epy.load.IdUstawienia,
+                                    pe_Sklep = orderItem.fetchScope.loadScope.load.IdUstawienia,
                                     pe_Type = wapro2sklep.model.TypeError.Orders,
                                     pe_Msg = message
                                 });
@@ -404,7 +404,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 {
                                     orderItem.zamowienie.Numer = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-65518528 ^ -65494954), numberParts[0], sourceScope.checkSource.source_Suffix);
                                 }
-                                else if (orderItem.eqf.epy.load.uProdukty.AlwaysOrderId)
+                                else if (orderItem.fetchScope.loadScope.load.uProdukty.AlwaysOrderId)
                                 {
                                     orderItem.zamowienie.Numer = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-387688264 << 2 ^ -1550743818), orderItem.zamowienie.Numer, sourceScope.checkSource.source_Suffix);
                                 }
@@ -412,7 +412,7 @@ namespace wapro2sklep.Formatki.Sklep
                             global::System.Data.Entity.DbSet<wapro2sklep.model.zamowienia> savedOrderSet = emow2s.zamowienia;
                             // The newest saved row for the shop id is used when it was saved more
                             // than once.
-                            global::wapro2sklep.model.zamowienia savedOrder = savedOrderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderItem.eqf.epy.load.IdUstawienia && order.lz_IdSklepu == orderItem.zamowienie.Id).OrderByDescending(order => order.lz_Id).FirstOrDefault<global::wapro2sklep.model.zamowienia>();
+                            global::wapro2sklep.model.zamowienia savedOrder = savedOrderSet.Where(order => order.lz_Sklep == (global::System.Int32?)orderItem.fetchScope.loadScope.load.IdUstawienia && order.lz_IdSklepu == orderItem.zamowienie.Id).OrderByDescending(order => order.lz_Id).FirstOrDefault<global::wapro2sklep.model.zamowienia>();
                             if (savedOrder != null)
                             {
                                 if (!global::System.String.IsNullOrEmpty(savedOrder.lz_ViesIdentifier))
@@ -427,26 +427,26 @@ namespace wapro2sklep.Formatki.Sklep
                                     }
                                 }
                             }
-                            else if (orderItem.zamowienie.Status != 0 && orderItem.eqf.epy.load.uProdukty.StatusRemove.Contains(orderItem.zamowienie.Status))
+                            else if (orderItem.zamowienie.Status != 0 && orderItem.fetchScope.loadScope.load.uProdukty.StatusRemove.Contains(orderItem.zamowienie.Status))
                             {
                                 if (queueEnabled)
                                 {
-                                    Form1.ConfirmQueue(ordersLogMsg, 1, orderItem.eqf.epy.load.IdUstawienia);
+                                    Form1.ConfirmQueue(ordersLogMsg, 1, orderItem.fetchScope.loadScope.load.IdUstawienia);
                                 }
-                                orderItem.eqf.epy.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-755038447 ^ -755337415), new global::System.Object[]
+                                orderItem.fetchScope.loadScope.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-755038447 ^ -755337415), new global::System.Object[]
                                 {
                                     orderItem.zamowienie.Id,
                                     orderItem.zamowienie.Status,
-                                    global::System.String.Join<global::System.Int32>(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1722187568 ^ 1722181872), orderItem.eqf.epy.load.uProdukty.StatusRemove),
+                                    global::System.String.Join<global::System.Int32>(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1722187568 ^ 1722181872), orderItem.fetchScope.loadScope.load.uProdukty.StatusRemove),
                                     orderItem.zamowienie.Numer
                                 }), global::System.Diagnostics.EventLogEntryType.Information);
                                 continue;
                             }
                             // With WithOutDeliveryCost set, the first delivery line is dropped
                             // before the stock checks, so it is not checked as a product.
-                            if (orderItem.eqf.epy.load.uProdukty.WithOutDeliveryCost)
+                            if (orderItem.fetchScope.loadScope.load.uProdukty.WithOutDeliveryCost)
                             {
-                                global::bralaVik.web.dok_line deliveryLine = orderItem.zamowienie.Linie.Cast<global::bralaVik.web.dok_line>().Where(new global::System.Func<global::bralaVik.web.dok_line, global::System.Boolean>(s_zam.pl.elc.eom)).FirstOrDefault<global::bralaVik.web.dok_line>();
+                                global::bralaVik.web.dok_line deliveryLine = orderItem.zamowienie.Linie.Cast<global::bralaVik.web.dok_line>().Where(new global::System.Func<global::bralaVik.web.dok_line, global::System.Boolean>(s_zam.LoadFilters.Instance.IsServiceLine)).FirstOrDefault<global::bralaVik.web.dok_line>();
                                 if (deliveryLine != null)
                                 {
                                     orderItem.zamowienie.Linie.Remove(deliveryLine);
@@ -462,13 +462,13 @@ namespace wapro2sklep.Formatki.Sklep
                                 global::System.Collections.Generic.List<global::bralaVik.web.dok_line> orderLines = orderItem.zamowienie.Linie.Cast<global::bralaVik.web.dok_line>().ToList<global::bralaVik.web.dok_line>();
                                 foreach (global::bralaVik.web.dok_line orderLine in orderLines)
                                 {
-                                    s_zam.pw lineScope = new s_zam.pw();
+                                    s_zam.LineScope lineScope = new s_zam.LineScope();
                                     lineScope.l = orderLine;
                                     s_zam.Reservation reserved = null;
-                                    global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.eqf.epy.load.uProdukty.SklepSymbolProduktu, lineScope.l.Symbol, orderItem.eqf.epy.load.uProdukty.SubMagazyn, erpConnection, null, false);
-                                    if (productId == 0 && orderItem.eqf.dane.SzukajPoEAN)
+                                    global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.fetchScope.loadScope.load.uProdukty.SklepSymbolProduktu, lineScope.l.Symbol, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, erpConnection, null, false);
+                                    if (productId == 0 && orderItem.fetchScope.dane.SzukajPoEAN)
                                     {
-                                        productId = global::erp_api.wapro.sys.znajdzTowarEAN(lineScope.l.EAN, orderItem.eqf.epy.load.uProdukty.SubMagazyn, erpConnection, null);
+                                        productId = global::erp_api.wapro.sys.znajdzTowarEAN(lineScope.l.EAN, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, erpConnection, null);
                                     }
                                     if (productId > 0)
                                     {
@@ -477,7 +477,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         // added on top of this line's quantity, so the stock check
                                         // covers the running total. For example, 2 reserved plus 3
                                         // ordered checks 5.
-                                        reserved = reservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(lineScope.eqn)).FirstOrDefault<s_zam.Reservation>();
+                                        reserved = reservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(lineScope.IsReservationOfLine)).FirstOrDefault<s_zam.Reservation>();
                                         if (reserved != null)
                                         {
                                             quantity += reserved.Qty;
@@ -494,7 +494,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     // The reservation is recorded for every line, including lines
                                     // whose product was not found, so that later orders in the
                                     // batch see the demand.
-                                    reserved = reservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(lineScope.eqo)).FirstOrDefault<s_zam.Reservation>();
+                                    reserved = reservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(lineScope.IsReservationOfLineToRecord)).FirstOrDefault<s_zam.Reservation>();
                                     if (reserved != null)
                                     {
                                         reserved.Qty += lineScope.l.Ilosc;
@@ -511,7 +511,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 // The connection is closed before the completeness check, which
                                 // receives it as a parameter.
                                 erpConnection.Close();
-                                global::lormeVan.Set.Zamowienia.WFMAG.CompleteOrder completeOrder = global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.eqf.epy.load.uProdukty.ReservationType, false, false, 0, string.Empty, orderItem.eqf.epy.load.uProdukty.SubMagazyn, checkItems, erpConnection, null, null);
+                                global::lormeVan.Set.Zamowienia.WFMAG.CompleteOrder completeOrder = global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.fetchScope.loadScope.load.uProdukty.ReservationType, false, false, 0, string.Empty, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, checkItems, erpConnection, null, null);
                                 // The linked servers are queried only when local stock cannot
                                 // complete the order. WarehouseReceipt then holds what is missing
                                 // locally.
@@ -520,7 +520,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     global::System.Collections.Generic.List<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar> linkedCheckItems = new global::System.Collections.Generic.List<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar>();
                                     foreach (global::wapro2sklep.model.linked_server linkedServer in linkedServers)
                                     {
-                                        s_zam.px serverScope = new s_zam.px();
+                                        s_zam.LinkedServerScope serverScope = new s_zam.LinkedServerScope();
                                         serverScope.s = linkedServer;
                                         global::System.String linkedConnectionString = BuildConnectionString(serverScope.s.linked_DBName, global::bralaVik.Cryptography.CryptoDES.Decrypt(serverScope.s.linked_User, SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-633624428 ^ -633624590)), global::bralaVik.Cryptography.CryptoDES.Decrypt(serverScope.s.linked_Pwd, SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-(-1130210026)) ^ 1130212748)), serverScope.s.linked_Host, 10);
                                         global::System.Data.SqlClient.SqlConnection linkedConnection = new global::System.Data.SqlClient.SqlConnection(linkedConnectionString);
@@ -540,22 +540,22 @@ namespace wapro2sklep.Formatki.Sklep
                                                 global::System.Int32 linkedWarehouseId = linkedWarehouse.mag_MagazynId / databaseFactor;
                                                 foreach (global::lormeVan.Set.Zamowienia.DropShippingOrder receipt in completeOrder.WarehouseReceipt)
                                                 {
-                                                    s_zam.py receiptScope = new s_zam.py();
+                                                    s_zam.LinkedLineScope receiptScope = new s_zam.LinkedLineScope();
                                                     receiptScope.l2 = receipt;
                                                     s_zam.Reservation linkedReserved = null;
-                                                    global::System.Int32 linkedProductId = global::erp_api.wapro.sys.znajdzTowar(orderItem.eqf.epy.load.uProdukty.SklepSymbolProduktu, receiptScope.l2.SKU, linkedWarehouseId, linkedConnection, null, false);
-                                                    global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar checkItem = checkItems.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar, global::System.Boolean>(receiptScope.eqp)).FirstOrDefault<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar>();
+                                                    global::System.Int32 linkedProductId = global::erp_api.wapro.sys.znajdzTowar(orderItem.fetchScope.loadScope.load.uProdukty.SklepSymbolProduktu, receiptScope.l2.SKU, linkedWarehouseId, linkedConnection, null, false);
+                                                    global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar checkItem = checkItems.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar, global::System.Boolean>(receiptScope.IsCheckItemOfLine)).FirstOrDefault<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar>();
                                                     global::System.String ean = global::System.String.Empty;
-                                                    if (linkedProductId == 0 && checkItem != null && orderItem.eqf.dane.SzukajPoEAN)
+                                                    if (linkedProductId == 0 && checkItem != null && orderItem.fetchScope.dane.SzukajPoEAN)
                                                     {
                                                         ean = checkItem.EAN;
                                                         linkedProductId = global::erp_api.wapro.sys.znajdzTowarEAN(checkItem.EAN, linkedWarehouseId, linkedConnection, null);
                                                     }
-                                                    global::System.Decimal linkedQuantity = completeOrder.WarehouseReceipt.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.DropShippingOrder, global::System.Boolean>(receiptScope.eqq)).FirstOrDefault<global::lormeVan.Set.Zamowienia.DropShippingOrder>().Qty;
+                                                    global::System.Decimal linkedQuantity = completeOrder.WarehouseReceipt.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.DropShippingOrder, global::System.Boolean>(receiptScope.IsReceiptLineOfLine)).FirstOrDefault<global::lormeVan.Set.Zamowienia.DropShippingOrder>().Qty;
                                                     // Linked-side reservations accumulate across orders
                                                     // in the same way, so a second order checks stock
                                                     // already claimed by the first.
-                                                    linkedReserved = linkedReservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(receiptScope.eqr)).FirstOrDefault<s_zam.Reservation>();
+                                                    linkedReserved = linkedReservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(receiptScope.IsLinkedReservationOfLine)).FirstOrDefault<s_zam.Reservation>();
                                                     if (linkedReserved != null)
                                                     {
                                                         linkedQuantity += linkedReserved.Qty;
@@ -567,7 +567,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                         SKU = receiptScope.l2.SKU,
                                                         EAN = ean
                                                     });
-                                                    linkedReserved = linkedReservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(receiptScope.eqs)).FirstOrDefault<s_zam.Reservation>();
+                                                    linkedReserved = linkedReservations.Where(new global::System.Func<s_zam.Reservation, global::System.Boolean>(receiptScope.IsLinkedReservationOfLineToRecord)).FirstOrDefault<s_zam.Reservation>();
                                                     if (linkedReserved != null)
                                                     {
                                                         linkedReserved.Qty += receiptScope.l2.Qty;
@@ -581,7 +581,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                         });
                                                     }
                                                 }
-                                                if (global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.eqf.epy.load.uProdukty.ReservationType, false, false, 0, string.Empty, linkedWarehouseId, linkedCheckItems, linkedConnection, null, null).Complete)
+                                                if (global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.fetchScope.loadScope.load.uProdukty.ReservationType, false, false, 0, string.Empty, linkedWarehouseId, linkedCheckItems, linkedConnection, null, null).Complete)
                                                 {
                                                     // The whole order moves to the linked database only
                                                     // when every order line came back in the
@@ -620,9 +620,9 @@ namespace wapro2sklep.Formatki.Sklep
                                                         // which rounds to 31.00.
                                                         foreach (global::bralaVik.web.dok_line splitLine in splitLines)
                                                         {
-                                                            s_zam.qa splitLineScope = new s_zam.qa();
+                                                            s_zam.SplitLineScope splitLineScope = new s_zam.SplitLineScope();
                                                             splitLineScope.nline = splitLine;
-                                                            global::lormeVan.Set.Zamowienia.DropShippingOrder dropShippingOrder = completeOrder.WarehouseReceipt.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.DropShippingOrder, global::System.Boolean>(splitLineScope.eqt)).FirstOrDefault<global::lormeVan.Set.Zamowienia.DropShippingOrder>();
+                                                            global::lormeVan.Set.Zamowienia.DropShippingOrder dropShippingOrder = completeOrder.WarehouseReceipt.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.DropShippingOrder, global::System.Boolean>(splitLineScope.IsReceiptLineOfSplitLine)).FirstOrDefault<global::lormeVan.Set.Zamowienia.DropShippingOrder>();
                                                             if (dropShippingOrder == null)
                                                             {
                                                                 linesToRemove.Add(splitLineScope.nline);
@@ -659,9 +659,9 @@ namespace wapro2sklep.Formatki.Sklep
                                                         // gross minus net.
                                                         foreach (global::bralaVik.web.dok_line remainingLine in orderLines)
                                                         {
-                                                            s_zam.pq restLineScope = new s_zam.pq();
+                                                            s_zam.RestLineScope restLineScope = new s_zam.RestLineScope();
                                                             restLineScope.nline = remainingLine;
-                                                            global::lormeVan.Set.Zamowienia.DropShippingOrder movedPart = completeOrder.WarehouseReceipt.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.DropShippingOrder, global::System.Boolean>(restLineScope.epz)).FirstOrDefault<global::lormeVan.Set.Zamowienia.DropShippingOrder>();
+                                                            global::lormeVan.Set.Zamowienia.DropShippingOrder movedPart = completeOrder.WarehouseReceipt.Where(new global::System.Func<global::lormeVan.Set.Zamowienia.DropShippingOrder, global::System.Boolean>(restLineScope.IsReceiptLineOfRestLine)).FirstOrDefault<global::lormeVan.Set.Zamowienia.DropShippingOrder>();
                                                             if (movedPart != null)
                                                             {
                                                                 if (restLineScope.nline.Ilosc == movedPart.Qty)
@@ -699,7 +699,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     }
                                 }
                             }
-                            else if (orderItem.eqf.epy.load.uProdukty.CheckQtyInWarehouse && warehouses.Count > 0)
+                            else if (orderItem.fetchScope.loadScope.load.uProdukty.CheckQtyInWarehouse && warehouses.Count > 0)
                             {
                                 global::System.Data.SqlClient.SqlConnection warehouseConnection = Form1.GetConnERP();
                                 // For an order saved earlier, the warehouse is read from the
@@ -722,10 +722,10 @@ namespace wapro2sklep.Formatki.Sklep
                                     global::System.Boolean allFound = true;
                                     foreach (global::bralaVik.web.dok_line warehouseLine in warehouseLines)
                                     {
-                                        global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.eqf.epy.load.uProdukty.SklepSymbolProduktu, warehouseLine.Symbol, orderItem.eqf.epy.load.uProdukty.SubMagazyn, warehouseConnection, null, false);
-                                        if (productId == 0 && orderItem.eqf.dane.SzukajPoEAN)
+                                        global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.fetchScope.loadScope.load.uProdukty.SklepSymbolProduktu, warehouseLine.Symbol, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, warehouseConnection, null, false);
+                                        if (productId == 0 && orderItem.fetchScope.dane.SzukajPoEAN)
                                         {
-                                            productId = global::erp_api.wapro.sys.znajdzTowarEAN(warehouseLine.EAN, orderItem.eqf.epy.load.uProdukty.SubMagazyn, warehouseConnection, null);
+                                            productId = global::erp_api.wapro.sys.znajdzTowarEAN(warehouseLine.EAN, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, warehouseConnection, null);
                                         }
                                         if (productId > 0)
                                         {
@@ -749,7 +749,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     // product is missing there or stock is short. In that case the
                                     // warehouses are tried in mag_Order sequence, and the first
                                     // one that can complete every line wins.
-                                    if (!global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.eqf.epy.load.uProdukty.ReservationType, false, false, 0, string.Empty, orderItem.eqf.epy.load.uProdukty.SubMagazyn, mainCheckItems, warehouseConnection, null, null).Complete || !allFound)
+                                    if (!global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.fetchScope.loadScope.load.uProdukty.ReservationType, false, false, 0, string.Empty, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, mainCheckItems, warehouseConnection, null, null).Complete || !allFound)
                                     {
                                         foreach (global::wapro2sklep.model.magazyny_kolejnosc warehouse in warehouses)
                                         {
@@ -757,8 +757,8 @@ namespace wapro2sklep.Formatki.Sklep
                                             global::System.Boolean allFoundInWarehouse = true;
                                             foreach (global::bralaVik.web.dok_line warehouseLine in warehouseLines)
                                             {
-                                                global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.eqf.epy.load.uProdukty.SklepSymbolProduktu, warehouseLine.Symbol, warehouse.mag_MagazynId, warehouseConnection, null, false);
-                                                if (productId == 0 && orderItem.eqf.dane.SzukajPoEAN)
+                                                global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.fetchScope.loadScope.load.uProdukty.SklepSymbolProduktu, warehouseLine.Symbol, warehouse.mag_MagazynId, warehouseConnection, null, false);
+                                                if (productId == 0 && orderItem.fetchScope.dane.SzukajPoEAN)
                                                 {
                                                     productId = global::erp_api.wapro.sys.znajdzTowarEAN(warehouseLine.EAN, warehouse.mag_MagazynId, warehouseConnection, null);
                                                 }
@@ -782,7 +782,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                     break;
                                                 }
                                             }
-                                            if (global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.eqf.epy.load.uProdukty.ReservationType, false, false, 0, string.Empty, warehouse.mag_MagazynId, warehouseCheckItems, warehouseConnection, null, null).Complete && allFoundInWarehouse)
+                                            if (global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.fetchScope.loadScope.load.uProdukty.ReservationType, false, false, 0, string.Empty, warehouse.mag_MagazynId, warehouseCheckItems, warehouseConnection, null, null).Complete && allFoundInWarehouse)
                                             {
                                                 orderItem.zamowienie.Dok_Magazyn = warehouse.mag_MagazynId.ToString();
                                                 break;
@@ -792,7 +792,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 }
                                 warehouseConnection.Close();
                             }
-                            else if (orderItem.eqf.epy.load.uProdukty.WieleBazStanUwagi && orderItem.eqf.epy.load.uProdukty.CzyStanWieleBaz && savedOrder == null)
+                            else if (orderItem.fetchScope.loadScope.load.uProdukty.WieleBazStanUwagi && orderItem.fetchScope.loadScope.load.uProdukty.CzyStanWieleBaz && savedOrder == null)
                             {
                                 try
                                 {
@@ -802,10 +802,10 @@ namespace wapro2sklep.Formatki.Sklep
                                     global::System.Boolean allFound = true;
                                     foreach (global::bralaVik.web.dok_line stockLine in stockLines)
                                     {
-                                        global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.eqf.epy.load.uProdukty.SklepSymbolProduktu, stockLine.Symbol, orderItem.eqf.epy.load.uProdukty.SubMagazyn, mainConnection, null, false);
-                                        if (productId == 0 && orderItem.eqf.dane.SzukajPoEAN)
+                                        global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.fetchScope.loadScope.load.uProdukty.SklepSymbolProduktu, stockLine.Symbol, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, mainConnection, null, false);
+                                        if (productId == 0 && orderItem.fetchScope.dane.SzukajPoEAN)
                                         {
-                                            productId = global::erp_api.wapro.sys.znajdzTowarEAN(stockLine.EAN, orderItem.eqf.epy.load.uProdukty.SubMagazyn, mainConnection, null);
+                                            productId = global::erp_api.wapro.sys.znajdzTowarEAN(stockLine.EAN, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, mainConnection, null);
                                         }
                                         if (productId > 0)
                                         {
@@ -825,16 +825,16 @@ namespace wapro2sklep.Formatki.Sklep
                                             break;
                                         }
                                     }
-                                    global::lormeVan.Set.Zamowienia.WFMAG.CompleteOrder mainCheck = global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.eqf.epy.load.uProdukty.ReservationType, false, false, 0, string.Empty, orderItem.eqf.epy.load.uProdukty.SubMagazyn, mainCheckItems, mainConnection, null, null);
+                                    global::lormeVan.Set.Zamowienia.WFMAG.CompleteOrder mainCheck = global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.fetchScope.loadScope.load.uProdukty.ReservationType, false, false, 0, string.Empty, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, mainCheckItems, mainConnection, null, null);
                                     // When the main database cannot complete the order, the note
                                     // on the order lists what is missing and then, for each
                                     // configured database, what it could supply. Nothing is moved
                                     // or split here.
                                     if (!mainCheck.Complete || !allFound)
                                     {
-                                        global::System.Collections.Generic.List<wapro2sklep.model.magazyny_kolejnosc> allWarehouses = wapro2sklep.Formatki.Wapro.w_produkty.GetMagazyny(orderItem.eqf.epy.load.IdUstawienia);
+                                        global::System.Collections.Generic.List<wapro2sklep.model.magazyny_kolejnosc> allWarehouses = wapro2sklep.Formatki.Wapro.w_produkty.GetMagazyny(orderItem.fetchScope.loadScope.load.IdUstawienia);
                                         global::System.String mainWarehouseName = global::System.String.Empty;
-                                        global::wapro2sklep.model.magazyny_kolejnosc mainWarehouse = allWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(orderItem.eqf.epy.epx)).FirstOrDefault<global::wapro2sklep.model.magazyny_kolejnosc>();
+                                        global::wapro2sklep.model.magazyny_kolejnosc mainWarehouse = allWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(orderItem.fetchScope.loadScope.IsDefaultSubWarehouse)).FirstOrDefault<global::wapro2sklep.model.magazyny_kolejnosc>();
                                         if (mainWarehouse != null)
                                         {
                                             mainWarehouseName = mainWarehouse.mag_NazwaMagazynu;
@@ -861,17 +861,17 @@ namespace wapro2sklep.Formatki.Sklep
                                         global::System.Int32 factorBase = 100000;
                                         global::System.String erpDatabase = Form1.GetERPDatabase();
                                         global::System.String warehouseLabel = global::System.String.Empty;
-                                        global::System.String stockSetting = orderItem.eqf.epy.load.uProdukty.Stan;
-                                        foreach (global::System.String databaseEntry in orderItem.eqf.epy.load.uProdukty.StanWieleBaz.Split(new global::System.Char[] { ',' }))
+                                        global::System.String stockSetting = orderItem.fetchScope.loadScope.load.uProdukty.Stan;
+                                        foreach (global::System.String databaseEntry in orderItem.fetchScope.loadScope.load.uProdukty.StanWieleBaz.Split(new global::System.Char[] { ',' }))
                                         {
-                                            s_zam.pr databaseScope = new s_zam.pr();
+                                            s_zam.DatabaseScope databaseScope = new s_zam.DatabaseScope();
                                             databaseScope.dbName = databaseEntry.Trim();
                                             global::System.Data.SqlClient.SqlConnection databaseConnection = Form1.GetConnERP(databaseEntry.Trim());
                                             // The warehouse ids kept for another database are
                                             // offset by its number times 100000, and subtracting
                                             // it later yields the id inside that database.
                                             global::System.Int32 databaseFactor = s_mag.GetNumber(databaseScope.dbName) * factorBase;
-                                            global::System.Collections.Generic.List<wapro2sklep.model.magazyny_kolejnosc> databaseWarehouses = allWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(databaseScope.eqb)).ToList();
+                                            global::System.Collections.Generic.List<wapro2sklep.model.magazyny_kolejnosc> databaseWarehouses = allWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(databaseScope.IsWarehouseOfDatabase)).ToList();
                                             global::System.String[] warehouseIds = stockSetting.Split(new global::System.Char[] { ',' });
                                             databaseScope.magId = 0;
                                             foreach (global::System.String warehouseId in warehouseIds)
@@ -879,7 +879,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                 // TryParse writes zero on a non-numeric entry, and
                                                 // the match below then looks for warehouse zero.
                                                 global::System.Int32.TryParse(warehouseId.Trim(), out databaseScope.magId);
-                                                global::wapro2sklep.model.magazyny_kolejnosc matchingWarehouse = databaseWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(databaseScope.eqc)).FirstOrDefault<global::wapro2sklep.model.magazyny_kolejnosc>();
+                                                global::wapro2sklep.model.magazyny_kolejnosc matchingWarehouse = databaseWarehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(databaseScope.IsWarehouseWithId)).FirstOrDefault<global::wapro2sklep.model.magazyny_kolejnosc>();
                                                 if (erpDatabase != databaseScope.dbName)
                                                 {
                                                     if (matchingWarehouse != null)
@@ -907,10 +907,10 @@ namespace wapro2sklep.Formatki.Sklep
                                             global::System.Collections.Generic.List<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar> databaseCheckItems = new global::System.Collections.Generic.List<global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar>();
                                             foreach (global::bralaVik.web.dok_line stockLine in stockLines)
                                             {
-                                                global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.eqf.epy.load.uProdukty.SklepSymbolProduktu, stockLine.Symbol, databaseScope.magId, databaseConnection, null, false);
-                                                if (productId == 0 && orderItem.eqf.dane.SzukajPoEAN)
+                                                global::System.Int32 productId = global::erp_api.wapro.sys.znajdzTowar(orderItem.fetchScope.loadScope.load.uProdukty.SklepSymbolProduktu, stockLine.Symbol, databaseScope.magId, databaseConnection, null, false);
+                                                if (productId == 0 && orderItem.fetchScope.dane.SzukajPoEAN)
                                                 {
-                                                    productId = global::erp_api.wapro.sys.znajdzTowarEAN(stockLine.EAN, orderItem.eqf.epy.load.uProdukty.SubMagazyn, databaseConnection, null);
+                                                    productId = global::erp_api.wapro.sys.znajdzTowarEAN(stockLine.EAN, orderItem.fetchScope.loadScope.load.uProdukty.SubMagazyn, databaseConnection, null);
                                                 }
                                                 if (productId > 0)
                                                 {
@@ -930,7 +930,7 @@ namespace wapro2sklep.Formatki.Sklep
                                                     break;
                                                 }
                                             }
-                                            if (global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.eqf.epy.load.uProdukty.ReservationType, false, false, 0, string.Empty, databaseScope.magId, databaseCheckItems, databaseConnection, null, null).Complete)
+                                            if (global::lormeVan.Set.Zamowienia.WFMAG.KompletacjaZamowienia(0, orderItem.fetchScope.loadScope.load.uProdukty.ReservationType, false, false, 0, string.Empty, databaseScope.magId, databaseCheckItems, databaseConnection, null, null).Complete)
                                             {
                                                 foreach (global::lormeVan.Set.Zamowienia.WFMAG.CheckTowar availableItem in databaseCheckItems)
                                                 {
@@ -957,7 +957,7 @@ namespace wapro2sklep.Formatki.Sklep
                                 }
                                 catch (global::System.Exception ex)
                                 {
-                                    orderItem.eqf.epy.load.evLog.WriteEntry(string.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1594342422 ^ 1594019504), orderItem.zamowienie.Id, ex.Message), global::System.Diagnostics.EventLogEntryType.Error);
+                                    orderItem.fetchScope.loadScope.load.evLog.WriteEntry(string.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1594342422 ^ 1594019504), orderItem.zamowienie.Id, ex.Message), global::System.Diagnostics.EventLogEntryType.Error);
                                 }
                             }
                             // KluczObcy links the order to an ERP document. A saved row counts as
@@ -974,9 +974,9 @@ namespace wapro2sklep.Formatki.Sklep
                             else if (savedOrder != null && savedOrder.lz_Zamowienie.GetValueOrDefault() == -1)
                             {
                                 item = savedOrder;
-                                if (!orderItem.eqf.epy.load.ZamUpdate)
+                                if (!orderItem.fetchScope.loadScope.load.ZamUpdate)
                                 {
-                                    orderItem.eqf.epy.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1737121490 ^ -1737436570), orderItem.zamowienie.Id, savedOrder.lz_Number2sklep), global::System.Diagnostics.EventLogEntryType.Error);
+                                    orderItem.fetchScope.loadScope.load.evLog.WriteEntry(global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1737121490 ^ -1737436570), orderItem.zamowienie.Id, savedOrder.lz_Number2sklep), global::System.Diagnostics.EventLogEntryType.Error);
                                     continue;
                                 }
                             }
@@ -984,15 +984,15 @@ namespace wapro2sklep.Formatki.Sklep
                             // A processing row of type 0 means this order is already being
                             // handled. Such an order is reported as a permanent error and removed,
                             // not returned twice.
-                            global::wapro2sklep.model.Document_Processing document_Processing = processingSet.Where(processing => processing.proc_SklepId == (global::System.Int32?)orderItem.eqf.epy.load.IdUstawienia && processing.proc_NumberId == orderItem.zamowienie.Id && processing.proc_TypeId == 0).FirstOrDefault<global::wapro2sklep.model.Document_Processing>();
-                            if (orderItem.eqf.epy.load.uProdukty.WlaczMapowanieStatusow)
+                            global::wapro2sklep.model.Document_Processing document_Processing = processingSet.Where(processing => processing.proc_SklepId == (global::System.Int32?)orderItem.fetchScope.loadScope.load.IdUstawienia && processing.proc_NumberId == orderItem.zamowienie.Id && processing.proc_TypeId == 0).FirstOrDefault<global::wapro2sklep.model.Document_Processing>();
+                            if (orderItem.fetchScope.loadScope.load.uProdukty.WlaczMapowanieStatusow)
                             {
-                                global::wapro2sklep.model.status_mapa status_mapa = statusMaps.Where(new global::System.Func<global::wapro2sklep.model.status_mapa, global::System.Boolean>(orderItem.eqi)).FirstOrDefault<global::wapro2sklep.model.status_mapa>();
+                                global::wapro2sklep.model.status_mapa status_mapa = statusMaps.Where(new global::System.Func<global::wapro2sklep.model.status_mapa, global::System.Boolean>(orderItem.IsErpStatusMapOfOrder)).FirstOrDefault<global::wapro2sklep.model.status_mapa>();
                                 if (status_mapa != null)
                                 {
                                     orderItem.zamowienie.StatusERP = status_mapa.status_program.statpro_Symbol;
                                 }
-                                global::wapro2sklep.model.status_mapa secondStatusMap = statusMaps.Where(new global::System.Func<global::wapro2sklep.model.status_mapa, global::System.Boolean>(orderItem.eqj)).FirstOrDefault<global::wapro2sklep.model.status_mapa>();
+                                global::wapro2sklep.model.status_mapa secondStatusMap = statusMaps.Where(new global::System.Func<global::wapro2sklep.model.status_mapa, global::System.Boolean>(orderItem.IsCompletionStatusMapOfOrder)).FirstOrDefault<global::wapro2sklep.model.status_mapa>();
                                 if (secondStatusMap != null)
                                 {
                                     orderItem.zamowienie.StatusERP2 = secondStatusMap.status_program.statpro_Symbol;
@@ -1002,10 +1002,10 @@ namespace wapro2sklep.Formatki.Sklep
                             global::System.Data.Entity.DbSet<wapro2sklep.model.statusy> orderStatusSet = emow2s.statusy;
                             // Single would throw if one shop status id mapped to several rows. The
                             // count check only protects against zero rows.
-                            if (orderStatusSet.Where(status => status.st_Sklep == (global::System.Int32?)orderItem.eqf.epy.load.IdUstawienia && status.st_SklepId == orderItem.zamowienie.Status).Count<wapro2sklep.model.statusy>() > 0)
+                            if (orderStatusSet.Where(status => status.st_Sklep == (global::System.Int32?)orderItem.fetchScope.loadScope.load.IdUstawienia && status.st_SklepId == orderItem.zamowienie.Status).Count<wapro2sklep.model.statusy>() > 0)
                             {
                                 global::System.Data.Entity.DbSet<wapro2sklep.model.statusy> statusNameSet = emow2s.statusy;
-                                statusName = statusNameSet.Where(status => status.st_Sklep == (global::System.Int32?)orderItem.eqf.epy.load.IdUstawienia && status.st_SklepId == orderItem.zamowienie.Status).Single().st_Nazwa;
+                                statusName = statusNameSet.Where(status => status.st_Sklep == (global::System.Int32?)orderItem.fetchScope.loadScope.load.IdUstawienia && status.st_SklepId == orderItem.zamowienie.Status).Single().st_Nazwa;
                             }
                             try
                             {
@@ -1015,21 +1015,21 @@ namespace wapro2sklep.Formatki.Sklep
                                     {
                                         if (global::System.String.IsNullOrEmpty(Form1.StateBSW))
                                         {
-                                            Form1.SetQueue(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1679784591 ^ 1679776245), ordersLogMsg, orderItem.eqf.epy.load.IdUstawienia, global::System.String.Empty);
+                                            Form1.SetQueue(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1679784591 ^ 1679776245), ordersLogMsg, orderItem.fetchScope.loadScope.load.IdUstawienia, global::System.String.Empty);
                                         }
                                         else
                                         {
-                                            Form1.SetQueue(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-1602179332 - 1358229734) ^ 1334425528), ordersLogMsg, orderItem.eqf.epy.load.IdUstawienia, Form1.StateBSW);
+                                            Form1.SetQueue(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-1602179332 - 1358229734) ^ 1334425528), ordersLogMsg, orderItem.fetchScope.loadScope.load.IdUstawienia, Form1.StateBSW);
                                         }
                                     }
                                     message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1787936045 ^ 1788137177), orderItem.zamowienie.Id, orderItem.zamowienie.Numer);
-                                    orderItem.eqf.epy.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Error);
+                                    orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Error);
                                     permanentErrors.Add(new global::wapro2sklep.model.permanent_error
                                     {
                                         pe_Date = global::System.DateTime.Now,
                                         pe_Document = orderItem.zamowienie.Id.ToString(),
                                         pe_Repeat = 1,
-                                        pe_Sklep = orderItem.eqf.epy.load.IdUstawienia,
+                                        pe_Sklep = orderItem.fetchScope.loadScope.load.IdUstawienia,
                                         pe_Type = wapro2sklep.model.TypeError.Orders,
                                         pe_Msg = message
                                     });
@@ -1037,17 +1037,17 @@ namespace wapro2sklep.Formatki.Sklep
                                 }
                                 else
                                 {
-                                    if (item != null && orderItem.eqf.epy.load.uProdukty.AktualizujZamowieniaTylkoZeStatusem)
+                                    if (item != null && orderItem.fetchScope.loadScope.load.uProdukty.AktualizujZamowieniaTylkoZeStatusem)
                                     {
                                         // The update-only-with-status rule applies only to orders
                                         // already imported and only when the list has an entry
                                         // passing the filter. An order whose current status is not
                                         // on the list is removed.
-                                        if (updateOnlyStatuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.pl.elc.eoo)).Count() > 0 && !updateOnlyStatuses.Contains(orderItem.zamowienie.Status))
+                                        if (updateOnlyStatuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(s_zam.LoadFilters.Instance.IsSpecificUpdateOnlyStatus)).Count() > 0 && !updateOnlyStatuses.Contains(orderItem.zamowienie.Status))
                                         {
                                             if (queueEnabled && global::System.String.IsNullOrEmpty(Form1.StateBSW))
                                             {
-                                                Form1.ConfirmQueue(ordersLogMsg, 1, orderItem.eqf.epy.load.IdUstawienia);
+                                                Form1.ConfirmQueue(ordersLogMsg, 1, orderItem.fetchScope.loadScope.load.IdUstawienia);
                                             }
                                             message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-784846033 ^ -725006561 ^ 99876958), new global::System.Object[]
                                             {
@@ -1056,16 +1056,16 @@ namespace wapro2sklep.Formatki.Sklep
                                                 statusName,
                                                 allowedStatusNames
                                             });
-                                            if (orderItem.eqf.epy.load.evLog != null)
+                                            if (orderItem.fetchScope.loadScope.load.evLog != null)
                                             {
-                                                orderItem.eqf.epy.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Information);
+                                                orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Information);
                                             }
                                             permanentErrors.Add(new global::wapro2sklep.model.permanent_error
                                             {
                                                 pe_Date = global::System.DateTime.Now,
                                                 pe_Document = orderItem.zamowienie.Id.ToString(),
                                                 pe_Repeat = 1,
-                                                pe_Sklep = orderItem.eqf.epy.load.IdUstawienia,
+                                                pe_Sklep = orderItem.fetchScope.loadScope.load.IdUstawienia,
                                                 pe_Type = wapro2sklep.model.TypeError.Orders,
                                                 pe_Msg = message
                                             });
@@ -1079,19 +1079,19 @@ namespace wapro2sklep.Formatki.Sklep
                                     {
                                         if (queueEnabled && global::System.String.IsNullOrEmpty(Form1.StateBSW))
                                         {
-                                            Form1.ConfirmQueue(ordersLogMsg, 1, orderItem.eqf.epy.load.IdUstawienia);
+                                            Form1.ConfirmQueue(ordersLogMsg, 1, orderItem.fetchScope.loadScope.load.IdUstawienia);
                                         }
                                         message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1606687052 ^ -1606511668), orderItem.zamowienie.Id, statusName);
-                                        if (orderItem.eqf.epy.load.evLog != null)
+                                        if (orderItem.fetchScope.loadScope.load.evLog != null)
                                         {
-                                            orderItem.eqf.epy.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Error);
+                                            orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::System.Diagnostics.EventLogEntryType.Error);
                                         }
                                         permanentErrors.Add(new global::wapro2sklep.model.permanent_error
                                         {
                                             pe_Date = global::System.DateTime.Now,
                                             pe_Document = orderItem.zamowienie.Id.ToString(),
                                             pe_Repeat = 1,
-                                            pe_Sklep = orderItem.eqf.epy.load.IdUstawienia,
+                                            pe_Sklep = orderItem.fetchScope.loadScope.load.IdUstawienia,
                                             pe_Type = wapro2sklep.model.TypeError.Orders,
                                             pe_Msg = message
                                         });
@@ -1104,11 +1104,11 @@ namespace wapro2sklep.Formatki.Sklep
                                     // The non-short-circuit | gives the same result as ||. Forced,
                                     // package-only, payment-only or single-order runs always mark
                                     // the data as changed.
-                                    if ((orderItem.eqf.epy.load.ForceUpdate || orderItem.eqf.epy.load.UpdateOrderOnlyPackage || orderItem.eqf.epy.load.UpdateOrderOnlyPayment) | oneOrderMode)
+                                    if ((orderItem.fetchScope.loadScope.load.ForceUpdate || orderItem.fetchScope.loadScope.load.UpdateOrderOnlyPackage || orderItem.fetchScope.loadScope.load.UpdateOrderOnlyPayment) | oneOrderMode)
                                     {
                                         changeData = true;
                                     }
-                                    else if (orderItem.eqf.epy.load.UpdateOrderOnlyStatus)
+                                    else if (orderItem.fetchScope.loadScope.load.UpdateOrderOnlyStatus)
                                     {
                                         if (item != null && item.lz_Status != orderItem.zamowienie.Status)
                                         {
@@ -1120,7 +1120,7 @@ namespace wapro2sklep.Formatki.Sklep
                                             else
                                             {
                                                 message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1283095849 << 2 ^ -837583588), orderItem.zamowienie.Id, orderItem.zamowienie.Numer);
-                                                orderItem.eqf.epy.load.evLog.WriteEntry(message, global::bralaVik.Helpers.New.EventType.BussinesIssue);
+                                                orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::bralaVik.Helpers.New.EventType.BussinesIssue);
                                                 removedOrders.Add(orderItem.zamowienie);
                                                 continue;
                                             }
@@ -1128,14 +1128,14 @@ namespace wapro2sklep.Formatki.Sklep
                                         else if (item != null)
                                         {
                                             message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1337034685 ^ -1337258351), orderItem.zamowienie.Id, orderItem.zamowienie.Numer);
-                                            orderItem.eqf.epy.load.evLog.WriteEntry(message, global::bralaVik.Helpers.New.EventType.BussinesIssue);
+                                            orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::bralaVik.Helpers.New.EventType.BussinesIssue);
                                             removedOrders.Add(orderItem.zamowienie);
                                             continue;
                                         }
                                         else
                                         {
                                             message = global::System.String.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(635845058 << 3 ^ 791984462), orderItem.zamowienie.Id, orderItem.zamowienie.Numer);
-                                            orderItem.eqf.epy.load.evLog.WriteEntry(message, global::bralaVik.Helpers.New.EventType.BussinesIssue);
+                                            orderItem.fetchScope.loadScope.load.evLog.WriteEntry(message, global::bralaVik.Helpers.New.EventType.BussinesIssue);
                                             removedOrders.Add(orderItem.zamowienie);
                                             continue;
                                         }
@@ -1146,7 +1146,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         {
                                             // A status change into a removal status is marked as a
                                             // data change, not a status change.
-                                            if (removeStatuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(orderItem.eqk)).Count<global::System.Int32>() == 1)
+                                            if (removeStatuses.Where(new global::System.Func<global::System.Int32, global::System.Boolean>(orderItem.IsOrderStatus)).Count<global::System.Int32>() == 1)
                                             {
                                                 changeStatus = false;
                                                 changeData = true;
@@ -1203,7 +1203,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     // fixed label is used when neither is set.
                                     if (!global::System.String.IsNullOrEmpty(orderItem.zamowienie.Dok_Magazyn) && orderItem.zamowienie.Dok_Magazyn != SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1967698055 ^ -1967694671))
                                     {
-                                        global::wapro2sklep.model.magazyny_kolejnosc orderWarehouse = warehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(orderItem.eql)).FirstOrDefault<global::wapro2sklep.model.magazyny_kolejnosc>();
+                                        global::wapro2sklep.model.magazyny_kolejnosc orderWarehouse = warehouses.Where(new global::System.Func<global::wapro2sklep.model.magazyny_kolejnosc, global::System.Boolean>(orderItem.IsOrderWarehouse)).FirstOrDefault<global::wapro2sklep.model.magazyny_kolejnosc>();
                                         if (orderWarehouse != null)
                                         {
                                             orderView.Magazyn = orderWarehouse.mag_NazwaMagazynu;
@@ -1279,7 +1279,7 @@ namespace wapro2sklep.Formatki.Sklep
                                         proc_Date = global::System.DateTime.Now,
                                         proc_NumberId = orderItem.zamowienie.Id,
                                         proc_Number = orderItem.zamowienie.Numer,
-                                        proc_SklepId = orderItem.eqf.epy.load.IdUstawienia,
+                                        proc_SklepId = orderItem.fetchScope.loadScope.load.IdUstawienia,
                                         proc_TypeId = 0
                                     });
                                     emow2s.SaveChanges();
@@ -1310,15 +1310,15 @@ namespace wapro2sklep.Formatki.Sklep
                     else if (!global::System.String.IsNullOrEmpty(zamowienia.ErrMsg))
                     {
                         loadReturnParameters.errMsg = zamowienia.ErrMsg;
-                        if (orderScope.epy.load.evLog != null)
+                        if (orderScope.loadScope.load.evLog != null)
                         {
-                            orderScope.epy.load.evLog.WriteEntry(loadReturnParameters.errMsg, global::System.Diagnostics.EventLogEntryType.Error);
+                            orderScope.loadScope.load.evLog.WriteEntry(loadReturnParameters.errMsg, global::System.Diagnostics.EventLogEntryType.Error);
                         }
                     }
                     global::System.Data.Entity.DbSet<wapro2sklep.model.Document_Processing> processedSet = emow2s.Document_Processings;
                     // Counts every order of this shop still marked as processing, including ones
                     // from earlier runs.
-                    IloscPrzetwarzanychZamowien = processedSet.Where(processing => processing.proc_SklepId == (global::System.Int32?)orderScope.epy.load.IdUstawienia && processing.proc_TypeId == 0).ToList<wapro2sklep.model.Document_Processing>().Count;
+                    IloscPrzetwarzanychZamowien = processedSet.Where(processing => processing.proc_SklepId == (global::System.Int32?)orderScope.loadScope.load.IdUstawienia && processing.proc_TypeId == 0).ToList<wapro2sklep.model.Document_Processing>().Count;
                 }
             }
             catch (global::System.Exception ex3)

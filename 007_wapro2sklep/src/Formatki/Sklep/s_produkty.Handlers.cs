@@ -327,23 +327,23 @@ namespace wapro2sklep.Formatki.Sklep
                 GridViewRowInfo r = dgProdukty.SelectedRows.Cast<GridViewRowInfo>().FirstOrDefault();
                 if (r != null)
                 {
-                    lt oo = new lt();
+                    EditedProductScope oo = new EditedProductScope();
                     oo._id = 0;
                     int.TryParse(r.Cells["id_produktu_wap"].Value.ToString(), out oo._id);
                     string symbol = r.Cells["Symbol"].Value.ToString();
-                    string bb = ds.Products.Where(oo.dxq).FirstOrDefault().Opis;
+                    string bb = ds.Products.Where(oo.IsEditedProduct).FirstOrDefault().Opis;
                     // A product with an empty description opens no editor; the user gets a warning
                     // instead.
                     if (!string.IsNullOrWhiteSpace(bb))
                     {
-                        lu r1 = new lu();
+                        DescriptionEditorScope r1 = new DescriptionEditorScope();
                         r1.fPar = new w_opis(ConnStr);
                         r1.fPar.Produkt = oo._id;
                         r1.fPar.opis = bb;
                         r1.fPar.ShowDialog();
                         // After the dialog closes, the edited description is copied back into the
                         // matching products in the data source.
-                        ds.Products.Where(oo.dxr).ToList().ForEach(r1.dxs);
+                        ds.Products.Where(oo.IsProductToUpdate).ToList().ForEach(r1.CopyEditedDescription);
                     }
                     else
                     {

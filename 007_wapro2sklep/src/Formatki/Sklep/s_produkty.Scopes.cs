@@ -41,20 +41,20 @@ namespace wapro2sklep.Formatki.Sklep
         }
 
         // The product whose description is edited (UruchomHTMLEditorMenuItem_Click).
-        public sealed class lt
+        public sealed class EditedProductScope
         {
             public int _id;
 
-            internal bool dxq(Produkty p) { return p.Id == _id; }
-            internal bool dxr(Produkty p) { return p.Id == _id; }
+            internal bool IsEditedProduct(Produkty p) { return p.Id == _id; }
+            internal bool IsProductToUpdate(Produkty p) { return p.Id == _id; }
         }
 
         // The description editor; its text goes back into the products.
-        public sealed class lu
+        public sealed class DescriptionEditorScope
         {
             public w_opis fPar;
 
-            internal void dxs(Produkty p) { p.Opis = fPar.opis; }
+            internal void CopyEditedDescription(Produkty p) { p.Opis = fPar.opis; }
         }
     }
 }

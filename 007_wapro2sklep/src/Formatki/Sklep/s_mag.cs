@@ -173,7 +173,7 @@ namespace wapro2sklep.Formatki.Sklep
           // The stored rows are listed before joining with the in-memory list, so the join runs on
           // the client. Only rows whose stored name differs from the current warehouse name are
           // kept.
-          List<magazyny_kolejnosc> zmienione = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)).ToList<magazyny_kolejnosc>().Join((IEnumerable<s_mag.Magazyny>) this.lMagazyny, (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, int>) (t => t.mag_Id), (Func<magazyny_kolejnosc, s_mag.Magazyny, ac<magazyny_kolejnosc, s_mag.Magazyny>>) ((s, t) => new ac<magazyny_kolejnosc, s_mag.Magazyny>(s, t))).Where<ac<magazyny_kolejnosc, s_mag.Magazyny>>((Func<ac<magazyny_kolejnosc, s_mag.Magazyny>, bool>) (a => a.db.mag_NazwaMagazynu != a.erp.mag_Nazwa)).Select<ac<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>((Func<ac<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>) (a => new magazyny_kolejnosc()
+          List<magazyny_kolejnosc> zmienione = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)).ToList<magazyny_kolejnosc>().Join((IEnumerable<s_mag.Magazyny>) this.lMagazyny, (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, int>) (t => t.mag_Id), (Func<magazyny_kolejnosc, s_mag.Magazyny, StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>) ((s, t) => new StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>(s, t))).Where<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, bool>) (a => a.db.mag_NazwaMagazynu != a.erp.mag_Nazwa)).Select<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>) (a => new magazyny_kolejnosc()
           {
             mag_Eskport = a.db.mag_Eskport,
             mag_MagazynId = a.db.mag_MagazynId,
@@ -215,7 +215,7 @@ namespace wapro2sklep.Formatki.Sklep
     {
       // Stored rows for this shop whose warehouse id is no longer in lMagazyny. GroupJoin gives
       // null for erp when nothing matches.
-      List<magazyny_kolejnosc> list = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)).ToList<magazyny_kolejnosc>().GroupJoin((IEnumerable<s_mag.Magazyny>) this.lMagazyny, (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, int>) (t => t.mag_Id), (Func<magazyny_kolejnosc, IEnumerable<s_mag.Magazyny>, ac<magazyny_kolejnosc, s_mag.Magazyny>>) ((s, t) => new ac<magazyny_kolejnosc, s_mag.Magazyny>(s, t.FirstOrDefault<s_mag.Magazyny>()))).Where<ac<magazyny_kolejnosc, s_mag.Magazyny>>((Func<ac<magazyny_kolejnosc, s_mag.Magazyny>, bool>) (a => a.erp == null)).Select<ac<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>((Func<ac<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>) (a => a.db)).ToList<magazyny_kolejnosc>();
+      List<magazyny_kolejnosc> list = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)).ToList<magazyny_kolejnosc>().GroupJoin((IEnumerable<s_mag.Magazyny>) this.lMagazyny, (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, int>) (t => t.mag_Id), (Func<magazyny_kolejnosc, IEnumerable<s_mag.Magazyny>, StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>) ((s, t) => new StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>(s, t.FirstOrDefault<s_mag.Magazyny>()))).Where<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, bool>) (a => a.erp == null)).Select<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>) (a => a.db)).ToList<magazyny_kolejnosc>();
       if (list.Count <= 0)
         return;
       emow2s.BulkDelete<magazyny_kolejnosc>((IEnumerable<magazyny_kolejnosc>) list);
@@ -226,7 +226,7 @@ namespace wapro2sklep.Formatki.Sklep
       List<s_mag.Magazyny> lMagazyny = this.lMagazyny;
       // Warehouses with no stored row for this shop, each turned into a new row with default
       // settings.
-      return lMagazyny.GroupJoin((IEnumerable<magazyny_kolejnosc>) emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)), (Func<s_mag.Magazyny, int>) (s => s.mag_Id), (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, IEnumerable<magazyny_kolejnosc>, ad<s_mag.Magazyny, magazyny_kolejnosc>>) ((s, t) => new ad<s_mag.Magazyny, magazyny_kolejnosc>(s, t.FirstOrDefault<magazyny_kolejnosc>()))).Where<ad<s_mag.Magazyny, magazyny_kolejnosc>>((Func<ad<s_mag.Magazyny, magazyny_kolejnosc>, bool>) (a => a.db == null)).Select<ad<s_mag.Magazyny, magazyny_kolejnosc>, magazyny_kolejnosc>(new Func<ad<s_mag.Magazyny, magazyny_kolejnosc>, magazyny_kolejnosc>(this.NowyMagazynKolejnosc));
+      return lMagazyny.GroupJoin((IEnumerable<magazyny_kolejnosc>) emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)), (Func<s_mag.Magazyny, int>) (s => s.mag_Id), (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, IEnumerable<magazyny_kolejnosc>, ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc>>) ((s, t) => new ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc>(s, t.FirstOrDefault<magazyny_kolejnosc>()))).Where<ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc>>((Func<ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc>, bool>) (a => a.db == null)).Select<ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc>, magazyny_kolejnosc>(new Func<ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc>, magazyny_kolejnosc>(this.NowyMagazynKolejnosc));
     }
 
     /// <summary>
@@ -537,7 +537,7 @@ namespace wapro2sklep.Formatki.Sklep
     }
 
     private magazyny_kolejnosc NowyMagazynKolejnosc(
-      ad<s_mag.Magazyny, magazyny_kolejnosc> a)
+      ErpAndStoredWarehouse<s_mag.Magazyny, magazyny_kolejnosc> a)
     {
       // New rows take their export flag from the current Stan list and accept orders by default.
       // The order is 0 and the name is cut to 255 characters.

@@ -106,7 +106,7 @@ namespace wapro2sklep.Formatki.Wapro
         {
             // Sums IlososcProduktow per ID_ARTYKULU1. For example, rows of one main product with 2
             // and 3 give 5. Rows with zero or negative quantity are ignored.
-            var listaDzieci = lProdukty.Where(c => c.IlososcProduktow > 0).GroupBy(c => c.ID_ARTYKULU1).Select(c => new bi<string, decimal?>(c.Key.ToString(), (decimal?)c.Sum(p => p.IlososcProduktow))).ToList();
+            var listaDzieci = lProdukty.Where(c => c.IlososcProduktow > 0).GroupBy(c => c.ID_ARTYKULU1).Select(c => new ProductStockTotal<string, decimal?>(c.Key.ToString(), (decimal?)c.Sum(p => p.IlososcProduktow))).ToList();
             int i = 0;
             int ile = listaDzieci.Count;
             try

@@ -139,7 +139,7 @@ namespace wapro2sklep.Formatki.Wapro {
 		/// warehouse collapse into a single stock record for the current settings. A null Stan is
 		/// skipped by Sum; if all are null the total is null.
 		/// </summary>
-		private model.stany ToStany(System.Linq.IGrouping<ax<int, string>, ExportWarehouse> y) {
+		private model.stany ToStany(System.Linq.IGrouping<StockGroupKey<int, string>, ExportWarehouse> y) {
 			return new model.stany()
 			{
 				st_Sklep = this.IdUstawienia,
@@ -153,7 +153,7 @@ namespace wapro2sklep.Formatki.Wapro {
 		/// Updates only the first product in lProdukty whose IdTowar matches; duplicates keep their
 		/// old stock. An unknown product id is ignored without error.
 		/// </summary>
-		private void UpdateStan( bi<string, decimal?> p) {
+		private void UpdateStan( ProductStockTotal<string, decimal?> p) {
 			ProductViewModel produkt = this.lProdukty.Where(x => x.IdTowar == p.IdTowaru).FirstOrDefault();
 			if (produkt != null)
 			{

@@ -3,12 +3,12 @@ namespace wapro2sklep.Formatki.Wapro
     /// <summary>
     /// Grouping key of w_produkty's stock rows: product id and warehouse, as ToStany reads it.
     /// </summary>
-    internal sealed class ax<TId, TMagazyn>
+    internal sealed class StockGroupKey<TId, TMagazyn>
     {
         public readonly TId Id;
         public readonly TMagazyn Magazyn;
 
-        public ax(TId id, TMagazyn magazyn)
+        public StockGroupKey(TId id, TMagazyn magazyn)
         {
             Id = id;
             Magazyn = magazyn;
@@ -17,7 +17,7 @@ namespace wapro2sklep.Formatki.Wapro
         // Compared by value, as a grouping key must be.
         public override bool Equals(object obj)
         {
-            var other = obj as ax<TId, TMagazyn>;
+            var other = obj as StockGroupKey<TId, TMagazyn>;
             return other != null && Equals(Id, other.Id) && Equals(Magazyn, other.Magazyn);
         }
 
@@ -30,12 +30,12 @@ namespace wapro2sklep.Formatki.Wapro
     /// <summary>
     /// A product's id with its summed stock, as UpdateStan reads it.
     /// </summary>
-    internal sealed class bi<TId, TStan>
+    internal sealed class ProductStockTotal<TId, TStan>
     {
         public readonly TId IdTowaru;
         public readonly TStan Stan;
 
-        public bi(TId idTowaru, TStan stan)
+        public ProductStockTotal(TId idTowaru, TStan stan)
         {
             IdTowaru = idTowaru;
             Stan = stan;

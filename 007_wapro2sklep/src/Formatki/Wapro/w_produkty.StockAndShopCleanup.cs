@@ -240,7 +240,7 @@ namespace wapro2sklep.Formatki.Wapro
                                     // Quantities for the same product and warehouse are summed across
                                     // databases. For example, 3 in one database plus 2 in another
                                     // gives st_Stan = 5.
-                                    var t1 = lStany.GroupBy(p => new ax<int, string>(p.Id, p.Magazyn.ToString())).Select(ToStany).ToList();
+                                    var t1 = lStany.GroupBy(p => new StockGroupKey<int, string>(p.Id, p.Magazyn.ToString())).Select(ToStany).ToList();
                                     if (t1.Count > 0)
                                     {
                                         ctx.BulkMerge(t1, p => p.BatchSize = 5000);

@@ -10,7 +10,7 @@ public partial class w_produkty : RadForm
 {
 	private const string SymbolColumnName = "SYMBOL_COLUMN";
 
-	private sealed partial class ho
+	private sealed partial class ClickedRowScope
 	{
 		internal bool MatchesClickedRow(ProductViewModel product)
 		{

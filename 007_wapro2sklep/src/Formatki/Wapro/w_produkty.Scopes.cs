@@ -15,7 +15,7 @@ namespace wapro2sklep.Formatki.Wapro;
 
 public partial class w_produkty : RadForm
 {
-    private sealed partial class gt
+    private sealed partial class ParentProductScope
     {
         public ProductViewModel dr;
 
@@ -29,7 +29,7 @@ public partial class w_produkty : RadForm
     {
         public int _Id;
 
-        public gt parentScope;
+        public ParentProductScope parentScope;
     }
 
     private sealed class JestSymbolScope
@@ -588,7 +588,7 @@ public partial class w_produkty : RadForm
         public int _wirtualny;
     }
 
-    private sealed partial class ho
+    private sealed partial class ClickedRowScope
     {
         public GridViewCellEventArgs e;
 

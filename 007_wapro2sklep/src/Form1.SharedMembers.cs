@@ -122,11 +122,11 @@ namespace wapro2sklep
         /// Matches a stored menu entry against the top-level menu item whose name hashes to SK
         /// (MakeMenu).
         /// </summary>
-        private sealed class cc
+        private sealed class TopMenuItemScope
         {
             public string SK;
 
-            public bool zb(ViewModelAppMenuCheck entry)
+            public bool IsStoredEntryOfItem(ViewModelAppMenuCheck entry)
             {
                 return entry.Id == SK;
             }
@@ -136,11 +136,11 @@ namespace wapro2sklep
         /// Matches a stored menu entry against the drop-down item whose name hashes to SK2
         /// (MakeMenu).
         /// </summary>
-        private sealed class cd
+        private sealed class DropDownItemScope
         {
             public string SK2;
 
-            public bool zc(ViewModelAppMenuCheck entry)
+            public bool IsStoredEntryOfDropDownItem(ViewModelAppMenuCheck entry)
             {
                 return entry.Id == SK2;
             }

@@ -340,13 +340,13 @@ namespace wapro2sklep
           {
             if (!((IEnumerable<string>) strArray).Contains<string>(toolStripItem1.Name))
             {
-              Form1.cc ccVar = new Form1.cc();
-              ccVar.SK = ixraLio.objekty.AB.plik.HashString(toolStripItem1.Name);
-              ViewModelAppMenuCheck appMenuCheck = list1.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(ccVar.zb)).FirstOrDefault<ViewModelAppMenuCheck>();
+              Form1.TopMenuItemScope menuItemScope = new Form1.TopMenuItemScope();
+              menuItemScope.SK = ixraLio.objekty.AB.plik.HashString(toolStripItem1.Name);
+              ViewModelAppMenuCheck appMenuCheck = list1.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(menuItemScope.IsStoredEntryOfItem)).FirstOrDefault<ViewModelAppMenuCheck>();
               if (appMenuCheck == null)
                 appMenuList.Add(new AppMenu()
                 {
-                  Id = ccVar.SK,
+                  Id = menuItemScope.SK,
                   Name = toolStripItem1.Text,
                   Parent = SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(16809506 ^ 16805354),
                   IsNewMenu = false
@@ -359,15 +359,15 @@ namespace wapro2sklep
               }
               foreach (ToolStripItem dropDownItem in ((ToolStripMenuItem) toolStripItem1).DropDownItems)
               {
-                Form1.cd cdVar = new Form1.cd();
-                cdVar.SK2 = ixraLio.objekty.AB.plik.HashString(dropDownItem.Name);
-                ViewModelAppMenuCheck appMenuCheck1 = list1.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(cdVar.zc)).FirstOrDefault<ViewModelAppMenuCheck>();
+                Form1.DropDownItemScope dropDownItemScope = new Form1.DropDownItemScope();
+                dropDownItemScope.SK2 = ixraLio.objekty.AB.plik.HashString(dropDownItem.Name);
+                ViewModelAppMenuCheck appMenuCheck1 = list1.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(dropDownItemScope.IsStoredEntryOfDropDownItem)).FirstOrDefault<ViewModelAppMenuCheck>();
                 if (appMenuCheck1 == null)
                   appMenuList.Add(new AppMenu()
                   {
-                    Id = cdVar.SK2,
+                    Id = dropDownItemScope.SK2,
                     Name = dropDownItem.Text,
-                    Parent = ccVar.SK,
+                    Parent = menuItemScope.SK,
                     IsNewMenu = false
                   });
                 else

@@ -50,7 +50,7 @@ namespace allegro_api.Formatki.Allegro
         private void a_kategorie_Load(object sender, EventArgs e)
         {
             // The ERP's categories; their first column is the category's id. The category tree's
-            // query (AllegroGrupyTree) is empty in the first commit, so the tree is read by the
+            // query (AllegroGrupyTree) is empty in QueryCatalog, so the tree is read by the
             // assortment groups' query (AllegroGrupy).
             lormeVan.Get.Query.IQuery zapytania = new ErpQueries.QueryCatalog();
             string zapytanie = this.KatTree ? zapytania.AllegroGrupyTree() : string.Empty;

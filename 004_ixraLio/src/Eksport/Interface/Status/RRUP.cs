@@ -121,18 +121,18 @@ namespace ixraLio.Eksport.Interface.Status
                 ixraLio.Eksport.Shops.Definitions.Baselinker.Input.GetOrders getOrders = new ixraLio.Eksport.Shops.Definitions.Baselinker.Input.GetOrders();
                 getOrders.order_id = id;
                 ixraLio.Eksport.Shops.RRUP rRUP = new ixraLio.Eksport.Shops.RRUP();
-                ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders getOrders2 = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "getOrders", getOrders);
+                ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders ordersAnswer = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "getOrders", getOrders);
                 // Only the first order returned for this id is used. The later steps assume the
                 // service found the order and listed its products.
-                List<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct> source = getOrders2.orders.FirstOrDefault().products.ToList();
+                List<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct> orderProducts = ordersAnswer.orders.FirstOrDefault().products.ToList();
                 // Skipped lines and delivery-cost lines never become order products. The delivery
                 // symbol is compared with spaces removed and in lower case, so "Koszty Dostawy"
                 // also matches.
-                List<Linia> list = Lines.Where((Linia a) => !a.Pomin && a.Symbol.Replace(" ", string.Empty).Trim().ToLower() != "kosztydostawy" && !a.IsDelivery).ToList();
+                List<Linia> erpLines = Lines.Where((Linia a) => !a.Pomin && a.Symbol.Replace(" ", string.Empty).Trim().ToLower() != "kosztydostawy" && !a.IsDelivery).ToList();
                 // The match needs both the SKU and the product id as text to be equal. A line
                 // whose product id in the order differs from the ERP Produkt value is treated as
                 // new and added again.
-                var removeLines = source.Join(list, (ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct s) => new
+                var removeLines = orderProducts.Join(erpLines, (ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct s) => new
                 {
                     sku = s.sku,
                     id = s.product_id
@@ -150,12 +150,12 @@ namespace ixraLio.Eksport.Interface.Status
                 {
                     foreach (var item in removeLines)
                     {
-                        list.Remove(item);
+                        erpLines.Remove(item);
                     }
                 }
                 // Order rows whose SKU equals a skipped kit line get overwritten. Each such row
                 // takes the next remaining ERP line in list order, not a line tied to that kit.
-                var list2 = (from s in source.Join(Lines.Where(a => a.Pomin && a.CzyKomplet), (ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct s) => s.sku, (Linia t) => t.Symbol, delegate (ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct s, Linia t)
+                var kitRows = (from s in orderProducts.Join(Lines.Where(a => a.Pomin && a.CzyKomplet), (ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct s) => s.sku, (Linia t) => t.Symbol, delegate (ixraLio.Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order.OrderProduct s, Linia t)
                 {
                     var tuple = new
                     {
@@ -165,18 +165,18 @@ namespace ixraLio.Eksport.Interface.Status
                     return tuple;
                 })
                              select s).ToList();
-                decimal num = 0.00m;
-                if (list2.Count > 0)
+                decimal grossTotal = 0.00m;
+                if (kitRows.Count > 0)
                 {
-                    foreach (var item2 in list2)
+                    foreach (var kitRow in kitRows)
                     {
                         // Takes the first unused ERP line. There must be at least as many
                         // remaining lines as matched kit rows, because line is dereferenced
                         // straight away.
-                        Linia line = list.FirstOrDefault();
+                        Linia line = erpLines.FirstOrDefault();
                         // The VAT rate is sent as a whole percent: VatW 0.23 gives 23, and the
                         // cast truncates, so 0.055 gives 5.
-                        int num2 = ProductId(new ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder.Product
+                        int productId = ProductId(new ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder.Product
                         {
                             ean = line.EAN,
                             quantity = (int)line.Ilosc,
@@ -190,19 +190,19 @@ namespace ixraLio.Eksport.Interface.Status
                         }, line.CenaNetto);
                         // Removed so the same ERP line is not both written into a kit row and
                         // appended below.
-                        list.Remove(line);
+                        erpLines.Remove(line);
                         // Running gross total, for example 3 × 12.50 = 37.50; it is accumulated
                         // across both loops.
-                        num += line.Ilosc * line.CenaBrutto;
+                        grossTotal += line.Ilosc * line.CenaBrutto;
                         ixraLio.Eksport.Shops.Definitions.Baselinker.Output.Status status = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.Status>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "setOrderProductFields", new ixraLio.objekty.ShopEngines.BaseLinker.Requests.Get.SetOrderProductFields
                         {
                             price_brutto = line.CenaBrutto,
-                            order_product_id = item2.baselinker.order_product_id,
+                            order_product_id = kitRow.baselinker.order_product_id,
                             order_id = id,
                             name = line.Nazwa,
-                            product_id = num2.ToString(),
-                            auction_id = (removeLine ? "0" : item2.baselinker.auction_id),
-                            attributes = item2.baselinker.attributes,
+                            product_id = productId.ToString(),
+                            auction_id = (removeLine ? "0" : kitRow.baselinker.auction_id),
+                            attributes = kitRow.baselinker.attributes,
                             ean = line.EAN,
                             quantity = line.Ilosc,
                             sku = line.Symbol,
@@ -210,7 +210,7 @@ namespace ixraLio.Eksport.Interface.Status
                             storage_id = "0",
                             tax_rate = (int)(line.VatW * 100),
                             variant_id = string.Empty,
-                            weight = item2.baselinker.weight,
+                            weight = kitRow.baselinker.weight,
                             location = line.Lokalizacja
                         });
                         if (status == null || status.status != "SUCCESS")
@@ -220,43 +220,43 @@ namespace ixraLio.Eksport.Interface.Status
                     }
                     // Appending happens only inside the kit branch, so when no kit rows match, the
                     // unmatched ERP lines are not added to the order.
-                    List<int> list3 = new List<int>();
-                    foreach (Linia item3 in list)
+                    List<int> addedOrderProductIds = new List<int>();
+                    foreach (Linia erpLine in erpLines)
                     {
-                        num += item3.Ilosc * item3.CenaBrutto;
-                        int num3 = ProductId(new ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder.Product
+                        grossTotal += erpLine.Ilosc * erpLine.CenaBrutto;
+                        int productId = ProductId(new ixraLio.objekty.ShopEngines.BaseLinker.Requests.Add.AddOrder.Product
                         {
-                            ean = item3.EAN,
-                            quantity = (int)item3.Ilosc,
-                            price_brutto = (float)item3.CenaBrutto,
-                            sku = item3.Symbol,
-                            name = item3.Nazwa,
+                            ean = erpLine.EAN,
+                            quantity = (int)erpLine.Ilosc,
+                            price_brutto = (float)erpLine.CenaBrutto,
+                            sku = erpLine.Symbol,
+                            name = erpLine.Nazwa,
                             storage = "db",
                             storage_id = 0,
-                            tax_rate = (int)(item3.VatW * 100),
+                            tax_rate = (int)(erpLine.VatW * 100),
                             weight = 0.00m
-                        }, item3.CenaNetto);
+                        }, erpLine.CenaNetto);
                         ixraLio.Eksport.Shops.Definitions.Baselinker.Output.AddOrderProduct addOrderProduct = rRUP.Send<ixraLio.Eksport.Shops.Definitions.Baselinker.Output.AddOrderProduct>(new ixraLio.Eksport.Shops.RRUP.Input() { Ustawienia = Wejscie.IdUstawienia, ApiKey = Wejscie.Login, Url = Wejscie.Url, ConnStr = Wejscie.ConnStrEmo, TimeOut = Wejscie.CzasPostoju }, "addOrderProduct", new ixraLio.Eksport.Shops.Definitions.Baselinker.Input.AddOrderProduct
                         {
-                            price_brutto = item3.CenaBrutto,
+                            price_brutto = erpLine.CenaBrutto,
                             order_id = id,
-                            name = item3.Nazwa,
-                            product_id = num3.ToString(),
+                            name = erpLine.Nazwa,
+                            product_id = productId.ToString(),
                             auction_id = string.Empty,
                             attributes = string.Empty,
-                            ean = item3.EAN,
-                            quantity = item3.Ilosc,
-                            sku = item3.Symbol,
+                            ean = erpLine.EAN,
+                            quantity = erpLine.Ilosc,
+                            sku = erpLine.Symbol,
                             storage = "db",
                             storage_id = "0",
-                            tax_rate = (int)(item3.VatW * 100),
+                            tax_rate = (int)(erpLine.VatW * 100),
                             variant_id = string.Empty,
                             weight = 0.00m,
-                            location = item3.Lokalizacja
+                            location = erpLine.Lokalizacja
                         });
                         // Each addOrderProduct response is read directly, so a null response
                         // throws and ends the whole rewrite through the catch below.
-                        list3.Add(addOrderProduct.order_product_id);
+                        addedOrderProductIds.Add(addOrderProduct.order_product_id);
                     }
                 }
             }

@@ -17,7 +17,7 @@ internal partial class Magento2 : IProdukt
 {
   public bool Szybka(paczka xProdukt, List<GroupPrice> prices)
   {
-    bool flag = true;
+    bool result = true;
     try
     {
       Shops.Magento2 conn = new Shops.Magento2(this.Wejscie.ConnStrEmo, this.Wejscie.IdUstawienia);
@@ -29,8 +29,8 @@ internal partial class Magento2 : IProdukt
       // 50.
       foreach (List<GroupPrice> chunk in prices.ChunkBy<GroupPrice>(200))
       {
-        TierPrices.Prices prices2 = new TierPrices.Prices();
-        prices2.prices = new TierPrices.Price[chunk.Count];
+        TierPrices.Prices tierPrices = new TierPrices.Prices();
+        tierPrices.prices = new TierPrices.Price[chunk.Count];
         int index = 0;
         foreach (GroupPrice groupPrice in chunk)
         {
@@ -38,20 +38,20 @@ internal partial class Magento2 : IProdukt
           // of -10 becomes 10; a zero Discount sends the Net price as a "fixed" tier.
           if (groupPrice.Discount != 0M)
           {
-            decimal num = groupPrice.Discount * -1M;
-            prices2.prices[index] = new TierPrices.Price()
+            decimal discount = groupPrice.Discount * -1M;
+            tierPrices.prices[index] = new TierPrices.Price()
             {
               customer_group = groupPrice.Name,
               price_type = "discount",
               quantity = (int) groupPrice.Qty,
               sku = groupPrice.SKU,
-              price = num,
+              price = discount,
               website_id = 0
             };
           }
           else
           {
-            prices2.prices[index] = new TierPrices.Price()
+            tierPrices.prices[index] = new TierPrices.Price()
             {
               customer_group = groupPrice.Name,
               price_type = "fixed",
@@ -63,7 +63,7 @@ internal partial class Magento2 : IProdukt
           }
           ++index;
         }
-        conn.DoRequest<string>("products/tier-prices", SendHelperREST.TypeREST.PUT, (object) prices2, false);
+        conn.DoRequest<string>("products/tier-prices", SendHelperREST.TypeREST.PUT, (object) tierPrices, false);
       }
       // The warehouse list is static and loaded only once, while it is empty, so later runs reuse
       // the first result.
@@ -79,47 +79,47 @@ internal partial class Magento2 : IProdukt
       List<ProduktOutPut> target = new List<ProduktOutPut>();
       foreach (ixraLio.ERP.item produkt in xProdukt.Produkty)
       {
-        int num1 = 0;
-        long? nullable1 = new long?(0L);
-        decimal result1;
+        int shopId = 0;
+        long? stockItemId = new long?(0L);
+        decimal stockQuantity;
         // A variant, marked by a non-empty Symbol3, takes its shop id from AtrybutId; any other
         // product parses SklepId, and a failed parse leaves 0.
         if (!string.IsNullOrEmpty(produkt.Symbol3))
-          num1 = (int) produkt.AtrybutId;
+          shopId = (int) produkt.AtrybutId;
         else
-          int.TryParse(produkt.SklepId, out num1);
+          int.TryParse(produkt.SklepId, out shopId);
         // An unparsable quantity becomes 0, so the stock is sent as zero rather than skipped.
-        decimal.TryParse(produkt.Ilosc, out result1);
-        Zamowienia.Serialize.Magento.JSON.Products.Product product1 = (Zamowienia.Serialize.Magento.JSON.Products.Product) null;
-        decimal num2 = produkt.Netto1;
-        string sku1 = produkt.Symbol2;
+        decimal.TryParse(produkt.Ilosc, out stockQuantity);
+        Zamowienia.Serialize.Magento.JSON.Products.Product shopProduct = (Zamowienia.Serialize.Magento.JSON.Products.Product) null;
+        decimal netPrice = produkt.Netto1;
+        string shopSku = produkt.Symbol2;
         if (!string.IsNullOrEmpty(produkt.Symbol3))
-          sku1 = produkt.Symbol3;
-        DictionaryShop dictionaryShop = this.CacheObject.Where<DictionaryShop>((System.Func<DictionaryShop, bool>) (a => a.Typ == TypDictionary.Stock && a.SKU == sku1)).FirstOrDefault<DictionaryShop>();
+          shopSku = produkt.Symbol3;
+        DictionaryShop dictionaryShop = this.CacheObject.Where<DictionaryShop>((System.Func<DictionaryShop, bool>) (a => a.Typ == TypDictionary.Stock && a.SKU == shopSku)).FirstOrDefault<DictionaryShop>();
         if (dictionaryShop != null)
         {
           long? id = dictionaryShop.Id;
-          nullable1 = id;
+          stockItemId = id;
           // A cache hit replaces the shop id with the one stored in AdditionalInformation; if that
-          // does not parse, num1 becomes 0 and the REST lookup below runs.
-          int.TryParse(dictionaryShop.AdditionalInformation, out num1);
+          // does not parse, shopId becomes 0 and the REST lookup below runs.
+          int.TryParse(dictionaryShop.AdditionalInformation, out shopId);
         }
         ProduktOutPut produktOutPut;
         // Lookup by SKU is needed when no shop id is known, or when only stock is sent and the
         // cache holds no stock item id; without a stock item id the stock-only call further down
         // cannot be made.
-        if (num1 == 0 || (nullable1 == 0L && this.Wejscie.Opcje.TylkoStan))
+        if (shopId == 0 || (stockItemId == 0L && this.Wejscie.Opcje.TylkoStan))
         {
           if (!string.IsNullOrEmpty(produkt.Symbol3))
-            product1 = Zamowienia.Magento2.GetProdukt(conn, produkt.Symbol3.ReplaceSKU());
+            shopProduct = Zamowienia.Magento2.GetProdukt(conn, produkt.Symbol3.ReplaceSKU());
           else
-            product1 = Zamowienia.Magento2.GetProdukt(conn, produkt.Symbol2);
+            shopProduct = Zamowienia.Magento2.GetProdukt(conn, produkt.Symbol2);
           int? nullable2;
-          if (product1 != null)
+          if (shopProduct != null)
           {
-            nullable2 = product1.extension_attributes?.stock_item?.item_id;
-            nullable1 = new long?((long) nullable2.GetValueOrDefault());
-            long? nullable3 = nullable1;
+            nullable2 = shopProduct.extension_attributes?.stock_item?.item_id;
+            stockItemId = new long?((long) nullable2.GetValueOrDefault());
+            long? nullable3 = stockItemId;
             long num3 = 0;
             // Only a positive stock item id is cached, so a product without a stock item is looked
             // up again on the next run instead of being remembered as id 0.
@@ -127,10 +127,10 @@ internal partial class Magento2 : IProdukt
             {
               DictionaryShop dictionaryShop1 = new DictionaryShop()
               {
-                AdditionalInformation = product1.id.ToString(),
-                Id = nullable1,
+                AdditionalInformation = shopProduct.id.ToString(),
+                Id = stockItemId,
                 Name = produkt.Nazwa,
-                SKU = sku1,
+                SKU = shopSku,
                 Typ = TypDictionary.Stock,
                 ParentSKU = string.Empty
               };
@@ -141,21 +141,21 @@ internal partial class Magento2 : IProdukt
         // A product is sent if either the REST lookup found it or a shop id already came from the
         // attribute, the SklepId field or the cache; otherwise a warning is logged and nothing is
         // sent.
-        if (product1 != null && product1.id > 0 || num1 > 0)
+        if (shopProduct != null && shopProduct.id > 0 || shopId > 0)
         {
           // The SKU is rebuilt here because the cache lookup above used the raw Symbol3, while the
           // URL and body need the ReplaceSKU form.
-          sku1 = produkt.Symbol2;
+          shopSku = produkt.Symbol2;
           if (!string.IsNullOrEmpty(produkt.Symbol3))
-            sku1 = produkt.Symbol3.ReplaceSKU();
+            shopSku = produkt.Symbol3.ReplaceSKU();
           Magento2.UdpateProduct updateProduct = new Magento2.UdpateProduct()
           {
             saveOptions = true,
             product = new Magento2.ProductUpdate()
             {
-              id = num1,
-              price = new decimal?(num2),
-              sku = sku1,
+              id = shopId,
+              price = new decimal?(netPrice),
+              sku = shopSku,
               visibility = new int?(),
               status = new int?()
             }
@@ -181,7 +181,7 @@ internal partial class Magento2 : IProdukt
               Magento2.Extension_AttributesUpdate attributesUpdate = new Magento2.Extension_AttributesUpdate();
               Magento2.Stock_ItemUpdate2 stockItemUpdate2 = new Magento2.Stock_ItemUpdate2()
               {
-                qty = new decimal?(result1),
+                qty = new decimal?(stockQuantity),
                 is_in_stock = new bool?(produkt.Dostepny.ToLower() == "on"),
                 use_config_notify_stock_qty = produkt.UseDefaultNotifyQty
               };
@@ -191,39 +191,39 @@ internal partial class Magento2 : IProdukt
             }
             else
             {
-              int num7 = produkt.Dostepny.ToLower() == "on" ? 1 : 0;
+              int sourceItemStatus = produkt.Dostepny.ToLower() == "on" ? 1 : 0;
               // When UseDefaultNotifyQty has a value it overrides the Dostepny flag as the
               // source-item status.
               if (produkt.UseDefaultNotifyQty.HasValue)
-                num7 = produkt.UseDefaultNotifyQty.Value ? 1 : 0;
+                sourceItemStatus = produkt.UseDefaultNotifyQty.Value ? 1 : 0;
               msiSourceItemList.Add(new Magento2.MsiSourceItem()
               {
-                Quantity = result1,
+                Quantity = stockQuantity,
                 SourceCode = sourceCode,
-                Sku = sku1,
-                Status = num7
+                Sku = shopSku,
+                Status = sourceItemStatus
               });
             }
           }
           if (!this.Wejscie.Opcje.bezPromocji && !this.Wejscie.Opcje.TylkoStan)
           {
-            List<Magento2.Custom_attributesCode> source2 = new List<Magento2.Custom_attributesCode>();
+            List<Magento2.Custom_attributesCode> specialPriceAttributes = new List<Magento2.Custom_attributesCode>();
             // A promotion is sent only when it is switched on and its price is positive and below
             // Netto1; in every other case the three special fields are sent as null so an earlier
             // promotion is cleared.
             if ((produkt.Promocja.ToLower() == "on" || produkt.Promocja.ToLower() == "tak") && produkt.CenaPromo > 0.0M && produkt.CenaPromo < produkt.Netto1)
             {
-              source2.Add(new Magento2.Custom_attributesCode()
+              specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_price",
                 value = (object) produkt.CenaPromo
               });
-              source2.Add(new Magento2.Custom_attributesCode()
+              specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_from_date",
                 value = (object) DateTime.Now.ToString("yyyy-MM-dd 00:00:01")
               });
-              source2.Add(new Magento2.Custom_attributesCode()
+              specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_to_date",
                 value = (object) produkt.DataPromocji
@@ -231,23 +231,23 @@ internal partial class Magento2 : IProdukt
             }
             else
             {
-              source2.Add(new Magento2.Custom_attributesCode()
+              specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_price",
                 value = (object) null
               });
-              source2.Add(new Magento2.Custom_attributesCode()
+              specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_to_date",
                 value = (object) null
               });
-              source2.Add(new Magento2.Custom_attributesCode()
+              specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_from_date",
                 value = (object) null
               });
             }
-            updateProduct.product.custom_attributes = source2.ToArray();
+            updateProduct.product.custom_attributes = specialPriceAttributes.ToArray();
           }
           // This sets the price again after the stock step, so Netto1 is sent whenever the run is
           // not stock-only, whatever happened to the price above.
@@ -260,7 +260,7 @@ internal partial class Magento2 : IProdukt
             produktOutPut = new ProduktOutPut();
             produktOutPut.Paczka = this.Wejscie.Opcje.PaczkaSK;
             produktOutPut.Sklep = this.Wejscie.IdUstawienia;
-            produktOutPut.IdSklepu = (long) num1;
+            produktOutPut.IdSklepu = (long) shopId;
             produktOutPut.Symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
             produktOutPut.Dystrybutor = produkt.Dystrybutor;
             produktOutPut.DBName = this.Wejscie.DBName;
@@ -270,7 +270,7 @@ internal partial class Magento2 : IProdukt
             produktOutPut.Cena = new decimal?(produkt.Netto1);
             produktOutPut.Wirtualny = produkt.WirtualnyId;
             produktOutPut.IdAtrybutu = produkt.AtrybutId;
-            produktOutPut.Ilosc = new decimal?(result1);
+            produktOutPut.Ilosc = new decimal?(stockQuantity);
             produktOutPut.Produkt = Convert.ToInt32(produkt.KluczObcy);
             target.Add(produktOutPut);
           }
@@ -281,7 +281,7 @@ internal partial class Magento2 : IProdukt
             // with no known id it falls through to the full product PUT.
             if (this.Wejscie.MagazynId == 0L && this.Wejscie.Opcje.TylkoStan)
             {
-              long? nullable7 = nullable1;
+              long? nullable7 = stockItemId;
               long num8 = 0;
               if (nullable7.GetValueOrDefault() > num8 & nullable7.HasValue)
               {
@@ -290,18 +290,18 @@ internal partial class Magento2 : IProdukt
                   stockItem = new Magento2.UpdateStock.StockItem()
                   {
                     is_in_stock = new bool?(produkt.Dostepny.ToLower() == "on"),
-                    qty = new decimal?(result1)
+                    qty = new decimal?(stockQuantity)
                   }
                 };
                 // The SKU goes through ReplaceSlash because it is part of the URL path.
-                conn.DoRequest<string>($"products/{Zamowienia.Magento2.ReplaceSlash(sku1)}/stockItems/{nullable1}", SendHelperREST.TypeREST.PUT, (object) updateStock, false);
+                conn.DoRequest<string>($"products/{Zamowienia.Magento2.ReplaceSlash(shopSku)}/stockItems/{stockItemId}", SendHelperREST.TypeREST.PUT, (object) updateStock, false);
                 if (conn.LastStatusCode == 200 /*0xC8*/)
                 {
-                  flag = true;
+                  result = true;
                   produktOutPut = new ProduktOutPut();
                   produktOutPut.Paczka = this.Wejscie.Opcje.PaczkaSK;
                   produktOutPut.Sklep = this.Wejscie.IdUstawienia;
-                  produktOutPut.IdSklepu = (long) num1;
+                  produktOutPut.IdSklepu = (long) shopId;
                   produktOutPut.Symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
                   produktOutPut.Dystrybutor = produkt.Dystrybutor;
                   produktOutPut.DBName = this.Wejscie.DBName;
@@ -312,7 +312,7 @@ internal partial class Magento2 : IProdukt
                   produktOutPut.Cena = new decimal?();
                   produktOutPut.Wirtualny = produkt.WirtualnyId;
                   produktOutPut.IdAtrybutu = produkt.AtrybutId;
-                  produktOutPut.Ilosc = new decimal?(result1);
+                  produktOutPut.Ilosc = new decimal?(stockQuantity);
                   produktOutPut.Produkt = Convert.ToInt32(produkt.KluczObcy);
                   this.Wyjscie.Produkty.Add(produktOutPut);
                   continue;
@@ -327,27 +327,27 @@ internal partial class Magento2 : IProdukt
                   });
                 else
                 {
-                  string str = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
+                  string symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
                   this.evLog.Add(new EventLogHelper()
                   {
-                    ErrMsg = $"Produkt o symbolu:*{str}*.Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastResponseBody}",
+                    ErrMsg = $"Produkt o symbolu:*{symbol}*.Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastResponseBody}",
                     ShopId = this.Wejscie.IdUstawienia,
-                    SKU = str,
+                    SKU = symbol,
                     Type = EventType.Err
                   });
                 }
-                flag = false;
+                result = false;
                 continue;
               }
             }
-            Magento2.ResponseProduct responseProduct1 = conn.DoRequest<Magento2.ResponseProduct>($"products/{Zamowienia.Magento2.ReplaceSlash(sku1)}", SendHelperREST.TypeREST.PUT, (object) updateProduct, false);
+            Magento2.ResponseProduct responseProduct1 = conn.DoRequest<Magento2.ResponseProduct>($"products/{Zamowienia.Magento2.ReplaceSlash(shopSku)}", SendHelperREST.TypeREST.PUT, (object) updateProduct, false);
             if (conn.LastStatusCode == 200 && responseProduct1 != null)
             {
-              flag = true;
+              result = true;
               produktOutPut = new ProduktOutPut();
               produktOutPut.Paczka = this.Wejscie.Opcje.PaczkaSK;
               produktOutPut.Sklep = this.Wejscie.IdUstawienia;
-              // The id returned by the store is recorded instead of num1, which may have been 0 or
+              // The id returned by the store is recorded instead of shopId, which may have been 0 or
               // taken from the cache.
               produktOutPut.IdSklepu = (long) responseProduct1.id;
               produktOutPut.Symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
@@ -359,7 +359,7 @@ internal partial class Magento2 : IProdukt
               produktOutPut.Cena = new decimal?(produkt.Netto1);
               produktOutPut.Wirtualny = produkt.WirtualnyId;
               produktOutPut.IdAtrybutu = produkt.AtrybutId;
-              produktOutPut.Ilosc = new decimal?(result1);
+              produktOutPut.Ilosc = new decimal?(stockQuantity);
               produktOutPut.Produkt = Convert.ToInt32(produkt.KluczObcy);
               this.Wyjscie.Produkty.Add(produktOutPut);
             }
@@ -375,27 +375,27 @@ internal partial class Magento2 : IProdukt
                 });
               else
               {
-                string str = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
+                string symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
                 this.evLog.Add(new EventLogHelper()
                 {
-                  ErrMsg = $"Produkt o symbolu:*{str}*.Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastResponseBody}",
+                  ErrMsg = $"Produkt o symbolu:*{symbol}*.Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastResponseBody}",
                   ShopId = this.Wejscie.IdUstawienia,
-                  SKU = str,
+                  SKU = symbol,
                   Type = EventType.Err
                 });
               }
-              flag = false;
+              result = false;
             }
           }
         }
         else
         {
-          string str = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
+          string symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
           this.evLog.Add(new EventLogHelper()
           {
-            ErrMsg = $"Produkt o symbolu:*{str}*" + " nie istnieje w bazie sklepu.",
+            ErrMsg = $"Produkt o symbolu:*{symbol}*" + " nie istnieje w bazie sklepu.",
             ShopId = this.Wejscie.IdUstawienia,
-            SKU = str,
+            SKU = symbol,
             Type = EventType.Warning
           });
         }
@@ -404,13 +404,13 @@ internal partial class Magento2 : IProdukt
       // and does not set the result to false.
       if (msiSourceItemList.Count > 0)
       {
-        int num = 200;
-        for (int index = 0; index < msiSourceItemList.Count; index += num)
+        int batchSize = 200;
+        for (int index = 0; index < msiSourceItemList.Count; index += batchSize)
         {
-          List<Magento2.MsiSourceItem> list = msiSourceItemList.Skip<Magento2.MsiSourceItem>(index).Take<Magento2.MsiSourceItem>(num).ToList<Magento2.MsiSourceItem>();
+          List<Magento2.MsiSourceItem> batch = msiSourceItemList.Skip<Magento2.MsiSourceItem>(index).Take<Magento2.MsiSourceItem>(batchSize).ToList<Magento2.MsiSourceItem>();
           Magento2.SourceItemsRequest sourceItemsRequest = new Magento2.SourceItemsRequest()
           {
-            SourceItems = list
+            SourceItems = batch
           };
           conn.DoRequest<string>("inventory/source-items", SendHelperREST.TypeREST.POST, (object) sourceItemsRequest, false);
           if (conn.LastStatusCode != 200)
@@ -427,7 +427,7 @@ internal partial class Magento2 : IProdukt
     {
       // Any exception stops the rest of the run, including the source-item batches, and the method
       // returns false.
-      flag = false;
+      result = false;
       this.evLog.Add(new EventLogHelper()
       {
         ErrMsg = "Błąd w metodzie szybkiej. Opis: " + ex.Message,
@@ -436,7 +436,7 @@ internal partial class Magento2 : IProdukt
         Type = EventType.Debug
       });
     }
-    return flag;
+    return result;
   }
 
   /// <summary>

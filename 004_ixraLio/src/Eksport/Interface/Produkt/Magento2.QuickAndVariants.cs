@@ -63,7 +63,7 @@ internal partial class Magento2 : IProdukt
           }
           ++index;
         }
-        conn.DoRequest<string>("products/tier-prices", SendHelperREST.TypeREST.PUT, (object) tierPrices, false);
+        conn.DoRequest<string>("products/tier-prices", SendHelperREST.TypeREST.PUT, tierPrices, false);
       }
       // The warehouse list is static and loaded only once, while it is empty, so later runs reuse
       // the first result.
@@ -90,7 +90,7 @@ internal partial class Magento2 : IProdukt
           int.TryParse(produkt.SklepId, out shopId);
         // An unparsable quantity becomes 0, so the stock is sent as zero rather than skipped.
         decimal.TryParse(produkt.Ilosc, out stockQuantity);
-        Zamowienia.Serialize.Magento.JSON.Products.Product shopProduct = (Zamowienia.Serialize.Magento.JSON.Products.Product) null;
+        Zamowienia.Serialize.Magento.JSON.Products.Product shopProduct = null;
         decimal netPrice = produkt.Netto1;
         string shopSku = produkt.Symbol2;
         if (!string.IsNullOrEmpty(produkt.Symbol3))
@@ -216,17 +216,17 @@ internal partial class Magento2 : IProdukt
               specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_price",
-                value = (object) produkt.CenaPromo
+                value = produkt.CenaPromo
               });
               specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_from_date",
-                value = (object) DateTime.Now.ToString("yyyy-MM-dd 00:00:01")
+                value = DateTime.Now.ToString("yyyy-MM-dd 00:00:01")
               });
               specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_to_date",
-                value = (object) produkt.DataPromocji
+                value = produkt.DataPromocji
               });
             }
             else
@@ -234,17 +234,17 @@ internal partial class Magento2 : IProdukt
               specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_price",
-                value = (object) null
+                value = null
               });
               specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_to_date",
-                value = (object) null
+                value = null
               });
               specialPriceAttributes.Add(new Magento2.Custom_attributesCode()
               {
                 attribute_code = "special_from_date",
-                value = (object) null
+                value = null
               });
             }
             updateProduct.product.custom_attributes = specialPriceAttributes.ToArray();
@@ -294,7 +294,7 @@ internal partial class Magento2 : IProdukt
                   }
                 };
                 // The SKU goes through ReplaceSlash because it is part of the URL path.
-                conn.DoRequest<string>($"products/{Zamowienia.Magento2.ReplaceSlash(shopSku)}/stockItems/{stockItemId}", SendHelperREST.TypeREST.PUT, (object) updateStock, false);
+                conn.DoRequest<string>($"products/{Zamowienia.Magento2.ReplaceSlash(shopSku)}/stockItems/{stockItemId}", SendHelperREST.TypeREST.PUT, updateStock, false);
                 if (conn.LastStatusCode == 200 /*0xC8*/)
                 {
                   result = true;
@@ -320,7 +320,7 @@ internal partial class Magento2 : IProdukt
                 if (conn.LastErrorOccurred != null)
                   this.evLog.Add(new EventLogHelper()
                   {
-                    ErrMsg = $"Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastErrorOccurred.message} , Raw:{(object) conn.LastResponseBody}",
+                    ErrMsg = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastErrorOccurred.message} , Raw:{conn.LastResponseBody}",
                     ShopId = this.Wejscie.IdUstawienia,
                     SKU = produkt.Symbol2,
                     Type = EventType.Err
@@ -330,7 +330,7 @@ internal partial class Magento2 : IProdukt
                   string symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
                   this.evLog.Add(new EventLogHelper()
                   {
-                    ErrMsg = $"Produkt o symbolu:*{symbol}*.Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastResponseBody}",
+                    ErrMsg = $"Produkt o symbolu:*{symbol}*.Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}",
                     ShopId = this.Wejscie.IdUstawienia,
                     SKU = symbol,
                     Type = EventType.Err
@@ -340,7 +340,7 @@ internal partial class Magento2 : IProdukt
                 continue;
               }
             }
-            Magento2.ResponseProduct responseProduct1 = conn.DoRequest<Magento2.ResponseProduct>($"products/{Zamowienia.Magento2.ReplaceSlash(shopSku)}", SendHelperREST.TypeREST.PUT, (object) updateProduct, false);
+            Magento2.ResponseProduct responseProduct1 = conn.DoRequest<Magento2.ResponseProduct>($"products/{Zamowienia.Magento2.ReplaceSlash(shopSku)}", SendHelperREST.TypeREST.PUT, updateProduct, false);
             if (conn.LastStatusCode == 200 && responseProduct1 != null)
             {
               result = true;
@@ -368,7 +368,7 @@ internal partial class Magento2 : IProdukt
               if (conn.LastErrorOccurred != null)
                 this.evLog.Add(new EventLogHelper()
                 {
-                  ErrMsg = $"Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastErrorOccurred.message} , Raw:{(object) conn.LastResponseBody}",
+                  ErrMsg = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastErrorOccurred.message} , Raw:{conn.LastResponseBody}",
                   ShopId = this.Wejscie.IdUstawienia,
                   SKU = produkt.Symbol2,
                   Type = EventType.Err
@@ -378,7 +378,7 @@ internal partial class Magento2 : IProdukt
                 string symbol = !string.IsNullOrWhiteSpace(produkt.Symbol3) ? produkt.Symbol3 : produkt.Symbol2;
                 this.evLog.Add(new EventLogHelper()
                 {
-                  ErrMsg = $"Produkt o symbolu:*{symbol}*.Błąd:{(object) conn.LastStatusCode}, Opis:{(object) conn.LastResponseBody}",
+                  ErrMsg = $"Produkt o symbolu:*{symbol}*.Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}",
                   ShopId = this.Wejscie.IdUstawienia,
                   SKU = symbol,
                   Type = EventType.Err
@@ -412,7 +412,7 @@ internal partial class Magento2 : IProdukt
           {
             SourceItems = batch
           };
-          conn.DoRequest<string>("inventory/source-items", SendHelperREST.TypeREST.POST, (object) sourceItemsRequest, false);
+          conn.DoRequest<string>("inventory/source-items", SendHelperREST.TypeREST.POST, sourceItemsRequest, false);
           if (conn.LastStatusCode != 200)
             this.evLog.Add(new EventLogHelper()
             {

@@ -3013,12 +3013,12 @@ namespace ixraLio.Eksport.Interface.Produkt
                         var checkPayload = _payload.Where(a => a.id == prodResp).FirstOrDefault();
                         if (checkPayload != null)
                         {
-                            var text1 = xProdukt.Produkty.Cast<item>().Where(a => a.Symbol2 == checkPayload.productNumber).FirstOrDefault();
-                            if (text1 == null)
+                            var erpItem = xProdukt.Produkty.Cast<item>().Where(a => a.Symbol2 == checkPayload.productNumber).FirstOrDefault();
+                            if (erpItem == null)
                             {
-                                text1 = xProdukt.Produkty.Cast<item>().Where(a => a.Symbol3 == checkPayload.productNumber).FirstOrDefault();
+                                erpItem = xProdukt.Produkty.Cast<item>().Where(a => a.Symbol3 == checkPayload.productNumber).FirstOrDefault();
                             }
-                            if (text1 != null)
+                            if (erpItem != null)
                             {
                                 long atrId = 0;
                                 int IdSklepu = 0;
@@ -3029,7 +3029,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                                 // Variant items skip the Product lookup and are resolved through
                                 // their Stock entry.
-                                if (text1.CzyJestAtrybut)
+                                if (erpItem.CzyJestAtrybut)
                                 {
                                     checkItem = null;
                                 }
@@ -3042,7 +3042,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                     else
                                     {
                                         atrId = 0;
-                                        long.TryParse(text1.SklepId, out atrId);
+                                        long.TryParse(erpItem.SklepId, out atrId);
                                         _produkt.IdSklepu = (int)atrId;
                                     }
 
@@ -3060,7 +3060,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         else
                                         {
                                             atrId = 0;
-                                            long.TryParse(text1.SklepId, out atrId);
+                                            long.TryParse(erpItem.SklepId, out atrId);
                                             if (atrId == 0)
                                             {
                                                 var itemCheck = CacheObject.Where(a => a.Typ == TypDictionary.Product && a.AdditionalInformation == checkItem.ParentSKU).FirstOrDefault();
@@ -3082,7 +3082,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         else
                                         {
                                             IdSklepu = 0;
-                                            int.TryParse(text1.SklepId, out IdSklepu);
+                                            int.TryParse(erpItem.SklepId, out IdSklepu);
                                             _produkt.IdAtrybutu = (int)atrId;
                                         }
                                     }
@@ -3090,16 +3090,16 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                                 _produkt.Paczka = Wejscie.Opcje.PaczkaSK;
                                 _produkt.Sklep = Wejscie.IdUstawienia;
-                                _produkt.Symbol = text1.CzyJestAtrybut ? text1.Symbol3 : text1.Symbol2;
-                                _produkt.Dystrybutor = text1.Dystrybutor;
+                                _produkt.Symbol = erpItem.CzyJestAtrybut ? erpItem.Symbol3 : erpItem.Symbol2;
+                                _produkt.Dystrybutor = erpItem.Dystrybutor;
                                 _produkt.DBName = Wejscie.DBName;
-                                _produkt.Nazwa = text1.Nazwa;
+                                _produkt.Nazwa = erpItem.Nazwa;
                                 _produkt.Data = DateTime.Now;
                                 _produkt.Status = true;
-                                _produkt.Cena = text1.Netto1;
-                                _produkt.Wirtualny = text1.WirtualnyId;
-                                _produkt.Ilosc = Convert.ToDecimal(text1.Ilosc);
-                                _produkt.Produkt = Convert.ToInt32(text1.KluczObcy);
+                                _produkt.Cena = erpItem.Netto1;
+                                _produkt.Wirtualny = erpItem.WirtualnyId;
+                                _produkt.Ilosc = Convert.ToDecimal(erpItem.Ilosc);
+                                _produkt.Produkt = Convert.ToInt32(erpItem.KluczObcy);
                                 // Items without a positive store number are not reported as
                                 // exported.
                                 if (_produkt.IdSklepu > 0)

@@ -49,20 +49,20 @@ namespace ixraLio.Eksport
         {
             this.ErrMsg = string.Empty;
             // The implementation object is chosen again on every call from the Webserwis type.
-            IList obj = Fabryka.WybierzList(this.oLog.Webserwis);
-            obj.Wejscie.Aplikacja = this.oLog.Aplikacja;
-            obj.Wejscie.Login = this.oLog.Login;
-            obj.Wejscie.Pwd = this.oLog.Pwd;
-            obj.Wejscie.IdUstawienia = this.IdUstawienia;
-            obj.Wejscie.Client_id = this.oLog.ClientID;
-            obj.Wejscie.Client_secret = this.oLog.ClientSecret;
-            obj.Wejscie.Url = this.oLog.Url;
-            obj.Wejscie.List = this.listy;
-            obj.Wejscie.ConnStrEmo = this.ConnStrEmo;
-            bool flag = obj.Export(ref _raport);
-            if (!flag)
-                this.ErrMsg = obj.ErrMsg;
-            return flag;
+            IList exporter = Fabryka.WybierzList(this.oLog.Webserwis);
+            exporter.Wejscie.Aplikacja = this.oLog.Aplikacja;
+            exporter.Wejscie.Login = this.oLog.Login;
+            exporter.Wejscie.Pwd = this.oLog.Pwd;
+            exporter.Wejscie.IdUstawienia = this.IdUstawienia;
+            exporter.Wejscie.Client_id = this.oLog.ClientID;
+            exporter.Wejscie.Client_secret = this.oLog.ClientSecret;
+            exporter.Wejscie.Url = this.oLog.Url;
+            exporter.Wejscie.List = this.listy;
+            exporter.Wejscie.ConnStrEmo = this.ConnStrEmo;
+            bool result = exporter.Export(ref _raport);
+            if (!result)
+                this.ErrMsg = exporter.ErrMsg;
+            return result;
         }
 
     }

@@ -566,29 +566,29 @@ namespace ixraLio.formatki.ListaPlikow
                         {
                             // The processing class lives in the program's own assembly.
                             Assembly assembly = typeof(ixraLio.objekty.baza.przetwarzanie).Assembly;
-                            Type obj = assembly.GetType("ixraLio.objekty.baza.przetwarzanie");
-                            if(obj != null)
+                            Type processorType = assembly.GetType("ixraLio.objekty.baza.przetwarzanie");
+                            if(processorType != null)
                             {
-                                MethodInfo mInfo = obj.GetMethod(r["dystpa_Metoda2"].ToString());
+                                MethodInfo mInfo = processorType.GetMethod(r["dystpa_Metoda2"].ToString());
                                 if(mInfo != null)
                                 {
                                     ParameterInfo[] pInfo = mInfo.GetParameters();
-                                    object classInstance = Activator.CreateInstance(obj, null);
-                                    obj.GetProperty("Sklep").SetValue(classInstance, Sklep, null);
+                                    object classInstance = Activator.CreateInstance(processorType, null);
+                                    processorType.GetProperty("Sklep").SetValue(classInstance, Sklep, null);
                                     if(!string.IsNullOrWhiteSpace(Soft))
                                     {
-                                        obj.GetProperty("Soft").SetValue(classInstance, Soft, null);
+                                        processorType.GetProperty("Soft").SetValue(classInstance, Soft, null);
                                     }
                                     else
                                     {
-                                        obj.GetProperty("Soft").SetValue(classInstance, "Action2osCommerce", null);
+                                        processorType.GetProperty("Soft").SetValue(classInstance, "Action2osCommerce", null);
                                     }
-                                    obj.GetProperty("ConnStr").SetValue(classInstance, ConnStr, null);
-                                    obj.GetProperty("PlikId").SetValue(classInstance, rekordId, null);
-                                    obj.GetProperty("StartPath").SetValue(classInstance, this.pathApp, null);
-                                    obj.GetProperty("evLog").SetValue(classInstance, evLogHlpr, null);
+                                    processorType.GetProperty("ConnStr").SetValue(classInstance, ConnStr, null);
+                                    processorType.GetProperty("PlikId").SetValue(classInstance, rekordId, null);
+                                    processorType.GetProperty("StartPath").SetValue(classInstance, this.pathApp, null);
+                                    processorType.GetProperty("evLog").SetValue(classInstance, evLogHlpr, null);
 
-                                    obj.GetProperty("Usun").SetValue(classInstance, !nieUsuwajPlikow, null);
+                                    processorType.GetProperty("Usun").SetValue(classInstance, !nieUsuwajPlikow, null);
 
                                     // Only distributor id 15 gets an Upust value, parsed from
                                     // uLogowanie.UMatterhorn. If that text does not parse,
@@ -597,13 +597,13 @@ namespace ixraLio.formatki.ListaPlikow
                                     {
                                         decimal upust = 0;
                                         Decimal.TryParse(uLogowanie.UMatterhorn, out upust);
-                                        obj.GetProperty("Upust").SetValue(classInstance, upust, null);
+                                        processorType.GetProperty("Upust").SetValue(classInstance, upust, null);
                                     }
 
                                     // The connection is opened through reflection after every
                                     // property is set, so the instance sees the final Sklep,
                                     // ConnStr and Usun values.
-                                    obj.GetMethod("OpenConnection").Invoke(classInstance, null);
+                                    processorType.GetMethod("OpenConnection").Invoke(classInstance, null);
 
                                     if(pInfo.Length == 0)
                                     {
@@ -613,7 +613,7 @@ namespace ixraLio.formatki.ListaPlikow
                                         }
                                         else
                                         {
-                                            this.ErrMsg = obj.GetProperty("ErrMsg").GetValue(classInstance, null).ToString();
+                                            this.ErrMsg = processorType.GetProperty("ErrMsg").GetValue(classInstance, null).ToString();
                                         }
                                         continue;
                                     }
@@ -648,10 +648,10 @@ namespace ixraLio.formatki.ListaPlikow
                                             arg = new object[] { _bw, plik };
                                         }
                                         mInfo.Invoke(classInstance, arg);
-                                        this.ErrMsg = obj.GetProperty("ErrMsg").GetValue(classInstance, null).ToString();
+                                        this.ErrMsg = processorType.GetProperty("ErrMsg").GetValue(classInstance, null).ToString();
                                     }
 
-                                    obj.GetMethod("CloseConnection").Invoke(classInstance, null);
+                                    processorType.GetMethod("CloseConnection").Invoke(classInstance, null);
                                     // The first matching method that takes parameters ends the
                                     // loop after its connection is closed. The parameterless
                                     // branch above uses continue instead, so it skips

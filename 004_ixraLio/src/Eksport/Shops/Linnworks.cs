@@ -451,8 +451,7 @@ namespace ixraLio.Eksport.Shops
              
         protected static string SerializeRequest(object @object)
         {
-            var serializedRequest = Newtonsoft.Json.JsonConvert.SerializeObject(@object);
-            return serializedRequest;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(@object);
         }
 
         public static string GetAccessToken()

@@ -114,8 +114,7 @@ namespace ixraLio.Eksport.Interface.Login
         {
             System.Security.Cryptography.SHA1Managed sha1 = new System.Security.Cryptography.SHA1Managed();
             byte[] hash = sha1.ComputeHash(Encoding.UTF8.GetBytes(input));
-            var ret = Convert.ToBase64String(hash);
-            return ret;
+            return Convert.ToBase64String(hash);
         }
         /// <summary>
         /// Throws FormatException on input that is not valid Base64; Sprawdz catches it.

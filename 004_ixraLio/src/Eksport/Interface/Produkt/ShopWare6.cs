@@ -2647,8 +2647,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         }
         public bool SetAtrybut()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         /// <summary>

@@ -72,8 +72,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             using (StringReader reader = new StringReader(_products))
             {
                 SkyShopAPI _apiProducts = (SkyShopAPI)serializer.Deserialize(reader);
-                var cos = _apiProducts.results.ToList();
-                return cos;
+                return _apiProducts.results.ToList();
             }
         }
         DataTable iHTTP.Pobierz(DataTable dtProdukty, String szukajNazwa, Interface.Produkt.czegoSzukac czego, bool NowyAlgorytm)

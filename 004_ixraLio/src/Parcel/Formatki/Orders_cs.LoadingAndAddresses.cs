@@ -61,16 +61,15 @@ namespace ixraLio.Parcel.Formatki
             try
             {
                 _ = (BackgroundWorker)sender;
-                decimal num;
-                num = default;
+                decimal procent = default;
                 int ile = (int)e.UserState;
                 if (ile > 0)
                 {
                     // UserState carries the total count, so ProgressPercentage is treated as the
                     // number done, for example 15 of 60 gives 25.00%. A zero total skips the
                     // update and avoids dividing by zero.
-                    num = Math.Round(e.ProgressPercentage / (decimal)ile * 100m, 2);
-                    radWaitingBar1.Text = string.Format("{0}%", num);
+                    procent = Math.Round(e.ProgressPercentage / (decimal)ile * 100m, 2);
+                    radWaitingBar1.Text = string.Format("{0}%", procent);
                 }
             }
             catch (Exception ex)
@@ -363,10 +362,9 @@ namespace ixraLio.Parcel.Formatki
                 var m = Regex.Match(t, @"^(?<n>\d+)(?<l>[A-Z]?)$");
                 if (!m.Success) return false;
 
-                var num = m.Groups["n"].Value + (m.Groups["l"].Success && m.Groups["l"].Value != ""
+                pattern = m.Groups["n"].Value + (m.Groups["l"].Success && m.Groups["l"].Value != ""
                       ? (@"[\s\-]*" + m.Groups["l"].Value)
                       : "");
-                pattern = num;
             }
 
             // granice reprezentujące "nie bezpośrednio otoczone mniejszym ciągiem cyfr/liter"

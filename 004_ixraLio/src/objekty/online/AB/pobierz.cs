@@ -343,8 +343,8 @@ namespace ixraLio.objekty.online.AB
                     // Producers and params use the configured cache flags.
                     using (var reader = new StringReader(DownloadFile((int)FileType.Groups, true)))
                     {
-                        var obj = (Categories.gateway)ser.Deserialize(reader);
-                        return obj.groups;
+                        var gateway = (Categories.gateway)ser.Deserialize(reader);
+                        return gateway.groups;
                     }
                 }
                 catch (Exception ex)
@@ -363,8 +363,8 @@ namespace ixraLio.objekty.online.AB
 
                     using (var reader = new StringReader(DownloadFile((int)FileType.Metagroups, true)))
                     {
-                        var obj = (CategoriesMetaGroups.gateway)ser.Deserialize(reader);
-                        return obj.metagroups.ToList();
+                        var gateway = (CategoriesMetaGroups.gateway)ser.Deserialize(reader);
+                        return gateway.metagroups.ToList();
                     }
                 }
                 catch (Exception ex)
@@ -381,8 +381,8 @@ namespace ixraLio.objekty.online.AB
 
                     using (var reader = new StringReader(DownloadFile((int)FileType.Producers)))
                     {
-                        var obj = (Manufacturers.gateway)ser.Deserialize(reader);
-                        return obj.producers;
+                        var gateway = (Manufacturers.gateway)ser.Deserialize(reader);
+                        return gateway.producers;
                     }
                 }
                 catch (Exception ex)
@@ -399,8 +399,8 @@ namespace ixraLio.objekty.online.AB
 
                     using (var reader = new StringReader(DownloadFile((int)FileType.Params2)))
                     {
-                        var obj = (Params.gateway)ser.Deserialize(reader);
-                        return obj.params2;
+                        var gateway = (Params.gateway)ser.Deserialize(reader);
+                        return gateway.params2;
                     }
                 }
                 catch (Exception ex)
@@ -417,8 +417,8 @@ namespace ixraLio.objekty.online.AB
 
                     using (var reader = new StringReader(DownloadFile((int)FileType.Qnts2, true)))
                     {
-                        var obj = (Units.gateway)ser.Deserialize(reader);
-                        return obj.qnts2;
+                        var gateway = (Units.gateway)ser.Deserialize(reader);
+                        return gateway.qnts2;
                     }
                 }
                 catch (Exception ex)
@@ -435,8 +435,8 @@ namespace ixraLio.objekty.online.AB
 
                     using (var reader = new StringReader(DownloadFile((int)FileType.PClasses2, true)))
                     {
-                        var obj = (Classes.gateway)ser.Deserialize(reader);
-                        return obj.classes2;
+                        var gateway = (Classes.gateway)ser.Deserialize(reader);
+                        return gateway.classes2;
                     }
                 }
                 catch (Exception ex)

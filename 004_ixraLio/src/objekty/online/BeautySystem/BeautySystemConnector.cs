@@ -22,8 +22,8 @@ namespace ixraLio.objekty.online.BeautySystem
             byte[] allBytes = System.IO.File.ReadAllBytes(file);
             Encoding encoding = Encoding.GetEncoding("windows-1250");
             string content = encoding.GetString(allBytes);
-            var obj = ConversionHelper.XMLStringToObject<Plik>(content);
-            return obj.Towary.ToList();
+            var plik = ConversionHelper.XMLStringToObject<Plik>(content);
+            return plik.Towary.ToList();
         }
     }
 }

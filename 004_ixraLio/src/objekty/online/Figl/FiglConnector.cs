@@ -10,11 +10,11 @@ namespace ixraLio.objekty.online.Figl {
             XmlSerializer ser = new XmlSerializer(typeof(Oferty));
             // FileMode.Open throws if the file is missing; the exception is not caught here.
             using (FileStream stream = new FileStream(_file, FileMode.Open)) {
-                var obj = (Oferty)ser.Deserialize(stream);
+                var oferty = (Oferty)ser.Deserialize(stream);
 
                 // Returns the deserialized array as it is, so it may be null when the document has
                 // no Oferta elements.
-                return obj.Oferta;
+                return oferty.Oferta;
             }
         }
     }

@@ -10,9 +10,9 @@ namespace ixraLio.objekty.online.GreenCell
     {
         public List<ProductsXML.offersO> SerializeProductsXML(string file)
         {
-            var obj = ixraLio.Helpers.ConversionHelper.XMLToObject<ProductsXML.offers>(file);
+            var offers = ixraLio.Helpers.ConversionHelper.XMLToObject<ProductsXML.offers>(file);
             // Throws if the file holds no "o" elements, because o is then null.
-            return obj.o.ToList();
+            return offers.o.ToList();
         }
     }
 }

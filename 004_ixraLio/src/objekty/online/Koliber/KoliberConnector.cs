@@ -14,8 +14,8 @@ namespace ixraLio.objekty.online.Koliber  {
         public List<DuzyXML.produktyProdukt> PrzetworzProduktyDuzy(string _file) {
             var xs = new XmlSerializer(typeof(DuzyXML.produkty));
             using (var sr = new FileStream(_file, FileMode.Open)) {
-                var obj = (DuzyXML.produkty)xs.Deserialize(sr);
-                return obj.produkt.ToList();
+                var produkty = (DuzyXML.produkty)xs.Deserialize(sr);
+                return produkty.produkt.ToList();
             }
         }
     }

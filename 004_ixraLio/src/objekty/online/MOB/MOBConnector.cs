@@ -11,18 +11,18 @@ namespace ixraLio.objekty.online.MOB {
 		public List<DuzyXML.productinformationProduct> PrzetworzDuzyXML(string file) {
 			// Enumerable.ToList throws ArgumentNullException when the array is null, which happens
 			// when the file has no matching child elements.
-			var obj = Helpers.ConversionHelper.XMLToObject<DuzyXML.productinformation>(file);
-			return obj.products.ToList();
+			var productInformation = Helpers.ConversionHelper.XMLToObject<DuzyXML.productinformation>(file);
+			return productInformation.products.ToList();
 		}
 
 		public List<StanyXML.stocklistStock> PrzetworzStanyXML(string file) {
-			var obj = Helpers.ConversionHelper.XMLToObject<StanyXML.stocklist>(file);
-			return obj.stock.ToList();
+			var stockList = Helpers.ConversionHelper.XMLToObject<StanyXML.stocklist>(file);
+			return stockList.stock.ToList();
 		}
 
 		public List<OpisyXML.printing_informationProduct> PrzetworzOpisyXML(string file) {
-			var obj = Helpers.ConversionHelper.XMLToObject<OpisyXML.printing_information>(file);
-			return obj.products.ToList();
+			var printingInformation = Helpers.ConversionHelper.XMLToObject<OpisyXML.printing_information>(file);
+			return printingInformation.products.ToList();
 		}
 
 		/// <summary>
@@ -30,13 +30,13 @@ namespace ixraLio.objekty.online.MOB {
 		/// the file is parsed once per call.
 		/// </summary>
 		public List<OpisyXML.printing_informationPrinting_technique_description> PrzetworzTechnicznyOpisXML(string file) {
-			var obj = Helpers.ConversionHelper.XMLToObject<OpisyXML.printing_information>(file);
-			return obj.printing_technique_descriptions.ToList();
+			var printingInformation = Helpers.ConversionHelper.XMLToObject<OpisyXML.printing_information>(file);
+			return printingInformation.printing_technique_descriptions.ToList();
 		}
 
 		public List<CenyXML.pricelistPrice> PrzetworzCenyXML(string file) {
-			var obj = Helpers.ConversionHelper.XMLToObject<CenyXML.pricelist>(file);
-			return obj.price.ToList();
+			var priceList = Helpers.ConversionHelper.XMLToObject<CenyXML.pricelist>(file);
+			return priceList.price.ToList();
 		}
 	}
 }

@@ -110,11 +110,11 @@ namespace ixraLio.objekty.online.CylaZo
 
                             if (!string.IsNullOrWhiteSpace(response.BodyStr) && response.StatusCode == 200)
                             {
-                                List<DuzyJSON.Class1> obj = JsonConvert.DeserializeObject<List<DuzyJSON.Class1>>(response.BodyStr);
-                                if (obj != null && obj.Count > 0)
+                                List<DuzyJSON.Class1> ofertyStrony = JsonConvert.DeserializeObject<List<DuzyJSON.Class1>>(response.BodyStr);
+                                if (ofertyStrony != null && ofertyStrony.Count > 0)
                                 {
-                                    returned = obj.Count;
-                                    returnedObject.AddRange(obj);
+                                    returned = ofertyStrony.Count;
+                                    returnedObject.AddRange(ofertyStrony);
                                     // The page advances only after a non-empty reply.
                                     page++;
                                 }
@@ -214,11 +214,11 @@ namespace ixraLio.objekty.online.CylaZo
 
                         if (!string.IsNullOrWhiteSpace(response.BodyStr) && response.StatusCode == 200)
                         {
-                            List<MalyJSON.Class1> obj = JsonConvert.DeserializeObject<List<MalyJSON.Class1>>(response.BodyStr);
-                            if (obj != null && obj.Count > 0)
+                            List<MalyJSON.Class1> ofertyStrony = JsonConvert.DeserializeObject<List<MalyJSON.Class1>>(response.BodyStr);
+                            if (ofertyStrony != null && ofertyStrony.Count > 0)
                             {
-                                int _ilosc_w_obiegu = obj.Count;
-                                returnedObject.AddRange(obj);
+                                int _ilosc_w_obiegu = ofertyStrony.Count;
+                                returnedObject.AddRange(ofertyStrony);
                                 page++;
                             }
                         }

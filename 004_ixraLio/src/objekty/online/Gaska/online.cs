@@ -194,11 +194,11 @@ namespace ixraLio.objekty.online.Gaska
                         resp = http.SynchronousRequest("api.gaska.com.pl", 8089, true, req);
                         if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                         {
-                            Response.Products.Products obj = JsonConvert.DeserializeObject<Response.Products.Products>(resp.BodyStr);
-                            if (obj != null && obj.products != null && obj.products.Count() > 0)
+                            Response.Products.Products productsPage = JsonConvert.DeserializeObject<Response.Products.Products>(resp.BodyStr);
+                            if (productsPage != null && productsPage.products != null && productsPage.products.Count() > 0)
                             {
-                                Count = obj.products.Count();
-                                lProducts.AddRange(obj.products);
+                                Count = productsPage.products.Count();
+                                lProducts.AddRange(productsPage.products);
                                 // Page advances only after a full successful page, so a failed
                                 // page ends the loop rather than skipping ahead.
                                 page++;
@@ -293,11 +293,11 @@ namespace ixraLio.objekty.online.Gaska
                         resp = http.SynchronousRequest("api.gaska.com.pl", 8089, true, req);
                         if (!string.IsNullOrWhiteSpace(resp.BodyStr) && resp.StatusCode == 200)
                         {
-                            Response.Products.Products obj = JsonConvert.DeserializeObject<Response.Products.Products>(resp.BodyStr);
-                            if (obj != null && obj.products != null && obj.products.Count() > 0)
+                            Response.Products.Products productsPage = JsonConvert.DeserializeObject<Response.Products.Products>(resp.BodyStr);
+                            if (productsPage != null && productsPage.products != null && productsPage.products.Count() > 0)
                             {
-                                Count = obj.products.Count();
-                                lProducts.AddRange(obj.products);
+                                Count = productsPage.products.Count();
+                                lProducts.AddRange(productsPage.products);
                                 page++;
                             }
                             else
@@ -366,12 +366,12 @@ namespace ixraLio.objekty.online.Gaska
 
                             if (!string.IsNullOrWhiteSpace(resp?.BodyStr) && resp.StatusCode == 200)
                             {
-                                var obj = JsonConvert.DeserializeObject<ixraLio.objekty.online.Gaska.Response.ProductDetails.ProductDetails>(resp.BodyStr);
+                                var productDetails = JsonConvert.DeserializeObject<ixraLio.objekty.online.Gaska.Response.ProductDetails.ProductDetails>(resp.BodyStr);
                                 // A 200 response without a product object is dropped silently and
                                 // is not retried.
-                                if (obj?.product != null)
+                                if (productDetails?.product != null)
                                 {
-                                    lFinalProducts.Add(obj.product);
+                                    lFinalProducts.Add(productDetails.product);
                                 }
                             }
                             else
@@ -436,10 +436,10 @@ namespace ixraLio.objekty.online.Gaska
 
                                 if (!string.IsNullOrWhiteSpace(resp?.BodyStr) && resp.StatusCode == 200)
                                 {
-                                    var obj = JsonConvert.DeserializeObject<ixraLio.objekty.online.Gaska.Response.ProductDetails.ProductDetails>(resp.BodyStr);
-                                    if (obj?.product != null)
+                                    var productDetails = JsonConvert.DeserializeObject<ixraLio.objekty.online.Gaska.Response.ProductDetails.ProductDetails>(resp.BodyStr);
+                                    if (productDetails?.product != null)
                                     {
-                                        lFinalProducts.Add(obj.product);
+                                        lFinalProducts.Add(productDetails.product);
                                     }
                                 }
                                 else

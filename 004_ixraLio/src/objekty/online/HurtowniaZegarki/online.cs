@@ -24,11 +24,11 @@ namespace ixraLio.objekty.online.HurtowniaZegarki
 
         public bool GetProdukty(BackgroundWorker backgroundWorker, string _file)
         {
-            bool flag = true;
+            bool pobrano = true;
             // An empty link fails before any network call, with no exception.
             if (string.IsNullOrWhiteSpace(url))
             {
-                flag = false;
+                pobrano = false;
                 ErrMsg = "Prosimy o podanie linku do pliku.";
             }
             else
@@ -37,15 +37,15 @@ namespace ixraLio.objekty.online.HurtowniaZegarki
                 {
                     HurtowniaZegarkiConnector hzConn = new HurtowniaZegarkiConnector();
                     // A false result from the download sets no ErrMsg here, unlike GetCheck.
-                    flag = hzConn.PobierzDuzyXML(url, _file, backgroundWorker);
+                    pobrano = hzConn.PobierzDuzyXML(url, _file, backgroundWorker);
                 }
                 catch (Exception exc)
                 {
-                    flag = false;
+                    pobrano = false;
                     ErrMsg = exc.Message;
                 }
             }
-            return flag;
+            return pobrano;
         }
 
         /// <summary>
@@ -55,10 +55,10 @@ namespace ixraLio.objekty.online.HurtowniaZegarki
         public bool GetCheck()
         {
             string _file = Path.GetTempFileName();
-            bool flag = true;
+            bool pobrano = true;
             if (string.IsNullOrWhiteSpace(url))
             {
-                flag = false;
+                pobrano = false;
                 ErrMsg = "Prosimy o podanie linku do pliku.";
             }
             else
@@ -66,22 +66,22 @@ namespace ixraLio.objekty.online.HurtowniaZegarki
                 try
                 {
                     HurtowniaZegarkiConnector hzConn = new HurtowniaZegarkiConnector();
-                    flag = hzConn.PobierzDuzyXML(url, _file);
-                    if (!flag)
+                    pobrano = hzConn.PobierzDuzyXML(url, _file);
+                    if (!pobrano)
                     {
                         ErrMsg = "Nieprawidłowy link do pliku lub wystąpił problem z połączeniem podczas pobierania pliku.";
                     }
                 }
                 catch (Exception exc)
                 {
-                    flag = false;
+                    pobrano = false;
                     ErrMsg = exc.Message;
                 }
             }
 
             try { File.Delete(_file); }
             catch (IOException) { }
-            return flag;
+            return pobrano;
         }
     }
 }

@@ -32,7 +32,7 @@ namespace ixraLio.objekty.online.MartCeramic
         /// </summary>
         public bool GetCheck()
         {
-            bool flag = false;
+            bool pobrano = false;
 
             // Without a key no request is made.
             if (string.IsNullOrWhiteSpace(this.kluczAPI))
@@ -44,13 +44,13 @@ namespace ixraLio.objekty.online.MartCeramic
             // GetTempFileName creates an empty file, and Download then overwrites it.
             string path = System.IO.Path.GetTempFileName();
 
-            flag = GetFile(path, urlProdukty, "Produkty");
+            pobrano = GetFile(path, urlProdukty, "Produkty");
 
             // Runs whether or not the download succeeded, so no temp file is left behind on
             // failure.
             System.IO.File.Delete(path);
 
-            return flag;
+            return pobrano;
         }
 
         public bool GetDuzyJSON(string _fileOut)

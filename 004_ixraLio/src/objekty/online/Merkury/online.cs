@@ -141,15 +141,15 @@ namespace ixraLio.objekty.online.Merkury
         /// </summary>
         public Boolean GetCheck()
         {
-            string str = System.IO.Path.GetTempFileName();
+            string tempPath = System.IO.Path.GetTempFileName();
 
             try
             {
-                return this.GetFile(str);
+                return this.GetFile(tempPath);
             }
             finally
             {
-                try { System.IO.File.Delete(str); }
+                try { System.IO.File.Delete(tempPath); }
                 catch (System.IO.IOException) { }
             }
         }

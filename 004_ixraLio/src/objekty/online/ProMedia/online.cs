@@ -86,10 +86,10 @@ namespace ixraLio.objekty.online.ProMedia
         {
             // The check makes a full download to a temp file and deletes it, so it costs as much
             // as a real fetch.
-            string str = System.IO.Path.GetTempFileName();
+            string tempPath = System.IO.Path.GetTempFileName();
 
-            bool ok = GetDuzyXML(str);
-            System.IO.File.Delete(str);
+            bool ok = GetDuzyXML(tempPath);
+            System.IO.File.Delete(tempPath);
             return ok;
         }
     }

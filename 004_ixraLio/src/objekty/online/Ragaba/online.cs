@@ -65,10 +65,10 @@ namespace ixraLio.objekty.online.Ragaba
         public bool GetCheck()
         {
             // Only the products address is tested; the stock address is never checked here.
-            string str = System.IO.Path.GetTempFileName();
+            string tempPath = System.IO.Path.GetTempFileName();
 
-            bool ok = GetFile(str, productsUrl);
-            System.IO.File.Delete(str);
+            bool ok = GetFile(tempPath, productsUrl);
+            System.IO.File.Delete(tempPath);
             return ok;
         }
     }

@@ -90,9 +90,9 @@ namespace ixraLio.objekty.online.Ramirez
         {
             // GetTempFileName creates an empty file, which the download then overwrites; it is
             // deleted afterwards whether or not the download worked.
-            string str = System.IO.Path.GetTempFileName();
-            bool ok = GetDuzyXML(str);
-            System.IO.File.Delete(str);
+            string tempPath = System.IO.Path.GetTempFileName();
+            bool ok = GetDuzyXML(tempPath);
+            System.IO.File.Delete(tempPath);
             return ok;
         }
     }

@@ -27,12 +27,12 @@ public class online
         {
             // Ten-minute timeout with redirects followed, for a large feed.
             webserwis ws = new webserwis {Kodowanie = Encoding.UTF8, TimeOut = 600000, Redirect = true};
-            string result2 = ws.GET(link);
+            string response = ws.GET(link);
             if (string.IsNullOrWhiteSpace(ws.Error))
             {
                 // The DOCTYPE line is removed before parsing; only this exact declaration text is
                 // matched, so any variation of it is left in place.
-                string replacedXmlString = result2.Replace($"<!DOCTYPE yml_catalog SYSTEM \"shops.dtd\">",
+                string replacedXmlString = response.Replace($"<!DOCTYPE yml_catalog SYSTEM \"shops.dtd\">",
                     string.Empty);
                 // Parsing and saving rewrites the file as well-formed XML; a malformed response
                 // surfaces as XmlException with a Polish message.

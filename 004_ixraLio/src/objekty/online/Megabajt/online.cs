@@ -139,11 +139,11 @@ namespace ixraLio.objekty.online.Megabajt
 	        {
 		        // Pobierz identyfikator kategorii, aby sprawdzić, czy wszystkie dane kategorii są jego podkategoriami
 		        // Get catID, to check if categories subcategories belongs to it
-		        if (int.TryParse((string)catElement.Attribute("catID"), out var num))
+		        if (int.TryParse((string)catElement.Attribute("catID"), out var catId))
 		        {
 			        // Pobierz podkategoria, pobierając drzewo podkategorii kategorii zwróconej w interwale
 			        // Get subcategories by subcategory tree query
-			        var elements = System.Xml.Linq.XDocument.Parse(api.GetProductsSubcategories_xml(this.company, this.login, this.pwd, num, 1)).Root.Elements();
+			        var elements = System.Xml.Linq.XDocument.Parse(api.GetProductsSubcategories_xml(this.company, this.login, this.pwd, catId, 1)).Root.Elements();
 			        catElement.Add(elements);
 		        }
 	        }

@@ -496,8 +496,7 @@ namespace ixraLio.objekty.online.Gaska
         /// </summary>
         public bool GetCheck()
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
     }
 }

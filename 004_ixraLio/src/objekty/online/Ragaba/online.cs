@@ -28,15 +28,13 @@ namespace ixraLio.objekty.online.Ragaba
 
         public bool GetProducts(string _file)
         {
-            var isOk = GetFile(_file, productsUrl);
-            return isOk;
+            return GetFile(_file, productsUrl);
         }
 
 
         public bool GetStock(string _file)
         {
-            var isOk = GetFile(_file, stockUrl);
-            return isOk;
+            return GetFile(_file, stockUrl);
         }
 
 

@@ -241,21 +241,21 @@ namespace wapro2sklep.Formatki.Sklep
         /// <summary>
         /// Predicate for Zaladuj that matches the format whose Id equals the stored Avg value.
         /// </summary>
-        private bool dom(bralaVik.Rejestry.Helpers.Obrazki.Format x)
+        private bool IsStoredAvgFormat(bralaVik.Rejestry.Helpers.Obrazki.Format x)
         {
             return x.Id == uObrazki.Avg;
         }
         /// <summary>
         /// Predicate that matches the stored Max format by Id.
         /// </summary>
-        private bool don(bralaVik.Rejestry.Helpers.Obrazki.Format x)
+        private bool IsStoredMaxFormat(bralaVik.Rejestry.Helpers.Obrazki.Format x)
         {
             return x.Id == uObrazki.Max;
         }
         /// <summary>
         /// Predicate that matches the stored Min format by Id.
         /// </summary>
-        private bool doo(bralaVik.Rejestry.Helpers.Obrazki.Format x)
+        private bool IsStoredMinFormat(bralaVik.Rejestry.Helpers.Obrazki.Format x)
         {
             return x.Id == uObrazki.Min;
         }
@@ -287,21 +287,21 @@ namespace wapro2sklep.Formatki.Sklep
             // Otherwise the raw Id is assigned as the value.
             if (this.cbImgAvg.SelectedValue is bralaVik.Rejestry.Helpers.Obrazki.Format)
             {
-            var selcbImgAvg = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.Where<bralaVik.Rejestry.Helpers.Obrazki.Format>(new Func<bralaVik.Rejestry.Helpers.Obrazki.Format, bool>(dom)).FirstOrDefault<bralaVik.Rejestry.Helpers.Obrazki.Format>();
+            var selcbImgAvg = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.Where<bralaVik.Rejestry.Helpers.Obrazki.Format>(new Func<bralaVik.Rejestry.Helpers.Obrazki.Format, bool>(IsStoredAvgFormat)).FirstOrDefault<bralaVik.Rejestry.Helpers.Obrazki.Format>();
             if (selcbImgAvg!=null) this.cbImgAvg.SelectedValue = selcbImgAvg;
             }
             else this.cbImgAvg.SelectedValue = uObrazki.Avg;
             
             if (this.cbImgMax.SelectedValue is bralaVik.Rejestry.Helpers.Obrazki.Format)
             {
-            var selcbImgMax = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.Where<bralaVik.Rejestry.Helpers.Obrazki.Format>(new Func<bralaVik.Rejestry.Helpers.Obrazki.Format, bool>(don)).FirstOrDefault<bralaVik.Rejestry.Helpers.Obrazki.Format>();
+            var selcbImgMax = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.Where<bralaVik.Rejestry.Helpers.Obrazki.Format>(new Func<bralaVik.Rejestry.Helpers.Obrazki.Format, bool>(IsStoredMaxFormat)).FirstOrDefault<bralaVik.Rejestry.Helpers.Obrazki.Format>();
             if (selcbImgMax!=null) this.cbImgMax.SelectedValue = selcbImgMax;
             }
             else this.cbImgMax.SelectedValue = uObrazki.Max;
             
             if (this.cbImgMin.SelectedValue is bralaVik.Rejestry.Helpers.Obrazki.Format)
             {
-            var selcbImgMin = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.Where<bralaVik.Rejestry.Helpers.Obrazki.Format>(new Func<bralaVik.Rejestry.Helpers.Obrazki.Format, bool>(doo))
+            var selcbImgMin = bralaVik.Rejestry.Helpers.Obrazki.ImagesType.Where<bralaVik.Rejestry.Helpers.Obrazki.Format>(new Func<bralaVik.Rejestry.Helpers.Obrazki.Format, bool>(IsStoredMinFormat))
                 .FirstOrDefault<bralaVik.Rejestry.Helpers.Obrazki.Format>();
             if (selcbImgMin!=null) this.cbImgMin.SelectedValue =selcbImgMin;
             }

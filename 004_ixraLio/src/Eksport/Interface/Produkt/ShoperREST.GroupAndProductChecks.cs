@@ -72,12 +72,12 @@ namespace ixraLio.Eksport.Interface.Produkt
 						// Each shop product is paired with the first stored row for the same shop
 						// id whose psk_Atrybut is above zero; products with no such row are
 						// dropped, so only products stored as having variants are checked.
-						List<cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>> list3 = (from s in ss
+						List<ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>> list3 = (from s in ss
                             join t in list.Where((DataNew.produkty_sklep x) => x.psk_IdSklepu.HasValue) on s.product_id equals (int)t.psk_IdSklepu.Value into q 
-                            select new cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>(s, q.FirstOrDefault<DataNew.produkty_sklep>((DataNew.produkty_sklep a) => a.psk_Atrybut > 0)) into a
+                            select new ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>(s, q.FirstOrDefault<DataNew.produkty_sklep>((DataNew.produkty_sklep a) => a.psk_Atrybut > 0)) into a
                             where a.db != null
-                            select a).ToList<cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>>();
-                        foreach (cr<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep> p in list3)
+                            select a).ToList<ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>>();
+                        foreach (ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep> p in list3)
                         {
                             List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> list4 = (from a in GetStocks(conn, p.shop.product_id, this.Wejscie.Opcje.EnableUrlEncode, null)
                                                                                                                       select a).ToList<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock>();

@@ -399,12 +399,12 @@ namespace ixraLio.Eksport.Interface.Produkt
             // Pairs each cached option with the group actualGroup. It keeps an option when its
             // name was requested and either the group name matches or that group has exactly as
             // many options as were requested.
-            List<cq<DictionaryShop, DictionaryShop>> fdata = CacheObject.Where(a => a.Typ == TypDictionary.Variant).
+            List<OptionWithGroup<DictionaryShop, DictionaryShop>> fdata = CacheObject.Where(a => a.Typ == TypDictionary.Variant).
                                                         Join(CacheObject.Where(a => a.Typ == TypDictionary.VariantGroup && a.Id == actualGroup),
                                                         s => s.ParentId,
                                                         t => t.Id,
-                                                        (s, t) => new cq<DictionaryShop, DictionaryShop>(s, t)).
-                                                        Where(a => _optionsName.Contains(a.optionAttr.Name.ToLower()) && (groupName == a.groupAtrr.Name || _optionsName.Count() == CacheObject.Where(zi => zi.Typ == TypDictionary.Variant && zi.ParentId == a.groupAtrr.Id).Count())).ToList();
+                                                        (s, t) => new OptionWithGroup<DictionaryShop, DictionaryShop>(s, t)).
+                                                        Where(a => _optionsName.Contains(a.optionAttr.Name.ToLower()) && (groupName == a.groupAttr.Name || _optionsName.Count() == CacheObject.Where(zi => zi.Typ == TypDictionary.Variant && zi.ParentId == a.groupAttr.Id).Count())).ToList();
 
             if (fdata != null && fdata.Count() > 0)
             {

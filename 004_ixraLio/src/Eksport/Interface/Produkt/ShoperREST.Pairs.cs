@@ -4,15 +4,15 @@ namespace ixraLio.Eksport.Interface.Produkt
     /// A cached variant option with the variant group it belongs to, as ShoperREST pairs them
     /// when it looks up the shop's option ids.
     /// </summary>
-    internal sealed class cq<TOption, TGroup>
+    internal sealed class OptionWithGroup<TOption, TGroup>
     {
         public readonly TOption optionAttr;
-        public readonly TGroup groupAtrr;
+        public readonly TGroup groupAttr;
 
-        public cq(TOption optionAttr, TGroup groupAtrr)
+        public OptionWithGroup(TOption optionAttr, TGroup groupAttr)
         {
             this.optionAttr = optionAttr;
-            this.groupAtrr = groupAtrr;
+            this.groupAttr = groupAttr;
         }
     }
 
@@ -20,12 +20,12 @@ namespace ixraLio.Eksport.Interface.Produkt
     /// A shop product with the stored row of the same shop id, as ShoperREST pairs them when it
     /// checks products stored as having variants.
     /// </summary>
-    internal sealed class cr<TShop, TDb>
+    internal sealed class ShopProductWithStoredRow<TShop, TDb>
     {
         public readonly TShop shop;
         public readonly TDb db;
 
-        public cr(TShop shop, TDb db)
+        public ShopProductWithStoredRow(TShop shop, TDb db)
         {
             this.shop = shop;
             this.db = db;

@@ -6,12 +6,12 @@ namespace ixraLio.Eksport.Interface.Status
     /// The key on which Sellasist joins a cart line of the shop with an ERP line: symbol and
     /// product id, equal when both parts are equal.
     /// </summary>
-    internal sealed class cf<TSymbol, TProduct>
+    internal sealed class CartLineKey<TSymbol, TProduct>
     {
         public readonly TSymbol symbol;
         public readonly TProduct product;
 
-        public cf(TSymbol symbol, TProduct product)
+        public CartLineKey(TSymbol symbol, TProduct product)
         {
             this.symbol = symbol;
             this.product = product;
@@ -19,7 +19,7 @@ namespace ixraLio.Eksport.Interface.Status
 
         public override bool Equals(object obj)
         {
-            cf<TSymbol, TProduct> other = obj as cf<TSymbol, TProduct>;
+            CartLineKey<TSymbol, TProduct> other = obj as CartLineKey<TSymbol, TProduct>;
             return other != null
                 && EqualityComparer<TSymbol>.Default.Equals(symbol, other.symbol)
                 && EqualityComparer<TProduct>.Default.Equals(product, other.product);
@@ -35,12 +35,12 @@ namespace ixraLio.Eksport.Interface.Status
     /// <summary>
     /// A cart line of the shop (shop) joined with its ERP line (erp), as Sellasist compares them.
     /// </summary>
-    internal sealed class cc<TShop, TErp>
+    internal sealed class CartLineWithErpLine<TShop, TErp>
     {
         public readonly TShop shop;
         public readonly TErp erp;
 
-        public cc(TShop shop, TErp erp)
+        public CartLineWithErpLine(TShop shop, TErp erp)
         {
             this.shop = shop;
             this.erp = erp;

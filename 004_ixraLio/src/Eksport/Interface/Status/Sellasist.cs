@@ -505,9 +505,9 @@ namespace ixraLio.Eksport.Interface.Status
                 List<bralaVik.ERP.Dokumenty.Linia> linie = Lines.Where(a => a.Pomin == false && a.Symbol.Replace(" ", string.Empty).Trim().ToLower() != "kosztydostawy" && a.IsDelivery == false).ToList();
                 //usuwanie istniejących linii
                 List<bralaVik.ERP.Dokumenty.Linia> ValuesToRemove = carts.Join(linie,
-                    s => new cf<string,string>(s.symbol, s.product_id.Value.ToString()),
-                    t => new cf<string,string>(t.Symbol, t.Produkt.ToString()),
-                    (s, t) => new cc<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia>(s, t)).ToList().Select(a => a.erp).ToList();
+                    s => new CartLineKey<string,string>(s.symbol, s.product_id.Value.ToString()),
+                    t => new CartLineKey<string,string>(t.Symbol, t.Produkt.ToString()),
+                    (s, t) => new CartLineWithErpLine<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia>(s, t)).ToList().Select(a => a.erp).ToList();
                 if (ValuesToRemove.Count > 0)
                 {
                     foreach (bralaVik.ERP.Dokumenty.Linia value in ValuesToRemove)
@@ -517,17 +517,17 @@ namespace ixraLio.Eksport.Interface.Status
                 }
 
                 //dodawanie nowych linii dla sklepu sellasist
-                List<cc<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia>> lines = carts.Join(Lines.Where(a => a.Pomin == true && (a.CzyKomplet == true || a.IsZamiennik == true)),
+                List<CartLineWithErpLine<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia>> lines = carts.Join(Lines.Where(a => a.Pomin == true && (a.CzyKomplet == true || a.IsZamiennik == true)),
                     s => s.symbol,
                     t => t.Symbol,
-                    (s, t) => new cc<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia>(s, t)).ToList();
+                    (s, t) => new CartLineWithErpLine<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia>(s, t)).ToList();
                 decimal pln_sum = 0;
 
                 // Remaining ERP lines are added only when at least one cart line matched above.
                 // With no match, nothing is added.
                 if (lines.Count > 0)
                 {
-                    foreach (cc<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia> liniaS in lines)
+                    foreach (CartLineWithErpLine<Interface.Zamowienia.Response.Sellasist.OrderID.Cart, Linia> liniaS in lines)
                     {
                         // Takes the first remaining ERP line, whatever it is, not the line paired
                         // in liniaS. If linie is already empty, liniaErp is null and the catch

@@ -1263,7 +1263,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     orders.AddRange(exportOrders.orders.GroupJoin(orders,
                                                 s => s.order_id,
                                                 t => t.order_id,
-                                               (s, t) => { return new cl<Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order, Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order>(s, t.FirstOrDefault()); })
+                                               (s, t) => { return new NewWithOld<Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order, Eksport.Shops.Definitions.Baselinker.Output.GetOrders.Order>(s, t.FirstOrDefault()); })
                                                .Where(x => x.old == null)
                                                .Select(x => x.newOrd).ToList());
                 }
@@ -1590,7 +1590,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     invoices.AddRange(receiptOut.invoices.GroupJoin(invoices,
                                                 s => s.order_id,
                                                 t => t.order_id,
-                                                (s, t) => { return new cl<Invoice, Invoice>(s, t.FirstOrDefault()); })
+                                                (s, t) => { return new NewWithOld<Invoice, Invoice>(s, t.FirstOrDefault()); })
                                                 .Where(x => x.old == null)
                                                 .Select(x => x.newOrd).ToList());
 

@@ -353,52 +353,52 @@ namespace ixraLio.Parcel
             // The list is cleared first, so calling this again does not duplicate entries.
             ddlCountry.Items.Clear();
 
-            cpa("AL", "Albania");
-            cpa("AD", "Andora");
-            cpa("AT", "Austria");
-            cpa("BY", "Białoruś");
-            cpa("BE", "Belgia");
-            cpa("BA", "Bośnia i Hercegowina");
-            cpa("BG", "Bułgaria");
-            cpa("HR", "Chorwacja");
-            cpa("CY", "Cypr");
-            cpa("CZ", "Czechy");
-            cpa("DK", "Dania");
-            cpa("EE", "Estonia");
-            cpa("FI", "Finlandia");
-            cpa("FR", "Francja");
-            cpa("DE", "Niemcy");
-            cpa("GR", "Grecja");
-            cpa("HU", "Węgry");
-            cpa("IS", "Islandia");
-            cpa("IE", "Irlandia");
-            cpa("IT", "Włochy");
-            cpa("LV", "Łotwa");
-            cpa("LI", "Liechtenstein");
-            cpa("LT", "Litwa");
-            cpa("LU", "Luksemburg");
-            cpa("MT", "Malta");
-            cpa("MD", "Mołdawia");
-            cpa("MC", "Monako");
-            cpa("ME", "Czarnogóra");
-            cpa("NL", "Holandia");
-            cpa("MK", "Macedonia Północna");
-            cpa("NO", "Norwegia");
-            cpa("PL", "Polska");
-            cpa("PT", "Portugalia");
-            cpa("RO", "Rumunia");
-            cpa("RU", "Rosja");
-            cpa("SM", "San Marino");
-            cpa("RS", "Serbia");
-            cpa("SK", "Słowacja");
-            cpa("SI", "Słowenia");
-            cpa("ES", "Hiszpania");
-            cpa("SE", "Szwecja");
-            cpa("CH", "Szwajcaria");
-            cpa("TR", "Turcja");
-            cpa("UA", "Ukraina");
-            cpa("GB", "Wielka Brytania");
-            cpa("VA", "Watykan");
+            AddCountry("AL", "Albania");
+            AddCountry("AD", "Andora");
+            AddCountry("AT", "Austria");
+            AddCountry("BY", "Białoruś");
+            AddCountry("BE", "Belgia");
+            AddCountry("BA", "Bośnia i Hercegowina");
+            AddCountry("BG", "Bułgaria");
+            AddCountry("HR", "Chorwacja");
+            AddCountry("CY", "Cypr");
+            AddCountry("CZ", "Czechy");
+            AddCountry("DK", "Dania");
+            AddCountry("EE", "Estonia");
+            AddCountry("FI", "Finlandia");
+            AddCountry("FR", "Francja");
+            AddCountry("DE", "Niemcy");
+            AddCountry("GR", "Grecja");
+            AddCountry("HU", "Węgry");
+            AddCountry("IS", "Islandia");
+            AddCountry("IE", "Irlandia");
+            AddCountry("IT", "Włochy");
+            AddCountry("LV", "Łotwa");
+            AddCountry("LI", "Liechtenstein");
+            AddCountry("LT", "Litwa");
+            AddCountry("LU", "Luksemburg");
+            AddCountry("MT", "Malta");
+            AddCountry("MD", "Mołdawia");
+            AddCountry("MC", "Monako");
+            AddCountry("ME", "Czarnogóra");
+            AddCountry("NL", "Holandia");
+            AddCountry("MK", "Macedonia Północna");
+            AddCountry("NO", "Norwegia");
+            AddCountry("PL", "Polska");
+            AddCountry("PT", "Portugalia");
+            AddCountry("RO", "Rumunia");
+            AddCountry("RU", "Rosja");
+            AddCountry("SM", "San Marino");
+            AddCountry("RS", "Serbia");
+            AddCountry("SK", "Słowacja");
+            AddCountry("SI", "Słowenia");
+            AddCountry("ES", "Hiszpania");
+            AddCountry("SE", "Szwecja");
+            AddCountry("CH", "Szwajcaria");
+            AddCountry("TR", "Turcja");
+            AddCountry("UA", "Ukraina");
+            AddCountry("GB", "Wielka Brytania");
+            AddCountry("VA", "Watykan");
 
             // Poland is the default. LoadFromModel overrides it when the shipper already has a
             // country.
@@ -518,7 +518,7 @@ namespace ixraLio.Parcel
         /// This adds a country item shown as "Name (CODE)" whose value is the ISO2 code, for
         /// example "Polska (PL)" with value "PL".
         /// </summary>
-        void cpa(string code, string namePl)
+        void AddCountry(string code, string namePl)
         {
             ddlCountry.Items.Add(
                 new RadListDataItem(

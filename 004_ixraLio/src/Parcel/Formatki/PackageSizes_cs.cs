@@ -273,10 +273,10 @@ namespace ixraLio.Parcel.Formatki
                     Panel.Controls.Add(tlpInfo);
 
                     // Labels first
-                    var lblOrderLabel = cpl("Numer zamówienia:", bold: true, anchor: AnchorStyles.Right, copyable: false);
-                    var lblCustomerLabel = cpl("Klient:", anchor: AnchorStyles.Right, copyable: false);
-                    var lblPhoneLabel = cpl("Telefon:", anchor: AnchorStyles.Right, copyable: false);
-                    var lblDeliveryLabel = cpl("Punkt odbioru:", anchor: AnchorStyles.Right, copyable: false);
+                    var lblOrderLabel = MakeLabel("Numer zamówienia:", bold: true, anchor: AnchorStyles.Right, copyable: false);
+                    var lblCustomerLabel = MakeLabel("Klient:", anchor: AnchorStyles.Right, copyable: false);
+                    var lblPhoneLabel = MakeLabel("Telefon:", anchor: AnchorStyles.Right, copyable: false);
+                    var lblDeliveryLabel = MakeLabel("Punkt odbioru:", anchor: AnchorStyles.Right, copyable: false);
 
                     tlpInfo.Controls.Add(lblOrderLabel, 0, 0);
                     tlpInfo.Controls.Add(lblCustomerLabel, 0, 1);
@@ -284,10 +284,10 @@ namespace ixraLio.Parcel.Formatki
                     tlpInfo.Controls.Add(lblDeliveryLabel, 0, 3);
 
                     // Values with copy-on-click
-                    var lblOrderValue = cpl(orderName, bold: true, anchor: AnchorStyles.Left, copyable: true);
-                    var lblCustomerValue = cpl(customerName, anchor: AnchorStyles.Left, copyable: true);
-                    var lblPhoneValue = cpl(telephoneNo, anchor: AnchorStyles.Left, copyable: true);
-                    var lblDeliveryValue = cpl(deliveryPoint, anchor: AnchorStyles.Left, copyable: true);
+                    var lblOrderValue = MakeLabel(orderName, bold: true, anchor: AnchorStyles.Left, copyable: true);
+                    var lblCustomerValue = MakeLabel(customerName, anchor: AnchorStyles.Left, copyable: true);
+                    var lblPhoneValue = MakeLabel(telephoneNo, anchor: AnchorStyles.Left, copyable: true);
+                    var lblDeliveryValue = MakeLabel(deliveryPoint, anchor: AnchorStyles.Left, copyable: true);
 
                     tlpInfo.Controls.Add(lblOrderValue, 1, 0);
                     tlpInfo.Controls.Add(lblCustomerValue, 1, 1);
@@ -295,7 +295,7 @@ namespace ixraLio.Parcel.Formatki
                     tlpInfo.Controls.Add(lblDeliveryValue, 1, 3);
 
                     // Description field — wider column
-                    var lblDescLabel = cpl("Uwaga:", anchor: AnchorStyles.Right, copyable: false);
+                    var lblDescLabel = MakeLabel("Uwaga:", anchor: AnchorStyles.Right, copyable: false);
                     tlpInfo.Controls.Add(lblDescLabel, 2, 0);
 
                     var lblDescValue = new Telerik.WinControls.UI.RadLabel
@@ -1298,7 +1298,7 @@ namespace ixraLio.Parcel.Formatki
         /// Builds an auto-sized label. With copyable set and non-empty text, a click copies the
         /// text to the clipboard and flashes the label green for 600 ms.
         /// </summary>
-        internal static RadLabel cpl(string text, bool bold = false, AnchorStyles anchor = AnchorStyles.Right, bool copyable = false)
+        internal static RadLabel MakeLabel(string text, bool bold = false, AnchorStyles anchor = AnchorStyles.Right, bool copyable = false)
         {
             var lbl = new RadLabel
             {

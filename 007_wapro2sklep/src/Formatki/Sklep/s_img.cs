@@ -64,15 +64,15 @@ namespace wapro2sklep.Formatki.Sklep
         private TableLayoutPanel tlp2Wapro;
         private TableLayoutPanel tlpInne;
         
-        private bralaVik.Rejestry.Helpers.Obrazki dol;
+        private bralaVik.Rejestry.Helpers.Obrazki obrazki;
         /// <summary>
         /// Holds the settings object that this window edits. The caller must set it before Load,
         /// and Save() on it is what persists changes.
         /// </summary>
         public bralaVik.Rejestry.Helpers.Obrazki uObrazki
         {
-            get { return dol; }
-            set { dol = value; }
+            get { return obrazki; }
+            set { obrazki = value; }
         }
         /// <summary>
         /// Tooltips are attached right after the controls are created, because they need the

@@ -371,12 +371,11 @@ namespace wapro2sklep
 
                         string[] Refversion = System.Reflection.Assembly.GetEntryAssembly().FullName.Split(Convert.ToChar(","));
 
-                        string str = string.Format("{0}\\{1}", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "wapro2sklep");
-                        string str2 = string.Format("{0}\\{1}\\{2}", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "wapro2sklep", Refversion[0].Trim());
+                        string katalogAplikacji = string.Format("{0}\\{1}\\{2}", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "wapro2sklep", Refversion[0].Trim());
 
                         foreach (string s in Directory.GetFiles(roz))
                         {
-                            string pliknew = string.Format("{0}\\{1}", str2, wersja);
+                            string pliknew = string.Format("{0}\\{1}", katalogAplikacji, wersja);
                             if (!Directory.Exists(pliknew)) Directory.CreateDirectory(pliknew);
                             FileInfo fi = new FileInfo(s);
                             string plik = pliknew + @"\" + fi.Name;
@@ -413,11 +412,11 @@ namespace wapro2sklep
                     dbEntities.Database.CommandTimeout = 180;
                     try
                     {
-                        foreach (var str in SQL)
+                        foreach (var polecenie in SQL)
                         {
-                            if (!string.IsNullOrWhiteSpace(str) && !str.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase))
+                            if (!string.IsNullOrWhiteSpace(polecenie) && !polecenie.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase))
                             {
-                                sql = str;
+                                sql = polecenie;
                                 dbEntities.Database.CommandTimeout = 180;
                                 dbEntities.Database.ExecuteSqlCommand(sql);
                             }

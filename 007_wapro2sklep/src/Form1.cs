@@ -325,44 +325,44 @@ namespace wapro2sklep
         {
           List<AppMenu> appMenuList = new List<AppMenu>();
           List<ViewModelAppMenuCheck> appMenuCheckList = new List<ViewModelAppMenuCheck>();
-          List<ViewModelAppMenuCheck> list1 = emow2s.AppMenus.Select<AppMenu, ViewModelAppMenuCheck>((Expression<Func<AppMenu, ViewModelAppMenuCheck>>) (e => new ViewModelAppMenuCheck()
+          List<ViewModelAppMenuCheck> storedMenus = emow2s.AppMenus.Select<AppMenu, ViewModelAppMenuCheck>((Expression<Func<AppMenu, ViewModelAppMenuCheck>>) (e => new ViewModelAppMenuCheck()
           {
             Id = e.Id,
             IsExist = false,
             Name = e.Name,
             Parent = e.Parent
           })).ToList<ViewModelAppMenuCheck>();
-          string[] strArray = new string[1]
+          string[] skippedItemNames = new string[1]
           {
             SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(2074583609 ^ -275111485 ^ -1807904686)
           };
-          foreach (ToolStripItem toolStripItem1 in this.menuStrip1.Items)
+          foreach (ToolStripItem topMenuItem in this.menuStrip1.Items)
           {
-            if (!((IEnumerable<string>) strArray).Contains<string>(toolStripItem1.Name))
+            if (!((IEnumerable<string>) skippedItemNames).Contains<string>(topMenuItem.Name))
             {
               Form1.TopMenuItemScope menuItemScope = new Form1.TopMenuItemScope();
-              menuItemScope.SK = ixraLio.objekty.AB.plik.HashString(toolStripItem1.Name);
-              ViewModelAppMenuCheck appMenuCheck = list1.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(menuItemScope.IsStoredEntryOfItem)).FirstOrDefault<ViewModelAppMenuCheck>();
+              menuItemScope.SK = ixraLio.objekty.AB.plik.HashString(topMenuItem.Name);
+              ViewModelAppMenuCheck appMenuCheck = storedMenus.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(menuItemScope.IsStoredEntryOfItem)).FirstOrDefault<ViewModelAppMenuCheck>();
               if (appMenuCheck == null)
                 appMenuList.Add(new AppMenu()
                 {
                   Id = menuItemScope.SK,
-                  Name = toolStripItem1.Text,
+                  Name = topMenuItem.Text,
                   Parent = SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(16809506 ^ 16805354),
                   IsNewMenu = false
                 });
               else
               {
                 appMenuCheck.IsExist = true;
-                appMenuCheck.Name = toolStripItem1.Text;
+                appMenuCheck.Name = topMenuItem.Text;
                 appMenuCheckList.Add(appMenuCheck);
               }
-              foreach (ToolStripItem dropDownItem in ((ToolStripMenuItem) toolStripItem1).DropDownItems)
+              foreach (ToolStripItem dropDownItem in ((ToolStripMenuItem) topMenuItem).DropDownItems)
               {
                 Form1.DropDownItemScope dropDownItemScope = new Form1.DropDownItemScope();
                 dropDownItemScope.SK2 = ixraLio.objekty.AB.plik.HashString(dropDownItem.Name);
-                ViewModelAppMenuCheck appMenuCheck1 = list1.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(dropDownItemScope.IsStoredEntryOfDropDownItem)).FirstOrDefault<ViewModelAppMenuCheck>();
-                if (appMenuCheck1 == null)
+                ViewModelAppMenuCheck dropDownCheck = storedMenus.Where<ViewModelAppMenuCheck>(new Func<ViewModelAppMenuCheck, bool>(dropDownItemScope.IsStoredEntryOfDropDownItem)).FirstOrDefault<ViewModelAppMenuCheck>();
+                if (dropDownCheck == null)
                   appMenuList.Add(new AppMenu()
                   {
                     Id = dropDownItemScope.SK2,
@@ -372,9 +372,9 @@ namespace wapro2sklep
                   });
                 else
                 {
-                  appMenuCheck1.IsExist = true;
-                  appMenuCheck1.Name = dropDownItem.Text;
-                  appMenuCheckList.Add(appMenuCheck1);
+                  dropDownCheck.IsExist = true;
+                  dropDownCheck.Name = dropDownItem.Text;
+                  appMenuCheckList.Add(dropDownCheck);
                 }
               }
             }

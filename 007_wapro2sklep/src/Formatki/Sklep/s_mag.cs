@@ -105,18 +105,18 @@ namespace wapro2sklep.Formatki.Sklep
           query = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
         using (emow2s emow2s = new emow2s(ConnStr))
         {
-          object[] objArray = new object[1]
+          object[] queryParams = new object[1]
           {
             "COURIER_SKLEP"
           };
           // This replaces the list, so the per-database warehouses below are appended to the main
           // database's warehouses.
-          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, objArray)).ToList<s_mag.Magazyny>();
+          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, queryParams)).ToList<s_mag.Magazyny>();
         }
         // Entries are used as given, so a space after a comma becomes part of the database name,
         // the connection and the id offset.
-        string[] strArray = this.uProdukty.StanWieleBaz.Split(',');
-        foreach (string dbName in strArray)
+        string[] dbNames = this.uProdukty.StanWieleBaz.Split(',');
+        foreach (string dbName in dbNames)
         {
           // A database that fails to connect or query is logged and skipped, and the others still
           // load.
@@ -132,13 +132,13 @@ namespace wapro2sklep.Formatki.Sklep
             string sql = dbQuery.Replace("@symbol", string.Format("{0}..", dbName));
             using (emow2s emow2s = new emow2s(Form1.GetConnStr(dbName, 10)))
             {
-              object[] objArray = new object[1]
+              object[] queryParams = new object[1]
               {
                 "COURIER_SKLEP"
               };
-              List<s_mag.Magazyny> list = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(sql, objArray)).ToList<s_mag.Magazyny>();
-              if (list != null && list.Count > 0)
-                this.lMagazyny.AddRange((IEnumerable<s_mag.Magazyny>) list);
+              List<s_mag.Magazyny> dbWarehouses = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(sql, queryParams)).ToList<s_mag.Magazyny>();
+              if (dbWarehouses != null && dbWarehouses.Count > 0)
+                this.lMagazyny.AddRange((IEnumerable<s_mag.Magazyny>) dbWarehouses);
             }
           }
           catch (Exception ex)
@@ -155,8 +155,8 @@ namespace wapro2sklep.Formatki.Sklep
           query = ConfigurationManager.AppSettings["QueryWielefirmyMagazyn"].ToString();
         using (emow2s emow2s = new emow2s(ConnStr))
         {
-          object[] objArray = new object[1]{ "COURIER_SKLEP" };
-          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, objArray)).ToList<s_mag.Magazyny>();
+          object[] queryParams = new object[1]{ "COURIER_SKLEP" };
+          this.lMagazyny = ((IEnumerable<s_mag.Magazyny>) emow2s.Database.SqlQuery<s_mag.Magazyny>(query, queryParams)).ToList<s_mag.Magazyny>();
         }
       }
     }
@@ -215,10 +215,10 @@ namespace wapro2sklep.Formatki.Sklep
     {
       // Stored rows for this shop whose warehouse id is no longer in lMagazyny. GroupJoin gives
       // null for erp when nothing matches.
-      List<magazyny_kolejnosc> list = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)).ToList<magazyny_kolejnosc>().GroupJoin((IEnumerable<s_mag.Magazyny>) this.lMagazyny, (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, int>) (t => t.mag_Id), (Func<magazyny_kolejnosc, IEnumerable<s_mag.Magazyny>, StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>) ((s, t) => new StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>(s, t.FirstOrDefault<s_mag.Magazyny>()))).Where<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, bool>) (a => a.erp == null)).Select<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>) (a => a.db)).ToList<magazyny_kolejnosc>();
-      if (list.Count <= 0)
+      List<magazyny_kolejnosc> removedRows = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia)).ToList<magazyny_kolejnosc>().GroupJoin((IEnumerable<s_mag.Magazyny>) this.lMagazyny, (Func<magazyny_kolejnosc, int>) (s => s.mag_MagazynId), (Func<s_mag.Magazyny, int>) (t => t.mag_Id), (Func<magazyny_kolejnosc, IEnumerable<s_mag.Magazyny>, StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>) ((s, t) => new StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>(s, t.FirstOrDefault<s_mag.Magazyny>()))).Where<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, bool>) (a => a.erp == null)).Select<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>((Func<StoredAndErpWarehouse<magazyny_kolejnosc, s_mag.Magazyny>, magazyny_kolejnosc>) (a => a.db)).ToList<magazyny_kolejnosc>();
+      if (removedRows.Count <= 0)
         return;
-      emow2s.BulkDelete<magazyny_kolejnosc>((IEnumerable<magazyny_kolejnosc>) list);
+      emow2s.BulkDelete<magazyny_kolejnosc>((IEnumerable<magazyny_kolejnosc>) removedRows);
     }
 
     private IEnumerable<magazyny_kolejnosc> WczytajBrakujaceMagazynyKolejnosc(emow2s emow2s)
@@ -257,8 +257,8 @@ namespace wapro2sklep.Formatki.Sklep
       {
         // Ids are joined in database order. With nothing flagged for export, Stan becomes an empty
         // string.
-        List<int> list = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia && s.mag_Eskport == true)).Select<magazyny_kolejnosc, int>((Expression<Func<magazyny_kolejnosc, int>>) (s => s.mag_MagazynId)).ToList<int>();
-        this.uProdukty.Stan = string.Join<int>(",", (IEnumerable<int>) list);
+        List<int> exportedIds = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia && s.mag_Eskport == true)).Select<magazyny_kolejnosc, int>((Expression<Func<magazyny_kolejnosc, int>>) (s => s.mag_MagazynId)).ToList<int>();
+        this.uProdukty.Stan = string.Join<int>(",", (IEnumerable<int>) exportedIds);
         this.uProdukty.Save();
       }
     }
@@ -293,8 +293,8 @@ namespace wapro2sklep.Formatki.Sklep
     {
       using (emow2s emow2s = new emow2s(this.ConnStrEmo))
       {
-        List<int> list = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia && s.mag_Eskport == true)).Select<magazyny_kolejnosc, int>((Expression<Func<magazyny_kolejnosc, int>>) (s => s.mag_MagazynId)).ToList<int>();
-        this.uProdukty.Stan = string.Join<int>(",", (IEnumerable<int>) list);
+        List<int> exportedIds = emow2s.magazyny_kolejnosc.Where<magazyny_kolejnosc>((Expression<Func<magazyny_kolejnosc, bool>>) (s => s.mag_SklepId == this.IdUstawienia && s.mag_Eskport == true)).Select<magazyny_kolejnosc, int>((Expression<Func<magazyny_kolejnosc, int>>) (s => s.mag_MagazynId)).ToList<int>();
+        this.uProdukty.Stan = string.Join<int>(",", (IEnumerable<int>) exportedIds);
         this.uProdukty.Save();
       }
     }

@@ -10,14 +10,14 @@ namespace wapro2sklep.Formatki.Sklep
 			try
 			{
 				this.uProdukty.AktualizujZamowieniaTylkoZeStatusem = this.chkAktualizujZamowieniaTylkoZeStatusem.Checked;
-				List<int> list = new List<int>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem in this.cbUpdateOrderOnlyWithStatus.CheckedItems)
+				List<int> orderStatusIds = new List<int>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbUpdateOrderOnlyWithStatus.CheckedItems)
 				{
 					int statusId = 0;
-					int.TryParse(radCheckedListDataItem.Value.ToString(), out statusId);
-					list.Add(statusId);
+					int.TryParse(checkedItem.Value.ToString(), out statusId);
+					orderStatusIds.Add(statusId);
 				}
-				this.uProdukty.UpdateOrderOnlyWithStatus = list;
+				this.uProdukty.UpdateOrderOnlyWithStatus = orderStatusIds;
 				this.uProdukty.BSWBlockInvoice = this.chkBSWBlokInvoice.Checked;
 				this.uProdukty.BSWBlockOrderState = this.chkBSWBlockOrderState.Checked;
 				this.uProdukty.BSWBlockOrder = this.chkBSWBlockOrder.Checked;
@@ -51,60 +51,60 @@ namespace wapro2sklep.Formatki.Sklep
 				this.uProdukty.TagCompany = ((this.cbTagNewCompany.SelectedValue != null) ? ((int)this.cbTagNewCompany.SelectedValue) : 0);
 				this.uProdukty.TagCustomer = ((this.cbTagNewCustomer.SelectedValue != null) ? ((int)this.cbTagNewCustomer.SelectedValue) : 0);
 				this.uProdukty.TagNaWyjsciu = this.chkTagNaWyjsciu.Checked;
-				List<string> list2 = new List<string>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem2 in this.cbUwagiDoSklepu.CheckedItems)
+				List<string> checkedValues = new List<string>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbUwagiDoSklepu.CheckedItems)
 				{
-					list2.Add(radCheckedListDataItem2.Value.ToString());
+					checkedValues.Add(checkedItem.Value.ToString());
 				}
-				this.uProdukty.UwagiNaWyjsciu = list2;
-				List<int> list3 = new List<int>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem3 in this.cbStatusRemove.CheckedItems)
+				this.uProdukty.UwagiNaWyjsciu = checkedValues;
+				List<int> statusIds = new List<int>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbStatusRemove.CheckedItems)
 				{
 					int statusId = 0;
-					if (radCheckedListDataItem3.Value != null)
+					if (checkedItem.Value != null)
 					{
-						int.TryParse(radCheckedListDataItem3.Value.ToString(), out statusId);
-						list3.Add(statusId);
+						int.TryParse(checkedItem.Value.ToString(), out statusId);
+						statusIds.Add(statusId);
 					}
 				}
-				this.uProdukty.StatusRemove = list3;
+				this.uProdukty.StatusRemove = statusIds;
 				this.uProdukty.ZamUpdateBSW = this.chkBSWUpdateOrder.Checked;
 				this.uProdukty.DebugBSW = this.chkBSWDebug.Checked;
 				this.uProdukty.StatusZakonczenia = bralaVik.Helpers.IntHelper.ParseString((this.cBStatusZakończenia.SelectedValue == null) ? z2jc63fLkugS1X8Q9N.tE1kD1vbB(561569842 ^ 1983375119 ^ 1464800501) : this.cBStatusZakończenia.SelectedValue.ToString());
-				list3 = new List<int>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem4 in this.cBStatusDownload.CheckedItems)
+				statusIds = new List<int>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cBStatusDownload.CheckedItems)
 				{
 					int statusId = 0;
-					int.TryParse(radCheckedListDataItem4.Value.ToString(), out statusId);
-					list3.Add(statusId);
+					int.TryParse(checkedItem.Value.ToString(), out statusId);
+					statusIds.Add(statusId);
 				}
-				this.uProdukty.StatusPobrania = list3;
-				list3 = new List<int>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem5 in this.cbWithOutOrderUpdate.CheckedItems)
+				this.uProdukty.StatusPobrania = statusIds;
+				statusIds = new List<int>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbWithOutOrderUpdate.CheckedItems)
 				{
 					int statusId = 0;
-					int.TryParse(radCheckedListDataItem5.Value.ToString(), out statusId);
-					list3.Add(statusId);
+					int.TryParse(checkedItem.Value.ToString(), out statusId);
+					statusIds.Add(statusId);
 				}
-				this.uProdukty.StatusAktualizacji = list3;
-				list2 = new List<string>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem6 in this.cbWithOutOrderUpdateProgram.CheckedItems)
+				this.uProdukty.StatusAktualizacji = statusIds;
+				checkedValues = new List<string>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbWithOutOrderUpdateProgram.CheckedItems)
 				{
-					list2.Add(radCheckedListDataItem6.Value.ToString());
+					checkedValues.Add(checkedItem.Value.ToString());
 				}
-				this.uProdukty.StatusAktualizacjiProgram = list2;
-				List<string> list4 = new List<string>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem7 in this.cbSendInvoicePayment.CheckedItems)
+				this.uProdukty.StatusAktualizacjiProgram = checkedValues;
+				List<string> invoicePaymentIds = new List<string>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbSendInvoicePayment.CheckedItems)
 				{
-					list4.Add(radCheckedListDataItem7.Value.ToString());
+					invoicePaymentIds.Add(checkedItem.Value.ToString());
 				}
-				this.uProdukty.SendInvoicePayment = list4;
-				list2 = new List<string>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem8 in this.cbInvoiceOrderStatus.CheckedItems)
+				this.uProdukty.SendInvoicePayment = invoicePaymentIds;
+				checkedValues = new List<string>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbInvoiceOrderStatus.CheckedItems)
 				{
-					list2.Add(radCheckedListDataItem8.Value.ToString());
+					checkedValues.Add(checkedItem.Value.ToString());
 				}
-				this.uProdukty.InvoiceErpStatus = list2;
+				this.uProdukty.InvoiceErpStatus = checkedValues;
 				int invoiceSeries = 0;
 				if (this.cbInvoiceSeries.SelectedValue != null)
 				{
@@ -124,12 +124,12 @@ namespace wapro2sklep.Formatki.Sklep
 					int.TryParse(this.cbReceiptFiltrSeria.SelectedValue.ToString(), out receiptFiltrSeries);
 				}
 				this.uProdukty.ReceiptFiltrSeries = receiptFiltrSeries;
-				List<int> list5 = new List<int>();
-				foreach (Telerik.WinControls.UI.RadCheckedListDataItem radCheckedListDataItem9 in this.cbForeignKey.CheckedItems)
+				List<int> foreignKeyIds = new List<int>();
+				foreach (Telerik.WinControls.UI.RadCheckedListDataItem checkedItem in this.cbForeignKey.CheckedItems)
 				{
-					list5.Add((int)radCheckedListDataItem9.Value);
+					foreignKeyIds.Add((int)checkedItem.Value);
 				}
-				this.uProdukty.ForeignKey_ID = list5;
+				this.uProdukty.ForeignKey_ID = foreignKeyIds;
 				this.uProdukty.SubMagazyn = bralaVik.Helpers.IntHelper.ParseString((this.cbMagazyn.SelectedValue == null) ? z2jc63fLkugS1X8Q9N.tE1kD1vbB(347554445 ^ 347558213) : this.cbMagazyn.SelectedValue.ToString());
 				this.uProdukty.SendMail = this.chkMail.Checked;
 				this.uProdukty.ForeignKey_Enable = this.chkEnableForeignKey.Checked;

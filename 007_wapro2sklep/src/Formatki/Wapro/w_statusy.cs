@@ -160,7 +160,7 @@ namespace wapro2sklep.Formatki.Wapro
                     // Rows without a positive shop order id are dropped before any other
                     // processing.
                     lStatuses = (from x in emow2s.Database.SqlQuery<SendStatus>(cmdText, 1) where x.SklepId > 0 select x).ToList();
-                    List<SendStatus> list = new List<SendStatus>();
+                    List<SendStatus> toRemove = new List<SendStatus>();
                     foreach (SendStatus lStatuse in lStatuses)
                     {
                         // The status type expected for this row: 4 while the order is incomplete,
@@ -186,38 +186,38 @@ namespace wapro2sklep.Formatki.Wapro
                         // kept.
                         if (!(typeStatus.GetValueOrDefault() == expectedType & typeStatus.HasValue) && lStatuse.Status.ToUpper() != "ANULOWANO")
                         {
-                            list.Add(lStatuse);
+                            toRemove.Add(lStatuse);
                         }
                     }
                     // Removal happens after the loop because removing from lStatuses while
                     // iterating over it would throw.
-                    if (list.Count > 0)
+                    if (toRemove.Count > 0)
                     {
-                        foreach (SendStatus item in list)
+                        foreach (SendStatus item in toRemove)
                         {
                             lStatuses.Remove(item);
                         }
                     }
                     // Documents that appear more than once keep only their first row in list
                     // order. ToList fixes the groups before any row is removed.
-                    var enumerable = from x in lStatuses.GroupBy((SendStatus x) => x.Identyfikator).ToList()
-                                     where x.Count() > 1
-                                     select x;
-                    using (IEnumerator<IGrouping<int, SendStatus>> enumerator2 = enumerable.GetEnumerator())
+                    var duplicateGroups = from x in lStatuses.GroupBy((SendStatus x) => x.Identyfikator).ToList()
+                                          where x.Count() > 1
+                                          select x;
+                    using (IEnumerator<IGrouping<int, SendStatus>> enumerator = duplicateGroups.GetEnumerator())
                     {
-                        while (enumerator2.MoveNext())
+                        while (enumerator.MoveNext())
                         {
-                            IGrouping<int, SendStatus> group = enumerator2.Current;
+                            IGrouping<int, SendStatus> group = enumerator.Current;
                             bool first = true;
                             // ToList copies the matches, so removing from lStatuses inside this
                             // loop does not break the enumeration.
-                            foreach (SendStatus item2 in (from x in lStatuses
-                                                          where x.Identyfikator == @group.Key
-                                                          select x).ToList())
+                            foreach (SendStatus duplicateRow in (from x in lStatuses
+                                                                 where x.Identyfikator == @group.Key
+                                                                 select x).ToList())
                             {
                                 if (!first)
                                 {
-                                    lStatuses.Remove(item2);
+                                    lStatuses.Remove(duplicateRow);
                                 }
                                 first = false;
                             }
@@ -454,14 +454,14 @@ namespace wapro2sklep.Formatki.Wapro
                         {
                             // Picks the PoleN properties whose number is listed in UwagiNaWyjsciu.
                             // With "3" listed, Pole3 is used.
-                            foreach (PropertyInfo item2 in (from p in new SendStatus().GetType().GetProperties()
-                                                            where p.Name.StartsWith("Pole") && uProdukty.UwagiNaWyjsciu.Contains(p.Name.Substring("Pole".Length))
-                                                            select p).ToList())
+                            foreach (PropertyInfo poleProperty in (from p in new SendStatus().GetType().GetProperties()
+                                                                   where p.Name.StartsWith("Pole") && uProdukty.UwagiNaWyjsciu.Contains(p.Name.Substring("Pole".Length))
+                                                                   select p).ToList())
                             {
-                                string fieldValue = item2.GetValue(item, null).ToString();
+                                string fieldValue = poleProperty.GetValue(item, null).ToString();
                                 // The label is matched case-insensitively by SKU against the
                                 // property name, as in "pole3" and "Pole3".
-                                Field field = lFields.Where((Field a) => a.SKU.ToLower() == item2.Name.ToLower()).FirstOrDefault();
+                                Field field = lFields.Where((Field a) => a.SKU.ToLower() == poleProperty.Name.ToLower()).FirstOrDefault();
                                 if (field != null && !string.IsNullOrEmpty(fieldValue))
                                 {
                                     // Each non-empty field adds "Label: value;" to the remark sent

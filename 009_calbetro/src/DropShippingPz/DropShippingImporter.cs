@@ -105,13 +105,13 @@ namespace DropShippingPz
         /// </summary>
         private Waluta GetCurrency(string symbol)
         {
-            string[] array = null;
+            string[] knownSymbols = null;
             Waluta result;
             try
             {
-                if (array == null)
+                if (knownSymbols == null)
                 {
-                    array = new string[]
+                    knownSymbols = new string[]
                     {
                         "PLN",
                         "EUR",
@@ -128,7 +128,7 @@ namespace DropShippingPz
                     };
                 }
                 IWaluty iwaluty = ((Uchwyt)this.Conn).PodajObiektTypu<IWaluty>();
-                if (array.Contains(symbol))
+                if (knownSymbols.Contains(symbol))
                 {
                     result = iwaluty.Dane.Wszystkie(new string[0]).Where((Waluta _) => _.Symbol == symbol.ToUpper()).FirstOrDefault<Waluta>();
                 }
@@ -281,26 +281,26 @@ namespace DropShippingPz
                     // when it has one.
                     if (!doc.Zapisz())
                     {
-                        string text = string.Empty;
+                        string bledyWalidacji = string.Empty;
                         message.Result = false;
                         foreach (Rozszerzenia.ValidationIssue walidacjaDokumentu in Rozszerzenia.IdentyfikatoryWalidacjiDokumentu((Uchwyt)this.Conn, doc))
                         {
                             if (!string.IsNullOrEmpty(walidacjaDokumentu.Symbol))
                             {
-                                text += string.Format("{0} - {1} - {2}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja(), walidacjaDokumentu.Symbol);
+                                bledyWalidacji += string.Format("{0} - {1} - {2}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja(), walidacjaDokumentu.Symbol);
                             }
                             else
                             {
-                                text += string.Format("{0} - {1}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja());
+                                bledyWalidacji += string.Format("{0} - {1}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja());
                             }
                         }
-                        if (text == string.Empty)
+                        if (bledyWalidacji == string.Empty)
                         {
                             message.Msg = "Podczas próby zapisu dokumentu wystąpił błąd.";
                         }
                         else
                         {
-                            message.Msg = "Podczas próby zapisu dokumentu wystąpił błąd:" + Environment.NewLine + text;
+                            message.Msg = "Podczas próby zapisu dokumentu wystąpił błąd:" + Environment.NewLine + bledyWalidacji;
                         }
                         message.DocumentType = 3;
                     }
@@ -334,7 +334,7 @@ namespace DropShippingPz
         /// </summary>
         public List<lormeVan.Set.PZ.Message> AddPZ(List<DropShippingOrder> orders, bool groupByOrder)
         {
-            List<lormeVan.Set.PZ.Message> list = new List<lormeVan.Set.PZ.Message>();
+            List<lormeVan.Set.PZ.Message> messages = new List<lormeVan.Set.PZ.Message>();
             try
             {
                 IPrzyjeciaZewnetrzne przyjeciaZewnetrzne = ((Uchwyt)this.Conn).PodajObiektTypu<IPrzyjeciaZewnetrzne>();
@@ -352,11 +352,11 @@ namespace DropShippingPz
                         while (enumerator.MoveNext())
                         {
                             var key = enumerator.Current;
-                            List<DropShippingOrder> list2 = (from _ in orders
-                                                             where _.OrderNumber == key.OrderNumber && _.Distributor == key.Distributor && _.Warehouse == key.Warehouse && _.Waluta == key.Waluta && _.ShopId == key.ShopId && _.DistributoraTaxID == key.DistributoraTaxID && _.DistributorId == key.DistributorId && _.SkutekMagazynowy == key.SkutekMagazynowy && _.Cennik == key.Cennik && _.CenyNetto == key.CenyNetto
-                                                             select _).ToList<DropShippingOrder>();
-                            lormeVan.Set.PZ.Message item = this.CreatePz(list2, key.OrderNumber, key.ShopId, string.Format("{0}_{1}", key.OrderNumber, key.Distributor), key.DistributoraTaxID, key.DistributorId, key.Warehouse, key.CenyNetto, key.Cennik, key.SkutekMagazynowy, key.Waluta);
-                            list.Add(item);
+                            List<DropShippingOrder> orderLines = (from _ in orders
+                                                                  where _.OrderNumber == key.OrderNumber && _.Distributor == key.Distributor && _.Warehouse == key.Warehouse && _.Waluta == key.Waluta && _.ShopId == key.ShopId && _.DistributoraTaxID == key.DistributoraTaxID && _.DistributorId == key.DistributorId && _.SkutekMagazynowy == key.SkutekMagazynowy && _.Cennik == key.Cennik && _.CenyNetto == key.CenyNetto
+                                                                  select _).ToList<DropShippingOrder>();
+                            lormeVan.Set.PZ.Message item = this.CreatePz(orderLines, key.OrderNumber, key.ShopId, string.Format("{0}_{1}", key.OrderNumber, key.Distributor), key.DistributoraTaxID, key.DistributorId, key.Warehouse, key.CenyNetto, key.Cennik, key.SkutekMagazynowy, key.Waluta);
+                            messages.Add(item);
                         }
                     }
                 }
@@ -365,34 +365,34 @@ namespace DropShippingPz
                     var distributorGroups = (from _ in orders
                                              group _ by new { _.Distributor, _.DistributoraTaxID, _.DistributorId, _.Warehouse, _.SkutekMagazynowy, _.Cennik, _.CenyNetto, _.Waluta } into g
                                              select g.Key).ToList();
-                    using (var enumerator2 = distributorGroups.GetEnumerator())
+                    using (var enumerator = distributorGroups.GetEnumerator())
                     {
-                        while (enumerator2.MoveNext())
+                        while (enumerator.MoveNext())
                         {
-                            var key = enumerator2.Current;
-                            List<DropShippingOrder> list3 = (from o in orders
-                                                             where o.Distributor == key.Distributor && o.Warehouse == key.Warehouse && o.Waluta == key.Waluta && o.DistributoraTaxID == key.DistributoraTaxID && o.DistributorId == key.DistributorId && o.SkutekMagazynowy == key.SkutekMagazynowy && o.Cennik == key.Cennik && o.CenyNetto == key.CenyNetto
-                                                             select o).ToList<DropShippingOrder>();
-                            DropShippingOrder first = list3.FirstOrDefault<DropShippingOrder>();
+                            var key = enumerator.Current;
+                            List<DropShippingOrder> distributorLines = (from o in orders
+                                                                        where o.Distributor == key.Distributor && o.Warehouse == key.Warehouse && o.Waluta == key.Waluta && o.DistributoraTaxID == key.DistributoraTaxID && o.DistributorId == key.DistributorId && o.SkutekMagazynowy == key.SkutekMagazynowy && o.Cennik == key.Cennik && o.CenyNetto == key.CenyNetto
+                                                                        select o).ToList<DropShippingOrder>();
+                            DropShippingOrder first = distributorLines.FirstOrDefault<DropShippingOrder>();
                             // The whole group's document takes its external number and ShopId from
                             // the first order line. The group comes from grouping orders, so it is
                             // never empty.
-                            lormeVan.Set.PZ.Message result = this.CreatePz(list3, first.OrderNumber, first.ShopId, string.Format("{0}_{1}", first.OrderNumber, key.Distributor), key.DistributoraTaxID, key.DistributorId, key.Warehouse, key.CenyNetto, key.Cennik, key.SkutekMagazynowy, key.Waluta);
+                            lormeVan.Set.PZ.Message result = this.CreatePz(distributorLines, first.OrderNumber, first.ShopId, string.Format("{0}_{1}", first.OrderNumber, key.Distributor), key.DistributoraTaxID, key.DistributorId, key.Warehouse, key.CenyNetto, key.Cennik, key.SkutekMagazynowy, key.Waluta);
                             // In per-distributor mode one document covers several shop orders. Its
                             // result is therefore copied into one message per order line, each
                             // carrying that line's ShopId. Several messages then share the same
                             // Id, so callers must not treat Id as unique in the list.
-                            List<lormeVan.Set.PZ.Message> collection = (from order in list3
-                                                                      select new lormeVan.Set.PZ.Message
-                                                                      {
-                                                                          DocumentType = result.DocumentType,
-                                                                          Id = result.Id,
-                                                                          Msg = result.Msg,
-                                                                          Result = result.Result,
-                                                                          ShopId = order.ShopId,
-                                                                          StackTrace = result.StackTrace
-                                                                      }).ToList<lormeVan.Set.PZ.Message>();
-                            list.AddRange(collection);
+                            List<lormeVan.Set.PZ.Message> orderMessages = (from order in distributorLines
+                                                                         select new lormeVan.Set.PZ.Message
+                                                                         {
+                                                                             DocumentType = result.DocumentType,
+                                                                             Id = result.Id,
+                                                                             Msg = result.Msg,
+                                                                             Result = result.Result,
+                                                                             ShopId = order.ShopId,
+                                                                             StackTrace = result.StackTrace
+                                                                         }).ToList<lormeVan.Set.PZ.Message>();
+                            messages.AddRange(orderMessages);
                         }
                     }
                 }
@@ -400,7 +400,7 @@ namespace DropShippingPz
                 // Receipts are saved one at a time. The transfer is attempted only when every
                 // receipt in the list succeeded. If any receipt failed, the else branch below
                 // deletes the receipts that did get an Id.
-                if ((from _ in list
+                if ((from _ in messages
                      where !_.Result
                      select _).Count<lormeVan.Set.PZ.Message>() == 0)
                 {
@@ -409,60 +409,60 @@ namespace DropShippingPz
                     {
                         // Each order gets its own copy of the transfer result with its ShopId,
                         // added after the receipt messages.
-                        IEnumerable<lormeVan.Set.PZ.Message> collection2 = from order in orders
-                                                                         select new lormeVan.Set.PZ.Message
-                                                                         {
-                                                                             DocumentType = mmResult.DocumentType,
-                                                                             Id = mmResult.Id,
-                                                                             Msg = mmResult.Msg,
-                                                                             Result = mmResult.Result,
-                                                                             ShopId = order.ShopId,
-                                                                             StackTrace = mmResult.StackTrace
-                                                                         };
-                        list.AddRange(collection2);
+                        IEnumerable<lormeVan.Set.PZ.Message> transferMessages = from order in orders
+                                                                              select new lormeVan.Set.PZ.Message
+                                                                              {
+                                                                                  DocumentType = mmResult.DocumentType,
+                                                                                  Id = mmResult.Id,
+                                                                                  Msg = mmResult.Msg,
+                                                                                  Result = mmResult.Result,
+                                                                                  ShopId = order.ShopId,
+                                                                                  StackTrace = mmResult.StackTrace
+                                                                              };
+                        messages.AddRange(transferMessages);
                     }
                     else
                     {
                         // A failed transfer undoes the receipts. Every message with Id > 0 here is
                         // a saved PZ, and each one is removed again.
-                        using (IEnumerator<lormeVan.Set.PZ.Message> enumerator3 = (from _ in list
-                                                                                 where _.Id > 0
-                                                                                 group _ by _.Id into g
-                                                                                 select g.First()).GetEnumerator())
+                        using (IEnumerator<lormeVan.Set.PZ.Message> enumerator = (from _ in messages
+                                                                                where _.Id > 0
+                                                                                group _ by _.Id into g
+                                                                                select g.First()).GetEnumerator())
                         {
-                            while (enumerator3.MoveNext())
+                            while (enumerator.MoveNext())
                             {
-                                lormeVan.Set.PZ.Message created = enumerator3.Current;
+                                lormeVan.Set.PZ.Message created = enumerator.Current;
                                 DokumentPZ dokumentPZ = (from d in przyjeciaZewnetrzne.Dane.Wszystkie(new string[0])
                                                          where d.Id == created.Id
                                                          select d).FirstOrDefault<DokumentPZ>();
                                 przyjeciaZewnetrzne.Znajdz(dokumentPZ).Usun();
                             }
                         }
-                        list.Add(mmResult);
+                        messages.Add(mmResult);
                     }
                 }
                 else
                 {
-                    using (IEnumerator<lormeVan.Set.PZ.Message> enumerator4 = (from _ in list
-                                                                             where _.Id > 0
-                                                                             group _ by _.Id into g
-                                                                             select g.First()).GetEnumerator())
+                    using (IEnumerator<lormeVan.Set.PZ.Message> enumerator = (from _ in messages
+                                                                            where _.Id > 0
+                                                                            group _ by _.Id into g
+                                                                            select g.First()).GetEnumerator())
                     {
-                        while (enumerator4.MoveNext())
+                        while (enumerator.MoveNext())
                         {
-                            lormeVan.Set.PZ.Message created = enumerator4.Current;
-                            DokumentPZ dokumentPZ2 = (from d in przyjeciaZewnetrzne.Dane.Wszystkie(new string[0])
-                                                      where d.Id == created.Id
-                                                      select d).FirstOrDefault<DokumentPZ>();
-                            przyjeciaZewnetrzne.Znajdz(dokumentPZ2).Usun();
+                            lormeVan.Set.PZ.Message created = enumerator.Current;
+                            DokumentPZ dokumentPZ = (from d in przyjeciaZewnetrzne.Dane.Wszystkie(new string[0])
+                                                     where d.Id == created.Id
+                                                     select d).FirstOrDefault<DokumentPZ>();
+                            przyjeciaZewnetrzne.Znajdz(dokumentPZ).Usun();
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                list.Add(new lormeVan.Set.PZ.Message
+                messages.Add(new lormeVan.Set.PZ.Message
                 {
                     Id = 0,
                     Result = false,
@@ -470,7 +470,7 @@ namespace DropShippingPz
                     StackTrace = ex.StackTrace
                 });
             }
-            return list;
+            return messages;
         }
 
         /// <summary>
@@ -517,13 +517,13 @@ namespace DropShippingPz
                             doc.Dane.DokumentMMW.Magazyn = magazyn;
                             doc.Dane.Magazyn = tomagazyn;
                             doc.Dane.Uwagi = "Nr. zamówienia: " + string.Join("; ", orders.Select((DropShippingOrder o) => o.OrderNumber));
-                            using (IEnumerator<DropShippingOrder> enumerator2 = (from _ in orders
-                                                                                 where _.Warehouse == sourceWarehouseId
-                                                                                 select _).GetEnumerator())
+                            using (IEnumerator<DropShippingOrder> lineEnumerator = (from _ in orders
+                                                                                    where _.Warehouse == sourceWarehouseId
+                                                                                    select _).GetEnumerator())
                             {
-                                while (enumerator2.MoveNext())
+                                while (lineEnumerator.MoveNext())
                                 {
-                                    DropShippingOrder order = enumerator2.Current;
+                                    DropShippingOrder order = lineEnumerator.Current;
                                     Asortyment asortyment = (from _ in _asortymenty.Dane.Wszystkie(new string[0])
                                                              where _.Id == order.Item
                                                              select _).FirstOrDefault<Asortyment>();
@@ -545,23 +545,23 @@ namespace DropShippingPz
                                 result.Result = false;
                                 // The error text starts from the generic message, and validation
                                 // issues are appended after it.
-                                string text = "Wystąpił nieoczekiwany błąd podczas zapisu dokumentu.";
+                                string opisBledu = "Wystąpił nieoczekiwany błąd podczas zapisu dokumentu.";
                                 foreach (Rozszerzenia.ValidationIssue walidacjaDokumentu in Rozszerzenia.IdentyfikatoryWalidacjiDokumentu((Uchwyt)this.Conn, doc))
                                 {
                                     if (!string.IsNullOrEmpty(walidacjaDokumentu.Symbol))
                                     {
-                                        text += string.Format("{0} - {1} - {2}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja(), walidacjaDokumentu.Symbol);
+                                        opisBledu += string.Format("{0} - {1} - {2}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja(), walidacjaDokumentu.Symbol);
                                     }
                                     else
                                     {
-                                        text += string.Format("{0} - {1}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja());
+                                        opisBledu += string.Format("{0} - {1}" + Environment.NewLine, walidacjaDokumentu.Komunikat().ToString(), walidacjaDokumentu.PodajStringLokalizacja());
                                     }
                                 }
-                                if (text == string.Empty)
+                                if (opisBledu == string.Empty)
                                 {
-                                    text = "Wystąpił nieoczekiwany błąd podczas zapisu dokumentu.";
+                                    opisBledu = "Wystąpił nieoczekiwany błąd podczas zapisu dokumentu.";
                                 }
-                                result.Msg = text;
+                                result.Msg = opisBledu;
                                 result.DocumentType = 4;
                                 break;
                             }

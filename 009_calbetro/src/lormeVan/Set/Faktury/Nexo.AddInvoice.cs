@@ -912,13 +912,13 @@ namespace lormeVan.Set.Faktury
                                                 case TypSkalarnyZaawansowanegoPolaWlasnego.Tekst:
                                                     {
 
-                                                        string text = item.Wartosc;
+                                                        string tekst = item.Wartosc;
                                                         // Text values are cut to their first 255 characters.
-                                                        if (text != null && text.Length > 255)
+                                                        if (tekst != null && tekst.Length > 255)
                                                         {
-                                                            text = item.Wartosc.Substring(0, 255);
+                                                            tekst = item.Wartosc.Substring(0, 255);
                                                         }
-                                                        accesCF.UstawWartoscTypuTekst(customarg.Nazwa, text);
+                                                        accesCF.UstawWartoscTypuTekst(customarg.Nazwa, tekst);
 
                                                     }
                                                     break;
@@ -936,21 +936,21 @@ namespace lormeVan.Set.Faktury
                                                 case TypSkalarnyZaawansowanegoPolaWlasnego.Data:
                                                     {
 
-                                                        var result = new DateTime();
+                                                        var data = new DateTime();
                                                         // Dates and numbers are parsed with the current
                                                         // culture's format rules.
-                                                        if (DateTime.TryParse(item.Wartosc, out result))
+                                                        if (DateTime.TryParse(item.Wartosc, out data))
                                                         {
-                                                            accesCF.UstawWartoscTypuData(customarg.Nazwa, result);
+                                                            accesCF.UstawWartoscTypuData(customarg.Nazwa, data);
                                                         }
                                                     }
                                                     break;
                                                 case TypSkalarnyZaawansowanegoPolaWlasnego.Liczba:
                                                     {
-                                                        var result = new decimal();
-                                                        if (decimal.TryParse(item.Wartosc, out result))
+                                                        var liczba = new decimal();
+                                                        if (decimal.TryParse(item.Wartosc, out liczba))
                                                         {
-                                                            accesCF.UstawWartoscTypuLiczbaRzeczywista(customarg.Nazwa, result);
+                                                            accesCF.UstawWartoscTypuLiczbaRzeczywista(customarg.Nazwa, liczba);
                                                         }
                                                     }
                                                     break;

@@ -344,15 +344,15 @@ namespace lormeVan.Set.Faktury
                                             switch (pp.Typ)
                                             {
                                                 case InsERT.Moria.PolaWlasne2.TypSkalarnyZaawansowanegoPolaWlasnego.Text:
-                                                    string str = p.Wartosc;
+                                                    string tekst = p.Wartosc;
                                                     // Text longer than 255 characters is cut to its
                                                     // first 255. A null value is passed through
                                                     // unchanged.
-                                                    if (str != null && str.Length > 255)
+                                                    if (tekst != null && tekst.Length > 255)
                                                     {
-                                                        str = p.Wartosc.Substring(0, 255);
+                                                        tekst = p.Wartosc.Substring(0, 255);
                                                     }
-                                                    pw2.UstawWartoscTypuTekst(pp.Nazwa, str);
+                                                    pw2.UstawWartoscTypuTekst(pp.Nazwa, tekst);
                                                     break;
                                                 case InsERT.Moria.PolaWlasne2.TypSkalarnyZaawansowanegoPolaWlasnego.Date:
                                                     // Date and number parsing uses the current culture.

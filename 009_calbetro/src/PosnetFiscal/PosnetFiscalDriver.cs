@@ -252,7 +252,7 @@ namespace PosnetFiscal
 						if (ToolPosnet.POS_GetRequestStatus(request) != 0u)
 						{
 							message.Error = true;
-							string text = GetRequestError(request);
+							string requestError = GetRequestError(request);
 							message.Msg = PjJXSr28gSl7PxAPkrxI.kLv3Eb28nvxunyEiAZGY.tWy2wHIM5Mj(-140744367 ^ -141612735);
 						}
 						else

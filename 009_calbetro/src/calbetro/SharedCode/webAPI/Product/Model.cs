@@ -245,12 +245,11 @@ namespace calbetro.SharedCode.webAPI.Product
             this.Sparowany = false;
             this.Eksport = true;
             this.Id = 0;
-            string str = string.Empty;
-            this.PoleDodatkowe4 = str;
-            this.Notes = str;
-            this.PoleDodatkowe3 = str;
-            this.PoleDodatkowe2 = str;
-            this.PoleDodatkowe1 = str;
+            this.PoleDodatkowe4 = string.Empty;
+            this.Notes = string.Empty;
+            this.PoleDodatkowe3 = string.Empty;
+            this.PoleDodatkowe2 = string.Empty;
+            this.PoleDodatkowe1 = string.Empty;
             this.Symbol = string.Empty;
             this.Nazwa = string.Empty;
             this.Opis = string.Empty;
@@ -261,8 +260,8 @@ namespace calbetro.SharedCode.webAPI.Product
             this.EAN = string.Empty;
             this.Producent = "-";
             this.Dostawca = string.Empty;
-            this.Aktywny = str;
-            this.StanDostepnosci = str;
+            this.Aktywny = string.Empty;
+            this.StanDostepnosci = string.Empty;
             // The chained assignment sets all nine decimals to 0. CenaHurt and CenaPromo are
             // included, while StawkaVAT is left at its default of 0.
             this.Waga=this.CenaZakup=this.CenaPromo = this.CenaNetto = this.CenaHurt = this.CenaPromoBrutto = this.CenaHurtBrutto = this.CenaBrutto = this.Ilosc = 0;

@@ -103,7 +103,7 @@ namespace erp_api.wapro.dokumenty.zamowienia
                     string rodzaj = context.ARTYKULs.Where(w => w.ID_ARTYKULU == this.Ob_TowId).Select(s => s.RODZAJ).FirstOrDefault();
                     decimal? naMagazynie = 0;
 
-                    List<decimal> list;
+                    List<decimal> stany;
 
                     // The product flag is reset for every line added and set again only for
                     // articles whose RODZAJ is "towar" after trimming and case folding. For any
@@ -112,10 +112,10 @@ namespace erp_api.wapro.dokumenty.zamowienia
 
                     if (rodzaj != null && rodzaj.ToLower().Trim() == "towar")
                     {
-                        list = context.ExecuteQuery<decimal>(@"SELECT STAN_MAGAZYNOWY FROM ARTYKUL WHERE ID_ARTYKULU = {0}", this.Ob_TowId).ToList();
-                        if (list != null)
+                        stany = context.ExecuteQuery<decimal>(@"SELECT STAN_MAGAZYNOWY FROM ARTYKUL WHERE ID_ARTYKULU = {0}", this.Ob_TowId).ToList();
+                        if (stany != null)
                         {
-                            naMagazynie = list.FirstOrDefault();
+                            naMagazynie = stany.FirstOrDefault();
                             this.isProdukt = true;
                         }
                     }

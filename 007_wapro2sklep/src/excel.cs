@@ -75,7 +75,7 @@ namespace wapro2sklep
             // Open the document for editing.
             using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Open(filepath, true))
             {
-                string text = string.Empty;
+                string errorMessage = string.Empty;
 
                 // If a product throws, the exception is passed on to the caller, so an
                 // incomplete export does not go unnoticed.
@@ -205,7 +205,7 @@ namespace wapro2sklep
                 }
                 catch (Exception ex)
                 {
-                    text = ex.Message;
+                    errorMessage = ex.Message;
                     throw;
                 }
                 // Save the worksheet.

@@ -276,7 +276,7 @@ namespace wapro2sklep.Formatki.Sklep
                     DataGridView dg = (DataGridView)sender;
                     int Stt_ID = 0;
                     int.TryParse(dg.Rows[e.RowIndex].Cells[0].Value.ToString(), out Stt_ID);
-                    string text = dg.Rows[e.RowIndex].Cells[11].Value.ToString();
+                    string tresc = dg.Rows[e.RowIndex].Cells[11].Value.ToString();
                     ixraLio.ERP.baza.statusy stt = new ixraLio.ERP.baza.statusy();
                 }
                 catch (Exception egrclk)

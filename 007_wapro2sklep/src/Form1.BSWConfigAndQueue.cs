@@ -33,15 +33,15 @@ namespace wapro2sklep
                     existsName = string.Format(@"{0}\config.json", folderPath);
                     if (System.IO.File.Exists(existsName))
                     {
-                        List<ixraLio.formatki.firma_licencja.BWSConfig> list = JsonConvert.DeserializeObject<List<ixraLio.formatki.firma_licencja.BWSConfig>>(System.IO.File.ReadAllText(existsName));
+                        List<ixraLio.formatki.firma_licencja.BWSConfig> configs = JsonConvert.DeserializeObject<List<ixraLio.formatki.firma_licencja.BWSConfig>>(System.IO.File.ReadAllText(existsName));
 
                         // A file that deserializes to null, as well as an empty array, is rebuilt
                         // from the database below.
-                        if (list != null && list.Count > 0)
+                        if (configs != null && configs.Count > 0)
                         {
                             // SettingId is kept as text in the cache but as a number in the
                             // database, so the id is compared as a string here.
-                            var result = list.Where(x => x.SettingId == Ustawienie.ToString()).FirstOrDefault();
+                            var result = configs.Where(x => x.SettingId == Ustawienie.ToString()).FirstOrDefault();
                             if (result != null)
                                 return true;
                             else
@@ -91,7 +91,7 @@ namespace wapro2sklep
                     }
                     else
                     {
-                        List<ixraLio.formatki.firma_licencja.BWSConfig> list = db.BSW_Configs.Select(x => new ixraLio.formatki.firma_licencja.BWSConfig()
+                        List<ixraLio.formatki.firma_licencja.BWSConfig> configs = db.BSW_Configs.Select(x => new ixraLio.formatki.firma_licencja.BWSConfig()
                         {
                             API = x.API,
                             ApplicationSource = x.ApplicationSource,
@@ -111,9 +111,9 @@ namespace wapro2sklep
                             TaxID = x.TaxID,
                             UpdateOrders = x.UpdateOrders ?? false
                         }).ToList();
-                        if (list.Count > 0)
+                        if (configs.Count > 0)
                         {
-                            System.IO.File.WriteAllText(existsName, JsonConvert.SerializeObject(list));
+                            System.IO.File.WriteAllText(existsName, JsonConvert.SerializeObject(configs));
                             return true;
                         }
                         else

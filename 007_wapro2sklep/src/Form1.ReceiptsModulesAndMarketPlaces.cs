@@ -345,7 +345,7 @@ namespace wapro2sklep
         /// </summary>
         public List<MarketPlace> SetMyPlaces(string connStrEmo, int settings)
         {
-            List<MarketPlace> list = new List<MarketPlace>();
+            List<MarketPlace> marketPlaces = new List<MarketPlace>();
             try
             {
                 // The menus are cleared first, so calling this again replaces the entries instead
@@ -356,15 +356,15 @@ namespace wapro2sklep
                 this.tSMIMarketPlaceConfig.DropDownItems.Clear();
                 // A fixed first entry with MarketPlaceId 0 always heads the order menu, even when
                 // the query finds nothing or fails.
-                Form1.EmoTSMI emoTSMI = new Form1.EmoTSMI("Moduły wystawiające zamówienie");
-                emoTSMI.MarketPlaceId = 0;
-                emoTSMI.Click += new EventHandler(this.MarketPlaceChildren_OrderClick);
-                this.tSMIMarketPlaceOrder.DropDownItems.Add(emoTSMI);
+                Form1.EmoTSMI orderModulesItem = new Form1.EmoTSMI("Moduły wystawiające zamówienie");
+                orderModulesItem.MarketPlaceId = 0;
+                orderModulesItem.Click += new EventHandler(this.MarketPlaceChildren_OrderClick);
+                this.tSMIMarketPlaceOrder.DropDownItems.Add(orderModulesItem);
                 using (emow2s emow2s = new emow2s(connStrEmo))
                 {
                     // A null Settings value never matches, so such rows are left out.
-                    list = emow2s.MarketPlaces.Where(m => m.Settings == (int?)settings && m.Active == true).ToList<MarketPlace>();
-                    foreach (MarketPlace marketPlace in list)
+                    marketPlaces = emow2s.MarketPlaces.Where(m => m.Settings == (int?)settings && m.Active == true).ToList<MarketPlace>();
+                    foreach (MarketPlace marketPlace in marketPlaces)
                     {
                         string typeName = string.Empty;
                         fMarketPlace.TypeMarketPlace typeMarketPlace = fMarketPlace.TypesMarketPlace.Where(t => t.Id == marketPlace.TypeMarketPlace).FirstOrDefault<fMarketPlace.TypeMarketPlace>();
@@ -376,42 +376,42 @@ namespace wapro2sklep
                             // Each marketplace adds one item to every submenu. All four items
                             // carry the same type data and record id, and differ only in their
                             // click handler and, for the config menu, the label.
-                            Form1.EmoTSMI emoTSMI2 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
-                            emoTSMI2.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
-                            emoTSMI2.MarketPlace = typeMarketPlace.Name;
-                            emoTSMI2.MarketPlaceId = typeMarketPlace.Id;
-                            emoTSMI2.MarketPlaceUrl = typeMarketPlace.Url;
-                            emoTSMI2.SandboxUrl = typeMarketPlace.SandBox;
-                            emoTSMI2.RecordId = marketPlace.Id;
-                            emoTSMI2.Click += new EventHandler(this.MarketPlaceChildrenConnection_Click);
-                            this.tSMIMarketPlaceConnection.DropDownItems.Add(emoTSMI2);
-                            Form1.EmoTSMI emoTSMI3 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
-                            emoTSMI3.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
-                            emoTSMI3.MarketPlace = typeMarketPlace.Name;
-                            emoTSMI3.MarketPlaceId = typeMarketPlace.Id;
-                            emoTSMI3.MarketPlaceUrl = typeMarketPlace.Url;
-                            emoTSMI3.SandboxUrl = typeMarketPlace.SandBox;
-                            emoTSMI3.RecordId = marketPlace.Id;
-                            emoTSMI3.Click += new EventHandler(this.MarketPlaceChildren_ClickProduct);
-                            this.tSMIMarketPlaceProducts.DropDownItems.Add(emoTSMI3);
-                            Form1.EmoTSMI emoTSMI4 = new Form1.EmoTSMI(string.Format("{0} - zestaw {1}", marketPlace.Name, typeName));
-                            emoTSMI4.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
-                            emoTSMI4.MarketPlace = typeMarketPlace.Name;
-                            emoTSMI4.MarketPlaceId = typeMarketPlace.Id;
-                            emoTSMI4.MarketPlaceUrl = typeMarketPlace.Url;
-                            emoTSMI4.SandboxUrl = typeMarketPlace.SandBox;
-                            emoTSMI4.RecordId = marketPlace.Id;
-                            emoTSMI4.Click += new EventHandler(this.MarketPlaceChildren_ClickConfig);
-                            this.tSMIMarketPlaceConfig.DropDownItems.Add(emoTSMI4);
-                            Form1.EmoTSMI emoTSMI5 = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
-                            emoTSMI5.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
-                            emoTSMI5.MarketPlace = typeMarketPlace.Name;
-                            emoTSMI5.MarketPlaceId = typeMarketPlace.Id;
-                            emoTSMI5.MarketPlaceUrl = typeMarketPlace.Url;
-                            emoTSMI5.SandboxUrl = typeMarketPlace.SandBox;
-                            emoTSMI5.RecordId = marketPlace.Id;
-                            emoTSMI5.Click += new EventHandler(this.MarketPlaceChildren_OrderClick);
-                            this.tSMIMarketPlaceOrder.DropDownItems.Add(emoTSMI5);
+                            Form1.EmoTSMI connectionItem = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
+                            connectionItem.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
+                            connectionItem.MarketPlace = typeMarketPlace.Name;
+                            connectionItem.MarketPlaceId = typeMarketPlace.Id;
+                            connectionItem.MarketPlaceUrl = typeMarketPlace.Url;
+                            connectionItem.SandboxUrl = typeMarketPlace.SandBox;
+                            connectionItem.RecordId = marketPlace.Id;
+                            connectionItem.Click += new EventHandler(this.MarketPlaceChildrenConnection_Click);
+                            this.tSMIMarketPlaceConnection.DropDownItems.Add(connectionItem);
+                            Form1.EmoTSMI productsItem = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
+                            productsItem.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
+                            productsItem.MarketPlace = typeMarketPlace.Name;
+                            productsItem.MarketPlaceId = typeMarketPlace.Id;
+                            productsItem.MarketPlaceUrl = typeMarketPlace.Url;
+                            productsItem.SandboxUrl = typeMarketPlace.SandBox;
+                            productsItem.RecordId = marketPlace.Id;
+                            productsItem.Click += new EventHandler(this.MarketPlaceChildren_ClickProduct);
+                            this.tSMIMarketPlaceProducts.DropDownItems.Add(productsItem);
+                            Form1.EmoTSMI configItem = new Form1.EmoTSMI(string.Format("{0} - zestaw {1}", marketPlace.Name, typeName));
+                            configItem.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
+                            configItem.MarketPlace = typeMarketPlace.Name;
+                            configItem.MarketPlaceId = typeMarketPlace.Id;
+                            configItem.MarketPlaceUrl = typeMarketPlace.Url;
+                            configItem.SandboxUrl = typeMarketPlace.SandBox;
+                            configItem.RecordId = marketPlace.Id;
+                            configItem.Click += new EventHandler(this.MarketPlaceChildren_ClickConfig);
+                            this.tSMIMarketPlaceConfig.DropDownItems.Add(configItem);
+                            Form1.EmoTSMI orderItem = new Form1.EmoTSMI(string.Format("{0}, {1}", marketPlace.Name, typeName));
+                            orderItem.Image = this.GetImageMarketPlace(typeMarketPlace.Id);
+                            orderItem.MarketPlace = typeMarketPlace.Name;
+                            orderItem.MarketPlaceId = typeMarketPlace.Id;
+                            orderItem.MarketPlaceUrl = typeMarketPlace.Url;
+                            orderItem.SandboxUrl = typeMarketPlace.SandBox;
+                            orderItem.RecordId = marketPlace.Id;
+                            orderItem.Click += new EventHandler(this.MarketPlaceChildren_OrderClick);
+                            this.tSMIMarketPlaceOrder.DropDownItems.Add(orderItem);
                         }
                     }
                 }
@@ -420,7 +420,7 @@ namespace wapro2sklep
             {
                 this.evLog().WriteEntry("Mechanizm pobiernia dodatków do moderowania ofert (po dodaniu nowego dodatku proszę restartu WAPRO2SKLEP). Przyczyna: " + ex.Message, bralaVik.Helpers.New.EventType.Error);
             }
-            return list;
+            return marketPlaces;
         }
 
         /// <summary>

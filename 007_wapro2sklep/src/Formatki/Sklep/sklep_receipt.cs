@@ -585,7 +585,7 @@ namespace wapro2sklep.Formatki.Sklep
         /// </summary>
         public static List<lormeVan.Set.Faktury.FiscalLines> GetFiscalLines(int paragonId, SqlConnection conn, SqlTransaction trans)
         {
-            var list = new List<lormeVan.Set.Faktury.FiscalLines>();
+            var fiscalLines = new List<lormeVan.Set.Faktury.FiscalLines>();
             try
             {
                 dcDataContext db = new dcDataContext(conn) { Transaction = trans };
@@ -603,16 +603,16 @@ namespace wapro2sklep.Formatki.Sklep
                     // ExecuteQuery turns {0} into a SQL parameter, so paragonId is not spliced
                     // into the text. The query runs inside the caller's open transaction, so it
                     // can see the receipt lines just written.
-                    list = cnn.ExecuteQuery<lormeVan.Set.Faktury.FiscalLines>(query, paragonId).ToList();
+                    fiscalLines = cnn.ExecuteQuery<lormeVan.Set.Faktury.FiscalLines>(query, paragonId).ToList();
                 }
             }
             catch (Exception)
             {
                 // Any error yields an empty line list. The fiscal print is then attempted with no
                 // lines.
-                list = new List<lormeVan.Set.Faktury.FiscalLines>();
+                fiscalLines = new List<lormeVan.Set.Faktury.FiscalLines>();
             }
-            return list;
+            return fiscalLines;
         }
 
         /// <summary>

@@ -48,12 +48,12 @@ namespace wapro2sklep.Formatki.Wapro
 
 
                 string paymentFilter = string.Empty;
-                List<string> list = uProdukty.SendInvoicePayment;
+                List<string> invoicePaymentIds = uProdukty.SendInvoicePayment;
                 // Payment filtering applies only when methods are chosen and the no-method value
                 // is not among them; otherwise every payment method passes.
-                if (list.Count > 0 && !list.Contains(lormeVan.Get.Consts.Consts.SPPNON))
+                if (invoicePaymentIds.Count > 0 && !invoicePaymentIds.Contains(lormeVan.Get.Consts.Consts.SPPNON))
                 {
-                    paymentFilter = string.Format(" AND (d.dok_PlatterId IN ({0})) ", string.Join(", ", list));
+                    paymentFilter = string.Format(" AND (d.dok_PlatterId IN ({0})) ", string.Join(", ", invoicePaymentIds));
                 }
 
                 // The placeholders in the stored query template follow this array order, so the
@@ -216,11 +216,11 @@ namespace wapro2sklep.Formatki.Wapro
                             // A duplicate group is found again by each of its members, so the same
                             // document can go into lTmp more than once. Remove then just returns
                             // false for the extra copies.
-                            using (List<Documents>.Enumerator enumerator2 = sameEmail.GetEnumerator())
+                            using (List<Documents>.Enumerator enumerator = sameEmail.GetEnumerator())
                             {
-                                while (enumerator2.MoveNext())
+                                while (enumerator.MoveNext())
                                 {
-                                    Documents item = enumerator2.Current;
+                                    Documents item = enumerator.Current;
                                     if (!isFirst)
                                     {
                                         lTmp.Add(item);

@@ -329,10 +329,10 @@ namespace wapro2sklep.Formatki.Wapro
                 {
                     butExport.Enabled = true;
 
-                    List<SortAndVisible> list = LoadTableOrder("viewColumnOrderProdukty", this.dGProdukty.Columns);
+                    List<SortAndVisible> columnOrder = LoadTableOrder("viewColumnOrderProdukty", this.dGProdukty.Columns);
 
-                    if (list != null && list.Count > 0)
-                        SaveTableOrder("viewColumnOrderProdukty", list, dGProdukty.Columns);
+                    if (columnOrder != null && columnOrder.Count > 0)
+                        SaveTableOrder("viewColumnOrderProdukty", columnOrder, dGProdukty.Columns);
 
                     // In background mode the export starts at once without waiting for the user,
                     // and the form closes when it finishes.

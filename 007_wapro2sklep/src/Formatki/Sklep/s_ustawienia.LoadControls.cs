@@ -606,11 +606,11 @@ namespace wapro2sklep.Formatki.Sklep
                                 {
                                     // Items are copied to a list first, so setting Checked inside
                                     // the loop doesn't change the collection being enumerated.
-                                    var list = dropDownListControl.Items.ToList();
+                                    var items = dropDownListControl.Items.ToList();
                                     if (lista.SelectedValue is List<int>)
                                     {
                                         var selectedValue = (List<int>) lista.SelectedValue;
-                                        foreach (RadCheckedListDataItem item in list)
+                                        foreach (RadCheckedListDataItem item in items)
                                         {
                                             var value = 0;
                                             if (item.Value != null)
@@ -633,7 +633,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     else if (lista.SelectedValue is List<string>)
                                     {
                                         var selectedValue = (List<string>) lista.SelectedValue;
-                                        foreach (RadCheckedListDataItem item in list)
+                                        foreach (RadCheckedListDataItem item in items)
                                         {
                                             // The comparison is ordinal and case-sensitive. An
                                             // item with a null Value compares as null, so it is
@@ -667,11 +667,11 @@ namespace wapro2sklep.Formatki.Sklep
                                 radCheckedDropDownList.ValueMember = lista.ValueMember;
                                 if (lista.SelectedValue != null)
                                 {
-                                    var list = radCheckedDropDownList.Items.ToList();
+                                    var items = radCheckedDropDownList.Items.ToList();
                                     if (lista.SelectedValue is List<int>)
                                     {
                                         var selectedValue = (List<int>) lista.SelectedValue;
-                                        foreach (RadCheckedListDataItem item in list)
+                                        foreach (RadCheckedListDataItem item in items)
                                         {
                                             var value = 0;
                                             if (item.Value != null)
@@ -687,7 +687,7 @@ namespace wapro2sklep.Formatki.Sklep
                                     else if (lista.SelectedValue is List<string>)
                                     {
                                         var selectedValue = (List<string>) lista.SelectedValue;
-                                        foreach (RadCheckedListDataItem item in list)
+                                        foreach (RadCheckedListDataItem item in items)
                                         {
                                             if (selectedValue.Where(x => x == item.Value?.ToString()).Count() == 1)
                                             {

@@ -442,17 +442,17 @@ namespace wapro2sklep.Formatki.Wapro
                 // zaznaczenie/odznaczenie
                 if ((e.ColumnIndex == 1) || (e.ColumnIndex == 0))
                 {
-                    foreach (Packing item1 in lPacking)
+                    foreach (Packing packing in lPacking)
                     {
                         // The row is matched by the Id cell value, not by index, so this still
                         // works when the grid is sorted or filtered.
-                        if (item1.Id == (int)e.Row.Cells["Id"].Value)
+                        if (packing.Id == (int)e.Row.Cells["Id"].Value)
                         {
-                            item1.Pack = true;
+                            packing.Pack = true;
                         }
                         else
                         {
-                            item1.Pack = false;
+                            packing.Pack = false;
                         }
                     }
 

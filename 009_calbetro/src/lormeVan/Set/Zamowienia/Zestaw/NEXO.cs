@@ -106,7 +106,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                 cennok = "AND f.NazwaFiltra = @FiltrNazwa";
             }
 
-            List<ZestawProdukt> list = new List<ZestawProdukt>();
+            List<ZestawProdukt> produkty = new List<ZestawProdukt>();
             var locPole = @"f.Symbol";
             var dodJoin = "";
             // A custom location field also turns on the brand restrictions, each driven by a flag
@@ -226,7 +226,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
 
                         // VAT is multiplied by 100 again on output. If the query's VatStawka is
                         // 23, the stored VAT becomes 2300.
-                        list.Add(new ZestawProdukt
+                        produkty.Add(new ZestawProdukt
                         {
                             Ilosc = ilosc,
                             CenaNetto = cenaNetto,
@@ -243,7 +243,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                 }
             }
 
-            return list;
+            return produkty;
         }
 
         /// <summary>

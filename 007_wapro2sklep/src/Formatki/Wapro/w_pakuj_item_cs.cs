@@ -1283,14 +1283,14 @@ namespace wapro2sklep.Formatki.Wapro
 
                                         string msg = string.Empty;
                                         string errMsg = string.Empty;
-                                        int flag = ERP.GetFlag(job.OrderID);
+                                        int erpFlag = ERP.GetFlag(job.OrderID);
                                         if (job.Type != JobType.Print)
                                         {
                                             // The carrier flag is written only after a new
                                             // shipment and only when it differs from the current
                                             // ERP flag. Print jobs skip both the flag and the
                                             // tracking number.
-                                            if (job.IsWayBill && flag != job.Flag && job.Flag > 0)
+                                            if (job.IsWayBill && erpFlag != job.Flag && job.Flag > 0)
                                             {
                                                 if (!ERP.ZmienFlage(job.OrderID, 0, IdUstawienia, UserID, string.Empty, string.Empty, job.Flag, string.Empty, ref msg))
                                                 {
@@ -1329,7 +1329,7 @@ namespace wapro2sklep.Formatki.Wapro
                                         // flag and is compared with the flag read before any
                                         // change. Both writes can therefore happen, and the later
                                         // one is what remains in the ERP.
-                                        if (flag != FlagaID && FlagaID > 0)
+                                        if (erpFlag != FlagaID && FlagaID > 0)
                                         {
                                             if (!ERP.ZmienFlage(job.OrderID, 0, IdUstawienia, UserID, string.Empty, string.Empty, FlagaID, string.Empty, ref msg))
                                             {

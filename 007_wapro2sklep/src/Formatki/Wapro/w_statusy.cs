@@ -168,8 +168,8 @@ namespace wapro2sklep.Formatki.Wapro
                         int expectedType = 4;
                         // One completeness check runs per row, so load time grows with the number
                         // of rows.
-                        WFMAG.CompleteOrder val = WFMAG.KompletacjaZamowienia(lStatuse.Identyfikator, 1, false, false, lStatuse.Magazyn, string.Empty, lStatuse.Magazyn, new List<WFMAG.CheckTowar>(), null, null, ConnStr);
-                        if (val != null && val.Complete)
+                        WFMAG.CompleteOrder kompletacja = WFMAG.KompletacjaZamowienia(lStatuse.Identyfikator, 1, false, false, lStatuse.Magazyn, string.Empty, lStatuse.Magazyn, new List<WFMAG.CheckTowar>(), null, null, ConnStr);
+                        if (kompletacja != null && kompletacja.Complete)
                         {
                             expectedType = 2;
                             lStatuse.IsCompleted = true;

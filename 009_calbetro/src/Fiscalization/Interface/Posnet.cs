@@ -154,10 +154,10 @@ namespace lormeVan.Fiscalization.Interface
 		/// </summary>
 		private int getVATId(string stawka)
 		{
-			VAT val = stawkiVAT.Where((VAT a) => a.Value.Replace("%", string.Empty) == stawka.Trim()).FirstOrDefault();
-			if (val != null)
+			VAT stawkaVat = stawkiVAT.Where((VAT a) => a.Value.Replace("%", string.Empty) == stawka.Trim()).FirstOrDefault();
+			if (stawkaVat != null)
 			{
-				return val.Order;
+				return stawkaVat.Order;
 			}
 			return -1;
 		}

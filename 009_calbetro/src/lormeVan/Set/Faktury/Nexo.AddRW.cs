@@ -347,18 +347,18 @@ namespace lormeVan.Set.Faktury
                                             switch (customPolaWlasne.Typ)
                                             {
                                                 case TypSkalarnyZaawansowanegoPolaWlasnego.Tekst:
-                                                    string val = p.Wartosc;
-                                                    if (val != null)
+                                                    string tekst = p.Wartosc;
+                                                    if (tekst != null)
                                                     {
                                                         // Text values are cut to their first 255 characters.
                                                         // A 300-character value is stored as characters 1 to
                                                         // 255.
-                                                        if (val.Length > 255)
+                                                        if (tekst.Length > 255)
                                                         {
-                                                            val = p.Wartosc.Substring(0, 255);
+                                                            tekst = p.Wartosc.Substring(0, 255);
                                                         }
                                                     }
-                                                    zaawansowanePolaWlasneAccessor.UstawWartoscTypuTekst(customPolaWlasne.Nazwa, val);
+                                                    zaawansowanePolaWlasneAccessor.UstawWartoscTypuTekst(customPolaWlasne.Nazwa, tekst);
                                                     break;
                                                 case TypSkalarnyZaawansowanegoPolaWlasnego.Data:
                                                     DateTime dateVal;

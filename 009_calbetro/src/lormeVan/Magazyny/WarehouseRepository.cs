@@ -251,7 +251,7 @@ namespace lormeVan.Magazyny
                 cmd.Parameters.Add("@sklep", SqlDbType.Int).Value = row.SklepId;
                 cmd.Parameters.Add("@mag", SqlDbType.Int).Value = row.MagazynId;
                 cmd.Parameters.Add("@currentTypeName", SqlDbType.NVarChar, 128).Value =
-                    (object)(row.TypeName ?? string.Empty);
+                    row.TypeName ?? string.Empty;
                 return cmd.ExecuteNonQuery();
             });
         }

@@ -421,9 +421,6 @@ namespace wapro2sklep.Formatki.Wapro
                         status.Identyfikator = item.Identyfikator;
                         status.Status_zam = sendShopStatus;
                         status.Numer = item.Numer;
-                        string[] array = item.SklepId.ToString().Split(Convert.ToChar("_"));
-                        int result = 0;
-                        int.TryParse(array[0], out result);
                         long sklepID = item.SklepId;
                         int identyfikator = item.Identyfikator;
                         string eMailKontrahentaWfMag = ixraLio.ERP.baza.statusy.GetEmailKontrahentaWfMag(identyfikator, ConnStr);

@@ -17,17 +17,9 @@ namespace ixraLio.Eksport.Interface.Gradacja
 
         public Gradacja()
         {
-            string str1;
-            string str2;
-            string str3;
-            string str4;
-            // The chained assignments leave all six properties as empty strings, never null, so
+            // The chained assignment leaves all six properties as empty strings, never null, so
             // formatting a request gives empty values instead of failing.
-            DlaKQS = str4 = PrzedzialDo = string.Empty;
-            SK = str3 = str4;
-            Cena = str2 = str3;
-            Przedzial = str1 = str2;
-            Symbol = str1;
+            Symbol = Przedzial = Cena = SK = DlaKQS = PrzedzialDo = string.Empty;
         }
     }
 

@@ -205,8 +205,8 @@ namespace ixraLio.Eksport.Interface.Kategorie
 
                                     // A node is added only once per name under the same parent;
                                     // the depth is its position in the path, starting at 1.
-                                    var result1 = lKat.Where(a => a.Name == tmpKat && a.Rodzic == pRodzic).Count();
-                                    if (result1 == 0)
+                                    var ileIstnieje = lKat.Where(a => a.Name == tmpKat && a.Rodzic == pRodzic).Count();
+                                    if (ileIstnieje == 0)
                                     {
                                         lKat.Add(new Kat { Id = ptmp, Name = tmpKat, Rodzic = pRodzic, Poziom = liczStoreLevel });
                                     }

@@ -54,19 +54,19 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 
         public bool Send()
         {
-            bool flag = true;
+            bool accepted = true;
             // At 16 collected images further calls are refused and the error is set on the
             // rejected image, so at most 16 reach one request.
             if (collectedImages.Count >= MaximumImagesCount)
             {
                 atrybuty.odebrane.errMsg = "Obowiązuje limit zdjeć. Maksymalnie 16.";
-                flag = false;
+                accepted = false;
             }
             else
             {
                 collectedImages.Add(atrybuty);
             }
-            return flag;
+            return accepted;
         }
         public void SendCollectedImages()
         {

@@ -238,7 +238,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                 // Variants already in the store are collected for one batched
                                 // stock and price call after the loop. Missing variants are
                                 // created one by one inside it.
-                                List<OptionUpdateRequest> list = new List<OptionUpdateRequest>();
+                                List<OptionUpdateRequest> doAktualizacji = new List<OptionUpdateRequest>();
                                 foreach (ProduktInput item in Wejscie.Produkt.PowiazaneAtrybutyProduktowe)
                                 {
                                     // Same SRP rule as for the basic option, applied per variant:
@@ -323,7 +323,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             else
                                                 update.UpdateBySKU = item.Wlasciwosci.p_PNcecha;
 
-                                            list.Add(update);
+                                            doAktualizacji.Add(update);
                                         }
                                     }
                                     catch (Exception e)
@@ -342,10 +342,10 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                                 // This call runs even when the list is empty, i.e. when every
                                 // variant was newly added or failed.
-                                var result2 = goshopApi.OptionsStockAndPriceUpdate(list.ToArray());
-                                if (result2.Count() > 0)
+                                var odpowiedzi = goshopApi.OptionsStockAndPriceUpdate(doAktualizacji.ToArray());
+                                if (odpowiedzi.Count() > 0)
                                 {
-                                    foreach (OptionUpdateResponse resAtr in result2)
+                                    foreach (OptionUpdateResponse resAtr in odpowiedzi)
                                     {
                                         // Responses are matched back to input variants by exact,
                                         // case-sensitive SKU, then by EAN. A response matching no

@@ -82,7 +82,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 
                 var lastResult = new GetProduct.Result();
 
-                var obj = new UpdateFull.UpdateFull();
+                var updateRequest = new UpdateFull.UpdateFull();
                 var prodData = new UpdateFull.Product();
 
                 // A product found by code or EAN turns the request into an edit. If nothing is
@@ -94,7 +94,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     productId = lastResult.productId;
                 }
 
-                obj._params = new UpdateFull.Params
+                updateRequest._params = new UpdateFull.Params
                 {
                     settings = new UpdateFull.Settings
                     {
@@ -369,14 +369,14 @@ namespace ixraLio.Eksport.Interface.Produkt
                     }
                 }
 
-                obj._params.products = new UpdateFull.Product[]
+                updateRequest._params.products = new UpdateFull.Product[]
                 {
                     prodData
                 };
 
                 // The whole product is sent in one PUT. Only the first entry in productsResults is
                 // examined, because exactly one product was sent.
-                updateResult = connect.DoRequest<UpdateFullResponse.UpdateFull>("products/products", SendHelperREST.TypeREST.PUT, obj);
+                updateResult = connect.DoRequest<UpdateFullResponse.UpdateFull>("products/products", SendHelperREST.TypeREST.PUT, updateRequest);
                 if (connect.LastStatusCode == 200 && updateResult != null && updateResult.results != null && updateResult.results.productsResults != null)
                 {
                     var errMsg = string.Empty;
@@ -1367,7 +1367,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                     showErrorEvent = true;
                 }
 
-                var obj = new UpdateFast.UpdateFast();
+                var updateRequest = new UpdateFast.UpdateFast();
                 var prodData = new UpdateFast.Params();
 
                 var ProduktyZAtrybutami = new List<ProduktOutPut>();
@@ -1770,10 +1770,10 @@ namespace ixraLio.Eksport.Interface.Produkt
                         fastSingle.products.Add(prodFast);
                     }
 
-                    obj._params = fastSingle;
+                    updateRequest._params = fastSingle;
                     // The response is not checked. A batch counts as done once the request has
                     // been sent.
-                    var result = connect.DoRequest<UpdateFastResponse.UpdateFast>("products/products", SendHelperREST.TypeREST.PUT, obj);
+                    var result = connect.DoRequest<UpdateFastResponse.UpdateFast>("products/products", SendHelperREST.TypeREST.PUT, updateRequest);
                     fastSingle = new UpdateFast.Params();
                     _updatedFinish = true;
                 }
@@ -1858,8 +1858,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                             }
                         };
 
-                        var result2 = conn.DoRequest<GetProduct.GetProduct>("products/products/search", SendHelperREST.TypeREST.POST, request);
-                        return result2?.results?.LastOrDefault();
+                        var searchResult = conn.DoRequest<GetProduct.GetProduct>("products/products/search", SendHelperREST.TypeREST.POST, request);
+                        return searchResult?.results?.LastOrDefault();
                     }
                     else if (result.results != null && result.results.Count() > 0)
                     {

@@ -16,8 +16,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             bool result = true;
             try
             {
-                string str = string.Empty;
-                List<Task> list = new List<Task>();
+                List<Task> tasks = new List<Task>();
                 // Only rows with psk_Atrybut equal to 0 and a positive shop id are hidden; each
                 // gets its own task, so the number of concurrent requests grows with the size of
                 // the batch.
@@ -28,12 +27,12 @@ namespace ixraLio.Eksport.Interface.Produkt
                         UkryjProdukt(record.psk_Kod);
                     });
                     task.Start();
-                    list.Add(task);
+                    tasks.Add(task);
                 }
                 // If any task throws, WaitAll raises an AggregateException after all tasks finish;
                 // its message is logged once and the method returns false, even though other
                 // products may already be hidden.
-                Task.WaitAll(list.ToArray());
+                Task.WaitAll(tasks.ToArray());
             }
             catch (Exception ex)
             {
@@ -53,14 +52,14 @@ namespace ixraLio.Eksport.Interface.Produkt
             List<AttrItemOption> ret = new List<AttrItemOption>();
             try
             {
-                string str = string.Empty;
+                string errorText = string.Empty;
                 string url = "configurable-products/" + sku + "/options/all?searchCriteria[filterGroups][0][filters][0][field]=sku&searchCriteria[filterGroups][0][filters][0][value]=" + sku + "&searchCriteria[filterGroups][0][filters][0][conditionType]=eq";
                 // The sku goes into the URL unencoded, so characters such as '&' or '#' change the
                 // query that is sent.
                 ret = conn.DoRequest<List<AttrItemOption>>(url, SendHelperREST.TypeREST.GET, null, false, null);
                 // The error text is built but neither logged nor returned, so a non-200 reply only
                 // shows up through the returned value, which may be null.
-                str = ((conn.LastStatusCode != 200 || ret == null) ? ("Błąd:" + conn.LastStatusCode.ToString() + ", Opis:" + conn.LastResponseBody) : string.Empty);
+                errorText = ((conn.LastStatusCode != 200 || ret == null) ? ("Błąd:" + conn.LastStatusCode.ToString() + ", Opis:" + conn.LastResponseBody) : string.Empty);
             }
             catch (Exception ex)
             {

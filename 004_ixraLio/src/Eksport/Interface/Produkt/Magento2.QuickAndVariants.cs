@@ -114,16 +114,14 @@ internal partial class Magento2 : IProdukt
             shopProduct = Zamowienia.Magento2.GetProdukt(conn, produkt.Symbol3.ReplaceSKU());
           else
             shopProduct = Zamowienia.Magento2.GetProdukt(conn, produkt.Symbol2);
-          int? nullable2;
+          int? shopStockItemId;
           if (shopProduct != null)
           {
-            nullable2 = shopProduct.extension_attributes?.stock_item?.item_id;
-            stockItemId = new long?((long) nullable2.GetValueOrDefault());
-            long? nullable3 = stockItemId;
-            long num3 = 0;
+            shopStockItemId = shopProduct.extension_attributes?.stock_item?.item_id;
+            stockItemId = new long?((long) shopStockItemId.GetValueOrDefault());
             // Only a positive stock item id is cached, so a product without a stock item is looked
             // up again on the next run instead of being remembered as id 0.
-            if (nullable3.GetValueOrDefault() > num3 & nullable3.HasValue)
+            if (stockItemId > 0L)
             {
               DictionaryShop dictionaryShop1 = new DictionaryShop()
               {
@@ -281,9 +279,7 @@ internal partial class Magento2 : IProdukt
             // with no known id it falls through to the full product PUT.
             if (this.Wejscie.MagazynId == 0L && this.Wejscie.Opcje.TylkoStan)
             {
-              long? nullable7 = stockItemId;
-              long num8 = 0;
-              if (nullable7.GetValueOrDefault() > num8 & nullable7.HasValue)
+              if (stockItemId > 0L)
               {
                 Magento2.UpdateStock updateStock = new Magento2.UpdateStock()
                 {
@@ -465,7 +461,7 @@ internal partial class Magento2 : IProdukt
         weight = p.weight
       }
     };
-    conn.DoRequest<Magento2.ResponseProduct>($"products/{Zamowienia.Magento2.ReplaceSlash(SKU)}", SendHelperREST.TypeREST.PUT, (object) addProduct, false);
+    conn.DoRequest<Magento2.ResponseProduct>($"products/{Zamowienia.Magento2.ReplaceSlash(SKU)}", SendHelperREST.TypeREST.PUT, addProduct, false);
     return simpleVariant;
   }
 
@@ -479,7 +475,6 @@ internal partial class Magento2 : IProdukt
     bool isActive = false)
   {
     bool options = false;
-    string str1 = string.Empty;
     try
     {
       Magento2.AddOptions addOptions = new Magento2.AddOptions()
@@ -505,8 +500,8 @@ internal partial class Magento2 : IProdukt
       if (isActive)
       {
         // Unlike the product calls, the SKU is put into this URL without ReplaceSlash.
-        string str2 = conn.DoRequest<string>($"configurable-products/{SKU}/options/{attribute_id}", SendHelperREST.TypeREST.PUT, (object) addOptions, false);
-        if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(str2))
+        string response = conn.DoRequest<string>($"configurable-products/{SKU}/options/{attribute_id}", SendHelperREST.TypeREST.PUT, addOptions, false);
+        if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(response))
         {
           options = true;
         }
@@ -524,8 +519,8 @@ internal partial class Magento2 : IProdukt
       }
       else
       {
-        string str3 = conn.DoRequest<string>($"configurable-products/{SKU}/options", SendHelperREST.TypeREST.POST, (object) addOptions, false);
-        if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(str3))
+        string response = conn.DoRequest<string>($"configurable-products/{SKU}/options", SendHelperREST.TypeREST.POST, addOptions, false);
+        if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(response))
         {
           options = true;
         }
@@ -542,21 +537,19 @@ internal partial class Magento2 : IProdukt
         }
       }
     }
-    catch (Exception ex)
+    catch (Exception)
     {
       // Exceptions are swallowed, so the method returns false without logging anything.
-      string str4 = ex.Message;
     }
     return options;
   }
 
   private bool SetWebsite(Shops.Magento2 conn, string SKU, int website_id)
   {
-    bool website1 = false;
-    string str1 = string.Empty;
+    bool linked = false;
     try
     {
-      Magento2.Website website2 = new Magento2.Website()
+      Magento2.Website websiteLink = new Magento2.Website()
       {
         productWebsiteLink = new Magento2.Productwebsitelink()
         {
@@ -564,10 +557,10 @@ internal partial class Magento2 : IProdukt
           website_id = website_id
         }
       };
-      string str2 = conn.DoRequest<string>($"products/{Zamowienia.Magento2.ReplaceSlash(SKU)}/websites", SendHelperREST.TypeREST.POST, (object) website2, false);
-      if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(str2))
+      string response = conn.DoRequest<string>($"products/{Zamowienia.Magento2.ReplaceSlash(SKU)}/websites", SendHelperREST.TypeREST.POST, websiteLink, false);
+      if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(response))
       {
-        website1 = true;
+        linked = true;
       }
       else
       {
@@ -578,28 +571,26 @@ internal partial class Magento2 : IProdukt
           SKU = SKU,
           Type = EventType.Err
         });
-        website1 = false;
+        linked = false;
       }
     }
-    catch (Exception ex)
+    catch (Exception)
     {
-      string str3 = ex.Message;
     }
-    return website1;
+    return linked;
   }
 
   private bool SetSimple(Shops.Magento2 conn, string SKU, string SKU_Wariant)
   {
     bool simple = false;
-    string empty = string.Empty;
     try
     {
-      Magento2.Simple simple1 = new Magento2.Simple()
+      Magento2.Simple child = new Magento2.Simple()
       {
         childSku = SKU_Wariant
       };
-      string str1 = conn.DoRequest<string>($"configurable-products/{SKU}/child", SendHelperREST.TypeREST.POST, (object) simple1, false);
-      if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(str1))
+      string response = conn.DoRequest<string>($"configurable-products/{SKU}/child", SendHelperREST.TypeREST.POST, child, false);
+      if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(response))
       {
         simple = true;
       }
@@ -608,7 +599,7 @@ internal partial class Magento2 : IProdukt
         // The response body is parsed as an error object, and a missing message property will
         // throw inside the outer catch.
         Magento2.ErrorObject errorObject = JsonConvert.DeserializeObject<Magento2.ErrorObject>(conn.LastResponseBody);
-        string str2 = $"Endpoint configurable-products/{SKU}/child : Błąd: {conn.LastStatusCode}, Opis: {errorObject?.message} ";
+        string errorText = $"Endpoint configurable-products/{SKU}/child : Błąd: {conn.LastStatusCode}, Opis: {errorObject?.message} ";
         if (errorObject != null)
         {
           // This localized "already attached" message from the store is treated as success, so
@@ -623,10 +614,10 @@ internal partial class Magento2 : IProdukt
             if (errorObject.parameters != null && ((IEnumerable<string>) errorObject.parameters).Count<string>() > 0)
             {
               foreach (string parameter in errorObject.parameters)
-                str2 += $", Parametr:{parameter}{Environment.NewLine} ";
+                errorText += $", Parametr:{parameter}{Environment.NewLine} ";
               this.evLog.Add(new EventLogHelper()
               {
-                ErrMsg = str2,
+                ErrMsg = errorText,
                 ShopId = this.Wejscie.IdUstawienia,
                 SKU = SKU,
                 Type = EventType.Err
@@ -635,7 +626,7 @@ internal partial class Magento2 : IProdukt
             else
               this.evLog.Add(new EventLogHelper()
               {
-                ErrMsg = str2,
+                ErrMsg = errorText,
                 ShopId = this.Wejscie.IdUstawienia,
                 SKU = SKU,
                 Type = EventType.Err
@@ -646,7 +637,7 @@ internal partial class Magento2 : IProdukt
         {
           this.evLog.Add(new EventLogHelper()
           {
-            ErrMsg = str2,
+            ErrMsg = errorText,
             ShopId = this.Wejscie.IdUstawienia,
             SKU = SKU,
             Type = EventType.Err
@@ -675,45 +666,45 @@ internal partial class Magento2 : IProdukt
     bool VisibleonCatalogPages = false,
     string frontend_input = "select")
   {
-    Magento2.AttrItem attributes = (Magento2.AttrItem) null;
-    string str = string.Empty;
+    Magento2.AttrItem attributes = null;
+    string errorText = string.Empty;
     try
     {
       Magento2.AddAttribute addAttribute = new Magento2.AddAttribute();
-      Magento2.Attribute attribute1 = new Magento2.Attribute();
-      attribute1.is_wysiwyg_enabled = false;
-      attribute1.is_html_allowed_on_front = false;
-      attribute1.used_for_sort_by = false;
+      Magento2.Attribute attribute = new Magento2.Attribute();
+      attribute.is_wysiwyg_enabled = false;
+      attribute.is_html_allowed_on_front = false;
+      attribute.used_for_sort_by = false;
       // Only select attributes are filterable, searchable and comparable; all other input types
       // get text backend storage and no options.
-      attribute1.is_filterable = frontend_input == "select";
-      attribute1.is_filterable_in_search = false;
-      attribute1.is_visible_in_grid = false;
-      attribute1.position = 0;
-      attribute1.apply_to = new string[3]
+      attribute.is_filterable = frontend_input == "select";
+      attribute.is_filterable_in_search = false;
+      attribute.is_visible_in_grid = false;
+      attribute.position = 0;
+      attribute.apply_to = new string[3]
       {
         "simple",
         "virtual",
         "configurable"
       };
-      attribute1.is_searchable = frontend_input == "select" ? "1" : "0";
-      attribute1.is_visible_in_advanced_search = "1";
-      attribute1.is_comparable = frontend_input == "select" ? "1" : "0";
-      attribute1.is_used_for_promo_rules = "0";
-      attribute1.is_visible_on_front = VisibleonCatalogPages ? "1" : "0";
-      attribute1.used_in_product_listing = "0";
-      attribute1.is_visible = true;
-      attribute1.scope = "global";
+      attribute.is_searchable = frontend_input == "select" ? "1" : "0";
+      attribute.is_visible_in_advanced_search = "1";
+      attribute.is_comparable = frontend_input == "select" ? "1" : "0";
+      attribute.is_used_for_promo_rules = "0";
+      attribute.is_visible_on_front = VisibleonCatalogPages ? "1" : "0";
+      attribute.used_in_product_listing = "0";
+      attribute.is_visible = true;
+      attribute.scope = "global";
       // The attribute code is the lower-cased name with the listed characters removed or replaced,
       // so "Kolor/Rozmiar" becomes "kolor_rozmiar".
-      attribute1.attribute_code = Magento2.UsunZnaki(name.ToLower(), true);
-      attribute1.frontend_input = frontend_input;
+      attribute.attribute_code = Magento2.UsunZnaki(name.ToLower(), true);
+      attribute.frontend_input = frontend_input;
       // Entity type 4 and attribute set 4 are fixed here and in the group calls below.
-      attribute1.entity_type_id = "4";
-      attribute1.is_required = false;
+      attribute.entity_type_id = "4";
+      attribute.is_required = false;
       Magento2.AttrOption[] attrOptionArray;
       if (!(frontend_input == "select"))
-        attrOptionArray = (Magento2.AttrOption[]) null;
+        attrOptionArray = null;
       else
         attrOptionArray = new Magento2.AttrOption[1]
         {
@@ -732,36 +723,33 @@ internal partial class Magento2 : IProdukt
             }
           }
         };
-      attribute1.options = attrOptionArray;
-      attribute1.is_user_defined = true;
-      attribute1.default_frontend_label = name;
-      attribute1.backend_type = frontend_input == "select" ? "int" : "text";
-      attribute1.default_value = string.Empty;
-      attribute1.is_unique = "0";
-      addAttribute.attribute = attribute1;
-      Magento2.AddAttribute attribute2 = addAttribute;
-      attributes = conn.DoRequest<Magento2.AttrItem>("products/attributes", SendHelperREST.TypeREST.POST, (object) attribute2, false);
+      attribute.options = attrOptionArray;
+      attribute.is_user_defined = true;
+      attribute.default_frontend_label = name;
+      attribute.backend_type = frontend_input == "select" ? "int" : "text";
+      attribute.default_value = string.Empty;
+      attribute.is_unique = "0";
+      addAttribute.attribute = attribute;
+      attributes = conn.DoRequest<Magento2.AttrItem>("products/attributes", SendHelperREST.TypeREST.POST, addAttribute, false);
       if (conn.LastStatusCode == 200 && attributes != null)
         Magento2.AttributeSets(conn, attributes.attribute_code, frontend_input == "select" ? (VisibleonCatalogPages ? "Parametry" : "Warianty") : "EMO");
       else
-        str = "Błąd:" + conn.LastStatusCode.ToString() + ", Opis:" + conn.LastResponseBody;
+        errorText = "Błąd:" + conn.LastStatusCode.ToString() + ", Opis:" + conn.LastResponseBody;
     }
-    catch (Exception ex)
+    catch (Exception)
     {
-      string str1 = ex.Message;
     }
     return attributes;
   }
 
   public static bool AttributeSets(Shops.Magento2 conn, string attibute_code, string group)
   {
-    bool flag = true;
+    bool assigned = true;
     // The group is created when the lookup finds none; if creation also fails, int.Parse(null)
     // throws and is caught below, and the method still returns true.
     string id = Magento2.GetGroupId(conn, group);
     if (string.IsNullOrEmpty(id))
       id = Magento2.SetGroupId(conn, group);
-    string empty = string.Empty;
     try
     {
       Magento2.AssignAttribute assignAttribute = new Magento2.AssignAttribute()
@@ -771,23 +759,22 @@ internal partial class Magento2 : IProdukt
         attributeSetId = 4,
         sortOrder = 100
       };
-      string str = conn.DoRequest<string>("products/attribute-sets/attributes", SendHelperREST.TypeREST.POST, (object) assignAttribute, false);
-      if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(str))
-        flag = true;
+      string response = conn.DoRequest<string>("products/attribute-sets/attributes", SendHelperREST.TypeREST.POST, assignAttribute, false);
+      if (conn.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(response))
+        assigned = true;
       else
-        flag = false;
+        assigned = false;
     }
-    catch (Exception ex)
+    catch (Exception)
     {
-      string str = ex.Message;
     }
-    return flag;
+    return assigned;
   }
 
   public static string SetGroupId(Shops.Magento2 conn, string name)
   {
-    string attributes = (string) null;
-    string str = string.Empty;
+    string groupId = null;
+    string errorText = string.Empty;
     try
     {
       Magento2.AddGroup addGroup = new Magento2.AddGroup()
@@ -803,17 +790,16 @@ internal partial class Magento2 : IProdukt
           }
         }
       };
-      Magento2.Group group = conn.DoRequest<Magento2.Group>("products/attribute-sets/groups", SendHelperREST.TypeREST.POST, (object) addGroup, false);
+      Magento2.Group group = conn.DoRequest<Magento2.Group>("products/attribute-sets/groups", SendHelperREST.TypeREST.POST, addGroup, false);
       if (conn.LastStatusCode == 200 && group != null)
-        attributes = group.attribute_group_id;
+        groupId = group.attribute_group_id;
       else
-        str = "Błąd:" + conn.LastStatusCode.ToString() + ", Opis:" + conn.LastResponseBody;
+        errorText = "Błąd:" + conn.LastStatusCode.ToString() + ", Opis:" + conn.LastResponseBody;
     }
-    catch (Exception ex)
+    catch (Exception)
     {
-      string str1 = ex.Message;
     }
-    return attributes;
+    return groupId;
   }
 
   /// <summary>
@@ -830,14 +816,14 @@ internal partial class Magento2 : IProdukt
   {
     // Slashes and backslashes become underscores while the other listed symbols are removed, so
     // "a/b (c)" becomes "a_b_c" when space is set.
-    string str = wejscie.Replace("(", string.Empty).Replace(")", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty).Replace(".", string.Empty).Replace(";", string.Empty).Replace(":", string.Empty).Replace("+", string.Empty).Replace("%", string.Empty).Replace(",", string.Empty).Replace("&", string.Empty).Replace("™", string.Empty).Replace("®", string.Empty).Replace("©", string.Empty).Replace("/", "_").Replace("\\", "_");
+    string wynik = wejscie.Replace("(", string.Empty).Replace(")", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty).Replace(".", string.Empty).Replace(";", string.Empty).Replace(":", string.Empty).Replace("+", string.Empty).Replace("%", string.Empty).Replace(",", string.Empty).Replace("&", string.Empty).Replace("™", string.Empty).Replace("®", string.Empty).Replace("©", string.Empty).Replace("/", "_").Replace("\\", "_");
     if (dash)
-      str = str.Replace("-", "_");
+      wynik = wynik.Replace("-", "_");
     if (space)
-      str = str.Replace(" ", "_");
+      wynik = wynik.Replace(" ", "_");
     // Polish letters are mapped to plain ASCII letters with the same case.
     if (polishChar)
-      str = str.Replace("ę", "e").Replace("Ę", "E").Replace("ó", "o").Replace("Ó", "O").Replace("ą", "a").Replace("Ą", "A").Replace("ś", "s").Replace("Ś", "S").Replace("ł", "l").Replace("Ł", "L").Replace("ż", "z").Replace("Ż", "Z").Replace("ź", "z").Replace("Ź", "Z").Replace("ń", "n").Replace("Ń", "N").Replace("ć", "c").Replace("Ć", "C");
-    return str;
+      wynik = wynik.Replace("ę", "e").Replace("Ę", "E").Replace("ó", "o").Replace("Ó", "O").Replace("ą", "a").Replace("Ą", "A").Replace("ś", "s").Replace("Ś", "S").Replace("ł", "l").Replace("Ł", "L").Replace("ż", "z").Replace("Ż", "Z").Replace("ź", "z").Replace("Ź", "Z").Replace("ń", "n").Replace("Ń", "N").Replace("ć", "c").Replace("Ć", "C");
+    return wynik;
   }
 }

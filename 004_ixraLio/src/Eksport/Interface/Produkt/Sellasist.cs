@@ -469,18 +469,18 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         if (reloadGroup.variants == null || !reloadGroup.variants.Any(v => v.name == item.name))
                                         {
                                             var send2 = new Request.Sellasist.NewVariants() { group_id = reloadGroup.id, name = item.name };
-                                            var result2 = conn.DoRequest<CreateVariant>("variants", SendHelperREST.TypeREST.POST, send2);
-                                            if (conn.LastStatusCode == 200 && result2 != null)
+                                            var createdVariant = conn.DoRequest<CreateVariant>("variants", SendHelperREST.TypeREST.POST, send2);
+                                            if (conn.LastStatusCode == 200 && createdVariant != null)
                                             {
-                                                reloadGroup.variants = (reloadGroup.variants ?? new Response.Sellasist.Collection[0]).Concat(new Response.Sellasist.Collection[] { new Response.Sellasist.Collection() { id = result2.id, name = item.name } }).ToArray();
-                                                var send3 = new Request.Sellasist.NewValueId() { name = item.values, variant_id = result2.id };
-                                                var result3 = conn.DoRequest<SetNewValue>("variants_properties", SendHelperREST.TypeREST.POST, send3);
-                                                if (result3 != null && result3.id > 0)
+                                                reloadGroup.variants = (reloadGroup.variants ?? new Response.Sellasist.Collection[0]).Concat(new Response.Sellasist.Collection[] { new Response.Sellasist.Collection() { id = createdVariant.id, name = item.name } }).ToArray();
+                                                var send3 = new Request.Sellasist.NewValueId() { name = item.values, variant_id = createdVariant.id };
+                                                var newValue = conn.DoRequest<SetNewValue>("variants_properties", SendHelperREST.TypeREST.POST, send3);
+                                                if (newValue != null && newValue.id > 0)
                                                 {
                                                     // The new value is cached under its variant id so
                                                     // the matching loop below can find it without
                                                     // another request.
-                                                    this.xValues.Add(new Response.Sellasist.Variants() { id = result2.id, name = item.name, properties = new Response.Sellasist.Collection[] { new Response.Sellasist.Collection() { id = result3.id, name = result3.name } } });
+                                                    this.xValues.Add(new Response.Sellasist.Variants() { id = createdVariant.id, name = item.name, properties = new Response.Sellasist.Collection[] { new Response.Sellasist.Collection() { id = newValue.id, name = newValue.name } } });
                                                 }
                                             }
                                         }
@@ -523,14 +523,14 @@ namespace ixraLio.Eksport.Interface.Produkt
                                                     // appended to the cached property list, so later
                                                     // variants of the same product reuse it.
                                                     var send = new Request.Sellasist.NewValueId() { name = currentValues.values, variant_id = valIDs.id };
-                                                    var result3 = conn.DoRequest<SetNewValue>("variants_properties", SendHelperREST.TypeREST.POST, send);
-                                                    if (result3 != null && result3.id > 0)
+                                                    var newValue = conn.DoRequest<SetNewValue>("variants_properties", SendHelperREST.TypeREST.POST, send);
+                                                    if (newValue != null && newValue.id > 0)
                                                     {
                                                         var tmpVal = this.xValues.Where(a => a.id == valIDs.id).FirstOrDefault();
                                                         var tmpvarprops = tmpVal.properties.ToList();
-                                                        tmpvarprops.Add(new Response.Sellasist.Collection() { id = result3.id, name = result3.name });
+                                                        tmpvarprops.Add(new Response.Sellasist.Collection() { id = newValue.id, name = newValue.name });
                                                         tmpVal.properties = tmpvarprops.ToArray();
-                                                        excVariants.Add(result3.id);
+                                                        excVariants.Add(newValue.id);
                                                         stop2 = true;
                                                     }
                                                 }
@@ -593,8 +593,8 @@ namespace ixraLio.Eksport.Interface.Produkt
                                         }
                                         // The new variant is posted under the product id returned
                                         // by the main create or update.
-                                        var result4 = conn.DoRequest<SetVariantId>("products_variants", SendHelperREST.TypeREST.POST, send);
-                                        if (result4 != null)
+                                        var productVariant = conn.DoRequest<SetVariantId>("products_variants", SendHelperREST.TypeREST.POST, send);
+                                        if (productVariant != null)
                                         {
                                             #region product
                                             productData = new ProduktOutPut();
@@ -609,7 +609,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                                             productData.Status = true;
                                             productData.Cena = ifPromo ? xAtr.Cena.Netto.p_CenaPromo : xAtr.Cena.Netto.p_Cena;
                                             productData.Wirtualny = xAtr.Wlasciwosci.p_Wirtualny;
-                                            productData.IdAtrybutu = result4.product_variant_id;
+                                            productData.IdAtrybutu = productVariant.product_variant_id;
                                             productData.Ilosc = xAtr.Stan.Ilosc;
                                             productData.Produkt = xAtr.Wlasciwosci.Produkt;
                                             Wyjscie.Produkty.Add(productData);

@@ -51,10 +51,10 @@ namespace ixraLio.Eksport.Interface.Produkt
                 {
                     // All stored shop rows for this shop are loaded once and reused for every
                     // group in the loop.
-                    List<DataNew.produkty_sklep> list = (from a in modelerp.produkty_skleps
+                    List<DataNew.produkty_sklep> storedRows = (from a in modelerp.produkty_skleps
                                                          where a.psk_Sklep == Wejscie.IdUstawienia
                                                          select a).ToList<DataNew.produkty_sklep>();
-                    foreach (string str in group)
+                    foreach (string groupId in group)
                     {
                         ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products.Filters f = new ixraLio.Eksport.Shops.Definitions.ShoperRest.Filtering.Products.Filters()
                         {
@@ -62,7 +62,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 							{
 								{
 									"=",
-									str
+									groupId
 								}
 							}
                         };
@@ -72,18 +72,18 @@ namespace ixraLio.Eksport.Interface.Produkt
 						// Each shop product is paired with the first stored row for the same shop
 						// id whose psk_Atrybut is above zero; products with no such row are
 						// dropped, so only products stored as having variants are checked.
-						List<ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>> list3 = (from s in ss
-                            join t in list.Where((DataNew.produkty_sklep x) => x.psk_IdSklepu.HasValue) on s.product_id equals (int)t.psk_IdSklepu.Value into q 
+						List<ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>> withRows = (from s in ss
+                            join t in storedRows.Where((DataNew.produkty_sklep x) => x.psk_IdSklepu.HasValue) on s.product_id equals (int)t.psk_IdSklepu.Value into q 
                             select new ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>(s, q.FirstOrDefault<DataNew.produkty_sklep>((DataNew.produkty_sklep a) => a.psk_Atrybut > 0)) into a
                             where a.db != null
                             select a).ToList<ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep>>();
-                        foreach (ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep> p in list3)
+                        foreach (ShopProductWithStoredRow<ixraLio.Eksport.Shops.Definitions.ShoperRest.Products.Product, DataNew.produkty_sklep> p in withRows)
                         {
-                            List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> list4 = (from a in GetStocks(conn, p.shop.product_id, this.Wejscie.Opcje.EnableUrlEncode, null)
+                            List<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock> stocks = (from a in GetStocks(conn, p.shop.product_id, this.Wejscie.Opcje.EnableUrlEncode, null)
                                                                                                                       select a).ToList<ixraLio.Eksport.Shops.Definitions.ShoperRest.ProductStocks.ProductStock>();
                             // A product recorded with variants but holding zero or one stock entry
                             // in the shop is treated as lacking its variants and is hidden.
-                            if (list4.Count == 1 || list4.Count == 0)
+                            if (stocks.Count == 1 || stocks.Count == 0)
                             {
                                 // Every stored row for this shop and product is reset in one bulk
                                 // update; stock and price of -1 and a modification time thirty

@@ -147,7 +147,7 @@ namespace ixraLio.Eksport.Interface.Status
     /// </summary>
     public bool Wyslij()
     {
-      bool flag1 = false;
+      bool synchronized = false;
       // Authorization runs before the try block, so an exception here reaches the caller rather
       // than becoming false.
       ixraLio.Eksport.Shops.DALVOBEX.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
@@ -167,13 +167,13 @@ namespace ixraLio.Eksport.Interface.Status
         };
         // The order id goes into the URL path, and the document id and number go in as parameters:
         // for example, order 42 posts to "orders/synchronize/42".
-        flag1 = ixraLio.Eksport.Shops.DALVOBEX.POST<Produkt.DALVOBEXFast.Response>(string.Format("orders/synchronize/{0}", (object)Wejscie.Status.OrderId), Params).success == 1;
+        synchronized = ixraLio.Eksport.Shops.DALVOBEX.POST<Produkt.DALVOBEXFast.Response>(string.Format("orders/synchronize/{0}", Wejscie.Status.OrderId), Params).success == 1;
       }
       catch
       {
-        flag1 = false;
+        synchronized = false;
       }
-      return flag1;
+      return synchronized;
     }
 
     public List<ShopStatus> GETFields() => new List<ShopStatus>();

@@ -285,7 +285,7 @@ namespace ixraLio.Eksport.Interface.Status
             ixraLio.Eksport.Shops.ERPBOX erpbox = new ixraLio.Eksport.Shops.ERPBOX(Wejscie.ConnStrEmo, Wejscie.IdUstawienia);
             erpbox.SetAuthorizationParams(Wejscie.Client_id, Wejscie.Client_secret, Wejscie.KodAutoryzacji, Wejscie.Login, Wejscie.Pwd, Wejscie.TokenDate);
             erpbox.ForceAuthorizationIfNecessary(Wejscie.Url, Wejscie.IdUstawienia);
-            bool flag = false;
+            bool success = false;
             // Tag handling runs only when at least one tag id is positive; zero or negative means
             // "no tag".
             if (this.Wejscie.Status.TagID > 0 || this.Wejscie.Status.TagCustomer > 0)
@@ -372,7 +372,7 @@ namespace ixraLio.Eksport.Interface.Status
                 // covers replies with another code that still report one change.
                 if (erpbox.LastStatusCode == 200 || erpbox.LastStatusCode == 304 || (response != null && response.updates == 1))
                 {
-                    flag = true;
+                    success = true;
                 }
                 else
                 {
@@ -387,14 +387,14 @@ namespace ixraLio.Eksport.Interface.Status
                     {
                         deserializeObject = null;
                     }
-                    string str9 = string.Empty;
+                    string errorText = string.Empty;
                     if (deserializeObject != null && !string.IsNullOrWhiteSpace(deserializeObject.message))
                     {
-                        str9 = deserializeObject.message;
+                        errorText = deserializeObject.message;
                     }
                     else
                     {
-                        str9 = "Brak informacji na temat błędu. Kod odpowiedzi: " + erpbox.LastStatusCode;
+                        errorText = "Brak informacji na temat błędu. Kod odpowiedzi: " + erpbox.LastStatusCode;
                     }
                     string temp = string.Empty;
                     // zadanieNazwa lets WyslijFlaga and WyslijKoniec replace the generic prefix
@@ -402,11 +402,11 @@ namespace ixraLio.Eksport.Interface.Status
                     // Opis: ...".
                     if (!string.IsNullOrWhiteSpace(zadanieNazwa))
                     {
-                        temp = string.Format("{0} *{1}*. Opis: {2}", zadanieNazwa, this.Wejscie.Status.OrderNumer, str9);
+                        temp = string.Format("{0} *{1}*. Opis: {2}", zadanieNazwa, this.Wejscie.Status.OrderNumer, errorText);
                     }
                     else
                     {
-                        temp = string.Format("Błąd podczas zmiany statusu zamówienia {0}. Opis: {1}", this.Wejscie.Status.OrderNumer, str9);
+                        temp = string.Format("Błąd podczas zmiany statusu zamówienia {0}. Opis: {1}", this.Wejscie.Status.OrderNumer, errorText);
                     }
                     evLog.Add(new EventLogHelper
                     {
@@ -418,10 +418,10 @@ namespace ixraLio.Eksport.Interface.Status
             }
             else
             {
-                flag = true;
+                success = true;
             }
 
-            return flag;
+            return success;
         }
 
         public bool WyslijFlaga()

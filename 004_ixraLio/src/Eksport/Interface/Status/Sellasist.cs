@@ -551,8 +551,8 @@ namespace ixraLio.Eksport.Interface.Status
                         // The old cart line is deleted before the new one is posted. If the POST
                         // then fails, the line is gone from the order.
                         conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines/{liniaS.shop.id}", SendHelperREST.TypeREST.DELETE, null);
-                        var result1 = conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines", SendHelperREST.TypeREST.POST, productz);
-                        if (result1 == null || result1.id <= 0)
+                        var addedLine = conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines", SendHelperREST.TypeREST.POST, productz);
+                        if (addedLine == null || addedLine.id <= 0)
                         { this.ErrMsg = "Błąd przy dodawaniu linii. Opis: " + conn.LastResponseBody; }
                     }
 
@@ -572,8 +572,8 @@ namespace ixraLio.Eksport.Interface.Status
                             additional_information = $"Dodano z EMO",
                         };
 
-                        ixraLio.Eksport.Interface.Sellasist.Status.Response.Order result1 = conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines", SendHelperREST.TypeREST.POST, productz);
-                        ids.Add(result1.id);
+                        ixraLio.Eksport.Interface.Sellasist.Status.Response.Order addedLine = conn.DoRequest<ixraLio.Eksport.Interface.Sellasist.Status.Response.Order>($"orders_lines", SendHelperREST.TypeREST.POST, productz);
+                        ids.Add(addedLine.id);
                     };
                 }
             }

@@ -97,9 +97,9 @@ namespace ixraLio.Eksport.Interface.Status
 						// Entries lacking an id or name are skipped; a non-numeric id keeps Id 0.
 						if (!string.IsNullOrWhiteSpace(a.id) && !string.IsNullOrWhiteSpace(a.availability_name))
 						{
-							int num = 0;
-							if (int.TryParse(a.id, out num))
-								status.Id = num;
+							int statusId = 0;
+							if (int.TryParse(a.id, out statusId))
+								status.Id = statusId;
 
 							status.Name = a.availability_name;
 

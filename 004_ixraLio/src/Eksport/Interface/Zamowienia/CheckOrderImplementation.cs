@@ -21,12 +21,11 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public static ItIsOrder Check(string Number, bool checkERP, string prefiks, List<Data.zamowienia> CurrentOrders, List<ERPOrders> ErpOrders)
         {
             ItIsOrder ret = new ItIsOrder() { IsOrder = false, Id = 0 };
-            string num = Number;
 
             if (checkERP)
             {
                 //sprawdż czy jest taki numer w tabeli zamówień;
-                var order_exists = ErpOrders.Where(a => a.Number.Split('/')[0].Trim() == num).FirstOrDefault();
+                var order_exists = ErpOrders.Where(a => a.Number.Split('/')[0].Trim() == Number).FirstOrDefault();
                 if (order_exists != null)
                 {
 
@@ -37,7 +36,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             }
             else
             {
-                var order_exists = CurrentOrders.Where(a => a.lz_NumerSklepu == num).FirstOrDefault();
+                var order_exists = CurrentOrders.Where(a => a.lz_NumerSklepu == Number).FirstOrDefault();
                 if (order_exists != null)
                 {
 
@@ -62,9 +61,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
             if (checkERP)
             {
-                string num = Number;
                 //sprawdż czy jest taki numer w tabeli zamówień;
-                var order_exists = ErpOrders.Where(a => a.Number.Split('/')[0].Trim() == num).FirstOrDefault();
+                var order_exists = ErpOrders.Where(a => a.Number.Split('/')[0].Trim() == Number).FirstOrDefault();
                 if (order_exists != null)
                 {
 

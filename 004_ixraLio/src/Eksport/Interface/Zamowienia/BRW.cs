@@ -153,7 +153,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 int length = 0;
                 bool isComplteted = false;
 
-                List<ixraLio.Eksport.Shops.Response.BRW.Orders.Order> result1 = new List<ixraLio.Eksport.Shops.Response.BRW.Orders.Order>();
+                List<ixraLio.Eksport.Shops.Response.BRW.Orders.Order> fetchedOrders = new List<ixraLio.Eksport.Shops.Response.BRW.Orders.Order>();
 
                 do
                 {
@@ -173,7 +173,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     if (responseOrder != null)
                     {
                         length = responseOrder.orders.Length;
-                        result1.AddRange(responseOrder.orders);
+                        fetchedOrders.AddRange(responseOrder.orders);
                         isComplteted = true;
                     }
                     else
@@ -190,9 +190,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
                 } while (max == length);
 
-                if (result1 != null && result1.Count() > 0)
+                if (fetchedOrders != null && fetchedOrders.Count() > 0)
                 {
-                    foreach (ixraLio.Eksport.Shops.Response.BRW.Orders.Order x in result1)
+                    foreach (ixraLio.Eksport.Shops.Response.BRW.Orders.Order x in fetchedOrders)
                     {
                         ItIsOrder iITisOrder = Check(x.order_id, Wejscie.Zam.CheckERPNumber, Wejscie.Zam.OrderPrefix);
 

@@ -164,9 +164,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         /// </summary>
         public List<Invoice> GetInvoice()
         {
-            // flag is always 1, so every invoice carries an exchange rate of 1 even when the
+            // exchangeRate is always 1, so every invoice carries an exchange rate of 1 even when the
             // currency is EUR.
-            int flag = 1;
+            int exchangeRate = 1;
             List<Invoice> lInvoice = new List<Invoice>();
             ELRALINOnlineShop.SetAuthorizationParams(Wejscie.Url, Wejscie.Login, Wejscie.Pwd);
             List<CompanyOrderViewModel> lCompanyOrders = new List<CompanyOrderViewModel>();
@@ -209,7 +209,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         exchange_date = string.Empty,
                         ErpId = 0,
                         exchange_info = String.Empty,
-                        exchange_rate = flag,
+                        exchange_rate = exchangeRate,
                         external_id = 0,
                         external_invoice_number = String.Empty,
                         number = companyorder.Id.ToString(),
@@ -276,7 +276,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         exchange_date = string.Empty,
                         ErpId = 0,
                         exchange_info = String.Empty,
-                        exchange_rate = flag,
+                        exchange_rate = exchangeRate,
                         external_id = 0,
                         external_invoice_number = String.Empty,
                         number = companyorder.Id.ToString(),

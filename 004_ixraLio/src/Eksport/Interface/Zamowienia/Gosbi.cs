@@ -129,20 +129,20 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             {
                 // The window starts ZamowieniaZPrzed days before now. With 3 it starts three days
                 // back at the current time of day.
-                int num1 = -1 * this.Wejscie.Zam.ZamowieniaZPrzed;
+                int dniWstecz = -1 * this.Wejscie.Zam.ZamowieniaZPrzed;
                 DateTime dateTime = DateTime.Now;
-                dateTime = dateTime.AddDays((double)num1);
+                dateTime = dateTime.AddDays(dniWstecz);
                 // The start is URL-encoded because the "yyyy-MM-dd HH:mm:ss" form contains a space
                 // and colons.
-                string str1 = HttpUtility.UrlEncode(dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                string dataOd = HttpUtility.UrlEncode(dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 dateTime = DateTime.Now;
                 // The end is only today's date in the "yyyy-MM-dd" form, URL-encoded like the start,
                 // with no time part.
-                string str2 = HttpUtility.UrlEncode(dateTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+                string dataDo = HttpUtility.UrlEncode(dateTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
                 // ErrMsg is static and shared. It is cleared before each request so that a message
                 // left by an earlier call does not block the success check below.
                 GosbiShop.ErrMsg = string.Empty;
-                List<ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Order> source = GosbiShop.DoRequest<List<ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Order>>(string.Format("3rdp/distributors/documents?date_start={0}&date_end={1}", (object)str1, (object)str2), this.Wejscie.Url, SendHelperREST.TypeREST.GET, null);
+                List<ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Order> source = GosbiShop.DoRequest<List<ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Order>>(string.Format("3rdp/distributors/documents?date_start={0}&date_end={1}", dataOd, dataDo), this.Wejscie.Url, SendHelperREST.TypeREST.GET, null);
                 // Documents are built only for HTTP 200 with no error text and a non-empty list.
                 // An empty list logs nothing and the method still returns true.
                 if (GosbiShop.LastStatusCode == 200 && string.IsNullOrWhiteSpace(GosbiShop.ErrMsg) && source != null && source.Count<ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Order>() > 0)
@@ -260,16 +260,16 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 return;
             // The name is split on single spaces. One word leaves both first and last name empty.
             // "Jan Maria Kowal" gives "Jan" and "Maria Kowal".
-            string[] strArray1 = (xOrder.customer.contact_name ?? string.Empty).Trim().Split(' ');
-            string str = string.Empty;
-            string str1 = string.Empty;
-            if (strArray1.Length > 1)
+            string[] czesciNazwy = (xOrder.customer.contact_name ?? string.Empty).Trim().Split(' ');
+            string imie = string.Empty;
+            string nazwisko = string.Empty;
+            if (czesciNazwy.Length > 1)
             {
-                str = strArray1[0].Trim();
-                str1 = string.Join(" ", strArray1.Skip(1)).Trim();
+                imie = czesciNazwy[0].Trim();
+                nazwisko = string.Join(" ", czesciNazwy.Skip(1)).Trim();
             }
-            zam.Uzytkownik.Imie = str;
-            zam.Uzytkownik.Nazwisko = str1;
+            zam.Uzytkownik.Imie = imie;
+            zam.Uzytkownik.Nazwisko = nazwisko;
             zam.Uzytkownik.User = !string.IsNullOrEmpty(xOrder.customer.contact_mail) ? xOrder.customer.contact_mail : string.Empty;
         }
 
@@ -330,8 +330,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
 
         private void UstawProdukty(dok zam, long zamID, ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Data xOrder)
         {
-            int num = 1;
-            Decimal num1 = 0.0M;
+            int lp = 1;
+            Decimal suma = 0.0M;
             // Lines named "koszt dostawy" in any letter case go to the shipping method instead.
             // Between the two methods every line is used exactly once.
             foreach (ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Line line in xOrder.lines.Where(x => x.product_name.ToLower() != "koszt dostawy"))
@@ -339,9 +339,9 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 dok_line dokLine = new dok_line();
                 // Id and Produkt are a running number from 1 in line order. The shipping lines
                 // start again at 1.
-                dokLine.Id = (long)num;
+                dokLine.Id = lp;
                 dokLine.Dokument = zamID;
-                dokLine.Produkt = (long)num;
+                dokLine.Produkt = lp;
                 dokLine.Nazwa = line.product_name;
                 dokLine.Symbol = line.product_src_id;
                 dokLine.Ilosc = (Decimal)line.quantity;
@@ -368,21 +368,21 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 dokLine.Wartosc = dokLine.CenaBrutto * dokLine.Ilosc;
                 dokLine.JM = 0;
                 dokLine.Rabat = "0";
-                ++num;
-                num1 += dokLine.Wartosc;
+                ++lp;
+                suma += dokLine.Wartosc;
                 zam.Linie.Add(dokLine);
             }
         }
 
         private void UstawKosztyWysylki(dok zam, long zamID, ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Data xOrder)
         {
-            int num = 1;
+            int lp = 1;
             foreach (ixraLio.Eksport.Shops.Definitions.Gosbi.ResponseOrders.Line line in xOrder.lines.Where(x => x.product_name.ToLower() == "koszt dostawy"))
             {
                 dok_line dokLine = new dok_line();
-                dokLine.Id = (long)num;
+                dokLine.Id = lp;
                 dokLine.Dokument = zamID;
-                dokLine.Produkt = (long)num;
+                dokLine.Produkt = lp;
                 dokLine.Nazwa = line.product_name;
                 dokLine.Opis = xOrder.carrier_name;
                 dokLine.Symbol = "Koszty Dostawy";
@@ -412,7 +412,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 dokLine.JM = 0;
                 dokLine.Jms = "szt.";
                 dokLine.Rabat = "0";
-                ++num;
+                ++lp;
                 zam.Linie.Add(dokLine);
             }
         }

@@ -40,53 +40,52 @@ namespace ixraLio.Eksport.Interface.Zamowienia
         public bool SetReceipt(InputReceipt input)
         {
             bool result = false;
-            ixraLio.Eksport.Shops.Sellasist sellasist1 = new ixraLio.Eksport.Shops.Sellasist(this.Wejscie.ConnStrEmo, this.Wejscie.CzasPostoju);
-            sellasist1.SetAuthorizationParams(this.Wejscie.Login);
-            sellasist1.ForceAuthorizationIfNecessary(this.Wejscie.Url, this.Wejscie.IdUstawienia);
-            int num;
+            ixraLio.Eksport.Shops.Sellasist sellasist = new ixraLio.Eksport.Shops.Sellasist(this.Wejscie.ConnStrEmo, this.Wejscie.CzasPostoju);
+            sellasist.SetAuthorizationParams(this.Wejscie.Login);
+            sellasist.ForceAuthorizationIfNecessary(this.Wejscie.Url, this.Wejscie.IdUstawienia);
+            int fieldId;
             // The field list is fetched once and kept in a static cache for the process, so a
             // field created in the shop later is not seen here until AddField adds it or the
             // process restarts.
             if (Sellasist.xSellasistFields == null || Sellasist.xSellasistFields.Count == 0)
             {
-                OrderField[] orderFieldArray = sellasist1.DoRequest<OrderField[]>("orders_fields", SendHelperREST.TypeREST.GET, null);
+                OrderField[] orderFieldArray = sellasist.DoRequest<OrderField[]>("orders_fields", SendHelperREST.TypeREST.GET, null);
                 if (orderFieldArray != null && orderFieldArray.Length != 0)
                     Sellasist.xSellasistFields.AddRange(orderFieldArray);
             }
-            num = 0;
+            fieldId = 0;
             // The invoice field is matched on both name and type, so a field with this name but
             // another type is ignored and a second one is created.
             OrderField orderField = Sellasist.xSellasistFields.Where<OrderField>(x => x.name == "Faktura w pdf" && x.type == "saledocument").FirstOrDefault<OrderField>();
             if (orderField == null)
             {
-                num = AddField("Faktura w pdf", "saledocument", (string)null, sellasist1);
+                fieldId = AddField("Faktura w pdf", "saledocument", (string)null, sellasist);
             }
             else
             {
-                num = orderField.id;
+                fieldId = orderField.id;
             }
             // A field id of 0 means the field was neither found nor created, so the PDF upload is
             // skipped and only the status or number is sent.
-            if (num > 0 && input.ContentFile != null)
+            if (fieldId > 0 && input.ContentFile != null)
             {
-                string str = Convert.ToBase64String(input.ContentFile, 0, input.ContentFile.Length);
-                UpdatePDF data1 = new UpdatePDF();
-                data1.document_number = input.receipt_nr;
-                data1.additional_fields = new AdditionalField[1]
+                string pdfBase64 = Convert.ToBase64String(input.ContentFile, 0, input.ContentFile.Length);
+                UpdatePDF pdfUpdate = new UpdatePDF();
+                pdfUpdate.document_number = input.receipt_nr;
+                pdfUpdate.additional_fields = new AdditionalField[1]
                 {
-            new AdditionalField(){ field_id = new int?(num), field_value = str }
+            new AdditionalField(){ field_id = new int?(fieldId), field_value = pdfBase64 }
                 };
-                UpdatePDF data2 = data1;
                 if (input.OrderStatus > 0)
-                    data2.status = new int?(input.OrderStatus);
-                GetNewPDF getNewPdf1 = sellasist1.DoRequest<GetNewPDF>(string.Format("orders/{0}", (object)input.order_id), SendHelperREST.TypeREST.PUT, (object)data2);
+                    pdfUpdate.status = new int?(input.OrderStatus);
+                GetNewPDF orderResponse = sellasist.DoRequest<GetNewPDF>(string.Format("orders/{0}", input.order_id), SendHelperREST.TypeREST.PUT, pdfUpdate);
                 // Success depends only on the order update returning a positive id; the receipt
                 // update result below is not checked.
-                result = getNewPdf1 != null && getNewPdf1.id.GetValueOrDefault() > 0;
+                result = orderResponse != null && orderResponse.id.GetValueOrDefault() > 0;
                 // The receipt is marked printed and print-suspended whether or not the order
                 // update succeeded.
-                UpdateReceipt data3 = new UpdateReceipt() { printed = new bool?(true), number = input.receipt_nr, print_suspended = new bool?(true) };
-                sellasist1.DoRequest<GetNewPDF>(string.Format("receipts/{0}", (object)input.receipt_id), SendHelperREST.TypeREST.PUT, (object)data3);
+                UpdateReceipt receiptUpdate = new UpdateReceipt() { printed = new bool?(true), number = input.receipt_nr, print_suspended = new bool?(true) };
+                sellasist.DoRequest<GetNewPDF>(string.Format("receipts/{0}", input.receipt_id), SendHelperREST.TypeREST.PUT, receiptUpdate);
             }
             else
             {
@@ -96,18 +95,18 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                 {
                     UpdatePDF data = new UpdatePDF();
                     data.status = new int?(input.OrderStatus);
-                    GetNewPDF getNewPdf3 = sellasist1.DoRequest<GetNewPDF>(string.Format("orders/{0}", (object)input.order_id), SendHelperREST.TypeREST.PUT, (object)data);
-                    result = getNewPdf3 != null && getNewPdf3.id.GetValueOrDefault() > 0;
+                    GetNewPDF orderResponse = sellasist.DoRequest<GetNewPDF>(string.Format("orders/{0}", input.order_id), SendHelperREST.TypeREST.PUT, data);
+                    result = orderResponse != null && orderResponse.id.GetValueOrDefault() > 0;
                 }
                 else
                 {
                     UpdatePDF data = new UpdatePDF();
                     data.document_number = input.receipt_nr;
-                    GetNewPDF getNewPdf4 = sellasist1.DoRequest<GetNewPDF>(string.Format("orders/{0}", (object)input.order_id), SendHelperREST.TypeREST.PUT, (object)data);
-                    result = getNewPdf4 != null && getNewPdf4.id.GetValueOrDefault() > 0;
+                    GetNewPDF orderResponse = sellasist.DoRequest<GetNewPDF>(string.Format("orders/{0}", input.order_id), SendHelperREST.TypeREST.PUT, data);
+                    result = orderResponse != null && orderResponse.id.GetValueOrDefault() > 0;
                 }
-                UpdateReceipt data4 = new UpdateReceipt() { printed = new bool?(true), number = input.receipt_nr, print_suspended = new bool?(true) };
-                sellasist1.DoRequest<GetNewPDF>(string.Format("receipts/{0}", (object)input.receipt_id), SendHelperREST.TypeREST.PUT, (object)data4);
+                UpdateReceipt receiptUpdate = new UpdateReceipt() { printed = new bool?(true), number = input.receipt_nr, print_suspended = new bool?(true) };
+                sellasist.DoRequest<GetNewPDF>(string.Format("receipts/{0}", input.receipt_id), SendHelperREST.TypeREST.PUT, receiptUpdate);
             }
             // The issue is recorded only after a successful order update, so a failed call leaves
             // the receipt unmapped and it can be sent again.

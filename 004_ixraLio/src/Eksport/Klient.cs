@@ -57,10 +57,10 @@ namespace ixraLio.Eksport
             // Zrodlo is passed only for contractors, not for tiers or shipping labels.
             klient.Wejscie.Zrodlo = this.oLog.Zrodlo;
             klient.Wejscie.Kontrahenci = this.Kontrahenci;
-            bool flag = klient.Wyslij(ref _raport);
-            if (!flag)
+            bool wyslano = klient.Wyslij(ref _raport);
+            if (!wyslano)
                 this.ErrMsg = klient.ErrMsg;
-            return flag;
+            return wyslano;
         }
     }
 }

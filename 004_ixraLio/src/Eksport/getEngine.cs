@@ -62,11 +62,11 @@ namespace ixraLio.Eksport
 
         public static bool GetTokenRefresh(string engine)
         {
-            // num is 1 only for "Apilo" or "ERPBOX"; the comparison is exact and case-sensitive.
-            int num = (engine == "Apilo" ? 1 : (engine == "ERPBOX" ? 1 : 0)) == 0 ? 0 : 1;
+            // apiloOrErpbox is 1 only for "Apilo" or "ERPBOX"; the comparison is exact and case-sensitive.
+            int apiloOrErpbox = (engine == "Apilo" ? 1 : (engine == "ERPBOX" ? 1 : 0)) == 0 ? 0 : 1;
             // Only "Shopify", "Apilo" and "ERPBOX" return true; every other name, including null,
             // returns false.
-            if (engine != "Shopify" && num == 0)
+            if (engine != "Shopify" && apiloOrErpbox == 0)
                 return false;
             return true;
         }

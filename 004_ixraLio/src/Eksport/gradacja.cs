@@ -69,10 +69,10 @@ namespace ixraLio.Eksport
             gradacja.Wejscie.Gradacja.Przedzial = this.Przedzial;
             gradacja.Wejscie.Gradacja.DlaKQS = this.KQS;
             gradacja.Wejscie.Gradacja.Cena = this.Cena;
-            bool flag = gradacja.Dokladnie();
-            if (!flag)
+            bool wyslano = gradacja.Dokladnie();
+            if (!wyslano)
                 this.ErrMsg = gradacja.ErrMsg;
-            return flag;
+            return wyslano;
         }
 
         /// <summary>
@@ -87,10 +87,10 @@ namespace ixraLio.Eksport
             gradacja.Wejscie.Login = this.oLog.Login;
             gradacja.Wejscie.Pwd = this.oLog.Pwd;
             gradacja.Wejscie.Url = this.oLog.Url;
-            bool flag = gradacja.Szybko(_xml);
-            if (!flag)
+            bool wyslano = gradacja.Szybko(_xml);
+            if (!wyslano)
                 this.ErrMsg = gradacja.ErrMsg;
-            return flag;
+            return wyslano;
         }
     }
 }

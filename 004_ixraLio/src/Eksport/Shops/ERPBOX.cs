@@ -124,21 +124,19 @@ internal class ERPBOX
 	/// </summary>
 	private string GetHeaderField(string header, string fieldName)
 	{
-		string[] array = header.Replace(Environment.NewLine, "~").Split('~');
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		string[] array2 = array;
-		string[] array3 = array2;
-		foreach (string text in array3)
+		string[] lines = header.Replace(Environment.NewLine, "~").Split('~');
+		Dictionary<string, string> fields = new Dictionary<string, string>();
+		foreach (string line in lines)
 		{
-			string[] field = text.Split(':');
-			if (field.Count() == 2 && dictionary.Where((KeyValuePair<string, string> a) => a.Key == field[0].Trim()).Count() == 0)
+			string[] field = line.Split(':');
+			if (field.Count() == 2 && fields.Where((KeyValuePair<string, string> a) => a.Key == field[0].Trim()).Count() == 0)
 			{
-				dictionary.Add(field[0].Trim(), field[1].Trim());
+				fields.Add(field[0].Trim(), field[1].Trim());
 			}
 		}
-		if (dictionary.ContainsKey(fieldName))
+		if (fields.ContainsKey(fieldName))
 		{
-			return dictionary[fieldName];
+			return fields[fieldName];
 		}
 		return string.Empty;
 	}
@@ -201,26 +199,26 @@ internal class ERPBOX
 	/// </summary>
 	private static int OdczytajLimitPakietu(ModelERP erp, int IdUstawienia, int domyslny)
 	{
-		string text = (from x in erp.sklepy_ustawienia
+		string serwis = (from x in erp.sklepy_ustawienia
 			where x.su_Sklep == IdUstawienia && x.su_Name.ToLower() == "serwis"
 			select x.su_Value).FirstOrDefault();
 		// With no "serwis" value, only this shop's own setting is consulted.
-		List<int?> list = ((!string.IsNullOrWhiteSpace(text))
+		List<int?> sklepyTegoSerwisu = ((!string.IsNullOrWhiteSpace(serwis))
 			? (from x in erp.sklepy_ustawienia
-				where x.su_Name.ToLower() == "serwis" && x.su_Value == text
+				where x.su_Name.ToLower() == "serwis" && x.su_Value == serwis
 				select x.su_Sklep).Distinct().ToList()
 			: new List<int?> { IdUstawienia });
-		List<string> list2 = (from x in erp.sklepy_ustawienia
-			where list.Contains(x.su_Sklep) && x.su_Name.ToLower() == "maxrequestsperminute"
+		List<string> limity = (from x in erp.sklepy_ustawienia
+			where sklepyTegoSerwisu.Contains(x.su_Sklep) && x.su_Name.ToLower() == "maxrequestsperminute"
 			select x.su_Value).ToList();
 		int result = 0;
-		foreach (string item in list2)
+		foreach (string item in limity)
 		{
 			// Zero, negative and non-numeric entries are ignored rather than lowering the limit to
 			// nothing.
-			if (int.TryParse(item, out var result2) && result2 > 0 && (result == 0 || result2 < result))
+			if (int.TryParse(item, out var limit) && limit > 0 && (result == 0 || limit < result))
 			{
-				result = result2;
+				result = limit;
 			}
 		}
 		if (result <= 0)
@@ -306,18 +304,18 @@ internal class ERPBOX
 				return lastReq;
 			}
 			using ModelERP modelERP = new ModelERP(input.ConnStr);
-			bool flag = false;
+			bool debugMode = false;
 			sklepy_ustawienia sklepy_ustawienia = (from x in modelERP.sklepy_ustawienia
 				where x.su_Sklep == IdUstawienia && x.su_Name.ToLower() == "debugmode"
 				select x).FirstOrDefault();
 			if (sklepy_ustawienia != null && sklepy_ustawienia.su_Value.ToLower() == "true")
 			{
-				flag = true;
+				debugMode = true;
 			}
 			// A row is written when debug mode is on or the call is counted for throttling. Bodies
 			// and headers are stored only in debug mode. Counted rows without debug have a null
 			// request, which the 1-day purge relies on.
-			if (flag || input.CompareRequest)
+			if (debugMode || input.CompareRequest)
 			{
 				modelERP.SingleInsert(new request
 				{
@@ -327,8 +325,8 @@ internal class ERPBOX
 					req_Time = input.ExecuteTime,
 					req_HttpCode = input.HttpCode,
 					req_Setting = IdUstawienia,
-					req_Request = (flag ? $"{input.RequestHeader}{Environment.NewLine}{Environment.NewLine}{input.Request}" : null),
-					req_Response = (flag ? $"{input.ResponseHeader}{Environment.NewLine}{Environment.NewLine}{input.Response}" : null)
+					req_Request = (debugMode ? $"{input.RequestHeader}{Environment.NewLine}{Environment.NewLine}{input.Request}" : null),
+					req_Response = (debugMode ? $"{input.ResponseHeader}{Environment.NewLine}{Environment.NewLine}{input.Response}" : null)
 				});
 			}
 			if (input.CompareRequest)
@@ -340,9 +338,9 @@ internal class ERPBOX
 				lastReq.Count = (from a in modelERP.requests
 					where a.req_Key == input.API && a.req_Date > dateTime
 					select a).Count();
-				int num = OdczytajLimitPakietu(modelERP, IdUstawienia, input.DomyslnyLimitPakietu);
-				int num2 = ProgZLimitu(num);
-				if (lastReq.Count > num2)
+				int limitPakietu = OdczytajLimitPakietu(modelERP, IdUstawienia, input.DomyslnyLimitPakietu);
+				int prog = ProgZLimitu(limitPakietu);
+				if (lastReq.Count > prog)
 				{
 					lastReq.Second = (from a in modelERP.requests
 						where a.req_Key == input.API && a.req_Date > dateTime
@@ -358,7 +356,7 @@ internal class ERPBOX
 							ev_Sklep = IdUstawienia,
 							ev_Type = 3,
 							ev_SKU = "ApiLimit",
-							ev_Msg = $"Osiagnieto prog zapytan do API: {lastReq.Count} zapytan w biezacej minucie przy progu {num2} (limit pakietu {num}). Wstrzymano wysylke do konca minuty, zeby nie przekroczyc limitu dostawcy. Jesli to sie powtarza, sprawdz ustawienie MaxRequestsPerMinute albo rozwaz wyzszy pakiet."
+							ev_Msg = $"Osiagnieto prog zapytan do API: {lastReq.Count} zapytan w biezacej minucie przy progu {prog} (limit pakietu {limitPakietu}). Wstrzymano wysylke do konca minuty, zeby nie przekroczyc limitu dostawcy. Jesli to sie powtarza, sprawdz ustawienie MaxRequestsPerMinute albo rozwaz wyzszy pakiet."
 						});
 						// Clearing bounds the dictionary's memory use. A minute already logged may
 						// then be logged again.
@@ -386,10 +384,10 @@ internal class ERPBOX
 	/// </summary>
 	public T DoRequest<T>(string endpoint, SendHelperREST.TypeREST type, object body = null, List<SendHelper.Params> xParams = null, bool isPDF = false)
 	{
-		string text = string.Empty;
+		string responseText = string.Empty;
 		SendHelperREST.SetHeader("Authorization", $"Bearer {AccessToken}");
 		SendHelperREST.SetHeader("Accept-Language", "pl-pl");
-		string text2 = GetUrl(endpoint);
+		string requestUrl = GetUrl(endpoint);
 		DateTime now = DateTime.Now;
 		Stopwatch stopwatch = new Stopwatch();
 		stopwatch.Start();
@@ -397,30 +395,30 @@ internal class ERPBOX
 		// parameters.
 		if (type == SendHelperREST.TypeREST.GET && body == null)
 		{
-			text = SendHelperREST.GET(text2, true, false, "application/json", 0);
+			responseText = SendHelperREST.GET(requestUrl, true, false, "application/json", 0);
 		}
 		else if (type == SendHelperREST.TypeREST.DELETE)
 		{
-			text = SendHelperREST.DELETE(text2, true, false, "application/json", 0);
+			responseText = SendHelperREST.DELETE(requestUrl, true, false, "application/json", 0);
 		}
 		else if (type == SendHelperREST.TypeREST.POST)
 		{
 			// Endpoints containing "media" upload the body as raw bytes, so the caller must pass a
 			// byte[]. All other POSTs serialize the body as JSON.
-			text = ((!endpoint.Contains("media")) ? SendHelperREST.POST(text2, SendHelperREST.Type.JSON, SerializeRequest(body), "utf-8", true, false, "application/json", 0) : SendHelperREST.POSTAPILO(text2, SendHelperREST.Type.Binary, (byte[])body, "utf-8", true, false, "application/json", isPDF));
+			responseText = ((!endpoint.Contains("media")) ? SendHelperREST.POST(requestUrl, SendHelperREST.Type.JSON, SerializeRequest(body), "utf-8", true, false, "application/json", 0) : SendHelperREST.POSTAPILO(requestUrl, SendHelperREST.Type.Binary, (byte[])body, "utf-8", true, false, "application/json", isPDF));
 		}
 		else if (type == SendHelperREST.TypeREST.PUT)
 		{
-			text = SendHelperREST.PUT(text2, SendHelperREST.Type.JSON, SerializeRequest(body), "utf-8", true, false, "application/json", 0);
+			responseText = SendHelperREST.PUT(requestUrl, SendHelperREST.Type.JSON, SerializeRequest(body), "utf-8", true, false, "application/json", 0);
 		}
 		else if (type == SendHelperREST.TypeREST.GET)
 		{
-			text2 = GetUrlBuilder(endpoint, (List<string>)body);
-			text = SendHelperREST.GET(text2, true, false, "application/json", 0);
+			requestUrl = GetUrlBuilder(endpoint, (List<string>)body);
+			responseText = SendHelperREST.GET(requestUrl, true, false, "application/json", 0);
 		}
 		else if (type == SendHelperREST.TypeREST.PATCH)
 		{
-			text = SendHelperREST.PATCH(text2, SendHelperREST.Type.JSON, SerializeRequest(body), "utf-8", true, false, "application/json", 0);
+			responseText = SendHelperREST.PATCH(requestUrl, SendHelperREST.Type.JSON, SerializeRequest(body), "utf-8", true, false, "application/json", 0);
 		}
 		LastStatusCode = SendHelperREST.LastStatusCode;
 		LastResponseBody = SendHelperREST.LastResponseBody;
@@ -430,7 +428,7 @@ internal class ERPBOX
 			API = (string.IsNullOrWhiteSpace(Url) ? AccessToken : Url),
 			DomyslnyLimitPakietu = 50,
 			Request = ((body == null) ? string.Empty : SerializeRequest(body)),
-			Response = text,
+			Response = responseText,
 			Url = SendHelperREST.LastUrl,
 			ConnStr = ConnStr,
 			StartExecution = now,
@@ -440,9 +438,9 @@ internal class ERPBOX
 			ResponseHeader = SendHelperREST.LastResponseHeader,
 			CompareRequest = true
 		}, IdUstawienia);
-		if (!string.IsNullOrWhiteSpace(text))
+		if (!string.IsNullOrWhiteSpace(responseText))
 		{
-			return DeserializeResponse<T>(text, isSingleObject: false);
+			return DeserializeResponse<T>(responseText, isSingleObject: false);
 		}
 		return default(T);
 	}
@@ -458,12 +456,12 @@ internal class ERPBOX
 		ErrMsg = string.Empty;
 		try
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 512;
+			int offset = 0;
+			int pageCount = 0;
+			int pageSize = 512;
 			do
 			{
-				num2 = 0;
+				pageCount = 0;
 				try
 				{
 					string endpoint2 = endpoint;
@@ -471,9 +469,9 @@ internal class ERPBOX
 					// page.
 					if (!endpoint2.Contains("limit"))
 					{
-						endpoint2 = endpoint2.AddGetParameter("limit", num3.ToString());
+						endpoint2 = endpoint2.AddGetParameter("limit", pageSize.ToString());
 					}
-					endpoint2 = endpoint2.AddGetParameter("offset", num.ToString());
+					endpoint2 = endpoint2.AddGetParameter("offset", offset.ToString());
 					TOne val = DoRequest<TOne>(endpoint2, type);
 					if (val == null)
 					{
@@ -495,7 +493,7 @@ internal class ERPBOX
 						{
 							foreach (TTwo item in collection)
 							{
-								num2++;
+								pageCount++;
 								list.Add(item);
 							}
 						}
@@ -509,9 +507,9 @@ internal class ERPBOX
 					}
 					ErrMsg += ex2.Message;
 				}
-				num += num3;
+				offset += pageSize;
 			}
-			while (num2 == 512);
+			while (pageCount == pageSize);
 		}
 		catch (Exception ex)
 		{
@@ -530,22 +528,22 @@ internal class ERPBOX
 	/// </summary>
 	private string GetUrlBuilder(string invoke = "", List<string> getParams = null)
 	{
-		string text = string.Empty;
-		text = $"{Url}{Endpoint + invoke}";
-		int num = 0;
+		string url = string.Empty;
+		url = $"{Url}{Endpoint + invoke}";
+		int index = 0;
 		foreach (string getParam in getParams)
 		{
-			if (num == 0)
+			if (index == 0)
 			{
-				text = text + "?" + getParam;
+				url = url + "?" + getParam;
 			}
 			else
 			{
-				text = text + "&" + getParam;
+				url = url + "&" + getParam;
 			}
-			num++;
+			index++;
 		}
-		return text;
+		return url;
 	}
 
 	public string GetAuthUrl(string invoke = "")

@@ -402,10 +402,10 @@ namespace ixraLio.Eksport.Shops
                     if (xAuth.ShopId > 0)
                     {
                         response = SendHelper.DoRequest(GetUrl(settings, "shops?display=full", true), true, xAuth.Username, "");
-                        var result3 = DeserializeResponse<Definitions.PrestaShopREST.Shops.prestashop>(response, true);
-                        if (result3 != null && result3.shops != null)
+                        var shopList = DeserializeResponse<Definitions.PrestaShopREST.Shops.prestashop>(response, true);
+                        if (shopList != null && shopList.shops != null)
                         {
-                            var shop = result3.shops.Where(a => a.id == xAuth.ShopId).FirstOrDefault();
+                            var shop = shopList.shops.Where(a => a.id == xAuth.ShopId).FirstOrDefault();
                             if (shop != null)
                                 xAuth.ShopGroupId = shop.id_shop_group;
                         }
@@ -414,22 +414,22 @@ namespace ixraLio.Eksport.Shops
                     if (xAuth.ShopId > 0)
                     {
                         response = SendHelper.DoRequest(GetUrl(settings, "languages?display=full", true), true, xAuth.Username, "");
-                        var result2 = DeserializeResponse<Definitions.PrestaShopREST.Languages.prestashop>(response, true);
-                        if (result2 != null && result2.languages != null)
+                        var languageList = DeserializeResponse<Definitions.PrestaShopREST.Languages.prestashop>(response, true);
+                        if (languageList != null && languageList.languages != null)
                         {
                             // Polish is preferred; otherwise the first language listed is used.
-                            var language = result2.languages.Where(a => a.iso_code.ToLower() == "pl").FirstOrDefault();
+                            var language = languageList.languages.Where(a => a.iso_code.ToLower() == "pl").FirstOrDefault();
                             if (language == null)
-                                language = result2.languages.FirstOrDefault();
+                                language = languageList.languages.FirstOrDefault();
 
                             if (language != null)
                             {
                                 xAuth.LanguageId = language.id;
                                 response = SendHelper.DoRequest(GetUrl(settings, "employees?display=full", true), true, xAuth.Username, "");
-                                var result4 = DeserializeResponse<Definitions.PrestaShopREST.Employees.prestashop>(response, true);
-                                if (result4 != null && result4.employees != null && result4.employees.Count > 0)
+                                var employeeList = DeserializeResponse<Definitions.PrestaShopREST.Employees.prestashop>(response, true);
+                                if (employeeList != null && employeeList.employees != null && employeeList.employees.Count > 0)
                                 {
-                                    xAuth.EmployeeId = result4.employees.FirstOrDefault().id;
+                                    xAuth.EmployeeId = employeeList.employees.FirstOrDefault().id;
                                 }
                                 return true;
                             }

@@ -630,14 +630,14 @@ namespace ixraLio.Eksport.Interface.Produkt
 			{
 				// Later calls fetch only option groups changed after the newest cached Updated.
 				// Groups deleted in the shop are not marked Remove here.
-				DateTime? dateTime2 = CacheObject.Where((DictionaryShop o) => o.Typ == TypDictionary.VariantGroup).Max((DictionaryShop o) => o.Updated);
-				if (dateTime2.HasValue)
+				DateTime? maxGroupDate = CacheObject.Where((DictionaryShop o) => o.Typ == TypDictionary.VariantGroup).Max((DictionaryShop o) => o.Updated);
+				if (maxGroupDate.HasValue)
 				{
-					Dictionary<string, string> dictionary = new Dictionary<string, string>();
-					dictionary.Add(">", dateTime2.Value.ToString("{yyyy-MM-dd HH:mm:ss}"));
+					Dictionary<string, string> groupFilters = new Dictionary<string, string>();
+					groupFilters.Add(">", maxGroupDate.Value.ToString("{yyyy-MM-dd HH:mm:ss}"));
 					Filters filtersObj2 = new Filters
 					{
-						updated_at = dictionary
+						updated_at = groupFilters
 					};
 					List<OptionGroup> opts = shoperREST.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionGroups.List, OptionGroup>("option-groups", SendHelperREST.TypeREST.GET, filtersObj2, urlEncoding: Wejscie.Opcje.EnableUrlEncode);
 					if (opts != null && opts.Count > 0)
@@ -681,10 +681,10 @@ namespace ixraLio.Eksport.Interface.Produkt
 						{
 							productName = x3.translations?.pl_PL?.name;
 						}
-						DateTime result2 = DateTime.Now;
-						// When edit_date cannot be parsed, TryParse sets result2 to
+						DateTime editDate = DateTime.Now;
+						// When edit_date cannot be parsed, TryParse sets editDate to
 						// DateTime.MinValue, not the Now set before it.
-						DateTime.TryParse(x3.edit_date, out result2);
+						DateTime.TryParse(x3.edit_date, out editDate);
 						CacheObject.Add(new DictionaryShop
 						{
 							Id = x3.product_id,
@@ -693,7 +693,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 							SKU = x3.code,
 							AdditionalInformation = x3.ean,
 							Typ = TypDictionary.Product,
-							Updated = result2
+							Updated = editDate
 						});
 					}
 				}
@@ -720,13 +720,13 @@ namespace ixraLio.Eksport.Interface.Produkt
 								{
 									productName2 = p.translations?.pl_PL?.name;
 								}
-								DateTime result3 = DateTime.Now;
-								DateTime.TryParse(p.edit_date, out result3);
+								DateTime editDate = DateTime.Now;
+								DateTime.TryParse(p.edit_date, out editDate);
 								DictionaryShop cache6 = CacheObject.Where((DictionaryShop o) => o.Id == p.product_id && o.Typ == TypDictionary.Product).FirstOrDefault();
 								if (cache6 != null)
 								{
 									cache6.IsUpdated = true;
-									cache6.Updated = result3;
+									cache6.Updated = editDate;
 									cache6.Name = productName2;
 									cache6.AdditionalInformation = p.ean;
 									cache6.SKU = p.code;
@@ -740,7 +740,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 										ParentId = 0L,
 										AdditionalInformation = p.ean,
 										Typ = TypDictionary.Product,
-										Updated = result3,
+										Updated = editDate,
 										SKU = p.code
 									});
 								}
@@ -759,7 +759,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 						// Stock entries take the local time of the load as Updated. The next
 						// incremental query then compares the shop's updated_at with this local
 						// time.
-						DateTime result4 = DateTime.Now;
+						DateTime loadTime = DateTime.Now;
 						CacheObject.Add(new DictionaryShop
 						{
 							Id = x4.stock_id,
@@ -768,7 +768,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 							SKU = x4.code,
 							AdditionalInformation = x4.ean,
 							Typ = TypDictionary.Stock,
-							Updated = result4,
+							Updated = loadTime,
 							Json = JsonConvert.SerializeObject(x4)
 						});
 					}
@@ -790,12 +790,12 @@ namespace ixraLio.Eksport.Interface.Produkt
 							foreach (ProductStock p2 in products2)
 							{
 								string productName4 = string.Empty;
-								DateTime result5 = DateTime.Now;
+								DateTime loadTime = DateTime.Now;
 								DictionaryShop cache7 = CacheObject.Where((DictionaryShop o) => o.Id == p2.stock_id && o.Typ == TypDictionary.Stock).FirstOrDefault();
 								if (cache7 != null)
 								{
 									cache7.IsUpdated = true;
-									cache7.Updated = result5;
+									cache7.Updated = loadTime;
 									cache7.Name = productName4;
 									cache7.AdditionalInformation = p2.ean;
 									cache7.SKU = p2.code;
@@ -811,7 +811,7 @@ namespace ixraLio.Eksport.Interface.Produkt
 										SKU = p2.code,
 										AdditionalInformation = p2.ean,
 										Typ = TypDictionary.Stock,
-										Updated = result5,
+										Updated = loadTime,
 										Json = JsonConvert.SerializeObject(p2)
 									});
 								}
@@ -825,28 +825,28 @@ namespace ixraLio.Eksport.Interface.Produkt
 				List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> opts2 = shoperREST.DoListRequest<ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.List, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option>("options", SendHelperREST.TypeREST.GET, null, urlEncoding: Wejscie.Opcje.EnableUrlEncode);
 				// Options with duplicate Polish names are only collected into text, which is not
 				// used afterwards. Nothing is deleted.
-				List<IGrouping<string, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option>> list2 = (from o in opts2
+				List<IGrouping<string, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option>> duplicateGroups = (from o in opts2
 					where !string.IsNullOrEmpty(o.translations?.pl_PL?.name)
 					group o by o.translations.pl_PL.name into g
 					where g.Count() > 1
 					select g).ToList();
-				if (list2.Count() > 0)
+				if (duplicateGroups.Count() > 0)
 				{
-					string productName5 = string.Empty;
-					foreach (IGrouping<string, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> item16 in list2)
+					string duplicatesText = string.Empty;
+					foreach (IGrouping<string, ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> duplicateGroup in duplicateGroups)
 					{
-						List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> otherDups3 = opts2.Where((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.translations?.pl_PL?.name == item16.Key).OrderBy((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.option_id).ToList();
-						foreach (ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option item17 in otherDups3)
+						List<ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option> otherDups3 = opts2.Where((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.translations?.pl_PL?.name == duplicateGroup.Key).OrderBy((ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option o) => o.option_id).ToList();
+						foreach (ixraLio.Eksport.Shops.Definitions.ShoperRest.Options.Option duplicate in otherDups3)
 						{
 							// Looks up the group name by Id without checking Typ, so an entry of
 							// another type with the same Id can supply the name.
-							DictionaryShop grupa = CacheObject.Where((DictionaryShop o) => o.Id == item17.group_id).FirstOrDefault();
-							string groupName = item17.group_id.ToString();
+							DictionaryShop grupa = CacheObject.Where((DictionaryShop o) => o.Id == duplicate.group_id).FirstOrDefault();
+							string groupName = duplicate.group_id.ToString();
 							if (grupa != null)
 							{
 								groupName = grupa.Name;
 							}
-							productName5 += $"Grupa: {groupName} Wariant: {item17.translations.pl_PL.name}{Environment.NewLine}";
+							duplicatesText += $"Grupa: {groupName} Wariant: {duplicate.translations.pl_PL.name}{Environment.NewLine}";
 						}
 					}
 				}

@@ -19,7 +19,7 @@ namespace ixraLio.Eksport.Interface.Produkt
         public static AttrItem SetAttributesValue(ixraLio.Eksport.Shops.Magento2 conn, string name, string value, int id)
         {
             AttrItem result = null;
-            string text = string.Empty;
+            string statusText = string.Empty;
             try
             {
                 AddOption addOption = new AddOption
@@ -50,7 +50,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 }
                 else
                 {
-                    text = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
+                    statusText = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
                 }
             }
             catch (Exception ex)
@@ -432,8 +432,7 @@ namespace ixraLio.Eksport.Interface.Produkt
             bool result = false;
             try
             {
-                string text = string.Empty;
-                AddProductHide obj = new AddProductHide
+                AddProductHide hideRequest = new AddProductHide
                 {
                     saveOptions = true,
                     product = new ProductHide
@@ -454,7 +453,7 @@ namespace ixraLio.Eksport.Interface.Produkt
                 magento.SetAuthorizationParams(Wejscie.Login, Wejscie.Pwd);
                 magento.ForceAuthorizationIfNecessary(Wejscie.Url);
                 // The SKU is passed through ReplaceSlash before it goes into the URL path.
-                magento.DoRequest<string>($"products/{ixraLio.Eksport.Interface.Zamowienia.Magento2.ReplaceSlash(sku)}", SendHelperREST.TypeREST.PUT, obj);
+                magento.DoRequest<string>($"products/{ixraLio.Eksport.Interface.Zamowienia.Magento2.ReplaceSlash(sku)}", SendHelperREST.TypeREST.PUT, hideRequest);
                 if (magento.LastStatusCode == 200 && !string.IsNullOrWhiteSpace(magento.LastRequestResponse))
                 {
                     result = true;
@@ -482,7 +481,6 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// </summary>
         public static AttrItem GetAttributes(ixraLio.Eksport.Shops.Magento2 conn, string name, string fieldFilter = "attribute_code")
         {
-            string empty = string.Empty;
             AttrItem result = null;
             try
             {
@@ -538,7 +536,6 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// </summary>
         public static string GetGroupId(ixraLio.Eksport.Shops.Magento2 conn, string group)
         {
-            string empty = string.Empty;
             string result = null;
             try
             {
@@ -580,7 +577,6 @@ namespace ixraLio.Eksport.Interface.Produkt
             List<Children> list = new List<Children>();
             try
             {
-                string empty = string.Empty;
                 string url = "products?searchCriteria[filterGroups][0][filters][0][field]=sku&searchCriteria[filterGroups][0][filters][0][value]=" + sku + Wejscie.Produkt.Atrybut.SeparatorAtrybutu.ReplaceSKU() + "%&searchCriteria[filterGroups][0][filters][0][conditionType]=like";
                 foreach (Item item in conn.DoListRequest<SearchObject, Item>(url))
                 {
@@ -662,71 +658,71 @@ namespace ixraLio.Eksport.Interface.Produkt
         /// </summary>
         public static List<StoreConfigs> GetStoreConfigs(ixraLio.Eksport.Shops.Magento2 conn)
         {
-            string text = string.Empty;
+            string statusText = string.Empty;
             List<StoreConfigs> list = new List<StoreConfigs>();
             try
             {
                 list = conn.DoRequest<List<StoreConfigs>>("store/storeConfigs", SendHelperREST.TypeREST.GET);
                 if (conn.LastStatusCode == 200 && list != null)
                 {
-                    text = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
+                    statusText = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
                 }
                 else
                 {
-                    text = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
+                    statusText = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
                 }
             }
             catch (Exception ex)
             {
-                text = "Wyjątek. Opis: " + ex.Message;
+                statusText = "Wyjątek. Opis: " + ex.Message;
             }
             return list;
         }
 
         public static List<StoreViews> GetStoreViews(ixraLio.Eksport.Shops.Magento2 conn)
         {
-            string text = string.Empty;
+            string statusText = string.Empty;
             List<StoreViews> list = new List<StoreViews>();
             try
             {
-                text = string.Empty;
+                statusText = string.Empty;
                 list = conn.DoRequest<List<StoreViews>>("store/storeViews", SendHelperREST.TypeREST.GET);
                 if (conn.LastStatusCode == 200 && list != null)
                 {
-                    text = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
+                    statusText = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
                 }
                 else
                 {
-                    text = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
+                    statusText = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
                 }
             }
             catch (Exception ex)
             {
-                text = "Wyjątek. Opis: " + ex.Message;
+                statusText = "Wyjątek. Opis: " + ex.Message;
             }
             return list;
         }
 
         public static List<WebsiteList> GetWebsite(ixraLio.Eksport.Shops.Magento2 conn)
         {
-            string text = string.Empty;
+            string statusText = string.Empty;
             List<WebsiteList> list = new List<WebsiteList>();
             try
             {
-                text = string.Empty;
+                statusText = string.Empty;
                 list = conn.DoRequest<List<WebsiteList>>("store/websites", SendHelperREST.TypeREST.GET);
                 if (conn.LastStatusCode == 200 && list != null)
                 {
-                    text = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
+                    statusText = string.Empty + $"Aktualizacja atrybutów została wykonana pomyślnie.";
                 }
                 else
                 {
-                    text = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
+                    statusText = $"Błąd:{conn.LastStatusCode}, Opis:{conn.LastResponseBody}";
                 }
             }
             catch (Exception ex)
             {
-                text = "Wyjątek. Opis: " + ex.Message;
+                statusText = "Wyjątek. Opis: " + ex.Message;
             }
             return list;
         }

@@ -235,7 +235,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             zam.F_Id = 0L;
             zam.F_REGON = string.Empty;
             // Without a contact name the document is named with the order id so it is never blank.
-            zam.F_Nazwa = xOrder.customer != null && !string.IsNullOrWhiteSpace(xOrder.customer.contact_name) ? xOrder.customer.contact_name : "Brak nazwy - " + (object)xOrder.id;
+            zam.F_Nazwa = xOrder.customer != null && !string.IsNullOrWhiteSpace(xOrder.customer.contact_name) ? xOrder.customer.contact_name : "Brak nazwy - " + xOrder.id;
             zam.F_Telefon = xOrder.customer != null && !string.IsNullOrWhiteSpace(xOrder.customer.contact_method) ? xOrder.customer.contact_method : string.Empty;
             zam.F_NIP = string.Empty;
             zam.F_Faks = string.Empty;

@@ -97,11 +97,11 @@ namespace ixraLio.Eksport.Interface.Obrazki.Query
                 using (SqlConnection cn = new SqlConnection(ConnStr))
                 {
                     cn.Open();
-                    using (SqlCommand obj = new SqlCommand("Select TOP 1 zd_Zdjecie from tw_ZdjecieTw  Where zd_Id=@id", cn))
+                    using (SqlCommand cmd = new SqlCommand("Select TOP 1 zd_Zdjecie from tw_ZdjecieTw  Where zd_Id=@id", cn))
                     {
-                        obj.CommandType = System.Data.CommandType.Text;
-                        obj.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = IdZdjecia;
-                        img = (byte[])obj.ExecuteScalar();
+                        cmd.CommandType = System.Data.CommandType.Text;
+                        cmd.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = IdZdjecia;
+                        img = (byte[])cmd.ExecuteScalar();
                     }
                 }
             }

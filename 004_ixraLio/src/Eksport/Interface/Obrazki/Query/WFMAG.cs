@@ -70,11 +70,11 @@ namespace ixraLio.Eksport.Interface.Obrazki.Query
                 using (SqlConnection cn = new SqlConnection(ConnStr))
                 {
                     cn.Open();
-                    using (SqlCommand obj = new SqlCommand("Select TOP 1 [ZDJECIE], [NAZWA], [INDEKS_KATALOGOWY] from [dbo].[ARTYKUL_BLOB]  Where [ID_BLOBA]=@id", cn))
+                    using (SqlCommand cmd = new SqlCommand("Select TOP 1 [ZDJECIE], [NAZWA], [INDEKS_KATALOGOWY] from [dbo].[ARTYKUL_BLOB]  Where [ID_BLOBA]=@id", cn))
                     {
-                        obj.CommandType = System.Data.CommandType.Text;
-                        obj.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = IdZdjecia;
-                        using (SqlDataReader dr = obj.ExecuteReader())
+                        cmd.CommandType = System.Data.CommandType.Text;
+                        cmd.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = IdZdjecia;
+                        using (SqlDataReader dr = cmd.ExecuteReader())
                         {
                             if (!dr.Read()) throw new Exception("Coś poszło nie tak");
 
@@ -111,11 +111,11 @@ namespace ixraLio.Eksport.Interface.Obrazki.Query
                 using (SqlConnection cn = new SqlConnection(ConnStr))
                 {
                     cn.Open();
-                    using (SqlCommand obj = new SqlCommand("SELECT WARTOSC FROM [dbo].[INTERFIRMAPOZYCJA] WHERE ID_POZYCJI = (SELECT ID_POZYCJI FROM POZYCJAKONFIG WHERE KOD = 'LokalSiecZdjecArt') AND ID_FIRMY = @firma", cn))
+                    using (SqlCommand cmd = new SqlCommand("SELECT WARTOSC FROM [dbo].[INTERFIRMAPOZYCJA] WHERE ID_POZYCJI = (SELECT ID_POZYCJI FROM POZYCJAKONFIG WHERE KOD = 'LokalSiecZdjecArt') AND ID_FIRMY = @firma", cn))
                     {
-                        obj.Parameters.AddWithValue("@firma", firmaId);
+                        cmd.Parameters.AddWithValue("@firma", firmaId);
 
-                        using (SqlDataReader dr = obj.ExecuteReader())
+                        using (SqlDataReader dr = cmd.ExecuteReader())
                         {
                             if (!dr.Read()) throw new Exception("Coś poszło nie tak");
 

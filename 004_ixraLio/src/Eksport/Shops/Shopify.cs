@@ -65,17 +65,17 @@ namespace ixraLio.Eksport.Shops
                 return;
             }
 
-            JObject obj;
+            JObject responseJson;
             try
             {
-                obj = JObject.Parse(responseBody);
+                responseJson = JObject.Parse(responseBody);
             }
             catch
             {
                 return;
             }
 
-            var cost = obj["extensions"]?["cost"];
+            var cost = responseJson["extensions"]?["cost"];
             var throttle = cost?["throttleStatus"];
 
             if (cost == null || throttle == null)
@@ -121,17 +121,17 @@ namespace ixraLio.Eksport.Shops
                 return 0;
             }
 
-            JObject obj;
+            JObject responseJson;
             try
             {
-                obj = JObject.Parse(responseBody);
+                responseJson = JObject.Parse(responseBody);
             }
             catch
             {
                 return 0;
             }
 
-            var errors = obj["errors"] as JArray;
+            var errors = responseJson["errors"] as JArray;
             if (errors == null)
             {
                 return 0;
@@ -146,7 +146,7 @@ namespace ixraLio.Eksport.Shops
                 return 0;
             }
 
-            var cost = obj["extensions"]?["cost"];
+            var cost = responseJson["extensions"]?["cost"];
             var throttle = cost?["throttleStatus"];
 
             int requested = (int?)cost?["requestedQueryCost"] ?? 0;

@@ -75,8 +75,8 @@ namespace bralaVik.Cryptography
         private static byte[] Key(string key)
         {
             var bytes = new byte[8];
-            var text = Encoding.UTF8.GetBytes(key ?? string.Empty);
-            Array.Copy(text, bytes, Math.Min(8, text.Length));
+            var keyBytes = Encoding.UTF8.GetBytes(key ?? string.Empty);
+            Array.Copy(keyBytes, bytes, Math.Min(8, keyBytes.Length));
             return bytes;
         }
     }

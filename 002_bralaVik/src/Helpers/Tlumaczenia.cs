@@ -24,8 +24,8 @@ namespace bralaVik.Helpers
 
         public static string Tlumacz(this string key)
         {
-            string text;
-            if (key != null && Teksty.TryGetValue(key, out text)) return text;
+            string tlumaczenie;
+            if (key != null && Teksty.TryGetValue(key, out tlumaczenie)) return tlumaczenie;
             return key;
         }
     }

@@ -81,13 +81,13 @@ namespace ixraLio.Eksport.Interface.Status
                 oJS.RegisterConverters(new[] { new DynamicJsonConverter() });
                 // Deserialization runs outside the try block, so malformed JSON throws to the
                 // caller instead of setting ErrMsg.
-                dynamic obj = oJS.Deserialize(zwrot, typeof(object));
+                dynamic odpowiedz = oJS.Deserialize(zwrot, typeof(object));
                 try
                 {
                     int count;
                     // The shop's count of updated orders decides success; a missing or non-numeric
                     // count parses to 0 and is reported as a failed update.
-                    int.TryParse(obj.count.ToString(), out count);
+                    int.TryParse(odpowiedz.count.ToString(), out count);
                     if (count > 0)
                     {
                         bWin = true;
@@ -131,11 +131,11 @@ namespace ixraLio.Eksport.Interface.Status
             zwrot = wb.POST("https://api2.redcart.pl", url);
             JavaScriptSerializer oJS = new JavaScriptSerializer();
             oJS.RegisterConverters(new[] { new DynamicJsonConverter() });
-            dynamic obj = oJS.Deserialize(zwrot, typeof(object));
+            dynamic odpowiedz = oJS.Deserialize(zwrot, typeof(object));
             try
             {
                 int count;
-                int.TryParse(obj.count.ToString(), out count);
+                int.TryParse(odpowiedz.count.ToString(), out count);
                 if (count > 0)
                 {
                     bWin = true;
@@ -173,11 +173,11 @@ namespace ixraLio.Eksport.Interface.Status
             zwrot = wb.POST("https://api2.redcart.pl", url);
             JavaScriptSerializer oJS = new JavaScriptSerializer();
             oJS.RegisterConverters(new[] { new DynamicJsonConverter() });
-            dynamic obj = oJS.Deserialize(zwrot, typeof(object));
+            dynamic odpowiedz = oJS.Deserialize(zwrot, typeof(object));
             try
             {
                 int count;
-                int.TryParse(obj.count.ToString(), out count);
+                int.TryParse(odpowiedz.count.ToString(), out count);
                 if (count > 0)
                 {
                     bWin = true;

@@ -67,13 +67,13 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
             ERP.web.licznikOperacji.Dodaj();
             JavaScriptSerializer js = new JavaScriptSerializer();
             js.RegisterConverters(new[] { new DynamicJsonConverter() });
-            dynamic obj = js.Deserialize(response, typeof(object));
+            dynamic odpowiedz = js.Deserialize(response, typeof(object));
             try
             {
                 Int32 iloscProduktow = 0;
                 // A missing "count" key throws and lands in the outer catch. A non-numeric count
                 // leaves 0, which is treated as "not found" and leads to an upload.
-                Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
+                Int32.TryParse((odpowiedz["count"]).ToString(), out iloscProduktow);
                 if (iloscProduktow > 0)
                 {
                     retVal = true;
@@ -106,11 +106,11 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
 
                     js = new JavaScriptSerializer();
                     js.RegisterConverters(new[] { new DynamicJsonConverter() });
-                    obj = js.Deserialize(response, typeof(object));
+                    odpowiedz = js.Deserialize(response, typeof(object));
                     try
                     {
                         iloscProduktow = 0;
-                        Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
+                        Int32.TryParse((odpowiedz["count"]).ToString(), out iloscProduktow);
                         if (iloscProduktow > 0)
                         {
                             retVal = true;
@@ -183,7 +183,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 ERP.web.licznikOperacji.Dodaj();
                 JavaScriptSerializer js = new JavaScriptSerializer();
                 js.RegisterConverters(new[] { new DynamicJsonConverter() });
-                dynamic obj = js.Deserialize(response, typeof(object));
+                dynamic odpowiedz = js.Deserialize(response, typeof(object));
                 #endregion
 
                 //Lista produktów
@@ -191,7 +191,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 {
                     Int32 iloscProduktow = 0;
                     maMore = false;
-                    Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
+                    Int32.TryParse((odpowiedz["count"]).ToString(), out iloscProduktow);
                     maMore = iloscProduktow >= 100;
                     for (int a = 0; iloscProduktow > a; a++)
                     {
@@ -201,11 +201,11 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                         {
                             // Dictionary.Add throws on a repeated product id. The catch logs it,
                             // and the rest of that page is skipped.
-                            slownikFkProdukt.Add((obj["products"])[a]["products_id"].ToString(), (obj["products"])[a]["fk_symbol"].ToString());
+                            slownikFkProdukt.Add((odpowiedz["products"])[a]["products_id"].ToString(), (odpowiedz["products"])[a]["fk_symbol"].ToString());
                         }
                         else
                         {
-                            slownikFkProdukt.Add((obj["products"])[a]["products_id"].ToString(), (obj["products"])[a]["products_model"].ToString());
+                            slownikFkProdukt.Add((odpowiedz["products"])[a]["products_id"].ToString(), (odpowiedz["products"])[a]["products_model"].ToString());
                         }
                     }
 
@@ -255,7 +255,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 ERP.web.licznikOperacji.Dodaj();
                 JavaScriptSerializer js = new JavaScriptSerializer();
                 js.RegisterConverters(new[] { new DynamicJsonConverter() });
-                dynamic obj = js.Deserialize(response, typeof(object));
+                dynamic odpowiedz = js.Deserialize(response, typeof(object));
                 #endregion
 
                 //Lista produktów
@@ -263,7 +263,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                 {
                     Int32 iloscProduktow = 0;
                     maMore = false;
-                    Int32.TryParse((obj["count"]).ToString(), out iloscProduktow);
+                    Int32.TryParse((odpowiedz["count"]).ToString(), out iloscProduktow);
                     // Same stop rule as the product pass. Fewer than 100 entries ends the loop.
                     maMore = iloscProduktow >= 100;
                     //petla for
@@ -271,7 +271,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     {
                         string symbolIdProduktu;
                         string symbol = string.Empty;
-                        symbolIdProduktu = (obj["gallery"])[a]["products_id"].ToString();
+                        symbolIdProduktu = (odpowiedz["gallery"])[a]["products_id"].ToString();
                         Int32 idProduktu = 0;
                         // A non-numeric products_id gives 0 in the Produkt column.
                         Int32.TryParse(symbolIdProduktu, out idProduktu);
@@ -283,15 +283,15 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                         if (!slownikProduktZdj.TryGetValue(symbolIdProduktu, out symbol))
                         {
                             domyslnyPostac = true;
-                            slownikProduktZdj.Add(symbolIdProduktu, (obj["gallery"])[a]["products_id"].ToString());
+                            slownikProduktZdj.Add(symbolIdProduktu, (odpowiedz["gallery"])[a]["products_id"].ToString());
                         }
                         DataRow dr = dbProd.NewRow();
                         // If the product is not in the map, TryGetValue sets symbol to null and
                         // the row gets no symbol.
-                        slownikFkProdukt.TryGetValue(((obj["gallery"])[a]["products_id"]).ToString(), out symbol);
+                        slownikFkProdukt.TryGetValue(((odpowiedz["gallery"])[a]["products_id"]).ToString(), out symbol);
                         dr["symbol"] = symbol;
                         dr["Produkt"] = idProduktu;
-                        dr["Sciezka"] = ((obj["gallery"])[a]["image"]).ToString();
+                        dr["Sciezka"] = ((odpowiedz["gallery"])[a]["image"]).ToString();
                         dr["Domyslne"] = domyslnyPostac ? "1" : "0";
                         dbProd.Rows.Add(dr);
                     }

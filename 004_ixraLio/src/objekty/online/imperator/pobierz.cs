@@ -299,7 +299,7 @@ namespace ixraLio.objekty.online.imperator
                     http.QuickGetStr(_url);
                     req.HttpVerb = "POST";
                     req.Path = "/";
-                    req.AddParam("", String.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><PRICELIST_REQUEST><CUSTOMER_NUMBER>12345678</CUSTOMER_NUMBER><LOGIN>0001234567</LOGIN><PASSWORD>123456789</PASSWORD><TIMESTAMP>{0}</TIMESTAMP></PRICELIST_REQUEST>", DateTime.Now.ToLongTimeString()));
+                    req.AddParam("", String.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><PRICELIST_REQUEST><CUSTOMER_NUMBER>12345678</CUSTOMER_NUMBER><LOGIN>{1}</LOGIN><PASSWORD>{2}</PASSWORD><TIMESTAMP>{0}</TIMESTAMP></PRICELIST_REQUEST>", DateTime.Now.ToLongTimeString(), System.Security.SecurityElement.Escape(login), System.Security.SecurityElement.Escape(pwd)));
                     req.AddHeader("Referer", _url);
                     http.SynchronousRequest("b2b.midoceanbrands.com", 80, false, req);
                     if (http.FinalRedirectUrl != string.Empty)

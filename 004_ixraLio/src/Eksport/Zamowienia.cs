@@ -1224,10 +1224,10 @@ namespace ixraLio.Eksport
                         {
                             // The e-mail is anonymised before the addresses, because the user
                             // login is set from the already anonymised F_Mail further down.
-                            xDoc.F_Mail = AddressAnonymizer.AnonymizeEmail(xDoc.F_Mail, "TAJNY_SEED_Z_CONFIGA");
+                            xDoc.F_Mail = AddressAnonymizer.AnonymizeEmail(xDoc.F_Mail, System.Configuration.ConfigurationManager.AppSettings["AnonymizerSeed"]);
                             foreach (var x in andr)
                             {                                
-                                AddressAnonymizer.AnonymizeInPlace(x, "TAJNY_SEED_Z_CONFIGA");
+                                AddressAnonymizer.AnonymizeInPlace(x, System.Configuration.ConfigurationManager.AppSettings["AnonymizerSeed"]);
                                 // For a company, the anonymised company name and tax number go
                                 // onto the header. For a private person, the anonymised first and
                                 // last name are used and the tax number is cleared.

@@ -184,7 +184,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
             try
             {
                 objekty.webserwis web = new objekty.webserwis();
-                string parameters = string.Format("login={0}&password={1}&order={2}", "api@b2b.shop.example", "API_PASSWORD_PLACEHOLDER", order);
+                string parameters = string.Format("login={0}&password={1}&order={2}", System.Configuration.ConfigurationManager.AppSettings["OrdersApiLogin"], System.Configuration.ConfigurationManager.AppSettings["OrdersApiPassword"], order);
                 string responseData = web.POST(string.Format("{0}modules/ordersapi/", Wejscie.Url), parameters);
                 if (responseData != string.Empty)
                 {

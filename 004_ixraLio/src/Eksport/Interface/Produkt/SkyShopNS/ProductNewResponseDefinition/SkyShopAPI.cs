@@ -44,28 +44,27 @@ namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductNewResponseDefiniti
     }
 
     /// <summary>
-    /// Insert statistics. Every counter is a byte, so any count above 255 fails to deserialize.
-    /// This differs from ProductResponseDefinition, which uses int.
+    /// Insert statistics. Every counter is an int, as in ProductResponseDefinition.
     /// </summary>
     [XmlType(AnonymousType = true)]
     public class SkyShopAPIStats
     {
 
-        private byte totalField;
+        private int totalField;
 
-        private byte updatedField;
+        private int updatedField;
 
-        private byte omittedField;
+        private int omittedField;
 
-        private byte insertedField;
+        private int insertedField;
 
-        private byte imagesField;
+        private int imagesField;
 
-        private byte errorsField;
+        private int errorsField;
 
         private SkyShopAPIStatsProducts[] productsField;
 
-        public byte total
+        public int total
         {
             get
             {
@@ -77,7 +76,7 @@ namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductNewResponseDefiniti
             }
         }
 
-        public byte updated
+        public int updated
         {
             get
             {
@@ -89,7 +88,7 @@ namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductNewResponseDefiniti
             }
         }
 
-        public byte omitted
+        public int omitted
         {
             get
             {
@@ -101,7 +100,7 @@ namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductNewResponseDefiniti
             }
         }
 
-        public byte inserted
+        public int inserted
         {
             get
             {
@@ -113,7 +112,7 @@ namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductNewResponseDefiniti
             }
         }
 
-        public byte images
+        public int images
         {
             get
             {
@@ -125,7 +124,7 @@ namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductNewResponseDefiniti
             }
         }
 
-        public byte errors
+        public int errors
         {
             get
             {

@@ -3,8 +3,7 @@ using System.Xml.Serialization;
 namespace ixraLio.Eksport.Interface.Produkt.SkyShopNS.ProductResponseDefinition
 {
     /// <summary>
-    /// XML reply to a product update. Same root shape as ProductNewResponseDefinition, but the
-    /// counters are int.
+    /// XML reply to a product update. Same shape as ProductNewResponseDefinition.
     /// </summary>
     [XmlType(AnonymousType = true)]
     [XmlRootAttribute(Namespace = "", IsNullable = false)]

@@ -1853,6 +1853,17 @@ namespace ixraLio.Eksport.Interface.Produkt
                      // 0 below 100.
                      product.price_netto = Math.Round(price1 / (1 + (produktItem.Value.tax_rate / 100)), 2);
                      product.price_wholesale_netto = new decimal(0);
+                     // Like the product, a variant gets the stock and price of the default
+                     // warehouse and price group, or 0.
+                     product.variants = produktItem.Value.variants?.Select(variant => new Product.Variant
+                     {
+                        variant_id = variant.Key,
+                        name = variant.Value.name,
+                        sku = variant.Value.sku,
+                        ean = variant.Value.ean,
+                        quantity = variant.Value.stock != null && variant.Value.stock.TryGetValue(defaultSetting.Warehouse, out var variantQuantity) ? variantQuantity : 0,
+                        price = variant.Value.prices != null && variant.Value.prices.TryGetValue(defaultSetting.PriceGroup, out var variantPrice) ? variantPrice : 0,
+                     }).ToList();
                      ret.Add(product);
                   }
                }

@@ -1883,7 +1883,17 @@ namespace ixraLio.Eksport.Interface.Produkt
                         // rounded to 2 decimal places.
                         productsCollectionForProduct.price_netto = Math.Round(priceBrutto / (1 + (product.Value.tax_rate / 100)), 2);
                         productsCollectionForProduct.price_wholesale_netto = 0;
-                        productsCollectionForProduct.variants = productsCollectionForProduct.variants;
+                        // Like the product, a variant gets the stock and price of the default
+                        // warehouse and price group, or 0.
+                        productsCollectionForProduct.variants = product.Value.variants?.Select(variant => new BaseLinkerResponses.GetProductsData.Product.Variant
+                        {
+                            variant_id = variant.Key,
+                            name = variant.Value.name,
+                            sku = variant.Value.sku,
+                            ean = variant.Value.ean,
+                            quantity = variant.Value.stock != null && variant.Value.stock.TryGetValue(defaultSetting.Warehouse, out var variantQuantity) ? variantQuantity : 0,
+                            price = variant.Value.prices != null && variant.Value.prices.TryGetValue(defaultSetting.PriceGroup, out var variantPrice) ? variantPrice : 0,
+                        }).ToList();
                         productsCollection.Add(productsCollectionForProduct);
                     }
                 }

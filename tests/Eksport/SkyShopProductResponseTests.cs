@@ -23,7 +23,7 @@ namespace wapro2sklep.tests.Eksport
                 .GetMethod("ParseProductsResponse", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(handler, new object[] { reply });
 
             Assert.NotNull(parsed);
-            Assert.Equal(300, (int)parsed.stats.total);
+            Assert.Equal(300, parsed.stats.total);
             var product = Assert.Single(parsed.stats.products);
             Assert.Equal("42", product.prod_id);
             Assert.Equal("KUB-1", product.from_prod_id);

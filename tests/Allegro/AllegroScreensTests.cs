@@ -208,6 +208,20 @@ namespace wapro2sklep.tests.Allegro
         }
 
         [Fact]
+        public void Zmapowane_LoadsAndSoDeletesOnlyTheShopsPairedOffers()
+        {
+            using (var sql = new TdsLoginServer())
+            using (var form = new a_zmapowane(sql.ConnStr) { SklepId = 4 })
+            {
+                // The worker's run as F5, or F8 before its delete, starts it.
+                form.GetType().GetMethod("bWLoad_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, null });
+                string select = Sent(sql, "FROM [dbo].[allegro_aukcje]");
+                Assert.Contains("[au_Sklep] = @p__linq__0", select);
+                Assert.Contains("[au_Subiekt] IS NOT NULL", select);   // an offer not paired with an ERP product stays out
+            }
+        }
+
+        [Fact]
         public void Generator_WritesAVirtualProductWithItsPartsFromAnErpSet()
         {
             using (var sql = new TdsLoginServer())

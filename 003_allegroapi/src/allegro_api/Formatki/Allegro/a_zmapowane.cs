@@ -100,10 +100,10 @@ namespace allegro_api.Formatki.Allegro
             {
                 using (AllegroContext db = new AllegroContext(this.ConnStrEmo))
                 {
-                    // Loads every auction row for this shop, matched or not by symbol. When
-                    // removal was requested, this same list is what gets deleted, so the filter on
-                    // au_Sklep limits the delete to the current shop.
-                    this.lAukcjeData = db.allegro_aukcje.Where(a => a.au_Sklep == this.SklepId)
+                    // Loads this shop's auctions paired with an ERP product (au_Subiekt set). When
+                    // removal was requested, this same list is what gets deleted, so the filters
+                    // limit the delete to the current shop's paired auctions.
+                    this.lAukcjeData = db.allegro_aukcje.Where(a => a.au_Sklep == this.SklepId && a.au_Subiekt != null)
                         .ToList();
 
                     // The flag is reset before the delete runs, so a failed delete is not repeated
@@ -231,7 +231,7 @@ namespace allegro_api.Formatki.Allegro
                 if (MessageBox.Show("Czy na pewno chcesz usunąć zmapowane aukcje?",
                     "Usuwanie aukcji", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // Read by the next DoWork run, which deletes all of this shop's loaded
+                    // Read by the next DoWork run, which deletes this shop's loaded paired
                     // auctions instead of only showing them.
                     this.isRemove = true;
 

@@ -117,8 +117,8 @@ namespace ixraLio.ERP
                                 // host. After that the result stays false.
                                 if (ErrorCount == 0)
                                 {
-                                    result = Send(_dokogo, _tresc, true);
                                     ErrorCount++;
+                                    result = Send(_dokogo, _tresc, true);
                                 }
                             }
                         }

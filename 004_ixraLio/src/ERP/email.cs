@@ -214,15 +214,15 @@ namespace ixraLio.ERP
                     {
                         oEmail.AddTo(_doKogo, _doKogo);
 
-                        // The extra BCC list is added only when the configured list is not empty;
-                        // on the System.Net.Mail path the two lists are independent.
+                        // The configured list and the extra BCC list are each added when not
+                        // empty, independently, as on the System.Net.Mail path.
                         if(!string.IsNullOrEmpty(to))
                         {
                             oEmail.AddMultipleBcc(to);
-                            if (!string.IsNullOrWhiteSpace(BCC))
-                            {
-                                oEmail.AddMultipleBcc(BCC);
-                            }
+                        }
+                        if (!string.IsNullOrWhiteSpace(BCC))
+                        {
+                            oEmail.AddMultipleBcc(BCC);
                         }
                         if (attach != null)
                         {

@@ -129,9 +129,18 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     dict.Add(img.LP, img.uuid);
                 }
                 // The product is read back first because the PUT payload must repeat quantity,
-                // price and tax; an empty result makes FirstOrDefault return null and the accesses
-                // below fail.
+                // price and tax; when none comes back the images stay unlinked and this is logged.
                 var pobierzprodukt = erpBox.DoRequest<ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductSearchResponse.Rootobject>($"warehouse/product/?id={atrybuty.po_Produkt}",SendHelperREST.TypeREST.GET);
+                if (pobierzprodukt?.products?.FirstOrDefault() == null)
+                {
+                    this.evLog.Add(new EventLogHelper
+                    {
+                        ErrMsg = $"Nie znaleziono produktu {atrybuty.po_Produkt}, wgrane zdjęcia nie zostały do niego przypisane.",
+                        ShopId = this.IdUstawienia,
+                        Type = EventType.Error
+                    });
+                    return;
+                }
 
                 List<ixraLio.Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Root> payload = new List<Eksport.Shops.Definitions.ERPBOX.ProductsCreatePayload.Root>();
                 int id_produktu = 0; int.TryParse(this.atrybuty.po_Produkt, out id_produktu);

@@ -130,6 +130,31 @@ namespace wapro2sklep.tests.Eksport
         }
 
         [Fact]
+        public void IdoSellsProductCache_ReadsAProductWhoseIconHasATextChecksum()
+        {
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Body = r.Path.EndsWith("products/products/search")
+                    ? "{\"results\":[{\"productId\":7,\"productDisplayedCode\":\"KUB-1\",\"producerCodesStandard\":\"OTHER\",\"productIcon\":{\"productIconExists\":\"y\",\"productIconHash\":\"9f86d081884c7d65\"}}]}"
+                    : "{}"
+            }))
+            {
+                var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt.IdoSell", true);
+                object handler = System.Activator.CreateInstance(type, true);
+                var wejscie = (ixraLio.Eksport.Interface.input)type.GetProperty("Wejscie").GetValue(handler);
+                wejscie.Url = shop.Url;
+                wejscie.Login = "key";
+                wejscie.Opcje = new Options { CzyAktualizowac = new CzyAktualizowac(), CacheProduct = true };
+
+                var cache = (List<DictionaryShop>)type.GetMethod("GetDane").Invoke(handler, new object[] { false });
+
+                var product = Assert.Single(cache, c => c.Typ == TypDictionary.Product);
+                Assert.Equal(7L, product.Id.Value);
+                Assert.Equal("KUB-1", product.SKU);
+            }
+        }
+
+        [Fact]
         public void MindGroupsQuickSend_IsASuccessOnlyWhenTheShopAcceptsThePatch()
         {
             foreach (var (status, expected) in new[] { (200, true), (500, false) })

@@ -52,6 +52,6 @@ namespace ixraLio.Eksport.Interface.Produkt.Response.IdoSell.SearchProducts
         /// <para>suma kontrolna ikony</para>
         /// </summary>
         [JsonProperty("productIconHash", NullValueHandling = NullValueHandling.Ignore)]
-        public bool productIconHash { get; set; }
+        public string productIconHash { get; set; }
     }
 }

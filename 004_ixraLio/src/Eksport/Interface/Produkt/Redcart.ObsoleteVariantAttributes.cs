@@ -443,10 +443,9 @@ namespace ixraLio.Eksport.Interface.Produkt
                 ws.POST("https://api2.redcart.pl", message);
             }
 
-            // Updates for the second feature are also sent with method=add, not update.
             if (!string.IsNullOrWhiteSpace(pasuParam))
             {
-                string message = $"key={Wejscie.Url}&viewType=json&module=productsToOptions&method=add{pasuParam}";
+                string message = $"key={Wejscie.Url}&viewType=json&module=productsToOptions&method=update{pasuParam}";
                 ws.POST("https://api2.redcart.pl", message);
             }
 

@@ -323,7 +323,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                             // private person and named from the billing first and
                                             // last name. With one, the customer's company name and
                                             // VAT number are used.
-                                            if (string.IsNullOrEmpty(el.customer.vat))
+                                            if (string.IsNullOrEmpty(el.customer?.vat))
                                             {
                                                 NewOrder.F_NIP = string.Empty;
                                                 NewOrder.F_Nazwa = string.Format("{0} {1}", el.billing_address.first_name, el.billing_address.last_name);
@@ -337,7 +337,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                             // the customer id. The result is also used as
                                             // Uzytkownik.User below, so every imported buyer has a
                                             // non-empty login.
-                                            NewOrder.F_Mail = string.IsNullOrEmpty(el.customer.email) ? string.Format("customer_{0}@orocommerce.pl", el.customer.id.ToString()) : el.customer.email;
+                                            NewOrder.F_Mail = string.IsNullOrEmpty(el.customer?.email) ? string.Format("customer_{0}@orocommerce.pl", idCustomer.ToString()) : el.customer.email;
                                             if (idCustomer == 0)
                                             {
                                                 NewOrder.F_Id = 0;
@@ -347,7 +347,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                                 NewOrder.F_Id = idCustomer;
                                             }
                                             NewOrder.F_REGON = string.Empty;
-                                            NewOrder.F_Telefon = string.IsNullOrEmpty(el.customer.phone) ? string.Empty : el.customer.phone;
+                                            NewOrder.F_Telefon = string.IsNullOrEmpty(el.customer?.phone) ? string.Empty : el.customer.phone;
                                             NewOrder.F_Faks = string.Empty;
                                             NewOrder.Uwaga = string.Empty;
                                             // The customer's PO number goes into the remark with a
@@ -388,7 +388,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                                             }
                                             else
                                             {
-                                                NewOrder.Uzytkownik.Imie = el.customer.name;
+                                                NewOrder.Uzytkownik.Imie = el.customer?.name;
                                                 NewOrder.Uzytkownik.Nazwisko = string.Empty;
                                             }
                                             NewOrder.Uzytkownik.User = NewOrder.F_Mail;

@@ -141,11 +141,11 @@ namespace ixraLio.Eksport.Interface.Status
 			Shops.SyliusREST.SetAuthorizationParams(Wejscie.Client_id, Wejscie.Client_secret, Wejscie.Login, Wejscie.Pwd);
 			Shops.SyliusREST.ForceAuthorizationIfNecessary(Wejscie.Url);
 
-            // Status.Id is used as the shipment id in the ship URL. The response is not checked,
-            // so the method always returns true unless an exception is thrown.
+            // Status.Id is used as the shipment id in the ship URL. Only a request sent with a
+            // valid sign-in and answered with HTTP 200 or 204 counts as shipped.
             var c = ixraLio.Eksport.Shops.SyliusREST.DoRequest<ixraLio.Eksport.Shops.Definitions.SyliusREST.Manage.Products.Response>(string.Format("orders/{0}/shipments/{1}/ship", Wejscie.Status.OrderId, Wejscie.Status.Id), ixraLio.Eksport.SendHelperREST.TypeREST.PUT, null, "application/json");
 			
-			return true;
+			return Shops.SyliusREST.IsAuthorized && (Shops.SyliusREST.LastStatusCode == 200 || Shops.SyliusREST.LastStatusCode == 204);
 	    }
 
 	    

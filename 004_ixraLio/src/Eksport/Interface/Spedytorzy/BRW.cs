@@ -33,10 +33,9 @@ namespace ixraLio.Eksport.Interface.Spedytorzy
                 GetCarriers carriersBrw = workers.DoRequest<GetCarriers>("shipping/carriers", SendHelperREST.TypeREST.GET, null);
                 if (workers.LastStatusCode == 200 && carriersBrw != null && carriersBrw.carriers != null)
                 {
-                    // Ids restart at 0, so the first carrier shares Id 0 with the placeholder. For
-                    // example, two carriers give Ids 0, 0, 1. SKU holds standard_code and tells
-                    // the entries apart.
-                    int nextId = 0;
+                    // Ids are numbered from 1, so Id 0 stays reserved for the placeholder. SKU
+                    // holds standard_code.
+                    int nextId = 1;
                     carriers.AddRange(carriersBrw.carriers.Select(x => new Status.ShopStatus()
                     {
                         Id = nextId++,

@@ -4,17 +4,16 @@ using Newtonsoft.Json;
 namespace ixraLio.Eksport.Interface.Status.Response.IdoSell
 {
     /// <summary>
-    /// results is typed as Result, resolved through the Produkt namespace import, not the local
-    /// Results class.
+    /// Reply to an orders update; ordersResults holds one entry per order sent.
     /// </summary>
     public class Orders
     {
-        public Result results { get; set; }
+        public Results results { get; set; }
     }
 
     public class Results
     {
-        public OrderResults ordersResults { get; set; }
+        public OrderResults[] ordersResults { get; set; }
     }
 
     /// <summary>

@@ -40,10 +40,10 @@ namespace ixraLio.Eksport.Shops.Response.BRW.Orders {
     {
         public object[] applied_promotions { get; set; }
         /// <summary>
-        /// An int amount here, while commission amounts below are strings; the two need different
+        /// A decimal amount here, while commission amounts below are strings; the two need different
         /// parsing.
         /// </summary>
-        public int total_deduced_amount { get; set; }
+        public decimal total_deduced_amount { get; set; }
     }
 
     /// <summary>

@@ -37,9 +37,9 @@ namespace ixraLio.Eksport.Shops.Response.LeroyMerlin.Orders
         /// </summary>
         public object[] applied_promotions { get; set; }
         /// <summary>
-        /// An int here fails to deserialize if the reply ever sends a fractional amount.
+        /// Decimal, as the deducted total is a money amount that may have a fractional part.
         /// </summary>
-        public int total_deduced_amount { get; set; }
+        public decimal total_deduced_amount { get; set; }
     }
 
     public class Order_Additional_Fields

@@ -26,9 +26,9 @@ namespace ixraLio.Eksport.Shops.Definitions.SellyAPI.OrderInvoices
         public int number { get; set; }
         public string sufiks { get; set; }
         /// <summary>
-        /// Int, so a fractional order total in the JSON fails deserialization.
+        /// Decimal, as the order total is a money amount that may have a fractional part.
         /// </summary>
-        public int order_values { get; set; }
+        public decimal order_values { get; set; }
         public int paid { get; set; }
         public string seller_name { get; set; }
         public string seller_address { get; set; }

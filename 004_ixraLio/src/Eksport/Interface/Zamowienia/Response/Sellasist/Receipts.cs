@@ -13,6 +13,7 @@ namespace ixraLio.Eksport.Interface.Zamowienia.Response.Sellasist
         public string document_type { get; set; }
         public string number_type { get; set; }
         public string prefix { get; set; }
+        [Newtonsoft.Json.JsonProperty("default")]
         public bool? _default { get; set; }
         public bool? status { get; set; }
     }

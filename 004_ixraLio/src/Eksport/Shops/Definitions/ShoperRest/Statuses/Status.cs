@@ -27,9 +27,10 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.Statuses
         public int status_id { get; set; }
         public int active { get; set; }
         /// <summary>
-        /// The leading underscore avoids the C# keyword, and the property carries no rename
-        /// attribute of its own.
+        /// The leading underscore avoids the C# keyword; the attribute maps it to the JSON key
+        /// default.
         /// </summary>
+        [Newtonsoft.Json.JsonProperty("default")]
         public int _default { get; set; }
         public string color { get; set; }
         public int type { get; set; }

@@ -873,13 +873,14 @@ namespace ixraLio.Eksport.Shops
                         int.TryParse(GetHeaderField(SendHelperREST.LastResponseHeader, "X-Shop-Api-Calls"), out callsCount))
                     {
                         // Back off while the shop reports at most one call left (limit 100 and
-                        // calls 99 give 99 <= 99). The retry is recursive with no depth limit, so
-                        // it keeps waiting 1.5 s until the headers show spare room or stop
-                        // parsing.
+                        // calls 99 give 99 <= 99). Only a call the shop refused (429) is sent
+                        // again, waiting 1.5 s each time; a completed call keeps its response, so
+                        // a write is never repeated.
                         if ((limitTotal - 1) <= callsCount)
                         {
                             System.Threading.Thread.Sleep(1500);
-                            return DoRequest<T>(endpoint, type, body);
+                            if (SendHelperREST.LastStatusCode == 429)
+                                return DoRequest<T>(endpoint, type, body);
                         }
                     }
 

@@ -65,7 +65,8 @@ namespace ixraLio.Eksport.Shops
 
         /// <summary>
         /// Fetches items until a response yields an empty collection, appending each batch to one
-        /// list. objectName must name a property of TOne that holds an ICollection of TTwo items.
+        /// list; an endpoint with its own limit is read once. objectName must name a property of
+        /// TOne that holds an ICollection of TTwo items.
         /// </summary>
         public static List<TTwo> DoCollectionRequest<TOne, TTwo>(string endpoint,string objectName,  SendHelperREST.TypeREST type, Dictionary<string,string> additionalParameters = null)
         {
@@ -83,15 +84,17 @@ namespace ixraLio.Eksport.Shops
                 
                 do
                 {
+                    // Reset before each pass, so that a failed or unreadable batch ends the loop.
+                    currentElements = 0;
                     try
                     {
                         string endp = endpoint;
 
                         // A limit already present in the endpoint is kept as it is. Otherwise the
-                        // limit is reportingGroup times the count of the previous batch, so after
-                        // a batch of 20 the next request asks for 2000.
+                        // shop reads "limit" as the offset of a batch of reportingGroup items, so
+                        // the passes ask for 0, 100, 200 and so on.
                         if (!endp.Contains("limit"))
-                            endp = endp.AddGetParameter("limit", string.Format("{0}", reportingGroup * currentElements));
+                            endp = endp.AddGetParameter("limit", string.Format("{0}", reportingGroup * (loopIndex - 1)));
 
                         // The extra query parameters are appended on every pass, after the limit.
                         if (additionalParameters != null)
@@ -102,8 +105,8 @@ namespace ixraLio.Eksport.Shops
 
                         var msg = DoRequest<TOne>(endp, type);
 
-                        // If the property is null, currentElements keeps its previous value and no
-                        // items are added.
+                        // If the property is null, currentElements stays 0 and no items are
+                        // added.
                         if (msg.GetType().GetProperty(objectName).GetValue(msg, null) != null)
                         {
                             var pageCol = msg.GetType().GetProperty(objectName).GetValue(msg, null) as System.Collections.ICollection;
@@ -122,7 +125,7 @@ namespace ixraLio.Eksport.Shops
                     }
 
                     loopIndex++;
-                } while (currentElements > 0);
+                } while (currentElements > 0 && !endpoint.Contains("limit"));
             }
             catch (Exception ex)
             {

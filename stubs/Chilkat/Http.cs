@@ -110,6 +110,9 @@ namespace Chilkat
         public HttpResponse PText(string verb, string url, string textData, string charset, string contentType, bool md5, bool gzip)
             => Run("PText", verb, url, GetEncoding(charset).GetBytes(textData ?? string.Empty), contentType, null, md5, gzip);
 
+        public HttpResponse PBinary(string verb, string url, byte[] byteData, string contentType, bool md5, bool gzip)
+            => Run("PBinary", verb, url, byteData ?? new byte[0], contentType, null, md5, gzip);
+
         public bool HttpStr(string verb, string url, string bodyStr, string charset, string contentType, HttpResponse response)
         {
             var body = bodyStr == null ? null : GetEncoding(charset).GetBytes(bodyStr);

@@ -164,9 +164,8 @@ namespace ixraLio.Eksport.Shops
         public string DoRequestImage(string url, string base64file, string guid)
         {
             string ret_value = string.Empty;
-            // The base64 content becomes the single JSON key, with a null value.
-            var body = new Dictionary<string, string> { { $"{base64file}", null } };
-            var json = JsonConvert.SerializeObject(body);
+            // The base64 content is decoded and posted as the picture's bytes.
+            var body = Convert.FromBase64String(base64file);
 
             var http = new Chilkat.Http();
             // Without a successful Chilkat unlock, nothing is sent and nothing is logged. The
@@ -189,7 +188,7 @@ namespace ixraLio.Eksport.Shops
                 http.UserAgent = webserwisy.UserAgent;
                 http.AuthToken = AccessToken;
                 // The extension is always jpg, whatever the actual content is.
-                Chilkat.HttpResponse resp = http.PostJson2(url + @"api/_action/media/" + guid + "/upload?extension=jpg", "image/jpg", json);
+                Chilkat.HttpResponse resp = http.PBinary("POST", url + @"api/_action/media/" + guid + "/upload?extension=jpg", body, "image/jpg", false, false);
                 // Any response counts as "OK", including HTTP errors. Only a null response,
                 // meaning no response at all, gives an empty result.
                 if (resp == null)

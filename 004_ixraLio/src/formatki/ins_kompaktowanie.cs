@@ -189,10 +189,10 @@ namespace ixraLio.formatki
             else
             {
                 bezKopiBazyDanych = true;
-                // The worker is started before bezAktualizacji is set to true, so its DoWork may
-                // still read false and run the compaction.
-                bWLoad.RunWorkerAsync();
+                // Set before the worker starts, so DoWork always skips the compaction and the
+                // worker only closes the form.
                 bezAktualizacji = true;
+                bWLoad.RunWorkerAsync();
             }
 
         }

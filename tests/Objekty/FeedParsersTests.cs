@@ -139,5 +139,19 @@ namespace wapro2sklep.tests.Objekty
             Assert.Equal("Dom/Kuchnia", parser.Invoke(null, new[] { products[0] }));
             Assert.Equal("", parser.Invoke(null, new[] { products[1] }));
         }
+
+        [Fact]
+        public void OpusXmlFeed_ReadsIdsAbove65535()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><root><products><product><id>70001</id><variant_id>70002</variant_id>" +
+                "<product_id>70003</product_id><sku>OP-1</sku><category_id>5</category_id><is_available>1</is_available></product></products></root>");
+
+            var products = ((IEnumerable)Call("ixraLio.objekty.online.Opus.OpusConnector", "PrzetworzDuzyXML", file)).Cast<object>().ToList();
+
+            Assert.Equal("OP-1", Get(products[0], "sku"));
+            Assert.Equal(70001, Convert.ToInt32(Get(products[0], "id")));
+            Assert.Equal(70003, Convert.ToInt32(Get(products[0], "product_id")));
+        }
     }
 }

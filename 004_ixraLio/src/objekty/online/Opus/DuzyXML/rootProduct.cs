@@ -9,14 +9,14 @@ namespace ixraLio.objekty.online.Opus.DuzyXML
     {
 
         /// <summary>
-        /// The ushort ids cap at 65535. An id above that, or an empty element, makes the whole file
-        /// fail to load.
+        /// An id that is not a whole number, or an empty element, makes the whole file fail to
+        /// load.
         /// </summary>
-        private ushort idField;
+        private int idField;
 
-        private ushort variant_idField;
+        private int variant_idField;
 
-        private ushort product_idField;
+        private int product_idField;
 
         private string txt_idField;
 
@@ -85,7 +85,7 @@ namespace ixraLio.objekty.online.Opus.DuzyXML
         private rootProductFiles filesField;
 
         /// <remarks/>
-        public ushort id
+        public int id
         {
             get
             {
@@ -98,7 +98,7 @@ namespace ixraLio.objekty.online.Opus.DuzyXML
         }
 
         /// <remarks/>
-        public ushort variant_id
+        public int variant_id
         {
             get
             {
@@ -111,7 +111,7 @@ namespace ixraLio.objekty.online.Opus.DuzyXML
         }
 
         /// <remarks/>
-        public ushort product_id
+        public int product_id
         {
             get
             {

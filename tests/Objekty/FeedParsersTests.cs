@@ -153,5 +153,18 @@ namespace wapro2sklep.tests.Objekty
             Assert.Equal(70001, Convert.ToInt32(Get(products[0], "id")));
             Assert.Equal(70003, Convert.ToInt32(Get(products[0], "product_id")));
         }
+
+        [Fact]
+        public void SportechCeneoFeed_ReadsStockAbove255()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><offers><group name=\"other\">" +
+                "<o id=\"S-1\" price=\"19.99\" vat=\"23\" avail=\"1\" set=\"0\" stock=\"300\"><name>Piłka</name></o></group></offers>");
+
+            var offers = ((IEnumerable)Call("ixraLio.objekty.online.SportechCeneo.SportechCeneoConnector", "PrzetworzDuzyXML", file)).Cast<object>().ToList();
+
+            Assert.Equal("S-1", Get(offers[0], "id"));
+            Assert.Equal(300, Convert.ToInt32(Get(offers[0], "stock")));
+        }
     }
 }

@@ -77,8 +77,8 @@ namespace ixraLio.objekty.online.SportechCeneo.DuzyXML
         private decimal priceField;
         
         /// <summary>
-        /// vat, avail, set and stock are bytes, so any value outside 0–255, or a fractional or
-        /// empty one, makes the whole file fail to load.
+        /// vat, avail and set are bytes, so any value outside 0–255, or a fractional or empty one,
+        /// makes the whole file fail to load.
         /// </summary>
         private byte vatField;
         
@@ -87,9 +87,9 @@ namespace ixraLio.objekty.online.SportechCeneo.DuzyXML
         private byte setField;
         
         /// <summary>
-        /// A stock of 300 in the feed would overflow byte and stop deserialization.
+        /// A fractional or empty stock stops deserialization.
         /// </summary>
-        private byte stockField;
+        private int stockField;
 
         public string cat {
             get {
@@ -258,7 +258,7 @@ namespace ixraLio.objekty.online.SportechCeneo.DuzyXML
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public byte stock {
+        public int stock {
             get {
                 return this.stockField;
             }

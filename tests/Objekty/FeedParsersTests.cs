@@ -166,5 +166,18 @@ namespace wapro2sklep.tests.Objekty
             Assert.Equal("S-1", Get(offers[0], "id"));
             Assert.Equal(300, Convert.ToInt32(Get(offers[0], "stock")));
         }
+
+        [Fact]
+        public void MerkurySmallCsv_ReadsTheBrandFromTheFirstColumn()
+        {
+            File.WriteAllText(file, "Acme;Kubek;Fabryka;5901234123457;K-1;5;10,50;inne;23\r\n");
+
+            Type type = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType("ixraLio.objekty.online.Merkury.MerkuryConnector", true);
+            var batches = (IEnumerable)type.GetMethod("PrzetworzMalyCSV").Invoke(Activator.CreateInstance(type, true), new object[] { file, 10 });
+            var rows = batches.Cast<IEnumerable>().SelectMany(b => b.Cast<object>()).ToList();
+
+            Assert.Equal("Acme", Get(rows[0], "marka"));
+            Assert.Equal("23", Get(rows[0], "vat"));
+        }
     }
 }

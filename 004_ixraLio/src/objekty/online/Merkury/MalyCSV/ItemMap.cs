@@ -30,9 +30,9 @@ namespace ixraLio.objekty.online.Merkury.MalyCSV
             Map(m => m.kod_produktu).Index(4);
             Map(m => m.ilosc).Index(5);
             Map(m => m.cena_netoo).Index(6);
-            // marka is mapped a second time here, to index 7. Column 7 has no other property in
-            // this map.
-            Map(m => m.marka).Index(7);
+            // marka is mapped a second time here, to the same index 0 as above. Column 7 has no
+            // property in this map and is not read.
+            Map(m => m.marka).Index(0);
             Map(m => m.vat).Index(8);
         }
     }

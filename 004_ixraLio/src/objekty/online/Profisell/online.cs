@@ -121,7 +121,7 @@ namespace ixraLio.objekty.online.Profisell
         {
             try
             {
-                if (this.testid > 0)
+                if (this._productId > 0)
                 {
                     Chilkat.Http http = new Chilkat.Http();
                     bool success = ChilkatUnlock.UnlockComponent("CHILKAT_UNLOCK_CODE");
@@ -131,7 +131,7 @@ namespace ixraLio.objekty.online.Profisell
                         Chilkat.HttpRequest req = new Chilkat.HttpRequest();
                         req.HttpVerb = "GET";
                         req.AddHeader("X-API-Key", _apiKey);
-                        req.Path = string.Format("/api/v1/products/{0}", this.testid);
+                        req.Path = string.Format("/api/v1/products/{0}", this._productId);
                         req.HttpVerb = "GET";
                         Chilkat.HttpResponse resp = http.SynchronousRequest("helix.api.infotechnologies.pl", 443, true, req);
                         this._productId = 0;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
@@ -119,6 +120,32 @@ namespace wapro2sklep.tests.Objekty
                 finally
                 {
                     ixraLio.objekty.online.Tim.online.Endpoint = endpoint;
+                }
+            }
+        }
+
+        [Fact]
+        public void GarderelProducts_APageThatKeepsFailing_EndsTheDownloadWithThePagesRead()
+        {
+            string page = "{\"data\":{\"products\":{\"items\":[" + string.Join(",", new string[500].Select((x, i) => "{\"sku\":\"G-" + i + "\"}")) + "]}}}";
+            using (var server = new LocalHttpServer(r => r.Body.Contains("generateCustomerToken") ? new LocalHttpServer.Answer { Body = "{\"data\":{\"generateCustomerToken\":{\"token\":\"T1\"}}}" }
+                : r.Body.Contains("currentPage: 1)") ? new LocalHttpServer.Answer { Body = page }
+                : new LocalHttpServer.Answer { Status = 500, Body = "{}" }))
+            {
+                FieldInfo endpointField = typeof(ixraLio.objekty.ftpconnect).Assembly.GetType("ixraLio.objekty.online.Garderel.online", true).GetField("Endpoint");
+                object endpoint = endpointField.GetValue(null);
+                endpointField.SetValue(null, server.Url + "graphql");
+                try
+                {
+                    object reader = Reader("Garderel");
+                    var download = System.Threading.Tasks.Task.Run(() => Call(reader, "GetGarderelProdukty", file));
+                    Assert.True(download.Wait(TimeSpan.FromSeconds(60)), "the download did not end");
+                    Assert.True(download.Result);
+                    Assert.Contains("\"sku\":\"G-499\"", File.ReadAllText(file));
+                }
+                finally
+                {
+                    endpointField.SetValue(null, endpoint);
                 }
             }
         }

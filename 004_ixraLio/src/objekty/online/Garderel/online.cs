@@ -189,6 +189,9 @@ namespace ixraLio.objekty.online.Garderel
             // Pages are numbered from 1 in the products query.
             int _page = 1;
             int _ilosc = 0;
+            // Failed tries of the current page; a failed page is asked for once more, then the
+            // download stops.
+            int _proby = 0;
 
             GetAuthGraphQL();
             List<GraphQL.Output.Produkty.Item> AllItems = new List<GraphQL.Output.Produkty.Item>();
@@ -196,6 +199,7 @@ namespace ixraLio.objekty.online.Garderel
             // pages of 500, 500 and 234, and the loop stops after the third.
             do
             {
+                _proby++;
                 try
                 {
                     // Utwórz cały requestbody
@@ -236,14 +240,15 @@ namespace ixraLio.objekty.online.Garderel
                             _ilosc = product.data.products.items.Count();
                             AllItems.AddRange(product.data.products.items);
                             // The page advances only after a successful page, so a failed page is
-                            // asked for again.
+                            // asked for again, once.
                             _page++;
+                            _proby = 0;
                         }
                         else if (product != null && product.errors != null && product.errors.Count() > 0)
                         {
                             // GraphQL errors are treated as an expired token: it signs in again
-                            // and repeats the same page, because _ilosc still holds 500 from the
-                            // last full page.
+                            // and repeats the same page once, because _ilosc still holds 500 from
+                            // the last full page.
                             GetAuthGraphQL();
                         }
                         else
@@ -256,17 +261,17 @@ namespace ixraLio.objekty.online.Garderel
                     else
                     {
                         // A non-200 reply also triggers a new sign-in and, with _ilosc still at
-                        // 500, a retry of the same page.
+                        // 500, one retry of the same page.
                         GetAuthGraphQL();
                     }
                 }
                 catch (Exception)
                 {
                     // An exception leaves _ilosc and _page unchanged, so after a full page the
-                    // same page is tried again.
+                    // same page is tried once more.
                     result = false;
                 }
-            } while (_ilosc == 500);
+            } while (_ilosc == 500 && _proby < 2);
 
             // Whatever was collected is written, even if later pages failed; the file therefore
             // holds at least one page when true is returned.

@@ -111,6 +111,20 @@ namespace wapro2sklep.tests.Objekty
         }
 
         [Fact]
+        public void FabrykaNarzedziGlobFeed_ReadsAStockAbove255()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><rootProduct_list generated=\"2024-05-01T10:00:00\" valid_to=\"2024-05-02T10:00:00\">" +
+                "<product external_id=\"77\"><name>Klucz</name><symbol>FN-1</symbol><storehouse_counter>1200</storehouse_counter></product></rootProduct_list>");
+
+            object feed = Call("ixraLio.objekty.online.FabrykaNarzedziGlob.FNGlobConnector", "PrzetworzDuzyXML", file);
+
+            object product = ((IEnumerable)Get(feed, "product")).Cast<object>().Single();
+            Assert.Equal("FN-1", Get(product, "symbol"));
+            Assert.Equal(1200, Get(product, "storehouse_counter"));
+        }
+
+        [Fact]
         public void JsonFeed_YieldsStockPerSku()
         {
             string json = "{\"data\":[{\"productSKU\":\"AP-1\",\"quantity\":\"15\"},{\"productSKU\":\"AP-2\",\"quantity\":\"0\"}]," +

@@ -68,10 +68,9 @@ namespace ixraLio.objekty.online.FabrykaNarzedziGlob.DuzyXML
         private rootProduct_listProductKgo kgoField;
 
         /// <summary>
-        /// Stock count is a byte too, so a product with more than 255 units on hand makes the whole
-        /// feed fail to deserialize.
+        /// Stock count is an int, so a product with more than 255 units on hand is read as well.
         /// </summary>
-        private byte storehouse_counterField;
+        private int storehouse_counterField;
 
         /// <summary>
         /// Read from an attribute on the product element, not a child element, so renaming it to an
@@ -316,7 +315,7 @@ namespace ixraLio.objekty.online.FabrykaNarzedziGlob.DuzyXML
         }
 
         /// <remarks/>
-        public byte storehouse_counter
+        public int storehouse_counter
         {
             get
             {

@@ -1,22 +1,21 @@
 namespace ixraLio.objekty.online.BigBuy.ProductSingleVariantJSON
 {
     /// <summary>
-    /// Prices and measurements are int here, so Json.NET cannot read JSON values with a fractional
-    /// part into them and deserialization throws.
+    /// Prices and measurements are decimal, so JSON values with a fractional part are read.
     /// </summary>
     public class Rootobject
     {
         public int id { get; set; }
         public string sku { get; set; }
         public string ean13 { get; set; }
-        public int extraWeight { get; set; }
+        public decimal extraWeight { get; set; }
         public int product { get; set; }
-        public int wholesalePrice { get; set; }
-        public int retailPrice { get; set; }
-        public int inShopsPrice { get; set; }
-        public int width { get; set; }
-        public int height { get; set; }
-        public int depth { get; set; }
+        public decimal wholesalePrice { get; set; }
+        public decimal retailPrice { get; set; }
+        public decimal inShopsPrice { get; set; }
+        public decimal width { get; set; }
+        public decimal height { get; set; }
+        public decimal depth { get; set; }
         /// <summary>
         /// A null or empty array means the variant has no quantity price breaks.
         /// </summary>
@@ -30,7 +29,7 @@ namespace ixraLio.objekty.online.BigBuy.ProductSingleVariantJSON
     {
         public int id { get; set; }
         public int quantity { get; set; }
-        public int price { get; set; }
+        public decimal price { get; set; }
     }
 
 }

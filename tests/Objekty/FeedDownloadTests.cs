@@ -151,6 +151,27 @@ namespace wapro2sklep.tests.Objekty
         }
 
         [Fact]
+        public void MBCreationsSizeFeed_IsFetchedFromItsSavedAddress()
+        {
+            using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = "<rozmiary />" }))
+            using (var sql = new SqlServerStandIn.TdsLoginServer())
+            {
+                var setting = new System.Data.DataTable();
+                foreach (string c in new[] { "su_Id", "su_Sklep" }) setting.Columns.Add(c, typeof(int));
+                foreach (string c in new[] { "su_Name", "su_Path", "su_Value" }) setting.Columns.Add(c);
+                setting.Rows.Add(1, 1, "MBCreationsRXML", "Dystrybutor", ixraLio.objekty.rejestry.Koduj(server.Url + "rozmiary.xml"));
+                // Every address setting of the reader is answered with the size feed's address.
+                sql.Results = q => q.Contains("sklepy_ustawienia") ? setting : null;
+
+                Type type = typeof(ixraLio.objekty.ftpconnect).Assembly.GetType("ixraLio.objekty.online.MBCrea.online", true);
+                object reader = Activator.CreateInstance(type, "Dystrybutor", null, sql.ConnStr, "1");
+                Assert.True(Call(reader, "GetRozmiaryXML", file), ErrMsg(reader));
+                Assert.Equal("<rozmiary />", File.ReadAllText(file));
+                Assert.Equal("/rozmiary.xml", server.Requests[0].Path);
+            }
+        }
+
+        [Fact]
         public void EplakatyFeed_AnErrorReplyIsNotSaved()
         {
             using (var server = new LocalHttpServer(r => new LocalHttpServer.Answer { Status = 404, Body = "no" }))

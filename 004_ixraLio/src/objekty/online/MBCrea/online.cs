@@ -34,6 +34,10 @@ namespace ixraLio.objekty.online.MBCrea
                                         "MBCreationsMXML",
                                         true,
                                         Conn);
+            link_rozmiary = rejestry.GetRejestry(idUstawienia, _registry_Logowanie,
+                                        "MBCreationsRXML",
+                                        true,
+                                        Conn);
         }
         public bool GetFileXML(String _fileOut)
         {

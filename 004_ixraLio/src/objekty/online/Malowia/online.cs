@@ -6,12 +6,15 @@ using ixraLio.objekty.online;
 namespace ixraLio.objekty.online.Malowia
 {
     /// <summary>
-    /// Downloads the Malowia product XML and stock CSV from two configured addresses.
+    /// Downloads the Malowia product XML and stock CSV from two configured addresses, with the
+    /// configured login.
     /// </summary>
     class online
     {
         private string DuzyXML = string.Empty;
         private string StanyCSV = string.Empty;
+        private string Login = string.Empty;
+        private string Haslo = string.Empty;
 
         private string errMsg;
 
@@ -27,9 +30,11 @@ namespace ixraLio.objekty.online.Malowia
             string idUstawienia)
         {
 
-            // Both addresses are read once when the object is built.
+            // Both addresses and the login are read once when the object is built.
             this.DuzyXML = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "MalowiaDuzyXML", true, Conn);
             this.StanyCSV = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "MalowiaStanyCSV", true, Conn);
+            this.Login = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "MalowiaLogin", true, Conn);
+            this.Haslo = rejestry.GetRejestry(idUstawienia, _registry_Logowanie, "MalowiaHaslo", true, Conn);
 
         }
 
@@ -65,8 +70,10 @@ namespace ixraLio.objekty.online.Malowia
                 http.FollowRedirects = true;
 
                 // This turns on HTTP basic authentication.  The user's auth credentials are 
-                // the UserLogin and UserPassword properties. 
+                // the Login and Password properties. 
                 http.BasicAuth = true;
+                http.Login = this.Login;
+                http.Password = this.Haslo;
 
                 http.UserAgent = webserwisy.UserAgent;
                 return http.Download(url, _file);

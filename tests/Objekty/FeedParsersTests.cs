@@ -193,5 +193,17 @@ namespace wapro2sklep.tests.Objekty
             Assert.Equal("Acme", Get(rows[0], "marka"));
             Assert.Equal("23", Get(rows[0], "vat"));
         }
+
+        [Fact]
+        public void OfferFeed_AnOfferIdAbove65535_IsRead()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><offers version=\"1\">" +
+                "<o id=\"70001\" url=\"http://127.0.0.1/p/70001\" price=\"4.50\" avail=\"1\" stock=\"3\"><cat>Baterie</cat><name>Bateria AAA</name></o></offers>");
+
+            var offers = ((IEnumerable)Call("ixraLio.objekty.online.SwiatBaterii.SwiatBateriiConnector", "PrzetworzProduktyDuzy", file)).Cast<object>().ToList();
+
+            Assert.Equal("70001", Get(offers[0], "id"));
+        }
     }
 }

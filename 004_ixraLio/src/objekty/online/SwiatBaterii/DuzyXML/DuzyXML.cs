@@ -61,11 +61,7 @@ namespace ixraLio.objekty.online.SwiatBaterii.DuzyXML
 
         private offersOA[] attrsField;
 
-        /// <summary>
-        /// id is a ushort, so any offer id above 65535 or below 0 makes the whole feed fail to
-        /// load.
-        /// </summary>
-        private ushort idField;
+        private string idField;
 
         private string urlField;
 
@@ -159,7 +155,7 @@ namespace ixraLio.objekty.online.SwiatBaterii.DuzyXML
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public ushort id
+        public string id
         {
             get
             {

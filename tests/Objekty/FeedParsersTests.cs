@@ -205,5 +205,17 @@ namespace wapro2sklep.tests.Objekty
 
             Assert.Equal("70001", Get(offers[0], "id"));
         }
+
+        [Fact]
+        public void TopexCatalog_ReadsAnAvailableQuantityAbove255()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Catalog><Item ID=\"5\"><InternalSymbol>T-5</InternalSymbol>" +
+                "<Price ID=\"5\" NetPrice=\"12.30\" AvailableQuantity=\"300\" /></Item></Catalog>");
+
+            var items = ((IEnumerable)Call("ixraLio.objekty.online.Topex.TopexConnector", "PrzetworzProduktyDuzyXML", file)).Cast<object>().ToList();
+
+            Assert.Equal(300, Convert.ToInt32(Get(Get(items[0], "Price"), "AvailableQuantity")));
+        }
     }
 }

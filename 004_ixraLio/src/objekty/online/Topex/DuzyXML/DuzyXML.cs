@@ -116,11 +116,7 @@ namespace ixraLio.objekty.online.Topex.DuzyXML
 
         private decimal regularNetPriceField;
 
-        /// <summary>
-        /// AvailableQuantity is a byte, so any stock above 255 or below zero makes deserialization
-        /// throw.
-        /// </summary>
-        private byte availableQuantityField;
+        private decimal availableQuantityField;
 
         private string vATField;
 
@@ -267,7 +263,7 @@ namespace ixraLio.objekty.online.Topex.DuzyXML
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public byte AvailableQuantity
+        public decimal AvailableQuantity
         {
             get
             {

@@ -217,5 +217,19 @@ namespace wapro2sklep.tests.Objekty
 
             Assert.Equal(300, Convert.ToInt32(Get(Get(items[0], "Price"), "AvailableQuantity")));
         }
+
+        [Fact]
+        public void AzymutEbookCatalogue_KeepsEveryAuthorAndTranslator()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kartoteki><kartoteka><id>1</id><tytul>Dwie drogi</tytul>" +
+                "<tworcy><autorzy><p>Jan Kowalski</p><p>Anna Nowak</p></autorzy><tlumacze><p>Ewa Lis</p><p>Piotr Wilk</p></tlumacze></tworcy></kartoteka></kartoteki>");
+
+            var cards = ((IEnumerable)Call("ixraLio.objekty.online.azymut.Ebooki.AzymutEbookiConnector", "PrzetworzDuzyXML", file)).Cast<object>().ToList();
+
+            object tworcy = Get(cards[0], "tworcy");
+            Assert.Equal(new[] { "Jan Kowalski", "Anna Nowak" }, ((IEnumerable)Get(Get(tworcy, "autorzy"), "p")).Cast<string>());
+            Assert.Equal(new[] { "Ewa Lis", "Piotr Wilk" }, ((IEnumerable)Get(Get(tworcy, "tlumacze"), "p")).Cast<string>());
+        }
     }
 }

@@ -545,14 +545,15 @@ namespace ixraLio.objekty.online.azymut.Ebooki.DuzyXML
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class kartotekiKartotekaTworcyAutorzy {
         
-        private string pField;
+        private List<string> pField;
         
         /// <summary>
-        /// Only one p element is mapped. If several names appear, only one of them is kept.
+        /// One name per p element, in the order of the feed.
         /// </summary>
-        public string p {
+        [System.Xml.Serialization.XmlElementAttribute("p")]
+        public List<string> p {
             get {
-                return StringExt.ReturnEmptyIfNull(this.pField);
+                return this.pField;
             }
             set {
                 this.pField = value;
@@ -563,11 +564,12 @@ namespace ixraLio.objekty.online.azymut.Ebooki.DuzyXML
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class kartotekiKartotekaTworcyLektorzy {
         
-        private string pField;
+        private List<string> pField;
         
-        public string p {
+        [System.Xml.Serialization.XmlElementAttribute("p")]
+        public List<string> p {
             get {
-                return StringExt.ReturnEmptyIfNull(this.pField);
+                return this.pField;
             }
             set {
                 this.pField = value;

@@ -15,7 +15,8 @@ namespace wapro2sklep.tests.Objekty
     /// settings): the test puts in the link or FTP login their settings would hold, then calls the download method
     /// the screen names. Numoco's feeds are XML, Dusedo's file is copied as served, Helukabel takes the newest file
     /// of an FTP folder, Sferis cleans stray control characters out of its feed, Arkus fails its FTP price file on a
-    /// refused login, Hama and Oleksiuk fail their FTP stock file when the server has none.
+    /// refused login, Hama and Oleksiuk fail their FTP stock file when the server has none, Technaco's prices and stock
+    /// ask its service (at a fixed address, reached here through a local proxy) for their own results.
     /// </summary>
     public class FeedDownloadTests : IDisposable
     {
@@ -290,6 +291,51 @@ namespace wapro2sklep.tests.Objekty
                 Assert.False(Call(reader, "GetDostepnosc", file));
                 Assert.False(string.IsNullOrEmpty(ErrMsg(reader)));
             }
+        }
+
+        [Fact]
+        public void TechnacoPricesAndStock_AskForTheirOwnResults()
+        {
+            // The service's address is fixed, so its requests go through a local proxy that notes each body.
+            var asked = new List<string>();
+            var proxy = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            proxy.Start();
+            var answering = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                        using (var client = proxy.AcceptTcpClient())
+                        using (var stream = client.GetStream())
+                        {
+                            string head = "";
+                            for (int c; !head.EndsWith("\r\n\r\n") && (c = stream.ReadByte()) >= 0;) head += (char)c;
+                            int length = int.Parse(head.Split('\n').First(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Substring(15).Trim());
+                            var body = new byte[length];
+                            for (int read = 0; read < length;) read += stream.Read(body, read, length - read);
+                            asked.Add(Encoding.UTF8.GetString(body));
+                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 7\r\nConnection: close\r\n\r\n<wynik>");
+                            stream.Write(answer, 0, answer.Length);
+                        }
+                }
+                catch (Exception) { } // the proxy stopped or a request broke off: the assertion below tells
+            }) { IsBackground = true };
+            answering.Start();
+            System.Net.IWebProxy before = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://" + proxy.LocalEndpoint);
+            try
+            {
+                object reader = Reader("technaco");
+                Assert.True(Call(reader, "GetCeny", file), ErrMsg(reader));
+                Assert.True(Call(reader, "GetStany", file), ErrMsg(reader));
+                answering.Join(10000);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = before;
+                proxy.Stop();
+            }
+            Assert.Equal(new[] { "resultType=StoItemPriceOrd", "resultType=StoItemQtyFree" }, asked);
         }
     }
 }

@@ -47,11 +47,11 @@ public class online
     }
     public bool GetCeny(string _file)
     {
-        return GetFile(_file, "StoItemQtyFree");
+        return GetFile(_file, "StoItemPriceOrd");
     }
     public bool GetStany(string _file)
     {
-        return GetFile(_file, "StoItemPriceOrd");
+        return GetFile(_file, "StoItemQtyFree");
     }
     public bool GetCheck()
     {

@@ -79,5 +79,14 @@ namespace wapro2sklep.tests.Parcel
             var parcel = new InputParcel { Amount = decimal.Parse(given, System.Globalization.CultureInfo.InvariantCulture) };
             Assert.Equal(decimal.Parse(kept, System.Globalization.CultureInfo.InvariantCulture), parcel.Amount);
         }
+
+        [Fact]
+        public void LogTypes_TheReceiptAndTheUnpackingEntriesHaveTheirOwnIds()
+        {
+            var types = ixraLio.typlogow.StateHelper.GetStatusType();
+            Assert.Equal("Wysłano paragon do sklepu", types.Single(t => t.Id == 22).Name);
+            int unpacking = types.Single(t => t.Name.StartsWith("Cofnięto pakowanie")).Id;
+            Assert.Single(types, t => t.Id == unpacking);
+        }
     }
 }

@@ -28,8 +28,7 @@ namespace ixraLio.typlogow
 
         /// <summary>
         /// Builds a new list on every call, so a caller may change it without affecting other
-        /// callers. Entries are not in id order and some numbers are absent, so look entries up by
-        /// Id, not by position.
+        /// callers. Entries are not in id order, so look entries up by Id, not by position.
         /// </summary>
         public static List<TypLogow> GetStatusType() {
             return new List<TypLogow>()
@@ -56,7 +55,7 @@ namespace ixraLio.typlogow
                new TypLogow(){ Id  = 20, Name = "Zmiana statusu listu (vendor-app.example)"},
                new TypLogow(){ Id  = 21, Name = "Wysłano fakturę do sklepu"},
                new TypLogow(){ Id  = 22, Name = "Wysłano paragon do sklepu"},
-               new TypLogow(){ Id  = 22, Name = "Cofnięto pakowanie (rozpakowano zamówienie)"},
+               new TypLogow(){ Id  = 58, Name = "Cofnięto pakowanie (rozpakowano zamówienie)"},
                new TypLogow(){ Id  = 23, Name = "Zmiana flagi w ERP przy tworzeniu listu"},
                new TypLogow(){ Id  = 24, Name = "Dodanie numeru przesyłki w ERP przy tworzeniu listu"},
                new TypLogow(){ Id  = 25, Name = "Dodanie dokumentu handlowego"},

@@ -175,7 +175,7 @@ namespace wapro2sklep.Formatki.Sklep
 				{
 					try
 					{
-							id = record.Cells["idzapisu"].Value != null ? (int)record.Cells["idzapisu"].Value : 0;
+							id = record.Cells["idzapisu"].Value != null ? Convert.ToInt32(record.Cells["idzapisu"].Value) : 0;
 							using (emow2s dc = new emow2s(ConnStrEmo))
 							{
 						

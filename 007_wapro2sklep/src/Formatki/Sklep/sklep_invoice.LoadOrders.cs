@@ -200,15 +200,15 @@ namespace wapro2sklep.Formatki.Sklep
 
                             inv.TypeDoc = TranslateType.GetName(typeId);
                             inv.TypeDocId = typeId;
-                            // OrderEmo is dereferenced here without a null check. A null throws,
-                            // and the catch below logs the error and skips this invoice.
+                            // An invoice without a shop order (OrderEmo null) takes its own
+                            // order_id and number, so the checks below still run for it.
                             var OrderId = s_zam.getOrderID(new s_zam.WhatNumber
                             {
-                                GUID = inv.OrderEmo.GUID
+                                GUID = inv.OrderEmo?.GUID ?? string.Empty
                                                     ,
-                                OrderId = inv.OrderEmo.Id
+                                OrderId = inv.OrderEmo?.Id ?? inv.order_id
                                                     ,
-                                OrderNumber = inv.OrderEmo.Numer
+                                OrderNumber = inv.OrderEmo?.Numer ?? inv.number
                                                     ,
                                 Webserwis = uWebserwis.typWebserwisu
                             });

@@ -166,6 +166,22 @@ namespace wapro2sklep.tests.Erp
         }
 
         [Fact]
+        public void Elzab_receipt_with_a_refused_line_ends_the_communication()
+        {
+            using (var device = new FiscalDevice(c => c.Name == "ReadVAT" ? "0\t3\t2300\t800\t500" : c.Name == "pReceiptItemEx" ? "5" : "0"))
+            {
+                var lines = new List<Line> { new Line { Name = "Kawa", Price = 2.50m, Qty = 1, VAT = "23", JM = "szt" } };
+
+                Message result = Fabryka.MakeReceipt(3).AddReceipt(Network(device), lines);
+
+                Assert.True(result.Error);
+                Assert.Equal("Printer error (5)", result.Msg);
+                Assert.Equal(new[] { "CommunicationInit2", "ReadVAT", "pFillPayment", "ReceiptBegin", "pReceiptItemEx", "CommunicationEnd" },
+                    device.Calls.Select(c => c.Name).ToArray());
+            }
+        }
+
+        [Fact]
         public void Elzab_connection_check_ends_the_communication()
         {
             using (var device = new FiscalDevice(c => c.Name == "ReadVAT" ? "0\t3\t2300\t800\t500" : "0"))

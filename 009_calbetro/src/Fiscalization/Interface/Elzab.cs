@@ -37,7 +37,8 @@ namespace lormeVan.Fiscalization.Interface
         /// Prints one sales receipt in a fixed order: connect, read the VAT table, register the
         /// payment, open the receipt, optionally print the number line, add the items, then open
         /// the drawer, close the receipt and end communication. The first non-zero return code
-        /// stops the chain and is turned into the printer's error text.
+        /// stops the chain and is turned into the printer's error text; after a failure or an
+        /// exception the communication is ended.
         /// </summary>
         public unsafe Message AddReceipt(Parametr param, List<Line> lines)
         {
@@ -71,6 +72,8 @@ namespace lormeVan.Fiscalization.Interface
             // Seven slots, one per printer VAT register. Slots the printer does not report stay 0.
             // With fewer than three rates, or more than seven, all slots stay 0.
             int[] dtablicaStanowVAT = new int[7];
+            // Set once the printer answers; the finally block uses it to free the port for the next receipt.
+            bool connected = false;
 
             try
             {
@@ -80,6 +83,7 @@ namespace lormeVan.Fiscalization.Interface
                     retValue = Tools.Elzab.CommunicationInit(elzabPort, speed, attempts);
                 if (retValue == 0)
                 {
+                    connected = true;
                     int iloscStawekVAT;
                     int stawka1, stawka2, stawka3, stawka4, stawka5, stawka6, stawka7;
 
@@ -204,6 +208,7 @@ namespace lormeVan.Fiscalization.Interface
                                         if ((retValue = Tools.Elzab.OpenDrawer(1)) == 0 && (retValue = Tools.Elzab.ReceiptEnd(0)) == 0
                                             && (retValue = Tools.Elzab.CommunicationEnd()) == 0)
                                         {
+                                            connected = false;
                                             return new Message() { Error = false, Msg = "Paragon został wydrukowany" };
                                         }
                                     }
@@ -230,6 +235,13 @@ namespace lormeVan.Fiscalization.Interface
                 // Exceptions from the printer calls or from the input data become an error message
                 // instead of propagating.
                 result = new Message() { Error = true, Msg = ex.Message };
+            }
+            finally
+            {
+                // Any way out after connecting but a printed receipt ends the communication,
+                // so the next receipt finds the port free.
+                if (connected)
+                    Tools.Elzab.CommunicationEnd();
             }
 
             return result;

@@ -53,10 +53,10 @@ namespace wapro2sklep.Formatki.Wapro {
 			public string Symbol { get; set; }
 			public int? SklepId { get; set; }
 			public string DBName { get; set; } = string.Empty;
-			// Columns of the ExportWarehouse query that ZaladujStany and the delivery-time rules
-			// read: the product id as text (the key stock is grouped by), the price currency column
-			// the second warehouse-rule pass compares, the shop's stock and attribute keys, the end
-			// product, EAN and the product code to delete.
+			// Columns of the ExportWarehouse query: the product id as text, and what ZaladujStany and
+			// the delivery-time rules read: the price currency column the second warehouse-rule pass
+			// compares, the shop's stock and attribute keys, the end product, EAN and the product
+			// code to delete.
 			public string IdProdukt { get; set; }
 			public string CenaWaluta { get; set; }
 			public int? StockID { get; set; }

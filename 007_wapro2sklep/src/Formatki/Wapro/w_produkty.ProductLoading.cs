@@ -113,9 +113,8 @@ namespace wapro2sklep.Formatki.Wapro
                         // ToDictionary throws if two entries share a scr_SklepId.
                         var lCzasRealizacjiId = lCzasRealizacji.ToDictionary(w => w.scr_SklepId);
 
-                        // Stock is keyed by IdProdukt but looked up below with the product Symbol,
-                        // so a product is found only when the two values are equal.
-                        var lStanyDict = lStany.GroupBy(s => s.IdProdukt).ToDictionary(x => x.Key, x => x.ToList());
+                        // Stock is keyed by the product Symbol, which the lookup below uses.
+                        var lStanyDict = lStany.GroupBy(s => s.Symbol).ToDictionary(x => x.Key, x => x.ToList());
                         var lStanyCzasDict = lStanyCzas.GroupBy(g => g.Symbol).ToDictionary(d => d.Key, d => d.ToList());
 
                         foreach (var p in lProdukty)

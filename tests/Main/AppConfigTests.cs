@@ -22,7 +22,8 @@ namespace wapro2sklep.tests.Main
     /// <summary>
     /// The appSettings of the shipped App.config (the tests' own .config is that file): Sklep > Zamówienia
     /// (s_zam) reads "project" when it is built, then loads its orders from the database; WaPro2Sklep > Ikony
-    /// Potwierdzonych Dokumentów (w_statusy) without status mapping loads its orders with "statuswZakonczeniu".
+    /// Potwierdzonych Dokumentów (w_statusy) without status mapping loads its orders with "statuswZakonczeniu"
+    /// (with status mapping, with its own query).
     /// </summary>
     [Collection("Windows Forms display")]
     public class AppConfigTests : IDisposable
@@ -127,6 +128,43 @@ namespace wapro2sklep.tests.Main
                     Assert.EndsWith("/orders/501", sent.Path);
                     Assert.Contains("\"completed\"", sent.Body);
                 }
+            }
+        }
+
+        [Fact]
+        public void StatusWindowWithStatusMappingShowsTheOrdersNumber()
+        {
+            sql.Results = text =>
+            {
+                var t = new DataTable();
+                if (text.Contains("from dokumentMag"))
+                {
+                    // As SQL Server answers it: each column named by its alias in the query.
+                    string As(string column) => Regex.Match(text, column + @" as '?(\w+)'?").Groups[1].Value;
+                    foreach (var c in new[] { "wofID", "wofMag", "sm_Status" }) t.Columns.Add(As(c), typeof(int));
+                    t.Columns.Add("TypeStatus", typeof(int));
+                    foreach (var c in new[] { "wofPlatnosc", "wofSymbol" }) t.Columns.Add(As(c));
+                    t.Columns.Add(As("sm_SklepID"), typeof(long)); t.Columns.Add("DataWystawienia", typeof(DateTime));
+                    t.Rows.Add(101, 1, 3, 2, "Zrealizowane", "ZO 1/2026", 501L, new DateTime(2026, 12, 10));
+                }
+                else return null;
+                return t;
+            };
+            string cs = Form1.GetConnStr("obvinia", 5);
+            using (var form = new w_statusy(Form1.GetConnStr(10), Form1.GetConnStr("", 0))
+            {
+                IdUstawienia = 1, uSMTP = new SMTP(cs, "SMTP", 1), uWebserwis = new Webserwis(cs, "Webserwis", 1),
+                uProdukty = new Produkty(cs, "Produkty", 1) { WlaczMapowanieStatusow = true },
+                uSMS = new SMS(cs, "SMS", 1), evLog = new EventLogHelper(cs, 1, " #Centrum# ", false, true)
+            })
+            {
+                var load = (BackgroundWorker)typeof(w_statusy).GetField("bWload", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                form.Show();
+                var watch = Stopwatch.StartNew();
+                while (load.IsBusy && watch.Elapsed < TimeSpan.FromSeconds(60)) Application.DoEvents();
+
+                var row = Assert.Single(((RadGridView)typeof(w_statusy).GetField("dGVzam", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Rows);
+                Assert.Equal("ZO 1/2026", row.Cells["Numer"].Value);
             }
         }
     }

@@ -165,6 +165,25 @@ namespace wapro2sklep.tests.Main
         }
 
         [Fact]
+        public void NewPicturesWindow_ExportCanBeStartedAgainOnceTheFirstHasEnded()
+        {
+            // Obrazki > new pictures (w_nowezdjecia, opened from the products window): "Eksportuj" once, waited out.
+            using (var sql = new TdsLoginServer())
+            using (var window = new w_nowezdjecia(sql.ConnStr))
+            {
+                window.Show();
+                var worker = (BackgroundWorker)typeof(w_nowezdjecia).GetField("bWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                window.butExport.PerformClick();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (worker.IsBusy && watch.Elapsed < System.TimeSpan.FromSeconds(60)) System.Windows.Forms.Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
+
+                Assert.False(worker.IsBusy);
+                Assert.True(window.butExport.Enabled);
+            }
+        }
+
+        [Fact]
         public void StockFile_HoldsPricesAsNumbersAndTheNameAsTextUnderADecimalCommaLocale()
         {
             // The products window's "new stock file" (ExportPlikuStany): the workbook, then its rows.

@@ -584,6 +584,8 @@ namespace wapro2sklep.Formatki.Wapro
         /// <param name="e">obiekt typu RunWorkerCompletedEventArgs</param>
         private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            butExport.Enabled = true;
+
             // Errors from the worker routines come only through errMsg. On error, the grid keeps
             // its previous data source.
             if (errMsg == string.Empty)

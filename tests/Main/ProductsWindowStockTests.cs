@@ -184,6 +184,29 @@ namespace wapro2sklep.tests.Main
         }
 
         [Fact]
+        public void SymbolLinkedRowIsAddedAsACopyUnderItsOwnIdAndTheOriginalKeepsItsLink()
+        {
+            // PowielDane, as the products load runs it with attributes on: an article linked by symbol to goods 11
+            // with a feature.
+            using (var sql = new TdsLoginServer())
+            using (var conn = new SqlConnection(sql.ConnStr))
+            using (var window = new w_produkty(sql.ConnStr, conn) { evLog = new EventLogHelper() })
+            {
+                var row = new ProductViewModel { Symbol = "KUB-1", powiazania_po_symbolu = 1, ID_ARTYKULU1 = 7, ID_TOWARU = 11, cht_IdTowar = 11, cht_IdCecha = 2, cht_IdCechaCo = 3 };
+                window.lProdukty = new List<ProductViewModel> { row };
+
+                window.PowielDane();
+
+                Assert.Equal(2, window.lProdukty.Count);
+                Assert.Same(row, window.lProdukty[0]);
+                Assert.Equal((7, (int?)null), (row.ID_ARTYKULU1.Value, row.ID_ARTYKULU1_REF));
+                var copy = window.lProdukty[1];
+                Assert.NotSame(row, copy);
+                Assert.Equal(("KUB-1", 7, ProductIdHelper.CalculateProductId(11, 2, 3, "11")), (copy.Symbol, copy.ID_ARTYKULU1_REF.Value, copy.ID_ARTYKULU1));
+            }
+        }
+
+        [Fact]
         public void StockFile_HoldsPricesAsNumbersAndTheNameAsTextUnderADecimalCommaLocale()
         {
             // The products window's "new stock file" (ExportPlikuStany): the workbook, then its rows.

@@ -77,9 +77,10 @@ namespace wapro2sklep.Formatki.Wapro
                         var bl = lProdukty.Where(c => c.powiazania_po_symbolu == 1 && c.ID_ARTYKULU1 == x.p.x && c.ID_TOWARU != null).GroupBy(c => c.ID_TOWARU);
                         foreach (var item in bl)
                         {
-                            var powielenie = item.FirstOrDefault();
-                            // ID_ARTYKULU1_REF keeps the id the row was linked under before
-                            // ID_ARTYKULU1 is replaced by the id computed from the cht_ fields.
+                            var powielenie = JsonConvert.DeserializeObject<ProductViewModel>(JsonConvert.SerializeObject(item.FirstOrDefault()));
+                            // A copy of the row: ID_ARTYKULU1_REF keeps the id the row was linked
+                            // under before ID_ARTYKULU1 is replaced by the id computed from the
+                            // cht_ fields; the original row stays as loaded.
                             powielenie.ID_ARTYKULU1_REF = powielenie.ID_ARTYKULU1;
                             powielenie.ID_ARTYKULU1 = ProductIdHelper.CalculateProductId(powielenie.cht_IdTowar, powielenie.cht_IdCecha, powielenie.cht_IdCechaCo, powielenie.cht_IdTowar.ToString());
                             noweSymbole.TryAdd(powielenie);

@@ -33,10 +33,10 @@ namespace erp_api.wapro.produkt
                     // transaction. Every SubmitChanges below then runs in that transaction, and
                     // none of it is final until the caller commits.
                     db.Transaction = trans;
-                    // Switched off before any insert and switched back on at 391, after the last
-                    // one. If an exception is thrown, the catch skips 391 and the setting stays
-                    // off for the rest of the session.
-                    db.ExecuteCommand("set identity_insert dbo.artykul8 off");
+                    // Switched on before any insert, so the explicit ID_ARTYKULU values go in, and
+                    // switched back off at 441, after the last one. If an exception is thrown, the
+                    // catch skips 441 and the setting stays on for the rest of the session.
+                    db.ExecuteCommand("set identity_insert dbo.artykul8 on");
                     string nazwatemp = "";
                     string nazwatemp2 = "";
 
@@ -438,7 +438,7 @@ namespace erp_api.wapro.produkt
                     }
 
                     // Reached only when every insert above succeeded.
-                    db.ExecuteCommand("set identity_insert dbo.artykul8 on");
+                    db.ExecuteCommand("set identity_insert dbo.artykul8 off");
                 }
                 return true;
             }

@@ -35,5 +35,26 @@ namespace wapro2sklep.tests.Erp
                 }
             }
         }
+
+        [Theory]
+        [InlineData("JL_ZatwierdzDokumentHandlowy_Server")]
+        [InlineData("AP_GenerujRozliczenieDokumentuHandlowego")]
+        [InlineData("JL_ZatwierdzDokumentMagazynowy_Server")]
+        [InlineData("RM_DodajPozycjeZamowieniaNaDok")]
+        public void ADocumentProcedureIsExecutedAsAStoredProcedure(string procedure)
+        {
+            using (var sql = new TdsLoginServer())
+            using (var conn = new SqlConnection(sql.ConnStr))
+            {
+                conn.Open();
+                using (var db = new WaproDataContext(conn))
+                {
+                    var method = typeof(WaproDataContext).GetMethod(procedure);
+
+                    Assert.Equal(0, method.Invoke(db, new object[method.GetParameters().Length]));
+                    Assert.Contains(sql.Requests, r => r.Contains("EXEC @RETURN_VALUE = [dbo].[" + procedure + "]"));
+                }
+            }
+        }
     }
 }

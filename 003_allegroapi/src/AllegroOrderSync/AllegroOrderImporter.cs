@@ -684,11 +684,11 @@ namespace AllegroOrderSync
                                             li2.Jms = "usł.";
                                             li2.Opis = string.Empty;
                                             li2.CenaBrutto = service.price.amount;
-                                            li2.Wartosc = service.price.amount;
+                                            li2.Wartosc = li2.CenaBrutto * li2.Ilosc;
                                             li2.CenaNetto = li2.CenaBrutto / 1.23M;
                                             dok.Linie.Add(li2);
-                                            suma += service.price.amount;
-                                            sumaNetto += li2.CenaNetto;
+                                            suma += li2.CenaBrutto * li2.Ilosc;
+                                            sumaNetto += li2.CenaNetto * li2.Ilosc;
                                         }
 
                                         // handle delivery

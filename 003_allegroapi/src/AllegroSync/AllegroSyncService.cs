@@ -280,13 +280,14 @@ namespace AllegroSync {
 
         /// <summary>
         /// Conn must already be open, because ExecuteNonQuery does not open it. When the shop has
-        /// no categories the output is -1, so the method returns 0.
+        /// no categories the output is -1, so the method returns 0; otherwise it returns one above
+        /// the highest stored id, as the new ids count upwards from it.
         /// </summary>
         private int GetNextCategoryId(SqlConnection connection) {
             var id = 0;
             using (var command = new SqlCommand("if exists(SELECT [allegro_TabKategorie.id],allegro_TabKategorie.kat_Sklep FROM allegro_TabKategorie WHERE " +
                                                 "kat_Sklep=@sklep and allegro_TabKategorie.kat_Id=(SELECT MIN(allegro_TabKategorie.kat_Id) FROM allegro_TabKategorie WHERE kat_Sklep=@sklep))begin " +
-                                                "SELECT @id_out = MIN(allegro_TabKategorie.kat_Id)-1 FROM allegro_TabKategorie WHERE kat_Sklep=@sklep end else begin set @id_out =-1 end", connection)) {
+                                                "SELECT @id_out = MAX(allegro_TabKategorie.kat_Id) FROM allegro_TabKategorie WHERE kat_Sklep=@sklep end else begin set @id_out =-1 end", connection)) {
                 command.Parameters.Add("@sklep", SqlDbType.Int).Value = IdUstawienia;
                 command.Parameters.Add("@id_out", SqlDbType.Int);
                 command.Parameters["@id_out"].Direction = ParameterDirection.Output;

@@ -231,5 +231,14 @@ namespace wapro2sklep.tests.Objekty
             Assert.Equal(new[] { "Jan Kowalski", "Anna Nowak" }, ((IEnumerable)Get(Get(tworcy, "autorzy"), "p")).Cast<string>());
             Assert.Equal(new[] { "Ewa Lis", "Piotr Wilk" }, ((IEnumerable)Get(Get(tworcy, "tlumacze"), "p")).Cast<string>());
         }
+
+        [Fact]
+        public void CanagriFeedWithoutAColumn_FailsInsteadOfYieldingNoProducts()
+        {
+            File.WriteAllText(file, "product_code\tname\tprice\r\nC-1\tKubek\t10.50\r\n");
+
+            var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Canagri.CanagriConnector", "PrzetworzDuzyCSV", file));
+            Assert.NotNull(error.InnerException);
+        }
     }
 }

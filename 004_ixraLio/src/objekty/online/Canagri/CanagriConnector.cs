@@ -8,8 +8,7 @@ namespace ixraLio.objekty.online.Canagri
 	class CanagriConnector
 	{
 		/// <summary>
-		/// Reads the Canagri tab-separated feed. On any failure it returns an empty list, so an
-		/// empty result cannot be told apart from an unreadable file.
+		/// Reads the Canagri tab-separated feed. Any failure is passed on to the caller.
 		/// </summary>
 		public List<DuzyCSV.Produkty> PrzetworzDuzyCSV(string _file)
 		{
@@ -35,7 +34,7 @@ namespace ixraLio.objekty.online.Canagri
 			}
 			catch
 			{
-				return new List<ixraLio.objekty.online.Canagri.DuzyCSV.Produkty>();
+				throw;
 			}
 		}
 

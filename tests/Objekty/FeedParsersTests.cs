@@ -240,5 +240,17 @@ namespace wapro2sklep.tests.Objekty
             var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Canagri.CanagriConnector", "PrzetworzDuzyCSV", file));
             Assert.NotNull(error.InnerException);
         }
+
+        [Fact]
+        public void ColmecFeedWithALineOfTooManyFields_FailsInsteadOfBeingCutShort()
+        {
+            File.WriteAllText(file,
+                "5901234123457;Opona zimowa;4;100;123;Dębica;zima;osobowa;S-1;PN-1;;2023;\r\n" +
+                "5901234123464;Opona letnia;2;200;246;Sava;lato;osobowa;S-2;PN-2;;2022;;nadmiar\r\n" +
+                "5901234123471;Opona całoroczna;6;150;184;Sava;całoroczna;osobowa;S-3;PN-3;;2023;\r\n");
+
+            var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Colmec.ColmecConnector", "SerializeProductsCSV", file));
+            Assert.IsType<ArgumentException>(error.InnerException);
+        }
     }
 }

@@ -26,8 +26,8 @@ namespace ixraLio.objekty.online.Colmec
             
 
 
-            // Any read error is swallowed and the rows added so far are returned, so a missing
-            // file yields an empty table.
+            // Any read error is passed on to the caller, so a missing file or a line with too
+            // many fields fails the read instead of yielding an empty or cut-short table.
             try
             {
                 using (StreamReader sr = new StreamReader(strFilePath))
@@ -45,7 +45,9 @@ namespace ixraLio.objekty.online.Colmec
                 }
             }
             catch
-            { }
+            {
+                throw;
+            }
 
             return dt;
         }

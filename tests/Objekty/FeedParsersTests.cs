@@ -252,5 +252,14 @@ namespace wapro2sklep.tests.Objekty
             var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Colmec.ColmecConnector", "SerializeProductsCSV", file));
             Assert.IsType<ArgumentException>(error.InnerException);
         }
+
+        [Fact]
+        public void HermonMissingProductFile_FailsInsteadOfYieldingNoProducts()
+        {
+            File.Delete(file);
+
+            var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Hermon.HermonConnector", "PrzetworzDuzyCSV", file));
+            Assert.IsType<FileNotFoundException>(error.InnerException);
+        }
     }
 }

@@ -15,8 +15,7 @@ namespace ixraLio.objekty.online.Hermon
     class HermonConnector
     {
         /// <summary>
-        /// Returns an empty list, never null, when the file cannot be read or transformed, so
-        /// callers cannot tell a failed file from one without rows.
+        /// Any failure to read or transform the file is passed on to the caller.
         /// </summary>
         public List<ixraLio.objekty.online.Hermon.DuzyCSV.Produkty> PrzetworzDuzyCSV(string _file)
         {
@@ -35,13 +34,12 @@ namespace ixraLio.objekty.online.Hermon
                 // transformer, so non-ASCII text follows the machine's regional settings.
                 byte[] bytes = File.ReadAllBytes(_file);
                 string text = System.Text.Encoding.Default.GetString(bytes);
-                // The cast throws if any item is not a Produkty; the catch below then turns that
-                // into an empty list.
+                // The cast throws if any item is not a Produkty; the catch below passes that on.
                 return ((System.Collections.IEnumerable)_csv.GetTransformatedObject(text).XMLObject).Cast<ixraLio.objekty.online.Hermon.DuzyCSV.Produkty>().ToList();
             }
             catch
             {
-                return new List<ixraLio.objekty.online.Hermon.DuzyCSV.Produkty>();
+                throw;
             }
         }
 
@@ -63,7 +61,7 @@ namespace ixraLio.objekty.online.Hermon
             }
             catch
             {
-                return new List<ixraLio.objekty.online.Hermon.KategorieCSV.Kategorie>();
+                throw;
             }
         }
     }

@@ -211,10 +211,10 @@ namespace ixraLio.objekty.online.Gaska
                         else
                         {
                             czy = false;
-                            // A failed page still lets the loop fall through to the save step, so
-                            // products from earlier pages are written.
+                            // A failed page ends the download as failed, so the products of the
+                            // earlier pages are not written as if they were the whole offer.
                             this.ErrMsg = "Wystąpił błąd podczas pobierania oferty. Opis: " + http.LastResponseBody;
-                            Count = 0;
+                            return false;
                         }
                     } while (Count == 1000);
 
@@ -309,7 +309,7 @@ namespace ixraLio.objekty.online.Gaska
                         {
                             czy = false;
                             this.ErrMsg = "Wystąpił błąd podczas pobierania oferty - Opisy. Opis: " + http.LastResponseBody;
-                            Count = 0;
+                            return false;
                         }
                     } while (Count == 1000);
 

@@ -64,7 +64,7 @@ namespace ixraLio.objekty.online.norreLia
                         JavaScriptSerializer jSerializer = new JavaScriptSerializer();
                         // DynamicJsonConverter makes the parsed result dynamic, so member names
                         // like count and producers are resolved at run time. A missing member
-                        // throws inside the inner try, which ends paging for this list.
+                        // throws inside the inner try, which passes it on and fails the download.
                         jSerializer.RegisterConverters(new[] { new DynamicJsonConverter() });
                         dynamic jsonResults = jSerializer.Deserialize(wynikDto, typeof(object));
 
@@ -90,7 +90,7 @@ namespace ixraLio.objekty.online.norreLia
                         catch (Exception e)
                         {
                             errMsg = e.Message;
-                            stop = false;
+                            throw;
                         }
 
                         pos = pos + 100;
@@ -134,7 +134,7 @@ namespace ixraLio.objekty.online.norreLia
                         catch (Exception e)
                         {
                             errMsg = e.Message;
-                            stop = false;
+                            throw;
                         }
 
                         pos = pos + 100;
@@ -172,7 +172,7 @@ namespace ixraLio.objekty.online.norreLia
                         catch (Exception e)
                         {
                             errMsg = e.Message;
-                            stop = false;
+                            throw;
                         }
 
                         pos = pos + 100;
@@ -211,7 +211,7 @@ namespace ixraLio.objekty.online.norreLia
                         catch (Exception e)
                         {
                             errMsg = e.Message;
-                            stop = false;
+                            throw;
                         }
 
                         pos = pos + 100;
@@ -306,7 +306,7 @@ namespace ixraLio.objekty.online.norreLia
                         catch (Exception e)
                         {
                             errMsg = e.Message;
-                            stop = false;
+                            throw;
                         }
 
                         pos = pos + 100;
@@ -413,7 +413,7 @@ namespace ixraLio.objekty.online.norreLia
                         catch (Exception e)
                         {
                             errMsg = e.Message;
-                            stop = false;
+                            throw;
                         }
 
                         pos = pos + 100;
@@ -438,8 +438,8 @@ namespace ixraLio.objekty.online.norreLia
             }
             catch (Exception ex)
             {
-                // Reached by failures outside the per-page handlers, such as a failed POST,
-                // unparsable JSON, or the load or save of the document.
+                // Reached by every failure, a page the per-page handlers cannot read included
+                // (a failed POST gives an empty answer), so no partial feed is saved as whole.
                 errMsg = ex.Message;
                 stat = false;
             }

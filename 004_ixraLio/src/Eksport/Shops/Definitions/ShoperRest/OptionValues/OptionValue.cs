@@ -49,14 +49,14 @@ namespace ixraLio.Eksport.Shops.Definitions.ShoperRest.OptionValues
         public int? total_stocks { get; set; }
 
         /// <summary>
-        /// Change_price_type and change_price_value describe how this value alters the price. Both
-        /// are int, so fractional amounts cannot be held here.
+        /// Change_price_type and change_price_value describe how this value alters the price. The
+        /// type is an int; the amount is a decimal, so fractional amounts are held as sent.
         /// </summary>
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public int? change_price_type { get; set; }
 
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public int? change_price_value { get; set; }
+        public decimal? change_price_value { get; set; }
 
         /// <summary>
         /// Percent is a nullable int and is dropped from the output when unset.

@@ -159,7 +159,7 @@ namespace ixraLio.Eksport.Shops
         /// <summary>
         /// Pages through searchCriteria with pages starting at 1 and a page size of 100, unless the
         /// endpoint already sets its own pageSize. Paging continues while a page returns exactly
-        /// 100 items.
+        /// that many items.
         /// </summary>
         public List<TTwo> DoListRequest<TOne, TTwo>(string endpoint, SendHelperREST.TypeREST type = SendHelperREST.TypeREST.GET, object filteringCriteria = null, List<Replace> replaceReponse = null)
         {
@@ -168,6 +168,9 @@ namespace ixraLio.Eksport.Shops
             try
             {
                 int lastOffset = 1, currentRecordOffset = 1, limit = 100;
+                var ownPageSize = System.Text.RegularExpressions.Regex.Match(endpoint, @"searchCriteria\[pageSize\]=([1-9]\d*)");
+                if (ownPageSize.Success)
+                    limit = int.Parse(ownPageSize.Groups[1].Value);
                 do
                 {
                     try
@@ -189,8 +192,6 @@ namespace ixraLio.Eksport.Shops
                             if (count != null)
                                 currentRecordOffset = (int)count;
                             var iC = response.GetType().GetProperty("items").GetValue(response) as System.Collections.ICollection;
-                            // With a custom pageSize other than 100, the condition fails after the
-                            // first page and only that page is read.
                             if (iC != null)
                                 currentRecordOffset = iC.Count;
                             else

@@ -189,9 +189,9 @@ namespace ixraLio.Eksport.Shops
                 http.AuthToken = AccessToken;
                 // The extension is always jpg, whatever the actual content is.
                 Chilkat.HttpResponse resp = http.PBinary("POST", url + @"api/_action/media/" + guid + "/upload?extension=jpg", body, "image/jpg", false, false);
-                // Any response counts as "OK", including HTTP errors. Only a null response,
-                // meaning no response at all, gives an empty result.
-                if (resp == null)
+                // Only a response without an HTTP error status counts as "OK". A null response,
+                // meaning no response at all, or an error status gives an empty result.
+                if (resp == null || resp.StatusCode >= 400)
                 {
                     ret_value = String.Empty;
                 }

@@ -198,7 +198,7 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                                 var sendedImageResponse = clientShop.DoRequestImage(url, Convert.ToBase64String(atrybuty.imgByte), body.id);
 
                                 //If post image succeed
-                                if (sendedImageResponse != null)
+                                if (!string.IsNullOrEmpty(sendedImageResponse))
                                 {
                                     //Patch product
                                     CreateMediaProduct bodyMediaProduct = new CreateMediaProduct()

@@ -207,6 +207,18 @@ namespace wapro2sklep.tests.Objekty
         }
 
         [Fact]
+        public void AtomFeed_AProductIdAbove65535_IsRead()
+        {
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><feed xmlns=\"http://www.w3.org/2005/Atom\" xmlns:g=\"http://base.google.com/ns/1.0\">" +
+                "<entry><g:id>70001</g:id><title>Kubek</title><g:price>10.50 PLN</g:price></entry></feed>");
+
+            var entries = ((IEnumerable)Call("ixraLio.objekty.online.Atom.AtomConnector", "PrzetworzProduktyDuzy", file)).Cast<object>().ToList();
+
+            Assert.Equal("70001", Get(entries[0], "id"));
+        }
+
+        [Fact]
         public void TopexCatalog_ReadsAnAvailableQuantityAbove255()
         {
             File.WriteAllText(file,

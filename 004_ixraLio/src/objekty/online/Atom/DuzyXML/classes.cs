@@ -31,11 +31,7 @@ namespace ixraLio.objekty.online.Atom.DuzyXML
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.w3.org/2005/Atom")]
     public partial class feedEntry
     {
-        /// <summary>
-        /// Parsed as ushort, so a feed id above 65535 or one that is not numeric makes
-        /// deserialization of the whole feed fail.
-        /// </summary>
-        private ushort idField;
+        private string idField;
         private string titleField;
         private string descriptionField;
         private string product_typeField;
@@ -64,7 +60,7 @@ namespace ixraLio.objekty.online.Atom.DuzyXML
         /// attribute they would not match and would stay null.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://base.google.com/ns/1.0")]
-        public ushort id
+        public string id
         {
             get
             {

@@ -14,10 +14,7 @@ namespace ixraLio.objekty.online.Opus.DuzyXML
 
         private int pagesField;
 
-        /// <summary>
-        /// A ushort caps the value at 65535, and a larger total makes deserialization throw.
-        /// </summary>
-        private ushort totalField;
+        private int totalField;
 
         /// <summary>
         /// Must fit in a uint. Negative or larger values fail deserialization of the whole file.
@@ -64,7 +61,7 @@ namespace ixraLio.objekty.online.Opus.DuzyXML
         }
 
         /// <remarks/>
-        public ushort total
+        public int total
         {
             get
             {

@@ -273,5 +273,15 @@ namespace wapro2sklep.tests.Objekty
             var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Hermon.HermonConnector", "PrzetworzDuzyCSV", file));
             Assert.IsType<FileNotFoundException>(error.InnerException);
         }
+
+        [Fact]
+        public void HartMissingImageWorkbook_FailsInsteadOfYieldingNoProducts()
+        {
+            File.Delete(file);
+
+            Type type = typeof(ixraLio.objekty.zleZnaki).Assembly.GetType("ixraLio.objekty.online.Hart.HartConnector", true);
+            var error = Assert.Throws<TargetInvocationException>(() => type.GetMethod("ImportData").Invoke(Activator.CreateInstance(type, true), new object[] { file, true }));
+            Assert.IsType<FileNotFoundException>(error.InnerException);
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace ixraLio.objekty.online.Hart
 {
     /// <summary>
     /// Converts Hart feed files into entity lists. The three CSV readers return null on any
-    /// failure, while ImportData returns a list that may be partial or empty.
+    /// failure, while ImportData passes any failure on to the caller.
     /// </summary>
     class HartConnector
     {
@@ -166,8 +166,6 @@ namespace ixraLio.objekty.online.Hart
         /// </summary>
         public List<ImportProduct> ImportData(string aFileName, bool _header)
         {
-            // This list is returned even after an exception, holding the rows read up to that
-            // point.
             List<ImportProduct> items = new List<ImportProduct>();
 
             try
@@ -227,8 +225,9 @@ namespace ixraLio.objekty.online.Hart
                     }
                 }
             }
-            catch (Exception ex)
-            { 
+            catch (Exception)
+            {
+                throw;
             }
             return items;
         }

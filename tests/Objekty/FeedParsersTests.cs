@@ -283,5 +283,14 @@ namespace wapro2sklep.tests.Objekty
             var error = Assert.Throws<TargetInvocationException>(() => type.GetMethod("ImportData").Invoke(Activator.CreateInstance(type, true), new object[] { file, true }));
             Assert.IsType<FileNotFoundException>(error.InnerException);
         }
+
+        [Fact]
+        public void PortwestMissingStockFile_FailsInsteadOfYieldingNoStock()
+        {
+            File.Delete(file);
+
+            var error = Assert.Throws<TargetInvocationException>(() => Call("ixraLio.objekty.online.Portwest.PortwestClaudeConnector", "PrzetworzStanyMagazynowe", file));
+            Assert.IsType<FileNotFoundException>(error.InnerException);
+        }
     }
 }

@@ -10,9 +10,8 @@ using Telerik.WinControls.UI;
 namespace ixraLio.objekty.online.Portwest
 {
     /// <summary>
-    /// Reads the supplier's CSV exports into typed records. Every reader except the stock-on-hand
-    /// one catches any exception and returns an empty list, so a missing file, a bad header and an
-    /// empty file all look the same to the caller.
+    /// Reads the supplier's CSV exports into typed records. Every reader passes any failure, such
+    /// as a missing file or a bad header, on to the caller.
     /// </summary>
     class PortwestClaudeConnector
     {
@@ -65,7 +64,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<Definicje.ProduktyAlternatywneTlumaczenia>();
+                throw;
             }
         }
 
@@ -89,7 +88,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<Definicje.Opisy>();
+                throw;
             }
         }
 
@@ -145,7 +144,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<Definicje.Parametry>();
+                throw;
             }
         }
 
@@ -169,7 +168,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<Definicje.OpisMaterialy>();
+                throw;
             }
         }
 
@@ -194,7 +193,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.StanMagazynowy>();
+                throw;
             }
         }
 
@@ -217,7 +216,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.KodyKreskowe>();
+                throw;
             }
         }
 
@@ -241,7 +240,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.KodyKreskowe>();
+                throw;
             }
         }
 
@@ -265,7 +264,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.Cennik>();
+                throw;
             }
         }
 
@@ -289,7 +288,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.MaterialyObuwie>();
+                throw;
             }
         }
 
@@ -313,7 +312,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.MaterialyObuwieRozszerzone>();
+                throw;
             }
         }
 
@@ -338,7 +337,7 @@ namespace ixraLio.objekty.online.Portwest
             }
             catch (Exception)
             {
-                return new List<DefinicjeNew.MaterialyPozostale>();
+                throw;
             }
         }
     }

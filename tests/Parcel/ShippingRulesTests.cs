@@ -88,5 +88,14 @@ namespace wapro2sklep.tests.Parcel
             int unpacking = types.Single(t => t.Name.StartsWith("Cofnięto pakowanie")).Id;
             Assert.Single(types, t => t.Id == unpacking);
         }
+
+        [Fact]
+        public void LogTypes_TheReceiptAddingErrorHasAnIdOfItsOwn()
+        {
+            var types = ixraLio.typlogow.StateHelper.GetStatusType();
+            Assert.Equal("Błąd przy zmianie statusu (paragon)", types.Single(t => t.Id == 39).Name);
+            int addingError = types.Single(t => t.Name == "Błąd przy dodawaniu paragonu").Id;
+            Assert.Single(types, t => t.Id == addingError);
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace ixraLio.typlogow
                new TypLogow(){ Id  = 37, Name = "Potwierdzono kolejkę BSW"},
                new TypLogow(){ Id  = 38, Name = "Bez fiskalizacji"},
                new TypLogow(){ Id  = 39, Name = "Błąd przy zmianie statusu (paragon)"},
-               new TypLogow(){ Id  = 39, Name = "Błąd przy dodawaniu paragonu"},
+               new TypLogow(){ Id  = 62, Name = "Błąd przy dodawaniu paragonu"},
                new TypLogow(){ Id  = 40, Name = "Wydruk faktury - PDF"},
                new TypLogow(){ Id  = 41, Name = "Wydruk WZ - PDF"},
                new TypLogow(){ Id  = 42, Name = "Wysłano wiadomość e-mail z dokumentem"},

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -110,6 +111,17 @@ namespace wapro2sklep.tests.Allegro
             Assert.False(ConnectionHelper.CheckConnection(ConnectionStringHelper.BuildConnectionString(config, App, 5), out message));
             Assert.False(string.IsNullOrEmpty(message));
             Assert.False(baza_lista.CheckDB(ConnectionStringHelper.BuildConnectionString(config, App, 5), "Subiekt Nexo", "Firma"));
+
+            // The server's database list (baza_lista, opened to pick a database) says the connection is wrong and closes.
+            var boxes = new System.Collections.Generic.List<string>();
+            using (var list = new baza_lista(ConnectionStringHelper.BuildConnectionString(config, App, 5), "Subiekt Nexo"))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != list).ToList()) { boxes.Add(box.Text); box.Close(); } };
+                timer.Start();
+                list.ShowDialog();
+            }
+            Assert.Equal(new[] { "Program ralvaRio" }, boxes);
         }
     }
 }

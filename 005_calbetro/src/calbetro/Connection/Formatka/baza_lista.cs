@@ -86,15 +86,14 @@ namespace calbetro.Connection.Formatka
         public class DBName { public string Nazwa { get; set; } }
 
         /// <summary>
-        /// connection.Open() sits outside the try, so a failed connection throws out of Load
-        /// instead of showing the message below; that else branch only runs if Open returns without
-        /// the state being Open.
+        /// A failed connection.Open() leaves the connection closed, so the else branch below shows
+        /// the connection message and closes the form.
         /// </summary>
         private void baza_lista_Load(object sender, EventArgs e)
         {
             using (SqlConnection connection = new SqlConnection(this.ConnStr))
             {
-                connection.Open();
+                try { connection.Open(); } catch (Exception) { }
                 if (connection.State == ConnectionState.Open)
                 {
                     try

@@ -64,6 +64,8 @@ namespace wapro2sklep.tests.Main
                 string call = Assert.Single(sql.Requests, r => r.Contains("spRaportSalePerCategory"));
                 Assert.Contains("@mag_id int,@GrupaId int,@DateFrom datetime,@DateTo datetime", call);
                 Assert.True(SendsInt(call, "@GrupaId", 7));
+                // The end date, left as the window sets it, is today.
+                Assert.Equal(DateTime.Today, Field<DateTime>("DateTo").Date);
                 // Cost is sale less profit, margin profit per sale.
                 var rows = Field<RadGridView>("dGProdukty").Rows.OrderBy(r => (string)r.Cells["SKU"].Value);
                 Assert.Equal(new[] { ("P-1", 100m, 16.67m), ("P-2", 40m, 20m) }, rows.Select(r => ((string)r.Cells["SKU"].Value, (decimal)r.Cells["Costs"].Value, (decimal)r.Cells["Margin2"].Value)));

@@ -183,11 +183,12 @@ namespace wapro2sklep.Formatki.Wapro
             rDDLCategory.DisplayMember = "Nazwa";
 
             DateTime moment = DateTime.Now;
-            // The start date defaults to the first day of the current month. The end date keeps
-            // the value set in the designer.
+            // The start date defaults to the first day of the current month and the end date to
+            // now.
             DateTime startmonth = new DateTime(moment.Year, moment.Month, 1);
 
             rDTPFrom.Value = startmonth;
+            rDTPTo.Value = moment;
 
             radWaitingBar1.Text = string.Empty;
             radWaitingBar1.StopWaiting();

@@ -198,7 +198,7 @@ namespace wapro2sklep.tests.Main
                 Assert.Empty(messages);
 
                 // "Usuń rekord" on the second row, answered Yes: the shop's Document of that row's id is read for
-                // the delete, which then meets the Z.EntityFramework licence refusal (kept).
+                // the delete, which then meets the Z.EntityFramework licence refusal (kept), shown in a message box.
                 grid.Rows[1].IsSelected = true;
                 answerYes = true;
                 form.BeginInvoke((Action)Field<ToolStripMenuItem>(form, "usuńRekordToolStripMenuItem").PerformClick);
@@ -206,6 +206,7 @@ namespace wapro2sklep.tests.Main
                 string delete = Assert.Single(sql.Requests, r => r.Contains("[doc_Id] = @p__linq__1"));
                 Assert.True(SalesReportTests.SendsInt(delete, "@p__linq__1", 6));
                 Assert.Contains("BulkDelete refused", Field<string>(form, "errMsg"));
+                Assert.Equal(new[] { "Pytanie", "Błąd bazy danych" }, messages);    // the refusal is shown
             }
         }
     }

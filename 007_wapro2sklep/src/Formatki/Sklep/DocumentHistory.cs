@@ -195,6 +195,7 @@ namespace wapro2sklep.Formatki.Sklep
 					catch (Exception ex)
 					{
 						errMsg = "Błąd usuwania dokumentów: " + ex.Message;
+						MessageBox.Show(this, errMsg, "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 			}

@@ -233,6 +233,24 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                                 // variant row and sends no variant request.
                                 if (newPhotoId > 0)
                                 {
+                                    AddProductImageToVariant bodyVariant = new AddProductImageToVariant()
+                                    {
+                                        photo_id =(int)newPhotoId,
+                                        position = 0,
+                                    };
+
+                                
+                                    // The variant row is recorded only once the shop accepts the
+                                    // link, so a failed link fails the send and is tried again on
+                                    // the next run.
+                                    AddProductImageResponseError responseVariant = productClient.DoRequest<AddProductImageResponseError>("products/" + atrybuty.po_Produkt + "/variants/" +
+                                    atrybuty.variantId, SendHelperREST.TypeREST.PUT, bodyVariant, "application/json");
+                                    if (productClient.LastStatusCode != 200 && productClient.LastStatusCode != 204)
+                                    {
+                                        atrybuty.odebrane.errMsg = (responseVariant?.message ?? productClient.ErrMsg) + String.Format(" Kod błędu: {0}", productClient.LastStatusCode);
+                                        return false;
+                                    }
+
                                     productContext.SingleInsert(new DataNew.zdjecia_wsklepie
                                     {
                                         zws_IdSklepu = newPhotoId,
@@ -241,18 +259,6 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                                         zws_IdProduktu = Int32.Parse(atrybuty.variantId),
                                         zws_SKU = fileId
                                     });
-
-                                    AddProductImageToVariant bodyVariant = new AddProductImageToVariant()
-                                    {
-                                        photo_id =(int)newPhotoId,
-                                        position = 0,
-                                    };
-
-                                
-                                    // The variant PUT response is not checked, so the variant row
-                                    // stays recorded even if the link fails.
-                                    productClient.DoRequest<AddProductImageResponseError>("products/" + atrybuty.po_Produkt + "/variants/" +
-                                    atrybuty.variantId, SendHelperREST.TypeREST.PUT, bodyVariant, "application/json");
                                 }
                             }
                         }

@@ -100,6 +100,33 @@ namespace wapro2sklep.tests.Eksport
         }
 
         [Fact]
+        public void AWooCommercePictureBatchTheShopRejects_ComesBackInTheSendersLog()
+        {
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer
+            {
+                Status = 400,
+                Body = "{\"code\":\"woocommerce_product_image_upload_error\",\"message\":\"Error getting remote image\"}"
+            }))
+            {
+                var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Obrazki.HTTP.WooCommerce", true);
+                object sender = System.Activator.CreateInstance(type, true);
+                type.GetProperty("url").SetValue(sender, shop.Url);
+                type.GetProperty("auth_user").SetValue(sender, "ck");
+                type.GetProperty("auth_pwd").SetValue(sender, "cs");
+                type.GetProperty("IdUstawienia").SetValue(sender, 1);
+                type.GetProperty("atrybuty").SetValue(sender, new zdjecie { po_Produkt = "42", po_Nazwa = "Kubek", po_KluczObcy = "k1", odebrane = new output() });
+
+                Assert.True((bool)type.GetMethod("Send").Invoke(sender, null));
+                type.GetMethod("SendCollectedImages").Invoke(sender, null);
+
+                Assert.Equal("/wp-json/wc/v3/products/42", shop.Requests.Single(r => r.Method == "PUT").Path);
+                var entry = Assert.Single((List<EventLogHelper>)type.GetProperty("evLog").GetValue(sender));
+                Assert.Contains("Error getting remote image", entry.ErrMsg);
+                Assert.Equal(EventType.Error, entry.Type);
+            }
+        }
+
+        [Fact]
         public void TheQuickSendCarriesTheProductsGroupPrices()
         {
             using (var sql = new TdsLoginServer())

@@ -154,11 +154,13 @@ namespace ixraLio.Eksport.Interface.Obrazki.HTTP
                     if (odpSklep.Error)
                     {
                         ErrMsg = odpSklep.Message;
+                        evLog?.Add(new bralaVik.Helpers.New.EventLogHelper { ErrMsg = ErrMsg, ShopId = IdUstawienia, Type = bralaVik.Helpers.New.EventType.Error });
                     }
                 }
                 catch (Exception ex)
                 {
                     ErrMsg = ex.Message;
+                    evLog?.Add(new bralaVik.Helpers.New.EventLogHelper { ErrMsg = ErrMsg, ShopId = IdUstawienia, StackTrace = ex.StackTrace, Type = bralaVik.Helpers.New.EventType.Exception });
                 }
             }
         }

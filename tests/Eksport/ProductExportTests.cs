@@ -313,6 +313,53 @@ namespace wapro2sklep.tests.Eksport
             }
         }
 
+        [Fact]
+        public void PrestaShopsParameterExport_LinksTheStoredValueEachParameterNames()
+        {
+            // Two features of the shop hold the value "Czarny", each after another one.
+            string Last(string query, string filter) => System.Text.RegularExpressions.Regex.Matches(System.Uri.UnescapeDataString(query), @"filter\[" + filter + @"\]=\[([^\]]*)\]")
+                .Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
+            using (var shop = new LocalHttpServer(r =>
+            {
+                bool firstPage = r.Query.Contains("limit=0");
+                string body = "[]";
+                if (r.Method == "GET" && r.Path == "/api/products") body = firstPage ? "{\"products\":[{\"id\":5,\"reference\":\"KUB-1\",\"associations\":{}}]}" : "[]";
+                else if (r.Method == "GET" && r.Path == "/api/product_features" && firstPage)
+                    body = Last(r.Query, "name") == "Kolor" ? "{\"product_features\":[{\"id\":3,\"name\":[{\"id\":1,\"Value\":\"Kolor\"}]}]}"
+                        : "{\"product_features\":[{\"id\":4,\"name\":[{\"id\":1,\"Value\":\"Kolor ramy\"}]}]}";
+                else if (r.Method == "GET" && r.Path == "/api/product_feature_values" && firstPage)
+                    body = Last(r.Query, "id_feature") == "3"
+                        ? "{\"product_feature_values\":[{\"id\":10,\"id_feature\":{\"Value\":3},\"value\":[{\"id\":1,\"Value\":\"Biały\"}]},"
+                            + "{\"id\":11,\"id_feature\":{\"Value\":3},\"value\":[{\"id\":1,\"Value\":\"Czarny\"}]}]}"
+                        : "{\"product_feature_values\":[{\"id\":20,\"id_feature\":{\"Value\":4},\"value\":[{\"id\":1,\"Value\":\"Szary\"}]},"
+                            + "{\"id\":21,\"id_feature\":{\"Value\":4},\"value\":[{\"id\":1,\"Value\":\"Czarny\"}]}]}";
+                else if (r.Method == "PUT" && r.Path == "/api/products") body = "{\"product\":[{\"id\":5}]}";
+                return new LocalHttpServer.Answer { Body = body };
+            }))
+            {
+                PrestaShop(shop, out _, out var wejscie);
+                var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Parametr.PrestaAPI", true);
+                object handler = System.Activator.CreateInstance(type, true);
+                var input = (ixraLio.Eksport.Interface.input)type.GetProperty("Wejscie").GetValue(handler);
+                input.Url = wejscie.Url;
+                input.Login = wejscie.Login;
+                input.IdUstawienia = 951;
+
+                Assert.True((bool)type.GetMethod("Dokladnie", new[] { typeof(List<ixraLio.ERP.web.ParametrHelper>) }).Invoke(handler, new object[]
+                {
+                    new List<ixraLio.ERP.web.ParametrHelper>
+                    {
+                        new ixraLio.ERP.web.ParametrHelper { Symbol = "KUB-1", ProduktId = 5, Parametr = "Kolor", Wartosc = "Czarny" },
+                        new ixraLio.ERP.web.ParametrHelper { Symbol = "KUB-1", ProduktId = 5, Parametr = "Kolor ramy", Wartosc = "Czarny" }
+                    }
+                }));
+
+                Assert.DoesNotContain(shop.Requests, r => r.Method == "POST");
+                var linked = JObject.Parse(shop.Requests.Single(r => r.Method == "PUT").Body)["product"][0]["associations"]["product_features"]["product_feature"];
+                Assert.Equal(new[] { "3:11", "4:21" }, linked.Select(f => (int)f["id"] + ":" + (int)f["id_feature_value"]["Value"]).OrderBy(f => f).ToArray());
+            }
+        }
+
         static (System.Type, object, ixraLio.Eksport.Interface.input) Handler(string name, string url)
         {
             var type = typeof(ixraLio.Eksport.Interface.input).Assembly.GetType("ixraLio.Eksport.Interface.Produkt." + name, true);

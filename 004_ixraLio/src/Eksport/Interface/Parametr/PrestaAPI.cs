@@ -149,7 +149,8 @@ namespace ixraLio.Eksport.Interface.Parametr
             if (parameterNames.Count > 0)
             {
                 getRequest_ = "product_feature_values";
-                // Keyed by value text; each entry maps one feature id to one value id.
+                // Keyed by feature id and value text ("id:text"); each entry maps one feature id to
+                // one value id.
                 Dictionary<string, Dictionary<int, int>> parameterValues = new Dictionary<string, Dictionary<int, int>>();
                 foreach (var p in parameterNames)
                 {
@@ -163,33 +164,26 @@ namespace ixraLio.Eksport.Interface.Parametr
                     if (xfeatures != null && xfeatures.Count() > 0)
                     {
                         int _idFeature;
-                        int idFeatureFirst = xfeatures.FirstOrDefault().id_feature.Value;
-                        int _id = xfeatures.FirstOrDefault().id.Value;
-                        string nazwaWartosci = xfeatures.FirstOrDefault().value.Select(a => a.Value).FirstOrDefault().ToString();
+                        string nazwaWartosci = parametry.Where(a => a.Parametr == p.Key).Select(a => a.Wartosc).FirstOrDefault() ?? string.Empty;
                         // The key comes from parameterNames itself, so this check always holds
                         // here.
                         if (parameterNames.ContainsKey(p.Key))
                         {
                             _idFeature = p.Value;
-                            // Among the values fetched for this feature, one whose text contains
-                            // the first value's text is preferred; otherwise the first value and
-                            // its own feature id are used.
-                            var x = xfeatures.Where(a => a.id_feature.Value == _idFeature && a.value.FirstOrDefault().Value.Contains(nazwaWartosci)).ToList();
+                            // The value fetched for this feature whose text is the parameter's
+                            // value is linked; with none, the value is created below.
+                            var x = xfeatures.Where(a => a.id_feature.Value == _idFeature && a.value.FirstOrDefault().Value == nazwaWartosci).ToList();
                             if (x != null && x.Count() > 0)
                             {
-                                parameterValues.Add(nazwaWartosci, new Dictionary<int, int>() { { _idFeature, x.FirstOrDefault().id.Value } });
-                            }
-                            else
-                            {
-                                parameterValues.Add(nazwaWartosci, new Dictionary<int, int>() { { idFeatureFirst, _id } });
+                                parameterValues.Add(_idFeature + ":" + nazwaWartosci, new Dictionary<int, int>() { { _idFeature, x.FirstOrDefault().id.Value } });
                             }
                         }
                     }
                 }
                 Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopSendProductFeaturesValues f_xFeatures2 = new Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopSendProductFeaturesValues();
-                // Only values whose text is not yet a key of parameterValues are created, so a
-                // value already present for some feature is reused and not posted again.
-                foreach (var p in parametry.Where(a => !parameterValues.Select(b => b.Key).Contains(a.Wartosc)))
+                // Only values not yet a key of parameterValues for their feature are created, so a
+                // value already present for that feature is reused and not posted again.
+                foreach (var p in parametry.Where(a => !parameterValues.Select(b => b.Key).Contains((parameterNames.ContainsKey(a.Parametr) ? parameterNames[a.Parametr] : 0) + ":" + a.Wartosc)))
                 {
                     Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopProduct_feature_value f_xFeature = new Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopProduct_feature_value();
                     f_xFeature.id_feature = new Shops.Definitions.PrestaShopREST.ProductFeatureValues.prestashopProduct_feature_valueId_feature();
@@ -224,7 +218,7 @@ namespace ixraLio.Eksport.Interface.Parametr
                             string val = x.value.Select(a => a.Value).Where(a => !String.IsNullOrWhiteSpace(a)).FirstOrDefault();
                             if (!String.IsNullOrWhiteSpace(val))
                             {
-                                parameterValues.Add(val, new Dictionary<int, int> { { x.id_feature.Value, x.id.Value } });
+                                parameterValues.Add(x.id_feature.Value + ":" + val, new Dictionary<int, int> { { x.id_feature.Value, x.id.Value } });
                             }
                         }
                     }

@@ -151,7 +151,7 @@ namespace ixraLio.Eksport.Interface.Status
 
         /// <summary>
         /// Applies Status.Id as listed in GETstatus. ErrMsg receives the failure text, or "OK" on a
-        /// 204 response.
+        /// 204 response; any other response code returns false.
         /// </summary>
         bool ZmienStatus()
         {
@@ -187,11 +187,12 @@ namespace ixraLio.Eksport.Interface.Status
 
                             Shops.Linnworks.DoRequest<object>("Orders/SetPickListPrinted", SendHelperREST.TypeREST.POST, false, req);
 
-                            // Only HTTP 204 sets ErrMsg to "OK"; any other code returns rez, which
-                            // is still true at this point.
+                            // Only HTTP 204 sets ErrMsg to "OK"; any other code is a failure and
+                            // ErrMsg gets the code and the reply.
                             if (Shops.Linnworks.LastStatusCode != 204)
                             {
-                                return rez;
+                                ErrMsg = string.Format("Bład podczas wysyłania statusu zamówienia. Błąd {0}. Odpowiedź : {1}", Shops.Linnworks.LastStatusCode, Shops.Linnworks.LastRequestResponse);
+                                return false;
                             }
                             else
                             {
@@ -253,7 +254,8 @@ namespace ixraLio.Eksport.Interface.Status
 
                             if (Shops.Linnworks.LastStatusCode != 204)
                             {
-                                return rez;
+                                ErrMsg = string.Format("Bład podczas wysyłania statusu zamówienia. Błąd {0}. Odpowiedź : {1}", Shops.Linnworks.LastStatusCode, Shops.Linnworks.LastRequestResponse);
+                                return false;
                             }
                             else
                             {

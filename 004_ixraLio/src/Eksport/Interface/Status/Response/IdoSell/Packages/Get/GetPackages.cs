@@ -46,11 +46,11 @@ namespace ixraLio.Eksport.Interface.Status.Response.IdoSell.Packages.Get
     {
         public object[] parcelParameters { get; set; }
         /// <summary>
-        /// Amounts and weight are ints, so a fractional value in the reply fails deserialization.
+        /// Amounts and weight are decimals, so a fractional value in the reply is read as sent.
         /// </summary>
-        public int cashOnDelivery { get; set; }
+        public decimal cashOnDelivery { get; set; }
         public string cashOnDeliveryCurrency { get; set; }
-        public int deliveryWeight { get; set; }
+        public decimal deliveryWeight { get; set; }
         public string trackingUrl { get; set; }
         public Shippingstorecost[] shippingStoreCosts { get; set; }
         public Shippingcost[] shippingCosts { get; set; }
@@ -58,15 +58,15 @@ namespace ixraLio.Eksport.Interface.Status.Response.IdoSell.Packages.Get
 
     public class Shippingstorecost
     {
-        public int shippingStoreCostNet { get; set; }
-        public int shippingStoreCostVat { get; set; }
-        public int shippingStoreCostGross { get; set; }
+        public decimal shippingStoreCostNet { get; set; }
+        public decimal shippingStoreCostVat { get; set; }
+        public decimal shippingStoreCostGross { get; set; }
     }
 
     public class Shippingcost
     {
-        public int shippingCostNet { get; set; }
-        public int shippingCostVat { get; set; }
-        public int shippingCostGross { get; set; }
+        public decimal shippingCostNet { get; set; }
+        public decimal shippingCostVat { get; set; }
+        public decimal shippingCostGross { get; set; }
     }
 }

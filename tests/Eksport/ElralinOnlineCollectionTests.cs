@@ -1,15 +1,18 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using bralaVik.web;
 using ixraLio.Eksport;
+using ixraLio.Eksport.Interface;
 using Xunit;
 
 namespace wapro2sklep.tests.Eksport
 {
     /// <summary>
     /// The elralin.online client's batch reading (ixraLio.Eksport.Shops.ELRALINOnline.DoCollectionRequest)
-    /// against a local server, which reads "limit" as the offset of a batch.
+    /// and its order download, against a local server, which reads "limit" as the offset of a batch.
     /// </summary>
     [Collection("SendHelperREST")]
     public class ElralinOnlineCollectionTests
@@ -43,6 +46,42 @@ namespace wapro2sklep.tests.Eksport
                 }
                 finally
                 {
+                    SendHelperREST.ClearHeaders();
+                }
+            }
+        }
+
+        [Fact]
+        public void APaidOrderOfAGermanBuyer_ConvertedToEuro_IsPaidInFullInEuro()
+        {
+            const string order = @"[{""Id"":77,""ExtensionOrder"":""PAYU-77"",""Date"":""2026-12-01T10:00:00"",""Completed"":true,
+                ""NetAmount"":430.00,""GrossAmount"":528.90,
+                ""Company"":{""fir_Id"":5,""fir_Nazwa"":""Muster GmbH"",""fir_NIP"":""DE123456789"",""fir_Adres"":""Hauptstr. 1"",
+                    ""fir_Kod"":""10115"",""fir_Miasto"":""Berlin"",""fir_Mail"":""buch@example.de""},
+                ""CompanyOrderLines"":[{""Id"":1,""Name"":""Wsparcie"",""Qty"":1,""NetPrice"":430.00,""GrossPrice"":528.90,
+                    ""VATRate"":23,""VATSymbol"":""23"",""EmoId"":0,""Software"":{""soft_Id"":3,""soft_Code"":""W2S""}}]}]";
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = r.Query.Contains("limit=0") ? order : "[]" }))
+            {
+                var type = typeof(SendHelperREST).Assembly.GetType("ixraLio.Eksport.Interface.Zamowienia.ELRALINOnline", true);
+                FieldInfo rates = type.GetField("lCurrencies", BindingFlags.Static | BindingFlags.NonPublic);
+                rates.SetValue(null, new List<ixraLio.objekty.waluty.kurs.waluty> { new ixraLio.objekty.waluty.kurs.waluty { ISO = "EUR", Kurs = 4.30m } });
+                try
+                {
+                    object handler = Activator.CreateInstance(type, true);
+                    var wejscie = (input)type.GetProperty("Wejscie").GetValue(handler);
+                    wejscie.Url = shop.Url;
+                    wejscie.Pwd = "hash";
+
+                    Assert.True((bool)type.GetMethod("Pobierz").Invoke(handler, null));
+
+                    dok d = Assert.Single(((output)type.GetProperty("Wyjscie").GetValue(handler)).ListaZam.Dokumenty);
+                    Assert.Equal("EUR", d.Waluta);
+                    Assert.Equal(123.00m, d.Suma);
+                    Assert.Equal(d.Suma, d.Dok_Zaplacono);
+                }
+                finally
+                {
+                    rates.SetValue(null, new List<ixraLio.objekty.waluty.kurs.waluty>());
                     SendHelperREST.ClearHeaders();
                 }
             }

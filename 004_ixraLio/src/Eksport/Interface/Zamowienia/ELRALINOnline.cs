@@ -400,7 +400,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         Dok.Dok_Zaplacono = xOrder.GrossAmount;
                         Dok.PlatnoscTransakcja = xOrder.ExtensionOrder;
                         // The payment is recorded in PLN with the gross amount, even when the
-                        // document itself has been switched to EUR below.
+                        // document itself has been switched to EUR below; the paid amount is
+                        // then set to the converted total there.
                         Dok.Payments.Add(new dok.Payment()
                         {
                             ID = xOrder.ExtensionOrder,
@@ -552,11 +553,13 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                     Dok.Linie.Add(DokLine);
                     wartosc += DokLine.Wartosc;
                 }
-                // Only a converted document gets its total replaced by the sum of converted lines;
-                // a PLN document keeps GrossAmount as set above.
+                // Only a converted document gets its total replaced by the sum of converted lines,
+                // and a paid one its paid amount too; a PLN document keeps GrossAmount as set above.
                 if (Dok.Waluta != "PLN")
                 {
                     Dok.Suma = Math.Round(wartosc, 2);
+                    if (Dok.Dok_Zaplacono.HasValue)
+                        Dok.Dok_Zaplacono = Dok.Suma;
                 }
                 return Dok;
             }

@@ -51,33 +51,32 @@ namespace wapro2sklep.tests.Eksport
             }
         }
 
-        [Fact]
-        public void APaidOrderOfAGermanBuyer_ConvertedToEuro_IsPaidInFullInEuro()
-        {
-            const string order = @"[{""Id"":77,""ExtensionOrder"":""PAYU-77"",""Date"":""2026-12-01T10:00:00"",""Completed"":true,
+        // A paid order of a German buyer: 528.90 PLN gross, 123.00 EUR at the rate 4.30 set below.
+        private const string GermanOrder = @"[{""Id"":77,""ExtensionOrder"":""PAYU-77"",""Date"":""2026-12-01T10:00:00"",""Completed"":true,
                 ""NetAmount"":430.00,""GrossAmount"":528.90,
                 ""Company"":{""fir_Id"":5,""fir_Nazwa"":""Muster GmbH"",""fir_NIP"":""DE123456789"",""fir_Adres"":""Hauptstr. 1"",
                     ""fir_Kod"":""10115"",""fir_Miasto"":""Berlin"",""fir_Mail"":""buch@example.de""},
                 ""CompanyOrderLines"":[{""Id"":1,""Name"":""Wsparcie"",""Qty"":1,""NetPrice"":430.00,""GrossPrice"":528.90,
                     ""VATRate"":23,""VATSymbol"":""23"",""EmoId"":0,""Software"":{""soft_Id"":3,""soft_Code"":""W2S""}}]}]";
-            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = r.Query.Contains("limit=0") ? order : "[]" }))
+
+        /// <summary>
+        /// Runs the order importer's given method against a local server that lists GermanOrder,
+        /// with the EUR rate at 4.30.
+        /// </summary>
+        private static object RunOnGermanOrder(string method, out object handler, out Type type)
+        {
+            using (var shop = new LocalHttpServer(r => new LocalHttpServer.Answer { Body = r.Query.Contains("limit=0") ? GermanOrder : "[]" }))
             {
-                var type = typeof(SendHelperREST).Assembly.GetType("ixraLio.Eksport.Interface.Zamowienia.ELRALINOnline", true);
+                type = typeof(SendHelperREST).Assembly.GetType("ixraLio.Eksport.Interface.Zamowienia.ELRALINOnline", true);
                 FieldInfo rates = type.GetField("lCurrencies", BindingFlags.Static | BindingFlags.NonPublic);
                 rates.SetValue(null, new List<ixraLio.objekty.waluty.kurs.waluty> { new ixraLio.objekty.waluty.kurs.waluty { ISO = "EUR", Kurs = 4.30m } });
                 try
                 {
-                    object handler = Activator.CreateInstance(type, true);
+                    handler = Activator.CreateInstance(type, true);
                     var wejscie = (input)type.GetProperty("Wejscie").GetValue(handler);
                     wejscie.Url = shop.Url;
                     wejscie.Pwd = "hash";
-
-                    Assert.True((bool)type.GetMethod("Pobierz").Invoke(handler, null));
-
-                    dok d = Assert.Single(((output)type.GetProperty("Wyjscie").GetValue(handler)).ListaZam.Dokumenty);
-                    Assert.Equal("EUR", d.Waluta);
-                    Assert.Equal(123.00m, d.Suma);
-                    Assert.Equal(d.Suma, d.Dok_Zaplacono);
+                    return type.GetMethod(method).Invoke(handler, null);
                 }
                 finally
                 {
@@ -85,6 +84,27 @@ namespace wapro2sklep.tests.Eksport
                     SendHelperREST.ClearHeaders();
                 }
             }
+        }
+
+        [Fact]
+        public void APaidOrderOfAGermanBuyer_ConvertedToEuro_IsPaidInFullInEuro()
+        {
+            Assert.True((bool)RunOnGermanOrder("Pobierz", out object handler, out Type type));
+
+            dok d = Assert.Single(((output)type.GetProperty("Wyjscie").GetValue(handler)).ListaZam.Dokumenty);
+            Assert.Equal("EUR", d.Waluta);
+            Assert.Equal(123.00m, d.Suma);
+            Assert.Equal(d.Suma, d.Dok_Zaplacono);
+        }
+
+        [Fact]
+        public void TheInvoiceOfAGermanBuyer_ConvertedToEuro_TotalsInEuro()
+        {
+            var invoice = Assert.Single((List<ixraLio.Eksport.Interface.Documents.Invoice>)RunOnGermanOrder("GetInvoice", out _, out _));
+
+            Assert.Equal("EUR", invoice.currency);
+            Assert.Equal(123.00m, invoice.total_price_brutto);
+            Assert.Equal(100.00m, invoice.total_price_netto);
         }
     }
 }

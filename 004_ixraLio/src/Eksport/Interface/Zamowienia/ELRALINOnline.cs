@@ -233,8 +233,8 @@ namespace ixraLio.Eksport.Interface.Zamowienia
                         postfix = String.Empty,
                         seller = String.Empty,
                         sub_id = 0,
-                        total_price_brutto = companyorder.GrossAmount,
-                        total_price_netto = companyorder.NetAmount,
+                        total_price_brutto = orderemo.Suma,
+                        total_price_netto = Math.Round(orderemo.Linie.Sum(l => l.CenaNetto * l.Ilosc), 2),
                         type = String.Empty,
                     };
 
